@@ -1,0 +1,221 @@
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using IXTARIX.DesignControl;
+using IXTARIX.Message;
+using IXTARIX.Model.BE;
+namespace IXTARIX.Model.DAO
+{
+    public partial class TDSFunctions
+    {
+        /// <summary>
+        /// Stores the value under the session entry for key -203152285. Every setter here
+        /// overwrites its entry outright, with no merge or check.
+        /// </summary>
+        private static void ri(double value) {
+            HttpContext.Current.Session[a.j(-203152285)] = value;
+        }
+        /// <summary>
+        /// Reads back what rk stores, since both use key -203152335. A getter and its setter must
+        /// always use the same key, so change both together.
+        /// </summary>
+        private static double rj() {
+            double result;
+            // The raw session object goes through Conversion.C.Dbl, not a cast. The entry may be
+            // absent or hold another type, and an unboxing cast would throw on those.
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203152335)]);
+            return result;
+        }
+        private static void rk(double value) {
+            HttpContext.Current.Session[a.j(-203152335)] = value;
+        }
+        /// <summary>
+        /// Pairs with rm through key -203151908. The getters come before their setters throughout:
+        /// rl/rm, rn/ro and so on through sv/sw.
+        /// </summary>
+        private static double rl() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151908)]);
+            return result;
+        }
+        private static void rm(double value) {
+            HttpContext.Current.Session[a.j(-203151908)] = value;
+        }
+        private static double rn() {
+            double result;
+            result = Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151898)]);
+            return result;
+        }
+        private static void ro(double value) {
+            HttpContext.Current.Session[a.j(-203151898)] = value;
+        }
+        /// <summary>
+        /// Values live in the signed-in user's session, so each user keeps separate figures. A new
+        /// or expired session starts without them.
+        /// </summary>
+        private static double rp() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151990)]);
+            return result;
+        }
+        private static void rq(double value) {
+            HttpContext.Current.Session[a.j(-203151990)] = value;
+        }
+        private static double rr() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203152052)]);
+            return result;
+        }
+        private static void rs(double value) {
+            HttpContext.Current.Session[a.j(-203152052)] = value;
+        }
+        /// <summary>
+        /// HttpContext.Current is null outside a request thread, so these accessors work only while
+        /// a request is being served.
+        /// </summary>
+        private static double rt() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203152105)]);
+            return result;
+        }
+        private static void ru(double value) {
+            HttpContext.Current.Session[a.j(-203152105)] = value;
+        }
+        private static double rv() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203152072)]);
+            return result;
+        }
+        private static void rw(double value) {
+            HttpContext.Current.Session[a.j(-203152072)] = value;
+        }
+        private static double rx() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151625)]);
+            return result;
+        }
+        private static void ry(double value) {
+            HttpContext.Current.Session[a.j(-203151625)] = value;
+        }
+        private static double rz() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151715)]);
+            return result;
+        }
+        private static void sa(double value) {
+            HttpContext.Current.Session[a.j(-203151715)] = value;
+        }
+        private static double sb() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151807)]);
+            return result;
+        }
+        private static void sc(double value) {
+            HttpContext.Current.Session[a.j(-203151807)] = value;
+        }
+        /// <summary>
+        /// Each getter keeps no cached copy and reads the session on every call. A later setter
+        /// call is therefore seen straight away.
+        /// </summary>
+        private static double sd() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151746)]);
+            return result;
+        }
+        private static void se(double value) {
+            HttpContext.Current.Session[a.j(-203151746)] = value;
+        }
+        private static double sf() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151815)]);
+            return result;
+        }
+        private static void sg(double value) {
+            HttpContext.Current.Session[a.j(-203151815)] = value;
+        }
+        private static double sh() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151398)]);
+            return result;
+        }
+        private static void si(double value) {
+            HttpContext.Current.Session[a.j(-203151398)] = value;
+        }
+        private static double sj() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151463)]);
+            return result;
+        }
+        private static void sk(double value) {
+            HttpContext.Current.Session[a.j(-203151463)] = value;
+        }
+        private static double sl() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151435)]);
+            return result;
+        }
+        private static void sm(double value) {
+            HttpContext.Current.Session[a.j(-203151435)] = value;
+        }
+        private static double sn() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151537)]);
+            return result;
+        }
+        private static void so(double value) {
+            HttpContext.Current.Session[a.j(-203151537)] = value;
+        }
+        private static double sp() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151505)]);
+            return result;
+        }
+        private static void sq(double value) {
+            HttpContext.Current.Session[a.j(-203151505)] = value;
+        }
+        private static double sr() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151565)]);
+            return result;
+        }
+        private static void ss(double value) {
+            HttpContext.Current.Session[a.j(-203151565)] = value;
+        }
+        /// <summary>
+        /// The keys are not sequential, so a new pair needs its own distinct key. Reusing one would
+        /// make two values overwrite each other.
+        /// </summary>
+        private static double st() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203153198)]);
+            return result;
+        }
+        private static void su(double value) {
+            HttpContext.Current.Session[a.j(-203153198)] = value;
+        }
+        private static double sv() {
+            double result;
+            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203153165)]);
+            return result;
+        }
+        private static void sw(double value) {
+            HttpContext.Current.Session[a.j(-203153165)] = value;
+        }
+        /// <summary>
+        /// The one flag in this set is read through Conversion.C.Bool, so the stored object is
+        /// converted rather than cast, as with the amounts.
+        /// </summary>
+        private static bool sx() {
+            bool result;
+            result=Conversion.C.Bool(HttpContext.Current.Session[a.j(-203153257)]);
+            return result;
+        }
+        /// <summary>
+        /// Stores a boxed bool under key -203153257, which sx reads back. A double written to this
+        /// key would still go through the Bool conversion on read.
+        /// </summary>
+        private static void sy(bool value) {
+            HttpContext.Current.Session[a.j(-203153257)] = value;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace IXTARIX.View
+{
+    public partial class Attachment_View
+    {
+        protected global::System.Web.UI.UpdatePanel UpdatePanel1;
+        protected global::msg.ActionMessage ActionMessage1;
+        protected global::System.Web.UI.WebControls.Panel pnlGrid;
+        protected global::Telerik.Web.UI.RadGrid dgData;
+    }
+}

@@ -1,0 +1,222 @@
+#region NameSpaces...
+using System;
+using System.Data;
+using System.Collections.Specialized;
+using EasyPay;
+using EasyPay.Model;
+using EasyPay.Model.DAO;
+using EasyPay.Model.DAO.MsSql;
+using CALDABEX.Controller;
+#endregion
+
+namespace CALDABEX.Model.DAO.MsSql
+{
+    /// <summary>
+    /// Description : Interact with Database for TDS employee declaration specific queries
+    /// </summary>
+    public class TDSDeclarationEmployee : BaseDao, IDao
+    {
+        #region Variable Declaration
+
+        private DAL.MSDataTier tf = new DAL.MSDataTier();
+
+        #endregion
+
+        // #################################################################################################
+        #region Constructor
+        /// <summary>
+        /// Constructor of TDSDeclarationEmployee class
+        /// </summary>
+        public TDSDeclarationEmployee()
+            : base()
+        {
+        }
+
+        #endregion
+
+        #region IDao Members
+
+        #region SelectObject
+        Object IDao.SelectObject(object criteria, out string message)
+        {
+            message = string.Empty;
+            if (criteria is HybridDictionary)
+            {
+                #region declaration
+
+                HybridDictionary hdic = (HybridDictionary)criteria;
+                string query = string.Empty;
+
+                #endregion
+
+                #region selectEmployee
+                if (Conversion.C.Str(hdic[Literals.EXECUTION_TYPE]) == Literals.SELECT_TDS_EMPLOYEE_TDS)
+                {
+
+                    query = Literals.SELECT_TDS_EMPLOYEE_COMP_FROM_TDS + QueryConstants.sqlPlus + Literals.WHERE_TDS_YEAR;
+
+                    query = query + Literals.AND_TDS_COMPANY_ID
+                        + Users.CompanyID;
+                    object x = query;
+                    query = x
+                    + Literals.AND_TDS_YEAR
+                    + Conversion.C.Int(hdic[Literals.TDS_YEAR])
+                    + Literals.AND_TDS_TAN_REG_PID
+                    + Conversion.C.Int(hdic[Literals.TDS_TAN_REG_PID])
+                    + Literals.CLOSE_TDS_FILTER
+                    + QueryConstants.condPlus;
+
+                    if (Conversion.C.Str(hdic[Literals.TDS_EMPLOYEE_EMP_PID]) != string.Empty)
+                    {
+                        query = query + Literals.AND_TDS_EMPLOYEE_ID + SqlEscape(Conversion.C.Str(hdic[Literals.TDS_EMPLOYEE_EMP_PID])) + Literals.END_QUOTE;
+                    }
+                    query = query + Literals.ORDER_BY_EMPLOYEE_TDS + Users.QuerySortStatement;
+
+                    return tf.ExecuteDataTable(query, out message);
+                }
+                #endregion
+            }
+            return null;
+        }
+        #endregion
+
+        #region SelectData
+        DataTable IDao.SelectData(object criteria, out string message)
+        {
+            message = string.Empty;
+
+            if (criteria is HybridDictionary)
+            {
+                HybridDictionary hdic = (HybridDictionary)criteria;
+
+                string query = string.Empty;
+
+                #region ShowDatewise
+                if (Conversion.C.Str(hdic[Literals.EXECUTION_TYPE]) == Literals.TDS_COMPUTATION_SELECT_MONTH)
+                {
+
+                    query = Conversion.C.Str(hdic[Literals.TDS_COMPUTATION_QUERY]); ;
+                    return tf.ExecuteDataTable(query, out message);
+
+                }
+                #endregion
+            }
+
+            return null;
+        }
+        #endregion
+
+        #region SelectDataset
+        DataSet IDao.SelectDataSet(object criteria, out string message)
+        {
+            message = string.Empty;
+
+            if (criteria is HybridDictionary)
+            {
+                HybridDictionary hdic = (HybridDictionary)criteria;
+
+                string query = string.Empty;
+
+                #region TDS_COMPUTATION_SELECT_FolderForDate
+                if (Conversion.C.Str(hdic[Literals.EXECUTION_TYPE]) == Literals.TDS_COMPUTATION_TDSDD_)
+                {
+
+                    string dirAddress = Conversion.C.Str(hdic[Literals.TDS_COMPUTATION_QUERY]);
+                    dirAddress = dirAddress.TrimEnd(';');
+                    query = dirAddress
+                    + Literals.CURRENT_CTC_COMP_SELECT_ID
+                    + Conversion.C.Int(hdic[Literals.TDS_DECLARATION_YEAR])
+                    + Literals.AND_DEPT_COMP_UNIT_PID
+                    + Conversion.C.Int(hdic[Literals.TDS_EMPLOYEE_EMP_PID])
+                    + Literals.COMP_EMPLOYEE_EMPLOYEE_SELECT_ID
+                    + Users.CompanyID
+                    + Literals.AND_TAN_REG_PID
+                    + Conversion.C.Int(hdic[Literals.TDS_TAN_REG_PID])
+                    + Literals.AND_DEFAULT_CTC
+                    + Conversion.C.Int(hdic[Literals.TDS_DECLARATION_YEAR])
+                    + Literals.AND_DEPT_COMP_UNIT_PID
+                    + Conversion.C.Int(hdic[Literals.TDS_EMPLOYEE_EMP_PID])
+                    + Literals.CTC_VALUES
+                    + Users.CompanyID
+                    + Literals.AND_ID
+                    + Conversion.C.Int(hdic[Literals.TDS_TAN_REG_PID])
+                    + Literals.JOIN_DEFAULT_CTC
+                    + Conversion.C.Int(hdic[Literals.TDS_DECLARATION_YEAR])
+                    + Literals.AND_DEPT_COMP_UNIT_PID
+                    + Conversion.C.Int(hdic[Literals.TDS_EMPLOYEE_EMP_PID])
+                    + Literals.AND_UPPER_COMP_CURRENT_CTC
+                    + Users.CompanyID
+                    + Literals.AND_TAN_REG_PID
+                    + Conversion.C.Int(hdic[Literals.TDS_TAN_REG_PID])
+                    + Literals.INNER_JOIN_CTC
+                    + Conversion.C.Int(hdic[Literals.TDS_DECLARATION_YEAR])
+                    + Literals.AND_DEPT_COMP_UNIT_PID
+                    + Conversion.C.Int(hdic[Literals.TDS_EMPLOYEE_EMP_PID])
+                    + Literals.INNER_JOIN
+                    + Conversion.C.Int(hdic[Literals.TDS_EMPLOYEE_EMP_PID])
+                    + Literals.JOIN_COMPANY
+                    + Users.CompanyID
+                    + Literals.INNER_JOIN_ID
+                    + Conversion.C.Int(hdic[Literals.TDS_DECLARATION_YEAR])
+                    + Literals.JOIN_CTC
+                    + Users.CompanyID
+                    + Literals.JOIN_JIF
+                    + Conversion.C.Int(hdic[Literals.TDS_TAN_REG_PID])
+                    + Literals.INNER_JOIN_JIF
+                    + Conversion.C.Int(hdic[Literals.TDS_EMPLOYEE_EMP_PID])
+                    + Literals.INNER_JOIN_CTC
+                    + Conversion.C.Int(hdic[Literals.TDS_DECLARATION_YEAR])
+                    + Literals.JOIN_JIF_ID
+                    + Conversion.C.Int(hdic[Literals.TDS_DECLARATION_YEAR])
+                    + Literals.JOIN_DDO
+                    + Conversion.C.Int(hdic[Literals.TDS_DECLARATION_YEAR])
+                    + Literals.INNER_JOIN_PC
+                    + Users.CompanyID
+                    + Literals.INNER_JOIN_DDO
+                    + Users.CompanyID
+                    + Literals.INNER_JOIN_JIF_TAN
+                    + Conversion.C.Int(hdic[Literals.TDS_EMPLOYEE_EMP_PID])
+                    + Literals.BETWEEN_EMPLOYEE
+                    + Conversion.C.Int(hdic[Literals.TDS_DECLARATION_YEAR])
+                    + Literals.INNER_JOIN_PC
+                    + Users.CompanyID
+                    + Literals.EMPLOYEE_LEVEL
+                    + Users.CompanyID
+                    + Literals.JOIN_DEPT
+                    + Conversion.C.Int(hdic[Literals.TDS_EMPLOYEE_EMP_PID])
+                    + Literals.INNER_JOIN_DEPT
+                    + Conversion.C.Int(hdic[Literals.TDS_DECLARATION_YEAR])
+                    + Literals.INNER_JOIN_PC
+                    + Users.CompanyID
+                    + Literals.EMPLOYEE_LEVEL
+                    + Users.CompanyID
+                    + Literals.JOIN_DEPT_ID
+                    + Conversion.C.Int(hdic[Literals.TDS_EMPLOYEE_EMP_PID])
+                    + Literals.JOIN_SALARY
+                    + Users.CompanyID
+                    + Literals.JOIN_SALARY1
+                    + Conversion.C.Int(hdic[Literals.TDS_EMPLOYEE_EMP_PID])
+                    + Literals.CLOSE_BRACKET;
+                }
+                #endregion
+
+                return tf.ExecuteDataSet(query, out message);
+            }
+
+            return null;
+        }
+        #endregion
+
+        #endregion
+
+        #region Helpers
+        /// <summary>
+        /// Doubles single quotes so that a value can be placed inside a quoted SQL literal
+        /// </summary>
+        private static string SqlEscape(string value)
+        {
+            return value == null ? value : value.Replace("'", "''");
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,465 @@
+#region Using Directives
+using System;
+using System.Data;
+using System.Data.Odbc;
+using System.Collections.Specialized;
+using EasyPay;
+
+#endregion
+
+namespace CALDABEX.Model.DAO
+{
+    public partial class TDSFunctions
+    {
+        #region Income Details Section
+        /// <summary>
+        /// This adds the single report row for income from a previous employer. The row's "values"
+        /// is filled in by IncomeFromPreviousEmployer and stored with SetIncomeFromPreviousEmployer
+        /// before the row is formatted. The rowData argument is replaced by a new row.
+        /// </summary>
+        private static void AddIncomeFromPreviousEmployerRow(DataSet dataSet, DataTable dtbCTG, DataTable dtbHead,
+            DataTable dtbSource, DataTable dtbItalic,
+            int RepeatTime, HybridDictionary hybridParam,
+            bool PreviouLyculated, DataRow rowParams, DataRow rowData, ref double ReportRows)
+        {
+
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomePreEmployerInfo";
+            rowData["CC1"] = "";
+
+            // The employee and year come from hybridParam, and IDSOURCE ties the row to this
+            // RepeatTime pass. These columns are set before IncomeFromPreviousEmployer runs, so it
+            // can read them.
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            IncomeFromPreviousEmployer(dataSet, rowData, hybridParam, dtbItalic);
+            // The income is recorded from "values" as it stands before ReportDesign runs on the
+            // row.
+            SetIncomeFromPreviousEmployer(Conversion.C.Dbl(rowData["values"]));
+            ReportDesign(rowData, false, false, ReportRows);
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+        }
+        #endregion
+
+        #region Income Details Section
+        /// <summary>
+        /// This adds the single report row for income from house property. The identifying columns
+        /// are set before IncomeFromHouseProperty runs.
+        /// </summary>
+        private static void AddIncomeFromHousePropertyRow(DataSet dataSet, DataTable dtbCTG,
+           DataTable dtbHead, DataTable dtbSource, DataTable dtbItalic,
+            int RepeatTime, HybridDictionary hybridParam,
+           bool PreviouLyculated, DataRow rowParams, DataRow rowData, ref double ReportRows)
+        {
+
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeHouseProperty";
+            rowData["CC1"] = "";
+
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            IncomeFromHouseProperty(dataSet, rowData, hybridParam, dtbItalic);
+            // The income is read before ReportDesign and stored only after the row is added. The
+            // stored figure is the value as it was before formatting.
+            double income = Conversion.C.Dbl(rowData["values"]);
+            ReportDesign(rowData, false, false, ReportRows);
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetIncomeFromHouseProperty(income);
+        }
+        #endregion
+
+        #region Income Details Section
+        /// <summary>
+        /// This adds the single report row for income from other sources. The stored income is read
+        /// from "values" before ReportDesign runs on the row.
+        /// </summary>
+        private static void AddIncomeFromOtherSourcesRow(DataSet dataSet, DataTable dtbCTG, DataTable dtbHead,
+            DataTable dtbSource, DataTable dtbItalic,
+            int RepeatTime, HybridDictionary hybridParam,
+           bool PreviouLyculated, DataRow rowParams, DataRow rowData, ref double ReportRows)
+        {
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "";
+
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            IncomeFromOtherSources(dataSet, rowData, hybridParam, dtbItalic);
+            SetIncomeFromOtherSources(Conversion.C.Dbl(rowData["values"]));
+            ReportDesign(rowData, false, false, ReportRows);
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+
+        }
+        #endregion
+
+        #region Deduction Details Section
+        /// <summary>
+        /// This adds the deduction rows in a fixed order: 80C with its detail lines from
+        /// dtbDeduction, then 80CCC, 80CCD, 80CCG, 80CCD employer, 80CCD1B, 80GGC, 80EE, 80EEA,
+        /// 80TTA, 80TTB, 80CCF, 80D, 80DD, 80DDB, 80E, 80G, 80GG, 80L and 80U. Each section row's
+        /// value is added to the running total through SetTotalDeduction. ReportRows is advanced
+        /// once per row added.
+        /// </summary>
+        private static void AddDeductionRows(DataSet dataSet, DataTable dtbCTG, DataTable dtbHead,
+           DataTable dtbSource, DataTable dtbItalic,
+           int RepeatTime, HybridDictionary hybridParam,
+           bool PreviouLyculated, DataRow rowParams, DataRow rowData, ref double ReportRows,
+           DataTable dtbDeduction)
+        {
+            // The rowData argument is replaced here, so whatever row the caller passes in is never
+            // used. The 80C row is built first but is added to dtbSource only after its detail
+            // lines, so those lines appear above it in the report.
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "";
+            Deduction80C(dataSet, rowData, hybridParam, dtbItalic, dtbDeduction, RepeatTime);
+            // The 80C amount is captured straight after Deduction80C, before ReportDesign or any
+            // later section touches rowData. It is passed to every later section that takes it, so
+            // 80CCC, 80CCD, 80CCG, 80CCD1B, 80GGC, 80EE, 80EEA, 80TTA and 80TTB all see the same
+            // 80C figure.
+            double DecutionValuue80C = Conversion.C.Dbl(rowData["values"]);
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            ReportDesign(rowData, false, false, ReportRows);
+
+            // This finds the start of the trailing run of dtbDeduction rows whose IDSOURCE equals
+            // RepeatTime. The scan stops at the first row from the end that does not match. For
+            // example, with IDSOURCE values [1, 2, 2] and RepeatTime 2, the index ends at 1, so
+            // rows 1 and 2 are copied. If the last row does not match, or the table is empty, the
+            // index stays at Count + 1 and the copy loop below adds nothing. Matching rows earlier
+            // in the table, before a non-matching one, are not picked up.
+            int indexOfRepeatTime = dtbDeduction.Rows.Count + 1;
+            for (int count = dtbDeduction.Rows.Count - 1; count >= 0; count--)
+            {
+                if (Conversion.C.Int(dtbDeduction.Rows[count]["IDSOURCE"]) != RepeatTime)
+                {
+                    break;
+                }
+                indexOfRepeatTime = count;
+            }
+            // Each matching detail row becomes its own report line under the 80C heading. It takes
+            // its amount from CTF_E_M and its rep value from the detail row. Each line is added to
+            // dtbSource and advances ReportRows, but is not added to the total deduction.
+            for (int count = indexOfRepeatTime; count < dtbDeduction.Rows.Count; count++)
+            {
+                DataRow rowTemp = dtbSource.NewRow();
+
+                rowTemp["con2"] = "H" + Conversion.C.Str(dtbDeduction.Rows[count]["con2"]);
+                rowTemp["CC1"] = "IncomeOtherSource";
+                rowTemp["IDSOURCE"] = RepeatTime;
+                rowTemp["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+                rowTemp["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+                rowTemp["COMPANY_ID"] = Users.CompanyID;
+                rowTemp["values"] = dtbDeduction.Rows[count]["CTF_E_M"];
+                rowTemp["rep"] = Conversion.C.Dbl(dtbDeduction.Rows[count]["rep"]);
+                rowTemp["font"] = dtbDeduction.Rows[count]["font"];
+                rowTemp["fcolor"] = DBNull.Value;
+                rowTemp["con2"] = DBNull.Value;
+                rowTemp["con2"] = DBNull.Value;
+                rowTemp["font"] = DBNull.Value;
+                // ReportDesign receives the current ReportRows before it is incremented, so each
+                // row is formatted with its own position in the report.
+                ReportDesign(rowTemp, false, false, ReportRows);
+
+                dtbSource.Rows.Add(rowTemp);
+                ReportRows++;
+            }
+            // The 80C row goes in only after its detail lines. Its position was given to
+            // ReportDesign earlier, when ReportRows had not yet counted the detail lines.
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            // The running total is read after ReportDesign has run on the row. Any change
+            // ReportDesign makes to "values" is therefore what gets summed. Each section below
+            // follows the same pattern: build the row, add it, advance ReportRows, then add its
+            // value to the total.
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            Deduction80CCC(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C);
+            // The 80CCC amount is kept so that 80CCD and 80CCD1B can be computed with both the 80C
+            // and 80CCC figures.
+            double decVal80CCC = Conversion.C.Dbl(rowData["values"]);
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            // Unlike the 80C and 80CCC rows, the identifying columns here are set before the
+            // section method runs, so that method can read them from rowData.
+            Deduction80CCD(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, decVal80CCC);
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            // GetIncomeForDidctnInvstCCGG is read again at each call that uses it, so each of
+            // these sections sees its value at that point in the sequence.
+            Deduction80CCG(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            Deduction80CCDEmployer(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            // 80CCD1B receives the 80C amount, the income figure and the 80CCC amount, so it must
+            // stay after both the 80C and 80CCC sections.
+            Deduction80CCD1B(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, GetIncomeForDidctnInvstCCGG(), decVal80CCC);
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            Deduction80GGC(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            Deduction80EE(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            Deduction80EEA(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            Deduction80TTA(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            Deduction80TTB(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            // From 80CCF onward, the section methods get no 80C amount or income figure, so their
+            // order among themselves rests only on the row order of the report.
+            Deduction80CCF(dataSet, rowData, hybridParam, dtbItalic);
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            Deduction80D(dataSet, rowData, hybridParam, dtbItalic);
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            Deduction80DD(dataSet, rowData, hybridParam, dtbItalic);
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            Deduction80DDB(dataSet, rowData, hybridParam, dtbItalic);
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            Deduction80E(dataSet, rowData, hybridParam, dtbItalic);
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            Deduction80G(dataSet, rowData, hybridParam, dtbItalic);
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            Deduction80GG(dataSet, rowData, hybridParam, dtbItalic);
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            Deduction80L(dataSet, rowData, hybridParam, dtbItalic);
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            rowData = dtbSource.NewRow();
+            rowData["con2"] = "IncomeOtherSource";
+            rowData["CC1"] = "IncomeOtherSource";
+            rowData["IDSOURCE"] = RepeatTime;
+            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+
+            rowData["COMPANY_ID"] = Users.CompanyID;
+            Deduction80U(dataSet, rowData, hybridParam, dtbItalic);
+            ReportDesign(rowData, false, false, ReportRows);
+
+            dtbSource.Rows.Add(rowData);
+            ReportRows++;
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+        }
+        #endregion
+    }
+}

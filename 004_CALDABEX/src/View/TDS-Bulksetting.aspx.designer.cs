@@ -1,0 +1,17 @@
+namespace CALDABEX.View
+{
+    public partial class TDS_Bulksetting
+    {
+        protected global::System.Web.UI.UpdatePanel UpdatePanel1;
+
+        protected global::msg.ActionMessage ActionMessage1;
+
+        protected global::System.Web.UI.WebControls.Panel pnlGrid;
+
+        protected global::Telerik.Web.UI.RadGrid dgData;
+
+        protected global::System.Web.UI.WebControls.HiddenField hdnDDLId;
+
+        protected global::System.Web.UI.WebControls.HiddenField hdnHra;
+    }
+}

@@ -1,0 +1,15 @@
+namespace CALDABEX.View
+{
+    public partial class TDSDeclarationHorizontal_Display
+    {
+        protected global::System.Web.UI.UpdatePanel UpdatePanel1;
+
+        protected global::msg.ActionMessage ActionMessage1;
+
+        protected global::System.Web.UI.WebControls.Panel pnlGrid;
+
+        protected global::Telerik.Web.UI.RadGrid dgData;
+
+        protected global::System.Web.UI.WebControls.Button btnExport;
+    }
+}

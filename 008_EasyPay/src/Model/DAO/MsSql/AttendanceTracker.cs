@@ -1,0 +1,12 @@
+using System.Web;
+
+namespace EasyPay.Model.DAO.MsSql
+{
+    public class AttendanceTracker
+    {
+        public AttendanceTracker()
+        {
+
+        }
+    }
+}

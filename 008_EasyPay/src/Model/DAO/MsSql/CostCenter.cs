@@ -1,0 +1,11 @@
+using System.Web;
+
+namespace EasyPay.Model.DAO.MsSql
+{
+    public class CostCenter : BaseDao, IDao
+    {
+        public CostCenter()
+        {
+        }
+    }
+}

@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Specialized;
+using System.Data;
+
+using EasyPay.Code;
+using EasyPay.Core;
+using EasyPay.DAL;
+
+namespace EasyPay.Model.DAO.MsSql
+{
+    public class Employee_HR_visa : BaseDao, IDao
+    {
+        MSDataTier objData = new MSDataTier();
+
+        public Employee_HR_visa()
+            : base()
+        {
+        }
+
+        private static string EscapeSql(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+
+        System.Data.DataTable IDao.SelectData(object o, out string strError)
+        {
+            strError = string.Empty;
+            if (o is HybridDictionary)
+            {
+                HybridDictionary objSearchDictionary = (HybridDictionary)o;
+                if (Conversion.C.Str(objSearchDictionary[(object)strQueryType]) == "FND_VISA_PAGING")
+                {
+                    string strSearchPageIdx = " SELECT (COUNT(EMPLOYEE_VISA.EMPLOYEE_VISA_ID)/15)+1 AS VISA_COUNT FROM COM360_EMPLOYEE_VISA EMPLOYEE_VISA WHERE EMPLOYEE_VISA.ORGANIZATION_ID = " + Users.CompanyID
+                                            + " AND EMPLOYEE_VISA.EMPLOYEE_ID= "
+                                            + "" + Conversion.C.Int(objSearchDictionary[(object)strEmployeeID]) + "";
+                    DataTable dtVisaPageResults = objData.ExecuteDataTable(strSearchPageIdx, out strError);
+                    return dtVisaPageResults;
+                }
+                else if (Conversion.C.Str(objSearchDictionary[(object)strQueryType]) == "FND_EMP_VISA_DETAIL")
+                {
+                    string strVisa = "SELECT EMPLOYEE_VISA_ID,VISA_TYPE_ID,VISA_NO,START_DATE,END_DATE FROM COM360_EMPLOYEE_VISA EMPLOYEE_VISA "
+                                    + "WHERE EMPLOYEE_VISA.EMPLOYEE_ID=" + Conversion.C.Int(objSearchDictionary[(object)strEmployeeID]) + " AND EMPLOYEE_VISA.ORGANIZATION_ID =" + Users.CompanyID + "";
+                    DataTable dtVisaResults = objData.ExecuteDataTable(strVisa, out strError);
+                    return dtVisaResults;
+                }
+                else if (Conversion.C.Str(objSearchDictionary[(object)strQueryType]) == "FND_EMP_VISA")
+                {
+                    string strVisaId = "SELECT EMPLOYEE_VISA_ID,VISA_TYPE_ID,VISA_NO,START_DATE,END_DATE FROM COM360_EMPLOYEE_VISA EMPLOYEE_VISA WHERE EMPLOYEE_VISA.EMPLOYEE_VISA_ID= + "
+                                        + "" + Conversion.C.Int(objSearchDictionary[(object)strEmployeeVisaID]) + " AND EMPLOYEE_VISA.ORGANIZATION_ID =" + Users.CompanyID + "";
+                    DataTable dtEmpVisaResults = objData.ExecuteDataTable(strVisaId, out strError);
+                    return dtEmpVisaResults;
+                }
+            }
+            return null;
+
+        }
+
+        int IDao.InsertData(object o, out string strError)
+        {
+            strError = string.Empty;
+            int intResult = 0;
+            HybridDictionary objInsertDictionary = (HybridDictionary)o;
+
+            if (o is HybridDictionary && Conversion.C.Str(objInsertDictionary[(object)strQueryType]) == "INSERT_VISA")
+            {
+                string strIsnertVisa = "INSERT INTO COM360_EMPLOYEE_VISA (EMPLOYEE_ID,VISA_NO,START_DATE,END_DATE,"
+                                                + "ORGANIZATION_ID) VALUES " + ""
+                                                + "( " + Conversion.C.Int(objInsertDictionary[(object)strEmployeeID]) + ",'" + EscapeSql(Conversion.C.Str(objInsertDictionary[(object)strVisaNo]))
+                                                + "','" + Conversion.C.Date(objInsertDictionary[(object)strStartDate]) + "','" + Conversion.C.Date(objInsertDictionary[(object)strEndDate]) + "',"
+                                                + Users.CompanyID + ");";
+                intResult = Conversion.C.Int(objData.GetExecuteScalar(strIsnertVisa, out strError));
+
+
+                //Audit
+                //Old
+                string strOldAudit = Conversion.C.Str(intResult);
+                string strNewAudit = "" + Conversion.C.Str(objInsertDictionary[(object)strVisaNo]);
+
+                //Changed
+                string strDataAudit = "" + Conversion.C.Date(objInsertDictionary[(object)strStartDate]) + QueryConstants.strAddOperator + Conversion.C.Date(objInsertDictionary[(object)strEndDate]);
+
+                //EmployeeID
+                string strEmployeeAuditID = Conversion.C.Str(objInsertDictionary[(object)strEmployeeID]);     
+
+                AuditController.WriteAudit(strOldAudit, strNewAudit, strDataAudit, strEmployeeAuditID, Enums.CRUDMode.Save, AuditController.AuditTypes.Employee_Visa_Details);
+            }
+            return intResult;
+
+        }
+        int IDao.UpdateData(object o, out string strError)
+        {
+            strError = string.Empty;
+            string strSql = string.Empty;
+            int intResult = 0;
+            HybridDictionary objInsertDictionary = (HybridDictionary)o;
+            if (o is HybridDictionary)
+            {
+
+                if (Conversion.C.Str(objInsertDictionary[(object)strQueryType]) == "UPDATE_VISA")
+                {
+
+                    strSql = "UPDATE COM360_EMPLOYEE_VISA SET VISA_NO='" + EscapeSql(Conversion.C.Str(objInsertDictionary[(object)strVisaNo])) + "',START_DATE= '"
+                                            + Conversion.C.Date(objInsertDictionary[(object)strStartDate]) + "'," + " END_DATE='" + Conversion.C.Date(objInsertDictionary[(object)strEndDate])
+                                            + "' WHERE EMPLOYEE_VISA_ID=" + Conversion.C.Int(objInsertDictionary[(object)strEmployeeVisaID])
+                                            + " AND EMPLOYEE_ID=" + Conversion.C.Int(objInsertDictionary[(object)strEmployeeID]) + " AND ORGANIZATION_ID=" + Users.CompanyID;
+
+
+
+                    string strOldAudit = "" + Conversion.C.Str(objInsertDictionary[(object)strEmployeeVisaID]);
+                    string strNewAudit = Conversion.C.Str(objInsertDictionary[(object)strVisaNo]);
+                    string strDataAudit = "" + Conversion.C.Str(objInsertDictionary[(object)strVisaNo]) + " : " + Conversion.C.Date(objInsertDictionary[(object)strStartDate]) + QueryConstants.strAddOperator 
+                        + Conversion.C.Date(objInsertDictionary[(object)strEndDate]);
+
+                    AuditController.WriteAudit(strOldAudit, strNewAudit, strDataAudit
+                        , Conversion.C.Str(objInsertDictionary[(object)strEmployeeID]), Enums.CRUDMode.Update, AuditController.AuditTypes.Employee_Visa_Details);
+
+                }
+
+                intResult = objData.UpdateDB(strSql, out strError);
+                return intResult;
+            }
+            return intResult;
+        }
+
+        int IDao.DeleteData(object o, out string strError)
+        {
+            strError = string.Empty;
+            int intResult = 0;
+            if (o is HybridDictionary)
+            {
+                HybridDictionary objDeleteDictionary = (HybridDictionary)o;
+
+                if (Conversion.C.Str(objDeleteDictionary[(object)strQueryType]) == "DEL_EMP_VISA")
+                {
+                    string strDelVisa = "DELETE FROM COM360_EMPLOYEE_VISA WHERE EMPLOYEE_VISA_ID = " + Conversion.C.Int(objDeleteDictionary[(object)strEmployeeVisaID]) + " "
+                                + "AND ORGANIZATION_ID = " + Users.CompanyID + "";
+
+                    AuditController.WriteAudit(Conversion.C.Str(objDeleteDictionary[(object)strEmployeeVisaID]), string.Empty, string.Empty,
+                        Conversion.C.Str(objDeleteDictionary[(object)strEmployeeID]), Enums.CRUDMode.Delete, AuditController.AuditTypes.Employee_Visa_Details);
+
+                    intResult = objData.UpdateDB(strDelVisa, out strError);
+
+                }
+            }
+            return intResult;
+        }
+
+        string IDao.GetStringData(object o, out string strError)
+        {
+            strError = string.Empty;
+            if (o is HybridDictionary)
+            {
+                HybridDictionary objSearchDictionary = (HybridDictionary)o;
+                string strSql = string.Empty;
+                strSql = "SELECT COM360_EMPLOYEE_VISA.VISA_NO FROM COM360_EMPLOYEE_VISA WHERE COM360_EMPLOYEE_VISA.ORGANIZATION_ID ="
+                            + "" + Users.CompanyID + " AND COM360_EMPLOYEE_VISA.VISA_NO=" + "'" + EscapeSql(Conversion.C.Str(objSearchDictionary[(object)strVisaNo])) + "'";
+                return strSql;
+            }
+            return string.Empty;
+        }
+    }
+}

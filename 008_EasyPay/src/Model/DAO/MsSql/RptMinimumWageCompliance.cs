@@ -1,0 +1,141 @@
+namespace EasyPay.Model.DAO.MsSql
+{
+    using System;
+    using System.Collections.Specialized;
+    using System.Data;
+    using EasyPay;
+    using EasyPay.Core;
+
+    /// <summary>
+    /// Data access for the minimum-wage compliance report and for employee competency certificate
+    /// records.
+    /// </summary>
+    public class RptMinimumWageCompliance : BaseDao, IDao
+    {
+        DAL.MSDataTier nvd = new DAL.MSDataTier();
+
+        /// <summary>
+        /// Returns a table only in "selectform" mode. Every other mode, and input that is not a
+        /// HybridDictionary, returns null. e is cleared first.
+        /// </summary>
+        DataTable IDao.SelectData(object c, out string e)
+        {
+                e = string.Empty;
+                if (c is HybridDictionary)
+                {
+                    HybridDictionary w = (HybridDictionary)c;
+
+                    if (Conversion.C.Str(w["@mode"]) == "selectform")
+                {
+                    // Limits the pay locations to the signed-in user's company.
+                    string hi = "SELECT sys.Tb_pay_loc.* FROM sys.Tb_pay_loc WHERE CompID = " + Users.CompanyID + " ";
+                        return nvd.ExecuteDataTable(hi, out e);
+                }
+                else if (Conversion.C.Str(w["@mode"]) == "filldata")
+                {
+                    string getdept = " Select  DeptID FROM sys.tb_department WHERE BranchID = " + Conversion.C.Int(w["@simY"]) + " and CompID = " + Users.CompanyID + "";
+                    string alf = Conversion.C.Str(nvd.GetExecuteScalar(getdept, out e));
+
+                    // The same @simY value is read as a branch ID in the department lookup above
+                    // and as a location ID here.
+                    string getbranch = " Select  BranchID FROM sys.tb_branch WHERE Location_ID = " + Conversion.C.Int(w["@simY"]) + " and CompID = " + Users.CompanyID + "";
+                    string brf = Conversion.C.Str(nvd.GetExecuteScalar(getbranch, out e));
+
+                    // Only active employees (Inactive = 0) of the current company are selected.
+                    string qw = "SELECT  * FROM tb_employee WHERE CompID = " + Users.CompanyID + " and DeptID in (" + alf + ") and BranchID in (" + brf + ") and Inactive = 0 ";
+
+                    DataTable loc = nvd.ExecuteDataTable(qw, out e);
+                    int empid = 0;
+                    for (int i = 0; i < loc.Rows.Count; i++)
+                    {
+                        empid = Conversion.C.Int(loc.Rows[i]["EmployeeID"]);
+                        string yu = "SELECT sys.Tb_pay_loc.POE_Expiry FROM sys.Tb_pay_loc INNER JOIN tb_employee On tb_employee.LocationID = sys.Tb_pay_loc.LocationID WHERE tb_employee.EmployeeID =  " + empid + " and tb_employee.CompID = " + Users.CompanyID + "";
+                        nvd.ExecuteDataTable(yu, out e);
+                    }
+                }
+             }
+             return null;
+       }
+
+        int IDao.InsertData(object c, out string e)
+        {
+            e = string.Empty;
+            string query = string.Empty;
+            int val = 0;
+            if (c is HybridDictionary)
+            {
+                HybridDictionary w = (HybridDictionary)c;
+                if (Conversion.C.Str(w["@mode"]) == "insert")
+                {
+                    query += " " + "INSERT INTO tb_employeesatisfactory(EmployeeID, PayrollID, CoC, DateofCoC, CoC_Date_Expiry, CoC_CTC, Date_of_CTC, CTC_Date_Expiry, CompID, LastUpdateBy, sys_LastUpdate) VALUES(" + Conversion.C.Int(w["@Employeeid"]) + ",'" + Users.CompanyID + "','" + EscapeSql(Conversion.C.Str(w["@coc"])) + "','" + Conversion.C.Date(w["@date_of_coc"]) + "','" + Conversion.C.Date(w["@coc_date_fr"]) + "','" + Conversion.C.Date(w["@coc_date_to"]) + "') SELECT @@IDENTITY";
+                }
+                val = (int)nvd.GetExecuteScalar(query, out e);
+
+
+                string rec = Conversion.C.Str(val);
+                string desc = "Employee No.: " + Conversion.C.Str(w["@coc"]);
+                string fld = "Effectivity from: " + Conversion.C.Date(w["@date_of_coc"]).ToString("dd/MMM/yyyy") + ", To: " + Conversion.C.Date(w["@coc_date_fr"]).ToString("dd/MMM/yyyy") + ", until: " + Conversion.C.Date(w["@coc_date_to"]).ToString("dd/MMM/yyyy");
+                // The audit entry is keyed by the new row's identity, and the employee ID is
+                // passed separately.
+                AuditController.WriteAudit(rec, desc, fld, Conversion.C.Str(w["@Employeeid"]), Enums.CRUDMode.Save, AuditController.AuditTypes.Employee_COC_Details);
+                return val;
+            }
+            return 0;
+        }
+                               
+        int IDao.UpdateData(object c, out string e)
+        {
+            e = string.Empty;
+            string query = string.Empty;
+            int val = 0;
+            if (c is HybridDictionary)
+            {
+                HybridDictionary w = (HybridDictionary)c;
+
+                // The WHERE clause pairs the key with the current CompID, so a matching @pk from
+                // another company changes no row.
+                query += " " + " UPDATE tb_employeesatisfactory SET EmployeeID = " + Conversion.C.Int(w["@Employeeid"]) + ", PayrollID = " + Users.CompanyID + ",  CoC = '" +  EscapeSql(Conversion.C.Str(w["@coc"])) + "',  DateofCoC = '" + Conversion.C.Date(w["@date_of_coc"]) + "',  CoC_Date_Expiry = '" + Conversion.C.Date(w["@coc_date_fr"]) + "', CoC_CTC = '" + Conversion.C.Date(w["@coc_date_to"]) + "' WHERE EmployeeSatisfactoryID = " + Conversion.C.Int(w["@pk"]) + " and CompID = " + Users.CompanyID + "";
+
+                string rec = Conversion.C.Str(w["@pk"]);
+                string desc = "Employee No.: " + Conversion.C.Str(w["@coc"]);
+                string fld = "Effectivity from: " + Conversion.C.Date(w["@date_of_coc"]).ToString("dd/MMM/yyyy") + ", To: " + Conversion.C.Date(w["@coc_date_fr"]).ToString("dd/MMM/yyyy") + ", until: " + Conversion.C.Date(w["@coc_date_to"]).ToString("dd/MMM/yyyy");
+                AuditController.WriteAudit(rec, desc, fld, Conversion.C.Str(w["@Employeeid"]), Enums.CRUDMode.Update, AuditController.AuditTypes.Employee_COC_Details);
+                val = nvd.UpdateDB(query, out e);
+                return val;
+            }
+            return 0;
+        }
+              
+        /// <summary>
+        /// Acts only in "delete" mode. Any other mode or input returns 0 without touching the
+        /// database.
+        /// </summary>
+        int IDao.DeleteData(object c, out string e)
+        {
+            e = string.Empty;
+            string query = string.Empty;
+            if (c is HybridDictionary)
+            {
+                HybridDictionary w = (HybridDictionary)c;
+                if (Conversion.C.Str(w["@mode"]) == "delete")
+                {
+                    // As in the update, the key is paired with CompID, so only the current
+                    // company's row can be removed.
+                    query += " " + "DELETE FROM tb_employeesatisfactory WHERE EmployeeSatisfactoryID = " + Conversion.C.Int(w["@pk"]) + " and CompID = " + Users.CompanyID + "";
+                    // Only the key and employee ID are logged, because the deleted row's values
+                    // are never read.
+                    AuditController.WriteAudit(Conversion.C.Str(w["@pk"]), string.Empty, string.Empty, Conversion.C.Str(w["@Employeeid"]), Enums.CRUDMode.Delete, AuditController.AuditTypes.Employee_COC_Details);
+                    return nvd.UpdateDB(query, out e);
+                }
+            }
+            return 0;
+        }
+
+        private static string EscapeSql(string value)
+        {
+            // Doubles each single quote so the text can sit inside a quoted SQL literal, so O'Neil
+            // becomes O''Neil. A null value is returned as null.
+            return value == null ? null : value.Replace("'", "''");
+        }
+    }
+}

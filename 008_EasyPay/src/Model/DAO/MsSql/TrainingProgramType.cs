@@ -1,0 +1,120 @@
+#region
+
+using System;
+using System.Collections.Specialized;
+using System.Data;
+
+#endregion
+
+namespace EasyPay.Model.DAO.MsSql
+{
+    /// <summary> 
+    ///     Summary description for TrainingProgramType  
+    /// </summary> 
+    public class TrainingProgramType : BaseDao, IDao
+    {
+        #region Declarations
+
+        private readonly DAL.MSDataTier dataTier = new DAL.MSDataTier();
+
+        #endregion
+
+        #region Methods
+        #region Public Methods
+
+        #region IDao Members
+
+        DataTable IDao.SelectData(object objInputStream, out string strErrorMessage)
+        {
+            strErrorMessage = string.Empty;
+            string strSQL = string.Empty;
+
+            if (objInputStream is HybridDictionary)
+            {
+                var varHidLib = (HybridDictionary)objInputStream;
+                if (ValueConverter.Str(varHidLib["DataMode"]) == "showall")
+                    strSQL = "select social_id, social from T0040_SOCIAL_CATEGORY_MASTER where cmp_id = " + Users.CompanyID;
+                if (ValueConverter.Str(varHidLib["DataMode"]) == "showById")
+                    strSQL = "select social_id, social from T0040_SOCIAL_CATEGORY_MASTER where social_id = " + ValueConverter.Int(varHidLib["DocumentNo"]) + " and cmp_id = " + Users.CompanyID;
+                return dataTier.ExecuteDataTable(strSQL, out strErrorMessage);
+            }
+            return null;
+        }
+
+        int IDao.InsertData(object objInputStream, out string strErrorMessage)
+        {
+            strErrorMessage = string.Empty;
+            string strSQL = string.Empty;
+            int intId = 0;
+
+            if (objInputStream is HybridDictionary)
+            {
+                var varHidLib = (HybridDictionary)objInputStream;
+                if (ValueConverter.Str(varHidLib["DataMode"]) == "adddata")
+                {
+                    strSQL = "if not exists(select Social_ID from T0040_SOCIAL_CATEGORY_MASTER where social_code = '" + ValueConverter.DBStr(varHidLib["ShortName"]) + "' and cmp_id = " + Users.CompanyID + ")";
+                    strSQL += " insert into T0040_SOCIAL_CATEGORY_MASTER(CMP_ID, social_code, social )";
+                    strSQL += " values('" + Users.CompanyID + "', '" + ValueConverter.DBStr(varHidLib["ShortName"]) + "', '" + ValueConverter.DBStr(varHidLib["Type"]) + "')";
+                    strSQL += ";";
+                    strSQL += " SELECT IDENT_CURRENT('T0040_SOCIAL_CATEGORY_MASTER')";
+                    intId = ValueConverter.Int(dataTier.GetExecuteScalar(strSQL, out strErrorMessage));
+                    return intId;
+                }
+            }
+            return 0;
+        }
+
+        int IDao.UpdateData(object objInputStream, out string strErrorMessage)
+        {
+            strErrorMessage = string.Empty;
+            string strSQL = string.Empty;
+            int intRes = 0;
+            if (objInputStream is HybridDictionary)
+            {
+                var varHidLib = (HybridDictionary)objInputStream;
+                if (ValueConverter.Str(varHidLib["DataMode"]) == "updatedata")
+                {
+                    strSQL = "update T0040_SOCIAL_CATEGORY_MASTER set social = '" + ValueConverter.DBStr(varHidLib["Type"]) + "' ";
+                    strSQL += " where social_id = " + ValueConverter.Int(varHidLib["DocumentNo"]);
+                    strSQL += " and CMP_ID = " + Users.CompanyID;
+                }
+                intRes = dataTier.UpdateDB(strSQL, out strErrorMessage);
+                return intRes;
+            }
+            return 0;
+        }
+
+        int IDao.DeleteData(object objInputStream, out string strErrorMessage)
+        {
+            strErrorMessage = string.Empty;
+            HybridDictionary varHidLib = (HybridDictionary)objInputStream;
+            string strSQL = string.Empty;
+            if (ValueConverter.Str(varHidLib["DataMode"]) == "deletedata")
+            {
+                strSQL = " delete from T0040_SOCIAL_CATEGORY_MASTER where social_id = " + ValueConverter.Int(varHidLib["DocumentNo"]) + " and CMP_ID = " + Users.CompanyID;
+            }
+            return dataTier.UpdateDB(strSQL, out strErrorMessage);
+        }
+
+        bool IDao.CheckRecordExist(object objInputStream, out string strErrorMessage)
+        {
+            strErrorMessage = string.Empty;
+            if (objInputStream is HybridDictionary)
+            {
+                var varHidLib = (HybridDictionary)objInputStream;
+                string strSQL = string.Empty;
+                if (ValueConverter.Str(varHidLib["DataMode"]) == "deletedata")
+                {
+                    strSQL = "select * from T0040_SOCIAL_CATEGORY_MASTER where social_id = " + ValueConverter.Int(varHidLib["DocumentNo"]) + " and cmp_id = " + Users.CompanyID;
+                    return dataTier.checkloginexist(strSQL, out strErrorMessage);
+                }
+            }
+            return false;
+        }
+
+        #endregion
+        #endregion
+
+        #endregion
+    }
+}
