@@ -1,0 +1,10 @@
+// EncodedText hides the code's own strings behind numbers; their table is not part of this
+// source and is not rebuilt. This is a lookup without a table: each number resolves to its own
+// digits, so a key written and read under the same number still meets.
+public static class EncodedText
+{
+    public static string Get(int id)
+    {
+        return id.ToString();
+    }
+}
