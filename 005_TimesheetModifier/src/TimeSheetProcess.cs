@@ -25,7 +25,7 @@ namespace TimesheetModifier
         private ArrayList ArrXmlFile = new ArrayList();
         private int updateResult;
         private StringBuilder StrQuery = new StringBuilder();
-        private Datatier dtr = new Datatier();
+        private DAL.DataTier dtr = new DAL.DataTier();
 
         public TimeSheetProcess()
         {

@@ -1,9 +1,9 @@
+using EasyPay.Model.DAO;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 
 using GardaTro.Model.DAO;
-using GardaTro.Core;
 
 #region "  ImportFieldCatalog"
     /// <summary>

@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Collections.Specialized;	
 using EasyPay.Model.DAO;
 
-using EasyPay.Web;
 using EasyPay.Model;
 using EasyPay.Core;
 

@@ -44,7 +44,6 @@ namespace CALDABEX.Dataset {
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class dtResultRow : global::System.Data.DataRow {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

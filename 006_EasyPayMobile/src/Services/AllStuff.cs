@@ -7,7 +7,6 @@ using EasyPay;
 using EasyPay.Model;
 using System.Collections.Specialized;
 using Conversion;
-using EasyPay.Helper_Classes;
 
 namespace EasyPayMobile.Services
 {

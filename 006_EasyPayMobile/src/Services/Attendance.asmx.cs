@@ -4,7 +4,6 @@ using EasyPay;
 using EasyPay.Core;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
-using EasyPayMobile.Task;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;

@@ -9,7 +9,6 @@ using System.Web.Script.Serialization;
 using System.Text.RegularExpressions;
 using EasyPay;using System.Web.Script.Services;
 using EasyPay.Model;using Conversion;
-using EasyPay.Model.Common;
 namespace EasyPayMobile.Services
 {
     [WebService(Namespace = "http://tempuri.org/")]

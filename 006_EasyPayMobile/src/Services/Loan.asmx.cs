@@ -61,7 +61,7 @@ namespace EasyPayMobile.Services
             {
                 System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 HybridDictionary paramList = new HybridDictionary();
-                EasyPay.Model.DAO.MsSql.LoanLedgerDetails loanDetail = new EasyPay.Model.DAO.MsSql.LoanLedgerDetails();
+                EasyPay.Model.DAO.IDao loanDetail = new EasyPay.Model.DAO.MsSql.LoanLedgerDetails();
                 List<LoanDetails> loanDetailsList = new List<LoanDetails>();
                 LoanDetailsList ld = new LoanDetailsList();
                 List<LoanDetailsList> ll = new List<LoanDetailsList>();

@@ -1,5 +1,4 @@
 using EasyPay;
-using EasyPay.Data;
 using EasyPay.Model;
 using EasyPay.Rpt;
 using EasyPay.View;

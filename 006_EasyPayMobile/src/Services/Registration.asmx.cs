@@ -13,7 +13,6 @@ using System.Web.Services.Protocols;
 using System.ComponentModel;
 using EasyPay;
 using EasyPay.Model;
-using EasyPay.Data;
 using EasyPay.View;
 using System.Net;
 using System.Xml;

@@ -9,7 +9,7 @@ namespace EasyPay.Dataset {
         public partial class dtManuallSalarySheetDataTable : global::System.Data.TypedTableBase<dtManuallSalarySheetRow> {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal void InitializeColumns2() {
+            internal void InitializeColumns() {
                 this.ManualSalaryColumn0012 = base.Columns[StringTable.ResolveString(143504459)];
                 this.ManualSalaryColumn0022 = base.Columns[StringTable.ResolveString(143504417)];
                 this.ManualSalaryColumn0032 = base.Columns[StringTable.ResolveString(143504447)];

@@ -9,7 +9,7 @@ namespace EasyPay.Dataset {
         public partial class dtManuallSalarySheetDataTable : global::System.Data.TypedTableBase<dtManuallSalarySheetRow> {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            private void InitializeColumns() {
+            private void InitializeColumns2() {
                 this.ManualSalaryColumn001 = new global::System.Data.DataColumn(StringTable.jj(143504459), typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.ManualSalaryColumn001);
                 this.ManualSalaryColumn002 = new global::System.Data.DataColumn(StringTable.jj(143504417), typeof(string), null, global::System.Data.MappingType.Element);

@@ -1,4 +1,3 @@
-using EasyPay.Action;
 using System;
 using System.Collections.Generic;
 using System.DirectoryServices;

@@ -4,7 +4,7 @@ using System.Collections.Specialized;
 using System.Data.SqlTypes;
 using System.IO;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 using Conversion;
 using EasyPayDomain;

@@ -11,7 +11,7 @@ namespace EasyPay.Model
     /// Model for company assets, written through the request's NHibernate session. Duplicates are
     /// checked through DaoAssetMaster.
     /// </summary>
-    public class M_Asset : EasyPay.Core.ModelBase, IModel
+    public class M_Asset : ModelBase, IModel
     {
         #region IModel Members
 

@@ -4,7 +4,6 @@ using EasyPayDomain;
 using NHibernate;
 using EasyPay.Model.DAO;
 using EasyPay.Core;
-using EasyPayDomain.NHibernateMap;
 
 namespace EasyPay.Model
 {
@@ -12,7 +11,7 @@ namespace EasyPay.Model
     /// Model for asset groups, written through the request's NHibernate session. Duplicates are
     /// checked through DaoAssetGrpMast.
     /// </summary>
-    public class M_AssetGroup : EasyPay.Core.ModelBase, IModel
+    public class M_AssetGroup : ModelBase, IModel
     {
         #region IModel Members
 

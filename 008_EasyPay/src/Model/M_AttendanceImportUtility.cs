@@ -5,10 +5,8 @@ using System.Collections.Specialized;
 using DAL;
 using EasyPay.Model;
 using EasyPay.Utils;
-using EasyPay.Utils.Base;
 using EasyPayDomain;
 using System.Collections.Generic;
-using EasyPay.Utils.DevEx;
 using EasyPay.Core;
 namespace EasyPay.Model
 {

@@ -12,7 +12,7 @@ using System.Web.SessionState;
 using System.Timers;
 using System.IO;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using EasyPayDomain;
 using EasyPay.Model;
 using EasyPay.Model.DAO;

@@ -77,7 +77,7 @@ namespace EasyPay.Model
                     // The mode is stored in Hash before the duplicate check, which receives this
                     // same Hash.
                     Hash[ModelConstants.CRUD_MODE] = enmSaveMode;
-                    IDao re = (IDao) Factory.ObjectFactory.CreateObject("INT");
+                    IDao re = (IDao) ObjectFactory.CreateObject("INT");
                     EasyPayDomain.TblCourse objDomain = (EasyPayDomain.TblCourse) mfCopyToDomainObject(new EasyPayDomain.TblCourse(), true);
                     ISession Session = NHibernateHttpModule.CurrentSession;
                     ITransaction Trans = null;
@@ -125,7 +125,7 @@ namespace EasyPay.Model
                 if(ValueConverter.Str(Hash[ModelConstants.BTN_MODE]) == ModelConstants.MODE_CALL_DIRECT_SP)
                 {
                     int lint;
-                    IDao re = (IDao) Factory.ObjectFactory.CreateObject("INT");
+                    IDao re = (IDao) ObjectFactory.CreateObject("INT");
                     #region "Manage Training Courses"
                     if(ValueConverter.Str(Hash[ModelConstants.PROC_MODE]) == ModelConstants.S_M_I)
                     {
@@ -367,7 +367,7 @@ namespace EasyPay.Model
                     else if(ValueConverter.Str(Hash[ModelConstants.PROC_MODE]) == ModelConstants.WF_PART_LIST_I)
                     {
                         // Participant lists use a separate DAO from the one created above.
-                        re = (IDao) Factory.ObjectFactory.CreateObject("WFLW");
+                        re = (IDao) ObjectFactory.CreateObject("WFLW");
                         // Only this MODULE_NAME test lowercases the stored value. The MODE_COURSE
                         // test further down compares it as stored.
                         if(ValueConverter.Str(Hash["MODULE_NAME"]).ToLower() == ModelConstants.MODE_EMPLOYEE)
@@ -422,7 +422,7 @@ namespace EasyPay.Model
                         // SELECTED_PID is cleared before the select and filled with the letter
                         // status XML afterwards.
                         Hash["SELECTED_PID"] = string.Empty;
-                        IDao ur = (IDao) Factory.ObjectFactory.CreateObject("TVW_FUN");
+                        IDao ur = (IDao) ObjectFactory.CreateObject("TVW_FUN");
                         this.DataSource = ur.SelectDataSet(this.Hash, out this.ExcMessage);
                         if(string.IsNullOrEmpty(this.ExcMessage))
                         {
@@ -459,7 +459,7 @@ namespace EasyPay.Model
                 Hash = (HybridDictionary) c;
                 if(ValueConverter.Str(Hash[ModelConstants.BTN_MODE]) == ModelConstants.MODE_CALL_DIRECT_SP)
                 {
-                    IDao re = (IDao) Factory.ObjectFactory.CreateObject("INT");
+                    IDao re = (IDao) ObjectFactory.CreateObject("INT");
                     if(ValueConverter.Str(Hash[ModelConstants.PROC_MODE]) == ModelConstants.S_C_S)
                     {
                         this.DataSource = re.SelectDataSet(this.Hash, out this.ExcMessage);
@@ -712,7 +712,7 @@ namespace EasyPay.Model
                 }
                 if(ValueConverter.Str(Hash[ModelConstants.BTN_MODE]) == ModelConstants.MODE_CALL_DIRECT_SP)
                 {
-                    IDao re = (IDao) Factory.ObjectFactory.CreateObject("INT");
+                    IDao re = (IDao) ObjectFactory.CreateObject("INT");
                     #region "Manage Training Courses"
                     if(ValueConverter.Str(Hash[ModelConstants.PROC_MODE]) == ModelConstants.S_M_D)
                     {
@@ -980,7 +980,7 @@ namespace EasyPay.Model
             if(strNoSuc.Length > 0)
             {
                 string strS = string.Empty;
-                EasyPay.Model.DAO.IDao lobjD = (EasyPay.Model.DAO.IDao) Factory.ObjectFactory.CreateObject("STSC");
+                EasyPay.Model.DAO.IDao lobjD = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject("STSC");
                 HybridDictionary lHTbl = new HybridDictionary();
                 lHTbl[ModelConstants.PROC_MODE] = "BS_SEND_DETAILS_INSERT";
                 lHTbl["XML_STRING"] = strNoSuc.ToString();

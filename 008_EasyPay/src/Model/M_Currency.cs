@@ -4,7 +4,7 @@ using System.Data;
 using System.Collections.Specialized;
 
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 using Conversion;
 using EasyPayDomain;

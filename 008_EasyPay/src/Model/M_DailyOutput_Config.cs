@@ -6,6 +6,7 @@ using EasyPay.Model.DAO;
 using Enums = EasyPay.Core.Enums;
 
 using NHibernate;
+using Conversion;
 
 namespace EasyPay.Model
 {

@@ -7,6 +7,7 @@ using EasyPay.Model.DAO;
 using Enums = EasyPay.Core.Enums;
 
 using NHibernate;
+using Conversion;
 
 namespace EasyPay.Model
 {

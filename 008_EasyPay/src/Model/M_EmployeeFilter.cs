@@ -5,7 +5,6 @@ using EasyPay.Core;
 using EasyPayDomain;
 using EasyPay.Model.DAO;
 using NHibernate;
-using EasyPay.Resources;
 
 namespace EasyPay.Model
 {

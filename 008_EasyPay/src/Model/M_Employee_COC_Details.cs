@@ -1,6 +1,5 @@
 using System.Web;
 using System.Collections.Specialized;
-using EasyPay.Model.Interface;
 using EasyPay.Core;
 using EasyPay.Model.DAO;
 namespace EasyPay.Model

@@ -1,9 +1,8 @@
 using System;
 using System.Data;
-using EasyPay.Enums;
+using static EasyPay.Enums;
 using System.Collections.Specialized;
 using EasyPay.Utils;
-using EasyPay.Resource;
 using EasyPay.Model.DAO;
 using EasyPay.Core;
 using NHibernate;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Web;
-using EasyPay.Model.Interface;
 using EasyPay.Model.DAO;
 using EasyPay.Core;
 using System.Collections.Specialized;

@@ -1,8 +1,7 @@
 using System;
-using EasyPay.Enums;
+using static EasyPay.Enums;
 using System.Collections.Specialized;
 using EasyPay.Utils;
-using EasyPay.Resource;
 using EasyPay.Model.DAO;
 using EasyPay.Core;
 using NHibernate;

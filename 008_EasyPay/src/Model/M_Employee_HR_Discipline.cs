@@ -1,8 +1,7 @@
 using System;
 using EasyPayDomain;
 using EasyPay.Utils;
-using EasyPay.Enums;
-using EasyPay.Resource;
+using static EasyPay.Enums;
 using EasyPay.Model.DAO;
 using System.Collections.Specialized;
 using NHibernate;

@@ -2,10 +2,9 @@ using System;
 using System.Data;
 using System.Collections.Specialized;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using EasyPayDomain;
 using EasyPay.Model.DAO;
-using EasyPay.Model.DAO.SQLite;
 using System.IO;
 using EasyPay.Core;
 namespace EasyPay.Model

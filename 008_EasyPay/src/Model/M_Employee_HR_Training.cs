@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using EasyPay.Model.DAO;
 using EasyPay.Model;
-using CBSUtitlity;
 using EasyPayDomain;
 using EasyPay.Model.DAO.MsSql;
 

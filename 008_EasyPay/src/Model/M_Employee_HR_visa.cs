@@ -1,6 +1,5 @@
 using System;
 using System.Web;
-using EasyPay.Model.Interface;
 using EasyPay.Core;
 using System.Collections.Specialized;
 using EasyPay.Model.DAO;

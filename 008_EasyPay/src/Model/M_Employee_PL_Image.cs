@@ -8,7 +8,6 @@ using System.Collections.Specialized;
 using NHibernate.Criterion;
 using EasyPayDomain;
 using NHibernate.Transform;
-using NHibernateHttpModule = EasyPayDomain.NHibernateHttpModule;
 
 namespace EasyPay.Model
 {

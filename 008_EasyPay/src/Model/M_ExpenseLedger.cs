@@ -1,6 +1,5 @@
 using System;
 using EasyPay.Model.DAO;
-using APP_BL;
 using System.Collections.Specialized;
 using EasyPayDomain;
 using Conversion;

@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using System.Data;
 using EasyPay.Core;
 using EasyPay.Model.DAO;
-using EasyPay.Model.DAO.DRAROVIO;
 using EasyPay.Utils;
 
 

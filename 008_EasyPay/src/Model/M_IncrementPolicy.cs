@@ -185,7 +185,7 @@ namespace EasyPay.Model
 
                         case Core.FireFunctions.LoadingGroupLevel://Grouplevel
                             // Group levels come from their own DAO, not the one created above.
-                            EasyPay.Model.DAO.IDao l_daoGroupLevel = (EasyPay.Model.DAO.IDao)EasyPay.Core.ObjectFactory.CreateObject(Core.DaoObjects.GroupLevel);
+                            EasyPay.Model.DAO.IDao l_daoGroupLevel = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Core.DaoObjects.GroupLevel);
                             DataSource = l_daoGroupLevel.SelectData(Hash, out ExcMessage);
                             ResultType = Enums.Result.Success;
                             break;

@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 
 using NHibernate;
 
-using NHibernateSample.AppCode.Utilities;
 
 namespace EasyPay.Model
 {

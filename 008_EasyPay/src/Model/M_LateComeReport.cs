@@ -2,7 +2,6 @@ using System.Collections.Specialized;
 
 using NHibernate;
 
-using NHibernateSample.AppCode.Utilities;
 
 namespace EasyPay.Model
 {

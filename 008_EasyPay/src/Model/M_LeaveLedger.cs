@@ -5,7 +5,6 @@ using System.Data;
 using NHibernate;
 
 using EasyPay;
-using NHibernateSample.AppCode.Utilities;
 
 using EasyPay.Model.DAO;
 

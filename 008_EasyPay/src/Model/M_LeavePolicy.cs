@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 
 using NHibernate;
 
-using NHibernateSample.AppCode.Utilities;
 
 using EasyPay.Core;
 using EasyPay.Model.DAO;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Specialized;
-using EasyPay.Base;
 using EasyPayDomain;
 using NHibernate;
-using EasyPay.BLL;
 using EasyPay.Model.DAO;
 
 namespace EasyPay.Model

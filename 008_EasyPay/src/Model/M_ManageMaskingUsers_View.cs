@@ -2,7 +2,6 @@ using System.Collections.Specialized;
 using EasyPay.Core;
 using EasyPay.Model.DAO;
 using EasyPay.Utils;
-using EasyPay.Model.DAO.DRAROVIO;
 
 namespace EasyPay.Model
 {

@@ -1,6 +1,5 @@
 using EasyPay.Core;
 using EasyPay.Model.DAO;
-using EasyPay.Model.DTO;
 
 using NHibernate;
 

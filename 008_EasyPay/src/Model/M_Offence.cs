@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Specialized;
 using EasyPayDomain;
-using EasyPay.Factory;
 using EasyPay.Core;
 using EasyPay.Model.DAO;
 using EasyPay.Model;

@@ -3,7 +3,6 @@ using EasyPayDomain;
 using EasyPay.Model;
 using NHibernate;
 using System.Data;
-using EasyPay.Factory;
 using EasyPay.Model.DAO;
 using EasyPay.Core;
 

@@ -3,18 +3,13 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Data.SqlClient;
 using System.Web;
-using EasyPay.Model.BusinessEntities;
 using EasyPay.Model.DAO;
-using EasyPay.Model.ValueObjects;
-using EasyPay.Model.Repositories;
-using EasyPay.Model.Services;
 using NHibernate;
 using EasyPay.Core;
 using System.Web.Util;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.IO;
-using EasyPay.Core.Trace;
 using EasyPayDomain;
 namespace EasyPay.Model
 {

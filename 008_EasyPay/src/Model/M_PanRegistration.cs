@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using EasyPayDomain;
 using EasyPay.Model;
 using NHibernate;
-using EasyPay.Factory;
 using EasyPay.Model.DAO;
 using EasyPay.Core;
 

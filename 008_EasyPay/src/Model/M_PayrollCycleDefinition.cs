@@ -1,5 +1,4 @@
 using System.Collections.Specialized;
-using EasyPay.Factory;
 using EasyPay.Model.DAO;
 using EasyPay.Model;
 using NHibernate;

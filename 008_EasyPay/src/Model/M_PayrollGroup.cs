@@ -2,7 +2,6 @@ using System.Collections.Specialized;
 using EasyPayDomain;
 using EasyPay.Model;
 using NHibernate;
-using EasyPay.Factory;
 using EasyPay.Model.DAO;
 using EasyPay.Core;
 

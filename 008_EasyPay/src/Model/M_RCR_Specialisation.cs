@@ -1,11 +1,10 @@
 using System;
 using System.Web;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using NHibernate.Metadata;
 using System.Collections.Specialized;
 using EasyPay.Model.DAO;
-using SearchBO;
 using EasyPayDomain;
 
 namespace EasyPay.Model

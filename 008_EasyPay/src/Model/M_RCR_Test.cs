@@ -3,10 +3,9 @@ using System.Collections.Specialized;
 using System.Web;
 using System.Xml.XPath;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using NHibernate.Metadata;
 using EasyPay.Model.DAO;
-using SearchBO;
 using EasyPayDomain;
 using EasyPay.Core;
 

@@ -1,10 +1,9 @@
 using System.Web;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using NHibernate.Metadata;
 using System.Collections.Specialized;
 using EasyPay.Model.DAO;
-using SearchBO;
 using EasyPay.Core;
 
 namespace EasyPay.Model

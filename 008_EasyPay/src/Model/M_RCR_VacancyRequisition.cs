@@ -4,11 +4,9 @@ using System.IO;
 using System.Data;
 using MySql.Data.MySqlClient;
 using EasyPay.Model.DAO;
-using EasyPay.Model.DAO.DBFactory;
 using EasyPay.Core;
 using EasyPayDomain;
 using NHibernate;
-using RightsManager;
 
 namespace EasyPay.Model
 {

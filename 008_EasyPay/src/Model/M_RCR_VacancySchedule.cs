@@ -1,9 +1,7 @@
 using EasyPay.Model.DAO;
-using EasyPay.Model.DAO.DBFactory;
 using System.Collections.Specialized;
 using EasyPay.Core;
 using System.IO;
-using RightsManager;
 using MySql.Data.MySqlClient;
 using EasyPayDomain;
 

@@ -1,9 +1,7 @@
 using System;
 using EasyPay.Model.DAO;
-using EasyPay.Model.DAO.DBFactory;
 using System.Collections.Specialized;
 using System.IO;
-using RightsManager;
 using EasyPayDomain;
 using NHibernate;
 

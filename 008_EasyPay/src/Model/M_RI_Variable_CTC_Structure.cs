@@ -1,7 +1,5 @@
 using System.Collections.Specialized;
 using EasyPay.Model.DAO;
-using EasyPay.Model.DAO.ModelFactory;
-using EasyPay.BusinessModel.DAO.DB;
 using EasyPay.Core;
 
 

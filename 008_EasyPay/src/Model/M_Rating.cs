@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using EasyPayDomain;
 using EasyPay.Core;
 using EasyPay.Model.DAO;
-using EasyPay.Security;
 using NHibernate;
 using System.Web;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Specialized;
 
-using EasyPayWeb;
 using EasyPay.Model.DAO;
 using EasyPayDomain;
 using EasyPay.Core;

@@ -5,7 +5,6 @@ using EasyPay.Core;
 using System.Reflection;
 using EasyPay.Model.DAO;
 using NHibernate;
-using EasyPay.Process;
 namespace EasyPay.Model
 {
     /// <summary>

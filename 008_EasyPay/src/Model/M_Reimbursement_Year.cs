@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 
-using EasyPayWeb;
 using EasyPay.Model.DAO;
 using EasyPayDomain;
 using EasyPay.Core;

@@ -3,10 +3,7 @@ using EasyPayDomain;
 using EasyPay.Core;
 using EasyPay.Model.DAO;
 using NHibernate;
-using EasyPay.BSL.ShiftMgmt;
-using EasyPay.BSL.CommonApp.ShiftMgmgt;
 using NHibernate.Criterion;
-using EasyPay.BSL.LeaveManagement.Leave_Management.Transactions;
 
 namespace EasyPay.Model
 {

@@ -3,8 +3,6 @@ using EasyPayDomain;
 using EasyPay.Core;
 using EasyPay.Model.DAO;
 using NHibernate;
-using EasyPay.BSL.ShiftMgmt;
-using EasyPay.BSL.CommonApp.ShiftMgmgt;
 using NHibernate.Criterion;
 
 namespace EasyPay.Model

@@ -6,8 +6,6 @@ using System.Reflection;
 using EasyPay.Model.DAO;
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;
-using EasyPay.BSL.ShiftMgmt;
-using EasyPay.Controller.ADMIN;
 using NHibernate;
 using System.Web;
 

@@ -1,6 +1,5 @@
 namespace EasyPay.Model
 {
-    using EasyPay.Lib;
     using EasyPay.Model.DAO;
     using EasyPay.Utils;
     using System;
@@ -8,7 +7,6 @@ namespace EasyPay.Model
     using System.Data;
     using System.IO;
     using System.Text;
-    using UtilsLib;
 
     public class M_SalaryProcess_ImportData : ModelBase, IModel
     {

@@ -4,7 +4,7 @@ using EasyPay.Model.DAO;
 using System.Collections.Specialized;
 using EasyPayDomain;
 using NHibernate;
-using Enums;
+using static EasyPay.Enums;
 using System.Data;
 using NHibernate.Criterion;
 

@@ -3,7 +3,7 @@ using System.Collections.Specialized;
 using System.Linq;
 
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 using EasyPay.Core;
 using EasyPay.Model.DAO;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using EasyPay.Core;
 using EasyPay.Model.DAO;
-using EasyPay.Model.DAO.DRAROVIO;
 using EasyPay.Utils;
 
 namespace EasyPay.Model

@@ -5,7 +5,7 @@ using EasyPay.Model.DAO;
 using System.Collections.Specialized;
 using EasyPayDomain;
 using NHibernate;
-using Enums;
+using static EasyPay.Enums;
 using System.Data;
 using NHibernate.Criterion;
 using EasyPay.Core;

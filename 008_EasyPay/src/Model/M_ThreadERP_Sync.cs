@@ -1,7 +1,7 @@
 using System.Collections.Specialized;
 
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 using EasyPay.Core;
 using EasyPay.Model.DAO;

@@ -2,7 +2,7 @@ using System.Collections.Specialized;
 using System.Data;
 
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 using EasyPay.Core;
 using EasyPay.Model.DAO;

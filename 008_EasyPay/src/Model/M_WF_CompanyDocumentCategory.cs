@@ -3,7 +3,6 @@ using EasyPay.Core;
 using System.Collections.Specialized;
 using System.Web.Security;
 using ValueConverter = Conversion.ValueConverter;
-using Utility = EasyPay.Core.Utility;
 
 namespace EasyPay.Model
 {

@@ -4,7 +4,6 @@ using EasyPay.Core;
 using System.Collections.Specialized;
 using System.Web.Security;
 using ValueConverter = Conversion.ValueConverter;
-using Utility = EasyPay.Core.Utility;
 using System.IO;
 
 namespace EasyPay.Model

@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using EasyPay.Model.DAO;
 using EasyPay.Utils;
 using System.Data.SqlClient;
-using EasyPay.Service.UserSecurity;
 using System.Net.Mail;
 
 namespace EasyPay.Model
@@ -54,7 +53,7 @@ namespace EasyPay.Model
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)])
                         == StringTable.ResolveString(143281673))
                 {
-                    IDao dao = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(146614014));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146614014));
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)])
                         == StringTable.ResolveString(146379251))
                     {
@@ -128,7 +127,7 @@ namespace EasyPay.Model
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)])
                         == StringTable.ResolveString(143281673))
                 {
-                    IDao dao = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(146614014));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146614014));
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)])
                         == StringTable.ResolveString(146379548) ||
                         ValueConverter.Str(Hash[StringTable.ResolveString(143289925)])
@@ -162,7 +161,7 @@ namespace EasyPay.Model
                     == StringTable.ResolveString(143281673))
                 {
                     IDao dao =
-                    (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(146614014));
+                    (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146614014));
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)])
                         == StringTable.ResolveString(146382815))
                     {

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Specialized;
 using EasyPay.Model.DAO;
 using EasyPay.Core;
-using EasyPay.WF;
 using System.Data;
 using EasyPay.Utils;
-using EasyPay.Service.UserSecurity;
 using System.Data.SqlClient;
 using System.Web;
 
@@ -49,7 +47,7 @@ namespace EasyPay.Model
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)])
                         == StringTable.ResolveString(143281673))
                 {
-                    IDao dao = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(145940597));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145940597));
                     // These plain insert and update branches set Success up front. The ExcMessage
                     // check at the end turns that into Error when the DAO reported a problem.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)])
@@ -226,7 +224,7 @@ namespace EasyPay.Model
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)])
                         == StringTable.ResolveString(143281673))
                 {
-                    IDao dao = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(145940597));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145940597));
 
 
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)])
@@ -247,7 +245,7 @@ namespace EasyPay.Model
                         // The branch value is swapped so the DAO runs a different query. It is
                         // restored below, so Hash leaves with the value the caller sent.
                         Hash[StringTable.ResolveString(143289925)] = StringTable.ResolveString(146687802);
-                        dao = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(145940597));
+                        dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145940597));
                         DataSet ds = dao.SelectDataSet(Hash, out ExcMessage);
                         // This assumes the DAO returned a DataSet holding at least one table.
                         DataTable dtLoanRequest = ds.Tables[0];
@@ -274,7 +272,7 @@ namespace EasyPay.Model
                     {
                         // Six branch values use this separate DAO with identical code. The branch
                         // value in Hash is what tells them apart.
-                        IDao ProviderDAO = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
+                        IDao ProviderDAO = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
                         DataSource = ProviderDAO.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
@@ -282,14 +280,14 @@ namespace EasyPay.Model
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)])
                         == StringTable.ResolveString(143684286))
                     {
-                        IDao ProviderDAO = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
+                        IDao ProviderDAO = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
                         DataSource = ProviderDAO.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)])
                         == StringTable.ResolveString(143683917))
                     {
-                        IDao ProviderDAO = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
+                        IDao ProviderDAO = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
                         DataSource = ProviderDAO.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
@@ -297,7 +295,7 @@ namespace EasyPay.Model
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)])
                         == StringTable.ResolveString(143683868))
                     {
-                        IDao ProviderDAO = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
+                        IDao ProviderDAO = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
                         DataSource = ProviderDAO.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
@@ -305,14 +303,14 @@ namespace EasyPay.Model
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)])
                         == StringTable.ResolveString(143684053))
                     {
-                        IDao ProviderDAO = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
+                        IDao ProviderDAO = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
                         DataSource = ProviderDAO.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)])
                         == StringTable.ResolveString(142984965))
                     {
-                        IDao ProviderDAO = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
+                        IDao ProviderDAO = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
                         DataSource = ProviderDAO.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
@@ -372,7 +370,7 @@ namespace EasyPay.Model
             {
                 Hash = (HybridDictionary)c;
                 IDao dao = null;
-                dao = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(145940723));
+                dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145940723));
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)])
                         == StringTable.ResolveString(146690525))
                 {
@@ -413,7 +411,7 @@ namespace EasyPay.Model
                 else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)])
                         == StringTable.ResolveString(146380225))
                 {
-                    dao = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(143331188));
+                    dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143331188));
                     // If the existence check finds a record, the delete is stopped with an alert.
                     bool bRet = dao.CheckRecordExist(Hash, out ExcMessage);
                     if (bRet)
@@ -423,7 +421,7 @@ namespace EasyPay.Model
                     }
                     else
                     {
-                        dao = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(143184264));
+                        dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143184264));
                         // The branch value is switched for the delete call and restored before
                         // ExcMessage is tested, so Hash leaves with the value the caller sent.
                         Hash[StringTable.ResolveString(143289925)] = StringTable.ResolveString(142992460);
@@ -444,7 +442,7 @@ namespace EasyPay.Model
                 else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)])
                         == StringTable.ResolveString(145082052))
                 {
-                    dao = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(146584483));
+                    dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146584483));
                     DataSource = dao.DeleteData(Hash, out ExcMessage);
                     if (ExcMessage == string.Empty)
                     {

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Specialized;
 using EasyPay.Model.DAO;
-using EasyPay.WF;
 using System.Data.SqlClient;
 using System.Net.Mail;
-using EasyPay.Service.UserSecurity;
 
 namespace EasyPay.Model
 {
@@ -49,7 +47,7 @@ namespace EasyPay.Model
                 Hash = (HybridDictionary)c;
 
                 // The DAO is created before the gate test, so it is built even when nothing runs.
-                IDao dao = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(145940692));
+                IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145940692));
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)])
                     == StringTable.ResolveString(143281673))
                 {
@@ -86,7 +84,7 @@ namespace EasyPay.Model
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)])
                     == StringTable.ResolveString(143281673))
                 {
-                    IDao dao = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(145940692));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145940692));
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)])
                             == StringTable.ResolveString(146690223))
                     {
@@ -116,7 +114,7 @@ namespace EasyPay.Model
                     {
                         // These two branch values switch to a different DAO and return a single
                         // object through SelectObject.
-                        dao = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(146674148));
+                        dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146674148));
                         DataSource = dao.SelectObject(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }

@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using EasyPay.Model.DAO;
 using EasyPay.Utils;
 using System.Data.SqlClient;
-using EasyPay.Service.UserSecurity;
 using System.Net.Mail;
 
 namespace EasyPay.Model
@@ -47,7 +46,7 @@ namespace EasyPay.Model
             {
                 Hash = (HybridDictionary)c;
 
-                IDao dao = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(146674148));
+                IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146674148));
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)])
                     == StringTable.ResolveString(143281673))
                 {
@@ -89,7 +88,7 @@ namespace EasyPay.Model
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)])
                         == StringTable.ResolveString(143281673))
                 {
-                    IDao dao = (IDao)Model.ObjectFactory.CreateObject(StringTable.ResolveString(146674148));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146674148));
                     // The branch value picks the call kind: SelectData for these two, SelectObject
                     // for the next six, SelectDataSet for the last.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(142714017) ||

@@ -3,6 +3,7 @@ using System.Collections.Specialized;
 using System.Data;
 using EasyPay.Model.DAO;
 using EasyPay.Core;
+using Conversion;
 
 
 

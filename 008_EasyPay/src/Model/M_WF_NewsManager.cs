@@ -3,6 +3,7 @@ using EasyPay.Model.DAO;
 using System.Collections.Specialized;
 using EasyPay.Core;
 using System.Data;
+using Conversion;
 
 
 namespace EasyPay.Model

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using EasyPay.Model.DAO;
+using Conversion;
 
 
 

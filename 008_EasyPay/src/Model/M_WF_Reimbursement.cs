@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Collections.Specialized;
-using EasyPay.Core.Log;
 using EasyPay.Utils;
 using EasyPay.Core;
 using EasyPay.Model.DAO;

@@ -1,5 +1,4 @@
 using System.Web;
-using EasyPay.Model.Interface;
 using EasyPay.Model.DAO;
 using EasyPay.Core;
 using System.Collections.Specialized;

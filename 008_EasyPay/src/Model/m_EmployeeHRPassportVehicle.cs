@@ -5,11 +5,10 @@ namespace EasyPay.Model
     using NHibernate;
     using Enums = EasyPay.Enums;
     using DataConstants = EasyPayConstants.DataConstants;
-    using Conversion = EasyPay.Conversion;
     using EasyPayDomain;
     using EasyPay.Model.DAO;
-    using Audit = EasyPay.Core.AuditController;
     /// <summary>
+    using Audit = EasyPay.Core.AuditController;
     /// Model for an employee's passport, driving licence, vehicle and membership fields. Every
     /// entry point takes a HybridDictionary request routed by its DAO_METHOD and DAO_ACTION
     /// entries. Outcomes are reported through Message, ExcMessage, ResultType and DataSource, not

@@ -6,10 +6,9 @@ namespace EasyPay.Model
     using NHibernate;
     using DataConstants = EasyPayConstants.DataConstants;
     using Enums = EasyPay.Enums;
-    using Conversion = EasyPay.Conversion;
     using EasyPay.Model.DAO;
-    using Audit = EasyPay.Core.AuditController;
     /// <summary>
+    using Audit = EasyPay.Core.AuditController;
     /// Model for employee photos stored as TblEmployeeImage. It uses the same HybridDictionary
     /// request convention and reports through Message, ExcMessage, ResultType and DataSource.
     /// </summary>

@@ -4,7 +4,6 @@ namespace EasyPay.Model
     using NHibernate;
     using DataConstants = EasyPayConstants.DataConstants;
     using Enums = EasyPay.Enums;
-    using Conversion = EasyPay.Conversion;
     using EasyPay.Model.DAO;
 
     /// <summary>

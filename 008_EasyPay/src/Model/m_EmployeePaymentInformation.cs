@@ -6,9 +6,7 @@ namespace EasyPay.Model
     using NHibernate;
     using DataConstants = EasyPayConstants.DataConstants;
     using Enums = EasyPay.Enums;
-    using Conversion = EasyPay.Conversion;
     using EasyPay.Model.DAO;
-    using EasyPayConstants;
     /// <summary>
     /// Model for an employee's payment information: payment mode, bank branch, account details and
     /// transfer settings. Writes go through an NHibernate transaction, and reads go through DAOs or

@@ -5,14 +5,12 @@ using System.Web.UI.HtmlControls;
 using System.Collections.Specialized;
 using System.Linq;
 using EasyPay.Core;
-using EasyPay.Util;
 using EasyPay.Model.DAO;
 
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using EasyPay.Util.ControlHelpers;
 
 namespace EasyPay.Utils
 {

@@ -7,9 +7,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
-using EasyPayDomain.BAL;
-using EasyPayDomain.BEL;
-using EasyPayDomain.Interface;
 
 namespace EasyPay.View
 {

@@ -34,6 +34,15 @@ namespace Conversion
         }
 
         /// <summary>
+        /// Checks whether an object is empty or holds only white space.
+        /// </summary>
+        /// <param name="o">Object to check.</param>
+        public static bool IsBlank(object o)
+        {
+            return o == null || o == DBNull.Value || o.ToString().Trim() == "";
+        }
+
+        /// <summary>
         /// Converts an object to a boolean.
         /// </summary>
         /// <param name="bl">Object to convert.</param>
@@ -105,6 +114,15 @@ namespace Conversion
             short.TryParse(sdec, out i);
             if (innerBool(sh)) return 1;
             return i;
+        }
+
+        /// <summary>
+        /// Converts an object to a float; like Dbl, a boolean true gives 1.
+        /// </summary>
+        /// <param name="flt">Object to convert.</param>
+        public static float Flt(object flt)
+        {
+            return (float)Dbl(flt);
         }
 
         private static bool innerBool(object obj)
@@ -428,11 +446,95 @@ namespace Conversion
             }
         }
 
+        /// <summary>
+        /// The date and time format of the database literals (yyyy-MM-dd HH:mm:ss).
+        /// </summary>
+        public const string FULL_DBDATE_TIME = "yyyy-MM-dd HH:mm:ss";
+
+        /// <summary>
+        /// Encodes a value for a JavaScript string literal (quotes, backslashes, line breaks and
+        /// the characters that would close a script block are escaped).
+        /// </summary>
+        public static string JSEncode(object value)
+        {
+            return System.Web.HttpUtility.JavaScriptStringEncode(Str(value));
+        }
+
+        /// <summary>
+        /// The posted value, or where it is empty the value posted under the fallback field name.
+        /// </summary>
+        public static string JSValue(object value, string fallbackField)
+        {
+            if (!IsBlank(value)) return Str(value);
+            System.Web.HttpContext context = System.Web.HttpContext.Current;
+            return context == null ? "" : Str(context.Request.Form[fallbackField]);
+        }
+
+        /// <summary>
+        /// The English name of a month (1 to 12), or its three-letter short form.
+        /// </summary>
+        public static string GetMonthName(int month, bool shortName)
+        {
+            if (month < 1 || month > 12) return "";
+            System.Globalization.DateTimeFormatInfo info = System.Globalization.CultureInfo.InvariantCulture.DateTimeFormat;
+            return shortName ? info.GetAbbreviatedMonthName(month) : info.GetMonthName(month);
+        }
+
+        /// <summary>
+        /// Minutes as hours and minutes, e.g. 135 gives "02:15".
+        /// </summary>
+        public static string ConvertMinutesToHHMM(object minutes)
+        {
+            int total = Int(Math.Round(Dbl(minutes)));
+            string sign = total < 0 ? "-" : "";
+            total = Math.Abs(total);
+            return sign + (total / 60).ToString("00") + ":" + (total % 60).ToString("00");
+        }
+
+        /// <summary>
+        /// Hours and minutes ("HH:MM", or a plain number of hours) as minutes, e.g. "02:15" gives 135.
+        /// </summary>
+        public static double ConvertHHMMToMinutes(object hhmm)
+        {
+            string text = Str(hhmm).Trim();
+            if (text.Contains(":"))
+            {
+                string[] parts = text.Split(':');
+                bool negative = parts[0].StartsWith("-");
+                double value = Math.Abs(Dbl(parts[0])) * 60 + Dbl(parts[1]);
+                return negative ? -value : value;
+            }
+            return Dbl(text) * 60;
+        }
+
         public static string JsStr(string str)
         {
             // Escapes backslash first so the backslashes added for quotes are not doubled again;
             // newlines become HTML line breaks.
             return str.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\"", "\\\"").Replace("\n","<br />");
+        }
+    }
+
+    /// <summary>
+    /// The short name under which most callers use ValueConverter (C.Str, C.Int, ...).
+    /// </summary>
+    public class C : ValueConverter
+    {
+    }
+
+    /// <summary>
+    /// Extension forms of ValueConverter: value.Str() is ValueConverter.Str(value).
+    /// </summary>
+    public static class ValueConverterExtensions
+    {
+        public static string Str(this object value)
+        {
+            return ValueConverter.Str(value);
+        }
+
+        public static int Int(this object value)
+        {
+            return ValueConverter.Int(value);
         }
     }
 }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.DirectoryServices;
 using System.Security.AccessControl;
+using Conversion;
 
 
 namespace WebUpdater
@@ -128,12 +129,12 @@ namespace WebUpdater
             try
             {
                 MoveNonReplacableFiles();
-                if (AppManager.FilePermissionsUpdateMode == AppManager.FileOperationMode.Rename)
+                if (AppManager.FilePermissionsUpdateMode == AppManager.UpdatePermissionMode.Move)
                 {
                     MoveFilesWithWritePermission();
                 }
 
-                if (AppManager.FilePermissionsUpdateMode == AppManager.FileOperationMode.Rename)
+                if (AppManager.FilePermissionsUpdateMode == AppManager.UpdatePermissionMode.Move)
                 {
                     UpdateFoldersWithWritePermission();
                 }
@@ -143,7 +144,7 @@ namespace WebUpdater
                 // rights.
                 SetPermissionsForFiles();
                 RestoreNonReplacableFiles();
-                if (AppManager.FilePermissionsUpdateMode == AppManager.FileOperationMode.Rename)
+                if (AppManager.FilePermissionsUpdateMode == AppManager.UpdatePermissionMode.Move)
                 {
                     RestoreFilesWithWritePermission();
                 }

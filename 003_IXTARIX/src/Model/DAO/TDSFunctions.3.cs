@@ -9,7 +9,7 @@ using IXTARIX.Helper;
 
 namespace IXTARIX.Model.DAO
 {
-    public class TDSFunctions
+    public partial class TDSFunctions
     {
         #region FUNCTIONS
 

@@ -11,7 +11,7 @@ using EasyPay.Model;
 
 namespace IXTARIX.Model.DAO
 {
-    public class TDSFunctions
+    public partial class TDSFunctions
     {
         public TDSFunctions()
         {

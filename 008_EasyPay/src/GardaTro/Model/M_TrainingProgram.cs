@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Specialized;
 using NHibernate;
-using GardaTro.Core;
 using GardaTro.Model.DAO;
+using EasyPay.Model;
+using EasyPay.Model.DAO;
 
 namespace GardaTro.Model
 {

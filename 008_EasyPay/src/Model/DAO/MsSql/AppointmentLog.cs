@@ -1,6 +1,5 @@
 using System.Data;
 using System.Collections.Specialized;
-using Message;
 
 namespace EasyPay.Model.DAO.MsSql
 {

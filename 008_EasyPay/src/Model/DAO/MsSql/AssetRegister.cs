@@ -1,6 +1,4 @@
 using System.Data;
-using EASYPAY.Model.DAO;
-using EASYPAY.Utility;
 namespace EasyPay.Model.DAO.MsSql
 {
     public class AssetRegister : BaseDao, IDao

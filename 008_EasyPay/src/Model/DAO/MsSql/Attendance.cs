@@ -8,8 +8,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.Configuration;
-using EASYPAY.Model.DAO;
-using EASYPAY.Utility;
 
 namespace EasyPay.Model.DAO.MsSql 
 {

@@ -6,8 +6,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.Configuration;
-using EASYPAY.Model.DAO;
-using EASYPAY.Utility;
 using System.Data.SqlClient;
 
 namespace EasyPay.Model.DAO.MsSql

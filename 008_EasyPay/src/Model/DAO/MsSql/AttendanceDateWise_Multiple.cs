@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System;
-using EasyPay.Util;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Text;
 using System.Collections.Specialized;
 using System.Data;
-using ZALNOLIA.ConfigData.DAO;
 using EasyPay.Model.DAO;
 
 namespace EasyPay.Model.DAO.MsSql

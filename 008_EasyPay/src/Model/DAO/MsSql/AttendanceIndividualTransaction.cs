@@ -8,7 +8,7 @@ namespace EasyPay.Model.DAO.MsSql
     using System.Text;
     using System.Web;
 
-    public class AttendanceIndividualTransaction : EasyPay.Model.DAO.BaseDao, EasyPay.Model.DAO.IDao
+    public class AttendanceIndividualTransaction : EasyPay.Model.BaseDao, EasyPay.Model.DAO.IDao
     {
         private DAL.MSDataTier objDAL = new DAL.MSDataTier();
 

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Collections.Specialized;
 using System.Data;
-using ZALNOLIA.ConfigData.DAO;
 using EasyPay.Model.DAO;
 
 namespace EasyPay.Model.DAO.MsSql

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using EasyPay.Model;
-using EasyPay.Helper;
 using System.Web;
 
 #endregion

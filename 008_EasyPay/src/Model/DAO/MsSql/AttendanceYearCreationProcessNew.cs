@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections.Specialized;
-using Message;
 using System.Xml;
 using EasyPay.Core;
 

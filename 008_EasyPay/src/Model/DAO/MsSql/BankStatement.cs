@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Specialized;
 using DAL;
-using CA;
 
 namespace EasyPay.Model.DAO.MsSql
 {

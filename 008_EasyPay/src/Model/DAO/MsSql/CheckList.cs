@@ -1,4 +1,3 @@
-using Message;
 using System;
 using System.Collections.Specialized;
 using System.Data;

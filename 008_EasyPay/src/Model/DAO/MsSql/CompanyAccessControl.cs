@@ -1,3 +1,4 @@
+using DAL;
 #region
 
 using System;
@@ -5,7 +6,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using System.Text;
-using EasyPay.DAL;
 
 #endregion
 

@@ -2,9 +2,6 @@ using System;
 using System.Web;
 using System.Collections.Specialized;
 using System.Data;
-using ValueConverter = EasyPay.Controls.Conversion.ValueConverter;
-using Util = EasyPay.Controls.Utility;
-using Enums = EasyPay.Controls.Enums;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -3,9 +3,6 @@ using System.Web;
 using System.Collections.Specialized;
 using System.Data;
 using System.Text;
-using ValueConverter = EasyPay.Controls.Conversion.ValueConverter;
-using Util = EasyPay.Controls.Utility;
-using Enums = EasyPay.Controls.Enums;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using DAL;
-using BF.Core;
-using Message;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -1,8 +1,6 @@
 using System.Collections.Specialized;
 using System.Data;
 using DAL;
-using BF.Core;
-using Message;
 
 namespace EasyPay.Model.DAO.MsSql
 {

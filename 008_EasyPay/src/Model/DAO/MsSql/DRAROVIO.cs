@@ -11,7 +11,7 @@ using System.Web.UI.HtmlControls;
 
 namespace EasyPay.Model.DAO.MsSql
 {
-	using Convert = Conversion.Convert;
+	using Convert = Conversion.ValueConverter;
 
 	/// <summary>
     /// This Switch Class is for MS SQL Server.

@@ -1,7 +1,6 @@
 using System.Collections.Specialized;
 using System.Data;
 using DAL;
-using BF.Core;
 
 
 

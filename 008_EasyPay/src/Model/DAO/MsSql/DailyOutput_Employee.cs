@@ -5,12 +5,6 @@ using System.Linq;
 using System.Web;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using EasyPay.BusinessTier;
-using EasyPay.BusinessTier.Model.DAL;
-using EasyPay.BusinessTier.View;
-using EasyPay.BusinessTier.Controller;
-using EasyPay.BusinessTier.Model;
-using EasyPay.BusinessTier.View.Reports;
 namespace EasyPay.Model.DAO.MsSql
 {
     public class DailyOutput_Employee : BaseDao,IDao

@@ -1,11 +1,7 @@
 using System;
 using System.Linq;
-using EasyPay.DataLayer;
 using System.Collections.Specialized;
 using System.Data;
-using EasyPay.DataLayer.HandlerClasses;
-using Resources;
-using EasyActiveX;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -3,7 +3,6 @@ namespace  EasyPay.Model.DAO.MsSql
     using System.Data;
     using System.Collections.Specialized;
     using System.Management;
-    using EasyPay.Model.BO;
     using DAL;
 
     public class ESICForm5 : BaseDao, IDao

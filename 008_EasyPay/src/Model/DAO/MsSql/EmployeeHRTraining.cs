@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using System.Data.OleDb;
 using System.Data;
-using DataManager;
 namespace EasyPay.Model.DAO.MsSql
 {
     public class EmployeeHRTraining : BaseDao, IDao

@@ -1,3 +1,4 @@
+using DAL;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -5,9 +6,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 
-using EasyPay.Code;
 using EasyPay.Core;
-using EasyPay.DAL;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -1,10 +1,9 @@
+using DAL;
 using System;
 using System.Collections.Specialized;
 using System.Data;
 
-using EasyPay.Code;
 using EasyPay.Core;
-using EasyPay.DAL;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -1,5 +1,4 @@
 using System.Collections.Specialized;
-using EasyPay.Model.BO;
 using System.Data;
 namespace  EasyPay.Model.DAO.MsSql
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using EasyPay.Model.DAO;
-using Enums;
-using EasyPay.UI;
 
 #endregion
 

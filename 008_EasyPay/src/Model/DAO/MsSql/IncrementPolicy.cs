@@ -4,8 +4,6 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using EasyPay.Model.DAO;
-using Enums;
-using EasyPay.UI;
 
 #endregion
 

@@ -3,8 +3,7 @@
 using System.Collections.Specialized;
 using System.Data;
 using EasyPay.Model.DAO;
-using Enums;
-using EasyPay.UI;
+using static EasyPay.Enums;
 
 #endregion
 

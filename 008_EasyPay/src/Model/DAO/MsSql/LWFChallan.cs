@@ -6,8 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using DAL;
 
-using EasyPay.Utility;
-using EasyPayDomain.Masters;
 
 namespace EasyPay.Model.DAO.MsSql
 {

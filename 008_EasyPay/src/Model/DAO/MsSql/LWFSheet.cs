@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using DAL;
-using EasyPay.Utility;
 
 namespace EasyPay.Model.DAO.MsSql
 {

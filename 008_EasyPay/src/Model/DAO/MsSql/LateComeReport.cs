@@ -1,8 +1,6 @@
 using System.Data;
 using System.Collections.Specialized;
-using Elite;
 using DAL;
-using EasyPay.Model.Constants;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Collections.Specialized;
-using Enums;
 namespace EasyPay.Model.DAO.MsSql
 {
 	public class MW_Profile : BaseDao, IDao

@@ -1,6 +1,5 @@
 using DAL;
 using System.Web.UI.WebControls;
-using EasyPay.Utility;
 
 namespace EasyPay.Model.DAO.MsSql
 {

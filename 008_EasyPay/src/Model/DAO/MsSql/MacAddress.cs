@@ -3,9 +3,7 @@ using System.Collections.Specialized;
 using System.Data;
 using DAL;
 using System.Web.UI.WebControls;
-using EasyPay.Utility;
 
-using EasyPayDomain.Masters;
 
 namespace EasyPay.Model.DAO.MsSql
 {

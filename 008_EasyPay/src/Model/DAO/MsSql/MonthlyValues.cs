@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Collections.Specialized;
-using Enums;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using DAL;
 using EasyPay.Model.DAO;
-using EasyPay.Class;
 
 namespace EasyPay.Model.DAO.MsSql
 {

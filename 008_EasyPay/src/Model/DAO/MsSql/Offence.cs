@@ -1,6 +1,5 @@
 using System.Collections.Specialized;
 using System.Data;
-using EasyPay.Class;
 using DAL;
 using EasyPay.Model.DAO;
 

@@ -1,6 +1,5 @@
 using System.Collections.Specialized;
 using System.Data;
-using EasyPay.DAO;
 using EasyPayDomain;
 
 namespace EasyPay.Model.DAO.MsSql

@@ -7,9 +7,6 @@ using EasyPay.Model.DAO.MsSql;
 using DAL;
 using EasyPayDomain;
 
-using Utility;
-using EnumType;
-using Store;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -1,4 +1,3 @@
-using EasyPay.Model.DAL;
 using System.Data.SqlClient;
 using System;
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Data;
 
-using EasyPay.Model.DTO;
 using DAL;
 
 namespace EasyPay.Model.DAO.MsSql

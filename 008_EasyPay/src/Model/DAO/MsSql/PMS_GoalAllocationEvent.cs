@@ -6,22 +6,14 @@ using System.Text;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 // Start of VBConversions Imports Statements
-using VBConversions.StringsConversion;
 // End of VBConversions Imports Statements
 
 using EasyPay.Model.DAO;
 using EasyPay.Model.DAO.MsSql;
-using EasyPay.Model.DAO.ORA;
-using EasyPay.Model.DAO.MySql;
-using EasyPay.Model.DAO.XML;
 
 
-using SystemFrameworks;
-using SystemFrameworks.Web;
 
 using DAL;
-using EasyPay.Model.Classes;
-using EasyPay.Model.Utils;
 using EasyPay.Model;
 
 namespace EasyPay.Model.DAO.MsSql

@@ -8,10 +8,6 @@ namespace EasyPay.Model.DAO.MsSql
 
 	public partial class Print_C : BaseDao, IDao
 	{
-		private string printTemplate;
-		private DAL.MSDataTier dataTier;
-		private string printerName;
-		private string pathPart;
 
 		private object GetAmountById(DataTable table, int id)
 		{

@@ -1,6 +1,4 @@
 using DAL;
-using EasyPay.Domain;
-using EasyPay.Model.DTO;
 using System.Data.SqlClient;
 using System.Web.UI;
 

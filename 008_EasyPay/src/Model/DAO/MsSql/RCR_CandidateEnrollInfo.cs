@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Specialized;
 using DAL;
-using EasyPay.Common;
 namespace EasyPay.Model.DAO.MsSql
 {
     public class RCR_CandidateEnrollInfo : BaseDao, IDao

@@ -7,8 +7,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using EasyPay.Model.Code;
-using Enums;
 using EasyPay.Model.DAO;
 
 namespace EasyPay.Model.DAO.MsSql

@@ -6,7 +6,6 @@ using System.Web;
 using System.Collections.Specialized;
 using EasyPay.Utils;
 using EasyPay.Core;
-using EasyPay.Model.DTO;
 using EasyPay.Model.DAO;
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Specialized;
 using System.Data.SqlClient;
-using EasyPay.Model.DataTypes;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -8,7 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Collections.Specialized;
 using System.Data.SqlClient;
-using EasyPayResources;
 
 
 namespace EasyPay.Model.DAO.MsSql

@@ -1,6 +1,6 @@
 using System.Data;
 using System.Collections.Specialized;
-using Enums;
+using static EasyPay.Enums;
 
 namespace EasyPay.Model.DAO.MsSql
 {

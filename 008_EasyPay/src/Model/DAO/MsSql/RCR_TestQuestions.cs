@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Collections.Specialized;
-using Enums;
+using static EasyPay.Enums;
 
 namespace EasyPay.Model.DAO.MsSql 
 {

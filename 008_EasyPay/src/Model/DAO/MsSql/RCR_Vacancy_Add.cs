@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Specialized;
 using System.Data ;
-using EasyPay.Model.Domain; 
-using EasyPay.Model.Utility;
 using DAL ;
 using EasyPay.Model;
 

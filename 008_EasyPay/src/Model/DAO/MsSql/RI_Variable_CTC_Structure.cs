@@ -1,13 +1,11 @@
 using System;
 using System.Data;
-using EasyPay.DAL;
 using System.Collections.Specialized;
 using EasyPayDomain;
-using EasyPay.BLL;
 
 namespace EasyPay.Model.DAO.MsSql
 {
-    public class RI_Variable_CTC_Structure : BaseDao, EasyPay.DAL.IDao
+    public class RI_Variable_CTC_Structure : BaseDao, IDao
     {
         DAL.MSDataTier _dbtier = new DAL.MSDataTier(); 
         public RI_Variable_CTC_Structure()

@@ -1,7 +1,6 @@
 namespace EasyPay.Model.DAO.MsSql
 {
     using Conversion;
-    using Enums;
     using System;
     using System.Collections.Specialized;
     using System.Data;

@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Data.SqlClient;
 using System.Web;
-using RightsManager;
 
 namespace EasyPay.Model.DAO.MsSql
 {

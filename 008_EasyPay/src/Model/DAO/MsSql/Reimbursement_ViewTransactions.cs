@@ -10,7 +10,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using DAL;
 using Conversion;
-using Utility;
 using EasyPay;
  
 namespace EasyPay.Model.DAO.MsSql

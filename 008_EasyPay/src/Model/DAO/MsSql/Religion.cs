@@ -1,7 +1,7 @@
 namespace EasyPay.Model.DAO.MsSql
 {
     using Conversion;
-    using Enums;
+    using static EasyPay.Enums;
     using System.Collections.Specialized;
     using System.Data;
 

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Web;
 using System.Collections.Specialized;
-using EasyPay.Common;
 using System.Drawing.Imaging;
 
 namespace EasyPay.Model.DAO.MsSql

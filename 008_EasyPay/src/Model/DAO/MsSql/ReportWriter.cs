@@ -2,10 +2,8 @@ using System;
 using System.Collections.Specialized;
 using System.Data.SqlClient;
 using System.Data;
-using EasyPay.Model.Entity;
 using EasyPay.Model.DAO;
 
-using EasyPay.UILogic;
 using System.Data.SqlTypes;
 namespace EasyPay.Model.DAO.MsSql
 {

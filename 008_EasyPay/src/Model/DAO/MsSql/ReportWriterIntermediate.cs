@@ -14,7 +14,6 @@ using System.Web.UI.HtmlControls;
 #region References
 
 using Conversion;
-using EasyPay.Model.DTO;
 using EasyPay.Model.DAO;
 using DAL;
 

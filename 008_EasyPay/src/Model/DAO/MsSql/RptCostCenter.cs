@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Specialized;
 using EasyPayDomain;
-using EasyPay.DAL;
-using EasyPay.BLL;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -1,12 +1,11 @@
 using Conversion;
-using DataAccess;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using System.Linq;
-using static Conversion.C;
 
+using static Conversion.C;
 namespace EasyPay.Model.DAO.MsSql
 {
     /// <summary>

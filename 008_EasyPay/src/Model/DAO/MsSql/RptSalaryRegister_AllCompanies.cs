@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Specialized;
 using System.Data;
-using EasyPay.Model.Conversion;
 
 namespace EasyPay.Model.DAO.MsSql {
 	public class RptSalaryRegister_AllCompanies : BaseDao, IDao {

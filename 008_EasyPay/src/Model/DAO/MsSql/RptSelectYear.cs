@@ -1,6 +1,5 @@
+using DAL;
 using System.Data;
-using EasyPay.Model.DAL;
-using EasyPay.Model.Login;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using DAL;
 using System.Collections.Specialized;
-using Message;
 using System.Data.SqlClient;
 
 namespace EasyPay.Model.DAO.MsSql

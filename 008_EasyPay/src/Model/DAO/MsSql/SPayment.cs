@@ -1,7 +1,6 @@
 using System.Data;
 using System.Collections.Specialized;
 using DAL;
-using EasyPay.Model.MessageLog;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -4,7 +4,6 @@ using DAL;
 using System.Web;
 using System.Web.Security;
 using System.Collections.Specialized;
-using EasyPay.Library;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using System.Linq;
-using System.DirectoryServices;
 using System.Net.NetworkInformation;
 using System.Net.Mail;
 using System.Web.Configuration;
@@ -19,7 +18,6 @@ using System.Xml.XPath;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
 using EasyPay.Model.DAO.MsSql;
-using Microsoft.Exchange.WebServices.Data;
 
 
 namespace EasyPay.Model.DAO.MsSql

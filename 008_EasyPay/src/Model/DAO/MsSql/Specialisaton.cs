@@ -1,8 +1,6 @@
 using System.Data;
 using System.Collections.Specialized;
-using EasyPay.DomainModels;
 using DAL;
-using EasyPay.Model.MessageLog;
 
 namespace EasyPay.Model.DAO.MsSql
 {

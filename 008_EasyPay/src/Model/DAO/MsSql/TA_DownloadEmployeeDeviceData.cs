@@ -1,4 +1,3 @@
-using EasyPay.Model.DAO.PRDataTier;
 using System;
 using System.Collections.Specialized;
 using System.Data;

@@ -2,7 +2,6 @@ using System.Data;
 using System.Collections.Specialized;
 using Conversion;
 using DAL;
-using EasyPay.Util;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -4,14 +4,8 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using Data.OracleClient;
-using Data.SqlClient;
-using EasyPayHelpers;
-using Enums;
-using DALException;
 using System.Web;
 using System.Web.UI;
-using BaseLogic;
 #endregion
 
 namespace EasyPay.Model.DAO.MsSql

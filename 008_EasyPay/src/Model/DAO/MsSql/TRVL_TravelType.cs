@@ -7,7 +7,7 @@ namespace EasyPay.Model.DAO.MsSql
     /// This class is used for TRVL_TravelType
     /// </summary>
     /// 
-    public class TRVL_TravelType : DAO.BaseDao, IDao
+    public class TRVL_TravelType : BaseDao, IDao
     {
         #region Constructor
         /// <summary>

@@ -1,7 +1,7 @@
+using DAL;
 using System;
 using System.Collections.Specialized;
 using System.Data;
-using EasyPay.DAL;
 
 namespace EasyPay.Model.DAO.MsSql
 {

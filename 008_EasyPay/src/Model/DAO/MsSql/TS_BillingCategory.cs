@@ -8,7 +8,7 @@ namespace EasyPay.Model.DAO.MsSql
     /// This class is used for TS_BillingCategory
     /// </summary>
     /// 
-    public class TS_BillingCategory : DAO.BaseDao, IDao
+    public class TS_BillingCategory : BaseDao, IDao
     {
         #region Constructor
         /// <summary>

@@ -7,7 +7,7 @@ namespace EasyPay.Model.DAO.MsSql
     /// This class is used for TS_BrowseStatus
     /// </summary>
     /// 
-    public class TS_BrowseStatus : DAO.BaseDao, IDao
+    public class TS_BrowseStatus : BaseDao, IDao
     {
         #region Constructor
         /// <summary>

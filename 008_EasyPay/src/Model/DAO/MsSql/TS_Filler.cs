@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Collections.Specialized;
 using DAL;
-using Common;
 
 namespace EasyPay.Model.DAO.MsSql
 {

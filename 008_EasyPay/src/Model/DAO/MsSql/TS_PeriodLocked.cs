@@ -1,6 +1,5 @@
 using System.Collections.Specialized;
 using DAL;
-using Common;
 
 namespace EasyPay.Model.DAO.MsSql
 {

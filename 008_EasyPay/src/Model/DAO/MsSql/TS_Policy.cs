@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Collections.Specialized;
 using DAL;
-using Common;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -6,13 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Web.UI;
 using System.Web;
-using BaseLogic;
-using Data.OracleClient;
-using Data.SqlClient;
-using EasyPayHelpers;
-using Enums;
-using DALException;
-using EasyPayCommon;
 #endregion
 
 namespace EasyPay.Model.DAO.MsSql

@@ -3,13 +3,7 @@
 using System.Collections.Specialized;
 using System.Data;
 using System.Data.SqlClient;
-using Data.OracleClient;
-using Data.SqlClient;
-using EasyPayHelpers;
-using Enums;
-using DALException;
 using System.Web;
-using BaseLogic;
 using System.Web.UI;
 #endregion
 

@@ -1,4 +1,4 @@
-using EasyPay.DAL;
+using DAL;
 using System;
 using System.Collections.Specialized;
 using System.Data;

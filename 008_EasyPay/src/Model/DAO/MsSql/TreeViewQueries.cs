@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using EasyPayUtility;
 using System.Data;
 using System.Collections.Specialized;
 using Conversion;

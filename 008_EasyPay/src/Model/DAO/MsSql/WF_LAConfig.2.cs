@@ -21,7 +21,7 @@ using System.Resources;
 
 namespace EasyPay.Model.DAO.MsSql
 {
-    public class WF_LAConfig : BaseDao, IDao
+    public partial class WF_LAConfig : BaseDao, IDao
     {
         DataSet IDao.SelectDataSet(object p_cObject, out string p_cError)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections.Specialized;
-using EasyPay.DAL;
 using System.Web.UI.WebControls;
 using System.Data.SqlClient;
 using System.Data.OleDb;
@@ -13,7 +12,6 @@ namespace EasyPay.Model.DAO.MsSql
     public partial class WF_LAConfig : BaseDao, IDao
     {
         #region Variables
-        private MSDataTier dataTier = new MSDataTier();
         #endregion
 
         #region IDao Members

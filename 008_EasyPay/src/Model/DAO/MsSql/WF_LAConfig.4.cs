@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using System.Web;
-using Monitoring;
-using HtmlAgilityPack;
 
 namespace EasyPay.Model.DAO.MsSql
 {

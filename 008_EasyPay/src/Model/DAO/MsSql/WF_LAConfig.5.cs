@@ -1,10 +1,7 @@
 using System.Collections.Specialized;
 using System.Web;
 using DAL;
-using System.DirectoryServices;
 using System.Net.Mail;
-using Utility;
-using Enums;
 using System.Web.Script.Serialization;
 using System.Web.UI.WebControls;
 using System.Security.Cryptography;
@@ -15,7 +12,6 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public partial class WF_LAConfig : BaseDao, IDao
     {
-        private MSDataTier dataTier;
         #region IDao Members
 
         /// <summary>

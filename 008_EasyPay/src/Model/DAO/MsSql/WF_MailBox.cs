@@ -2,11 +2,8 @@ using System.Linq;
 using System.Web;
 using System.Data;
 using System.Collections.Specialized;
-using EasyPay.DAL;
 using System.Data.SqlClient;
 using System.Security.Authentication;
-using Domain;
-using EasyPay.Model.Exceptions;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -1,10 +1,10 @@
+using DAL;
 using System;
 using System.Linq;
 using System.Web;
 using System.Collections.Specialized;
 using System.Data;
 using EasyPay.Utils;
-using EasyPay.Model.DAL;
 using System.Text;
 
 namespace EasyPay.Model.DAO.MsSql

@@ -4,15 +4,8 @@ using System.Data.SqlClient;
 using System.Collections.Specialized;
 using EasyPay.Model;
 using System.Web.SessionState;
-using EasyPay.Properties;
-using EasyPay.DataType;
-using EasyPay.Model.ClientBiz;
-using Message;
-using Message.Alert.Exp;
-using RightsManager;
 using System.Web.Security;
 using System.Web;
-using Message.ErrorMsg;
 #region "MsSql"
 namespace EasyPay.Model.DAO.MsSql
 {

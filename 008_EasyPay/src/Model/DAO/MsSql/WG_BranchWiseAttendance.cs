@@ -1,8 +1,8 @@
+using DAL;
 using System;
 using System.Data; 
 using System.Collections.Specialized;
 using System.Data.SqlClient;  
-using EasyPay.DAL;   
 namespace EasyPay.Model.DAO.MsSql
 {
     public class WG_BranchWiseAttendance : BaseDao,IDao

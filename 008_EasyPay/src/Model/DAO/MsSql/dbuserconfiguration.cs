@@ -5,13 +5,13 @@ using System.Data.SqlClient;
 
 namespace EasyPay.Model.DAO.MsSql
 {
-    public class dbuserconfiguration : BaseDao, EasyPay.DAO.Interface.IDao
+    public class dbuserconfiguration : BaseDao, IDao
     {
         DAL.MSDataTier objDL = new DAL.MSDataTier();
 
         #region IDao Members
 
-        DataTable EasyPay.DAO.Interface.IDao.SelectData(Object objInfo, out string prErrDesc)
+        DataTable IDao.SelectData(Object objInfo, out string prErrDesc)
         {
             string strSql = string.Empty;
             prErrDesc = string.Empty;
@@ -36,7 +36,7 @@ namespace EasyPay.Model.DAO.MsSql
             return null;
         }
 
-        int EasyPay.DAO.Interface.IDao.DeleteData(Object objInfo, out string prErrDesc)
+        int IDao.DeleteData(Object objInfo, out string prErrDesc)
         {
             string strSql = string.Empty;
             prErrDesc = string.Empty;
@@ -57,7 +57,7 @@ namespace EasyPay.Model.DAO.MsSql
             return 0;
         }
 
-        int EasyPay.DAO.Interface.IDao.InsertData(Object objInfo, out string prErrDesc)
+        int IDao.InsertData(Object objInfo, out string prErrDesc)
         {
             string strSql = string.Empty;
             prErrDesc = string.Empty;
@@ -77,7 +77,7 @@ namespace EasyPay.Model.DAO.MsSql
             return intResult;
         }
 
-        bool EasyPay.DAO.Interface.IDao.CheckRecordExist(Object objInfo, out string prErrDesc)
+        bool IDao.CheckRecordExist(Object objInfo, out string prErrDesc)
         {
             prErrDesc = string.Empty;
             if (objInfo is HybridDictionary)
@@ -113,7 +113,7 @@ namespace EasyPay.Model.DAO.MsSql
             return false;
         }
 
-        int EasyPay.DAO.Interface.IDao.UpdateData(Object objInfo, out string prErrDesc)
+        int IDao.UpdateData(Object objInfo, out string prErrDesc)
         {
             string strSql = string.Empty;
             prErrDesc = string.Empty;

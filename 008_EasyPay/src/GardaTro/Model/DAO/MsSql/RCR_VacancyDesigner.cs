@@ -1,7 +1,7 @@
-using Class;
-using GardaTro.Core.RecruitmentLetter;
 using System.Collections.Specialized;
 using System.Data;
+using EasyPay.Model;
+using EasyPay.Model.DAO;
 
 namespace GardaTro.Model.DAO.MsSql
 {

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using System.Web;
-using GardaTro.BLL;
-using GardaTro.DAL;
-using GardaTro.Model.EO;
-using Enums = GardaTro.Common.Enums;
-using ENCRYPT = GardaTro.Common.Encryption;
+using EasyPay.Model;
+using EasyPay.Model.DAO;
+using DAL;
 
 namespace GardaTro.Model.DAO.MsSql
 {

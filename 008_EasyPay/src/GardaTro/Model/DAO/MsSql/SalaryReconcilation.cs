@@ -2,9 +2,10 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using System.Web;
+using EasyPay.Model;
+using EasyPay.Model.DAO;
+using DAL;
 
-using GardaTro.BLL;
-using GardaTro.DAL;
 
 namespace GardaTro.Model.DAO.MsSql
 {

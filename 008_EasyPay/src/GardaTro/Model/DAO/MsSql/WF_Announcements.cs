@@ -1,7 +1,8 @@
 using System;
 using System.Data;
-using Interface;
 using System.Collections.Specialized;
+using EasyPay.Model;
+using EasyPay.Model.DAO;
 
 namespace GardaTro.Model.DAO.MsSql
 {

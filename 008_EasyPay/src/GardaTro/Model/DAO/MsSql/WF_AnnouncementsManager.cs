@@ -1,6 +1,7 @@
 using System.Data;
-using Interface;
 using System.Collections.Specialized;
+using EasyPay.Model;
+using EasyPay.Model.DAO;
 
 namespace GardaTro.Model.DAO.MsSql
 {

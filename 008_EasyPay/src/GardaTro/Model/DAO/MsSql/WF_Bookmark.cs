@@ -2,17 +2,19 @@ using System.Data;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using GardaTro.Model.DAO;
+using EasyPay.Model;
+using EasyPay.Model.DAO;
 
 namespace GardaTro.Model.DAO.MsSql
 {
-	public class WF_Bookmark : BaseDao, GardaTro.Model.DAO.IDao
+	public class WF_Bookmark : BaseDao, IDao
 	{
 		DAL.MSDataTier obj_db = new DAL.MSDataTier();
 		
 		public WF_Bookmark()
 		{
 		}
-		DataSet GardaTro.Model.DAO.IDao.SelectDataSet(object val, out string errorMsg)
+		DataSet IDao.SelectDataSet(object val, out string errorMsg)
 		{
 			errorMsg = string.Empty;
 			if (val is HybridDictionary) 
@@ -27,7 +29,7 @@ namespace GardaTro.Model.DAO.MsSql
 			return null;
 		}
 
-		DataTable GardaTro.Model.DAO.IDao.SelectData(object val, out string errorMsg)
+		DataTable IDao.SelectData(object val, out string errorMsg)
 		{
 			errorMsg = string.Empty;
 			if (val is HybridDictionary) 
@@ -42,7 +44,7 @@ namespace GardaTro.Model.DAO.MsSql
 			return null;
 		}
 		
-		int GardaTro.Model.DAO.IDao.InsertData(object val, out string errorMsg)
+		int IDao.InsertData(object val, out string errorMsg)
 		{
 			errorMsg = string.Empty;
 			if (val is Dictionary<string, object>) 
@@ -60,7 +62,7 @@ namespace GardaTro.Model.DAO.MsSql
 			return 0;
 		}
 
-		int GardaTro.Model.DAO.IDao.UpdateData(object val, out string errorMsg)
+		int IDao.UpdateData(object val, out string errorMsg)
 		{
 			errorMsg = string.Empty;
 			if (val is Dictionary<string, object>) 
@@ -77,7 +79,7 @@ namespace GardaTro.Model.DAO.MsSql
 			return 0;
 		}
 		
-		int GardaTro.Model.DAO.IDao.DeleteData(object val, out string errorMsg)
+		int IDao.DeleteData(object val, out string errorMsg)
 		{
 			errorMsg = string.Empty;
 			if (val is Dictionary<string, object>) 
@@ -92,7 +94,7 @@ namespace GardaTro.Model.DAO.MsSql
 			return 0;
 		}
 		
-		bool GardaTro.Model.DAO.IDao.CheckRecordExist(object val, out string errorMsg)
+		bool IDao.CheckRecordExist(object val, out string errorMsg)
 		{
 			errorMsg = string.Empty;
 			string slSQL = string.Empty;

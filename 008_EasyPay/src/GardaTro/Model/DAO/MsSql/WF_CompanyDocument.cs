@@ -2,22 +2,23 @@ using System;
 using System.Data;
 using System.Management;
 using System.Security.Cryptography;
-using Message;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Drawing.Imaging;
 using GardaTro.Model.DAO;
+using EasyPay.Model;
+using EasyPay.Model.DAO;
 
 namespace GardaTro.Model.DAO.MsSql
 {
-	public class WF_CompanyDocument : BaseDao, GardaTro.Model.DAO.IDao
+	public class WF_CompanyDocument : BaseDao, IDao
 	{
 		DAL.MSDataTier obj_db = new DAL.MSDataTier();
 		
 		public WF_CompanyDocument()
 		{
 		}
-		DataSet GardaTro.Model.DAO.IDao.SelectDataSet(object val, out string errorMsg)
+		DataSet IDao.SelectDataSet(object val, out string errorMsg)
 		{
 			errorMsg = string.Empty;
 			if (val is HybridDictionary) 
@@ -89,7 +90,7 @@ namespace GardaTro.Model.DAO.MsSql
 			return null;
 		}
 
-		DataTable GardaTro.Model.DAO.IDao.SelectData(object val, out string errorMsg)
+		DataTable IDao.SelectData(object val, out string errorMsg)
 		{
 			errorMsg = string.Empty;
 			if (val is HybridDictionary) 
@@ -176,7 +177,7 @@ namespace GardaTro.Model.DAO.MsSql
 			return null;
 		}
 		
-		int GardaTro.Model.DAO.IDao.InsertData(object val, out string errorMsg)
+		int IDao.InsertData(object val, out string errorMsg)
 		{
 			errorMsg = string.Empty;
 
@@ -268,7 +269,7 @@ namespace GardaTro.Model.DAO.MsSql
 			return 0;
 		}
 
-		int GardaTro.Model.DAO.IDao.UpdateData(object val, out string errorMsg)
+		int IDao.UpdateData(object val, out string errorMsg)
 		{
 			errorMsg = string.Empty;
 		
@@ -310,7 +311,7 @@ namespace GardaTro.Model.DAO.MsSql
 			return 0;
 		}
 		
-		int GardaTro.Model.DAO.IDao.DeleteData(object val, out string errorMsg)
+		int IDao.DeleteData(object val, out string errorMsg)
 		{
 			errorMsg = string.Empty;
 			if (val is HybridDictionary) 
@@ -330,7 +331,7 @@ namespace GardaTro.Model.DAO.MsSql
 			return 0;
 		}
 		
-		bool GardaTro.Model.DAO.IDao.CheckRecordExist(object val, out string errorMsg)
+		bool IDao.CheckRecordExist(object val, out string errorMsg)
 		{
 			errorMsg = string.Empty;
 			string slSQL = string.Empty;

@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 using System;
 using System.Data;
-using Interface;
 using System.Collections.Specialized;
+using EasyPay.Model;
+using EasyPay.Model.DAO;
 
 namespace GardaTro.Model.DAO.MsSql
 {

@@ -1,0 +1,1700 @@
+// Parts of the typed DataSet DSReports that none of DSReports.Designer.cs, .2 and .3 holds,
+// written in the style of those pieces: the DataSet itself (constructor, table properties,
+// InitClass/InitVars, Clone), the members of dtResult that the pieces use but do not define,
+// dtCompany with the columns Print.cs fills, and a table, row and event class for each
+// row-change handler of DSReports.3.Designer.cs whose table no piece holds. No piece and no
+// caller of this module names the columns of those tables: they take them from the data
+// merged or filled into them.
+#pragma warning disable 1591
+
+namespace CALDABEX.Dataset {
+    
+    
+    /// <summary>
+    ///Represents a strongly typed in-memory cache of data.
+    ///</summary>
+    public partial class DSReports : global::System.Data.DataSet {
+        
+        private dtResultDataTable tabledtResult;
+
+        private dtChallan281DataTable tabledtChallan281;
+
+        private dtChallanDataTable tabledtChallan;
+
+        private dtCertificateInfoDataTable tabledtCertificateInfo;
+
+        private dtChapterVIDataTable tabledtChapterVI;
+
+        private dtCompanyDataTable tabledtCompany;
+
+        private dtEmployeeDataTable tabledtEmployee;
+
+        private dtExemptionsDataTable tabledtExemptions;
+
+        private dtExtraDataTable tabledtExtra;
+
+        private dtForm12BADataTable tabledtForm12BA;
+
+        private dtForm16ADataTable tabledtForm16A;
+
+        private dtForm16DataTable tabledtForm16;
+
+        private dtInvestmentsDataTable tabledtInvestments;
+
+        private dtMonthlyDataDataTable tabledtMonthlyData;
+
+        private dtPerksExemptionsDataTable tabledtPerksExemptions;
+
+        private dtResultDetailsDataTable tabledtResultDetails;
+
+        private dtdeclarationDataTable tabledtdeclaration;
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public DSReports() {
+            this.BeginInit();
+            this.InitClass();
+            global::System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = new global::System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
+            base.Tables.CollectionChanged += schemaChangedHandler;
+            base.Relations.CollectionChanged += schemaChangedHandler;
+            this.EndInit();
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtResultDataTable dtResult {
+            get {
+                return this.tabledtResult;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtChallan281DataTable dtChallan281 {
+            get {
+                return this.tabledtChallan281;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtChallanDataTable dtChallan {
+            get {
+                return this.tabledtChallan;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtCertificateInfoDataTable dtCertificateInfo {
+            get {
+                return this.tabledtCertificateInfo;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtChapterVIDataTable dtChapterVI {
+            get {
+                return this.tabledtChapterVI;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtCompanyDataTable dtCompany {
+            get {
+                return this.tabledtCompany;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtEmployeeDataTable dtEmployee {
+            get {
+                return this.tabledtEmployee;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtExemptionsDataTable dtExemptions {
+            get {
+                return this.tabledtExemptions;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtExtraDataTable dtExtra {
+            get {
+                return this.tabledtExtra;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtForm12BADataTable dtForm12BA {
+            get {
+                return this.tabledtForm12BA;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtForm16ADataTable dtForm16A {
+            get {
+                return this.tabledtForm16A;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtForm16DataTable dtForm16 {
+            get {
+                return this.tabledtForm16;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtInvestmentsDataTable dtInvestments {
+            get {
+                return this.tabledtInvestments;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtMonthlyDataDataTable dtMonthlyData {
+            get {
+                return this.tabledtMonthlyData;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtPerksExemptionsDataTable dtPerksExemptions {
+            get {
+                return this.tabledtPerksExemptions;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtResultDetailsDataTable dtResultDetails {
+            get {
+                return this.tabledtResultDetails;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public dtdeclarationDataTable dtdeclaration {
+            get {
+                return this.tabledtdeclaration;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public override global::System.Data.DataSet Clone() {
+            DSReports cln = ((DSReports)(base.Clone()));
+            cln.InitVars();
+            cln.SchemaSerializationMode = this.SchemaSerializationMode;
+            return cln;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        protected override global::System.Xml.Schema.XmlSchema GetSchemaSerializable() {
+            global::System.IO.MemoryStream stream = new global::System.IO.MemoryStream();
+            this.WriteXmlSchema(new global::System.Xml.XmlTextWriter(stream, null));
+            stream.Position = 0;
+            return global::System.Xml.Schema.XmlSchema.Read(new global::System.Xml.XmlTextReader(stream), null);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        internal void InitVars() {
+            this.InitVars(true);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        internal void InitVars(bool initTable) {
+            this.tabledtResult = ((dtResultDataTable)(base.Tables["dtResult"]));
+            if ((initTable == true)) {
+                if ((this.tabledtResult != null)) {
+                    this.tabledtResult.InitVars();
+                }
+            }
+            this.tabledtChallan281 = ((dtChallan281DataTable)(base.Tables["dtChallan281"]));
+            this.tabledtChallan = ((dtChallanDataTable)(base.Tables["dtChallan"]));
+            this.tabledtCertificateInfo = ((dtCertificateInfoDataTable)(base.Tables["dtCertificateInfo"]));
+            this.tabledtChapterVI = ((dtChapterVIDataTable)(base.Tables["dtChapterVI"]));
+            this.tabledtCompany = ((dtCompanyDataTable)(base.Tables["dtCompany"]));
+            if ((initTable == true)) {
+                if ((this.tabledtCompany != null)) {
+                    this.tabledtCompany.InitVars();
+                }
+            }
+            this.tabledtEmployee = ((dtEmployeeDataTable)(base.Tables["dtEmployee"]));
+            this.tabledtExemptions = ((dtExemptionsDataTable)(base.Tables["dtExemptions"]));
+            this.tabledtExtra = ((dtExtraDataTable)(base.Tables["dtExtra"]));
+            this.tabledtForm12BA = ((dtForm12BADataTable)(base.Tables["dtForm12BA"]));
+            this.tabledtForm16A = ((dtForm16ADataTable)(base.Tables["dtForm16A"]));
+            this.tabledtForm16 = ((dtForm16DataTable)(base.Tables["dtForm16"]));
+            this.tabledtInvestments = ((dtInvestmentsDataTable)(base.Tables["dtInvestments"]));
+            this.tabledtMonthlyData = ((dtMonthlyDataDataTable)(base.Tables["dtMonthlyData"]));
+            this.tabledtPerksExemptions = ((dtPerksExemptionsDataTable)(base.Tables["dtPerksExemptions"]));
+            this.tabledtResultDetails = ((dtResultDetailsDataTable)(base.Tables["dtResultDetails"]));
+            if ((initTable == true)) {
+                if ((this.tabledtResultDetails != null)) {
+                    this.tabledtResultDetails.InitVars();
+                }
+            }
+            this.tabledtdeclaration = ((dtdeclarationDataTable)(base.Tables["dtdeclaration"]));
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitClass() {
+            this.DataSetName = "DSReports";
+            this.Prefix = "";
+            this.EnforceConstraints = true;
+            this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+            this.tabledtResult = new dtResultDataTable();
+            base.Tables.Add(this.tabledtResult);
+            this.tabledtChallan281 = new dtChallan281DataTable();
+            base.Tables.Add(this.tabledtChallan281);
+            this.tabledtChallan = new dtChallanDataTable();
+            base.Tables.Add(this.tabledtChallan);
+            this.tabledtCertificateInfo = new dtCertificateInfoDataTable();
+            base.Tables.Add(this.tabledtCertificateInfo);
+            this.tabledtChapterVI = new dtChapterVIDataTable();
+            base.Tables.Add(this.tabledtChapterVI);
+            this.tabledtCompany = new dtCompanyDataTable();
+            base.Tables.Add(this.tabledtCompany);
+            this.tabledtEmployee = new dtEmployeeDataTable();
+            base.Tables.Add(this.tabledtEmployee);
+            this.tabledtExemptions = new dtExemptionsDataTable();
+            base.Tables.Add(this.tabledtExemptions);
+            this.tabledtExtra = new dtExtraDataTable();
+            base.Tables.Add(this.tabledtExtra);
+            this.tabledtForm12BA = new dtForm12BADataTable();
+            base.Tables.Add(this.tabledtForm12BA);
+            this.tabledtForm16A = new dtForm16ADataTable();
+            base.Tables.Add(this.tabledtForm16A);
+            this.tabledtForm16 = new dtForm16DataTable();
+            base.Tables.Add(this.tabledtForm16);
+            this.tabledtInvestments = new dtInvestmentsDataTable();
+            base.Tables.Add(this.tabledtInvestments);
+            this.tabledtMonthlyData = new dtMonthlyDataDataTable();
+            base.Tables.Add(this.tabledtMonthlyData);
+            this.tabledtPerksExemptions = new dtPerksExemptionsDataTable();
+            base.Tables.Add(this.tabledtPerksExemptions);
+            this.tabledtResultDetails = new dtResultDetailsDataTable();
+            base.Tables.Add(this.tabledtResultDetails);
+            this.tabledtdeclaration = new dtdeclarationDataTable();
+            base.Tables.Add(this.tabledtdeclaration);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void SchemaChanged(object sender, global::System.ComponentModel.CollectionChangeEventArgs e) {
+            if ((e.Action == global::System.ComponentModel.CollectionChangeAction.Remove)) {
+                this.InitVars();
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public partial class dtResultDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
+            
+            private global::System.Data.DataColumn qk;
+
+            private global::System.Data.DataColumn ql;
+
+            private global::System.Data.DataColumn qm;
+
+            private global::System.Data.DataColumn qn;
+
+            private global::System.Data.DataColumn qo;
+
+            private global::System.Data.DataColumn qp;
+
+            private global::System.Data.DataColumn qq;
+
+            private global::System.Data.DataColumn qr;
+
+            private global::System.Data.DataColumn qs;
+
+            private global::System.Data.DataColumn qt;
+
+            private global::System.Data.DataColumn qu;
+
+            private global::System.Data.DataColumn qv;
+
+            private global::System.Data.DataColumn qw;
+
+            private global::System.Data.DataColumn qx;
+
+            private global::System.Data.DataColumn qy;
+
+            private global::System.Data.DataColumn qz;
+
+            private global::System.Data.DataColumn ra;
+
+            private global::System.Data.DataColumn rb;
+
+            private dtResultRowChangeEventHandler rc;
+
+            private dtResultRowChangeEventHandler rd;
+
+            private dtResultRowChangeEventHandler re;
+
+            private dtResultRowChangeEventHandler rf;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtResultDataTable() {
+                this.TableName = "dtResult";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn employee_fidColumn {
+                get {
+                    return this.qk;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn tdsheadnameColumn {
+                get {
+                    return this.ql;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn serialnoColumn {
+                get {
+                    return this.qm;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn ActualValueColumn {
+                get {
+                    return this.qn;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn ProjectedValueColumn {
+                get {
+                    return this.qo;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn ExemptionValueColumn {
+                get {
+                    return this.qp;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn TaxableValueColumn {
+                get {
+                    return this.qq;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn TotalValueColumn {
+                get {
+                    return this.qr;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn isboldColumn {
+                get {
+                    return this.qs;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn isoverlineColumn {
+                get {
+                    return this.qt;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn ReceivedFromEmpColumn {
+                get {
+                    return this.qu;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn tdsyear_fidColumn {
+                get {
+                    return this.qv;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn tanregistration_fidColumn {
+                get {
+                    return this.qw;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn tdsheadlistgroupColumn {
+                get {
+                    return this.qx;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn tdsheadlisttypeColumn {
+                get {
+                    return this.qy;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn company_fidColumn {
+                get {
+                    return this.qz;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn defaultprintColumn {
+                get {
+                    return this.ra;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn TotalValue_ExtraTaxDueToOTCColumn {
+                get {
+                    return this.rb;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtResultRow this[int index] {
+                get {
+                    return ((dtResultRow)(this.Rows[index]));
+                }
+            }
+
+            public event dtResultRowChangeEventHandler dtResultRowChanging {
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+                add {
+                    this.rc += value;
+                }
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+                remove {
+                    this.rc -= value;
+                }
+            }
+
+            public event dtResultRowChangeEventHandler dtResultRowChanged {
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+                add {
+                    this.rd += value;
+                }
+                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+                remove {
+                    this.rd -= value;
+                }
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class dtResultRow {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            private dtResultDataTable sm {
+                get {
+                    return this.tabledtResult;
+                }
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class dtCompanyDataTable : global::System.Data.TypedTableBase<dtCompanyRow> {
+            
+            private global::System.Data.DataColumn columnCompanyName;
+
+            private global::System.Data.DataColumn columnCompanyPAN;
+
+            private global::System.Data.DataColumn columnTanRegistrationNo;
+
+            private global::System.Data.DataColumn columnTanTdsCircle;
+
+            private global::System.Data.DataColumn columnAccountingYear;
+
+            private global::System.Data.DataColumn columnAssessmentYear;
+
+            private global::System.Data.DataColumn columnAddress;
+
+            private global::System.Data.DataColumn columnAddress1;
+
+            private global::System.Data.DataColumn columnAddress2;
+
+            private global::System.Data.DataColumn columnAddress3;
+
+            private global::System.Data.DataColumn columnAddress4;
+
+            private global::System.Data.DataColumn columnCity;
+
+            private global::System.Data.DataColumn columnPincode;
+
+            private global::System.Data.DataColumn columnState;
+
+            private global::System.Data.DataColumn columnPrintDate;
+
+            private global::System.Data.DataColumn columnCompanyID;
+
+            private global::System.Data.DataColumn columnCitAddress;
+
+            private global::System.Data.DataColumn columnCitCity;
+
+            private global::System.Data.DataColumn columnCitPincode;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtCompanyDataTable() {
+                this.TableName = "dtCompany";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public override global::System.Data.DataTable Clone() {
+                dtCompanyDataTable cln = ((dtCompanyDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new dtCompanyDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal void InitVars() {
+                this.columnCompanyName = base.Columns["CompanyName"];
+                this.columnCompanyPAN = base.Columns["CompanyPAN"];
+                this.columnTanRegistrationNo = base.Columns["TanRegistrationNo"];
+                this.columnTanTdsCircle = base.Columns["TanTdsCircle"];
+                this.columnAccountingYear = base.Columns["AccountingYear"];
+                this.columnAssessmentYear = base.Columns["AssessmentYear"];
+                this.columnAddress = base.Columns["Address"];
+                this.columnAddress1 = base.Columns["Address1"];
+                this.columnAddress2 = base.Columns["Address2"];
+                this.columnAddress3 = base.Columns["Address3"];
+                this.columnAddress4 = base.Columns["Address4"];
+                this.columnCity = base.Columns["City"];
+                this.columnPincode = base.Columns["Pincode"];
+                this.columnState = base.Columns["State"];
+                this.columnPrintDate = base.Columns["PrintDate"];
+                this.columnCompanyID = base.Columns["CompanyID"];
+                this.columnCitAddress = base.Columns["CitAddress"];
+                this.columnCitCity = base.Columns["CitCity"];
+                this.columnCitPincode = base.Columns["CitPincode"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            private void InitClass() {
+                this.columnCompanyName = new global::System.Data.DataColumn("CompanyName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCompanyName);
+                this.columnCompanyPAN = new global::System.Data.DataColumn("CompanyPAN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCompanyPAN);
+                this.columnTanRegistrationNo = new global::System.Data.DataColumn("TanRegistrationNo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTanRegistrationNo);
+                this.columnTanTdsCircle = new global::System.Data.DataColumn("TanTdsCircle", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTanTdsCircle);
+                this.columnAccountingYear = new global::System.Data.DataColumn("AccountingYear", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAccountingYear);
+                this.columnAssessmentYear = new global::System.Data.DataColumn("AssessmentYear", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAssessmentYear);
+                this.columnAddress = new global::System.Data.DataColumn("Address", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAddress);
+                this.columnAddress1 = new global::System.Data.DataColumn("Address1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAddress1);
+                this.columnAddress2 = new global::System.Data.DataColumn("Address2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAddress2);
+                this.columnAddress3 = new global::System.Data.DataColumn("Address3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAddress3);
+                this.columnAddress4 = new global::System.Data.DataColumn("Address4", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAddress4);
+                this.columnCity = new global::System.Data.DataColumn("City", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCity);
+                this.columnPincode = new global::System.Data.DataColumn("Pincode", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPincode);
+                this.columnState = new global::System.Data.DataColumn("State", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnState);
+                this.columnPrintDate = new global::System.Data.DataColumn("PrintDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPrintDate);
+                this.columnCompanyID = new global::System.Data.DataColumn("CompanyID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCompanyID);
+                this.columnCitAddress = new global::System.Data.DataColumn("CitAddress", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCitAddress);
+                this.columnCitCity = new global::System.Data.DataColumn("CitCity", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCitCity);
+                this.columnCitPincode = new global::System.Data.DataColumn("CitPincode", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCitPincode);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtCompanyRow NewdtCompanyRow() {
+                return ((dtCompanyRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new dtCompanyRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(dtCompanyRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class dtCompanyRow : global::System.Data.DataRow {
+            
+            private dtCompanyDataTable tabledtCompany;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal dtCompanyRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabledtCompany = ((dtCompanyDataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class dtCompanyRowChangeEvent : global::System.EventArgs {
+            
+            private dtCompanyRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtCompanyRowChangeEvent(dtCompanyRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtCompanyRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class dtChallan281DataTable : global::System.Data.TypedTableBase<dtChallan281Row> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtChallan281DataTable() {
+                this.TableName = "dtChallan281";
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new dtChallan281Row(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(dtChallan281Row);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class dtChallan281Row : global::System.Data.DataRow {
+            
+            private dtChallan281DataTable tabledtChallan281;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal dtChallan281Row(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabledtChallan281 = ((dtChallan281DataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class dtChallan281RowChangeEvent : global::System.EventArgs {
+            
+            private dtChallan281Row eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtChallan281RowChangeEvent(dtChallan281Row row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtChallan281Row Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class dtChallanDataTable : global::System.Data.TypedTableBase<dtChallanRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtChallanDataTable() {
+                this.TableName = "dtChallan";
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new dtChallanRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(dtChallanRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class dtChallanRow : global::System.Data.DataRow {
+            
+            private dtChallanDataTable tabledtChallan;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal dtChallanRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabledtChallan = ((dtChallanDataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class dtChallanRowChangeEvent : global::System.EventArgs {
+            
+            private dtChallanRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtChallanRowChangeEvent(dtChallanRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtChallanRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class dtCertificateInfoDataTable : global::System.Data.TypedTableBase<dtCertificateInfoRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtCertificateInfoDataTable() {
+                this.TableName = "dtCertificateInfo";
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new dtCertificateInfoRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(dtCertificateInfoRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class dtCertificateInfoRow : global::System.Data.DataRow {
+            
+            private dtCertificateInfoDataTable tabledtCertificateInfo;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal dtCertificateInfoRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabledtCertificateInfo = ((dtCertificateInfoDataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class dtCertificateInfoRowChangeEvent : global::System.EventArgs {
+            
+            private dtCertificateInfoRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtCertificateInfoRowChangeEvent(dtCertificateInfoRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtCertificateInfoRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class dtChapterVIDataTable : global::System.Data.TypedTableBase<dtChapterVIRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtChapterVIDataTable() {
+                this.TableName = "dtChapterVI";
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new dtChapterVIRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(dtChapterVIRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class dtChapterVIRow : global::System.Data.DataRow {
+            
+            private dtChapterVIDataTable tabledtChapterVI;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal dtChapterVIRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabledtChapterVI = ((dtChapterVIDataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class dtChapterVIRowChangeEvent : global::System.EventArgs {
+            
+            private dtChapterVIRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtChapterVIRowChangeEvent(dtChapterVIRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtChapterVIRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class dtEmployeeDataTable : global::System.Data.TypedTableBase<dtEmployeeRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtEmployeeDataTable() {
+                this.TableName = "dtEmployee";
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new dtEmployeeRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(dtEmployeeRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class dtEmployeeRow : global::System.Data.DataRow {
+            
+            private dtEmployeeDataTable tabledtEmployee;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal dtEmployeeRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabledtEmployee = ((dtEmployeeDataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class dtEmployeeRowChangeEvent : global::System.EventArgs {
+            
+            private dtEmployeeRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtEmployeeRowChangeEvent(dtEmployeeRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtEmployeeRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class dtExemptionsDataTable : global::System.Data.TypedTableBase<dtExemptionsRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtExemptionsDataTable() {
+                this.TableName = "dtExemptions";
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new dtExemptionsRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(dtExemptionsRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class dtExemptionsRow : global::System.Data.DataRow {
+            
+            private dtExemptionsDataTable tabledtExemptions;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal dtExemptionsRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabledtExemptions = ((dtExemptionsDataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class dtExemptionsRowChangeEvent : global::System.EventArgs {
+            
+            private dtExemptionsRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtExemptionsRowChangeEvent(dtExemptionsRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtExemptionsRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class dtExtraDataTable : global::System.Data.TypedTableBase<dtExtraRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtExtraDataTable() {
+                this.TableName = "dtExtra";
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new dtExtraRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(dtExtraRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class dtExtraRow : global::System.Data.DataRow {
+            
+            private dtExtraDataTable tabledtExtra;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal dtExtraRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabledtExtra = ((dtExtraDataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class dtExtraRowChangeEvent : global::System.EventArgs {
+            
+            private dtExtraRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtExtraRowChangeEvent(dtExtraRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtExtraRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class dtForm12BADataTable : global::System.Data.TypedTableBase<dtForm12BARow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtForm12BADataTable() {
+                this.TableName = "dtForm12BA";
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new dtForm12BARow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(dtForm12BARow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class dtForm12BARow : global::System.Data.DataRow {
+            
+            private dtForm12BADataTable tabledtForm12BA;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal dtForm12BARow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabledtForm12BA = ((dtForm12BADataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class dtForm12BARowChangeEvent : global::System.EventArgs {
+            
+            private dtForm12BARow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtForm12BARowChangeEvent(dtForm12BARow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtForm12BARow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class dtForm16ADataTable : global::System.Data.TypedTableBase<dtForm16ARow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtForm16ADataTable() {
+                this.TableName = "dtForm16A";
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new dtForm16ARow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(dtForm16ARow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class dtForm16ARow : global::System.Data.DataRow {
+            
+            private dtForm16ADataTable tabledtForm16A;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal dtForm16ARow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabledtForm16A = ((dtForm16ADataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class dtForm16ARowChangeEvent : global::System.EventArgs {
+            
+            private dtForm16ARow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtForm16ARowChangeEvent(dtForm16ARow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtForm16ARow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class dtForm16DataTable : global::System.Data.TypedTableBase<dtForm16Row> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtForm16DataTable() {
+                this.TableName = "dtForm16";
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new dtForm16Row(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(dtForm16Row);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class dtForm16Row : global::System.Data.DataRow {
+            
+            private dtForm16DataTable tabledtForm16;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal dtForm16Row(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabledtForm16 = ((dtForm16DataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class dtForm16RowChangeEvent : global::System.EventArgs {
+            
+            private dtForm16Row eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtForm16RowChangeEvent(dtForm16Row row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtForm16Row Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class dtInvestmentsDataTable : global::System.Data.TypedTableBase<dtInvestmentsRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtInvestmentsDataTable() {
+                this.TableName = "dtInvestments";
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new dtInvestmentsRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(dtInvestmentsRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class dtInvestmentsRow : global::System.Data.DataRow {
+            
+            private dtInvestmentsDataTable tabledtInvestments;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal dtInvestmentsRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabledtInvestments = ((dtInvestmentsDataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class dtInvestmentsRowChangeEvent : global::System.EventArgs {
+            
+            private dtInvestmentsRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtInvestmentsRowChangeEvent(dtInvestmentsRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtInvestmentsRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class dtMonthlyDataDataTable : global::System.Data.TypedTableBase<dtMonthlyDataRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtMonthlyDataDataTable() {
+                this.TableName = "dtMonthlyData";
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new dtMonthlyDataRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(dtMonthlyDataRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class dtMonthlyDataRow : global::System.Data.DataRow {
+            
+            private dtMonthlyDataDataTable tabledtMonthlyData;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal dtMonthlyDataRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabledtMonthlyData = ((dtMonthlyDataDataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class dtMonthlyDataRowChangeEvent : global::System.EventArgs {
+            
+            private dtMonthlyDataRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtMonthlyDataRowChangeEvent(dtMonthlyDataRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtMonthlyDataRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class dtPerksExemptionsDataTable : global::System.Data.TypedTableBase<dtPerksExemptionsRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtPerksExemptionsDataTable() {
+                this.TableName = "dtPerksExemptions";
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new dtPerksExemptionsRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(dtPerksExemptionsRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class dtPerksExemptionsRow : global::System.Data.DataRow {
+            
+            private dtPerksExemptionsDataTable tabledtPerksExemptions;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal dtPerksExemptionsRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabledtPerksExemptions = ((dtPerksExemptionsDataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class dtPerksExemptionsRowChangeEvent : global::System.EventArgs {
+            
+            private dtPerksExemptionsRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtPerksExemptionsRowChangeEvent(dtPerksExemptionsRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtPerksExemptionsRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class dtdeclarationDataTable : global::System.Data.TypedTableBase<dtdeclarationRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtdeclarationDataTable() {
+                this.TableName = "dtdeclaration";
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new dtdeclarationRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(dtdeclarationRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class dtdeclarationRow : global::System.Data.DataRow {
+            
+            private dtdeclarationDataTable tabledtdeclaration;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal dtdeclarationRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabledtdeclaration = ((dtdeclarationDataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class dtdeclarationRowChangeEvent : global::System.EventArgs {
+            
+            private dtdeclarationRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtdeclarationRowChangeEvent(dtdeclarationRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public dtdeclarationRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="CALDABEX.View.ProgressBar1" %>
+<!DOCTYPE html>
+<html>
+<head id="Head1" runat="server">
+<title></title>
+<script type="text/javascript" src="caldabex.js"></script>
+</head>
+<body>
+<form id="form1" runat="server">
+<input type="hidden" id="hdnClose" runat="server" />
+<asp:Label ID="lblStatus" runat="server" />
+<asp:Label ID="lblPerc" runat="server" />
+<asp:Button ID="btnCancel" runat="server" Text="Cancel" />
+</form>
+</body>
+</html>

@@ -1,0 +1,14 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="CALDABEX.View.TDSChallan_View" MasterPageFile="~/CALDABEX/View/MasterForm.master" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register Assembly="msg" Namespace="msg" TagPrefix="msg" %>
+<asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
+  <msg:ActionMessage ID="ActionMessage1" runat="server" />
+  <asp:Panel ID="pnlGrid" runat="server">
+    <telerik:RadGrid ID="dgData" runat="server" AutoGenerateColumns="true" OnNeedDataSource="dgData_NeedDataSource">
+    <MasterTableView DataKeyNames="ChallanRefNo" ClientDataKeyNames="ChallanRefNo">
+    </MasterTableView>
+    </telerik:RadGrid>
+  </asp:Panel>
+</ContentTemplate></asp:UpdatePanel>
+</asp:Content>

@@ -1,0 +1,6 @@
+<%@ Page Language="C#" %>
+<!DOCTYPE html>
+<html>
+<head><title>Error</title></head>
+<body><p>An error occurred while processing the request.</p></body>
+</html>

@@ -1,0 +1,18 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="IXTARIX.View.TDSProjection" MasterPageFile="~/IXTARIX/View/MstForm.Master" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register Assembly="msg" Namespace="msg" TagPrefix="msg" %>
+<asp:Content ID="c1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<msg:ActionMessage ID="ActionMessage1" runat="server" />
+<asp:Button ID="btnEmpFilter" runat="server" Text="Filter" OnClick="btnEmpFilter_Click" />
+<asp:Button ID="btnPan" runat="server" Text="PAN" />
+<asp:Label ID="Label1" runat="server" /> <asp:DropDownList ID="ddlReimLimit" runat="server" />
+<asp:Label ID="Label2" runat="server" /> <asp:DropDownList ID="ddlInvestments" runat="server" />
+<asp:Label ID="Label3" runat="server" /> <telerik:RadDatePicker ID="txtDateRev" runat="server" />
+<asp:RadioButton ID="rdoProjected" runat="server" GroupName="proj" /> <asp:RadioButton ID="rdoActual" runat="server" GroupName="proj" />
+<asp:Label ID="Label4" runat="server" /> <asp:CheckBox ID="chkPrevEmp" runat="server" /> <asp:CheckBox ID="chkEmail" runat="server" />
+<asp:Label ID="Label5" runat="server" /> <asp:DropDownList ID="ddlReportType" runat="server" />
+<asp:Panel ID="Panel2" runat="server">
+<asp:Button ID="btnProjection" runat="server" Text="Projection" OnClick="btnProjection_Click" />
+<asp:Button ID="btnCancel" runat="server" Text="Cancel" />
+</asp:Panel>
+</asp:Content>

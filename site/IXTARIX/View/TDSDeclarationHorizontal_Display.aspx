@@ -1,0 +1,12 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="IXTARIX.View.TDSDeclarationHorizontal_Display" MasterPageFile="~/IXTARIX/View/MstForm.Master" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register Assembly="msg" Namespace="msg" TagPrefix="msg" %>
+<asp:Content ID="c1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
+<msg:ActionMessage ID="ActionMessage1" runat="server" />
+<asp:Panel ID="pnlGrid" runat="server">
+<telerik:RadGrid ID="dgData" runat="server" />
+</asp:Panel>
+</ContentTemplate></asp:UpdatePanel>
+<asp:Button ID="btnExport" runat="server" Text="Export" OnClick="btnExport_Click" />
+</asp:Content>

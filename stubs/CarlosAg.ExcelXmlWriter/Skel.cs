@@ -1,0 +1,1 @@
+namespace CarlosAg.ExcelXmlWriter { class _S{} }
