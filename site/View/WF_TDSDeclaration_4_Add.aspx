@@ -92,7 +92,7 @@
     </telerik:RadToolBar>
     <telerik:RadGrid ID="dgData" runat="server" OnNeedDataSource="dgData_NeedDataSource">
       <MasterTableView DataKeyNames="ITEM_ID" ClientDataKeyNames="ITEM_ID">
-        <Columns><telerik:GridButtonColumn UniqueName="Delete" CommandName="Delete" Text="Delete" /></Columns>
+        <Columns><telerik:GridTemplateColumn UniqueName="Delete" /></Columns>
       </MasterTableView>
     </telerik:RadGrid>
   </asp:Panel>

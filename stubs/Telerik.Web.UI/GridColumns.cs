@@ -367,6 +367,19 @@ namespace Telerik.Web.UI
         internal override string CellText(TableCell cell) { return string.Empty; }
     }
 
+    /// <summary>A checkbox on each row that selects it (posted back with the grid's selection).</summary>
+    public class GridClientSelectColumn : GridColumn
+    {
+        public override string UniqueName
+        {
+            get { string u = base.UniqueName; return u.Length > 0 ? u : "ClientSelectColumn"; }
+            set { base.UniqueName = value; }
+        }
+
+        protected override DataControlField CreateField() { return new GridClientSelectColumn(); }
+        internal override string CellText(TableCell cell) { return string.Empty; }
+    }
+
     /// <summary>The hidden cells Telerik puts first in every row (expand column and row indicator).</summary>
     internal class GridStructureColumn : GridColumn
     {

@@ -94,14 +94,14 @@ namespace Telerik.Web.UI.GridExcelBuilder
             {
                 w.WriteStartDocument();
                 w.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
-                w.WriteStartElement("Workbook", Ss);
+                w.WriteStartElement("", "Workbook", Ss);
                 w.WriteAttributeString("xmlns", "ss", null, Ss);
                 w.WriteAttributeString("xmlns", "x", null, X);
-                w.WriteStartElement("Styles", Ss);
-                w.WriteStartElement("Style", Ss);
-                w.WriteAttributeString("ID", Ss, "dt");
-                w.WriteStartElement("NumberFormat", Ss);
-                w.WriteAttributeString("Format", Ss, "Short Date");
+                w.WriteStartElement("", "Styles", Ss);
+                w.WriteStartElement("", "Style", Ss);
+                w.WriteAttributeString("ss", "ID", Ss, "dt");
+                w.WriteStartElement("", "NumberFormat", Ss);
+                w.WriteAttributeString("ss", "Format", Ss, "Short Date");
                 w.WriteEndElement();
                 w.WriteEndElement();
                 w.WriteEndElement();
@@ -109,21 +109,21 @@ namespace Telerik.Web.UI.GridExcelBuilder
                 foreach (WorksheetElement sheet in _sheets)
                 {
                     n++;
-                    w.WriteStartElement("Worksheet", Ss);
+                    w.WriteStartElement("", "Worksheet", Ss);
                     string name = string.IsNullOrEmpty(sheet.Name) ? "Sheet" + n : sheet.Name;
-                    w.WriteAttributeString("Name", Ss, name.Length > 31 ? name.Substring(0, 31) : name);
-                    w.WriteStartElement("Table", Ss);
+                    w.WriteAttributeString("ss", "Name", Ss, name.Length > 31 ? name.Substring(0, 31) : name);
+                    w.WriteStartElement("", "Table", Ss);
                     foreach (RowElement row in sheet.Table.Rows)
                     {
-                        w.WriteStartElement("Row", Ss);
+                        w.WriteStartElement("", "Row", Ss);
                         foreach (CellElement cell in row.Cells)
                         {
-                            w.WriteStartElement("Cell", Ss);
-                            if (cell.MergeAcross > 0) w.WriteAttributeString("MergeAcross", Ss, cell.MergeAcross.ToString(CultureInfo.InvariantCulture));
+                            w.WriteStartElement("", "Cell", Ss);
+                            if (cell.MergeAcross > 0) w.WriteAttributeString("ss", "MergeAcross", Ss, cell.MergeAcross.ToString(CultureInfo.InvariantCulture));
                             object v = cell.Data.DataItem;
                             DataType t = cell.Data.DataType;
-                            if (v is DateTime) { w.WriteAttributeString("StyleID", Ss, "dt"); t = DataType.DateTime; }
-                            w.WriteStartElement("Data", Ss);
+                            if (v is DateTime) { w.WriteAttributeString("ss", "StyleID", Ss, "dt"); t = DataType.DateTime; }
+                            w.WriteStartElement("", "Data", Ss);
                             string text;
                             if (t == DataType.Number && v is IConvertible && !(v is string))
                                 text = Convert.ToDouble(v, CultureInfo.InvariantCulture).ToString("R", CultureInfo.InvariantCulture);
@@ -132,7 +132,7 @@ namespace Telerik.Web.UI.GridExcelBuilder
                             else if (t == DataType.Boolean && v is bool)
                                 text = (bool)v ? "1" : "0";
                             else { t = DataType.String; text = Convert.ToString(v, CultureInfo.CurrentCulture) ?? string.Empty; }
-                            w.WriteAttributeString("Type", Ss, t.ToString());
+                            w.WriteAttributeString("ss", "Type", Ss, t.ToString());
                             w.WriteString(text);
                             w.WriteEndElement();
                             w.WriteEndElement();
@@ -142,8 +142,8 @@ namespace Telerik.Web.UI.GridExcelBuilder
                     w.WriteEndElement();
                     if (!string.IsNullOrEmpty(sheet.AutoFilter.Range))
                     {
-                        w.WriteStartElement("AutoFilter", X);
-                        w.WriteAttributeString("Range", X, sheet.AutoFilter.Range);
+                        w.WriteStartElement("x", "AutoFilter", X);
+                        w.WriteAttributeString("x", "Range", X, sheet.AutoFilter.Range);
                         w.WriteEndElement();
                     }
                     w.WriteEndElement();

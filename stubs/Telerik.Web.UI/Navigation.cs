@@ -24,12 +24,48 @@ namespace Telerik.Web.UI
             set { ViewState["NavigateUrl"] = value; }
         }
 
+        public string CommandName
+        {
+            get { return (string)ViewState["CommandName"] ?? string.Empty; }
+            set { ViewState["CommandName"] = value; }
+        }
+
+        public string CommandArgument
+        {
+            get { return (string)ViewState["CommandArgument"] ?? string.Empty; }
+            set { ViewState["CommandArgument"] = value; }
+        }
+
+        public bool IsSeparator
+        {
+            get { object o = ViewState["IsSeparator"]; return o != null && (bool)o; }
+            set { ViewState["IsSeparator"] = value; }
+        }
+
+        /// <summary>Controls shown in place of the button's link (instantiated into the item at Init).</summary>
+        [PersistenceMode(PersistenceMode.InnerProperty), TemplateContainer(typeof(RadToolBarItem)), Browsable(false), DefaultValue(null)]
+        public ITemplate ItemTemplate { get; set; }
+
+        private bool _instantiated;
+
+        protected override void OnInit(EventArgs e)
+        {
+            if (ItemTemplate != null && !_instantiated)
+            {
+                _instantiated = true;
+                ItemTemplate.InstantiateIn(this);
+            }
+            base.OnInit(e);
+        }
+
         public RadToolBar ToolBar { get { return Parent as RadToolBar; } }
 
         protected override void Render(HtmlTextWriter writer)
         {
             RadToolBar bar = ToolBar;
             if (bar == null) return;
+            if (IsSeparator) { writer.Write("<span class=\"rtbSeparator\">|</span>"); return; }
+            if (ItemTemplate != null) { RenderContents(writer); return; }
             if (ImageUrl.Length > 0)
             {
                 writer.AddAttribute(HtmlTextWriterAttribute.Src, ResolveClientUrl(ImageUrl));
@@ -47,18 +83,6 @@ namespace Telerik.Web.UI
     {
         public RadToolBarButton() { }
         public RadToolBarButton(string text) { Text = text; }
-
-        public string CommandName
-        {
-            get { return (string)ViewState["CommandName"] ?? string.Empty; }
-            set { ViewState["CommandName"] = value; }
-        }
-
-        public string CommandArgument
-        {
-            get { return (string)ViewState["CommandArgument"] ?? string.Empty; }
-            set { ViewState["CommandArgument"] = value; }
-        }
 
         public bool CausesValidation
         {

@@ -21,6 +21,8 @@ using Telerik.Web.UI.GridExcelBuilder;
 
 namespace Telerik.Web.UI
 {
+    public enum GridEditMode { EditForms, InPlace, PopUp }
+
     public enum GridRebindReason { InitialLoad, PostBackEvent, ExplicitRebind, PostbackViewStateNotPersisted }
 
     public class GridNeedDataSourceEventArgs : EventArgs
@@ -183,6 +185,13 @@ namespace Telerik.Web.UI
             set { _grid.State["FilterExpression"] = value; }
         }
 
+        /// <summary>Kept for the markup; rows are always edited in place here.</summary>
+        public GridEditMode EditMode
+        {
+            get { object o = _grid.State["EditMode"]; return o == null ? GridEditMode.EditForms : (GridEditMode)o; }
+            set { _grid.State["EditMode"] = value; }
+        }
+
         public bool AutoGenerateColumns { get { return _grid.AutoGenerateColumns; } set { _grid.AutoGenerateColumns = value; } }
         public bool AllowPaging { get { return _grid.AllowPaging; } set { _grid.AllowPaging = value; } }
         public int PageSize { get { return _grid.PageSize; } set { _grid.PageSize = value; } }
@@ -298,6 +307,7 @@ namespace Telerik.Web.UI
         private static readonly object EventPageIndexChanged = new object();
         private static readonly object EventColumnCreated = new object();
         private static readonly object EventWorkBookCreated = new object();
+        private static readonly object EventDataBound = new object();
 
         private readonly GridTableView _master;
         private readonly GridClientSettings _clientSettings = new GridClientSettings();
@@ -430,6 +440,7 @@ namespace Telerik.Web.UI
         public event GridCommandEventHandler DeleteCommand { add { Events.AddHandler(EventDeleteCommand, value); } remove { Events.RemoveHandler(EventDeleteCommand, value); } }
         public event GridPageChangedEventHandler PageIndexChanged { add { Events.AddHandler(EventPageIndexChanged, value); } remove { Events.RemoveHandler(EventPageIndexChanged, value); } }
         public event GridColumnCreatedEventHandler ColumnCreated { add { Events.AddHandler(EventColumnCreated, value); } remove { Events.RemoveHandler(EventColumnCreated, value); } }
+        public event EventHandler DataBound { add { Events.AddHandler(EventDataBound, value); } remove { Events.RemoveHandler(EventDataBound, value); } }
         public event GridExcelMLWorkBookCreatedEventHandler ExcelMLWorkBookCreated { add { Events.AddHandler(EventWorkBookCreated, value); } remove { Events.RemoveHandler(EventWorkBookCreated, value); } }
 
         protected virtual void OnNeedDataSource(GridNeedDataSourceEventArgs e)
@@ -469,6 +480,8 @@ namespace Telerik.Web.UI
             RadGridView inner = Inner;
             inner.DataSource = data;
             inner.DataBind();
+            EventHandler h = (EventHandler)Events[EventDataBound];
+            if (h != null) h(this, EventArgs.Empty);
         }
 
         /// <summary>The data as rows, with FilterExpression applied to table data.</summary>
@@ -715,17 +728,34 @@ namespace Telerik.Web.UI
         void IPostBackDataHandler.RaisePostDataChangedEvent() { }
 
         // ---------------------------------------------------------------- rendering
+        /// <summary>Rows are selectable in the browser: AllowRowSelect, or a GridClientSelectColumn.</summary>
+        private bool ClientSelection
+        {
+            get
+            {
+                if (ClientSettings.Selecting.AllowRowSelect) return true;
+                foreach (GridColumn c in Fields) if (c is GridClientSelectColumn) return true;
+                return false;
+            }
+        }
+
         internal void PrepareRender(RadGridView inner)
         {
             bool rowSelect = ClientSettings.Selecting.AllowRowSelect;
             List<int> sel = Selection;
+            List<GridColumn> fields = Fields;
+            string call = "RadGridStandIn.select({0},'" + ClientID + "_Selection',{1}," + (AllowMultiRowSelection ? "true" : "false") + ")";
             foreach (GridViewRow row in inner.Rows)
             {
                 GridDataItem item = row as GridDataItem;
                 if (item == null) continue;
-                if (sel.Contains(item.ItemIndex)) item.CssClass = (item.CssClass + " rgSelectedRow").Trim();
-                if (rowSelect)
-                    item.Attributes["onclick"] = "RadGridStandIn.select(this,'" + ClientID + "_Selection'," + item.ItemIndex + "," + (AllowMultiRowSelection ? "true" : "false") + ")";
+                bool selected = sel.Contains(item.ItemIndex);
+                if (selected) item.CssClass = (item.CssClass + " rgSelectedRow").Trim();
+                if (rowSelect) item.Attributes["onclick"] = string.Format(call, "this", item.ItemIndex);
+                for (int i = 0; i < fields.Count && i < item.Cells.Count; i++)
+                    if (fields[i] is GridClientSelectColumn)
+                        item.Cells[i].Text = "<input type=\"checkbox\" class=\"rgSelectBox\"" + (selected ? " checked=\"checked\"" : string.Empty)
+                            + " onclick=\"event.stopPropagation();" + HttpUtility.HtmlAttributeEncode(string.Format(call, "this.parentNode.parentNode", item.ItemIndex)) + "\" />";
             }
             AddGroupHeaderRow(inner);
         }
@@ -769,7 +799,7 @@ namespace Telerik.Web.UI
 
         protected override void RenderContents(HtmlTextWriter writer)
         {
-            if (ClientSettings.Selecting.AllowRowSelect)
+            if (ClientSelection)
             {
                 writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
                 writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
@@ -777,7 +807,7 @@ namespace Telerik.Web.UI
                 writer.AddAttribute(HtmlTextWriterAttribute.Value, string.Join(",", Selection.ConvertAll(i => i.ToString(CultureInfo.InvariantCulture)).ToArray()));
                 writer.RenderBeginTag(HtmlTextWriterTag.Input);
                 writer.RenderEndTag();
-                writer.Write("<script type=\"text/javascript\">window.RadGridStandIn=window.RadGridStandIn||{select:function(r,h,i,m){var f=document.getElementById(h),s=f.value?f.value.split(','):[],p=s.indexOf(String(i)),re=/\\s*rgSelectedRow/g;if(p>=0){s.splice(p,1);r.className=r.className.replace(re,'');}else{if(!m){var rs=r.parentNode.rows;for(var k=0;k<rs.length;k++)rs[k].className=rs[k].className.replace(re,'');s=[];}s.push(String(i));r.className+=' rgSelectedRow';}f.value=s.join(',');}};</script>");
+                writer.Write("<script type=\"text/javascript\">window.RadGridStandIn=window.RadGridStandIn||{select:function(r,h,i,m){var f=document.getElementById(h),s=f.value?f.value.split(','):[],p=s.indexOf(String(i)),re=/\\s*rgSelectedRow/g;if(p>=0){s.splice(p,1);r.className=r.className.replace(re,'');}else{if(!m){var rs=r.parentNode.rows;for(var k=0;k<rs.length;k++)rs[k].className=rs[k].className.replace(re,'');s=[];}s.push(String(i));r.className+=' rgSelectedRow';}f.value=s.join(',');var all=r.parentNode.rows;for(var q=0;q<all.length;q++){var b=all[q].querySelector('input.rgSelectBox');if(b)b.checked=/rgSelectedRow/.test(all[q].className);}}};</script>");
                 writer.Write("<style type=\"text/css\">.rgSelectedRow td{background-color:#cfe3f7;}</style>");
             }
             base.RenderContents(writer);
@@ -824,7 +854,7 @@ namespace Telerik.Web.UI
             for (int i = 0; i < fields.Count; i++)
             {
                 GridColumn f = fields[i];
-                if (f is GridStructureColumn || f is GridEditCommandColumn || !f.Visible || !f.Display) continue;
+                if (f is GridStructureColumn || f is GridEditCommandColumn || f is GridClientSelectColumn || !f.Visible || !f.Display) continue;
                 columns.Add(f);
                 cellIndexes.Add(i);
             }

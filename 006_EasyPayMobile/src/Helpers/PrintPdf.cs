@@ -28,7 +28,7 @@ namespace EasyPay.Rpt
 
             string folder = Path.Combine(HttpRuntime.AppDomainAppPath, "view", "temp");
             Directory.CreateDirectory(folder);
-            string fileName = AppManager.GetUniqueString(true) + "." + Conversion.C.Str(hash["FileExtension"]);
+            string fileName = AppManager.GetUniqueString() + "." + Conversion.C.Str(hash["FileExtension"]);
 
             ReportDocument doc = new ReportDocument();
             doc.Load(Path.Combine(HttpRuntime.AppDomainAppPath, "Reports", Conversion.C.Str(hash["RepName"])));

@@ -1,1 +1,0 @@
-namespace CarlosAg.ExcelXmlWriter { class _S{} }
