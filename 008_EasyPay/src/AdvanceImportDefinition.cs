@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Specialized;
+using EasyPay;
 
 /// <summary>
 /// Layout for advance imports: four required columns, then two optional ones.

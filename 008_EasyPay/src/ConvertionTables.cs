@@ -4,6 +4,7 @@ using System.Collections.Specialized;
 using System.Data;
 
 using GardaTro.Model.DAO;
+using EasyPay;
 
 #region "  ImportFieldCatalog"
     /// <summary>

@@ -1,5 +1,6 @@
 using System.Collections.Specialized;
 using System.Data;
+using EasyPay;
 
 /// <summary>
 /// Layout for custom imports: two required fixed columns, then metadata columns chosen by the

@@ -5,6 +5,7 @@ using System.Xml.XPath;
 
 using EasyPay.Core;
 using EasyPay.Model.DAO;
+using EasyPay;
 
 /// <summary>
 /// Column layout for payroll item amounts. The employee code column is the only required one; the

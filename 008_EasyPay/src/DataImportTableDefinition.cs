@@ -1,3 +1,4 @@
+using EasyPay.Model.DAO;
 using System;
 using System.Collections.Specialized;
 using System.Data;

@@ -1,5 +1,6 @@
 using System.Collections.Specialized;
 using EasyPay.Model.DAO;
+using EasyPay;
 
 /// <summary>
 /// Import column layout for general field definitions, fixed in code; ImportFields keeps insertion

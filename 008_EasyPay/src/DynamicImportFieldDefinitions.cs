@@ -1,6 +1,7 @@
 using System.Collections.Specialized;
 using System.Data;
 using EasyPay.Model.DAO;
+using EasyPay;
 
 internal sealed class DynamicImportFieldDefinitions {
 

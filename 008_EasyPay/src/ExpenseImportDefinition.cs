@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Specialized;
+using EasyPay;
 
 /// <summary>
 /// Layout for expense imports: three required lookup-style columns followed by one optional date.

@@ -5,9 +5,7 @@ using System.Data;
 
 using FarPoint.Win.Spread;
 
-using EasyPay.Model.SqlStore;
 using EasyPay.Model.DAO;
-using EasyPay.Model.Table;
 
 /// <summary>
 /// Builds the earnings-item column list: one fixed leading column, one column per row returned by

@@ -1,4 +1,5 @@
 using System;
+using EasyPay;
 
 /// <summary>
 /// Fixed column layout for the import. OrderedDictionary keeps insertion order, so the order of the

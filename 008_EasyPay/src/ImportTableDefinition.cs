@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using EasyPay.Model.DAO;
+using EasyPay;
 
 /// <summary>
 /// Field definitions for the data import table.

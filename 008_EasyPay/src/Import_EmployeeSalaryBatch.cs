@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Web;
 using EasyPay.Model.DAO;
+using EasyPay;
 
 internal sealed class PayrollImportDefinition2
 {
@@ -55,7 +56,7 @@ internal sealed class ReimbursementBillDefinition
     {
         FieldDefinitions = new OrderedDictionary();
         // The key comes from ReimbursementBill.employeecode, while the display header is "EmpNo".
-        DataImportTableDefinitionStore.addfield(FieldDefinitions, EasyPay.Core.ReimbursementBill.employeecode, "EmpNo", true, typeof(string), false, true, "EmployeeExternalID", "Employee", "EmployeeExternalID");
+        DataImportTableDefinitionStore.addfield(FieldDefinitions, ReimbursementBill.employeecode, "EmpNo", true, typeof(string), false, true, "EmployeeExternalID", "Employee", "EmployeeExternalID");
         DataImportTableDefinitionStore.addfield(FieldDefinitions, "FullPaidOTRateSalaryCode", "FullPaidOTRateSalaryCode", true, typeof(string), false, true, "SalaryCode", "Salary", "SalaryCode");
         // Mandatory like the full-paid code, but with no lookup, so any text is accepted here.
         DataImportTableDefinitionStore.addfield(FieldDefinitions, "HalfPaidOTRateSalaryCode", "HalfPaidOTRateSalaryCode", true, typeof(string), false);
@@ -72,7 +73,7 @@ internal sealed class EmployeeImportDefinition
         FieldDefinitions = new OrderedDictionary();
         // Reuses the ReimbursementBill employee key, so this layout and the overtime rate layout
         // share the same employee column key.
-        DataImportTableDefinitionStore.addfield(FieldDefinitions, EasyPay.Core.ReimbursementBill.employeecode, "EmpNo", true, typeof(string), false, true, "EmployeeExternalID", "Employee", "EmployeeExternalID");
+        DataImportTableDefinitionStore.addfield(FieldDefinitions, ReimbursementBill.employeecode, "EmpNo", true, typeof(string), false, true, "EmployeeExternalID", "Employee", "EmployeeExternalID");
         // Parsed as double; the two flags after it are optional booleans.
         DataImportTableDefinitionStore.addfield(FieldDefinitions, "Value", "Value", true, typeof(double), false);
         DataImportTableDefinitionStore.addfield(FieldDefinitions, "HasUDF", "HasUDF", false, typeof(bool), false);
@@ -102,7 +103,7 @@ internal sealed class LoanImportDefinition
     public LoanImportDefinition()
     {
         FieldDefinitions = new OrderedDictionary();
-        DataImportTableDefinitionStore.addfield(FieldDefinitions, EasyPay.Core.LoanTransaction.employeecode, "EmpNo", true, typeof(string), false, true, "EmployeeExternalID", "Employee", "EmployeeExternalID");
+        DataImportTableDefinitionStore.addfield(FieldDefinitions, LoanTransaction.employeecode, "EmpNo", true, typeof(string), false, true, "EmployeeExternalID", "Employee", "EmployeeExternalID");
         // LoanCode has to match a Code in LoanDetails.
         DataImportTableDefinitionStore.addfield(FieldDefinitions, "LoanCode", "LoanCode", true, typeof(string), false, true, "Code", "LoanDetails", "Code");
         // The lookup arguments name DisbursementNo as the format and TransactionDate as both the

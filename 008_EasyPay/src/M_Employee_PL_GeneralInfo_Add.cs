@@ -827,7 +827,7 @@ namespace EasyPay .Model
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
                         Message = StringTable.ResolveString(143364489);
-                        ResultType = EasyPay.Core.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                     }
                 }
                 else if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(144423479))
@@ -853,7 +853,7 @@ namespace EasyPay .Model
                              Message = StringTable.ResolveString(143364489);
                              // The error text joins the exception message and, when present, the
                              // inner exception message with AppManager.NewLine.
-                             ExcMessage = (ex).Message + EasyPay.Core.AppManager.NewLine + ((ex).InnerException != null ? (ex).InnerException.Message : string.Empty);
+                             ExcMessage = (ex).Message + AppManager.NewLine + ((ex).InnerException != null ? (ex).InnerException.Message : string.Empty);
                              ResultType = Enums.Result.Error;
                          }
                     }

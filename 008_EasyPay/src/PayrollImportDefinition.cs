@@ -1,4 +1,5 @@
 using System.Collections.Specialized;
+using EasyPay;
 
 /// <summary>
 /// Layout for payroll calculation imports. It is built from a different factory key than the other

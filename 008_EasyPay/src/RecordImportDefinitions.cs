@@ -4,9 +4,7 @@ using System.Collections.Specialized;
 using System.Web.UI.WebControls;
 using FarPoint.Win.Spread;
 
-using EasyPay.Model.SqlStore;
 using EasyPay.Model.DAO;
-using EasyPay.Model.Table;
 
 /// <summary>
 /// Fixed list of 19 columns. Only the leading one is required. Nothing here reads from the

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Specialized;
+using EasyPay;
 
 /// <summary>
 /// Column layout for importing reimbursement bills; the order of the addfield calls below is the
@@ -17,7 +18,7 @@ internal sealed class ReimbursementBillImportDefinition
         FieldDefinitions = new OrderedDictionary();
         // The first key comes from a constant on ReimbursementBill rather than the string table,
         // so renaming that constant changes the key this layout expects.
-        EasyPay.Model.DAO.DataImportTableDefinitionStore.addfield(FieldDefinitions, EasyPay.Core.ReimbursementBill.employeecode, StringTable.jj(143330664), true, typeof(string), false, true, StringTable.jj(143319759), StringTable.jj(143284824), StringTable.jj(143267790));
+        EasyPay.Model.DAO.DataImportTableDefinitionStore.addfield(FieldDefinitions, ReimbursementBill.employeecode, StringTable.jj(143330664), true, typeof(string), false, true, StringTable.jj(143319759), StringTable.jj(143284824), StringTable.jj(143267790));
         EasyPay.Model.DAO.DataImportTableDefinitionStore.addfield(FieldDefinitions, StringTable.jj(143278121), StringTable.jj(143032147), true, typeof(string), false, true, StringTable.jj(143032105), StringTable.jj(143285830), StringTable.jj(143313533));
         EasyPay.Model.DAO.DataImportTableDefinitionStore.addfield(FieldDefinitions, StringTable.jj(142843318), StringTable.jj(143032071), true, typeof(System.DateTime), false);
         EasyPay.Model.DAO.DataImportTableDefinitionStore.addfield(FieldDefinitions, StringTable.jj(142842995), StringTable.jj(143032302), true, typeof(double), false);

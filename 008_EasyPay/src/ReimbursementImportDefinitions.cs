@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 
 using EasyPay.Core;
-using EasyPay.Model.SqlStore;
 using EasyPay.Model.DAO;
-using EasyPay.Model.Table;
 
 using FarPoint.Win.Spread;
 

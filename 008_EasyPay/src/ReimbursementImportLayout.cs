@@ -1,6 +1,7 @@
 using System.Collections.Specialized;
 using EasyPay.Core;
 using EasyPay.Model.DAO;
+using EasyPay;
 
 internal sealed class ReimbursementImportLayout
 {

@@ -1,4 +1,5 @@
 using System.Collections.Specialized;
+using EasyPay;
 
 /// <summary>
 /// Layout for tax declaration imports. Only the employee code column is required; every other

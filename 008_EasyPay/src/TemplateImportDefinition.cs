@@ -1,5 +1,6 @@
 using System.Collections.Specialized;
 using System.Data;
+using EasyPay;
 
 /// <summary>
 /// Layout for template imports: fixed columns first, then one extra column for each metadata row

@@ -1,5 +1,6 @@
 using System.Collections.Specialized;
 using EasyPay.Model.DAO;
+using EasyPay;
 
 internal sealed class TemplateImportLayout
 {

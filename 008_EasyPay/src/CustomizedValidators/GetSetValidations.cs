@@ -120,6 +120,12 @@ namespace CustomizedValidators
             Date = 7,
             Index = 8,
             Choice = 9,
+            Required = 10,
+            Mandatory = 11,
+            MANDATORY_CTL_SEL = 12,
+            OptLength = 13,
+            UstrRequired = 14,
+            ddlDropDownListValueRequired = 15,
         }
     }
 }

@@ -51,7 +51,12 @@ namespace EasyPay
         public static string NewLine { get { return Environment.NewLine; } }
 
         public static string ServerName { get { return Setting("Server"); } }
-        public static string DatabaseName { get { return Setting("Database"); } }
+        /// <summary>The database of the application; set, it replaces the setting for the application.</summary>
+        public static string DatabaseName
+        {
+            get { return Setting("Database"); }
+            set { lock (sync) { NameValueCollection changed = new NameValueCollection(settings); changed["Database"] = value; settings = changed; } }
+        }
         public static string DbUser { get { return Setting("DbUser"); } }
         public static string DbPass { get { return Setting("DbPass"); } }
         public static bool IntegratedSecurity { get { return ValueConverter.Bool(Setting("IntegratedSecurity")); } }
@@ -138,6 +143,14 @@ namespace EasyPay
         public static string GetUniqueString()
         {
             return Guid.NewGuid().ToString("N");
+        }
+
+        /// <summary>A unique string; salted, it starts with the session's id.</summary>
+        public static string GetUniqueString(bool salted)
+        {
+            HttpContext context = HttpContext.Current;
+            if (!salted || context == null || context.Session == null) return GetUniqueString();
+            return context.Session.SessionID + GetUniqueString();
         }
     }
 }

@@ -294,6 +294,22 @@ namespace EasyPay.Core
             Write(entityID, entityCode, entityDescription, parentID, action, type.ToString(), Snapshot(preSql));
         }
 
+        /// <summary>Audits a record with the values it was saved with: the Hash entries named in the first column of the fields table (all entries when no table is given).</summary>
+        public static void WriteAudit(string entityID, string entityCode, string entityDescription, string parentID, Enums.CRUDMode action, AuditTypes type, DataTable fields, System.Collections.Specialized.HybridDictionary values)
+        {
+            StringBuilder data = new StringBuilder();
+            if (values != null)
+            {
+                foreach (System.Collections.DictionaryEntry entry in values)
+                {
+                    string key = Conversion.ValueConverter.Str(entry.Key);
+                    if (fields != null && fields.Columns.Count > 0 && fields.Select(fields.Columns[0].ColumnName + " = '" + key.Replace("'", "''") + "'").Length == 0) continue;
+                    data.Append(key).Append('=').Append(Conversion.ValueConverter.Str(entry.Value)).Append("; ");
+                }
+            }
+            Write(entityID, entityCode, entityDescription, parentID, action, type.ToString(), data.ToString());
+        }
+
         public static void WriteAuditWithFromCondn(string entityID, string entityCode, string entityDescription, string parentID, Enums.CRUDMode action, AuditTypes type, string preSql, string fromTableSql)
         {
             Write(entityID, entityCode, entityDescription, parentID, action, type.ToString(), Snapshot(preSql) + Snapshot(fromTableSql));

@@ -1,3 +1,7 @@
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using Telerik.Web.UI;
+
 namespace EasyPay.View
 {
     /// <summary>
@@ -5,6 +9,42 @@ namespace EasyPay.View
     /// BasePage.aspx.cs, compiled into this assembly as it stands) under the EasyPay name.
     /// </summary>
     public class BasePage : IXTARIX.View.BasePage
+    {
+        /// <summary>
+        /// Shows a value in a control: the text of a text box, label, button or numeric box, the
+        /// value of a hidden field, the selected value of a list (when the list holds it).
+        /// </summary>
+        protected void SetTextData(Control ctl, object value)
+        {
+            string text = Conversion.ValueConverter.Str(value);
+            if (ctl is TextBox) ((TextBox)ctl).Text = text;
+            else if (ctl is Label) ((Label)ctl).Text = text;
+            else if (ctl is Button) ((Button)ctl).Text = text;
+            else if (ctl is LinkButton) ((LinkButton)ctl).Text = text;
+            else if (ctl is HiddenField) ((HiddenField)ctl).Value = text;
+            else if (ctl is RadNumericTextBox) ((RadNumericTextBox)ctl).Text = text;
+            else if (ctl is RadTextBox) ((RadTextBox)ctl).Text = text;
+            else if (ctl is ListControl)
+            {
+                ListItem item = ((ListControl)ctl).Items.FindByValue(text);
+                if (item != null) ((ListControl)ctl).SelectedValue = text;
+            }
+            else if (ctl is RadComboBox)
+            {
+                RadComboBoxItem item = ((RadComboBox)ctl).FindItemByValue(text);
+                if (item != null) ((RadComboBox)ctl).SelectedValue = text;
+            }
+        }
+    }
+}
+
+namespace IXTARIX
+{
+    /// <summary>
+    /// The application settings as the TDS module's page base (compiled into this assembly, see
+    /// above) names them: EasyPay.AppManager.
+    /// </summary>
+    public class AppManager : EasyPay.AppManager
     {
     }
 }

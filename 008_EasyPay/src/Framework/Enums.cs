@@ -7,7 +7,8 @@ namespace EasyPay
     /// under one spelling and read under another still matches. A string constant holds its own
     /// name, so a key written and read under the same constant meets; the text of the original
     /// constants is not part of this source. Callers reach these types as Enums.X,
-    /// EasyPay.Enums.X and through the alias classes below (nested types are inherited).
+    /// EasyPay.Enums.X, through the nested Enums of the model, DAO and page bases and through
+    /// Helper.Web.Data.Enums (nested types are inherited).
     /// </summary>
     public class Enums
     {
@@ -636,18 +637,6 @@ namespace EasyPay
             public enum Status { INACTIVE, ACTIVE }
         }
     }
-}
-
-namespace EasyPay.Core
-{
-    /// <summary>The same types as EasyPay.Enums, reached as EasyPay.Core.Enums.X.</summary>
-    public class Enums : EasyPay.Enums { }
-}
-
-namespace EasyPay.Model
-{
-    /// <summary>The same types as EasyPay.Enums, reached as Model.Enums.X.</summary>
-    public class Enums : EasyPay.Enums { }
 }
 
 namespace Helper.Web.Data

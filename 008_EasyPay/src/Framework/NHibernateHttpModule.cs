@@ -3,7 +3,7 @@ using System.Web;
 using NHibernate;
 using NHibernate.Cfg;
 
-namespace EasyPay.Core
+namespace EasyPay
 {
     /// <summary>
     /// One NHibernate session per web request: CurrentSession opens it on first use and the
@@ -60,3 +60,4 @@ namespace EasyPay.Core
         }
     }
 }
+

@@ -10,7 +10,7 @@ using Conversion;
 using EasyPayDomain;
 
 using EasyPay.Core;
-using Enums = EasyPay.Core.Enums;
+using Enums = EasyPay.Enums;
 using EasyPay.Model.DAO;
 
 namespace EasyPay.Model

@@ -19,17 +19,17 @@ namespace EasyPay.Model
 
         void IModel.Save(object aid)
         {
-            this.Save(aid, EasyPay.Core.Enums.CRUDMode.OverWrite);
+            this.Save(aid, Enums.CRUDMode.OverWrite);
         }
 
         void IModel.Create(object aid)
         {
-            this.Save(aid, EasyPay.Core.Enums.CRUDMode.Save);
+            this.Save(aid, Enums.CRUDMode.Save);
         }
 
         void IModel.Update(object aid)
         {
-            this.Save(aid, EasyPay.Core.Enums.CRUDMode.Update);
+            this.Save(aid, Enums.CRUDMode.Update);
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace EasyPay.Model
             return aid;
         }
 
-        private void Save(object aid, EasyPay.Core.Enums.CRUDMode mode)
+        private void Save(object aid, Enums.CRUDMode mode)
         {
             if (aid is HybridDictionary)
             {
@@ -79,7 +79,7 @@ namespace EasyPay.Model
                     // Save included.
                     EasyPayDomain.TblAsset objAsset = (EasyPayDomain.TblAsset)Populate(new EasyPayDomain.TblAsset(), true);
 
-                    ISession session = EasyPay.Core.NHibernateHttpModule.CurrentSession;
+                    ISession session = NHibernateHttpModule.CurrentSession;
                     ITransaction transaction = null;
 
                     try
@@ -88,7 +88,7 @@ namespace EasyPay.Model
 
                         // Save and Update are checked for duplicates; OverWrite is not. A
                         // duplicate returns with an Alert and nothing is saved.
-                        if (mode == EasyPay.Core.Enums.CRUDMode.Save || mode == EasyPay.Core.Enums.CRUDMode.Update)
+                        if (mode == Enums.CRUDMode.Save || mode == Enums.CRUDMode.Update)
                         {
                             if (DaoObjectAsset.CheckRecordExist(this.Hash, out this.ExcMessage))
                             {
@@ -169,7 +169,7 @@ namespace EasyPay.Model
                 }
                 else if (ValueConverter.Str(this.Hash[Keys.DATMODE.ToString()]).Equals(Modes.Views.ToString()) && ValueConverter.Str(this.Hash[Keys.LOVTYP.ToString()]).Equals("SearchForAsset"))
                 {
-                    NHibernate.ISession session = EasyPay.Core.NHibernateHttpModule.CurrentSession;
+                    NHibernate.ISession session = NHibernateHttpModule.CurrentSession;
                     EasyPayDomain.TblAsset objAsset = new EasyPayDomain.TblAsset();
 
                     try
@@ -201,7 +201,7 @@ namespace EasyPay.Model
 
                 if (ValueConverter.Str(this.Hash[Keys.DATMODE.ToString()]).Equals(Modes.Views.ToString()))
                 {
-                    NHibernate.ISession session = EasyPay.Core.NHibernateHttpModule.CurrentSession;
+                    NHibernate.ISession session = NHibernateHttpModule.CurrentSession;
                     ITransaction transaction = null;
 
                     try

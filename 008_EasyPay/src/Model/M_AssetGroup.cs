@@ -19,17 +19,17 @@ namespace EasyPay.Model
 
         void IModel.Save(object aid)
         {
-            this.Save(aid, EasyPay.Core.Enums.CRUDMode.OverWrite);
+            this.Save(aid, Enums.CRUDMode.OverWrite);
         }
 
         void IModel.Create(object aid)
         {
-            this.Save(aid, EasyPay.Core.Enums.CRUDMode.Save);
+            this.Save(aid, Enums.CRUDMode.Save);
         }
 
         void IModel.Update(object aid)
         {
-            this.Save(aid, EasyPay.Core.Enums.CRUDMode.Update);
+            this.Save(aid, Enums.CRUDMode.Update);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace EasyPay.Model
             return aid;
         }
 
-        private void Save(object aid, EasyPay.Core.Enums.CRUDMode mode)
+        private void Save(object aid, Enums.CRUDMode mode)
         {
             if (aid is HybridDictionary)
             {
@@ -90,7 +90,7 @@ namespace EasyPay.Model
                     // included.
                     EasyPayDomain.TblAssetgroup objAssetGroup = (EasyPayDomain.TblAssetgroup)Populate(new EasyPayDomain.TblAssetgroup(), true);
 
-                    ISession session = EasyPay.Core.NHibernateHttpModule.CurrentSession;
+                    ISession session = NHibernateHttpModule.CurrentSession;
                     ITransaction transaction = null;
 
                     try
@@ -99,7 +99,7 @@ namespace EasyPay.Model
 
                         // Only Save and Update are checked for a duplicate group. A hit returns
                         // with an Alert and nothing is saved.
-                        if (mode == EasyPay.Core.Enums.CRUDMode.Save || mode == EasyPay.Core.Enums.CRUDMode.Update)
+                        if (mode == Enums.CRUDMode.Save || mode == Enums.CRUDMode.Update)
                         {
                             if (DaoObjectAssetGroup.CheckRecordExist(this.Hash, out this.ExcMessage))
                             {
@@ -177,7 +177,7 @@ namespace EasyPay.Model
                 }
                 else if (ValueConverter.Str(this.Hash[Keys.DATMODE.ToString()]).Equals(Modes.Views.ToString()) && ValueConverter.Str(this.Hash[Keys.LOVTYP.ToString()]).Equals("SearchForAssGrp"))
                 {
-                    NHibernate.ISession session = EasyPay.Core.NHibernateHttpModule.CurrentSession;
+                    NHibernate.ISession session = NHibernateHttpModule.CurrentSession;
                     EasyPayDomain.TblAssetgroup objAssetGroup = new EasyPayDomain.TblAssetgroup();
 
                     try
@@ -210,7 +210,7 @@ namespace EasyPay.Model
 
                 if (ValueConverter.Str(this.Hash[Keys.DATMODE.ToString()]).Equals(Modes.Views.ToString()))
                 {
-                    NHibernate.ISession session = EasyPay.Core.NHibernateHttpModule.CurrentSession;
+                    NHibernate.ISession session = NHibernateHttpModule.CurrentSession;
                     ITransaction transaction = null;
 
                     try

@@ -23,13 +23,13 @@ namespace EasyPay.Model
 
         void IModel.Create(object aid)
         {
-            this.Saving(aid, EasyPay.Core.Enums.CRUDMode.Save);
+            this.Saving(aid, Enums.CRUDMode.Save);
         }
 
         void IModel.Update(object aid)
         { }
 
-        private void Saving(object aid, EasyPay.Core.Enums.CRUDMode mode)
+        private void Saving(object aid, Enums.CRUDMode mode)
         {
             if (aid is HybridDictionary)
             {

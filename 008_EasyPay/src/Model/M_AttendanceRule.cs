@@ -61,7 +61,7 @@ namespace EasyPay.Model
                     // The mode is stored in the dictionary before any DAO call, so the DAO
                     // receives it with the other fields.
                     Hash["CRUD"] = PCRUD;
-                    if ((int)PCRUD == (int)EasyPay.Core.Enums.CRUDMode.Save || PCRUD == EasyPay.Core.Enums.CRUDMode.Update)
+                    if ((int)PCRUD == (int)Enums.CRUDMode.Save || PCRUD == Enums.CRUDMode.Update)
                     {
                         // An existing match returns early with Alert. No write and no audit
                         // happen.
@@ -73,11 +73,11 @@ namespace EasyPay.Model
                             return;
                         }
                     }
-                    if ((int)PCRUD == (int)EasyPay.Core.Enums.CRUDMode.Save)
+                    if ((int)PCRUD == (int)Enums.CRUDMode.Save)
                     {
                         GUID = ValueConverter.Int(objDAO.InsertData(Hash, out err));
                     }
-                    else if (PCRUD == EasyPay.Core.Enums.CRUDMode.Update)
+                    else if (PCRUD == Enums.CRUDMode.Update)
                     {
                         GUID = ValueConverter.Int(objDAO.UpdateData(Hash, out err));
                     }
@@ -96,7 +96,7 @@ namespace EasyPay.Model
                         // Message uses one resource for Save and another for Update.
                         Message = ValueConverter.Bool(((int)PCRUD == (int)Enums.CRUDMode.Save)) == true ? StringTable.ResolveString(146575280) : StringTable.ResolveString(146575327);
                         ExcMessage = string.Empty;
-                        if (PCRUD == EasyPay.Core.Enums.CRUDMode.Update)
+                        if (PCRUD == Enums.CRUDMode.Update)
                         {
                             // Update audits under HideReferenceGUID read straight from Hash. The
                             // key must be present, because ToString is called on the raw value.

@@ -59,7 +59,7 @@ namespace EasyPay.Model
                         this.Message = StringTable.ResolveString(146574911);
                         // The first audit argument is DataSource converted to an int. The second
                         // comes from the request.
-                        EasyPay.Core.AuditController.WriteAudit(ValueConverter.Int(DataSource).ToString(), ValueConverter.Str(Hash[StringTable.ResolveString(146624018)]),StringTable.ResolveString(146624239), null, EasyPay.Core.Enums.CRUDMode.Update, EasyPay.Core.AuditController.AuditTypes.Access_Control);
+                        EasyPay.Core.AuditController.WriteAudit(ValueConverter.Int(DataSource).ToString(), ValueConverter.Str(Hash[StringTable.ResolveString(146624018)]),StringTable.ResolveString(146624239), null, Enums.CRUDMode.Update, EasyPay.Core.AuditController.AuditTypes.Access_Control);
                     }
                     else
                     {
@@ -76,7 +76,7 @@ namespace EasyPay.Model
                         this.Message = StringTable.ResolveString(146574911);
                         // Same as the branch above, except that the audit description also carries
                         // a value from the request.
-                        EasyPay.Core.AuditController.WriteAudit(ValueConverter.Int(DataSource).ToString(), ValueConverter.Str(Hash[StringTable.ResolveString(146624018)]), StringTable.ResolveString(146624250) + ValueConverter.Str(Hash[StringTable.ResolveString(146624202)]), null, EasyPay.Core.Enums.CRUDMode.Update, EasyPay.Core.AuditController.AuditTypes.Access_Control);
+                        EasyPay.Core.AuditController.WriteAudit(ValueConverter.Int(DataSource).ToString(), ValueConverter.Str(Hash[StringTable.ResolveString(146624018)]), StringTable.ResolveString(146624250) + ValueConverter.Str(Hash[StringTable.ResolveString(146624202)]), null, Enums.CRUDMode.Update, EasyPay.Core.AuditController.AuditTypes.Access_Control);
                     }
                     else
                     {

@@ -9,7 +9,7 @@ using NHibernate.Criterion;
 using Conversion;
 using EasyPayDomain;
 using EasyPay.Core;
-using Enums=EasyPay.Core.Enums;
+using Enums=EasyPay.Enums;
 using EasyPay.Model.DAO;
 
 namespace EasyPay.Model

@@ -3,7 +3,7 @@ using System.Collections.Specialized;
 using System.Linq;
 using EasyPay.Core;
 using EasyPay.Model.DAO;
-using Enums = EasyPay.Core.Enums;
+using Enums = EasyPay.Enums;
 
 using NHibernate;
 using Conversion;
@@ -33,9 +33,9 @@ namespace EasyPay.Model
         /// <summary>
         /// Save maps to OverWrite (SaveOrUpdate), Create maps to Save, and Update maps to Update.
         /// </summary>
-        void IModel.Save(object Model) { _ModelData(Model, Core.Enums.CRUDMode.OverWrite); }
-        void IModel.Create(object Model) { _ModelData(Model, Core.Enums.CRUDMode.Save); }
-        void IModel.Update(object Model) { _ModelData(Model, Core.Enums.CRUDMode.Update); }
+        void IModel.Save(object Model) { _ModelData(Model, Enums.CRUDMode.OverWrite); }
+        void IModel.Create(object Model) { _ModelData(Model, Enums.CRUDMode.Save); }
+        void IModel.Update(object Model) { _ModelData(Model, Enums.CRUDMode.Update); }
         #endregion
 
         #region "STATIC MODEL MAPPPING"
@@ -140,7 +140,7 @@ namespace EasyPay.Model
         /// _s the model data.
         /// </summary>
         /// <param name="Model">The model.</param>
-        private void _ModelData(object Model, Core.Enums.CRUDMode _CRUDMode = Core.Enums.CRUDMode.OverWrite)
+        private void _ModelData(object Model, Enums.CRUDMode _CRUDMode = Enums.CRUDMode.OverWrite)
         {
 
             if (Model is HybridDictionary)
@@ -179,7 +179,7 @@ namespace EasyPay.Model
                                 {
                                     this.Message = StringTable.ResolveString(146628200);
                                     this.ExcMessage = StringTable.ResolveString(146628200);
-                                    this.ResultType = EasyPay.Core.Enums.Result.Alert;
+                                    this.ResultType = Enums.Result.Alert;
                                     return;
                                 }
                             }
@@ -202,7 +202,7 @@ namespace EasyPay.Model
                             // UpdateMessage.
                             this.Message = (_CRUDMode == Enums.CRUDMode.Save) ? EasyPayKey.Message.SaveMessage : EasyPayKey.Message.UpdateMessage;
                             this.ExcMessage = string.Empty;
-                            this.ResultType = EasyPay.Core.Enums.Result.Success;
+                            this.ResultType = Enums.Result.Success;
                         }
                         catch (Exception Ex)
                         {
@@ -210,7 +210,7 @@ namespace EasyPay.Model
                             // AppManager.NewLine. When there is no inner exception, it ends with
                             // the separator.
                             transation.Rollback();
-                            ResultType = EasyPay.Core.Enums.Result.Error;
+                            ResultType = Enums.Result.Error;
                             this.Message = StringTable.ResolveString(143279899);
                             this.ExcMessage = Ex.Message + AppManager.NewLine + ((Ex.InnerException != null) ? Ex.InnerException.Message : string.Empty);
                         }
@@ -227,7 +227,7 @@ namespace EasyPay.Model
                             // the Description from Hash between two resolved strings.
                             this.Message = StringTable.ResolveString(146628188) + ValueConverter.Str(Hash[EasyPayKey.DailyOutputConfig.Description]) + StringTable.ResolveString(146628126);
                             this.ExcMessage = this.Message;
-                            this.ResultType = EasyPay.Core.Enums.Result.Alert;
+                            this.ResultType = Enums.Result.Alert;
                             return;
                         }
 
@@ -257,7 +257,7 @@ namespace EasyPay.Model
                             transation.Commit();
                             this.Message = (_CRUDMode == Enums.CRUDMode.Save) ? EasyPayKey.Message.SaveMessage : EasyPayKey.Message.UpdateMessage;
                             this.ExcMessage = string.Empty;
-                            this.ResultType = EasyPay.Core.Enums.Result.Success;
+                            this.ResultType = Enums.Result.Success;
 
 
                             // InsertData runs after Commit and after Success has been set. Its
@@ -268,7 +268,7 @@ namespace EasyPay.Model
                         catch (Exception Ex)
                         {
                             transation.Rollback();
-                            ResultType = EasyPay.Core.Enums.Result.Error;
+                            ResultType = Enums.Result.Error;
                             this.Message = StringTable.ResolveString(143279899);
                             this.ExcMessage = Ex.Message + AppManager.NewLine + ((Ex.InnerException != null) ? Ex.InnerException.Message : string.Empty);
                         }
@@ -304,19 +304,19 @@ namespace EasyPay.Model
                     if (Hash[EasyPayKey.Model.KeyDBTable].Str() == EasyPayKey.Model.DSDailyOutputConfigSelectEntity)
                     {
                         this.DataSource = IDao.SelectData(Hash, out this.ExcMessage);
-                        this.ResultType = Core.Enums.Result.Success;
+                        this.ResultType = Enums.Result.Success;
                     }
 
                     else if (Hash[EasyPayKey.Model.KeyDBTable].Str() == EasyPayKey.Model.DSDailyOutputConfigSelectEntities)
                     {
                         this.DataSource = IDao.SelectData(Hash, out this.ExcMessage);
-                        this.ResultType = Core.Enums.Result.Success;
+                        this.ResultType = Enums.Result.Success;
                     }
 
                     else if (Hash[EasyPayKey.Model.KeyDBTable].Str() == EasyPayKey.Model.DSDailyOutputConfigSelectJoinEntity)
                     {
                         this.DataSource = IDao.SelectData(Hash, out this.ExcMessage);
-                        this.ResultType = Core.Enums.Result.Success;
+                        this.ResultType = Enums.Result.Success;
                     }
 
                     // DAO select errors arrive only through ExcMessage. A non-empty value
@@ -324,7 +324,7 @@ namespace EasyPay.Model
                     if (!ValueConverter.IsEmpty(this.ExcMessage))
                     {
                         this.Message = EasyPayKey.Message.ErrorMessage;
-                        this.ResultType = Core.Enums.Result.Error;
+                        this.ResultType = Enums.Result.Error;
                         return;
                     }
                 }
@@ -345,14 +345,14 @@ namespace EasyPay.Model
                             // Evict detaches the loaded entity from the session, so later changes
                             // made through DataSource are not flushed by this session.
                             session.Evict(ent);
-                            this.ResultType = Core.Enums.Result.Success;
+                            this.ResultType = Enums.Result.Success;
 
                         }
                         catch (Exception Ex)
                         {
                             this.Message = EasyPayKey.Message.ErrorMessage;
-                            this.ExcMessage = Ex.Message + EasyPay.Core.AppManager.NewLine + ((Ex.InnerException != null) ? Ex.InnerException.Message : string.Empty);
-                            this.ResultType = EasyPay.Core.Enums.Result.Error;
+                            this.ExcMessage = Ex.Message + AppManager.NewLine + ((Ex.InnerException != null) ? Ex.InnerException.Message : string.Empty);
+                            this.ResultType = Enums.Result.Error;
                         }
                     }
                     else if (Hash[EasyPayKey.Model.KeyDBTable].Str() == EasyPayKey.DailyOutputConfig.TableConfigDtl)
@@ -367,14 +367,14 @@ namespace EasyPay.Model
                             this.DataSource = ent;
 
                             session.Evict(ent);
-                            this.ResultType = Core.Enums.Result.Success;
+                            this.ResultType = Enums.Result.Success;
 
                         }
                         catch (Exception Ex)
                         {
                             this.Message = EasyPayKey.Message.ErrorMessage;
-                            this.ExcMessage = Ex.Message + EasyPay.Core.AppManager.NewLine + ((Ex.InnerException != null) ? Ex.InnerException.Message : string.Empty);
-                            this.ResultType = EasyPay.Core.Enums.Result.Error;
+                            this.ExcMessage = Ex.Message + AppManager.NewLine + ((Ex.InnerException != null) ? Ex.InnerException.Message : string.Empty);
+                            this.ResultType = Enums.Result.Error;
                         }
                     }
 
@@ -411,14 +411,14 @@ namespace EasyPay.Model
                         transation.Commit();
                         this.Message = EasyPayKey.Message.DeleteMessage;
                         this.ExcMessage = string.Empty;
-                        this.ResultType = Core.Enums.Result.Success;
+                        this.ResultType = Enums.Result.Success;
                     }
                     catch (Exception Ex)
                     {
                         transation.Rollback();
                         this.Message = EasyPayKey.Message.ErrorMessage;
-                        this.ExcMessage = Ex.Message + EasyPay.Core.AppManager.NewLine + ((Ex.InnerException != null) ? Ex.InnerException.Message : string.Empty);
-                        this.ResultType = EasyPay.Core.Enums.Result.Error;
+                        this.ExcMessage = Ex.Message + AppManager.NewLine + ((Ex.InnerException != null) ? Ex.InnerException.Message : string.Empty);
+                        this.ResultType = Enums.Result.Error;
                     }
 
                 }
@@ -435,7 +435,7 @@ namespace EasyPay.Model
                         if (IDao.CheckRecordExist(Hash, out this.ExcMessage))
                         {
                             this.Message = EasyPayKey.Message.CannotDelEmp;
-                            this.ResultType = Core.Enums.Result.Alert;
+                            this.ResultType = Enums.Result.Alert;
                             return;
                         }
                         // IDao is reassigned, so the delete itself runs through the master-file
@@ -448,11 +448,11 @@ namespace EasyPay.Model
                         if (this.ExcMessage != string.Empty)
                         {
                             this.Message = EasyPayKey.Message.ErrorMessage;
-                            this.ResultType = Core.Enums.Result.Error;
+                            this.ResultType = Enums.Result.Error;
                             return;
                         }
                         this.Message = StringTable.ResolveString(146574387);
-                        this.ResultType = Core.Enums.Result.Success;
+                        this.ResultType = Enums.Result.Success;
                     }
                     else
                     if (Hash[EasyPayKey.Model.KeyDBTable].Str() == StringTable.ResolveString(144205242))
@@ -463,13 +463,13 @@ namespace EasyPay.Model
 
                         if (this.ExcMessage == string.Empty)
                         {
-                            this.ResultType = Core.Enums.Result.Success;
+                            this.ResultType = Enums.Result.Success;
                             this.Message = EasyPayKey.Message.DeleteMessage;
                             this.ExcMessage = string.Empty;
                             return;
                         }
                         // On failure, ExcMessage keeps the DAO's text for the caller.
-                        this.ResultType = Core.Enums.Result.Error;
+                        this.ResultType = Enums.Result.Error;
                         this.Message = EasyPayKey.Message.ErrorMessage;
 
                     }

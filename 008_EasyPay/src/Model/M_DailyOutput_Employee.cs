@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using EasyPay.Core;
 using EasyPay.Model.DAO;
-using Enums = EasyPay.Core.Enums;
+using Enums = EasyPay.Enums;
 
 using NHibernate;
 using Conversion;
@@ -30,9 +30,9 @@ namespace EasyPay.Model
         #endregion
 
         #region "EXECUTE CRUD METHODS"
-        void IModel.Save(object Model) { _ModelData(Model, Core.Enums.CRUDMode.OverWrite); }
-        void IModel.Create(object Model) { _ModelData(Model, Core.Enums.CRUDMode.Save); }
-        void IModel.Update(object Model) { _ModelData(Model, Core.Enums.CRUDMode.Update); }
+        void IModel.Save(object Model) { _ModelData(Model, Enums.CRUDMode.OverWrite); }
+        void IModel.Create(object Model) { _ModelData(Model, Enums.CRUDMode.Save); }
+        void IModel.Update(object Model) { _ModelData(Model, Enums.CRUDMode.Update); }
         #endregion
 
         #region "STATIC MODEL MAPPPING"
@@ -82,7 +82,7 @@ namespace EasyPay.Model
         /// _s the model data.
         /// </summary>
         /// <param name="Model">The model.</param>
-        private void _ModelData(object Model, Core.Enums.CRUDMode _CRUDMode = Core.Enums.CRUDMode.OverWrite)
+        private void _ModelData(object Model, Enums.CRUDMode _CRUDMode = Enums.CRUDMode.OverWrite)
         {
             // This local ExcMessage hides the inherited field. The DAO's text reaches the field
             // only on the failure path.
@@ -113,7 +113,7 @@ namespace EasyPay.Model
                     var EffCount=IDao.UpdateData(Hash, out ExcMessage);
                     if (EffCount > 0)
                     {
-                        this.ResultType = EasyPay.Core.Enums.Result.Success;
+                        this.ResultType = Enums.Result.Success;
                         // Every mode but Save reports UpdateMessage.
                         this.Message = (_CRUDMode == Enums.CRUDMode.Save) ? EasyPayKey.Message.SaveMessage : EasyPayKey.Message.UpdateMessage;
                         this.ExcMessage = string.Empty;
@@ -122,7 +122,7 @@ namespace EasyPay.Model
                     }
                     else
                     {
-                        this.ResultType = EasyPay.Core.Enums.Result.Error;
+                        this.ResultType = Enums.Result.Error;
                         this.Message = StringTable.ResolveString(143279899);
                         this.ExcMessage = ExcMessage;
                     }
@@ -155,7 +155,7 @@ namespace EasyPay.Model
                     if (Hash[EasyPayKey.Model.KeyDBTable].Str() == EasyPayKey.Model.DSDailyOutputConfigSelectEntity)
                     {
                         IDao = (DAO.IDao)ObjectFactory.CreateObject(EasyPayKey.Model.DSDailyOutputConfig);
-                        this.DataSource = IDao.SelectData(Hash, out this.ExcMessage); this.ResultType = Core.Enums.Result.Success;
+                        this.DataSource = IDao.SelectData(Hash, out this.ExcMessage); this.ResultType = Enums.Result.Success;
                     }
 
                      
@@ -166,7 +166,7 @@ namespace EasyPay.Model
                         IDao = (DAO.IDao)ObjectFactory.CreateObject(EasyPayKey.Model.DSDailyOutputConfigEmp);
                         System.Data.DataTable D = IDao.SelectData(Hash, out this.ExcMessage);
                        
-                        this.DataSource = D; this.ResultType = Core.Enums.Result.Success;
+                        this.DataSource = D; this.ResultType = Enums.Result.Success;
                     }
 
                     else
@@ -174,7 +174,7 @@ namespace EasyPay.Model
                         if (Hash[EasyPayKey.Model.KeyDBTable].Str() == StringTable.ResolveString(143084122))
                     {
                         IDao = (DAO.IDao)ObjectFactory.CreateObject(EasyPayKey.Model.DSDailyOutputConfigEmp);
-                        this.DataSource = IDao.SelectData(Hash, out this.ExcMessage); this.ResultType = Core.Enums.Result.Success;
+                        this.DataSource = IDao.SelectData(Hash, out this.ExcMessage); this.ResultType = Enums.Result.Success;
                     } else
 
 
@@ -189,7 +189,7 @@ namespace EasyPay.Model
                         Ds.Tables[1].TableName = EasyPayKey.Model.IncAndDedSched;
 
                         this.DataSource = Ds;
-                        this.ResultType = Core.Enums.Result.Success;
+                        this.ResultType = Enums.Result.Success;
                     }
 
                     else
@@ -219,7 +219,7 @@ namespace EasyPay.Model
                         {
                          
                             Message = "No Rights has assigned for this group.";
-                            ResultType = Core.Enums.Result.Error;
+                            ResultType = Enums.Result.Error;
                             return;
                         }
 
@@ -237,7 +237,7 @@ namespace EasyPay.Model
                         {
 
                             Message = "No Rights to view the page.";
-                            ResultType = Core.Enums.Result.Error;
+                            ResultType = Enums.Result.Error;
                             return;
                         }
                         
@@ -262,7 +262,7 @@ namespace EasyPay.Model
                         Ds.Tables.Add(D1);
 
                         this.DataSource = Ds;
-                        this.ResultType = Core.Enums.Result.Success;
+                        this.ResultType = Enums.Result.Success;
                     }
 
                     // A select error overrides Success. The early returns in the rights branch
@@ -270,7 +270,7 @@ namespace EasyPay.Model
                     if (!ValueConverter.IsEmpty(this.ExcMessage))
                     {
                         this.Message = EasyPayKey.Message.ErrorMessage;
-                        this.ResultType = Core.Enums.Result.Error;
+                        this.ResultType = Enums.Result.Error;
                         return;
                     }
                 }
@@ -286,14 +286,14 @@ namespace EasyPay.Model
                             session.Load(ent, ValueConverter.Int(Hash[EasyPayKey.Employee.Pid]));
                             this.DataSource = ent;
                             session.Evict(ent);
-                            this.ResultType = Core.Enums.Result.Success;
+                            this.ResultType = Enums.Result.Success;
 
                         }
                         catch (Exception Ex)
                         {
                             this.Message = EasyPayKey.Message.ErrorMessage;
-                            this.ExcMessage = Ex.Message + EasyPay.Core.AppManager.NewLine + ((Ex.InnerException != null) ? Ex.InnerException.Message : string.Empty);
-                            this.ResultType = EasyPay.Core.Enums.Result.Error;
+                            this.ExcMessage = Ex.Message + AppManager.NewLine + ((Ex.InnerException != null) ? Ex.InnerException.Message : string.Empty);
+                            this.ResultType = Enums.Result.Error;
                         }
                     }
                     else if (Hash[EasyPayKey.Model.KeyDBTable].Str() == EasyPayKey.DailyOutputConfig.TableConfigDtl)
@@ -308,14 +308,14 @@ namespace EasyPay.Model
                             this.DataSource = ent;
 
                             session.Evict(ent);
-                            this.ResultType = Core.Enums.Result.Success;
+                            this.ResultType = Enums.Result.Success;
 
                         }
                         catch (Exception Ex)
                         {
                             this.Message = EasyPayKey.Message.ErrorMessage;
-                            this.ExcMessage = Ex.Message + EasyPay.Core.AppManager.NewLine + ((Ex.InnerException != null) ? Ex.InnerException.Message : string.Empty);
-                            this.ResultType = EasyPay.Core.Enums.Result.Error;
+                            this.ExcMessage = Ex.Message + AppManager.NewLine + ((Ex.InnerException != null) ? Ex.InnerException.Message : string.Empty);
+                            this.ResultType = Enums.Result.Error;
                         }
                     }
 
@@ -356,14 +356,14 @@ namespace EasyPay.Model
                         transation.Commit();
                         this.Message = EasyPayKey.Message.DeleteMessage;
                         this.ExcMessage = string.Empty;
-                        this.ResultType = Core.Enums.Result.Success;
+                        this.ResultType = Enums.Result.Success;
                     }
                     catch (Exception Ex)
                     {
                         transation.Rollback();
                         this.Message = EasyPayKey.Message.ErrorMessage;
-                        this.ExcMessage = Ex.Message + EasyPay.Core.AppManager.NewLine + ((Ex.InnerException != null) ? Ex.InnerException.Message : string.Empty);
-                        this.ResultType = EasyPay.Core.Enums.Result.Error;
+                        this.ExcMessage = Ex.Message + AppManager.NewLine + ((Ex.InnerException != null) ? Ex.InnerException.Message : string.Empty);
+                        this.ResultType = Enums.Result.Error;
                     }
 
                 }
@@ -383,11 +383,11 @@ namespace EasyPay.Model
                     if (this.ExcMessage != string.Empty)
                     {
                         this.Message = EasyPayKey.Message.ErrorMessage;
-                        this.ResultType = Core.Enums.Result.Error;
+                        this.ResultType = Enums.Result.Error;
                         return;
                     }
                     this.Message = StringTable.ResolveString(146627891);
-                    this.ResultType = Core.Enums.Result.Success;
+                    this.ResultType = Enums.Result.Success;
 
                     
                 }

@@ -75,7 +75,7 @@ namespace EasyPay.Model
             {
                 Hash = (HybridDictionary)models;
 
-                if (ValueConverter.Str(Hash[EasyPay.Model.ModelConstants.MODELREQUEST]) == EasyPay.Model.ModelRequest.Save)
+                if (ValueConverter.Str(Hash[ModelConstants.MODELREQUEST]) == ModelRequest.Save)
                 {
                     // The DAO reads its options from Hash, so the mode must be stored there before
                     // CheckRecordExist runs.
@@ -159,16 +159,16 @@ namespace EasyPay.Model
 
                 // This path never opens a session. The DAO does the write, and DataSource carries
                 // whatever it returns.
-                if (ValueConverter.Str(Hash[EasyPay.Model.ModelConstants.MODELREQUEST]) == EasyPay.Model.ModelRequest.Create)
+                if (ValueConverter.Str(Hash[ModelConstants.MODELREQUEST]) == ModelRequest.Create)
                 {
                     DAO.IDao dao = null;
 
-                    if (ValueConverter.Str(Hash[EasyPay.Model.ModelConstants.MODELMODE]) == Enums.Mode.Save)
+                    if (ValueConverter.Str(Hash[ModelConstants.MODELMODE]) == Enums.Mode.Save)
                     {
                         dao = (DAO.IDao)ObjectFactory.CreateObject("DaoDesignation");
                         // The mode is stored under ModelConstants.CRUDMODE so CheckRecordExist can
                         // read it from Hash.
-                        Hash[EasyPay.Model.ModelConstants.CRUDMODE] = Enums.CRUDMode.Save;
+                        Hash[ModelConstants.CRUDMODE] = Enums.CRUDMode.Save;
 
                         if (dao.CheckRecordExist(Hash, out ExcMessage))
                         {
@@ -186,10 +186,10 @@ namespace EasyPay.Model
 
                         this.ResultType = Enums.Result.Success;
                     }
-                    else if (ValueConverter.Str(Hash[EasyPay.Model.ModelConstants.MODELMODE]) == Enums.Mode.Update)
+                    else if (ValueConverter.Str(Hash[ModelConstants.MODELMODE]) == Enums.Mode.Update)
                     {
                         dao = (DAO.IDao)ObjectFactory.CreateObject("DaoDesignation");
-                        Hash[EasyPay.Model.ModelConstants.CRUDMODE] = Enums.CRUDMode.Update;
+                        Hash[ModelConstants.CRUDMODE] = Enums.CRUDMode.Update;
 
                         if (dao.CheckRecordExist(Hash, out ExcMessage))
                         {
@@ -309,11 +309,11 @@ namespace EasyPay.Model
             {
                 Hash = (HybridDictionary)models;
 
-                if (ValueConverter.Str(Hash[EasyPay.Model.ModelConstants.MODELREQUEST]) == EasyPay.Model.ModelRequest.Create)
+                if (ValueConverter.Str(Hash[ModelConstants.MODELREQUEST]) == ModelRequest.Create)
                 {
                     // With the mode set to Delete, CheckRecordExist answers whether linked records
                     // exist, which is why a hit gives the "still linked" message.
-                    Hash[EasyPay.Model.ModelConstants.CRUDMODE] = Enums.CRUDMode.Delete;
+                    Hash[ModelConstants.CRUDMODE] = Enums.CRUDMode.Delete;
                     DAO.IDao dao = (DAO.IDao)ObjectFactory.CreateObject("DaoDesignation");
 
                     if (dao.CheckRecordExist(Hash, out this.ExcMessage))

@@ -1,4 +1,4 @@
-using Messages = EasyPay.Core.Message;
+using Messages = EasyPay.Messages;
 using System;
 using System.Collections.Specialized;
 using NHibernate;

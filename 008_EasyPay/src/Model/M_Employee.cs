@@ -100,8 +100,8 @@ namespace EasyPay.Model
                         // Hash is rewritten to a Create/List request, so the second query lists by
                         // the EmployeePid just set. The caller's dictionary keeps these changed
                         // values afterwards.
-                        Hash[EasyPay.Model.ModelConstants.MODELREQUEST] = EasyPay.Model.ModelRequest.Create;
-                        Hash[EasyPay.Model.ModelConstants.MODELMODE] = EasyPay.Model.ModelMode.List;
+                        Hash[ModelConstants.MODELREQUEST] = ModelRequest.Create;
+                        Hash[ModelConstants.MODELMODE] = ModelMode.List;
                         // DataSource and ExcMessage are replaced by the second query, so the first
                         // result is not returned.
                         this.DataSource = dao.SelectData(Hash, out ExcMessage);
@@ -216,7 +216,7 @@ namespace EasyPay.Model
             {
                 Hash = (HybridDictionary)models;
 
-                if (ValueConverter.Str(Hash[EasyPay.Model.ModelConstants.MODELREQUEST]) == EasyPay.Model.ModelRequest.Save)
+                if (ValueConverter.Str(Hash[ModelConstants.MODELREQUEST]) == ModelRequest.Save)
                 {
                     DAO.IDao dao = (DAO.IDao)ObjectFactory.CreateObject("DaoEmployee");
 
@@ -242,7 +242,7 @@ namespace EasyPay.Model
                         {
                             // Changing MODELMODE to UploadDelete makes the same DAO call run its
                             // second delete step. Exceptions from it land in the catch.
-                            Hash[EasyPay.Model.ModelConstants.MODELMODE] = EasyPay.Model.ModelMode.UploadDelete;
+                            Hash[ModelConstants.MODELMODE] = ModelMode.UploadDelete;
                             dao.DeleteData(Hash, out errorMessage);
 
                             // do audit here
@@ -252,11 +252,11 @@ namespace EasyPay.Model
                             this.ExcMessage = string.Empty;
                             this.ResultType = Enums.Result.Success;
 
-                            Hash[EasyPay.Model.ModelConstants.MODELNAME] = "DaoEmployee";
+                            Hash[ModelConstants.MODELNAME] = "DaoEmployee";
                             // The audit text and MODELNAME are placed in Hash because WriteAudit
                             // also receives the whole dictionary.
-                            Hash[EasyPay.Model.ModelConstants.AUDITFIELDNAME] = "During the process of deleting EPAYACCOUNT " + ValueConverter.Str(Hash["EmployeePid"]) + " employees were deleted";
-                            AuditController.WriteAudit(ValueConverter.Str(Hash["employee_pid"]), ValueConverter.Str(Hash["employee_code"]), ValueConverter.Str(Hash[EasyPay.Model.ModelConstants.AUDITFIELDNAME]), null, Enums.CRUDMode.Delete, AuditController.AuditTypes.Employee, (System.Data.DataTable)Hash["dtAudit"], Hash);
+                            Hash[ModelConstants.AUDITFIELDNAME] = "During the process of deleting EPAYACCOUNT " + ValueConverter.Str(Hash["EmployeePid"]) + " employees were deleted";
+                            AuditController.WriteAudit(ValueConverter.Str(Hash["employee_pid"]), ValueConverter.Str(Hash["employee_code"]), ValueConverter.Str(Hash[ModelConstants.AUDITFIELDNAME]), null, Enums.CRUDMode.Delete, AuditController.AuditTypes.Employee, (System.Data.DataTable)Hash["dtAudit"], Hash);
                         }
                         catch (Exception exc)
                         {
@@ -274,7 +274,7 @@ namespace EasyPay.Model
                     }
 
                 }
-                else if (ValueConverter.Str(Hash[EasyPay.Model.ModelConstants.MODELREQUEST]) == EasyPay.Model.ModelRequest.Create)
+                else if (ValueConverter.Str(Hash[ModelConstants.MODELREQUEST]) == ModelRequest.Create)
                 {
                     // This local ExcMessage hides the field, so DAO error text never reaches the
                     // result.

@@ -35,38 +35,38 @@ namespace EasyPay.Model
                     {
                         DataSource = crudObject.InsertData(Hash, out ExcMessage);
                         Message = StringTable.ResolveString(146574911);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144500986))
                     {
                         if (ValueConverter.Bool(crudObject.CheckRecordExist(Hash, out ExcMessage)))
                         {
                             Message = StringTable.ResolveString(146619261);
-                            ResultType = Model.Enums.Result.Alert;
+                            ResultType = Enums.Result.Alert;
                         }
                         else
                         {
                             DataSource = crudObject.InsertData(Hash, out ExcMessage);
                             Message = StringTable.ResolveString(146574911);
-                            ResultType = Model.Enums.Result.Success;
+                            ResultType = Enums.Result.Success;
                         }
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144503819))
                     {
                         DataSource = crudObject.UpdateData(Hash, out ExcMessage);
                         Message = StringTable.ResolveString(146574870);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144504609))
                     {
                         DataSource = crudObject.UpdateData(Hash, out ExcMessage);
                         Message = StringTable.ResolveString(146574870);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
                         Message = ExcMessage;
-                        ResultType = Model.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }
@@ -82,32 +82,32 @@ namespace EasyPay.Model
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144501843))
                     {
                         DataSource = crudObject.SelectData(Hash, out ExcMessage);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144501613))
                     {
                         DataSource = crudObject.SelectData(Hash, out ExcMessage);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144501517))
                     {
                         DataSource = crudObject.SelectData(Hash, out ExcMessage);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144501720))
                     {
                         DataSource = crudObject.SelectData(Hash, out ExcMessage);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144501357))
                     {
                         DataSource = crudObject.SelectData(Hash, out ExcMessage);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
                         Message = StringTable.ResolveString(143364489);
-                        ResultType = Model.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }
@@ -125,7 +125,7 @@ namespace EasyPay.Model
                         if (ValueConverter.Bool(crudObject.CheckRecordExist(Hash, out ExcMessage)))
                         {
                             Message = StringTable.ResolveString(146619228);
-                            ResultType = Model.Enums.Result.Alert;
+                            ResultType = Enums.Result.Alert;
                         }
                         else
                         {
@@ -133,12 +133,12 @@ namespace EasyPay.Model
                             if (ExcMessage == string.Empty)
                             {
                                 Message = StringTable.ResolveString(146575083);
-                                ResultType = Model.Enums.Result.Success;
+                                ResultType = Enums.Result.Success;
                             }
                             else
                             {
                                 Message = ExcMessage;
-                                ResultType = Model.Enums.Result.Error;
+                                ResultType = Enums.Result.Error;
                             }
                         }
                     }
@@ -148,12 +148,12 @@ namespace EasyPay.Model
                         if (ExcMessage == string.Empty)
                         {
                             Message = StringTable.ResolveString(146575083);
-                            ResultType = Model.Enums.Result.Success;
+                            ResultType = Enums.Result.Success;
                         }
                         else
                         {
                             Message = ExcMessage;
-                            ResultType = Model.Enums.Result.Error;
+                            ResultType = Enums.Result.Error;
                         }
                     }
                 }

@@ -20,17 +20,17 @@ namespace EasyPay.Model
         }
         void IModel.Save(object c)
         {
-            Save(c, Core.Enums.CRUDMode.OverWrite);
+            Save(c, Enums.CRUDMode.OverWrite);
         }
 
         void IModel.Create(object c)
         {
-            Save(c, Core.Enums.CRUDMode.Save);
+            Save(c, Enums.CRUDMode.Save);
         }
 
         void IModel.Update(object c)
         {
-            Save(c, Core.Enums.CRUDMode.Update);
+            Save(c, Enums.CRUDMode.Update);
         }
 
         private object Load(object c, bool a)
@@ -42,7 +42,7 @@ namespace EasyPay.Model
         /// Only the "F_F_ALLOW" mode does any work here. With any other mode the method returns and
         /// leaves Message and ResultType as they were.
         /// </summary>
-        private void Save(object c, Core.Enums.CRUDMode a)
+        private void Save(object c, Enums.CRUDMode a)
         {
             if (c is HybridDictionary)
             {
@@ -58,7 +58,7 @@ namespace EasyPay.Model
                         {
                             this.Message = "Saved Successfully";
                             this.ExcMessage = EmpStr;
-                            this.ResultType = Core.Enums.Result.Success;
+                            this.ResultType = Enums.Result.Success;
 
                             // Audit rows come from the session table "GetALLdata", not from Hash,
                             // with one entry per row keyed by EMP_CODE. If the session holds no
@@ -77,7 +77,7 @@ namespace EasyPay.Model
 
                             this.Message = "Query Execution Failed";
                             this.ExcMessage = EmpStr;
-                            this.ResultType = Core.Enums.Result.Error;
+                            this.ResultType = Enums.Result.Error;
                         }
                     }
                 }
@@ -132,7 +132,7 @@ namespace EasyPay.Model
                     if (!Conversion.C.IsEmpty(ExcMessage))
                     {
                         this.Message = "Query Execution Failed";
-                        ResultType = Core.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }
@@ -152,19 +152,19 @@ namespace EasyPay.Model
                         dao.DeleteData(this.Hash, out ExcMessage);
                         // The audit entry is written whatever DeleteData reported, before
                         // ExcMessage is checked.
-                        AuditController.WriteAudit(Conversion.C.Str(Hash["UserName"]), "Employee Removal", string.Concat("Full and Final payment done for: ", Conversion.C.Int(Hash["UserName"]), " @ DateTime: "), null, Core.Enums.CRUDMode.Delete, Core.AuditController.AuditTypes.Full_and_Final_payment);//Save History 
+                        AuditController.WriteAudit(Conversion.C.Str(Hash["UserName"]), "Employee Removal", string.Concat("Full and Final payment done for: ", Conversion.C.Int(Hash["UserName"]), " @ DateTime: "), null, Enums.CRUDMode.Delete, Core.AuditController.AuditTypes.Full_and_Final_payment);//Save History 
                     }
                     // ExcMessage is compared with string.Empty, so a null value reports failure.
                     // The check also runs for operation modes that delete nothing.
                     if (this.ExcMessage != string.Empty)
                     {
                         this.Message = "Query Execution Failed";
-                        ResultType = Core.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                     }
                     else
                     {
                         this.Message = "Employee Removed Successfully";
-                        ResultType = Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                 }
             }

@@ -211,7 +211,7 @@ namespace EasyPay.Model
 
                             // WfStatus is set before the helper call so the helper sees it in
                             // Hash.
-                            Hash["WfStatus"] = EasyPay.Core.WorkflowConstants.ModifyWorkflowStatus;
+                            Hash["WfStatus"] = WorkflowConstants.ModifyWorkflowStatus;
                             // CallFrom "Com", "Apv" or "ModRepair" take the maker check. Every
                             // other caller takes the checker check.
                             if (ValueConverter.Str(Hash["CallFrom"]) == "Com" || ValueConverter.Str(Hash["CallFrom"]) == "Apv" || ValueConverter.Str(Hash["CallFrom"]) == "ModRepair")

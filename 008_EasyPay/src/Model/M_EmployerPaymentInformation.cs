@@ -73,15 +73,15 @@ namespace EasyPay.Model
                         objTransaction.Commit();
                         Message = ((mode == Enums.CRUDMode.Save) ? StringTable.ResolveString(146575280) : StringTable.ResolveString(146575327));
                         ExcMessage = string.Empty;
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                         AuditController.WriteAudit(objT.EmployerpaymentinformationPid.ToString(), ValueConverter.Str(Hash[StringTable.ResolveString(143262103)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), ValueConverter.Str(Users.CompanyID), mode, AuditController.AuditTypes.Company_Bank_Information);
                     }
                     catch (Exception objException)
                     {
                         objTransaction.Rollback();
-                        ResultType = Model.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                         Message = StringTable.ResolveString(143279899);
-                        ExcMessage = objException.Message + EasyPay.Core.AppManager.NewLine + ((objException.InnerException != null) ? objException.InnerException.Message : string.Empty);
+                        ExcMessage = objException.Message + AppManager.NewLine + ((objException.InnerException != null) ? objException.InnerException.Message : string.Empty);
                     }
                 }
             }
@@ -97,24 +97,24 @@ namespace EasyPay.Model
                     {
                         IDao crudObject4 = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(144503489));
                         DataSource = crudObject4.SelectData(Hash, out ExcMessage);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144634545))
                     {
                         IDao crudObject3 = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
                         DataSource = crudObject3.SelectData(Hash, out ExcMessage);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144503264))
                     {
                         IDao crudObject2 = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(144503489));
                         DataSource = crudObject2.SelectData(Hash, out ExcMessage);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
                         Message = StringTable.ResolveString(143364489);
-                        ResultType = Model.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                         return;
                     }
                 }
@@ -127,13 +127,13 @@ namespace EasyPay.Model
                         objSession.Load(objT, ValueConverter.Int(Hash[StringTable.ResolveString(146619193)]));
                         DataSource = objT;
                         objSession.Evict(objT);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     catch (Exception exc)
                     {
                         Message = StringTable.ResolveString(143364489);
-                        ExcMessage = exc.Message + EasyPay.Core.AppManager.NewLine + ((exc.InnerException != null) ? exc.InnerException.Message : string.Empty);
-                        ResultType = Model.Enums.Result.Error;
+                        ExcMessage = exc.Message + AppManager.NewLine + ((exc.InnerException != null) ? exc.InnerException.Message : string.Empty);
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }
@@ -154,15 +154,15 @@ namespace EasyPay.Model
                         objTransaction.Commit();
                         Message = StringTable.ResolveString(146574924);
                         ExcMessage = string.Empty;
-                        ResultType = Model.Enums.Result.Success;
-                        AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(146619193)]), string.Empty, string.Empty, null, Model.Enums.CRUDMode.Delete, AuditController.AuditTypes.Company_Bank_Information);
+                        ResultType = Enums.Result.Success;
+                        AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(146619193)]), string.Empty, string.Empty, null, Enums.CRUDMode.Delete, AuditController.AuditTypes.Company_Bank_Information);
                     }
                     catch (Exception objException)
                     {
                         objTransaction.Rollback();
                         Message = StringTable.ResolveString(143364489);
-                        ExcMessage = objException.Message + EasyPay.Core.AppManager.NewLine + ((objException.InnerException != null) ? objException.InnerException.Message : string.Empty);
-                        ResultType = Model.Enums.Result.Error;
+                        ExcMessage = objException.Message + AppManager.NewLine + ((objException.InnerException != null) ? objException.InnerException.Message : string.Empty);
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }

@@ -67,14 +67,14 @@ namespace EasyPay.Model
                         objTransaction.Commit();
                         Message = ((mode == Enums.CRUDMode.Save) ? StringTable.ResolveString(146575280) : StringTable.ResolveString(146575327));
                         ExcMessage = string.Empty;
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     catch (Exception objException)
                     {
                         objTransaction.Rollback();
-                        ResultType = Model.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                         Message = StringTable.ResolveString(143279899);
-                        ExcMessage = objException.Message + EasyPay.Core.AppManager.NewLine + ((objException.InnerException != null) ? objException.InnerException.Message : string.Empty);
+                        ExcMessage = objException.Message + AppManager.NewLine + ((objException.InnerException != null) ? objException.InnerException.Message : string.Empty);
                     }
                 }
             }
@@ -90,17 +90,17 @@ namespace EasyPay.Model
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(142718105))
                     {
                         DataSource = crudObject.SelectData(Hash, out ExcMessage);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144502835))
                     {
                         DataSource = crudObject.SelectData(Hash, out ExcMessage);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
                         Message = StringTable.ResolveString(143364489);
-                        ResultType = Model.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                         return;
                     }
                 }
@@ -113,13 +113,13 @@ namespace EasyPay.Model
                         objSession.Load(objT, ValueConverter.Int(Hash[StringTable.ResolveString(142973864)]));
                         DataSource = objT;
                         objSession.Evict(objT);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     catch (Exception ex)
                     {
                         Message = StringTable.ResolveString(143364489);
-                        ExcMessage = ex.Message + EasyPay.Core.AppManager.NewLine + ((ex.InnerException != null) ? ex.InnerException.Message : string.Empty);
-                        ResultType = Model.Enums.Result.Error;
+                        ExcMessage = ex.Message + AppManager.NewLine + ((ex.InnerException != null) ? ex.InnerException.Message : string.Empty);
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }
@@ -134,7 +134,7 @@ namespace EasyPay.Model
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146618988))
                     {
                         doDelete(StringTable.ResolveString(146619001) + ValueConverter.Int(Hash[StringTable.ResolveString(142973864)]));
-                        if (ResultType == Model.Enums.Result.Success)
+                        if (ResultType == Enums.Result.Success)
                         {
                             Message = StringTable.ResolveString(146618076);
                         }
@@ -146,7 +146,7 @@ namespace EasyPay.Model
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146618910))
                     {
                         doDelete(StringTable.ResolveString(146619121) + ValueConverter.Int(Hash[StringTable.ResolveString(143295523)]));
-                        if (ResultType == Model.Enums.Result.Success)
+                        if (ResultType == Enums.Result.Success)
                         {
                             Message = StringTable.ResolveString(146618076);
                         }
@@ -169,14 +169,14 @@ namespace EasyPay.Model
                 objTransaction.Commit();
                 Message = StringTable.ResolveString(146574924);
                 ExcMessage = string.Empty;
-                ResultType = Model.Enums.Result.Success;
+                ResultType = Enums.Result.Success;
             }
             catch (Exception objException)
             {
                 objTransaction.Rollback();
                 Message = StringTable.ResolveString(143364489);
-                ExcMessage = objException.Message + EasyPay.Core.AppManager.NewLine + ((objException.InnerException != null) ? objException.InnerException.Message : string.Empty);
-                ResultType = Model.Enums.Result.Error;
+                ExcMessage = objException.Message + AppManager.NewLine + ((objException.InnerException != null) ? objException.InnerException.Message : string.Empty);
+                ResultType = Enums.Result.Error;
             }
         }
     }

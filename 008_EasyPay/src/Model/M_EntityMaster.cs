@@ -80,7 +80,7 @@ namespace EasyPay.Model
                                 {
                                     Message = StringTable.ResolveString(146618878);
                                     ExcMessage = StringTable.ResolveString(146618878);
-                                    ResultType = Model.Enums.Result.Alert;
+                                    ResultType = Enums.Result.Alert;
                                     return;
                                 }
                             }
@@ -99,15 +99,15 @@ namespace EasyPay.Model
                             objTransaction3.Commit();
                             Message = ((mode == Enums.CRUDMode.Save) ? StringTable.ResolveString(146575280) : StringTable.ResolveString(146575327));
                             ExcMessage = string.Empty;
-                            ResultType = Model.Enums.Result.Success;
+                            ResultType = Enums.Result.Success;
                             AuditController.WriteAudit(objT3.EntitymasterPid.ToString(), objT3.Entitymasterrecordcode, objT3.Entitymasterrecordname, null, mode, AuditController.AuditTypes.Attached_UDF_field_Master);
                         }
                         catch (Exception objException3)
                         {
                             objTransaction3.Rollback();
-                            ResultType = Model.Enums.Result.Error;
+                            ResultType = Enums.Result.Error;
                             Message = StringTable.ResolveString(143279899);
-                            ExcMessage = objException3.Message + EasyPay.Core.AppManager.NewLine + ((objException3.InnerException != null) ? objException3.InnerException.Message : string.Empty);
+                            ExcMessage = objException3.Message + AppManager.NewLine + ((objException3.InnerException != null) ? objException3.InnerException.Message : string.Empty);
                         }
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144229038))
@@ -127,7 +127,7 @@ namespace EasyPay.Model
                                 {
                                     Message = StringTable.ResolveString(146618786);
                                     ExcMessage = StringTable.ResolveString(146618786);
-                                    ResultType = Model.Enums.Result.Alert;
+                                    ResultType = Enums.Result.Alert;
                                     return;
                                 }
                             }
@@ -147,15 +147,15 @@ namespace EasyPay.Model
                             objTransaction2.Commit();
                             Message = ((mode == Enums.CRUDMode.Save) ? StringTable.ResolveString(146575280) : StringTable.ResolveString(146575327));
                             ExcMessage = string.Empty;
-                            ResultType = Model.Enums.Result.Success;
+                            ResultType = Enums.Result.Success;
                             AuditController.WriteAudit(objT2.EntitydefinitionPid.ToString(), objT2.Entitydefinitioncode, objT2.Entitydefinitionname, null, mode, AuditController.AuditTypes.UDF_Master_Type);
                         }
                         catch (Exception objException2)
                         {
                             objTransaction2.Rollback();
-                            ResultType = Model.Enums.Result.Error;
+                            ResultType = Enums.Result.Error;
                             Message = StringTable.ResolveString(143364489);
-                            ExcMessage = objException2.Message + EasyPay.Core.AppManager.NewLine + ((objException2.InnerException != null) ? objException2.InnerException.Message : string.Empty);
+                            ExcMessage = objException2.Message + AppManager.NewLine + ((objException2.InnerException != null) ? objException2.InnerException.Message : string.Empty);
                         }
                     }
                 }
@@ -173,24 +173,24 @@ namespace EasyPay.Model
                     {
                         crudObject = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(144222172));
                         DataSource = crudObject.SelectData(Hash, out ExcMessage);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143671506))
                     {
                         crudObject = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
                         DataSource = crudObject.SelectData(Hash, out ExcMessage);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144502997))
                     {
                         crudObject = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(144222172));
                         DataSource = crudObject.SelectData(Hash, out ExcMessage);
-                        ResultType = Model.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
                         Message = StringTable.ResolveString(143364489);
-                        ResultType = Model.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                         return;
                     }
                 }
@@ -205,13 +205,13 @@ namespace EasyPay.Model
                             objSession4.Load(objT4, ValueConverter.Int(Hash[StringTable.ResolveString(143295523)]));
                             DataSource = objT4;
                             objSession4.Evict(objT4);
-                            ResultType = Model.Enums.Result.Success;
+                            ResultType = Enums.Result.Success;
                         }
                         catch (Exception exc)
                         {
                             Message = StringTable.ResolveString(143364489);
-                            ExcMessage = exc.Message + EasyPay.Core.AppManager.NewLine + ((exc.InnerException != null) ? exc.InnerException.Message : string.Empty);
-                            ResultType = Model.Enums.Result.Error;
+                            ExcMessage = exc.Message + AppManager.NewLine + ((exc.InnerException != null) ? exc.InnerException.Message : string.Empty);
+                            ResultType = Enums.Result.Error;
                         }
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146619293))
@@ -223,13 +223,13 @@ namespace EasyPay.Model
                             objSession3.Load(objT3, ValueConverter.Int(Hash[StringTable.ResolveString(142973864)]));
                             DataSource = objT3;
                             objSession3.Evict(objT3);
-                            ResultType = Model.Enums.Result.Success;
+                            ResultType = Enums.Result.Success;
                         }
                         catch (Exception exc2)
                         {
                             Message = StringTable.ResolveString(143364489);
-                            ExcMessage = exc2.Message + EasyPay.Core.AppManager.NewLine + ((exc2.InnerException != null) ? exc2.InnerException.Message : string.Empty);
-                            ResultType = Model.Enums.Result.Error;
+                            ExcMessage = exc2.Message + AppManager.NewLine + ((exc2.InnerException != null) ? exc2.InnerException.Message : string.Empty);
+                            ResultType = Enums.Result.Error;
                         }
                     }
                 }
@@ -253,14 +253,14 @@ namespace EasyPay.Model
                             objTransaction2.Commit();
                             Message = StringTable.ResolveString(146574924);
                             ExcMessage = string.Empty;
-                            ResultType = Model.Enums.Result.Success;
+                            ResultType = Enums.Result.Success;
                         }
                         catch (Exception objException2)
                         {
                             objTransaction2.Rollback();
                             Message = StringTable.ResolveString(143364489);
-                            ExcMessage = objException2.Message + EasyPay.Core.AppManager.NewLine + ((objException2.InnerException != null) ? objException2.InnerException.Message : string.Empty);
-                            ResultType = Model.Enums.Result.Error;
+                            ExcMessage = objException2.Message + AppManager.NewLine + ((objException2.InnerException != null) ? objException2.InnerException.Message : string.Empty);
+                            ResultType = Enums.Result.Error;
                         }
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144229038))
@@ -274,15 +274,15 @@ namespace EasyPay.Model
                             objTransaction.Commit();
                             Message = StringTable.ResolveString(146574924);
                             ExcMessage = string.Empty;
-                            ResultType = Model.Enums.Result.Success;
-                            AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(142973864)]), string.Empty, string.Empty, null, Model.Enums.CRUDMode.Delete, AuditController.AuditTypes.UDF_Master_Type);
+                            ResultType = Enums.Result.Success;
+                            AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(142973864)]), string.Empty, string.Empty, null, Enums.CRUDMode.Delete, AuditController.AuditTypes.UDF_Master_Type);
                         }
                         catch (Exception objException)
                         {
                             objTransaction.Rollback();
                             Message = StringTable.ResolveString(143364489);
-                            ExcMessage = objException.Message + EasyPay.Core.AppManager.NewLine + ((objException.InnerException != null) ? objException.InnerException.Message : string.Empty);
-                            ResultType = Model.Enums.Result.Error;
+                            ExcMessage = objException.Message + AppManager.NewLine + ((objException.InnerException != null) ? objException.InnerException.Message : string.Empty);
+                            ResultType = Enums.Result.Error;
                         }
                     }
                 }

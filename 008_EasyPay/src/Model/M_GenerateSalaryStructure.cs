@@ -20,17 +20,17 @@ namespace EasyPay.Model
         }
         void IModel.Save(object c)
         {
-            Save(c, Core.Enums.CRUDMode.OverWrite);
+            Save(c, Enums.CRUDMode.OverWrite);
         }
 
         void IModel.Create(object c)
         {
-            Save(c, Core.Enums.CRUDMode.Save);
+            Save(c, Enums.CRUDMode.Save);
         }
 
         void IModel.Update(object c)
         {
-            Save(c, Core.Enums.CRUDMode.Update);
+            Save(c, Enums.CRUDMode.Update);
         }
 
         private object Load(object c, bool a)
@@ -42,7 +42,7 @@ namespace EasyPay.Model
         /// SAVE_RECORD and UPDATE_RECORD go ahead only when CheckRecordExist is false. True means
         /// the record is blocked, and the caller-supplied Not_Allowed_To_Proceed_Msg is reported.
         /// </summary>
-        private void Save(object c, Core.Enums.CRUDMode a)
+        private void Save(object c, Enums.CRUDMode a)
         {
             if (c is HybridDictionary)
             {
@@ -118,7 +118,7 @@ namespace EasyPay.Model
                     if (!Conversion.C.IsEmpty(ExcMessage))
                     {
                         this.Message = ExcMessage;
-                        this.ResultType = Core.Enums.Result.Error;
+                        this.ResultType = Enums.Result.Error;
                     }
                 }
             }
@@ -167,7 +167,7 @@ namespace EasyPay.Model
                     {
 
                         this.Message = "Query Execution Failed";
-                        ResultType = Core.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }
@@ -198,11 +198,11 @@ namespace EasyPay.Model
 
                                     if (Conversion.C.Str(Hash["CheckRadioButton"]) == "ThisisTLVRadio")
                                     {
-                                        AuditController.WriteAudit(Conversion.C.Str(Hash["ModifiedBy"]), string.Empty, Conversion.C.Str(Hash["ClaimsName"]), Conversion.C.Int(Hash["AppPk"]).ToString(), Core.Enums.CRUDMode.Delete, AuditController.AuditTypes.TLV_Config, (DataTable)Hash["HistoryTableName"], Hash);
+                                        AuditController.WriteAudit(Conversion.C.Str(Hash["ModifiedBy"]), string.Empty, Conversion.C.Str(Hash["ClaimsName"]), Conversion.C.Int(Hash["AppPk"]).ToString(), Enums.CRUDMode.Delete, AuditController.AuditTypes.TLV_Config, (DataTable)Hash["HistoryTableName"], Hash);
                                     }
                                     else
                                     {
-                                        AuditController.WriteAudit(Conversion.C.Str(Hash["ModifiedBy"]), string.Empty, Conversion.C.Str(Hash["ClaimsName"]), Conversion.C.Int(Hash["AppPk"]).ToString(), Core.Enums.CRUDMode.Delete, AuditController.AuditTypes.Shift_Binding, (DataTable)Hash["PostUpdation"], Hash);
+                                        AuditController.WriteAudit(Conversion.C.Str(Hash["ModifiedBy"]), string.Empty, Conversion.C.Str(Hash["ClaimsName"]), Conversion.C.Int(Hash["AppPk"]).ToString(), Enums.CRUDMode.Delete, AuditController.AuditTypes.Shift_Binding, (DataTable)Hash["PostUpdation"], Hash);
                                     }
                                     ResultType = Enums.Result.Success;
                                 }
@@ -210,7 +210,7 @@ namespace EasyPay.Model
                                 {
 
                                     this.Message = ExcMessage;
-                                    ResultType = Core.Enums.Result.Error;
+                                    ResultType = Enums.Result.Error;
                                 }
 
                             }
@@ -257,7 +257,7 @@ namespace EasyPay.Model
                                 }
                                 // For radio values other than the two above, Message is not set on
                                 // this path before Alert is returned.
-                                this.ResultType = Core.Enums.Result.Alert;
+                                this.ResultType = Enums.Result.Alert;
                             }
                         }
                         // TLV deletes run here with the same existence check. The method returns
@@ -272,12 +272,12 @@ namespace EasyPay.Model
                                     this.Message = "Record Deleted Successfully";
                                     // The audit passes the "HistoryTableName" table as prior
                                     // state, and AppPk converted to an int and back to a string.
-                                    AuditController.WriteAudit(Conversion.C.Str(Hash["ModifiedBy"]), string.Empty, Conversion.C.Str(Hash["ClaimsName"]), Conversion.C.Int(Hash["AppPk"]).ToString(), Core.Enums.CRUDMode.Delete, AuditController.AuditTypes.TLV_Config, (DataTable)Hash["HistoryTableName"], Hash);
+                                    AuditController.WriteAudit(Conversion.C.Str(Hash["ModifiedBy"]), string.Empty, Conversion.C.Str(Hash["ClaimsName"]), Conversion.C.Int(Hash["AppPk"]).ToString(), Enums.CRUDMode.Delete, AuditController.AuditTypes.TLV_Config, (DataTable)Hash["HistoryTableName"], Hash);
                                     ResultType = Enums.Result.Success;
                                     return;
                                 }
                                 this.Message = ExcMessage;
-                                ResultType = Core.Enums.Result.Error;
+                                ResultType = Enums.Result.Error;
                                 return;
                             }
                             else
@@ -327,7 +327,7 @@ namespace EasyPay.Model
                                 {
                                     this.Message = "Cannot Delete, The Record Is Associated With Payroll Settlements";
                                 }
-                                this.ResultType = Core.Enums.Result.Alert;
+                                this.ResultType = Enums.Result.Alert;
                                 return;
                             }
                         }
@@ -339,7 +339,7 @@ namespace EasyPay.Model
                         if (dao.CheckRecordExist(Hash, out ExcMessage))
                         {
                             this.Message = "Cannot delete, selected record is associated with a claim rule";
-                            this.ResultType = Core.Enums.Result.Alert;
+                            this.ResultType = Enums.Result.Alert;
                             return;
                         }
                         else
@@ -358,11 +358,11 @@ namespace EasyPay.Model
                             if (ExcMessage != string.Empty)
                             {
                                 this.Message = "Query Execution Failed";
-                                ResultType = Core.Enums.Result.Error;
+                                ResultType = Enums.Result.Error;
                                 return;
                             }
                             this.Message = "Record Deleted Successfully";
-                            this.ResultType = Core.Enums.Result.Success;
+                            this.ResultType = Enums.Result.Success;
                             return;
                         }
                     }

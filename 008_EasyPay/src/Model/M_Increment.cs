@@ -57,7 +57,7 @@ namespace EasyPay.Model
             if (p_objectInfo is System.Collections.Specialized.HybridDictionary)
             {
                 Hash = (System.Collections.Specialized.HybridDictionary)p_objectInfo;
-                if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.ModuleName]) == Core.Modules.Accounts_Expense_Ledge)
+                if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.ModuleName]) == Modules.Accounts_Expense_Ledge)
                 {
                     EasyPayDomain.TblIncrement l_increAppraisal = (EasyPayDomain.TblIncrement)GetIncrement(new EasyPayDomain.TblIncrement(), true);
                     // The session is the per-request one from the HTTP module. This method opens
@@ -79,25 +79,25 @@ namespace EasyPay.Model
                         l_transaction.Commit();
                         // The mode whose numeric value is 0 reports a save message; every other
                         // mode reports an update message.
-                        Message = (int)p_objectDbMode == 0 ? Core.Messages.SaveSuccessfull : Core.Messages.UpdateSuccessfull;
+                        Message = (int)p_objectDbMode == 0 ? Messages.SaveSuccessfull : Messages.UpdateSuccessfull;
                         ExcMessage = string.Empty;
                         ResultType = Enums.Result.Success;
                     }
                     catch (Exception l_ex)
                     {
                         ResultType = Enums.Result.Error;
-                        Message = Core.Messages.ErrorInAdd;
+                        Message = Messages.ErrorInAdd;
                         // ExcMessage holds the outer exception message, the app newline, then the
                         // inner message when there is one.
-                        ExcMessage = l_ex.Message + Core.AppManager.NewLine + ((l_ex.InnerException != null) ? l_ex.InnerException.Message : string.Empty);
+                        ExcMessage = l_ex.Message + AppManager.NewLine + ((l_ex.InnerException != null) ? l_ex.InnerException.Message : string.Empty);
                     }
                 }
-                else if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.ModuleName]) == Core.Modules.Employee_Increment_Promotion)
+                else if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.ModuleName]) == Modules.Employee_Increment_Promotion)
                 {
-                    IDao l_dao = (IDao)ObjectFactory.CreateObject(Core.DaoObjects.Increment);
+                    IDao l_dao = (IDao)ObjectFactory.CreateObject(DaoObjects.Increment);
                     switch (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]))
                     {
-                         case Core.FireFunctions.Save:
+                         case FireFunctions.Save:
                             // The DAO's insert result becomes DataSource and is also the data
                             // recorded in the audit entry.
                             DataSource = l_dao.InsertData(Hash, out ExcMessage);
@@ -112,7 +112,7 @@ namespace EasyPay.Model
                             }
                             break;
 
-                        case Core.FireFunctions.Update:
+                        case FireFunctions.Update:
                             DataSource = l_dao.UpdateData(Hash, out ExcMessage);
                             ResultType = Enums.Result.Success;
                             if (ExcMessage == string.Empty)
@@ -123,8 +123,8 @@ namespace EasyPay.Model
                             }
                             break;
 
-                        case Core.FireFunctions.UpdateProcess:
-                        case Core.FireFunctions.UpdateAcceptStatus:
+                        case FireFunctions.UpdateProcess:
+                        case FireFunctions.UpdateAcceptStatus:
                             // The auto-increment table is cached in session by
                             // FillDataAutoIncrements in Load. Without it, neither the cached row
                             // nor the database is updated, yet the result is still Success.
@@ -138,7 +138,7 @@ namespace EasyPay.Model
                                 {
                                     // IsProcessed becomes true for UpdateProcess and false for
                                     // UpdateAcceptStatus.
-                                    col_Increm[0][AutoIncrement.ColumnNames.IsProcessed] = Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]) == Core.FireFunctions.UpdateProcess;
+                                    col_Increm[0][AutoIncrement.ColumnNames.IsProcessed] = Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]) == FireFunctions.UpdateProcess;
                                 }
                                 // The DAO's return value is discarded, so DataSource keeps its
                                 // previous value.
@@ -146,10 +146,10 @@ namespace EasyPay.Model
                             }
                             ResultType = Enums.Result.Success;
                             break;
-                        case Core.FireFunctions.ApplyIncrement:
+                        case FireFunctions.ApplyIncrement:
                             // No DAO call is made here. Only Message and ResultType are set.
                             Core.ProcessSalary.ProcessAutoIncrements();
-                            Message = Core.Messages.IncrementAppliedSuccessfully;
+                            Message = Messages.IncrementAppliedSuccessfully;
                             ResultType = Enums.Result.Success;
                             break;
                     }
@@ -158,7 +158,7 @@ namespace EasyPay.Model
                     // unrecognised fire function leaves ResultType as it was.
                     if (!Conversion.ValueConverter.IsEmpty(ExcMessage))
                     {
-                        Message = Core.Messages.ErrorProcessingRequest;
+                        Message = Messages.ErrorProcessingRequest;
                         ResultType = Enums.Result.Error;
                     }
                 }
@@ -173,49 +173,49 @@ namespace EasyPay.Model
             if (p_objectInfo is System.Collections.Specialized.HybridDictionary)
             {
                 Hash = (System.Collections.Specialized.HybridDictionary)p_objectInfo;
-                if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.ModuleName]) == Core.Modules.Employee_Increment_Promotion)
+                if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.ModuleName]) == Modules.Employee_Increment_Promotion)
                 {
-                    IDao l_dao = (IDao)ObjectFactory.CreateObject(Core.DaoObjects.Increment);
-                    switch (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.DaoFireFunction]))
+                    IDao l_dao = (IDao)ObjectFactory.CreateObject(DaoObjects.Increment);
+                    switch (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]))
                     {
-                        case Core.FireFunctions.FillGrid:
+                        case FireFunctions.FillGrid:
                             // FillGrid, FillIncrementGrid and FillData share one SelectData call.
                             // The DAO tells them apart by the fire function still in Hash.
                             DataSource = l_dao.SelectData(Hash, out ExcMessage);
                             ResultType = Enums.Result.Success;
                             break;
 
-                        case Core.FireFunctions.FillIncrementGrid:
+                        case FireFunctions.FillIncrementGrid:
                             DataSource = l_dao.SelectData(Hash, out ExcMessage);
                             ResultType = Enums.Result.Success;
                             break;
 
-                        case Core.FireFunctions.FillChild:
+                        case FireFunctions.FillChild:
                             // FillChild queries a different DAO, created by its resolved name.
                             l_dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
                             DataSource = l_dao.SelectData(Hash, out ExcMessage);
                             ResultType = Enums.Result.Success;
                             break;
 
-                        case Core.FireFunctions.FillData:
+                        case FireFunctions.FillData:
                             DataSource = l_dao.SelectData(Hash, out ExcMessage);
                             ResultType = Enums.Result.Success;
                             break;
 
-                        case Core.FireFunctions.FillDataAutoIncrements:
+                        case FireFunctions.FillDataAutoIncrements:
                             // Recomputes the auto increments and replaces the session cache.
                             // FillIncrementDoneGrid only reads that cache, so it gets null until
                             // this has run in the session.
-                            HttpContext.Current.Session[Core.SessionKeys.AutoIncrements] = Core.ProcessSalary.CheckForAutoIncrements(true);
-                            DataSource = HttpContext.Current.Session[Core.SessionKeys.AutoIncrements];
+                            HttpContext.Current.Session[SessionKeys.AutoIncrements] = Core.ProcessSalary.CheckForAutoIncrements(true);
+                            DataSource = HttpContext.Current.Session[SessionKeys.AutoIncrements];
                             ResultType = Enums.Result.Success;
                             break;
-                        case Core.FireFunctions.FillIncrementDoneGrid:
-                            DataSource = HttpContext.Current.Session[Core.SessionKeys.AutoIncrements];
+                        case FireFunctions.FillIncrementDoneGrid:
+                            DataSource = HttpContext.Current.Session[SessionKeys.AutoIncrements];
                             ResultType = Enums.Result.Success;
                             break;
 
-                        case Core.FireFunctions.ClearDataStore:
+                        case FireFunctions.ClearDataStore:
                             DataTable l_clearDs = IncrementDataStore.GetDataStore(Hash).Tables["Increments"];
                             // Other calls leave a RowFilter on this shared view. It is cleared
                             // first so the copy covers every row.
@@ -224,25 +224,25 @@ namespace EasyPay.Model
                             // columns.
                             DataTable l_cloneData = l_clearDs.DefaultView.ToTable(StringTable.ResolveString(143140831), true, new string[] { StringTable.ResolveString(143278121), Incrementview.ColumnNames.IncrementPolicyCode, Incrementview.ColumnNames.IncrementType });
                             // Of those distinct rows, only yearly increments are returned.
-                            l_cloneData.DefaultView.RowFilter = " incrementtype = '" + Core.Types.Increment.Yearly + "'";
+                            l_cloneData.DefaultView.RowFilter = " incrementtype = '" + Types.Increment.Yearly + "'";
                             DataSource = l_cloneData.DefaultView.ToTable();
                             ResultType = Enums.Result.Success;
                             break;
 
-                        case Core.FireFunctions.UpdateData://Apply Increment
+                        case FireFunctions.UpdateData://Apply Increment
                             // Recomputes Amount for every row of the increment store by its
                             // increment type. Rows of any other type keep their current Amount.
                             DataTable l_dtIncrement = IncrementDataStore.GetDataStore(null).Tables["Increments"];
                             for (int i = 0; i < l_dtIncrement.Rows.Count; i++)
                             {
-                                if (Conversion.ValueConverter.Str(l_dtIncrement.Rows[i][Incrementview.ColumnNames.IncrementType]) == Core.Types.Increment.Fixed)
+                                if (Conversion.ValueConverter.Str(l_dtIncrement.Rows[i][Incrementview.ColumnNames.IncrementType]) == Types.Increment.Fixed)
                                 {
                                     // For Fixed, PolicyAmount is a percentage of the current
                                     // amount. For example, policy 10 on current 2000 gives 10 /
                                     // 100 * 2000 + 2000 = 2200.
                                     l_dtIncrement.Rows[i][Incrementview.ColumnNames.Amount] = Conversion.ValueConverter.Dbl(l_dtIncrement.Rows[i][Incrementview.ColumnNames.PolicyAmount]) / 100 * Conversion.ValueConverter.Dbl(l_dtIncrement.Rows[i][Incrementview.ColumnNames.CurrentAmount]) + Conversion.ValueConverter.Dbl(l_dtIncrement.Rows[i][Incrementview.ColumnNames.CurrentAmount]);
                                 }
-                                else if (Conversion.ValueConverter.Str(l_dtIncrement.Rows[i][Incrementview.ColumnNames.IncrementType]) == Core.Types.Increment.Floating)
+                                else if (Conversion.ValueConverter.Str(l_dtIncrement.Rows[i][Incrementview.ColumnNames.IncrementType]) == Types.Increment.Floating)
                                 {
                                     // For Floating, PolicyAmount is a flat addition. For example,
                                     // 2000 + 150 gives 2150.
@@ -255,7 +255,7 @@ namespace EasyPay.Model
                                     // amount.
                                     l_dtIncrement.Rows[i][Incrementview.ColumnNames.Amount] = (Conversion.ValueConverter.Dbl(l_dtIncrement.Rows[i][Incrementview.ColumnNames.PolicyAmount]));
                                 }
-                                else if (Conversion.ValueConverter.Str(l_dtIncrement.Rows[i][Incrementview.ColumnNames.IncrementType]) == Core.Types.Increment.Designation_Grade)
+                                else if (Conversion.ValueConverter.Str(l_dtIncrement.Rows[i][Incrementview.ColumnNames.IncrementType]) == Types.Increment.Designation_Grade)
                                 {
                                     // The row's employee pid is written into Hash before the
                                     // query, so SelectData returns that employee's policies. Each
@@ -311,7 +311,7 @@ namespace EasyPay.Model
                                                 // With no policy in range, the amount stays the
                                                 // same. The row is downgraded to Absolute so later
                                                 // passes treat it as unchanged.
-                                                l_dtIncrement.Rows[i][Incrementview.ColumnNames.IncrementType] = Core.Types.Increment.Absolute;
+                                                l_dtIncrement.Rows[i][Incrementview.ColumnNames.IncrementType] = Types.Increment.Absolute;
                                                 break;
                                             }
                                         }
@@ -321,10 +321,10 @@ namespace EasyPay.Model
                                     if (!_blResult)
                                     {
                                         l_dtIncrement.Rows[i][Incrementview.ColumnNames.Amount] = Conversion.ValueConverter.Dbl(l_dtIncrement.Rows[i][Incrementview.ColumnNames.CurrentAmount]);
-                                        l_dtIncrement.Rows[i][Incrementview.ColumnNames.IncrementType] = Core.Types.Increment.Absolute;
+                                        l_dtIncrement.Rows[i][Incrementview.ColumnNames.IncrementType] = Types.Increment.Absolute;
                                     }
                                 }
-                                else if (Conversion.ValueConverter.Str(l_dtIncrement.Rows[i][Incrementview.ColumnNames.IncrementType]) == Core.Types.Increment.Absolute)
+                                else if (Conversion.ValueConverter.Str(l_dtIncrement.Rows[i][Incrementview.ColumnNames.IncrementType]) == Types.Increment.Absolute)
                                 {
                                     l_dtIncrement.Rows[i][Incrementview.ColumnNames.Amount] = Conversion.ValueConverter.Dbl(l_dtIncrement.Rows[i][Incrementview.ColumnNames.CurrentAmount]);
                                 }
@@ -334,14 +334,14 @@ namespace EasyPay.Model
                             // restored to UpdateData so callers see the hash as before.
                             if (Conversion.ValueConverter.Str(Hash[StringTable.ResolveString(143274756)]) == StringTable.ResolveString(143837008))
                             {
-                                Hash[AppDataDictionaryKeys.DaoFireFunction] = Core.FireFunctions.Save;
+                                Hash[AppDataDictionaryKeys.DaoFireFunction] = FireFunctions.Save;
                                 DataSource = l_dao.InsertData(Hash, out ExcMessage);
-                                Hash[AppDataDictionaryKeys.DaoFireFunction] = Core.FireFunctions.UpdateData;
+                                Hash[AppDataDictionaryKeys.DaoFireFunction] = FireFunctions.UpdateData;
                             }
                             ResultType = Enums.Result.Success;
                             break;
 
-                        case Core.FireFunctions.FillIncPolGrid:
+                        case FireFunctions.FillIncPolGrid:
                             DataSource = l_dao.SelectData(Hash, out ExcMessage);
                             ResultType = Enums.Result.Success;
                             break;
@@ -349,16 +349,16 @@ namespace EasyPay.Model
                         default:
                             // The default branch serves one further fire function, resolved from
                             // the string table.
-                            if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.DaoFireFunction]) == StringTable.ResolveString(143848767))
+                            if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]) == StringTable.ResolveString(143848767))
                             {
-                                if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.OldData]) == StringTable.ResolveString(146607800))
+                                if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.OldData]) == StringTable.ResolveString(146607800))
                                 {
                                     DataSource = l_dao.SelectData(Hash, out ExcMessage);
                                     // Any existing row means the increment was already applied.
                                     // Processing stops with an error.
                                     if (((DataTable)DataSource).Rows.Count > 0)
                                     {
-                                        ExcMessage = Core.Messages.AlreadyApplied;
+                                        ExcMessage = Messages.AlreadyApplied;
                                         ResultType = Enums.Result.Error;
                                     }
                                     else
@@ -380,7 +380,7 @@ namespace EasyPay.Model
                                         {
                                             // An empty store is cleared and reported as an error.
                                             IncrementDataStore.Clear();
-                                            ExcMessage = Core.Messages.NoRecordsToUpadate;
+                                            ExcMessage = Messages.NoRecordsToUpadate;
                                             ResultType = Enums.Result.Error;
                                         }
                                     }
@@ -397,16 +397,16 @@ namespace EasyPay.Model
                     }
                     if (!Conversion.ValueConverter.IsEmpty(ExcMessage))
                     {
-                        Message = Core.Messages.ErrorProcessingRequest;
+                        Message = Messages.ErrorProcessingRequest;
                         ResultType = Enums.Result.Error;
                     }
                 }
 
-                else if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.ModuleName]) == Core.Modules.Accounts_Expense_Ledge)
+                else if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.ModuleName]) == Modules.Accounts_Expense_Ledge)
                 {
                     NHibernate.ISession l_session = NHibernateHttpModule.CurrentSession;
                     EasyPayDomain.TblExpenseledger l_designation = new EasyPayDomain.TblExpenseledger();
-                    if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.DaoFireFunction]) == Core.FireFunctions.FillForEdit)
+                    if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]) == FireFunctions.FillForEdit)
                     {
                         try
                         {
@@ -419,8 +419,8 @@ namespace EasyPay.Model
                         }
                         catch (Exception ex)
                         {
-                            Message = Core.Messages.ErrorProcessingRequest;
-                            ExcMessage = ex.Message + Core.AppManager.NewLine + ((ex.InnerException != null) ? ex.InnerException.Message : string.Empty);
+                            Message = Messages.ErrorProcessingRequest;
+                            ExcMessage = ex.Message + AppManager.NewLine + ((ex.InnerException != null) ? ex.InnerException.Message : string.Empty);
                             ResultType = Enums.Result.Error;
                         }
                     }
@@ -437,7 +437,7 @@ namespace EasyPay.Model
             if (p_objectInfo is System.Collections.Specialized.HybridDictionary)
             {
                 Hash = (System.Collections.Specialized.HybridDictionary)p_objectInfo;
-                if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.ModuleName]) == Core.Modules.Accounts_Expense_Ledge)
+                if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.ModuleName]) == Modules.Accounts_Expense_Ledge)
                 {
                     NHibernate.ISession l_session = NHibernateHttpModule.CurrentSession;
                     NHibernate.ITransaction l_transaction = null;
@@ -446,39 +446,39 @@ namespace EasyPay.Model
                         l_transaction = l_session.BeginTransaction();
                         // The key is converted to an integer before it is appended to the delete
                         // query.
-                        l_session.Delete(Core.QueryCollection.K_DELETE_INCREMENT + Conversion.ValueConverter.Int(Hash[AppDataDictionaryKeys.PrimaryKeyValue]));
+                        l_session.Delete(QueryCollection.K_DELETE_INCREMENT + Conversion.ValueConverter.Int(Hash[AppDataDictionaryKeys.PrimaryKeyValue]));
                         l_transaction.Commit();
-                        Message = Core.Messages.DeleteSuccessfull;
+                        Message = Messages.DeleteSuccessfull;
                         ExcMessage = string.Empty;
                         ResultType = Enums.Result.Success;
                     }
                     catch (Exception ex)
                     {
                         l_transaction.Rollback();
-                        Message = Core.Messages.ErrorProcessingRequest;
-                        ExcMessage = ex.Message + Core.AppManager.NewLine + ((ex.InnerException != null) ? ex.InnerException.Message : string.Empty);
+                        Message = Messages.ErrorProcessingRequest;
+                        ExcMessage = ex.Message + AppManager.NewLine + ((ex.InnerException != null) ? ex.InnerException.Message : string.Empty);
                         ResultType = Enums.Result.Error;
                     }
                 }
-                else if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.ModuleName]) == Core.Modules.Employee_Increment_Promotion)
+                else if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.ModuleName]) == Modules.Employee_Increment_Promotion)
                 {
-                    IDao l_dao = (IDao)ObjectFactory.CreateObject(Core.DaoObjects.Increment);
+                    IDao l_dao = (IDao)ObjectFactory.CreateObject(DaoObjects.Increment);
 
                     switch (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]))
                     {
-                        case Core.FireFunctions.DeleteSingle:
+                        case FireFunctions.DeleteSingle:
                             // DeleteSingle and DeleteAll make the same call. The DAO tells them
                             // apart by the fire function in Hash.
                             DataSource = l_dao.DeleteData(Hash, out ExcMessage);
                             ResultType = Enums.Result.Success;
                             break;
 
-                        case Core.FireFunctions.DeleteAll:
+                        case FireFunctions.DeleteAll:
                             DataSource = l_dao.DeleteData(Hash, out ExcMessage);
                             ResultType = Enums.Result.Success;
                             break;
 
-                        case Core.FireFunctions.DeleteClear:
+                        case FireFunctions.DeleteClear:
                             // DeleteClear changes only the in-memory store. Rows are matched by
                             // comparing EmployeePid with the RowID value in Hash.
                             DataTable l_dtDS = IncrementDataStore.GetDataStore(null).Tables["Increments"];
@@ -499,7 +499,7 @@ namespace EasyPay.Model
                             }
                             ResultType = Enums.Result.Success;
                             break;
-                        case Core.FireFunctions.DeleteIncrement:
+                        case FireFunctions.DeleteIncrement:
                             DataSource = l_dao.DeleteData(Hash, out ExcMessage);
                             if (ExcMessage == string.Empty)
                             {

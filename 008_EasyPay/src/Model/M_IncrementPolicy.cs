@@ -49,7 +49,7 @@ namespace EasyPay.Model
             if (p_objectInfo is System.Collections.Specialized.HybridDictionary)
             {
                 Hash = (System.Collections.Specialized.HybridDictionary)p_objectInfo;
-                if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.ModuleName]) == Core.Modules.Accounts_Expense_Ledge)
+                if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.ModuleName]) == Modules.Accounts_Expense_Ledge)
                 {
                     EasyPayDomain.TblIncrementpolicy l_increPolicy = (EasyPayDomain.TblIncrementpolicy)GetIncrementPolicy(new EasyPayDomain.TblIncrementpolicy(), true);
                     NHibernate.ISession l_session = NHibernateHttpModule.CurrentSession;
@@ -67,7 +67,7 @@ namespace EasyPay.Model
                         l_transaction.Commit();
                         // The mode whose numeric value is 0 reports a save message; every other
                         // mode reports an update message.
-                        Message = (int)p_objectDbMode == 0 ? Core.Messages.SaveSuccessfull : Core.Messages.UpdateSuccessfull;
+                        Message = (int)p_objectDbMode == 0 ? Messages.SaveSuccessfull : Messages.UpdateSuccessfull;
                         ExcMessage = string.Empty;
                         ResultType = Enums.Result.Success;
                     }
@@ -77,35 +77,35 @@ namespace EasyPay.Model
                         // left inside an open transaction.
                         l_transaction.Rollback();
                         ResultType = Enums.Result.Error;
-                        Message = Core.Messages.ErrorProcessingRequest;
-                        ExcMessage = l_ex.Message + Core.AppManager.NewLine + ((l_ex.InnerException != null) ? l_ex.InnerException.Message : string.Empty);
+                        Message = Messages.ErrorProcessingRequest;
+                        ExcMessage = l_ex.Message + AppManager.NewLine + ((l_ex.InnerException != null) ? l_ex.InnerException.Message : string.Empty);
                     }
                 }
-                else if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.ModuleName]) == Core.Modules.Employee_Increment_Promotion)
+                else if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.ModuleName]) == Modules.Employee_Increment_Promotion)
                 {
                     IDao l_dao = null;
-                    if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.DaoFireFunction]) == StringTable.ResolveString(143841862))//insert
+                    if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]) == StringTable.ResolveString(143841862))//insert
                     {
-                        l_dao = (IDao)ObjectFactory.CreateObject(Core.DaoObjects.IncrementPolicy);
+                        l_dao = (IDao)ObjectFactory.CreateObject(DaoObjects.IncrementPolicy);
                         DataSource = l_dao.InsertData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                         if (ExcMessage == string.Empty)
                         {
                             // The insert audit records the DAO's insert result and passes no
                             // employee pid.
-                            Core.AuditController.WriteAudit(Conversion.ValueConverter.Str(DataSource), Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.AuditUserName]), Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.AuditUserIP]), null, p_objectDbMode, Core.AuditController.AuditTypes.Increment_Policies);
+                            Core.AuditController.WriteAudit(Conversion.ValueConverter.Str(DataSource), Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.AuditUserName]), Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.AuditUserIP]), null, p_objectDbMode, Core.AuditController.AuditTypes.Increment_Policies);
                         }
                     }
-                    else if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.DaoFireFunction]) == StringTable.ResolveString(143828739))//update
+                    else if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]) == StringTable.ResolveString(143828739))//update
                     {
-                        l_dao = (IDao)ObjectFactory.CreateObject(Core.DaoObjects.IncrementPolicy);
+                        l_dao = (IDao)ObjectFactory.CreateObject(DaoObjects.IncrementPolicy);
                         DataSource = l_dao.UpdateData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                         if (ExcMessage == string.Empty)
                         {
                             // The update audit records the value stored under the policy key in
                             // Hash.
-                            Core.AuditController.WriteAudit(Conversion.ValueConverter.Str(Hash[StringTable.ResolveString(143828897)]), Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.AuditUserName]), Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.AuditUserIP]), null, p_objectDbMode, Core.AuditController.AuditTypes.Increment_Policies);
+                            Core.AuditController.WriteAudit(Conversion.ValueConverter.Str(Hash[StringTable.ResolveString(143828897)]), Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.AuditUserName]), Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.AuditUserIP]), null, p_objectDbMode, Core.AuditController.AuditTypes.Increment_Policies);
                         }
                     }
                 }
@@ -122,30 +122,30 @@ namespace EasyPay.Model
             {
                 Hash = (System.Collections.Specialized.HybridDictionary)p_objectInfo;
 
-                if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.ModuleName]) == Core.Modules.Employee_Increment_Promotion)
+                if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.ModuleName]) == Modules.Employee_Increment_Promotion)
                 {
                     IDao l_dao = null;
-                    if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.DaoFireFunction]) == StringTable.ResolveString(143842513))
+                    if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]) == StringTable.ResolveString(143842513))
                     {
-                        l_dao = (IDao)ObjectFactory.CreateObject(Core.DaoObjects.IncrementPolicy);
+                        l_dao = (IDao)ObjectFactory.CreateObject(DaoObjects.IncrementPolicy);
                         DataSource = l_dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
-                    else if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.DaoFireFunction]) == StringTable.ResolveString(143151382))
+                    else if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]) == StringTable.ResolveString(143151382))
                     {
-                        l_dao = (IDao)ObjectFactory.CreateObject(Core.DaoObjects.IncrementPolicy);
+                        l_dao = (IDao)ObjectFactory.CreateObject(DaoObjects.IncrementPolicy);
                         DataSource = l_dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
-                    else if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.DaoFireFunction]) == Core.FireFunctions.FillTable)
+                    else if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]) == FireFunctions.FillTable)
                     {
-                        l_dao = (IDao)ObjectFactory.CreateObject(Core.DaoObjects.IncrementPolicy);
+                        l_dao = (IDao)ObjectFactory.CreateObject(DaoObjects.IncrementPolicy);
                         DataSource = l_dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
-                    else if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.DaoFireFunction]) == Core.FireFunctions.FillDataSet)
+                    else if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]) == FireFunctions.FillDataSet)
                     {
-                        l_dao = (IDao)ObjectFactory.CreateObject(Core.DaoObjects.IncrementPolicy);
+                        l_dao = (IDao)ObjectFactory.CreateObject(DaoObjects.IncrementPolicy);
                         System.Data.DataSet l_ds = l_dao.SelectDataSet(Hash, out ExcMessage);
                         // Appends 40 blank rows with null amounts after the loaded ones. For
                         // example, 3 loaded policies give 43 rows.
@@ -164,28 +164,28 @@ namespace EasyPay.Model
                     
                     // This DAO is created on every call, even when no switch case uses it.
                     IDao l_dao1 = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
-                    switch (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.DaoFireFunction]))
+                    switch (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]))
                     {
-                        case Core.FireFunctions.FillGroups://dropdown
+                        case FireFunctions.FillGroups://dropdown
                             // FillGroups, CheckGroup and FillGridInformation share one SelectData
                             // call. The DAO tells them apart by the fire function.
                             DataSource = l_dao1.SelectData(Hash, out ExcMessage);
                             ResultType = Enums.Result.Success;
                             break;
 
-                        case Core.FireFunctions.CheckGroup://Check
+                        case FireFunctions.CheckGroup://Check
                             DataSource = l_dao1.SelectData(Hash, out ExcMessage);
                             ResultType = Enums.Result.Success;
                             break;
 
-                        case Core.FireFunctions.FillGridInformation://grid
+                        case FireFunctions.FillGridInformation://grid
                             DataSource = l_dao1.SelectData(Hash, out ExcMessage);
                             ResultType = Enums.Result.Success;
                             break;
 
-                        case Core.FireFunctions.LoadingGroupLevel://Grouplevel
+                        case FireFunctions.LoadingGroupLevel://Grouplevel
                             // Group levels come from their own DAO, not the one created above.
-                            EasyPay.Model.DAO.IDao l_daoGroupLevel = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Core.DaoObjects.GroupLevel);
+                            EasyPay.Model.DAO.IDao l_daoGroupLevel = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(DaoObjects.GroupLevel);
                             DataSource = l_daoGroupLevel.SelectData(Hash, out ExcMessage);
                             ResultType = Enums.Result.Success;
                             break;
@@ -195,12 +195,12 @@ namespace EasyPay.Model
                     // Success.
                     if (!Conversion.ValueConverter.IsEmpty(ExcMessage))
                     {
-                        Message = Core.Messages.ErrorProcessingRequest;
+                        Message = Messages.ErrorProcessingRequest;
                         ResultType = Enums.Result.Error;
                     }
                 }
 
-                else if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.ModuleName]) == Core.Modules.Accounts_Expense_Ledge && Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.DaoFireFunction]) == Core.FireFunctions.FillDataSet)
+                else if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.ModuleName]) == Modules.Accounts_Expense_Ledge && Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]) == FireFunctions.FillDataSet)
                 {
                     NHibernate.ISession l_session = NHibernateHttpModule.CurrentSession;
                     EasyPayDomain.TblIncrementpolicy l_increPolicy = new EasyPayDomain.TblIncrementpolicy();
@@ -215,8 +215,8 @@ namespace EasyPay.Model
                     }
                     catch (Exception ex)
                     {
-                        Message = Core.Messages.ErrorProcessingRequest;
-                        ExcMessage = ex.Message + Core.AppManager.NewLine + ((ex.InnerException != null) ? ex.InnerException.Message : string.Empty);
+                        Message = Messages.ErrorProcessingRequest;
+                        ExcMessage = ex.Message + AppManager.NewLine + ((ex.InnerException != null) ? ex.InnerException.Message : string.Empty);
                         ResultType = Enums.Result.Error;
                     }
 
@@ -229,7 +229,7 @@ namespace EasyPay.Model
             if (p_objectInfo is System.Collections.Specialized.HybridDictionary)
             {
                 Hash = (System.Collections.Specialized.HybridDictionary)p_objectInfo;
-                if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.ModuleName]) == Core.Modules.Accounts_Expense_Ledge)
+                if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.ModuleName]) == Modules.Accounts_Expense_Ledge)
                 {
                     NHibernate.ISession l_session = NHibernateHttpModule.CurrentSession;
                     NHibernate.ITransaction l_transaction = null;
@@ -238,26 +238,26 @@ namespace EasyPay.Model
                         l_transaction = l_session.BeginTransaction();
                         // The policy key is converted to an integer before it is appended to the
                         // delete query.
-                        l_session.Delete(Core.QueryCollection.K_DELETE_INCREMENT_POLICY + Conversion.ValueConverter.Int(Hash[StringTable.ResolveString(143828897)]));
+                        l_session.Delete(QueryCollection.K_DELETE_INCREMENT_POLICY + Conversion.ValueConverter.Int(Hash[StringTable.ResolveString(143828897)]));
                         l_transaction.Commit();
-                        Message = Core.Messages.DeleteSuccessfull;
+                        Message = Messages.DeleteSuccessfull;
                         ExcMessage = string.Empty;
                         ResultType = Enums.Result.Success;
                     }
                     catch (Exception ex)
                     {
                         l_transaction.Rollback();
-                        Message = Core.Messages.ErrorProcessingRequest;
-                        ExcMessage = ex.Message + Core.AppManager.NewLine + ((ex.InnerException != null) ? ex.InnerException.Message : string.Empty);
+                        Message = Messages.ErrorProcessingRequest;
+                        ExcMessage = ex.Message + AppManager.NewLine + ((ex.InnerException != null) ? ex.InnerException.Message : string.Empty);
                         ResultType = Enums.Result.Error;
                     }
                 }
-                else if (Conversion.ValueConverter.Str(Hash[Core.AppDataDictionaryKeys.ModuleName]) == Core.Modules.Employee_Increment_Promotion)
+                else if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.ModuleName]) == Modules.Employee_Increment_Promotion)
                 {
                     IDao l_dao = null;
                     if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]) == StringTable.ResolveString(143828016))
                     {
-                        l_dao = (IDao)ObjectFactory.CreateObject(Core.DaoObjects.IncrementPolicy);
+                        l_dao = (IDao)ObjectFactory.CreateObject(DaoObjects.IncrementPolicy);
                         DataSource = l_dao.DeleteData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                         // This audit entry is written without any check of ExcMessage.
@@ -265,12 +265,12 @@ namespace EasyPay.Model
                     }
                     else if (Conversion.ValueConverter.Str(Hash[AppDataDictionaryKeys.DaoFireFunction]) == StringTable.ResolveString(143014848))
                     {
-                        l_dao = (IDao)ObjectFactory.CreateObject(Core.DaoObjects.IncrementPolicy);
+                        l_dao = (IDao)ObjectFactory.CreateObject(DaoObjects.IncrementPolicy);
                         // A policy that is still in use is not deleted. The caller gets an alert
                         // instead.
                         if (l_dao.CheckRecordExist(Hash, out ExcMessage))
                         {
-                            Message = Core.Messages.ThisIncrementPolicyInAction;
+                            Message = Messages.ThisIncrementPolicyInAction;
                             ResultType = Enums.Result.Alert;
                         }
                         else
@@ -278,14 +278,14 @@ namespace EasyPay.Model
                             l_dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143184264));
                             // The fire function is set to FillAlternate for this DAO call and
                             // restored afterwards, so Hash keeps the caller's value.
-                            Hash[AppDataDictionaryKeys.DaoFireFunction] = Core.FireFunctions.FillAlternate;
+                            Hash[AppDataDictionaryKeys.DaoFireFunction] = FireFunctions.FillAlternate;
                             l_dao.DeleteData(Hash, out ExcMessage);
                             Hash[AppDataDictionaryKeys.DaoFireFunction] = StringTable.ResolveString(143014848);
                             // Any ExcMessage other than the empty string, including null, is
                             // reported as an error.
                             if (ExcMessage != string.Empty)
                             {
-                                Message = Core.Messages.ErrorProcessingRequest;
+                                Message = Messages.ErrorProcessingRequest;
                                 ResultType = Enums.Result.Error;
                             }
                             else

@@ -16,24 +16,24 @@ namespace EasyPay.Model
         }
         void IModel.Save(object c)
         {
-            Save(c, Core.Enums.CRUDMode.OverWrite);
+            Save(c, Enums.CRUDMode.OverWrite);
         }
 
         void IModel.Create(object c)
         {
-            Save(c, Core.Enums.CRUDMode.Save);
+            Save(c, Enums.CRUDMode.Save);
         }
 
         void IModel.Update(object c)
         {
-            Save(c, Core.Enums.CRUDMode.Update);
+            Save(c, Enums.CRUDMode.Update);
         }
 
         private object Load(object c, bool a)
         {
             return c;
         }
-        private void Save(object c, Core.Enums.CRUDMode a)
+        private void Save(object c, Enums.CRUDMode a)
         {
             if (c is HybridDictionary)
             {
@@ -68,7 +68,7 @@ namespace EasyPay.Model
                     if (!Conversion.C.IsEmpty(ExcMessage))
                     {
                         this.Message = "Query Execution Failed";
-                        ResultType = Core.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }
@@ -119,7 +119,7 @@ namespace EasyPay.Model
                             return;
                         }
                         this.Message = "Query Execution Failed";
-                        ResultType = Core.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }

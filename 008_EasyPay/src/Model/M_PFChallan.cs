@@ -69,7 +69,7 @@ namespace EasyPay.Model
                 challan.LeftSubscribersedli = ValueConverter.Dbl(base.Hash[StringTable.ResolveString(146667154)]);
                 challan.PaymentmodeFid = ValueConverter.Str(base.Hash[StringTable.ResolveString(146619976)]);
                 // The company comes from the signed-in user, never from the bag.
-                challan.CompanyFid = this.Users.CompanyID;
+                challan.CompanyFid = Users.CompanyID;
                 challan.PfregistrationFid.PfregistrationPid = ValueConverter.Int(base.Hash[StringTable.ResolveString(146666868)]);
                 // Both dates are cast directly rather than converted, so the bag must hold a
                 // DateTime or null under these keys. Any other value throws InvalidCastException,

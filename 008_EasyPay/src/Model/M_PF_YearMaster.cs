@@ -35,7 +35,7 @@ namespace EasyPay.Model
                 bank.Accountwidth = ValueConverter.Int(base.Hash[StringTable.ResolveString(146636465)]);
                 // The company always comes from the signed-in user, so any company value in the
                 // bag is never read.
-                bank.CompanyFid = this.Users.CompanyID;
+                bank.CompanyFid = Users.CompanyID;
             }
             else if (data is EasyPayDomain.TblBankbranch)
             {
@@ -59,7 +59,7 @@ namespace EasyPay.Model
                 branch.Micrcode = ValueConverter.Str(base.Hash[StringTable.ResolveString(146636096)]);
                 branch.Swiftcode = ValueConverter.Str(base.Hash[StringTable.ResolveString(146636113)]);
                 branch.Userno = ValueConverter.Str(base.Hash[StringTable.ResolveString(146636065)]);
-                branch.CompanyFid = this.Users.CompanyID;
+                branch.CompanyFid = Users.CompanyID;
             }
             return data;
         }

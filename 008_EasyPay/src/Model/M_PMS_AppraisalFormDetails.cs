@@ -23,24 +23,24 @@ namespace EasyPay.Model
         /// </summary>
         void IModel.Save(object c)
         {
-            SaveObject(c, Core.Enums.CRUDMode.OverWrite);
+            SaveObject(c, Enums.CRUDMode.OverWrite);
         }
 
         void IModel.Create(object c)
         {
-            SaveObject(c, Core.Enums.CRUDMode.Save);
+            SaveObject(c, Enums.CRUDMode.Save);
         }
 
         void IModel.Update(object c)
         {
-            SaveObject(c, Core.Enums.CRUDMode.Update);
+            SaveObject(c, Enums.CRUDMode.Update);
         }
 
         private object CopyObject(object c, bool isPkey)
         {
             return c;
         }
-        private void SaveObject(object c, Core.Enums.CRUDMode action)
+        private void SaveObject(object c, Enums.CRUDMode action)
         {
             // Anything other than a HybridDictionary, or a request not in server mode, returns
             // without touching DataSource, Message or ResultType.

@@ -19,24 +19,24 @@ namespace EasyPay.Model
 
         void IModel.Save(object c)
         {
-            SaveObject(c, Core.Enums.CRUDMode.OverWrite);
+            SaveObject(c, Enums.CRUDMode.OverWrite);
         }
 
         void IModel.Create(object c)
         {
-            SaveObject(c, Core.Enums.CRUDMode.Save);
+            SaveObject(c, Enums.CRUDMode.Save);
         }
 
         void IModel.Update(object c)
         {
-            SaveObject(c, Core.Enums.CRUDMode.Update);
+            SaveObject(c, Enums.CRUDMode.Update);
         }
 
         private object CopyObject(object c, bool isPkey)
         {
             return c;
         }
-        private void SaveObject(object c, Core.Enums.CRUDMode action)
+        private void SaveObject(object c, Enums.CRUDMode action)
         {
             if (c is HybridDictionary)
             {

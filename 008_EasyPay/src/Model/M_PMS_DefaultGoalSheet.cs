@@ -345,7 +345,7 @@ namespace EasyPay.Model
                         {
                             if ((ValueConverter.Str(this.DataSource) == "loop1"))
                             {
-                                this.ResultType = EasyPay.Core.Enums.Result.Alert;
+                                this.ResultType = Enums.Result.Alert;
                                 return;
                             }
                             // The success text depends only on PMSOrTemplate, whatever operation

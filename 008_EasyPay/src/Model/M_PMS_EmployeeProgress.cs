@@ -52,7 +52,7 @@ namespace EasyPay.Model
         /// The DAO is created by class name through ObjectFactory, so the same dictionary shape
         /// reaches whichever implementation is configured.
         /// </summary>
-        private void EventManipulation(Object c,EasyPay.Core.Enums.CRUDMode e)
+        private void EventManipulation(Object c,Enums.CRUDMode e)
         {
             if (c is HybridDictionary)
             {

@@ -72,7 +72,7 @@ namespace EasyPay.Model
         /// branch sets Message and ResultType itself, so an unmatched CRUDProcess leaves them as
         /// they were.
         /// </summary>
-        private void EventManipulation(Object c,EasyPay.Core.Enums.CRUDMode EP_CRUDMODE)
+        private void EventManipulation(Object c,Enums.CRUDMode EP_CRUDMODE)
         {
             if (c is HybridDictionary)
             {

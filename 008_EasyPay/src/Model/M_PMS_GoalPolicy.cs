@@ -46,7 +46,7 @@ namespace EasyPay.Model
         /// The audit records the mode the interface method passed: Save gives OverWrite, Create
         /// gives Save, Update gives Update.
         /// </summary>
-        private void EventManipulation(Object c,EasyPay.Core.Enums.CRUDMode mode)
+        private void EventManipulation(Object c,Enums.CRUDMode mode)
         {
             if (c is HybridDictionary)
             {

@@ -54,7 +54,7 @@ namespace EasyPay.Model
         /// Both branches set Success first and leave the error check below to overturn it. Moving
         /// the check above the branches would let Success stick after a failed call.
         /// </summary>
-        private void EventManipulation(Object c,EasyPay.Core.Enums.CRUDMode EP_CRUDMODE)
+        private void EventManipulation(Object c,Enums.CRUDMode EP_CRUDMODE)
         {
             if (c is HybridDictionary)
             {

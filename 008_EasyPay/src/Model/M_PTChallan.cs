@@ -125,7 +125,7 @@ namespace EasyPay.Model
                         // OverWrite reports the update message.
                         Message = CRUD == Enums.CRUDMode.Save ? (Messages.msg_save_success) : (Messages.msg_update_success);
                         ExcMessage = string.Empty;
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                         // The audit entry takes the employee name and code from the dictionary
                         // rather than from the entity.
                         AuditController.WriteAudit(ValueConverter.Int(Hash[EnumsPtaxChallan.PC.PtchallanPid.ToString()]).ToString(), ValueConverter.Str(Hash[EnumsPtaxChallan.PC.EmployeeName.ToString()]), ValueConverter.Str(Hash[EnumsPtaxChallan.PC.Emp_CODE.ToString()]), null, CRUD, AuditController.AuditTypes.PTAX_Challan);
@@ -133,7 +133,7 @@ namespace EasyPay.Model
                     catch (Exception ex)
                     {
                         tx.Rollback();
-                        ResultType = (EasyPay.Core.Enums.Result.Error);
+                        ResultType = (Enums.Result.Error);
                         Message = (Messages.msg_add_operation_fail);
                         ExcMessage = ex.Message + AppManager.NewLine + (ex.InnerException != null ? ex.InnerException.Message : string.Empty);
                     }
@@ -160,46 +160,46 @@ namespace EasyPay.Model
                     {
                         dao = (IDao)ObjectFactory.CreateObject(FullClassName.PTAXEMPLOYEE);
                         DataSource = dao.SelectData((Hash), out ExcMessage);
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                     }
                     else
                         if (ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.LPTAXCHALLAN.ToString())
                     {
                         dao = (IDao)ObjectFactory.CreateObject(FullClassName.PTAXCHALLAN);
                         DataSource = dao.SelectData((Hash), out ExcMessage);
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                     }
                     else if (ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.CLEE.ToString())
                     {
                         dao = (IDao)ObjectFactory.CreateObject(FullClassName.PTAXEMPLOYEE);
                         DataSource = dao.SelectData((Hash), out ExcMessage);
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                     }
                     else
                         if (ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.CAPVAL.ToString())
                     {
                         dao = (IDao)ObjectFactory.CreateObject(FullClassName.PTAXEMPLOYEE);
                         DataSource = dao.SelectData((Hash), out ExcMessage);
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                     }
                     else
                         if (ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.CDTL.ToString())
                     {
                         dao = (IDao)ObjectFactory.CreateObject(FullClassName.PTAXEMPLOYEE);
                         DataSource = dao.SelectData((Hash), out ExcMessage);
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                     }
                     else if (ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.VPT_CAPVAL.ToString())
                     {
                         dao = (IDao)ObjectFactory.CreateObject(FullClassName.PTAXCHALLAN);
                         DataSource = dao.SelectData((Hash), out ExcMessage);
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                     }
                     else if (ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.VPTEII.ToString())
                     {
                         dao = (IDao)ObjectFactory.CreateObject(FullClassName.PTAXCHALLAN);
                         DataSource = dao.SelectData((Hash), out ExcMessage);
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                     }
 
                     // A non-empty DAO message replaces Success with a generic Error and keeps the
@@ -207,7 +207,7 @@ namespace EasyPay.Model
                     if (ValueConverter.IsEmpty(ExcMessage) == false)
                     {
                         Message = (Messages.msg_Error_Occurred);
-                        ResultType = (EasyPay.Core.Enums.Result.Error);
+                        ResultType = (Enums.Result.Error);
                     }
                 }
             }
@@ -241,7 +241,7 @@ namespace EasyPay.Model
                         tx.Commit();
                         Message = (Messages.msg_delete_success);
                         ExcMessage = string.Empty;
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                         AuditController.WriteAudit(ValueConverter.Int(Hash[EnumsPtaxChallan.PC.PC_PK.ToString()]).ToString(), string.Empty, string.Empty, null, Enums.CRUDMode.Delete, AuditController.AuditTypes.PTAX_Challan);
                     }
                     catch (Exception ex)
@@ -249,7 +249,7 @@ namespace EasyPay.Model
                         tx.Rollback();
                         Message = (Messages.msg_Error_Occurred);
                         ExcMessage = ex.Message + AppManager.NewLine + (ex.InnerException != null ? ex.InnerException.Message : string.Empty);
-                        ResultType = (EasyPay.Core.Enums.Result.Error);
+                        ResultType = (Enums.Result.Error);
                     }
 
                 }

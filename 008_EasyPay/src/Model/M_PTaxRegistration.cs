@@ -109,7 +109,7 @@ namespace EasyPay.Model
                             {
                                 Message = (Messages.msg_ptax_data_exist);
                                 ExcMessage = (Messages.msg_ptax_data_exist);
-                                ResultType = (EasyPay.Core.Enums.Result.Alert);
+                                ResultType = (Enums.Result.Alert);
                                 // An Alert returns before any write and before any audit entry.
                                 return;
                             }
@@ -134,7 +134,7 @@ namespace EasyPay.Model
                         // OverWrite reports the update message, not the save message.
                         Message = CRUD == Enums.CRUDMode.Save ? (Messages.msg_save_success) : (Messages.msg_update_success);
                         ExcMessage = string.Empty;
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                         // The audit entry is written only after a successful commit, with the key,
                         // registration number and name.
                         AuditController.WriteAudit(Domain.PtaxregistrationPid.ToString(), Domain.Ptaxregistrationno, Domain.Ptaxregistrationname, null, CRUD, AuditController.AuditTypes.Profession_Tax_Registration);
@@ -142,7 +142,7 @@ namespace EasyPay.Model
                     catch (Exception ex)
                     {
                         tx.Rollback();
-                        ResultType = (EasyPay.Core.Enums.Result.Error);
+                        ResultType = (Enums.Result.Error);
                         Message = (Messages.msg_add_operation_fail);
                         // Keeps the outer exception message and, on a new line, the inner one when
                         // present.
@@ -171,20 +171,20 @@ namespace EasyPay.Model
                     {
                         dao = (IDao)ObjectFactory.CreateObject(FullClassName.PTaxRgtn);
                         DataSource = dao.SelectData((Hash), out ExcMessage);
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                     }
                     else
                         if (ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.PTREGISTRATIONLIST.ToString())
                     {
                         dao = (IDao)ObjectFactory.CreateObject(FullClassName.PTaxRgtnListSP);
                         DataSource = dao.SelectData((Hash), out ExcMessage);
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                     }
 
                     if (ValueConverter.IsEmpty(ExcMessage) == false)
                     {
                         Message = (Messages.msg_Error_Occurred);
-                        ResultType = (EasyPay.Core.Enums.Result.Error);
+                        ResultType = (Enums.Result.Error);
                         return;
                     }
                 }
@@ -202,13 +202,13 @@ namespace EasyPay.Model
                         // Evicting detaches the returned entity, so later edits to DataSource are
                         // not flushed with this session.
                         session.Evict(Domain);
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                     }
                     catch (Exception ex)
                     {
                         Message = (Messages.msg_Error_Occurred);
                         ExcMessage = ex.Message + AppManager.NewLine + (ex.InnerException != null ? ex.InnerException.Message : string.Empty);
-                        ResultType = (EasyPay.Core.Enums.Result.Error);
+                        ResultType = (Enums.Result.Error);
                     }
                 }
             }
@@ -242,7 +242,7 @@ namespace EasyPay.Model
                         tx.Commit();
                         Message = (Messages.msg_delete_success);
                         ExcMessage = string.Empty;
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                         AuditController.WriteAudit(ValueConverter.Str(Hash[EnumsPTAXRegistration.PTR.PtaxregistrationPid.ToString()]), string.Empty, string.Empty, null, Enums.CRUDMode.Delete, AuditController.AuditTypes.Profession_Tax_Registration);
                     }
                     catch (Exception ex)
@@ -250,7 +250,7 @@ namespace EasyPay.Model
                         tx.Rollback();
                         Message = (Messages.msg_Error_Occurred);
                         ExcMessage = ex.Message + AppManager.NewLine + (ex.InnerException != null ? ex.InnerException.Message : string.Empty);
-                        ResultType = (EasyPay.Core.Enums.Result.Error);
+                        ResultType = (Enums.Result.Error);
                     }
                 }
             }

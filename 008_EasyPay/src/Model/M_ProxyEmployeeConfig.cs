@@ -69,13 +69,13 @@ namespace EasyPay.Model
                             // Success is set before the final check. A non-empty ExcMessage from
                             // the DAO turns it into Error and puts the DAO text in Message.
                             Message = Messages.msg_save_success;
-                            ResultType = (EasyPay.Core.Enums.Result.Success);
+                            ResultType = (Enums.Result.Success);
                         }
                         else
                         {
                             Message = Messages.msg_EmployeeConfig_proxy_exixt_before_for_this_Employee;
                             ExcMessage = Messages.msg_EmployeeConfig_proxy_exixt_before_for_this_Employee;
-                            ResultType = (EasyPay.Core.Enums.Result.Alert);
+                            ResultType = (Enums.Result.Alert);
                             // Returning here skips the final check. ExcMessage now holds the alert
                             // text, so falling through would turn this Alert into an Error.
                             return;
@@ -90,13 +90,13 @@ namespace EasyPay.Model
                         {
                             DataSource = dao.UpdateData((Hash), out ExcMessage);
                             Message = Messages.msg_save_success;
-                            ResultType = (EasyPay.Core.Enums.Result.Success);
+                            ResultType = (Enums.Result.Success);
                         }
                         else
                         {
                             Message = (Messages.msg_EmployeeConfig_proxy_exixt_before_for_this_Employee);
                             ExcMessage = (Messages.msg_EmployeeConfig_proxy_exixt_before_for_this_Employee);
-                            ResultType = (EasyPay.Core.Enums.Result.Alert);
+                            ResultType = (Enums.Result.Alert);
                             // Return keeps the Alert, for the same reason as the create branch.
                             return;
                         }
@@ -108,13 +108,13 @@ namespace EasyPay.Model
                         {
                             DataSource = dao.InsertData((Hash), out ExcMessage);
                             Message = Messages.msg_save_success;
-                            ResultType = (EasyPay.Core.Enums.Result.Success);
+                            ResultType = (Enums.Result.Success);
                         }
                         else
                         {
                             Message = (Messages.msg_EmployeeConfig_proxy_exixt_before_for_this_Employee);
                             ExcMessage = (Messages.msg_EmployeeConfig_proxy_exixt_before_for_this_Employee);
-                            ResultType = (EasyPay.Core.Enums.Result.Alert);
+                            ResultType = (Enums.Result.Alert);
                             return;
 
                         }
@@ -126,13 +126,13 @@ namespace EasyPay.Model
                         {
                             DataSource = dao.UpdateData((Hash), out ExcMessage);
                             Message = Messages.msg_save_success;
-                            ResultType = (EasyPay.Core.Enums.Result.Success);
+                            ResultType = (Enums.Result.Success);
                         }
                         else
                         {
                             Message = (Messages.msg_EmployeeConfig_proxy_exixt_before_for_this_Employee);
                             ExcMessage = (Messages.msg_EmployeeConfig_proxy_exixt_before_for_this_Employee);
-                            ResultType = (EasyPay.Core.Enums.Result.Alert);
+                            ResultType = (Enums.Result.Alert);
                             return;
                         }
                     }
@@ -143,13 +143,13 @@ namespace EasyPay.Model
                         {
                             DataSource = dao.InsertData((Hash), out ExcMessage);
                             Message = Messages.msg_save_success;
-                            ResultType = (EasyPay.Core.Enums.Result.Success);
+                            ResultType = (Enums.Result.Success);
                         }
                         else
                         {
                             Message = (Messages.msg_EmployeeConfig_proxy_exixt_before_for_this_Employee);
                             ExcMessage = (Messages.msg_EmployeeConfig_proxy_exixt_before_for_this_Employee);
-                            ResultType = (EasyPay.Core.Enums.Result.Alert);
+                            ResultType = (Enums.Result.Alert);
                             return;
                         }
                     }
@@ -160,13 +160,13 @@ namespace EasyPay.Model
                         {
                             DataSource = dao.UpdateData((Hash), out ExcMessage);
                             Message = Messages.msg_save_success;
-                            ResultType = (EasyPay.Core.Enums.Result.Success);
+                            ResultType = (Enums.Result.Success);
                         }
                         else
                         {
                             Message = (Messages.msg_EmployeeConfig_proxy_exixt_before_for_this_Employee);
                             ExcMessage = (Messages.msg_EmployeeConfig_proxy_exixt_before_for_this_Employee);
-                            ResultType = (EasyPay.Core.Enums.Result.Alert);
+                            ResultType = (Enums.Result.Alert);
                             return;
                         }
                     }
@@ -177,13 +177,13 @@ namespace EasyPay.Model
                         {
                             DataSource = dao.InsertData((Hash), out ExcMessage);
                             Message = Messages.msg_save_success;
-                            ResultType = (EasyPay.Core.Enums.Result.Success);
+                            ResultType = (Enums.Result.Success);
                         }
                         else
                         {
                             Message = Messages.msg_EmployeeConfig_proxy_exixt_before_for_this_Employee;
                             ExcMessage = (Messages.msg_EmployeeConfig_proxy_exixt_before_for_this_Employee);
-                            ResultType = (EasyPay.Core.Enums.Result.Alert);
+                            ResultType = (Enums.Result.Alert);
                             return;
                         }
                     }
@@ -194,13 +194,13 @@ namespace EasyPay.Model
                         {
                             DataSource = dao.UpdateData((Hash), out ExcMessage);
                             Message = Messages.msg_save_success;
-                            ResultType = (EasyPay.Core.Enums.Result.Success);
+                            ResultType = (Enums.Result.Success);
                         }
                         else
                         {
                             Message = Messages.msg_EmployeeConfig_proxy_exixt_before_for_this_Employee;
                             ExcMessage = (Messages.msg_EmployeeConfig_proxy_exixt_before_for_this_Employee);
-                            ResultType = (EasyPay.Core.Enums.Result.Alert);
+                            ResultType = (Enums.Result.Alert);
                             return;
                         }
                     }
@@ -212,7 +212,7 @@ namespace EasyPay.Model
                     if (ValueConverter.IsEmpty(ExcMessage) == false)
                     {
                         Message = ExcMessage;
-                        ResultType = (EasyPay.Core.Enums.Result.Error);
+                        ResultType = (Enums.Result.Error);
                     }
                 }
             }
@@ -235,19 +235,19 @@ namespace EasyPay.Model
                     if (ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.CPPRE.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.CPPRER.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.CXTLP.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.CAPVAL.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.CAPVALR.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.TBLEMPLOYEE.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.CTIMRCPXL.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.CTIMRCMXL.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.TBLCOMPANYCONTRIBUTION.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.TBLEMPLOYEECONTRIBUTION.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.UTIMRCMXL.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.UTIMRCPXL.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.CTIMRCMXLHNF.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.UTIMRCMXLHNF.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.UTIMRCPXLHNF.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.CTIMRCPXLHNF.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.CMPRERST.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.UMPRERST.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.CMDRERST.ToString() || ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.UMDRERST.ToString())
                     {
                         DataSource = dao.SelectData((Hash), out ExcMessage);
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                     }
                     else if (ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.LPPREGRID.ToString())
                     {
                         DataSource = dao.SelectDataSet((Hash), out ExcMessage);
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                     }
 
                     // The user sees a generic message while ExcMessage keeps the DAO detail.
                     if (ValueConverter.IsEmpty(ExcMessage) == false)
                     {
                         Message = Messages.msg_Error_Occurred;
-                        ResultType = (EasyPay.Core.Enums.Result.Error);
+                        ResultType = (Enums.Result.Error);
                     }
                 }
 
@@ -278,20 +278,20 @@ namespace EasyPay.Model
                     {
                         DataSource = dao.DeleteData((Hash), out ExcMessage);
                         Message = Messages.msg_delete_success;
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                     }
 
                     else if (ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.DPPREROSTN.ToString())
                     {
                         DataSource = dao.DeleteData((Hash), out ExcMessage);
                         Message = Messages.msg_delete_success;
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                     }
                     else if (ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.DPPREROST.ToString())
                     {
                         DataSource = dao.DeleteData((Hash), out ExcMessage);
                         Message = Messages.msg_delete_success;
-                        ResultType = (EasyPay.Core.Enums.Result.Success);
+                        ResultType = (Enums.Result.Success);
                     }
                     else if (ValueConverter.Str(Hash[EnumsKeys.Key.eServiceMode.ToString()]) == EnumsKeys.Key.DPPRE.ToString())
                     {
@@ -301,7 +301,7 @@ namespace EasyPay.Model
                         {
                             DataSource = dao.DeleteData((Hash), out ExcMessage);
                             Message = Messages.msg_delete_success;
-                            ResultType = (EasyPay.Core.Enums.Result.Success);
+                            ResultType = (Enums.Result.Success);
                         }
 
                         else
@@ -310,7 +310,7 @@ namespace EasyPay.Model
                             // the refusal.
                             Message = Messages.msg_Can_Not_Delede_Irf_Parent_found;
                             ExcMessage = Messages.msg_Delete_can_not_perform_Child_found;
-                            ResultType = (EasyPay.Core.Enums.Result.Alert);
+                            ResultType = (Enums.Result.Alert);
                             // Return keeps the Alert. The non-empty ExcMessage would otherwise be
                             // reported as Error below.
                             return;
@@ -322,14 +322,14 @@ namespace EasyPay.Model
                         {
                             DataSource = dao.DeleteData((Hash), out ExcMessage);
                             Message = Messages.msg_delete_success;
-                            ResultType = (EasyPay.Core.Enums.Result.Success);
+                            ResultType = (Enums.Result.Success);
                         }
 
                         else
                         {
                             Message = Messages.msg_Can_Not_Delede_Irf_Parent_found;
                             ExcMessage = Messages.msg_Delete_can_not_perform_Child_found;
-                            ResultType = (EasyPay.Core.Enums.Result.Alert);
+                            ResultType = (Enums.Result.Alert);
                             return;
                         }
                     }
@@ -338,7 +338,7 @@ namespace EasyPay.Model
                     if (ValueConverter.IsEmpty(ExcMessage) == false)
                     {
                         Message = Messages.msg_Error_Occurred;
-                        ResultType = (EasyPay.Core.Enums.Result.Error);
+                        ResultType = (Enums.Result.Error);
                     }
                 }
             }

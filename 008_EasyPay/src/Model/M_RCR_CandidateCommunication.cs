@@ -75,10 +75,10 @@ namespace EasyPay.Model
                             // Built once as a template. The ***CvID*** and ***RefID*** markers are
                             // replaced for each attachment below. The encrypted, URL-encoded
                             // company code is included only for multi-database setups.
-                            string strAttachLink = StringTable.ResolveString(143389664) + Utils.AppManager.ApplicationUrl + "/RecruitLetterFile.aspx?" +
-                                (Utils.AppManager.MultiDatabase ? EasyPay.Core.ApplicationKeyPrefix.CompanyCode + "=" +
+                            string strAttachLink = StringTable.ResolveString(143389664) + AppManager.ApplicationUrl + "/RecruitLetterFile.aspx?" +
+                                (AppManager.MultiDatabase ? ApplicationKeyPrefix.CompanyCode + "=" +
                                     System.Web.HttpUtility.UrlEncode(ValueConverter.Encrypt(
-                                    ValueConverter.Str(Utils.AppManager.CurrentDatabase))) : string.Empty) +
+                                    ValueConverter.Str(AppManager.CurrentDatabase))) : string.Empty) +
                                 StringTable.ResolveString(146646980);
 
                             // Only the first target-group row is used. With no rows, subject and

@@ -3,8 +3,6 @@ using System.Collections.Specialized;
 using System.Collections.Generic;
 using System.Text;
 using EasyPay.Model.DAO;
-using EasyPay.Model.DAO.ModelFactory;
-using EasyPay.BusinessModel.DAO.DB;
 using EasyPay.Core;
 using System.Data;
 
@@ -39,20 +37,20 @@ namespace EasyPay.Model
             if (c is HybridDictionary)
             {
                 Hash = (HybridDictionary)c;
-                if (ValueConverter.Str(Hash["Module"]) == EasyPay.Core.Constants.Modules.Administation)
+                if (ValueConverter.Str(Hash["Module"]) == Constants.Modules.Administation)
                 {
                     IDao dao = (IDao)ObjectFactory.CreateObject(ModelFactory.ApplicantModelXML.Applicant);
                     if (ValueConverter.Str(Hash["SelectionMethod"]) == Telerik.Web.UI.TreeViewSelectionMode.CheckChildNodes.ToString())
                     {
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
-                        Message = EasyPay.Core.Constants.UserMessages.CRUDC_Save;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Constants.UserMessages.CRUDC_Save;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.Save)
                     {
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
-                        Message = EasyPay.Core.Constants.UserMessages.CRUDC_Save;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Constants.UserMessages.CRUDC_Save;
+                        ResultType = Enums.Result.Success;
                         if(ValueConverter.IsBlank(ExcMessage))
                             if (ValueConverter.Str(Hash["SelectionModeDetail"]) == Constants.Methods.Confirm)
                             {
@@ -144,37 +142,37 @@ namespace EasyPay.Model
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.Reject)
                     {
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
-                        Message = EasyPay.Core.Constants.UserMessages.CRUDC_Save;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Constants.UserMessages.CRUDC_Save;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.UpdateConfirmStatus)
                     {
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
-                        Message = EasyPay.Core.Constants.UserMessages.CRUDC_Update;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Constants.UserMessages.CRUDC_Update;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.RejectStatus)
                     {
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
-                        Message = EasyPay.Core.Constants.UserMessages.CRUDC_Update;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Constants.UserMessages.CRUDC_Update;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.ConfirmPopUp)
                     {
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
-                        Message = EasyPay.Core.Constants.UserMessages.CRUDC_Update;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Constants.UserMessages.CRUDC_Update;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.RejectPopUp)
                     {
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
-                        Message = EasyPay.Core.Constants.UserMessages.CRUDC_Update;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Constants.UserMessages.CRUDC_Update;
+                        ResultType = Enums.Result.Success;
                     }
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
-                        Message = EasyPay.Core.Constants.UserMessages.CRUDC_System_Error;
-                        ResultType = EasyPay.Core.Enums.Result.Error;
+                        Message = Constants.UserMessages.CRUDC_System_Error;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }
@@ -184,92 +182,92 @@ namespace EasyPay.Model
             if (c is HybridDictionary)
             {
                 Hash = (HybridDictionary)c;
-                if (ValueConverter.Str(Hash["Module"]) == EasyPay.Core.Constants.Modules.Administation)
+                if (ValueConverter.Str(Hash["Module"]) == Constants.Modules.Administation)
                 {
                     IDao dao = (IDao)ObjectFactory.CreateObject(ModelFactory.ApplicantModelXML.Applicant);
 
                     if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll)
                     {
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllDataSet)
                     {
                         dao = (IDao)ObjectFactory.CreateObject(ModelFactory.AdminModelXML.Applicant);
                         DataSource = dao.SelectDataSet(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllDataSetPSO)
                     {
                         dao = (IDao)ObjectFactory.CreateObject(ModelFactory.ApplicantModelXML.Applicant);
                         DataSource = dao.SelectDataSet(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllWithRelatedEntity)
                     {
                         dao = (IDao)ObjectFactory.CreateObject(ModelFactory.OrganizationModelXML.OrgMapping);
                         DataSource = dao.SelectDataSet(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllApplicant || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllApplicantDetails)
                     {
                         dao = (IDao)ObjectFactory.CreateObject(ModelFactory.ApplicantModelXML.Applicant);
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllProposedAppointmentScheme)
                     {
                         dao = (IDao)ObjectFactory.CreateObject(ModelFactory.ApplicantModelXML.Applicant);
                         DataSource = dao.SelectDataSet(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectDataSet)
                     {
                         dao = (IDao)ObjectFactory.CreateObject(ModelFactory.ApplicantModelXML.Applicant);
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectDataReport)
                     {
                         dao = (IDao)ObjectFactory.CreateObject(ModelFactory.ApplicantModelXML.Applicant);
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll1)
                     {
                         dao = (IDao)ObjectFactory.CreateObject(ModelFactory.ApplicantModelXML.Applicant);
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllCTCOfferLetter || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllIndemnityBond || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllSecrecyAndNonCompeteAgreement)
                     {
                         dao = (IDao)ObjectFactory.CreateObject(ModelFactory.ApplicantModelXML.Applicant);
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll4AllExcel || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll5AllExcel || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll9AllExcel || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll9AllExcel1)
                     {
                         dao = (IDao)ObjectFactory.CreateObject(ModelFactory.AdminModelXML.Applicant);
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll2)
                     {
                         dao = (IDao)ObjectFactory.CreateObject(ModelFactory.ApplicantModelXML.Applicant);
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll3)
                     {
                         dao = (IDao)ObjectFactory.CreateObject(ModelFactory.ApplicantModelXML.Applicant);
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
 
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
-                        Message = EasyPay.Core.Constants.UserMessages.CRUDC_System_Error;
-                        ResultType = EasyPay.Core.Enums.Result.Error; 
+                        Message = Constants.UserMessages.CRUDC_System_Error;
+                        ResultType = Enums.Result.Error; 
                     }
                 }
             }
@@ -279,46 +277,46 @@ namespace EasyPay.Model
             if (c is HybridDictionary)
             {
                 Hash = (HybridDictionary)c;
-                if (ValueConverter.Str(Hash["Module"]) == EasyPay.Core.Constants.Modules.Administation)
+                if (ValueConverter.Str(Hash["Module"]) == Constants.Modules.Administation)
                 {
                     if (ValueConverter.Str(Hash["SelectionMethod"]) == Telerik.Web.UI.TreeViewSelectionMode.SingleNode.ToString())
                     {
-                        Hash["Mode"] = EasyPay.Core.Enums.CRUDMode.Delete;
+                        Hash["Mode"] = Enums.CRUDMode.Delete;
                         IDao dao = (IDao)ObjectFactory.CreateObject(ModelFactory.ApplicantModelXML.Applicant);
                         DataSource = dao.DeleteData(Hash, out ExcMessage);
                         if (ValueConverter.IsBlank(ExcMessage))
                         {
-                            Message = EasyPay.Core.Constants.UserMessages.CRUDC_Delete;
-                            ResultType = EasyPay.Core.Enums.Result.Success;
+                            Message = Constants.UserMessages.CRUDC_Delete;
+                            ResultType = Enums.Result.Success;
                         }
                         else
                         {
                             Message = ExcMessage;
-                            ResultType = EasyPay.Core.Enums.Result.Error;
+                            ResultType = Enums.Result.Error;
                         }
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.ValidateDocument)
                     {
-                        Hash["Mode"] = EasyPay.Core.Enums.CRUDMode.Delete;
+                        Hash["Mode"] = Enums.CRUDMode.Delete;
                         IDao dao = (IDao)ObjectFactory.CreateObject(ModelFactory.ApplicantModelXML.Applicant);
                         if(dao.CheckRecordExist(Hash,out ExcMessage))
                         {
                             DataSource = dao.DeleteData(Hash, out ExcMessage);
                             if (ValueConverter.IsBlank(ExcMessage))
                             {
-                                Message = EasyPay.Core.Constants.UserMessages.CRUDC_Delete;
-                                ResultType = EasyPay.Core.Enums.Result.Success;
+                                Message = Constants.UserMessages.CRUDC_Delete;
+                                ResultType = Enums.Result.Success;
                             }
                             else
                             {
                                 Message = ExcMessage;
-                                ResultType = EasyPay.Core.Enums.Result.Error;
+                                ResultType = Enums.Result.Error;
                             }
                         }
                         else
                         {
-                            Message = EasyPay.Core.Constants.UserMessages.CRUDC_RecordAlreadyExist;
-                            ResultType = EasyPay.Core.Enums.Result.Alert ;
+                            Message = Constants.UserMessages.CRUDC_RecordAlreadyExist;
+                            ResultType = Enums.Result.Alert ;
                         }
 
                     }

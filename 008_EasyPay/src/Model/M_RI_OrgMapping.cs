@@ -33,7 +33,7 @@ namespace EasyPay.Model
             if (c is HybridDictionary)
             {
                 Hash = (HybridDictionary)c;
-                if (ValueConverter.Str(Hash["Module"]) == EasyPay.Core.Constants.Modules.Administation)
+                if (ValueConverter.Str(Hash["Module"]) == Constants.Modules.Administation)
                 {
                     IDao dao = (IDao)ObjectFactory.CreateObject(ModelFactory.OrganizationModelXML.OrgMapping);
                     if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.Save)
@@ -41,39 +41,39 @@ namespace EasyPay.Model
                         if (!ValueConverter.Bool(dao.CheckRecordExist(Hash, out ExcMessage)))
                         {
                             DataSource = dao.InsertData(Hash, out ExcMessage);
-                            Message = EasyPay.Core.Constants.UserMessages.CRUDC_Save;
-                            ResultType = EasyPay.Core.Enums.Result.Success;
+                            Message = Constants.UserMessages.CRUDC_Save;
+                            ResultType = Enums.Result.Success;
                         }
                         else
                         {
-                            Message = EasyPay.Core.Constants.UserMessages.CRUDC_RecordAlreadyExist;
-                            ExcMessage = EasyPay.Core.Constants.UserMessages.CRUDC_RecordAlreadyExist;
-                            ResultType = EasyPay.Core.Enums.Result.Alert;
+                            Message = Constants.UserMessages.CRUDC_RecordAlreadyExist;
+                            ExcMessage = Constants.UserMessages.CRUDC_RecordAlreadyExist;
+                            ResultType = Enums.Result.Alert;
                             return;
                         }
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SaveSp)
                     {
                         DataSource = dao.InsertData(Hash, out ExcMessage);
-                        Message = EasyPay.Core.Constants.UserMessages.CRUDC_Save;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Constants.UserMessages.CRUDC_Save;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SaveSpDetails)
                     {
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
-                        Message = EasyPay.Core.Constants.UserMessages.CRUDC_Save;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Constants.UserMessages.CRUDC_Save;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.UpdateSpDetails || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.UpdateSpDetails1 || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.UpdateSpDetails2)
                     {
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
-                        Message = EasyPay.Core.Constants.UserMessages.CRUDC_Save;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Constants.UserMessages.CRUDC_Save;
+                        ResultType = Enums.Result.Success;
                     }
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
                         Message = ExcMessage;
-                        ResultType = EasyPay.Core.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }
@@ -84,21 +84,21 @@ namespace EasyPay.Model
             {
                 Hash = (HybridDictionary)c;
                 string _xlError = string.Empty;
-                if (ValueConverter.Str(Hash["Module"]) == EasyPay.Core.Constants.Modules.Administation)
+                if (ValueConverter.Str(Hash["Module"]) == Constants.Modules.Administation)
                 {
                     IDao dao = (IDao)ObjectFactory.CreateObject(ModelFactory.OrganizationModelXML.OrgMapping);
 
                     if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll)
                     {
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectSheetNames)
                     {
                         DAL.XLDataTier objXL = new DAL.XLDataTier();
                         string _filePath = ValueConverter.Str(Hash["Filepath"]);
                         DataSource = objXL.ExecuteSheetNamesDataTable(_filePath, out _xlError);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.ImportDataExcel)
                     {
@@ -106,27 +106,27 @@ namespace EasyPay.Model
                         string _filePath = ValueConverter.Str(Hash["Filepath"]);
                         string _sheetName = ValueConverter.Str(Hash["SheetName"]);
                         DataSource = objXL.ExecuteDataTable(null, _filePath, _sheetName, out _xlError);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllDataSet || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllDataSet1 || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllDataSet2)
                     {
                         DataSource = dao.SelectDataSet(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll1)
                     {
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllSp)
                     {
                         DataSource = dao.SelectDataSet(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
-                        Message = EasyPay.Core.Constants.UserMessages.CRUDC_System_Error;
-                        ResultType = EasyPay.Core.Enums.Result.Error;
+                        Message = Constants.UserMessages.CRUDC_System_Error;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }
@@ -136,7 +136,7 @@ namespace EasyPay.Model
             if (c is HybridDictionary)
             {
                 Hash = (HybridDictionary)c;
-                if (ValueConverter.Str(Hash["Module"]) == EasyPay.Core.Constants.Modules.Administation)
+                if (ValueConverter.Str(Hash["Module"]) == Constants.Modules.Administation)
                 {
                     IDao dao = (IDao)ObjectFactory.CreateObject(ModelFactory.OrganizationModelXML.OrgMapping);
                     if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.Delete)
@@ -146,19 +146,19 @@ namespace EasyPay.Model
                             DataSource = dao.DeleteData(Hash, out ExcMessage);
                             if (ExcMessage == string.Empty)
                             {
-                                Message = EasyPay.Core.Constants.UserMessages.CRUDC_Delete;
-                                ResultType = EasyPay.Core.Enums.Result.Success;
+                                Message = Constants.UserMessages.CRUDC_Delete;
+                                ResultType = Enums.Result.Success;
                             }
                             else
                             {
                                 Message = ExcMessage;
-                                ResultType = EasyPay.Core.Enums.Result.Error;
+                                ResultType = Enums.Result.Error;
                             }
                         }
                         else
                         {
-                            Message = EasyPay.Core.Constants.UserMessages.CRUDC_RecordAlreadyExist;
-                            ResultType = EasyPay.Core.Enums.Result.Alert;
+                            Message = Constants.UserMessages.CRUDC_RecordAlreadyExist;
+                            ResultType = Enums.Result.Alert;
                         }
                     }
                 }

@@ -51,13 +51,13 @@ namespace EasyPay.Model
 
                 if (_excMessage == string.Empty)
                 {
-                    Message = EasyPay.Core.Constants.UserMessages.CRUDC_Save;
-                    ResultType = EasyPay.Core.Enums.Result.Success;
+                    Message = Constants.UserMessages.CRUDC_Save;
+                    ResultType = Enums.Result.Success;
                 }
                 else
                 {
                     Message = _excMessage;
-                    ResultType = EasyPay.Core.Enums.Result.Alert;
+                    ResultType = Enums.Result.Alert;
                 }
             }
         }
@@ -66,40 +66,40 @@ namespace EasyPay.Model
             if (c is HybridDictionary)
             {
                 Hash = (HybridDictionary)c;
-                if (ValueConverter.Str(Hash["Module"]) == EasyPay.Core.Constants.Modules.Administation)
+                if (ValueConverter.Str(Hash["Module"]) == Constants.Modules.Administation)
                 {
                     IDao dao = (IDao)ObjectFactory.CreateObject(ModelFactory.AdminModelXML.Applicant);
 
                     if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectSalStructure)
                     {
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectSalStructure1)
                     {
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllDataSet)
                     {
                         DataSource = dao.SelectDataSet(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllEmployee)
                     {
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllSp)
                     {
                         DataSource = dao.SelectDataSet(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
 
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
-                        Message = EasyPay.Core.Constants.UserMessages.CRUDC_System_Error;
-                        ResultType = EasyPay.Core.Enums.Result.Error; 
+                        Message = Constants.UserMessages.CRUDC_System_Error;
+                        ResultType = Enums.Result.Error; 
                     }
                 }
             }
@@ -109,13 +109,13 @@ namespace EasyPay.Model
             if (c is HybridDictionary)
             {
                 Hash = (HybridDictionary)c;
-                if (ValueConverter.Str(Hash["Module"]) == EasyPay.Core.Constants.Modules.Administation)
+                if (ValueConverter.Str(Hash["Module"]) == Constants.Modules.Administation)
                 {
                     IDao dao = (IDao)ObjectFactory.CreateObject(ModelFactory.AdminModelXML.Applicant);
                     if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.DeleteSalStructure)
                     {
                         DataSource = dao.DeleteData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                 }
             }

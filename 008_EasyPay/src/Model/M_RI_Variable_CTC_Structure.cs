@@ -41,13 +41,13 @@ namespace EasyPay.Model
                     DataSource = dao.UpdateData(Hash, out _excMessage);
                     if (_excMessage == string.Empty)
                     {
-                        Message = EasyPay.Core.Constants.UserMessages.CRUDC_Update;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Constants.UserMessages.CRUDC_Update;
+                        ResultType = Enums.Result.Success;
                     }
                     else
                     {
                         Message = _excMessage;
-                        ResultType = EasyPay.Core.Enums.Result.Alert;
+                        ResultType = Enums.Result.Alert;
                     }
                 }
             }
@@ -57,40 +57,40 @@ namespace EasyPay.Model
             if (c is HybridDictionary)
             {
                 Hash = (HybridDictionary)c;
-                if (ValueConverter.Str(Hash["Module"]) == EasyPay.Core.Constants.Modules.Administation)
+                if (ValueConverter.Str(Hash["Module"]) == Constants.Modules.Administation)
                 {
                     IDao dao = (IDao)ObjectFactory.CreateObject(ModelFactory.ApplicantModelXML.VariablestructureCTCHeader);
 
                     if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll)
                     {
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
 
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll4)
                     {
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllDataSet)
                     {
                         DataSource = dao.SelectDataSet(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllCTCVariables)
                     {
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll3AllExcel || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll4AllExcel || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll5AllExcel || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll6AllExcel || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll7AllExcel || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll8AllExcel || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll9AllExcel || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAll9AllExcel1 || ValueConverter.Str(Hash["SelectionMethod"]) == StringTable.ResolveString(144912411))
                     {
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
-                        Message = EasyPay.Core.Constants.UserMessages.CRUDC_System_Error;
-                        ResultType = EasyPay.Core.Enums.Result.Error; 
+                        Message = Constants.UserMessages.CRUDC_System_Error;
+                        ResultType = Enums.Result.Error; 
                     }
                 }
             }
@@ -100,13 +100,13 @@ namespace EasyPay.Model
             if (c is HybridDictionary)
             {
                 Hash = (HybridDictionary)c;
-                if (ValueConverter.Str(Hash["Module"]) == EasyPay.Core.Constants.Modules.Administation)
+                if (ValueConverter.Str(Hash["Module"]) == Constants.Modules.Administation)
                 {
                     IDao dao = (IDao)ObjectFactory.CreateObject(ModelFactory.ApplicantModelXML.VariablestructureCTCHeader);
                     if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.DeleteCTCVariables)
                     {
                         DataSource = dao.DeleteData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                 }
             }

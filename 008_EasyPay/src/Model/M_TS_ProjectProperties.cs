@@ -8,12 +8,8 @@ using System.Web.UI.HtmlControls;
 using System.Collections.Specialized;
 
 using EasyPay;
-using EasyPay.Dialog;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
-using EasyPay.Utility;
-using EasyPay.Base;
-using EasyPay.Reports;
 using EasyPay.Core;
 
 using Telerik.Web.UI;

@@ -26,7 +26,7 @@ namespace EasyPay.Model
             // Save maps to CRUDMode.OverWrite and Create maps to CRUDMode.Save. The enum only
             // labels the audit entry; the branch taken inside InsertUpdate is chosen by
             // Hash["Mode"], not by which method was called.
-            InsertUpdate(c, EasyPay.Core.Enums.CRUDMode.OverWrite);
+            InsertUpdate(c, Enums.CRUDMode.OverWrite);
         }
         #endregion
 
@@ -37,7 +37,7 @@ namespace EasyPay.Model
         void IModel.Create(object c)
         {
 
-            InsertUpdate(c, EasyPay.Core.Enums.CRUDMode.Save);
+            InsertUpdate(c, Enums.CRUDMode.Save);
 
         }
         #endregion
@@ -49,7 +49,7 @@ namespace EasyPay.Model
         void IModel.Update(object c)
         {
 
-            InsertUpdate(c, EasyPay.Core.Enums.CRUDMode.Update);
+            InsertUpdate(c, Enums.CRUDMode.Update);
             
         }
         #endregion
@@ -58,7 +58,7 @@ namespace EasyPay.Model
         /// <summary>
         /// Function for Insert/Update Action Performed on Recharge
         /// </summary>
-        private void InsertUpdate(object c, EasyPay.Core.Enums.CRUDMode e)
+        private void InsertUpdate(object c, Enums.CRUDMode e)
         {
             // Input must be a HybridDictionary whose DBOperation is "Insert_Update". Anything else
             // leaves DataSource, Message and ResultType as they were.
@@ -95,8 +95,8 @@ namespace EasyPay.Model
                         // Success is set here whether or not the insert worked. The ExcMessage
                         // check at the end of the method replaces it with the DAO's error text
                         // when the insert fails.
-                        Message = EasyPay.Core.Resources.Messages.SaveSuccessful;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Resources.Messages.SaveSuccessful;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["Mode"]) == "Update")
                     {
@@ -120,8 +120,8 @@ namespace EasyPay.Model
                             else if (ValueConverter.Str(Hash["SearchCriteria"]) == "User CTC  Billing Rate")
                                 EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), ValueConverter.Str(Hash["AfterData"]), e, EasyPay.Core.AuditController.AuditTypes.User_CTC_Billing_Rate);
                         }
-                        Message = EasyPay.Core.Resources.Messages.UpdateSuccessful;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Resources.Messages.UpdateSuccessful;
+                        ResultType = Enums.Result.Success;
 
                     }
                     else if (ValueConverter.Str(Hash["Mode"]) == "StatusChange")
@@ -129,15 +129,15 @@ namespace EasyPay.Model
                         // Status changes go through UpdateData like a normal update but produce no
                         // audit entry.
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
-                        Message = EasyPay.Core.Resources.Messages.UpdateSuccessful;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Resources.Messages.UpdateSuccessful;
+                        ResultType = Enums.Result.Success;
                     }
                     // Shared by all three modes. A non-empty ExcMessage turns the result into
                     // Error and shows the DAO's own message rather than a resource string.
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
                         Message = ExcMessage;
-                        ResultType = EasyPay.Core.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }
@@ -158,19 +158,19 @@ namespace EasyPay.Model
                     if (ValueConverter.Str(Hash["Mode"]) == "LoadSearch" || ValueConverter.Str(Hash["Mode"]) == "LoadData" || ValueConverter.Str(Hash["Mode"]) == "LoadDataForList")
                     {
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["Mode"]) == "LoadSearchCriteria" || ValueConverter.Str(Hash["Mode"]) == "LoadCategory" || ValueConverter.Str(Hash["Mode"]) == "LoadRole" || ValueConverter.Str(Hash["Mode"]) == "LoadUser" || ValueConverter.Str(Hash["Mode"]) == "ConstructActivity" || ValueConverter.Str(Hash["Mode"]) == "LoadActivity")
                     {
                         DataSource = dao.SelectData(Hash, out ExcMessage);
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
 
                     // Load failures show the generic LoadError text, not the DAO message.
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
-                        Message = EasyPay.Core.Resources.Messages.LoadError;
-                        ResultType = EasyPay.Core.Enums.Result.Error;
+                        Message = Resources.Messages.LoadError;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }
@@ -194,30 +194,30 @@ namespace EasyPay.Model
                         // CRUDMode.Delete and the BeforeData snapshot, whatever mode the caller
                         // passed.
                         if (ValueConverter.Str(Hash["SearchCriteria"]) == "Activity")
-                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, EasyPay.Core.Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Activitywise_Billing_Rate);
+                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Activitywise_Billing_Rate);
                         else if (ValueConverter.Str(Hash["SearchCriteria"]) == "Billing Category")
-                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, EasyPay.Core.Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Billing_Categorywise_Billing_Rate);
+                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Billing_Categorywise_Billing_Rate);
                         else if (ValueConverter.Str(Hash["SearchCriteria"]) == "Project Role")
-                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, EasyPay.Core.Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Project_Rolewise_Billing_Rate);
+                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Project_Rolewise_Billing_Rate);
                         else if (ValueConverter.Str(Hash["SearchCriteria"]) == "Project User")
-                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, EasyPay.Core.Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Project_Userwise_Billing_Rate);
+                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Project_Userwise_Billing_Rate);
                         else if (ValueConverter.Str(Hash["SearchCriteria"]) == "User")
-                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, EasyPay.Core.Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.User_Billing_Rate);
+                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.User_Billing_Rate);
                         else if (ValueConverter.Str(Hash["SearchCriteria"]) == "User CTC  Billing Rate")
-                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, EasyPay.Core.Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.User_CTC_Billing_Rate);
+                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.User_CTC_Billing_Rate);
                     }
 
                     // Reached for any Mode, so the reported outcome comes from whatever ExcMessage
                     // holds at this point. An empty value reports DeleteSuccessful.
                     if (ExcMessage == string.Empty)
                     {
-                        Message = EasyPay.Core.Resources.Messages.DeleteSuccessful;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Resources.Messages.DeleteSuccessful;
+                        ResultType = Enums.Result.Success;
                     }
                     else
                     {
                         Message = ExcMessage;
-                        ResultType = EasyPay.Core.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }

@@ -26,7 +26,7 @@ namespace EasyPay.Model
 
             // As in the other models, the CRUDMode only labels audit entries; Hash["Mode"] selects
             // setting or assignment handling.
-            InsertUpdate(c, EasyPay.Core.Enums.CRUDMode.OverWrite);
+            InsertUpdate(c, Enums.CRUDMode.OverWrite);
         }
         #endregion
 
@@ -37,7 +37,7 @@ namespace EasyPay.Model
         void IModel.Create(object c)
         {
 
-            InsertUpdate(c, EasyPay.Core.Enums.CRUDMode.Save);
+            InsertUpdate(c, Enums.CRUDMode.Save);
 
         }
         #endregion
@@ -49,7 +49,7 @@ namespace EasyPay.Model
         void IModel.Update(object c)
         {
 
-            InsertUpdate(c, EasyPay.Core.Enums.CRUDMode.Update);
+            InsertUpdate(c, Enums.CRUDMode.Update);
 
         }
         #endregion
@@ -58,7 +58,7 @@ namespace EasyPay.Model
         /// <summary>
         /// Function for Insert/Update Action Performed on Team
         /// </summary>
-        private void InsertUpdate(object c, EasyPay.Core.Enums.CRUDMode e)
+        private void InsertUpdate(object c, Enums.CRUDMode e)
         {
             if (c is HybridDictionary)
             {
@@ -79,21 +79,21 @@ namespace EasyPay.Model
                             if (ExcMessage == string.Empty)
                             {
                                 EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(DataSource), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, e, EasyPay.Core.AuditController.AuditTypes.Team);
-                                Message = EasyPay.Core.Resources.Messages.SaveSuccessful;
-                                ResultType = EasyPay.Core.Enums.Result.Success;
+                                Message = Resources.Messages.SaveSuccessful;
+                                ResultType = Enums.Result.Success;
                             }
                             else
                             {
                                 // Setting save failures report the generic SaveError, not the
                                 // DAO's message text.
-                                Message = EasyPay.Core.Resources.Messages.SaveError;
-                                ResultType = EasyPay.Core.Enums.Result.Error;
+                                Message = Resources.Messages.SaveError;
+                                ResultType = Enums.Result.Error;
                             }
                         }
                         else
                         {
-                            Message = EasyPay.Core.Resources.Messages.Duplicate;
-                            ResultType = EasyPay.Core.Enums.Result.Alert;
+                            Message = Resources.Messages.Duplicate;
+                            ResultType = Enums.Result.Alert;
                         }
                     }
 
@@ -111,13 +111,13 @@ namespace EasyPay.Model
 
                             if (ExcMessage == string.Empty)
                             {
-                                Message = EasyPay.Core.Resources.Messages.SaveSuccessful;
-                                ResultType = EasyPay.Core.Enums.Result.Success;
+                                Message = Resources.Messages.SaveSuccessful;
+                                ResultType = Enums.Result.Success;
                             }
                             else
                             {
-                                Message = EasyPay.Core.Resources.Messages.SaveError;
-                                ResultType = EasyPay.Core.Enums.Result.Error;
+                                Message = Resources.Messages.SaveError;
+                                ResultType = Enums.Result.Error;
                             }
                         }
                     }
@@ -139,19 +139,19 @@ namespace EasyPay.Model
                             {
 
                                 EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, e, EasyPay.Core.AuditController.AuditTypes.Team);
-                                Message = EasyPay.Core.Resources.Messages.SaveSuccessful;
-                                ResultType = EasyPay.Core.Enums.Result.Success;
+                                Message = Resources.Messages.SaveSuccessful;
+                                ResultType = Enums.Result.Success;
                             }
                             else
                             {
-                                Message = EasyPay.Core.Resources.Messages.SaveError;
-                                ResultType = EasyPay.Core.Enums.Result.Error;
+                                Message = Resources.Messages.SaveError;
+                                ResultType = Enums.Result.Error;
                             }
                         }
                         else
                         {
-                            Message = EasyPay.Core.Resources.Messages.Duplicate;
-                            ResultType = EasyPay.Core.Enums.Result.Alert;
+                            Message = Resources.Messages.Duplicate;
+                            ResultType = Enums.Result.Alert;
                         }
 
                     }
@@ -167,15 +167,15 @@ namespace EasyPay.Model
                         {
                             // Always audited as Team_Members with CRUDMode.Save, whatever mode the
                             // caller passed.
-                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), "New Supervisor" + ValueConverter.Str(Hash["HeadUserName"]) + "Has been assigned as primary head in this team", null, EasyPay.Core.Enums.CRUDMode.Save, EasyPay.Core.AuditController.AuditTypes.Team_Members);
-                            Message = EasyPay.Core.Resources.Messages.UpdateSuccessful;
-                            ResultType = EasyPay.Core.Enums.Result.Success;
+                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), "New Supervisor" + ValueConverter.Str(Hash["HeadUserName"]) + "Has been assigned as primary head in this team", null, Enums.CRUDMode.Save, EasyPay.Core.AuditController.AuditTypes.Team_Members);
+                            Message = Resources.Messages.UpdateSuccessful;
+                            ResultType = Enums.Result.Success;
                         }
 
                         else
                         {
-                            Message = EasyPay.Core.Resources.Messages.SaveError;
-                            ResultType = EasyPay.Core.Enums.Result.Error;
+                            Message = Resources.Messages.SaveError;
+                            ResultType = Enums.Result.Error;
                         }
 
 
@@ -199,12 +199,12 @@ namespace EasyPay.Model
                     // Unlike the other models, every Mode reaches SelectData here; which query
                     // runs is left to the DAO.
                     DataSource = dao.SelectData(Hash, out ExcMessage);
-                    ResultType = EasyPay.Core.Enums.Result.Success;
+                    ResultType = Enums.Result.Success;
 
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
-                        Message = EasyPay.Core.Resources.Messages.LoadError;
-                        ResultType = EasyPay.Core.Enums.Result.Error;
+                        Message = Resources.Messages.LoadError;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }
@@ -235,14 +235,14 @@ namespace EasyPay.Model
                                 // updated, and no audit entry is written.
                                 if (ValueConverter.Bool(Hash["Povsflag"]))
                                 {
-                                    Message = EasyPay.Core.Resources.Messages.DeleteSuccessful + "But this only how it's indirect member,update secondary head from list";
-                                    ResultType = EasyPay.Core.Enums.Result.Alert;
+                                    Message = Resources.Messages.DeleteSuccessful + "But this only how it's indirect member,update secondary head from list";
+                                    ResultType = Enums.Result.Alert;
                                 }
                                 else
                                 {
-                                    EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), "User" + ValueConverter.Str(Hash["IpInformation"]) + "has been deleted from the team", null, EasyPay.Core.Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Team_Members);
-                                    Message = EasyPay.Core.Resources.Messages.DeleteSuccessful;
-                                    ResultType = EasyPay.Core.Enums.Result.Success;
+                                    EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), "User" + ValueConverter.Str(Hash["IpInformation"]) + "has been deleted from the team", null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Team_Members);
+                                    Message = Resources.Messages.DeleteSuccessful;
+                                    ResultType = Enums.Result.Success;
                                 }
                             }
                             else
@@ -250,13 +250,13 @@ namespace EasyPay.Model
                                 // Assignment delete failures show the DAO's text. Setting delete
                                 // failures show the DeleteError resource instead.
                                 Message = ExcMessage;
-                                ResultType = EasyPay.Core.Enums.Result.Error;
+                                ResultType = Enums.Result.Error;
                             }
                         }
                         else
                         {
-                            Message = EasyPay.Core.Resources.Messages.DeleteStopForProject;
-                            ResultType = EasyPay.Core.Enums.Result.Alert;
+                            Message = Resources.Messages.DeleteStopForProject;
+                            ResultType = Enums.Result.Alert;
                         }
 
                     }
@@ -270,20 +270,20 @@ namespace EasyPay.Model
                             DataSource = dao.DeleteData(Hash, out ExcMessage);
                             if (ExcMessage == string.Empty)
                             {
-                                EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, EasyPay.Core.Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Team);
-                                Message = EasyPay.Core.Resources.Messages.DeleteSuccessful;
-                                ResultType = EasyPay.Core.Enums.Result.Success;
+                                EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Team);
+                                Message = Resources.Messages.DeleteSuccessful;
+                                ResultType = Enums.Result.Success;
                             }
                             else
                             {
-                                Message = EasyPay.Core.Resources.Messages.DeleteError;
-                                ResultType = EasyPay.Core.Enums.Result.Error;
+                                Message = Resources.Messages.DeleteError;
+                                ResultType = Enums.Result.Error;
                             }
                         }
                         else
                         {
-                            Message = EasyPay.Core.Resources.Messages.DeleteStopForTeam;
-                            ResultType = EasyPay.Core.Enums.Result.Alert;
+                            Message = Resources.Messages.DeleteStopForTeam;
+                            ResultType = Enums.Result.Alert;
                         }
                     }
 

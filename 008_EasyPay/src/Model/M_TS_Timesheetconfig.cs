@@ -25,7 +25,7 @@ namespace EasyPay.Model
 
             // The CRUDMode only labels audit entries; Hash["Mode"] chooses insert, update or
             // status change.
-            InsertUpdate(c, EasyPay.Core.Enums.CRUDMode.OverWrite);
+            InsertUpdate(c, Enums.CRUDMode.OverWrite);
         }
         #endregion
 
@@ -35,7 +35,7 @@ namespace EasyPay.Model
         /// </summary>
         void IModel.Create(object c)
         {             
-            InsertUpdate(c, EasyPay.Core.Enums.CRUDMode.Save);
+            InsertUpdate(c, Enums.CRUDMode.Save);
 
         }
         #endregion
@@ -47,7 +47,7 @@ namespace EasyPay.Model
         void IModel.Update(object c)
         {
 
-            InsertUpdate(c, EasyPay.Core.Enums.CRUDMode.Update);
+            InsertUpdate(c, Enums.CRUDMode.Update);
 
         }
         #endregion
@@ -56,7 +56,7 @@ namespace EasyPay.Model
         /// <summary>
         /// Function for Insert/Update Action Performed on Time Sheet Configuration
         /// </summary>
-        private void InsertUpdate(object c, EasyPay.Core.Enums.CRUDMode e)
+        private void InsertUpdate(object c, Enums.CRUDMode e)
         {
             if (c is HybridDictionary)
             {
@@ -76,8 +76,8 @@ namespace EasyPay.Model
                         }
                         // Provisional success. The ExcMessage check at the end of the method
                         // overrides it with the DAO's error text when the call failed.
-                        Message = EasyPay.Core.Resources.Messages.SaveSuccessful;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Resources.Messages.SaveSuccessful;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["Mode"]) == "Update")
                     {
@@ -90,8 +90,8 @@ namespace EasyPay.Model
                                 null, e,
                                 EasyPay.Core.AuditController.AuditTypes.Time_Sheet_Configuration);
                         }
-                        Message = EasyPay.Core.Resources.Messages.UpdateSuccessful;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Resources.Messages.UpdateSuccessful;
+                        ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["Mode"]) == "StatusChange")
                     {
@@ -108,13 +108,13 @@ namespace EasyPay.Model
                                 e,
                                 EasyPay.Core.AuditController.AuditTypes.Time_Sheet_Mail_Setting);
                         }
-                        Message = EasyPay.Core.Resources.Messages.UpdateSuccessful;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Resources.Messages.UpdateSuccessful;
+                        ResultType = Enums.Result.Success;
                     }
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
                         Message = ExcMessage;
-                        ResultType = EasyPay.Core.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }
@@ -141,15 +141,15 @@ namespace EasyPay.Model
                         || ValueConverter.Str(Hash["Mode"]) == "LoadSyatem_Alert_Option")
                     {
                         DataSource = dao.SelectData(Hash, out ExcMessage); 
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        ResultType = Enums.Result.Success;
                     }
                     
 
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
                         // The generic LoadError replaces the DAO's message on failure.
-                        Message = EasyPay.Core.Resources.Messages.LoadError;
-                        ResultType = EasyPay.Core.Enums.Result.Error;
+                        Message = Resources.Messages.LoadError;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }
@@ -177,7 +177,7 @@ namespace EasyPay.Model
                         {
                             // Trigger mail deletes are audited under Time_Sheet_Configuration, not
                             // the mail setting type used for status changes.
-                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, EasyPay.Core.Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Time_Sheet_Configuration);
+                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Time_Sheet_Configuration);
                         }
                     } 
                     // Any Mode reaches this check, so the result reflects whatever ExcMessage
@@ -185,13 +185,13 @@ namespace EasyPay.Model
                     // shown as an Error.
                     if (ExcMessage == string.Empty)
                     {
-                        Message = EasyPay.Core.Resources.Messages.DeleteSuccessful;
-                        ResultType = EasyPay.Core.Enums.Result.Success;
+                        Message = Resources.Messages.DeleteSuccessful;
+                        ResultType = Enums.Result.Success;
                     }
                     else
                     {
                         Message = ExcMessage;
-                        ResultType = EasyPay.Core.Enums.Result.Error;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }

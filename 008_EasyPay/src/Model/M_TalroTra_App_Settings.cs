@@ -18,24 +18,24 @@ namespace EasyPay.Model
         }
         void IModel.Save(object c)
         {
-            Save(c, Core.Enums.CRUDMode.OverWrite);
+            Save(c, Enums.CRUDMode.OverWrite);
         }
 
         void IModel.Create(object c)
         {
-            Save(c, Core.Enums.CRUDMode.Save);
+            Save(c, Enums.CRUDMode.Save);
         }
 
         void IModel.Update(object c)
         {
-            Save(c, Core.Enums.CRUDMode.Update);
+            Save(c, Enums.CRUDMode.Update);
         }
 
         private object Load(object c, bool a)
         {
             return c;
         }
-        private void Save(object c, Core.Enums.CRUDMode a)
+        private void Save(object c, Enums.CRUDMode a)
         {
             if (c is HybridDictionary)
             { 
@@ -74,7 +74,7 @@ namespace EasyPay.Model
                         Message = "Settings Updated Successfully";
                         
 
-                        AuditController.WriteAudit(ScrName, ScrName, StrUpd, string.Empty, Core.Enums.CRUDMode.Update, AuditController.AuditTypes.Talrotra_app_setting);//Save History 
+                        AuditController.WriteAudit(ScrName, ScrName, StrUpd, string.Empty, Enums.CRUDMode.Update, AuditController.AuditTypes.Talrotra_app_setting);//Save History 
                     }
                 } 
                 else if (Conversion.C.Str(Hash[NameStore.cnstOperationMode]) == "UPDATECONFIGUERREMAIL")
@@ -95,7 +95,7 @@ namespace EasyPay.Model
                 if (!Conversion.C.IsEmpty(ExcMessage))
                 {
                     this.Message = ExcMessage;
-                    this.ResultType = Core.Enums.Result.Error;
+                    this.ResultType = Enums.Result.Error;
                 }
             }
         }
@@ -115,7 +115,7 @@ namespace EasyPay.Model
                 if (!Conversion.C.IsEmpty(ExcMessage))
                 {
                     this.Message = ExcMessage;
-                    this.ResultType = Core.Enums.Result.Error;
+                    this.ResultType = Enums.Result.Error;
                 }
             }
         }
@@ -137,7 +137,7 @@ namespace EasyPay.Model
                 if (!Conversion.C.IsEmpty(ExcMessage))
                 {
                     this.Message = ExcMessage;
-                    this.ResultType = Core.Enums.Result.Error;
+                    this.ResultType = Enums.Result.Error;
                 }
             }
         }

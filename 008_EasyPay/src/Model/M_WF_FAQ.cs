@@ -215,7 +215,7 @@ namespace EasyPay.Model
 
                     if (!ValueConverter.IsEmpty(ExcMessage))
                     {
-                        Message = EasyPay.Utils.MessagesEnumerator.MyMessages.Err_DBFatalError;
+                        Message = MessagesEnumerator.MyMessages.Err_DBFatalError;
                         ResultType = Enums.Result.Error;
                     }
                 }

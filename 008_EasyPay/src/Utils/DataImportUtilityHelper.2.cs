@@ -13,7 +13,6 @@ using System.Text.RegularExpressions;
 using EasyPay.Core;
 using EasyPay.Model.DAO;
 using EasyPay.View;
-using EasyPay.View.Custom_Controls;
 
 namespace EasyPay.Utils
 {

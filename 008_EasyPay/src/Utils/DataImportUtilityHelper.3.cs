@@ -784,7 +784,7 @@ namespace EasyPay.Utils
                         // For the company IFSC master, every field except the bill number column
                         // gets its own lookup. The first returned row supplies a bank code string
                         // and a branch code value.
-                        if (ValueConverter.Str(rhsAttributes[ApplicationHashtableKeys.DATABASE_TABLENAME]) == EasyPay.Core.TableName.COMPANYIFSCMASTER)
+                        if (ValueConverter.Str(rhsAttributes[ApplicationHashtableKeys.DATABASE_TABLENAME]) == TableName.COMPANYIFSCMASTER)
                         {
                             OrderedDictionary fieldList = (OrderedDictionary)rhsAttributes[ApplicationHashtableKeys.FIELD_LIST_DEFINITION];
                             foreach (DictionaryEntry fieldEntry in fieldList)

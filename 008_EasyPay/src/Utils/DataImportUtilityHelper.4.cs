@@ -17,10 +17,6 @@ using EasyPay.Model;
 
 using System.Timers;
 using System.Net.Mail;
-using EasyPay.Controller.Notify;
-using ExchangeService = Microsoft.Exchange.WebServices.Data.ExchangeService;
-using FileAttachment = Microsoft.Exchange.WebServices.Data.FileAttachment;
-using EasyPay.Model.Entity;
 using evo = EasyPay.Core; 
 
 

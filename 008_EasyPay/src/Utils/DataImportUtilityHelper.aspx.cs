@@ -5,7 +5,7 @@ using System.Data;
 using EasyPay.Core;
 using EasyPay.Model.DAO;
 using EasyPay.View;
-using Enums = EasyPay.Core.Enums;
+using Enums = EasyPay.Enums;
 
 namespace EasyPay.Utils
 {

@@ -12,7 +12,6 @@ using EasyPay.View;
 using Telerik.Web.UI;
 using System.Collections.Specialized;
 using EasyPay.Core;
-using EasyPay.Business;
 using EasyPay.Model.DAO;
 
 

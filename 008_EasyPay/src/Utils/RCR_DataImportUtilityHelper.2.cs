@@ -1,18 +1,15 @@
 namespace EasyPay.Utils
 {
     using EasyPay.Core;
-    using EasyPay.Model.DTO;
     using EasyPay.View;
     using Telerik.Web.UI;
     using System;
     using System.Collections.Generic;
     using System.Data;
     using System.Web.UI.WebControls;
-    using EasyPay.Presenter;
     using System.Collections.Specialized;
     using EasyPay.Model.DAO;
     using System.Linq;
-    using EasyPay.Runtime;
 
 
     public partial class RCR_DataImportUtilityHelper : BasePage, IView

@@ -5,10 +5,7 @@ using System.Data.Common;
 using Telerik.Web.UI;
 using EasyPay.Core;
 using EasyPay.Controller;
-using EasyPay.DBConnection;
-using EasyPay.Helper;
 using EasyPay.Model.DAO;
-using EasyPay.Page.HumanResource;
 
 using EasyPayDomain;
 using System.Data.SqlClient;
@@ -304,7 +301,7 @@ namespace EasyPay.Utils
                         }
                     }
                 }
-                if (strTableName == EasyPay.Core.TableName.ASSETISSUE)
+                if (strTableName == TableName.ASSETISSUE)
                 {
                     // Rules run per row in grid column order, and a column missing from the grid
                     // skips its rule.
@@ -492,7 +489,7 @@ namespace EasyPay.Utils
                         }
                     }
                 }
-                if (strTableName == EasyPay.Core.TableName.ASSETRETURNED)
+                if (strTableName == TableName.ASSETRETURNED)
                 {
                     DataTable dtValid = null;
 

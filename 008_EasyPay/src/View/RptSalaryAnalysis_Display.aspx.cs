@@ -1,3 +1,4 @@
+using CustomizedValidators;
 namespace EasyPay.View
 {
     using System;

@@ -1,3 +1,4 @@
+using CustomizedValidators;
 namespace EasyPay.View
 {
     using System;
@@ -141,7 +142,7 @@ namespace EasyPay.View
         {
         }
 
-        void IView.Notify(string title, string message, EasyPay.Utils.Enums.Result result, string param)
+        void IView.Notify(string title, string message, Enums.Result result, string param)
         {
             ShowMessage(ActionMessage1, result, title, message, param);
         }

@@ -3,10 +3,7 @@ using System.Web.Security;
 using System.Data.SqlClient;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
-using DAO;
-using Util;
 using EasyPayDomain;
-using Domain;
 namespace EasyPay.View
 {
     /// <summary>

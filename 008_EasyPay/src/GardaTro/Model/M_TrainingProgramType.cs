@@ -4,6 +4,7 @@ using NHibernate;
 using GardaTro.Model.DAO;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
+using EasyPay;
 
 namespace GardaTro.Model
 {

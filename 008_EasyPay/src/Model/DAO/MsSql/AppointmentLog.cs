@@ -1,5 +1,6 @@
 using System.Data;
 using System.Collections.Specialized;
+using Conversion;
 
 namespace EasyPay.Model.DAO.MsSql
 {
@@ -129,7 +130,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (((Enums.CRUDMode)forCheckExists[Constants.CurrentFormMode]) == Enums.CRUDMode.Delete)
                 {
-                    checkQuery = QueryConstants.SQLCheckMasterDelete(Core.Constants.Appointment, C.Int(forCheckExists[Constants.UniqueId]));
+                    checkQuery = QueryConstants.SQLCheckMasterDelete(Constants.Appointment, C.Int(forCheckExists[Constants.UniqueId]));
                 }
                 return objDaml.checkloginexist(checkQuery, out errmesg);
             }

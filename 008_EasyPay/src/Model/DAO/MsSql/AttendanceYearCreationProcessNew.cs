@@ -3,6 +3,7 @@ using System.Data;
 using System.Collections.Specialized;
 using System.Xml;
 using EasyPay.Core;
+using Conversion;
 
 namespace EasyPay.Model.DAO.MsSql
 {

@@ -23,19 +23,19 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (ValueConverter.Str(htbTemp[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143765542))
                 {
-                    string sql = StringTable.ResolveString(143765560) + EasyPay.Model.Users.CompanyID +
+                    string sql = StringTable.ResolveString(143765560) + Users.CompanyID +
                         StringTable.ResolveString(143769448) + ValueConverter.Int(htbTemp[StringTable.ResolveString(144393689)]) +
-                        StringTable.ResolveString(143769514) + EasyPay.Model.Users.CompanyID;
+                        StringTable.ResolveString(143769514) + Users.CompanyID;
                     return objSQL.ExecuteDataTable(sql, out oMessage);
                 }
                 else if (ValueConverter.Str(htbTemp[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144349728))
                 {
-                    string sql = StringTable.ResolveString(143769493) + EasyPay.Model.Users.CompanyID + StringTable.ResolveString(143769135);
+                    string sql = StringTable.ResolveString(143769493) + Users.CompanyID + StringTable.ResolveString(143769135);
                     return objSQL.ExecuteDataTable(sql, out oMessage);
                 }
                 else if (ValueConverter.Str(htbTemp[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143769106))
                 {
-                    string sql = StringTable.ResolveString(143769341) + EasyPay.Model.Users.CompanyID +
+                    string sql = StringTable.ResolveString(143769341) + Users.CompanyID +
                         StringTable.ResolveString(143768855) + ValueConverter.Int(htbTemp[StringTable.ResolveString(143769058)]);
                     return objSQL.ExecuteDataTable(sql, out oMessage);
                 }
@@ -58,8 +58,8 @@ namespace EasyPay.Model.DAO.MsSql
                     string[] arrUser = userid.Split(',');
                     for (int i = 0; i < arrUser.Length; i++)
                     {
-                        sql += StringTable.ResolveString(143769002) + EasyPay.Model.Users.CompanyID +
-                            StringTable.ResolveString(143768608) + EasyPay.Model.Users.EncryptPassword(StringTable.ResolveString(143768625)) +
+                        sql += StringTable.ResolveString(143769002) + Users.CompanyID +
+                            StringTable.ResolveString(143768608) + Users.EncryptPassword(StringTable.ResolveString(143768625)) +
                             StringTable.ResolveString(143282923) + ValueConverter.Int(arrUser[i]) +
                             StringTable.ResolveString(143174669) + ValueConverter.Int(htbTemp[StringTable.ResolveString(144393689)]) +
                             StringTable.ResolveString(143141830);
@@ -77,7 +77,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         sql += StringTable.ResolveString(143768777) + ValueConverter.Int(htbTemp[StringTable.ResolveString(143769058)]) +
                             StringTable.ResolveString(143288297) + ValueConverter.Int(arrUsrgou[i]) +
-                            StringTable.ResolveString(143288297) + EasyPay.Model.Users.CompanyID +
+                            StringTable.ResolveString(143288297) + Users.CompanyID +
                             StringTable.ResolveString(143290113);
                     }
                     return objSQL.UpdateDB(sql, out oMessage);
@@ -136,11 +136,11 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(htbTemp[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143768543))
                 {
                     sql = StringTable.ResolveString(143768500) + ValueConverter.Int(htbTemp[StringTable.ResolveString(143063131)]) +
-                        StringTable.ResolveString(144418010) + EasyPay.Model.Users.CompanyID + StringTable.ResolveString(143768180);
+                        StringTable.ResolveString(144418010) + Users.CompanyID + StringTable.ResolveString(143768180);
                 }
                 else if (ValueConverter.Str(htbTemp[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143768149))
                 {
-                    sql = StringTable.ResolveString(143768102) + EasyPay.Model.Users.CompanyID + StringTable.ResolveString(143768231);
+                    sql = StringTable.ResolveString(143768102) + Users.CompanyID + StringTable.ResolveString(143768231);
                 }
 
                 return objSQL.ExecuteDataTable(sql, out oMessage);
@@ -159,7 +159,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(htbTemp[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143768251))
                 {
                     sql = StringTable.ResolveString(143768212) + ValueConverter.Int(htbTemp[StringTable.ResolveString(143063131)]) +
-                        StringTable.ResolveString(144418010) + EasyPay.Model.Users.CompanyID;
+                        StringTable.ResolveString(144418010) + Users.CompanyID;
                     sql += StringTable.ResolveString(143767903) + ValueConverter.Int(htbTemp[StringTable.ResolveString(143333753)]);
                 }                
 
@@ -181,7 +181,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sql += StringTable.ResolveString(143768057);
                     sql += ValueConverter.Int(htbTemp[StringTable.ResolveString(143063131)]);
                     sql += StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(htbTemp[StringTable.ResolveString(143278071)]);
-                    sql += StringTable.ResolveString(143282923) + EasyPay.Model.Users.CompanyID;
+                    sql += StringTable.ResolveString(143282923) + Users.CompanyID;
                     sql += StringTable.ResolveString(143288297) + ValueConverter.Int(htbTemp[StringTable.ResolveString(144233660)]);
                     sql += StringTable.ResolveString(143551607);
                     sql += StringTable.ResolveString(143004582);

@@ -154,7 +154,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     else if (groupName == EasyPay.Core.GroupName.PMS_Manager_Rating)
                     {
-                        if (tableName == EasyPay.Core.TableName.PMS_Manager_Rating)
+                        if (tableName == TableName.PMS_Manager_Rating)
                         {
                             if (ValueConverter.Str(filterValues[StringTable.jj(144231217)]) == StringTable.jj(144231169))
                             {
@@ -212,13 +212,13 @@ namespace EasyPay.Model.DAO.MsSql
                     string fieldValue = ValueConverter.Str(filterValues[StringTable.jj(144234298)]);
                     string fieldName = ValueConverter.Str(filterValues[StringTable.jj(144234261)]);
                     string tableName = ValueConverter.Str(filterValues[StringTable.jj(143009664)]);
-                    if (tableName == EasyPay.Core.TableName.PAYDETAILS)
+                    if (tableName == TableName.PAYDETAILS)
                     {
                         strQuery = StringTable.jj(144234471) + ValueConverter.Int(filterValues[StringTable.jj(143282541)]) + StringTable.jj(144234385) + Users.CompanyID;
                     }
                     else
                     {
-                        if ((tableName == EasyPay.Core.TableName.ReimbursementBill) || (tableName == EasyPay.Core.TableName.ReimbursementOpeningBalance))
+                        if ((tableName == TableName.ReimbursementBill) || (tableName == TableName.ReimbursementOpeningBalance))
                         {
                             if (fieldName == StringTable.jj(143396808))
                             {
@@ -226,13 +226,13 @@ namespace EasyPay.Model.DAO.MsSql
                                 return dataTier.ExecuteDataTable(strQuery, out strError);
                             }
                         }
-                        if (fieldValue == StringTable.jj(143029526) && tableName == EasyPay.Core.TableName.EMPLOYEE)
+                        if (fieldValue == StringTable.jj(143029526) && tableName == TableName.EMPLOYEE)
                         {
                             strQuery = StringTable.jj(144234146) + fieldName + StringTable.jj(144234133) + fieldName.Replace(StringTable.jj(143029549), StringTable.jj(143288242)) + StringTable.jj(144233728) + Users.CompanyID;
                         }
                         else
                         {
-                            if (tableName == EasyPay.Core.TableName.EMPLOYEEREPORTING)
+                            if (tableName == TableName.EMPLOYEEREPORTING)
                             {
                                 if (ValueConverter.Bool(filterValues[StringTable.jj(144233974)]) && fieldName == StringTable.jj(143282392) && ValueConverter.Str(filterValues[StringTable.jj(144233932)]) == StringTable.jj(143028053))
                                 {

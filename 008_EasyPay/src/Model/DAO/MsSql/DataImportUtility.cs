@@ -51,10 +51,10 @@ namespace EasyPay.Model.DAO.MsSql
                 int filterRow = 0;
 
                 string selectedEntityName = selectedEntity == string.Empty ? StringTable.jj(143380346) : selectedEntity;
-                if (selectedTable == EasyPay.Core.TableName.ReimbursementOpeningBalance) { selectedEntityName = StringTable.jj(143380346); }
-                if (selectedTable == EasyPay.Core.TableName.PMS) { selectedEntityName = StringTable.jj(143380346); }
-                if (selectedTable == EasyPay.Core.TableName.COSTCENTER) { selectedEntityName = StringTable.jj(143282086); }
-                if (selectedTable == EasyPay.Core.TableName.COSTCENTERMAPPING) { selectedEntityName = StringTable.jj(143282086); }
+                if (selectedTable == TableName.ReimbursementOpeningBalance) { selectedEntityName = StringTable.jj(143380346); }
+                if (selectedTable == TableName.PMS) { selectedEntityName = StringTable.jj(143380346); }
+                if (selectedTable == TableName.COSTCENTER) { selectedEntityName = StringTable.jj(143282086); }
+                if (selectedTable == TableName.COSTCENTERMAPPING) { selectedEntityName = StringTable.jj(143282086); }
 
                 if (selectedGroup == EasyPay.Core.GroupName.Masters || selectedGroup == EasyPay.Core.GroupName.LoanTransaction
                     || selectedGroup == EasyPay.Core.GroupName.OtherMasters)
@@ -62,7 +62,7 @@ namespace EasyPay.Model.DAO.MsSql
                     filterRow = 1;
                     ds.DefaultView.RowFilter = StringTable.jj(144221863);
                     selectedEntityName = ValueConverter.Str(ds.DefaultView[0][StringTable.jj(144221883)]);
-                    if (selectedGroup == EasyPay.Core.GroupName.OtherMasters && selectedTable != EasyPay.Core.TableName.EMPLOYEEREPORTING)
+                    if (selectedGroup == EasyPay.Core.GroupName.OtherMasters && selectedTable != TableName.EMPLOYEEREPORTING)
                     {
                         selectedEntityName = StringTable.jj(143380346);
                     }
@@ -138,7 +138,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (selectedGroup == EasyPay.Core.GroupName.TDSDeclaration)
                 {
                     #region TDS declaration
-                    if (selectedTable == EasyPay.Core.TableName.TDSDECLARATION)
+                    if (selectedTable == TableName.TDSDECLARATION)
                     {
                         if (ds.Rows.Count > 0)
                         {
@@ -215,7 +215,7 @@ namespace EasyPay.Model.DAO.MsSql
                             }
                         }
                     }
-                    else if (selectedTable == EasyPay.Core.TableName.TDSRENTINFORMATION)
+                    else if (selectedTable == TableName.TDSRENTINFORMATION)
                     {
                         if (ds.Rows.Count > 0)
                         {
@@ -299,7 +299,7 @@ namespace EasyPay.Model.DAO.MsSql
                             returnObject = returnObject + StringTable.jj(144222229) + selectedSection + StringTable.jj(144222407) + declaredRentEmployeeCodeEx + StringTable.jj(144222426) + declaredRentEmployeeCode + StringTable.jj(144222384) + rowKey + StringTable.jj(143142616) + Users.CompanyID + StringTable.jj(144226115);
                         }
                     }
-                    else if (selectedTable == EasyPay.Core.TableName.TDSPROJECTIONSETTING && ds.Rows.Count > 0)
+                    else if (selectedTable == TableName.TDSPROJECTIONSETTING && ds.Rows.Count > 0)
                     {
                         string declEmployeeCode = string.Empty;
                         string declEmployeeCodeEx = string.Empty;
@@ -444,62 +444,62 @@ namespace EasyPay.Model.DAO.MsSql
                                 string curFieldName = ValueConverter.Str(ds.Rows[r][StringTable.jj(143289770)]).Replace(StringTable.jj(143288242), string.Empty).ToLower();
                                 string fieldValue = lpj(FType, mastervalue, dv, true);
 
-                                if (selectedTable == EasyPay.Core.TableName.UDF_EMPLOYEE && curFieldName == StringTable.jj(143282392).ToLower())
+                                if (selectedTable == TableName.UDF_EMPLOYEE && curFieldName == StringTable.jj(143282392).ToLower())
                                 {
                                     keyFieldId = importedFileId;
                                     returnObject = returnObject + StringTable.jj(144225685) + keyFieldId + StringTable.jj(144225378) + fieldValue + StringTable.jj(143086542) + Users.CompanyID + StringTable.jj(144225343);
                                 }
-                                else if (selectedTable == EasyPay.Core.TableName.UDF_MONTH && curFieldName == StringTable.jj(143263011).ToLower())
+                                else if (selectedTable == TableName.UDF_MONTH && curFieldName == StringTable.jj(143263011).ToLower())
                                 {
                                     keyFieldId = importedFileId;
                                     returnObject = returnObject + StringTable.jj(144225685) + keyFieldId + StringTable.jj(144225282) + fieldValue + StringTable.jj(142932038) + Users.CompanyID + StringTable.jj(144225343);
                                 }
-                                else if (selectedTable == EasyPay.Core.TableName.UDF_BRANCH && curFieldName == StringTable.jj(143384173).ToLower())
+                                else if (selectedTable == TableName.UDF_BRANCH && curFieldName == StringTable.jj(143384173).ToLower())
                                 {
                                     keyFieldId = importedFileId;
                                     returnObject = returnObject + StringTable.jj(144225685) + keyFieldId + StringTable.jj(144225493) + fieldValue + StringTable.jj(144225432) + Users.CompanyID + StringTable.jj(144225343);
                                 }
-                                else if (selectedTable == EasyPay.Core.TableName.UDF_DEPARTMENT && curFieldName == StringTable.jj(143384313).ToLower())
+                                else if (selectedTable == TableName.UDF_DEPARTMENT && curFieldName == StringTable.jj(143384313).ToLower())
                                 {
                                     keyFieldId = importedFileId;
                                     returnObject = returnObject + StringTable.jj(144225685) + keyFieldId + StringTable.jj(144225095) + fieldValue + StringTable.jj(144225054) + Users.CompanyID + StringTable.jj(144225343);
                                 }
-                                else if (selectedTable == EasyPay.Core.TableName.UDF_GRADE && curFieldName == StringTable.jj(143384064).ToLower())
+                                else if (selectedTable == TableName.UDF_GRADE && curFieldName == StringTable.jj(143384064).ToLower())
                                 {
                                     keyFieldId = importedFileId;
                                     returnObject = returnObject + StringTable.jj(144225685) + keyFieldId + StringTable.jj(144225217) + fieldValue + StringTable.jj(144225174) + Users.CompanyID + StringTable.jj(144225343);
                                 }
-                                else if (selectedTable == EasyPay.Core.TableName.UDF_DESIGNATION && curFieldName == StringTable.jj(144224882).ToLower())
+                                else if (selectedTable == TableName.UDF_DESIGNATION && curFieldName == StringTable.jj(144224882).ToLower())
                                 {
                                     keyFieldId = importedFileId;
                                     returnObject = returnObject + StringTable.jj(144225685) + keyFieldId + StringTable.jj(144224840) + fieldValue + StringTable.jj(144225004) + Users.CompanyID + StringTable.jj(144225343);
                                 }
-                                else if (selectedTable == EasyPay.Core.TableName.UDF_UNIT && curFieldName == StringTable.jj(144224982).ToLower())
+                                else if (selectedTable == TableName.UDF_UNIT && curFieldName == StringTable.jj(144224982).ToLower())
                                 {
                                     keyFieldId = importedFileId;
                                     returnObject = returnObject + StringTable.jj(144225685) + keyFieldId + StringTable.jj(144224935) + fieldValue + StringTable.jj(144224620) + Users.CompanyID + StringTable.jj(144225343);
                                 }
-                                else if (selectedTable == EasyPay.Core.TableName.UDF_PROJECT && curFieldName == StringTable.jj(144224585).ToLower())
+                                else if (selectedTable == TableName.UDF_PROJECT && curFieldName == StringTable.jj(144224585).ToLower())
                                 {
                                     keyFieldId = importedFileId;
                                     returnObject = returnObject + StringTable.jj(144225685) + keyFieldId + StringTable.jj(144224603) + fieldValue + StringTable.jj(144224747) + Users.CompanyID + StringTable.jj(144225343);
                                 }
-                                else if (selectedTable == EasyPay.Core.TableName.UDF_EMPLOYEECATEGORY && curFieldName == StringTable.jj(144224721).ToLower())
+                                else if (selectedTable == TableName.UDF_EMPLOYEECATEGORY && curFieldName == StringTable.jj(144224721).ToLower())
                                 {
                                     keyFieldId = importedFileId;
                                     returnObject = returnObject + StringTable.jj(144225685) + keyFieldId + StringTable.jj(144224682) + fieldValue + StringTable.jj(144224351) + Users.CompanyID + StringTable.jj(144225343);
                                 }
-                                else if (selectedTable == EasyPay.Core.TableName.UDF_DIVISION && curFieldName == StringTable.jj(144224268).ToLower())
+                                else if (selectedTable == TableName.UDF_DIVISION && curFieldName == StringTable.jj(144224268).ToLower())
                                 {
                                     keyFieldId = importedFileId;
                                     returnObject = returnObject + StringTable.jj(144225685) + keyFieldId + StringTable.jj(144224281) + fieldValue + StringTable.jj(144224426) + Users.CompanyID + StringTable.jj(144225343);
                                 }
-                                else if (selectedTable == EasyPay.Core.TableName.UDF_REGION && curFieldName == StringTable.jj(144224403).ToLower())
+                                else if (selectedTable == TableName.UDF_REGION && curFieldName == StringTable.jj(144224403).ToLower())
                                 {
                                     keyFieldId = importedFileId;
                                     returnObject = returnObject + StringTable.jj(144225685) + keyFieldId + StringTable.jj(144228194) + fieldValue + StringTable.jj(144228145) + Users.CompanyID + StringTable.jj(144225343);
                                 }
-                                else if (selectedTable == EasyPay.Core.TableName.UDF_STATE && curFieldName == StringTable.jj(144228124).ToLower())
+                                else if (selectedTable == TableName.UDF_STATE && curFieldName == StringTable.jj(144228124).ToLower())
                                 {
                                     keyFieldId = importedFileId;
                                     returnObject = returnObject + StringTable.jj(144225685) + keyFieldId + StringTable.jj(144228332) + fieldValue + StringTable.jj(144228278) + Users.CompanyID + StringTable.jj(144225343);
@@ -595,7 +595,7 @@ namespace EasyPay.Model.DAO.MsSql
                         {
                             relationshipValue = fieldValue;
                         }
-                        if (selectedTable == EasyPay.Core.TableName.EMPLOYEE)
+                        if (selectedTable == TableName.EMPLOYEE)
                         {
                             if (DisplayColName == StringTable.jj(143029665))
                             {
@@ -674,7 +674,7 @@ namespace EasyPay.Model.DAO.MsSql
                             {
                                 fieldColumn = FidField;
                             }
-                            if (FidField == StringTable.jj(143029743) && selectedTable == EasyPay.Core.TableName.EMPLOYEE)
+                            if (FidField == StringTable.jj(143029743) && selectedTable == TableName.EMPLOYEE)
                             {
                                 useReplaceFunction = false;
                             }
@@ -717,7 +717,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                             if (selectedGroup == EasyPay.Core.GroupName.Masters)
                             {
-                                if (selectedTable == EasyPay.Core.TableName.EMPLOYEE)
+                                if (selectedTable == TableName.EMPLOYEE)
                                 {
                                     if (TranferPromotionType != string.Empty && fieldValue != string.Empty && fieldValue != StringTable.jj(143272946))
                                     {
@@ -840,7 +840,7 @@ namespace EasyPay.Model.DAO.MsSql
                             }
                             else if (selectedGroup == EasyPay.Core.GroupName.LoanTransaction)
                             {
-                                if (selectedTable == EasyPay.Core.TableName.LOANTRANSACTION && fieldValue != string.Empty && fieldValue != StringTable.jj(143272946))
+                                if (selectedTable == TableName.LOANTRANSACTION && fieldValue != string.Empty && fieldValue != StringTable.jj(143272946))
                                 {
                                     if (selectedEntityName == StringTable.jj(143380346))
                                     {
@@ -856,12 +856,12 @@ namespace EasyPay.Model.DAO.MsSql
                             }
                             else if (selectedGroup == EasyPay.Core.GroupName.OtherMasters)
                             {
-                                if (selectedTable == EasyPay.Core.TableName.EMPLOYEEPAYMENTINFORMATION && ifd.FieldCode == StringTable.jj(143374732))
+                                if (selectedTable == TableName.EMPLOYEEPAYMENTINFORMATION && ifd.FieldCode == StringTable.jj(143374732))
                                 {
                                     columnValue = StringTable.jj(144215409) + PidField + StringTable.jj(143385144) + FDbTableName + StringTable.jj(143227912) + DisplayColName + StringTable.jj(143263852) + fieldValue + StringTable.jj(143290113);
                                 }
                             }
-                            else if (selectedGroup == EasyPay.Core.GroupName.PayDetails && selectedTable == EasyPay.Core.TableName.PAYDETAILS && ifd.FieldCode == StringTable.jj(143282392))
+                            else if (selectedGroup == EasyPay.Core.GroupName.PayDetails && selectedTable == TableName.PAYDETAILS && ifd.FieldCode == StringTable.jj(143282392))
                             {
                                 fieldColumn = StringTable.jj(143296473);
                                 columnValue = StringTable.jj(144215372) + rowKey;
@@ -920,19 +920,19 @@ namespace EasyPay.Model.DAO.MsSql
                                 && StringTable.jj(143028616) != DisplayColName && StringTable.jj(143454758) != DisplayColName && StringTable.jj(143396808) != DisplayColName
                                 && StringTable.jj(143278121) != DisplayColName)
                             {
-                                if (selectedTable != EasyPay.Core.TableName.EMPLOYEE || FDbTableName != StringTable.jj(143029526))
+                                if (selectedTable != TableName.EMPLOYEE || FDbTableName != StringTable.jj(143029526))
                                 {
-                                    if (selectedTable == EasyPay.Core.TableName.EMPLOYEE && fieldColumn.ToLower() == StringTable.jj(143631265))
+                                    if (selectedTable == TableName.EMPLOYEE && fieldColumn.ToLower() == StringTable.jj(143631265))
                                     {
                                         hasPfApplicable = true;
                                         pfApplicableValue = columnValue;
                                     }
-                                    else if (selectedTable == EasyPay.Core.TableName.EMPLOYEE && fieldColumn.ToLower() == StringTable.jj(143384445))
+                                    else if (selectedTable == TableName.EMPLOYEE && fieldColumn.ToLower() == StringTable.jj(143384445))
                                     {
                                         hasPfNumber = true;
                                         pfNumberValue = columnValue;
                                     }
-                                    else if (selectedTable == EasyPay.Core.TableName.EMPLOYEEKYC)
+                                    else if (selectedTable == TableName.EMPLOYEEKYC)
                                     {
                                         if (fieldColumn.ToLower() == StringTable.jj(143199925).ToLower())
                                         {
@@ -971,7 +971,7 @@ namespace EasyPay.Model.DAO.MsSql
                                     }
                                     else
                                     {
-                                        if (selectedTable == EasyPay.Core.TableName.EMPLOYEEKYCHORIZONTAL)
+                                        if (selectedTable == TableName.EMPLOYEEKYCHORIZONTAL)
                                         {
                                             #region KYC horizontal
                                             string nullText = StringTable.jj(143288085);
@@ -1285,7 +1285,7 @@ namespace EasyPay.Model.DAO.MsSql
                                             insertFields = insertFields + fieldColumn + StringTable.jj(143288297);
                                             insertValues = insertValues + relationshipValue + StringTable.jj(143288297);
                                         }
-                                        else if (IsUDF && selectedTable == EasyPay.Core.TableName.EMPLOYEE)
+                                        else if (IsUDF && selectedTable == TableName.EMPLOYEE)
                                         {
                                             udfQuery = udfQuery + StringTable.jj(144218042) + rowKey + StringTable.jj(144217721) + fieldColumn.ToUpper() + StringTable.jj(144215860) + Users.CompanyID + StringTable.jj(143310060);
                                             if (!ValueConverter.IsBlank(columnValue.Replace(StringTable.jj(143288107), string.Empty)))
@@ -1306,11 +1306,11 @@ namespace EasyPay.Model.DAO.MsSql
                                         }
                                         else
                                         {
-                                            if (selectedTable == EasyPay.Core.TableName.ASSETRETURNED && DisplayColName == StringTable.jj(143524672))
+                                            if (selectedTable == TableName.ASSETRETURNED && DisplayColName == StringTable.jj(143524672))
                                             {
                                                 columnValue = StringTable.jj(144226490) + PidField + StringTable.jj(144226449) + FDbTableName + StringTable.jj(144217349) + Users.CompanyID + StringTable.jj(144217482) + entityValue + StringTable.jj(144217197) + fieldValue + StringTable.jj(143290113);
                                             }
-                                            if (selectedTable == EasyPay.Core.TableName.ASSETRETURNED)
+                                            if (selectedTable == TableName.ASSETRETURNED)
                                             {
                                                 if (DisplayColName != StringTable.jj(143282392))
                                                 {
@@ -1318,7 +1318,7 @@ namespace EasyPay.Model.DAO.MsSql
                                                     insertValues = insertValues + columnValue + StringTable.jj(143288297);
                                                 }
                                             }
-                                            else if (selectedTable == EasyPay.Core.TableName.ASSETISSUE)
+                                            else if (selectedTable == TableName.ASSETISSUE)
                                             {
                                                 if (!((DisplayColName == StringTable.jj(143591785) || DisplayColName == StringTable.jj(143592123)) && columnValue == StringTable.jj(144217210)))
                                                 {
@@ -1334,7 +1334,7 @@ namespace EasyPay.Model.DAO.MsSql
                                         }
                                     }
                                 }
-                                if (selectedTable == EasyPay.Core.TableName.EMPLOYEE && fieldColumn.ToLower() == StringTable.jj(143266708))
+                                if (selectedTable == TableName.EMPLOYEE && fieldColumn.ToLower() == StringTable.jj(143266708))
                                 {
                                     pfOfficeValue = columnValue;
                                 }
@@ -1343,7 +1343,7 @@ namespace EasyPay.Model.DAO.MsSql
                         else if (selectedEntityName == StringTable.jj(143282086) && StringTable.jj(143365343) != DisplayColName && StringTable.jj(143467860) != DisplayColName
                             && StringTable.jj(143028643) != DisplayColName && StringTable.jj(143028616) != DisplayColName)
                         {
-                            if (selectedTable != EasyPay.Core.TableName.EMPLOYEE || FDbTableName != StringTable.jj(143029526))
+                            if (selectedTable != TableName.EMPLOYEE || FDbTableName != StringTable.jj(143029526))
                             {
                                 if (StringTable.jj(143282392) != DisplayColName && StringTable.jj(143373827) != DisplayColName)
                                 {
@@ -1354,7 +1354,7 @@ namespace EasyPay.Model.DAO.MsSql
                                             insertBody = insertBody + fieldColumn + StringTable.jj(143286638) + columnValue + StringTable.jj(143288297);
                                         }
                                     }
-                                    else if (IsUDF && selectedTable == EasyPay.Core.TableName.EMPLOYEE)
+                                    else if (IsUDF && selectedTable == TableName.EMPLOYEE)
                                     {
                                         udfQuery = udfQuery + StringTable.jj(144218042) + rowKey + StringTable.jj(144217721) + fieldColumn.ToUpper() + StringTable.jj(144215860) + Users.CompanyID + StringTable.jj(143310060);
                                         if (!ValueConverter.IsBlank(columnValue.Replace(StringTable.jj(143288107), string.Empty)))
@@ -1383,7 +1383,7 @@ namespace EasyPay.Model.DAO.MsSql
                             entityValue = fieldValue;
                         }
 
-                        if (selectedGroup == EasyPay.Core.GroupName.OtherMasters && selectedTable == EasyPay.Core.TableName.EMPLOYEEREPORTING)
+                        if (selectedGroup == EasyPay.Core.GroupName.OtherMasters && selectedTable == TableName.EMPLOYEEREPORTING)
                         {
                             string strReportingList = StringTable.jj(143288107) + Users.CompanyCode + StringTable.jj(143288107);
                             string strDate = string.Empty;
@@ -1422,7 +1422,7 @@ namespace EasyPay.Model.DAO.MsSql
                             }
                         }
 
-                        if (selectedGroup == EasyPay.Core.GroupName.ReimbursementBill && selectedTable == EasyPay.Core.TableName.ReimbursementBill)
+                        if (selectedGroup == EasyPay.Core.GroupName.ReimbursementBill && selectedTable == TableName.ReimbursementBill)
                         {
                             if (StringTable.jj(143454758) == DisplayColName)
                             {
@@ -1440,7 +1440,7 @@ namespace EasyPay.Model.DAO.MsSql
                             }
                         }
 
-                        if (selectedGroup == EasyPay.Core.GroupName.ReimbursementOpeningBalance && selectedTable == EasyPay.Core.TableName.ReimbursementOpeningBalance)
+                        if (selectedGroup == EasyPay.Core.GroupName.ReimbursementOpeningBalance && selectedTable == TableName.ReimbursementOpeningBalance)
                         {
                             if (StringTable.jj(143278121) == DisplayColName)
                             {
@@ -1458,7 +1458,7 @@ namespace EasyPay.Model.DAO.MsSql
                             }
                         }
 
-                        if (selectedGroup == EasyPay.Core.GroupName.LoanTransaction && selectedTable == EasyPay.Core.TableName.LOANTRANSACTION)
+                        if (selectedGroup == EasyPay.Core.GroupName.LoanTransaction && selectedTable == TableName.LOANTRANSACTION)
                         {
                             if (selectedEntityName == StringTable.jj(143380346))
                             {
@@ -1479,11 +1479,11 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                     }
 
-                    if (selectedTable == EasyPay.Core.TableName.EMPLOYEEPAYMENTINFORMATION)
+                    if (selectedTable == TableName.EMPLOYEEPAYMENTINFORMATION)
                     {
                         returnObject = returnObject + inputHyb[StringTable.jj(144222156)];
                     }
-                    if (selectedTable == EasyPay.Core.TableName.PMS)
+                    if (selectedTable == TableName.PMS)
                     {
                         insertFields += StringTable.jj(144216718);
                         insertValues += StringTable.jj(144216429);
@@ -1514,14 +1514,14 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     else if (selectedGroup == EasyPay.Core.GroupName.Masters)
                     {
-                        if (selectedTable == EasyPay.Core.TableName.EMPLOYEE)
+                        if (selectedTable == TableName.EMPLOYEE)
                         {
                             prefixQuery = StringTable.jj(144219347) + rowKey + StringTable.jj(144219316) + rowKey + StringTable.jj(144218980);
                         }
                     }
                     else if (selectedGroup == EasyPay.Core.GroupName.OtherMasters)
                     {
-                        if (selectedTable == EasyPay.Core.TableName.EMPLOYEEREPORTING)
+                        if (selectedTable == TableName.EMPLOYEEREPORTING)
                         {
                             returnObject = returnObject + StringTable.jj(144218996) + reportFromQuery.Replace(';', ' ') + StringTable.jj(144218943) + reportToQuery.Replace(';', ' ') + StringTable.jj(142992345) + Users.CompanyID + StringTable.jj(144218907) + reportingLevelQuery.Split('|')[0].Replace(';', ' ') + StringTable.jj(143332002);
                             if (reportingLevelQuery.Split('|')[1] == StringTable.jj(144219128))
@@ -1593,12 +1593,12 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         if (selectedGroup == EasyPay.Core.GroupName.Masters)
                         {
-                            if (selectedTable == EasyPay.Core.TableName.OTHERENTITYMASTERS)
+                            if (selectedTable == TableName.OTHERENTITYMASTERS)
                             {
                                 insertFields += StringTable.jj(144270319);
                                 insertValues = insertValues + selectedEntityId + StringTable.jj(143288297);
                             }
-                            else if (selectedTable == EasyPay.Core.TableName.EMPLOYEE && !insertFields.Contains(StringTable.jj(144270275)))
+                            else if (selectedTable == TableName.EMPLOYEE && !insertFields.Contains(StringTable.jj(144270275)))
                             {
                                 insertFields += StringTable.jj(144270288);
                                 insertValues = insertValues + StringTable.jj(144270246) + Users.CompanyID + StringTable.jj(144269840);
@@ -1637,7 +1637,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                         if (selectedGroup == EasyPay.Core.GroupName.LoanTransaction)
                         {
-                            if (selectedTable == EasyPay.Core.TableName.LOANTRANSACTION)
+                            if (selectedTable == TableName.LOANTRANSACTION)
                             {
                                 insertHead = StringTable.jj(144272528) + masterTableName;
                                 insertBody = StringTable.jj(143290681) + insertFields + StringTable.jj(144272237);
@@ -1720,7 +1720,7 @@ namespace EasyPay.Model.DAO.MsSql
                             }
                         }
 
-                        if (selectedGroup == EasyPay.Core.GroupName.OtherMasters && selectedTable == EasyPay.Core.TableName.EMPLOYEEKYC)
+                        if (selectedGroup == EasyPay.Core.GroupName.OtherMasters && selectedTable == TableName.EMPLOYEEKYC)
                         {
                             prefixQuery = StringTable.jj(142717840) + masterTableName + StringTable.jj(144208295);
                             if (kycFields != string.Empty)
@@ -1761,7 +1761,7 @@ namespace EasyPay.Model.DAO.MsSql
                             insertBody = insertBody + StringTable.jj(144224147) + insertValues + Users.CompanyID + StringTable.jj(143290360);
                         }
 
-                        if (selectedGroup == EasyPay.Core.GroupName.OtherMasters && selectedTable == EasyPay.Core.TableName.EMPLOYEEKYC)
+                        if (selectedGroup == EasyPay.Core.GroupName.OtherMasters && selectedTable == TableName.EMPLOYEEKYC)
                         {
                             tailQuery = StringTable.jj(143554247);
                             if (kycDocumentType == StringTable.jj(144215438))
@@ -1783,7 +1783,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     else if (selectedEntityName == StringTable.jj(143282086))
                     {
-                        if (selectedGroup == EasyPay.Core.GroupName.OtherMasters && selectedTable == EasyPay.Core.TableName.EMPLOYEEREPORTING)
+                        if (selectedGroup == EasyPay.Core.GroupName.OtherMasters && selectedTable == TableName.EMPLOYEEREPORTING)
                         {
                             returnObject = StringTable.jj(144271552) + reportFromQuery.Replace(';', ' ') + StringTable.jj(144271497) + reportToQuery.Replace(';', ' ') + StringTable.jj(142992345) + Users.CompanyID + StringTable.jj(143387411);
                             returnObject = returnObject + StringTable.jj(144275307) + reportFromQuery.Replace(';', ' ') + StringTable.jj(144218822) + reportToQuery.Replace(';', ' ') + StringTable.jj(144212230) + Users.CompanyID + StringTable.jj(143387411);
@@ -1827,7 +1827,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                         if (selectedGroup == EasyPay.Core.GroupName.LoanTransaction)
                         {
-                            if (selectedTable == EasyPay.Core.TableName.LOANTRANSACTION)
+                            if (selectedTable == TableName.LOANTRANSACTION)
                             {
                                 insertHead = StringTable.jj(144275148) + masterTableName + StringTable.jj(144275154);
                                 tailQuery = StringTable.jj(143546052) + Users.CompanyID + StringTable.jj(144213866) + Users.CompanyID + StringTable.jj(144275110) + loanEmployeeValue + StringTable.jj(144270835) + Users.CompanyID + StringTable.jj(144274755) + loanLinkedValue + StringTable.jj(144274819) + Users.CompanyID + StringTable.jj(144274530) + loanEmployeeValue + StringTable.jj(143058449) + Users.CompanyID + StringTable.jj(144274495) + loanAmountValue + StringTable.jj(144274457) + Users.CompanyID + StringTable.jj(144274637);
@@ -1878,7 +1878,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                     }
 
-                    if (selectedGroup == EasyPay.Core.GroupName.Masters && selectedTable == EasyPay.Core.TableName.EMPLOYEE)
+                    if (selectedGroup == EasyPay.Core.GroupName.Masters && selectedTable == TableName.EMPLOYEE)
                     {
                         if (selectedEntityName == StringTable.jj(143380346))
                         {
@@ -1891,7 +1891,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                     }
 
-                    if (selectedGroup == EasyPay.Core.GroupName.Masters && selectedTable == EasyPay.Core.TableName.EMPLOYEE)
+                    if (selectedGroup == EasyPay.Core.GroupName.Masters && selectedTable == TableName.EMPLOYEE)
                     {
                         if (selectedEntityName == StringTable.jj(143380346))
                         {
@@ -1953,13 +1953,13 @@ namespace EasyPay.Model.DAO.MsSql
                     }
 
                     returnObject = StringTable.jj(143288242) + prefixQuery + insertHead + insertBody + tailQuery + updateQuery + employeeExtraQuery;
-                    if (selectedGroup == EasyPay.Core.GroupName.Masters && selectedTable == EasyPay.Core.TableName.EMPLOYEE)
+                    if (selectedGroup == EasyPay.Core.GroupName.Masters && selectedTable == TableName.EMPLOYEE)
                     {
                         returnObject = returnObject + transferQuery + udfQuery;
                     }
 
                     string pmsQuery = string.Empty;
-                    if (selectedTable == EasyPay.Core.TableName.PMS)
+                    if (selectedTable == TableName.PMS)
                     {
                         pmsQuery = pmsQuery + StringTable.jj(144275917) + employeeCodeLookup + StringTable.jj(144275488) + Users.CompanyID + StringTable.jj(144275680) + pmsPeriodId + StringTable.jj(143335266);
                         pmsQuery += StringTable.jj(144275637);
@@ -1969,7 +1969,7 @@ namespace EasyPay.Model.DAO.MsSql
                         returnObject = pmsQuery + returnObject;
                     }
 
-                    if (selectedGroup == EasyPay.Core.GroupName.Masters && selectedTable == EasyPay.Core.TableName.EMPLOYEE)
+                    if (selectedGroup == EasyPay.Core.GroupName.Masters && selectedTable == TableName.EMPLOYEE)
                     {
                         if (firstContactValue != string.Empty)
                         {

@@ -4,8 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 
-using EasyPay.Model.DB;
-using EasyPay.Model.DB.Entities;
 using NHibernate;
 using NHibernate.Criterion;
 using EasyPay;

@@ -1,9 +1,7 @@
 using System.Data;
 using System;
 using System.Collections.Specialized;
-using Elite;
 using DAL;
-using EasyPay.Model.Constants;
 using Telerik.Web.UI;
 
 namespace EasyPay.Model.DAO.MsSql

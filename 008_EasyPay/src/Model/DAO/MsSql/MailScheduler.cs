@@ -31,8 +31,8 @@ namespace EasyPay.Model.DAO.MsSql
                 HybridDictionary htbTemp = (HybridDictionary)obj;
                 if (ValueConverter.Str(htbTemp[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143762580))
                 {
-                    string sqlenable = EasyPay.Model.Users.EnableIntegration ? string.Empty : StringTable.ResolveString(143762274);
-                    string sqlforitem = StringTable.ResolveString(143762237) + EasyPay.Model.Users.CompanyID +
+                    string sqlenable = Users.EnableIntegration ? string.Empty : StringTable.ResolveString(143762274);
+                    string sqlforitem = StringTable.ResolveString(143762237) + Users.CompanyID +
                                                 StringTable.ResolveString(143288242) + sqlenable;
                     sqlforitem += StringTable.ResolveString(143761975);
                     return objSQL.ExecuteDataTable(sqlforitem, out oMessage);
@@ -40,7 +40,7 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(htbTemp[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143761948))
                 {
                     string sqlMailItem = string.Empty;
-                    string sqlenable = EasyPay.Model.Users.EnableIntegration ? string.Empty : StringTable.ResolveString(143762164);
+                    string sqlenable = Users.EnableIntegration ? string.Empty : StringTable.ResolveString(143762164);
                     sqlMailItem = StringTable.ResolveString(143762136) + sqlenable;
                     return objSQL.ExecuteDataTable(sqlMailItem, out oMessage);
                 }
@@ -67,7 +67,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sql += StringTable.ResolveString(143765019);
                         sql += ValueConverter.Date(htbTemp[StringTable.ResolveString(143263511)]).ToString(StringTable.ResolveString(143288094));
                         sql += StringTable.ResolveString(143765232);
-                        sql += EasyPay.Model.Users.CompanyID;
+                        sql += Users.CompanyID;
                         sql += StringTable.ResolveString(143765213);
                     }
                     else if (ValueConverter.Bool(htbTemp[StringTable.ResolveString(143764846)]))
@@ -78,12 +78,12 @@ namespace EasyPay.Model.DAO.MsSql
                         sql += StringTable.ResolveString(143765019);
                         sql += ValueConverter.Date(htbTemp[StringTable.ResolveString(143263511)]).ToString(StringTable.ResolveString(143288094));
                         sql += StringTable.ResolveString(143765232);
-                        sql += EasyPay.Model.Users.CompanyID;
+                        sql += Users.CompanyID;
                         sql += StringTable.ResolveString(143764984);
                     }
                     else
                     {
-                        sql = StringTable.ResolveString(143764878) + EasyPay.Model.Users.CompanyID;
+                        sql = StringTable.ResolveString(143764878) + Users.CompanyID;
                         sql += StringTable.ResolveString(143764631);
                         sql += ValueConverter.Date(htbTemp[StringTable.ResolveString(143263528)]).ToString(StringTable.ResolveString(143288094));
                         sql += StringTable.ResolveString(143765019);
@@ -91,13 +91,13 @@ namespace EasyPay.Model.DAO.MsSql
                         sql += StringTable.ResolveString(143764313);
                         if (ValueConverter.Bool(htbTemp[StringTable.ResolveString(143764239)]))
                         {
-                            sql += StringTable.ResolveString(143764255) + EasyPay.Model.Users.CompanyID;
+                            sql += StringTable.ResolveString(143764255) + Users.CompanyID;
                             sql += StringTable.ResolveString(143764126);
                             sql += ValueConverter.Date(htbTemp[StringTable.ResolveString(143263528)]).ToString(StringTable.ResolveString(143288094));
                             sql += StringTable.ResolveString(143765019);
                             sql += ValueConverter.Date(htbTemp[StringTable.ResolveString(143263511)]).ToString(StringTable.ResolveString(143288094));
                             sql += StringTable.ResolveString(143763781);
-                            sql += EasyPay.Model.Users.CompanyID;
+                            sql += Users.CompanyID;
                             sql += StringTable.ResolveString(143763760);
                         }
                     }
@@ -115,7 +115,7 @@ namespace EasyPay.Model.DAO.MsSql
                 HybridDictionary htbTemp = (HybridDictionary)obj;
                 if (ValueConverter.Str(htbTemp[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143762580))
                 {
-                    string sql = StringTable.ResolveString(143763936) + EasyPay.Model.Users.CompanyID;
+                    string sql = StringTable.ResolveString(143763936) + Users.CompanyID;
                     return objSQL.ExecuteDataSet(sql, out oMessage);
                 }
             }
@@ -154,11 +154,11 @@ namespace EasyPay.Model.DAO.MsSql
                         sql += StringTable.ResolveString(143767400) + ValueConverter.Int(drtemp[StringTable.ResolveString(143767336)]);
                         sql += StringTable.ResolveString(143767352) + ValueConverter.Int(drtemp[StringTable.ResolveString(143767319)]);
                         sql += StringTable.ResolveString(143767527) + empnum;
-                        sql += StringTable.ResolveString(143767456) + EasyPay.Model.Users.CompanyID;
+                        sql += StringTable.ResolveString(143767456) + Users.CompanyID;
                         sql += StringTable.ResolveString(143767143) + empnum;
                         sql += StringTable.ResolveString(143334929) + empnum;
                         sql += StringTable.ResolveString(143332080) + ValueConverter.Int(drtemp[StringTable.ResolveString(143767336)]);
-                        sql += StringTable.ResolveString(143331851) + EasyPay.Model.Users.CompanyID;
+                        sql += StringTable.ResolveString(143331851) + Users.CompanyID;
                         sql += StringTable.ResolveString(143288297) + ValueConverter.Int(drtemp[StringTable.ResolveString(143767319)]);
                         sql += StringTable.ResolveString(143767203);
                     }
@@ -214,12 +214,12 @@ namespace EasyPay.Model.DAO.MsSql
                                 sql += StringTable.ResolveString(143766809) + ValueConverter.StrDBSafe(dritemp[StringTable.ResolveString(143766995)]);
                                 sql += StringTable.ResolveString(143766957) + ValueConverter.StrDBSafe(dritemp[StringTable.ResolveString(143766969)]);
                                 sql += StringTable.ResolveString(143766914) + ValueConverter.StrDBSafe(dritemp[StringTable.ResolveString(143766604)]);
-                                sql += StringTable.ResolveString(143766616) + EasyPay.Model.Users.CompanyID;
+                                sql += StringTable.ResolveString(143766616) + Users.CompanyID;
                                 sql += StringTable.ResolveString(143766557) + empnum;
                                 sql += StringTable.ResolveString(143334929) + ValueConverter.StrDBSafe(dritemp[StringTable.ResolveString(143766861)]);
                                 sql += StringTable.ResolveString(143332080) + ValueConverter.Int(runFlag);
                                 sql += StringTable.ResolveString(143331858) + ValueConverter.StrDBSafe(ValueConverter.StrDBSafe(dritemp[StringTable.ResolveString(143766995)]));
-                                sql += StringTable.ResolveString(143332080) + EasyPay.Model.Users.CompanyID;
+                                sql += StringTable.ResolveString(143332080) + Users.CompanyID;
                                 sql += StringTable.ResolveString(143204451) + ValueConverter.StrDBSafe(dritemp[StringTable.ResolveString(143766969)]);
                                 sql += StringTable.ResolveString(143334929) + ValueConverter.StrDBSafe(dritemp[StringTable.ResolveString(143766314)]);
                                 sql += StringTable.ResolveString(143766512);
@@ -254,7 +254,7 @@ namespace EasyPay.Model.DAO.MsSql
                         {
                             string[] ritemp = sqlresid[ir].Split(',');
                             sqlInsert += StringTable.ResolveString(143766248) + StringTable.ResolveString(143766889) + StringTable.ResolveString(143765835) +
-                                EasyPay.Model.Users.CompanyID + StringTable.ResolveString(143331858) + ValueConverter.StrDBSafe(ritemp[0]) +
+                                Users.CompanyID + StringTable.ResolveString(143331858) + ValueConverter.StrDBSafe(ritemp[0]) +
                                 StringTable.ResolveString(143334929) + ValueConverter.StrDBSafe(ritemp[1]) + StringTable.ResolveString(143185084);
                         }
                     }

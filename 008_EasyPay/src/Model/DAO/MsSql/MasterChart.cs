@@ -39,7 +39,7 @@ namespace EasyPay.Model.DAO.MsSql
                     string CommandText = string.Empty;
                     CommandText = StringTable.ResolveString(144072275) + Users.CompanyID + " ";
                     string csc_Rights;
-                    csc_Rights = EasyPay.Core.UtilityRights.GetCSVRightsID_Reports(EasyPay.Core.Constants.Management_EmpMaster, Users.LoginEmployeeId);
+                    csc_Rights = EasyPay.Core.UtilityRights.GetCSVRightsID_Reports(Constants.Management_EmpMaster, Users.LoginEmployeeId);
                     if (!ValueConverter.IsBlank(csc_Rights) && Users.UserRoleCode != Constants.SuperAdmin)
                     {
                         CommandText = CommandText + StringTable.ResolveString(144072373) + csc_Rights + StringTable.ResolveString(143290113);

@@ -200,27 +200,27 @@ namespace EasyPay.Model.DAO.MsSql
                     string columnName = ValueConverter.Str(queryParams[StringTable.jj(144234261)]);
                     string tableName = ValueConverter.Str(queryParams[StringTable.jj(143009664)]);
 
-                    if (tableName == EasyPay.Core.TableName.PAYDETAILS)
+                    if (tableName == TableName.PAYDETAILS)
                     {
                         sqlCommand = StringTable.jj(144234471) + ValueConverter.Int(queryParams[StringTable.jj(143282541)]) + StringTable.jj(144234385) + Users.CompanyID;
                     }
                     else
                     {
-                        if ((tableName == EasyPay.Core.TableName.ReimbursementBill || tableName == EasyPay.Core.TableName.ReimbursementOpeningBalance)
+                        if ((tableName == TableName.ReimbursementBill || tableName == TableName.ReimbursementOpeningBalance)
                             && columnName == StringTable.jj(143396808))
                         {
                             sqlCommand = StringTable.jj(144234107) + Users.CompanyID;
                             return this.dataTier.ExecuteDataTable(sqlCommand, out exception);
                         }
 
-                        if (condition == StringTable.jj(143029526) && tableName == EasyPay.Core.TableName.EMPLOYEE)
+                        if (condition == StringTable.jj(143029526) && tableName == TableName.EMPLOYEE)
                         {
                             sqlCommand = StringTable.jj(144234146) + columnName + StringTable.jj(144234133)
                                    + columnName.Replace(StringTable.jj(143029549), StringTable.jj(143288242)) + StringTable.jj(144233728) + Users.CompanyID;
                         }
                         else
                         {
-                            if (tableName == EasyPay.Core.TableName.EMPLOYEEREPORTING)
+                            if (tableName == TableName.EMPLOYEEREPORTING)
                             {
                                 if (ValueConverter.Bool(queryParams[StringTable.jj(144233974)]) && columnName == StringTable.jj(143282392)
                                     && ValueConverter.Str(queryParams[StringTable.jj(144233932)]) == StringTable.jj(143028053))

@@ -30,7 +30,7 @@ namespace EasyPay.Model.DAO.MsSql
                     if (ValueConverter.Str(dctValue[StringTable.ResolveString(145707890)]) == StringTable.ResolveString(143323589) && ValueConverter.Str(dctValue[StringTable.ResolveString(143263518)]) == StringTable.ResolveString(143380346) && ValueConverter.Str(dctValue[StringTable.ResolveString(145712578)]) == StringTable.ResolveString(145726063))
                     {
                         sqlStr = StringTable.ResolveString(145532975)
-                            + EasyPay.Model.Domain.M_RCR_Main.GetApplicableWFIDs(StringTable.ResolveString(145726063))
+                            + Domain.M_RCR_Main.GetApplicableWFIDs(StringTable.ResolveString(145726063))
                             + StringTable.ResolveString(145536848) + ValueConverter.Int(dctValue[StringTable.ResolveString(145711253)])
                             + StringTable.ResolveString(145536827);
                         sqlStr = sqlStr + StringTable.ResolveString(145536954) + ValueConverter.Int(dctValue[StringTable.ResolveString(145711253)])

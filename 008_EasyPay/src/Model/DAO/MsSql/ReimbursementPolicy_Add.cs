@@ -1,6 +1,6 @@
 namespace EasyPay.Model.DAO.MsSql
 {
-    using Conversion;
+    using global::Conversion;
     using System;
     using System.Collections.Specialized;
     using System.Data;

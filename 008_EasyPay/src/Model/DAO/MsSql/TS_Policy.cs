@@ -39,7 +39,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 else if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145115026))
                 {
-                    strQuery = StringTable.ResolveString(145114734) + Common.Users.CompanyID;
+                    strQuery = StringTable.ResolveString(145114734) + Users.CompanyID;
                 }
                 else if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145114826))
                 {
@@ -47,11 +47,11 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143903169))
                 {
-                    strQuery = StringTable.ResolveString(145000784) + Common.Users.CompanyID;
+                    strQuery = StringTable.ResolveString(145000784) + Users.CompanyID;
                 }
                 else if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145000867))
                 {
-                    strQuery = StringTable.ResolveString(145114734) + Common.Users.CompanyID;
+                    strQuery = StringTable.ResolveString(145114734) + Users.CompanyID;
                 }
                 else if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145000888))
                 {
@@ -59,7 +59,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145000853))
                 {
-                    strQuery = StringTable.ResolveString(145114769) + ValueConverter.Str(ObjDicValues[StringTable.ResolveString(145114414)]) + StringTable.ResolveString(144370347) + Common.Users.CompanyID;
+                    strQuery = StringTable.ResolveString(145114769) + ValueConverter.Str(ObjDicValues[StringTable.ResolveString(145114414)]) + StringTable.ResolveString(144370347) + Users.CompanyID;
                 }
                 else if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143857861))
                 {
@@ -72,7 +72,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145000465))
                 {
-                    strQuery = StringTable.ResolveString(145000683) + ValueConverter.Str(ObjDicValues[StringTable.ResolveString(145004350)]) + StringTable.ResolveString(145004308) + ValueConverter.Str(ObjDicValues[StringTable.ResolveString(144263966)]) + StringTable.ResolveString(145004523) + Common.Users.CompanyID + StringTable.ResolveString(145004488);
+                    strQuery = StringTable.ResolveString(145000683) + ValueConverter.Str(ObjDicValues[StringTable.ResolveString(145004350)]) + StringTable.ResolveString(145004308) + ValueConverter.Str(ObjDicValues[StringTable.ResolveString(144263966)]) + StringTable.ResolveString(145004523) + Users.CompanyID + StringTable.ResolveString(145004488);
                 }
                 else if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145004509))
                 {
@@ -82,7 +82,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143271452))
                 {
-                    strQuery = StringTable.ResolveString(145004417) + Common.Users.CompanyID;
+                    strQuery = StringTable.ResolveString(145004417) + Users.CompanyID;
 
                     strQuery = strQuery + StringTable.ResolveString(145004225);
 
@@ -91,7 +91,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144263966))
                 {
-                    strQuery = StringTable.ResolveString(145003849) + Common.Users.CompanyID + StringTable.ResolveString(145004014) + ValueConverter.Str(ObjDicValues[StringTable.ResolveString(145003981)]) + StringTable.ResolveString(143288107);
+                    strQuery = StringTable.ResolveString(145003849) + Users.CompanyID + StringTable.ResolveString(145004014) + ValueConverter.Str(ObjDicValues[StringTable.ResolveString(145003981)]) + StringTable.ResolveString(143288107);
 
                     return objSQLHelper.ExecuteDataTable(strQuery, out strErrMessage);
                 }
@@ -102,23 +102,23 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143285460))
                 {
-                    strQuery = StringTable.ResolveString(145003629) + Common.Users.CompanyID;
+                    strQuery = StringTable.ResolveString(145003629) + Users.CompanyID;
                 }
                 else if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145003719))
                 {
-                    strQuery = StringTable.ResolveString(142936867) + Common.Users.CompanyID + StringTable.ResolveString(145003692);
+                    strQuery = StringTable.ResolveString(142936867) + Users.CompanyID + StringTable.ResolveString(145003692);
                 }
                 else if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143263586))
                 {
-                    strQuery = StringTable.ResolveString(145003674) + Common.Users.CompanyID;
+                    strQuery = StringTable.ResolveString(145003674) + Users.CompanyID;
                 }
                 else if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145003348))
                 {
-                    strQuery = StringTable.ResolveString(145003309) + Common.Users.CompanyID;
+                    strQuery = StringTable.ResolveString(145003309) + Users.CompanyID;
                 }
                 else if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145003516))
                 {
-                    strQuery = StringTable.ResolveString(145003473) + Common.Users.CompanyID;
+                    strQuery = StringTable.ResolveString(145003473) + Users.CompanyID;
                 }
                 return objSQLHelper.ExecuteDataTable(strQuery, out strErrMessage);
             }

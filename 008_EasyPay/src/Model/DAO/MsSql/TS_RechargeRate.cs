@@ -6,10 +6,6 @@ using System.Web.Routing;
 using Telerik.Web.UI;
 using System.Data;
 using System.Collections.Specialized;
-using EasyPay.Controls;
-using EasyPay.Phrases;
-using EasyPay.Model.Domain;
-using EasyPay.Structs;
 using System.Security.Cryptography;
 
 namespace EasyPay.Model.DAO.MsSql

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Specialized;
 using Telerik.Web.UI;
-using EasyPay.Class;
 
 namespace EasyPay.Model.DAO.MsSql
 {

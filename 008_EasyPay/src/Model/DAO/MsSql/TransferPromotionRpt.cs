@@ -31,7 +31,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     // The company comes from the logged-in user, not from hsData, and the first
                     // procedure argument is always the literal 0.
-                    Qry = "EXEC proc_transfer_promotion_ 0,'" + EasyPayUtility.Users.CompanyID;
+                    Qry = "EXEC proc_transfer_promotion_ 0,'" + Users.CompanyID;
                     return MsSql.ExecuteDataTable(Qry, out ErrMsg);
                 }
             }

@@ -12,6 +12,7 @@ namespace EasyPay.Model.DAO.MsSql
     public partial class WF_LAConfig : BaseDao, IDao
     {
         #region Variables
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
         #endregion
 
         #region IDao Members

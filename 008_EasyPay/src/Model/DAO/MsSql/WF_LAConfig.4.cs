@@ -8,7 +8,6 @@ namespace EasyPay.Model.DAO.MsSql
 {
    public partial class WF_LAConfig:BaseDao,IDao
    {
-        DAL.MSDataTier dataTier;
         int IDao.InsertData(object filter, out string retmsg)
         {
             retmsg = string.Empty;

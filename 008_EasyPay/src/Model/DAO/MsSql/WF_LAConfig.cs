@@ -10,11 +10,6 @@ namespace EasyPay.Model.DAO.MsSql
     /// </summary>
     public partial class WF_LAConfig : BaseDao, IDao
     {
-        /// <summary>
-        /// Each DAO instance creates its own data-tier helper when constructed, so separate
-        /// instances never share this field.
-        /// </summary>
-        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         #region CONSTRUCTOR
 

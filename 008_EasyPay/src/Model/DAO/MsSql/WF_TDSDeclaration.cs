@@ -49,13 +49,13 @@ namespace EasyPay.Model.DAO.MsSql
                 string strsql = string.Empty;
                 HybridDictionary ht = (HybridDictionary)critBuilder;
                 if (ValueConverter.Str(ht["Caller"]) == StringTable.ResolveString(146784803))
-                    strsql = StringTable.ResolveString(146784827) + this.Users.CompanyID;
+                    strsql = StringTable.ResolveString(146784827) + Users.CompanyID;
                 else if (ValueConverter.Str(ht["Caller"]) == "MasterFill2")
-                    strsql = "SELECT 0 AS WF_TDS_TABLE_ID,'Select' AS Declaration_name UNION SELECT  WF_TDS_TABLE_ID,Declaration_name From WF_TDS_DECLARATION_MASTER WHERE (COMPANY_ID  = " + this.Users.CompanyID + ") AND (ACTIVE_STATUS = 1) ORDER BY Declaration_name";
+                    strsql = "SELECT 0 AS WF_TDS_TABLE_ID,'Select' AS Declaration_name UNION SELECT  WF_TDS_TABLE_ID,Declaration_name From WF_TDS_DECLARATION_MASTER WHERE (COMPANY_ID  = " + Users.CompanyID + ") AND (ACTIVE_STATUS = 1) ORDER BY Declaration_name";
                 else if (ValueConverter.Str(ht["Caller"]) == "MasterFill3")
                     strsql = "Select 1 as WF_TDS_TABLE_ID,'Yes' as Declaration_name union Select 0 as WF_TDS_TABLE_ID,'No' as Declaration_name";
                 else if (ValueConverter.Str(ht["Caller"]) == StringTable.ResolveString(146788144))
-                    strsql = StringTable.ResolveString(146788097) + this.Users.CompanyID + StringTable.ResolveString(143545537);
+                    strsql = StringTable.ResolveString(146788097) + Users.CompanyID + StringTable.ResolveString(143545537);
                 else if (ValueConverter.Str(ht["Caller"]) == "MasterFillByCategory")
                 {
                     string strsql1 = StringTable.ResolveString(146788246);
@@ -65,7 +65,7 @@ namespace EasyPay.Model.DAO.MsSql
                         strsql1 = "ACTIVE_AP_ELIGIBILITY = 1";
                     else if (ValueConverter.Str(ht["EMP_SECTION_VAL"]).ToLower() == "incentive_pay")
                         strsql1 = "ACTIVE_INCENTIVE_ELIGIBILITY = 1";
-                    strsql = StringTable.ResolveString(146787992) + strsql1 + StringTable.ResolveString(146787792) + this.Users.CompanyID;
+                    strsql = StringTable.ResolveString(146787992) + strsql1 + StringTable.ResolveString(146787792) + Users.CompanyID;
                 }
                 else if (ValueConverter.Str(ht["Caller"]) == "FieldTable")
                     strsql = "select DECLARATION_NAME from WF_TDS_DECLARATION_MASTER where WF_TDS_TABLE_ID=" + ValueConverter.Int(ht["paysliptableid"]) + " and ACTIVE_STATUS=1";
@@ -85,14 +85,14 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(ht["Caller"]) == StringTable.ResolveString(146789823))
                 {
-                    strsql = StringTable.ResolveString(146789780) + this.Users.CompanyID
+                    strsql = StringTable.ResolveString(146789780) + Users.CompanyID
                         + StringTable.ResolveString(146789456) + ValueConverter.Int(ht[StringTable.ResolveString(146789439)])
                         + StringTable.ResolveString(146789378) + ValueConverter.Str(ht[StringTable.ResolveString(146786474)])
                         + StringTable.ResolveString(146789407) + ValueConverter.Int(ht[StringTable.ResolveString(144221794)])
                         + StringTable.ResolveString(143768180);
                 }
                 else if (ValueConverter.Str(ht["Caller"]) == StringTable.ResolveString(146789622))
-                    strsql = StringTable.ResolveString(146789591) + this.Users.CompanyID + StringTable.ResolveString(146789206) + ValueConverter.Int(ht[StringTable.ResolveString(146789183)]);
+                    strsql = StringTable.ResolveString(146789591) + Users.CompanyID + StringTable.ResolveString(146789206) + ValueConverter.Int(ht[StringTable.ResolveString(146789183)]);
                 else if (ValueConverter.Str(ht["Caller"]) == StringTable.ResolveString(146789148))
                 {
                     if (ValueConverter.Str(ht["EMP_SECTION_VAL"]).ToLower() == "fixed_pay")
@@ -103,14 +103,14 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.ResolveString(146788818) + ValueConverter.Str(ht[StringTable.ResolveString(146788791)])
                             + StringTable.ResolveString(146788747) + ValueConverter.Int(ht[StringTable.ResolveString(146788484)])
                             + StringTable.ResolveString(146788496) + ValueConverter.Str(ht[StringTable.ResolveString(146792321)])
-                            + StringTable.ResolveString(146792342) + this.Users.CompanyID;
+                            + StringTable.ResolveString(146792342) + Users.CompanyID;
                     }
                     else
                     {
                         strsql = StringTable.ResolveString(146792061) + ValueConverter.Str(ht[StringTable.ResolveString(144221810)])
                             + StringTable.ResolveString(146791901) + ValueConverter.Str(ht[StringTable.ResolveString(146788791)])
                             + StringTable.ResolveString(146791828) + ValueConverter.Int(ht["paysliptableid"])
-                            + StringTable.ResolveString(146791210) + this.Users.CompanyID
+                            + StringTable.ResolveString(146791210) + Users.CompanyID
                             + StringTable.ResolveString(146791188) + ValueConverter.Str(ht["EMP_SECTION_VAL"])
                             + StringTable.ResolveString(146791361);
                     }
@@ -130,11 +130,11 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.ResolveString(146777954);
                 }
                 else if (ValueConverter.Str(ht["Caller"]) == StringTable.ResolveString(146777945))
-                    strsql = StringTable.ResolveString(146777910) + this.Users.CompanyID + StringTable.ResolveString(146778110) + ValueConverter.Int(ht[StringTable.ResolveString(144644581)]);
+                    strsql = StringTable.ResolveString(146777910) + Users.CompanyID + StringTable.ResolveString(146778110) + ValueConverter.Int(ht[StringTable.ResolveString(144644581)]);
                 else if (ValueConverter.Str(ht["Caller"]) == StringTable.ResolveString(144644593))
                 {
                     strsql = StringTable.ResolveString(143228316);
-                    strsql = strsql + StringTable.ResolveString(143392615) + this.Users.CompanyID + StringTable.ResolveString(143279983);
+                    strsql = strsql + StringTable.ResolveString(143392615) + Users.CompanyID + StringTable.ResolveString(143279983);
                     if (ht.Contains(StringTable.ResolveString(143362035)) && ValueConverter.Int(ht[StringTable.ResolveString(143362035)]) > 0)
                         strsql = strsql + StringTable.ResolveString(143893919) + ValueConverter.Int(ht[StringTable.ResolveString(143362035)]) + StringTable.ResolveString(143331888);
                     if (ValueConverter.Str(ht[StringTable.ResolveString(144254102)]) == StringTable.ResolveString(143361937))
@@ -154,7 +154,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strsql = StringTable.ResolveString(146777239) + ValueConverter.Int(ht[StringTable.ResolveString(146777058)]);
                 else if (ValueConverter.Str(ht["Caller"]) == StringTable.ResolveString(143112487))
                 {
-                    strsql = StringTable.ResolveString(146789780) + this.Users.CompanyID
+                    strsql = StringTable.ResolveString(146789780) + Users.CompanyID
                         + StringTable.ResolveString(146777081) + ValueConverter.Str(ht[StringTable.ResolveString(146786474)])
                         + StringTable.ResolveString(146789407) + ValueConverter.Int(ht[StringTable.ResolveString(144221794)])
                         + StringTable.ResolveString(143768180);

@@ -2,6 +2,7 @@ using System.Collections.Specialized;
 using System.Data;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
+using EasyPay;
 
 namespace GardaTro.Model.DAO.MsSql
 {

@@ -5,6 +5,7 @@ using System.Web;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
 using DAL;
+using EasyPay;
 
 namespace GardaTro.Model.DAO.MsSql
 {

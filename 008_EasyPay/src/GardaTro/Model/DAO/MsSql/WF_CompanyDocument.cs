@@ -8,6 +8,7 @@ using System.Drawing.Imaging;
 using GardaTro.Model.DAO;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
+using EasyPay;
 
 namespace GardaTro.Model.DAO.MsSql
 {

@@ -4,6 +4,7 @@ using System.Data;
 using System.Collections.Specialized;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
+using EasyPay;
 
 namespace GardaTro.Model.DAO.MsSql
 {
