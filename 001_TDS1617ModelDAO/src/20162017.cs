@@ -1,8 +1,6 @@
 namespace TDS1617.Model.DAO {
-    using EasyPay.DBFactory;
-    using EasyPay.DBFactory.Subsonic;
+    using EasyPay;
     using TDS1617.Mst;
-    using SubSonic.Liquid.ObjectModel;
     using System;
     using TDS1617;
     using System.Collections.Generic;
@@ -27,13 +25,13 @@ namespace TDS1617.Model.DAO {
             // cleared straight after the row is read or later Compute and view reads would see
             // only this parameter.
             defaultView.RowFilter = "ParameterSrNo= " + Conversion.C.Int(hsh["EmployerPraramaterSrNo"]);
-            DataRow row = GetValue(defaultView);
+            DataRow row = GetFirstRow(defaultView);
             defaultView.RowFilter = string.Empty;
             double num3 = Conversion.C.Dbl(Lookup(dsSalaryData.Tables[1], "ParameterSrNo", Conversion.C.Str(hsh["Deduction80CCDempContri"])));
             num3 += (row == null) ? 0.0 : Conversion.C.Dbl(row["Amount"]);
             // Sums types E and D but leaves out ParameterType D, and CheckNegative keeps a net
             // negative total from turning into a negative cap.
-            double num = CommonFunctions.CheckNegative(Conversion.C.Dbl(dtMonthlyData.Compute("SUM(Amount)", "ParameterType != 'D' and EarningOrDeductionType in('E','D')")));
+            double num = CommonFunctions.CheckNegative(Conversion.C.Dbl(dtMonthlyData.Compute("SUM(Amount)", "ParameterType <> 'D' and EarningOrDeductionType in('E','D')")));
             employerContri = CommonFunctions.GetMinimum(new double[] { num3, num });
             drResult["MaximumAllowed"] = employerContri;
             drResult["AmountAllowed"] = employerContri;
@@ -191,7 +189,7 @@ namespace TDS1617.Model.DAO {
         private static double GetEmployerMonthlyAmount(DataSet dsSalaryData, HybridDictionary hsh, DataTable dtMonthlyData) {
             DataView defaultView = dtMonthlyData.DefaultView;
             defaultView.RowFilter = "ParameterSrNo= " + Conversion.C.Int(hsh["EmployerPraramaterSrNo"]);
-            DataRow row = GetValue(defaultView);
+            DataRow row = GetFirstRow(defaultView);
             defaultView.RowFilter = string.Empty;
             if (row != null) {
                 return Conversion.C.Dbl(row["Amount"]);

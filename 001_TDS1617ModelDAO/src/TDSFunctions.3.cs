@@ -1,8 +1,5 @@
 using System.Web;
 
-using TDS1617.Model.DataModel;
-using EasyPay.java.sql;
-using Message;
 
 namespace TDS1617.Model.DAO
 {

@@ -2,8 +2,6 @@ using System ;
 using System.Data ;
 using System.Collections.Specialized ;
 using EasyPay.Model.DAO ;
-using EasyPay.Model.Util ;
-using EasyPay.Exceptions ;
 using System.Web ;
 using Telerik.Web.UI ;
 using System.Web.UI.WebControls;
@@ -13,16 +11,10 @@ using CrystalDecisions.Shared ;
 
 using Ionic.Zip ;
 
-using TDS1617.Data.Component ;
-using TDS1617.Exceptions ;
 using TDS1617.Mst ;
-using TDS1617.Mst.DAO ; 
 using TDS1617.Utils ;
-using TDS1617.Web ;
-using TDS1617.Web.MST ;
 using TDS1617.Model.DAO;
 using EasyPay;
-using RightsManager;
 
 namespace  TDS1617.Model.DAO
 {

@@ -4,8 +4,6 @@ using Conversion;
 using TDS1718.Mst;
 using TDS1718.Utils;
 using System.Collections.Specialized;
-using TDS17172018;
-using TDS1718.Model.Mst;
 namespace TDS1718.Model.DAO
 {
     public partial class TDSFunctions

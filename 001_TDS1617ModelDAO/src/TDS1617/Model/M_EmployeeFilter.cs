@@ -1,12 +1,8 @@
 namespace TDS1617.Model
 {
     using EasyPay;
-    using EasyPay.Constants;
     using EasyPay.Model;
     using EasyPay.Model.DAO;
-    using EasyPay.Resources;
-    using EasyPay.Security;
-    using SubSonic;
     using TDS1617;
     using System.Collections.Specialized;
     using System.Data;
