@@ -1,6 +1,4 @@
--- EasyPay on MariaDB: the tables that the sign-in reads, in their plainest form. Names and
--- columns follow the domain entities of 009_EasyPayDomain (TblCompany, TblUserrole, TblEmployee,
--- TblUser, TblPages: field m_x is column x).
+-- EasyPay on MariaDB: the tables that the sign-in reads (008's DAO_Login), in their plainest form.
 CREATE DATABASE IF NOT EXISTS easypay CHARACTER SET utf8mb4;
 -- The account of Web.config's connection settings.
 CREATE USER IF NOT EXISTS 'easypay'@'localhost' IDENTIFIED BY 'easypay';
@@ -8,77 +6,50 @@ CREATE USER IF NOT EXISTS 'easypay'@'127.0.0.1' IDENTIFIED BY 'easypay';
 GRANT ALL PRIVILEGES ON easypay.* TO 'easypay'@'localhost', 'easypay'@'127.0.0.1';
 USE easypay;
 
-CREATE TABLE IF NOT EXISTS tbl_company (
-  company_pid INT AUTO_INCREMENT PRIMARY KEY,
-  companycode VARCHAR(50) NOT NULL UNIQUE,
-  companyname VARCHAR(200) NOT NULL,
-  companytitle VARCHAR(200),
-  companycreationdate DATETIME
+CREATE TABLE IF NOT EXISTS app_company (
+  company_id INT AUTO_INCREMENT PRIMARY KEY,
+  company_code VARCHAR(50) NOT NULL UNIQUE,
+  company_name VARCHAR(200) NOT NULL
 );
 
-CREATE TABLE IF NOT EXISTS tbluserrole (
-  userrole_pid INT AUTO_INCREMENT PRIMARY KEY,
-  company_fid INT NOT NULL,
-  userrolename VARCHAR(100) NOT NULL,
-  userrolecode VARCHAR(50),
-  issystemdefined TINYINT(1) NOT NULL DEFAULT 0,
-  deactivationdate DATETIME,
-  comments VARCHAR(500),
-  modulemaster_fid VARCHAR(50),
-  isdeactivated TINYINT(1) NOT NULL DEFAULT 0
+-- login_password holds Users.EncryptPassword of the password.
+CREATE TABLE IF NOT EXISTS app_user (
+  user_id INT AUTO_INCREMENT PRIMARY KEY,
+  company_id INT NOT NULL,
+  login_name VARCHAR(100) NOT NULL,
+  login_password VARCHAR(200) NOT NULL,
+  role_code VARCHAR(50),
+  role_id INT,
+  employee_id INT NOT NULL DEFAULT 0,
+  active TINYINT(1) NOT NULL DEFAULT 1,
+  UNIQUE (company_id, login_name)
 );
 
-CREATE TABLE IF NOT EXISTS tbl_employee (
-  employee_pid INT AUTO_INCREMENT PRIMARY KEY,
-  company_fid INT NOT NULL,
-  employeecode VARCHAR(50) NOT NULL,
-  title VARCHAR(20),
-  fname VARCHAR(100),
-  mname VARCHAR(100),
-  lname VARCHAR(100),
-  gender VARCHAR(10),
-  dateofbirth DATE,
-  dateofjoining DATE,
-  dateofexit DATE,
-  pan VARCHAR(20),
-  UNIQUE (company_fid, employeecode)
-);
-
-CREATE TABLE IF NOT EXISTS tbl_user (
-  user_pid INT AUTO_INCREMENT PRIMARY KEY,
-  company_fid INT NOT NULL,
-  loginusername VARCHAR(100) NOT NULL,
-  loginpassword VARCHAR(200) NOT NULL,
-  employee_fid INT NOT NULL DEFAULT 0,
-  userrole_fid INT,
-  passwordchangedate DATETIME,
-  isuserdisabled TINYINT(1) NOT NULL DEFAULT 0,
-  applicabledate DATETIME,
-  UNIQUE (company_fid, loginusername)
-);
-
-CREATE TABLE IF NOT EXISTS tbl_pages (
+-- The pages of the main page's menu; a page without module_name belongs to every module.
+CREATE TABLE IF NOT EXISTS app_page (
   page_id INT PRIMARY KEY,
-  elemtype VARCHAR(20),
-  title VARCHAR(200),
-  isroot SMALLINT NOT NULL DEFAULT 0,
-  isparent SMALLINT NOT NULL DEFAULT 0,
-  parentid INT NOT NULL DEFAULT 0,
-  menuindex DOUBLE NOT NULL DEFAULT 0,
-  prefix VARCHAR(200),
-  url VARCHAR(300),
-  pagetype VARCHAR(20),
-  querystring VARCHAR(300),
-  suffix VARCHAR(200),
-  img VARCHAR(200),
-  tip VARCHAR(200),
-  tgt VARCHAR(50),
-  usertype VARCHAR(20),
-  moduleep TINYINT(1) NOT NULL DEFAULT 0,
-  moduleess TINYINT(1) NOT NULL DEFAULT 0,
-  modulemss TINYINT(1) NOT NULL DEFAULT 0,
-  toolbaritem TINYINT(1) NOT NULL DEFAULT 0,
-  relatedmenuid INT NOT NULL DEFAULT 0,
-  isnotapplicable INT NOT NULL DEFAULT 0,
-  tag VARCHAR(100)
+  page_name VARCHAR(200) NOT NULL,
+  page_url VARCHAR(300) NOT NULL,
+  module_name VARCHAR(50)
+);
+
+CREATE TABLE IF NOT EXISTS app_resource (
+  res_id INT AUTO_INCREMENT PRIMARY KEY,
+  company_id INT NOT NULL,
+  code VARCHAR(100) NOT NULL,
+  name VARCHAR(200)
+);
+
+CREATE TABLE IF NOT EXISTS app_employee (
+  employee_id INT AUTO_INCREMENT PRIMARY KEY,
+  company_id INT NOT NULL,
+  employee_code VARCHAR(50) NOT NULL,
+  first_name VARCHAR(100),
+  last_name VARCHAR(100)
+);
+
+-- The databases offered at sign-in in multi-database mode (comma-separated), by key.
+CREATE TABLE IF NOT EXISTS app_database_key (
+  key_code VARCHAR(100) PRIMARY KEY,
+  database_list VARCHAR(1000) NOT NULL
 );

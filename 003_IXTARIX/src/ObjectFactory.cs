@@ -16,11 +16,15 @@ namespace IXTARIX
         /// <returns>Object into the fully namespace qualified caller can typecast the object</returns>
         public static object CreateObject(string className)
         {
-            //Fetchs the DLLPath from the Configuration File
-            string dllPath = @"bin\" + WebConfigurationManager.AppSettings["TDSKernel.DLL"];
-            // The type name is "bin\" + the TDSKernel.DLL setting + ".IXTARIX." + className. A
-            // null assembly name makes Activator search the executing assembly.
-            return Activator.CreateInstance(null, dllPath + ".IXTARIX." + className).Unwrap();
+            // The module's own models and DAOs are found in this assembly (deployed as the
+            // TDSKernel.DLL setting names it, IXTARIX.dll) by the key's last part, without a
+            // "Dao" suffix; any other key is left to the EasyPay factory.
+            string name = className.Substring(className.LastIndexOf('.') + 1);
+            if (name.EndsWith("Dao") && name.Length > 3) name = name.Substring(0, name.Length - 3);
+            foreach (Type type in typeof(ObjectFactory).Assembly.GetTypes())
+                if (type.Namespace != null && type.Namespace.StartsWith("IXTARIX.Model") && string.Equals(type.Name, name, StringComparison.OrdinalIgnoreCase))
+                    return Activator.CreateInstance(type);
+            return EasyPay.ObjectFactory.CreateObject(className);
         }
     }
 }

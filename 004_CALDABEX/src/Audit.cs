@@ -1,4 +1,5 @@
 using EasyPay.Core;
+using EasyPay;
 
 namespace CALDABEX
 {

@@ -10,12 +10,7 @@ using System.Web.UI.WebControls.WebParts;
 using EasyPay.Model;
 using CALDABEX.Model;
 using CALDABEX.Model.DAO;
-using CALDABEX.Model.BusComp;
 using CALDABEX.Mst;
-using CALDABEX.Model.DAO.SQLServer;
-using CALDABEX.Mst.DAO;
-using CALDABEX.Model.DAO.Oracle;
-using CALDABEX.Mst.DAO.Oracle;
 
 namespace CALDABEX {
     /// <summary>
@@ -33,6 +28,12 @@ namespace CALDABEX {
 
             string AsmNmSpace = "CALDABEX.Model.DAO." + WebConfigurationManager.AppSettings["DBType"];
 
+            // The callers also name a class by a dotted full name: a class of a loaded assembly
+            // (EasyPay's data classes), or one of this module's data classes as
+            // "CALDABEX.Model.DAO.<Name>DAO" (its DBType class <Name>).
+            Type type = FindType(AsmNmSpace, className);
+            if (type != null) return Activator.CreateInstance(type);
+
             // A null assembly name makes Activator look the type up in the calling assembly. A
             // name that does not resolve there throws rather than returning null.
             System.Runtime.Remoting.ObjectHandle oh = System.Activator.CreateInstance(null, AsmNmSpace + "." + className);
@@ -40,6 +41,25 @@ namespace CALDABEX {
             // Unwrap returns the created instance. Callers cast it to the interface they expect,
             // so a type that does not implement it fails at the caller's cast.
             return oh.Unwrap();
+        }
+
+        /// <summary>
+        /// The DBType class of that name; else, for a dotted name, the class of that full name in
+        /// a loaded assembly, then the DBType class named by its last part, with or without a
+        /// trailing "DAO".
+        /// </summary>
+        private static Type FindType(string asmNmSpace, string className) {
+            Type type = typeof(ObjectFactory).Assembly.GetType(asmNmSpace + "." + className);
+            if (type != null || !className.Contains(".")) return type;
+            foreach (System.Reflection.Assembly asm in AppDomain.CurrentDomain.GetAssemblies()) {
+                type = asm.GetType(className);
+                if (type != null) return type;
+            }
+            string lastPart = className.Substring(className.LastIndexOf('.') + 1);
+            type = typeof(ObjectFactory).Assembly.GetType(asmNmSpace + "." + lastPart);
+            if (type == null && lastPart.EndsWith("DAO") && lastPart.Length > 3)
+                type = typeof(ObjectFactory).Assembly.GetType(asmNmSpace + "." + lastPart.Substring(0, lastPart.Length - 3));
+            return type;
         }
         #endregion
     }

@@ -9,6 +9,7 @@ namespace IXTARIX.Model
         public const string ChallanYrlDtlID = "ChallanYrlDtlID";
         public const string BankID = "BankID";
         public const string BankCode = "BankCode";
+        public const string BankName = "BankName";
         public const string AccountBankNo = "AccountBankNo";
         public const string BSRCode = "BSRCode";
         public const string BankAddress = "BankAddress";

@@ -13,6 +13,7 @@ namespace IXTARIX.Model
     /// </summary>
     public class M_PrintExport : EasyPay.Model.ModelBase, EasyPay.Model.IModel
     {
+        private static readonly du du = new du();
         #region "IModel Members"
         void EasyPay.Model.IModel.Save(object o)
         {

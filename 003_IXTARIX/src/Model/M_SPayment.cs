@@ -12,6 +12,7 @@ namespace IXTARIX.Model
     /// </summary>
     public class M_SPayment : EasyPay.Model.ModelBase, EasyPay.Model.IModel
     {
+        private static readonly du du = new du();
         #region IModel Members
         void EasyPay.Model.IModel.Save(object o)
         {

@@ -4,7 +4,6 @@ using System.IO;
 using EasyPay;
 using System.IO.Compression;
 using Telerik.Web.UI;
-using RightsManager;
 
 namespace IXTARIX.Model
 {
@@ -13,6 +12,7 @@ namespace IXTARIX.Model
     /// </summary>
     public class M_TDSCertificates : EasyPay.Model.ModelBase, EasyPay.Model.IModel
     {
+        private static readonly du du = new du();
         #region IModel Members
         void EasyPay.Model.IModel.Save(object o)
         {

@@ -5,8 +5,6 @@ using System.Collections.Specialized;
 using System.IO;
 using System.IO.Compression;
 using EasyPay;
-using RightsManager;
-using Message;
 using IXTARIX.Model.DAO;
 using System.Web.UI;
 using Telerik.Web.UI;
@@ -19,6 +17,7 @@ namespace IXTARIX.Model
     /// </summary>
     public class M_TDSChallan : EasyPay.Model.ModelBase, EasyPay.Model.IModel
     {
+        private static readonly du du = new du();
         #region IModel Members
         void EasyPay.Model.IModel.Save(object o)
         {

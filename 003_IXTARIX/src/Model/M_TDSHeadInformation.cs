@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using EasyPay;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
-using EasyPay.Exceptions;
 
 namespace IXTARIX.Model
 {

@@ -3,8 +3,6 @@ using System.Collections.Specialized;
 using EasyPay;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
-using EasyPay.Exceptions;
-using EasyPay.Model.DAO.Oracle;
 
 namespace IXTARIX.Model
 {

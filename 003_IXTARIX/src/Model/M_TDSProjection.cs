@@ -3,11 +3,9 @@ using System.Collections.Specialized;
 using System.Data;
 using EasyPay;
 using EasyPay.Model.DAO;
-using EasyPay.Exceptions;
 using System.Web;
 using EasyPay.Utils;
 using System.Xml.XPath;
-using EasyPay.NSasConnect;
 using EasyPay.Model;
 
 namespace IXTARIX.Model
@@ -72,7 +70,7 @@ namespace IXTARIX.Model
                     if (Hash.Contains("STATUSID") && !Conversion.C.IsBlank(Hash["STATUSID"]))
                     {
                         string str = "Status Updated to Id: " + Conversion.C.Str(Hash["STATUSID"]) + " In TDS Personnel";
-                        EasyPay.Audit.WriteAudit(Conversion.C.Str(Guid.NewGuid()), "Personnel No: " + EasyPay.Users.TanRegistrationNo, str, null, Enums.CRUDMode.Update, EasyPay.Core.AuditController.AuditTypes.Report);
+                        Audit.WriteAudit(Conversion.C.Str(Guid.NewGuid()), "Personnel No: " + EasyPay.Users.TanRegistrationNo, str, null, Enums.CRUDMode.Update, EasyPay.Core.AuditController.AuditTypes.Report);
                     }
 
                     Message = "Personnel Information Updated Successfully!";

@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using EasyPay;
-using EasyPay.Model.DAO.Oracle;
 using EasyPay.Model.DAO;
-using EasyPay.Exceptions;
-using EasyPay.Core.ProcessController;
-using EasyPay.Helpers;
 using EasyPay.Model;
 
 namespace IXTARIX.Model

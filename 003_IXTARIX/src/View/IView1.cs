@@ -1,5 +1,5 @@
 using System.Collections.Specialized;
-using Enums;
+using static EasyPay.Enums;
 
 namespace IXTARIX.View
 {

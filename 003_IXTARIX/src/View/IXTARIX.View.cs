@@ -12,7 +12,6 @@ using EasyPay.Utils;
 using EasyPay.Controller;
 using EasyPay.Model;
 using EasyPay.View;
-using Message;
 using Conversion;
 
 namespace IXTARIX.View

@@ -1,7 +1,7 @@
 using Conversion;
 using EasyPay;
 using EasyPay.Controller;
-using Enums;
+using static EasyPay.Enums;
 using System;
 using System.Collections.Specialized;
 using System.Configuration;
@@ -13,7 +13,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using IXTARIX.Core;
-using RightsManager;
 
 
 namespace IXTARIX.View

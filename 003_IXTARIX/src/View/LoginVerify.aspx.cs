@@ -12,9 +12,8 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using EasyPay;
 using EasyPay.Core;
-using Enums;
+using static EasyPay.Enums;
 using IXTARIX.Core;
-using RightsManager;
 using EasyPay.Model.DAO;
 
 

@@ -9,8 +9,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using IXTARIX.Core;
-using Enums;
-using RightsManager;
+using static EasyPay.Enums;
 
 
 namespace IXTARIX.View

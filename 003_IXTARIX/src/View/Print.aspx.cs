@@ -9,7 +9,7 @@ using EasyPay.View;
 using EasyPay.Model;
 using EasyPay.Controller;
 using Helper.Web;
-using Enums;
+using static EasyPay.Enums;
 using Helper;
 using msg;
 using IXTARIX.Rpt;

@@ -1,6 +1,6 @@
 using System;
 using Conversion;
-using Enums;
+using static EasyPay.Enums;
 using Helper;
 using Helper.Web;
 using EasyPay;

@@ -6,7 +6,7 @@ using EasyPay.View;
 using EasyPay.Model;
 using EasyPay.Controller;
 using Helper.Web;
-using Enums;
+using static EasyPay.Enums;
 using Helper;
 using System.Web.UI;
 using System.Web.UI.WebControls;

@@ -9,8 +9,7 @@ using EasyPay;
 using EasyPay.View;
 using EasyPay.Utils;
 using EasyPay.Controller;
-using EasyPay.Rptv.v;
-using Enums;
+using static EasyPay.Enums;
 
 namespace IXTARIX.View
 {
@@ -18,7 +17,7 @@ namespace IXTARIX.View
 	/// Page where an employee picks an estimated tax amount for each of the twelve months of the
 	/// tax year, from April (04) through March (03).
 	/// </summary>
-	public class TDSInformation_Monthly : BasePage, IView
+	public class TDSInformation_Monthly : EasyPay.View.BasePage, IView
 	{
 		protected System.Web.UI.UpdatePanel UpdatePanel1;
 		protected msg.ActionMessage ActionMessage1;

@@ -3,8 +3,7 @@ using System.Collections.Specialized;
 
 using EasyPay;
 using EasyPay.View;
-using EasyPay.Rptv.v;
-using Enums;
+using static EasyPay.Enums;
 using EasyPay.Utils;
 using EasyPay.Controller;
 

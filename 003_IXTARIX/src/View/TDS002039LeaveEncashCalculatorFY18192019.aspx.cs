@@ -2,10 +2,9 @@ using System;
 using System.Collections.Specialized;
 using EasyPay;
 using EasyPay.Controller;
-using EasyPay.Rptv.v;
 using EasyPay.Utils;
 using EasyPay.View;
-using Enums;
+using static EasyPay.Enums;
 using System.Data;
 using FarPoint.Win.Spread.UndoRedo;
 using IXTARIX.Mst;
@@ -17,7 +16,7 @@ namespace IXTARIX.View
     /// Splits the leave encashment received into exempt and taxable parts, using the smallest of
     /// four limits.
     /// </summary>
-    public class TDSLeaveEncashmentCalculator : BasePage, IView
+    public class TDSLeaveEncashmentCalculator : EasyPay.View.BasePage, IView
     {
         private IController controller;
 

@@ -11,16 +11,17 @@ using System.Web.Services;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using EasyPay.Controller;
+using EasyPay;
 using EasyPay.Utils;
 using EasyPay.View;
 using IXTARIX.Model.DAO;
 using IXTARIX.Rpt;
-using Enums = EasyPay.Model.Enums;
+using Enums = EasyPay.Enums;
 using Telerik.Web.UI;
 
     #endregion NameSpaces
 
-    public class TDSCertificates : BasePage, IView
+    public class TDSCertificates : EasyPay.View.BasePage, IView
     {
         #region Variables
         protected UpdatePanel UpdatePanel1;

@@ -6,11 +6,9 @@ using System.Collections.Specialized;
 using System.Data;
 using EasyPay.Controller;
 using EasyPay.Model;
-using Utility;
 using EasyPay;
+using Result = EasyPay.Enums.Result;
 using msg;
-using Malta;
-using RightsManager;
 using Helper;
 
 

@@ -13,7 +13,7 @@ using EasyPay.Model;
 using EasyPay.View;
 namespace IXTARIX.View
 {
-    public class TDSChallan_Add : BasePage, IView
+    public class TDSChallan_Add : EasyPay.View.BasePage, IView
     {
          #region "DECLARATION"
         protected msg.ActionMessage ActionMessage1;

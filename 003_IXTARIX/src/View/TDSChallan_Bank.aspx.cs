@@ -6,12 +6,10 @@ using System.Collections.Specialized;
 using System.Data;
 using EasyPay.Controller;
 using EasyPay.Model;
-using Utility;
 using Helper;
 using EasyPay;
+using Result = EasyPay.Enums.Result;
 using msg;
-using Malta;
-using RightsManager;
 using Telerik.Web.UI;
 
 

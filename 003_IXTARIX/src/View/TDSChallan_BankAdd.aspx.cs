@@ -7,10 +7,9 @@ using System.Collections.Specialized;
 using System.Data;
 using EasyPay.Controller;
 using EasyPay.Model;
-using Utility;
 using EasyPay;
+using Result = EasyPay.Enums.Result;
 using msg;
-using Malta;
 using System.Web.UI.WebControls;
 using Helper;
 
@@ -20,7 +19,7 @@ namespace IXTARIX.View
     /// <summary>
     /// Add, edit or view form for one bank; the mode comes from the PageType query string value.
     /// </summary>
-    public class TDSChallan_BankAdd : BasePage, IView
+    public class TDSChallan_BankAdd : EasyPay.View.BasePage, IView
     {
         protected System.Web.UI.UpdatePanel UpdatePanel1;
         protected System.Web.UI.WebControls.Panel Panel1;
@@ -148,7 +147,7 @@ namespace IXTARIX.View
                 if (dt.Rows.Count > 0)
                 {
                     SetTextData(txtBankCode, dt.Rows[0][IXTARIX.Model.Key.BankCode]);
-                    SetTextData(txtBankName, dt.Rows[0][EasyPay.Model.Key.BankName]);
+                    SetTextData(txtBankName, dt.Rows[0][IXTARIX.Model.Key.BankName]);
                     SetTextData(txtAccountBankNo, dt.Rows[0][IXTARIX.Model.Key.AccountBankNo]);
                     SetTextData(txtBSRCode, dt.Rows[0][IXTARIX.Model.Key.BSRCode]);
                     SetTextData(txtBankAddress, dt.Rows[0][IXTARIX.Model.Key.BankAddress]);
@@ -169,7 +168,7 @@ namespace IXTARIX.View
         {
             Hash = new HybridDictionary();
             Hash[IXTARIX.Model.Key.BankCode] = GetTextData(txtBankCode);
-            Hash[EasyPay.Model.Key.BankName] = GetTextData(txtBankName);
+            Hash[IXTARIX.Model.Key.BankName] = GetTextData(txtBankName);
             Hash[IXTARIX.Model.Key.AccountBankNo] = GetTextData(txtAccountBankNo);
             Hash[IXTARIX.Model.Key.BSRCode] = GetTextData(txtBSRCode);
             Hash[IXTARIX.Model.Key.BankAddress] = GetTextData(txtBankAddress);

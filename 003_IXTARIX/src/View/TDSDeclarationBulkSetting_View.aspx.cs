@@ -9,7 +9,6 @@ using System.Web.UI;
 using System.Web.Configuration;
 using EasyPay.Controller;
 using EasyPay.Model;
-using EasyPay.Security;
 using EasyPay;
 using IXTARIX.Rpt;
 

@@ -3,7 +3,6 @@ using System.Data;
 using EasyPay;
 using EasyPay.Controller;
 using EasyPay.Model;
-using EasyPay.Security;
 using System.Collections.Specialized;
 using IXTARIX.Model.DAO;
 using IXTARIX.Rpt;

@@ -7,8 +7,6 @@ using EasyPay;
 using EasyPay.Controller;
 using EasyPay.Model;
 using EasyPay.View;
-using RightsManager;
-using Utility;
 using msg;
 using Helper;
 

@@ -6,11 +6,9 @@ using System.Collections.Specialized;
 using System.Data;
 using EasyPay.Controller;
 using EasyPay.Model;
-using Utility;
 using EasyPay;
+using Result = EasyPay.Enums.Result;
 using msg;
-using Malta;
-using RightsManager;
 using Helper;
 
 
@@ -20,7 +18,7 @@ namespace IXTARIX.View
     /// Lists one employee's investment declarations for a TAN and year, with delete. The employee
     /// name and code shown come from the query string.
     /// </summary>
-    public class TDSDeclaration_DeclarationList : BasePage, IView
+    public class TDSDeclaration_DeclarationList : EasyPay.View.BasePage, IView
     {
 
 

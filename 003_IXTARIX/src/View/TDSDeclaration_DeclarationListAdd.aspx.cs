@@ -10,7 +10,6 @@ using Telerik.Web.UI;
 using EasyPay;
 using CustomizedValidators;
 using IXTARIX.Model;
-using IXTARIX.Controller;
 
 namespace IXTARIX.View
 {

@@ -7,7 +7,6 @@ using System.Data;
 using Telerik.Web.UI;
 
 using IXTARIX.Model;
-using IXTARIX.Controller;
 using EasyPay;
 using EasyPay.Utils;
 

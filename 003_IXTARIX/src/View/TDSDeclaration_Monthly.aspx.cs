@@ -6,7 +6,6 @@ using System.Collections.Specialized;
 using System.Data;
 
 using IXTARIX.Model;
-using IXTARIX.Controller;
 using EasyPay;
 
 namespace IXTARIX.View

@@ -12,12 +12,11 @@ using EasyPay.Controller;
 using EasyPay.View;
 using IXTARIX.Model;
 using Conversion;
-using Enums;
-using Message;
+using static EasyPay.Enums;
 
 namespace IXTARIX.View
 {
-    public partial class TDSDeclaration_ProjectionSettings : BasePage, IView
+    public partial class TDSDeclaration_ProjectionSettings : EasyPay.View.BasePage, IView
     {
         IController zh;
 

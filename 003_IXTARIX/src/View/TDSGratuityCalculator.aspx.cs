@@ -14,7 +14,7 @@ using IXTARIX.Mst;
 
 namespace IXTARIX.View
 {
-    public partial class TDSGratuityCalculator : BasePage,IView
+    public partial class TDSGratuityCalculator : EasyPay.View.BasePage,IView
     {
         /// <summary>
         /// Page that splits a retirement gratuity into exempt and taxable parts from the employee's

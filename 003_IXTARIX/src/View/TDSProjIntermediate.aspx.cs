@@ -13,7 +13,8 @@ using EasyPay.Controller;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
 using EasyPay.View;
-using Enums;
+using static EasyPay.Enums;
+using static Conversion.ValueConverter;
 using Conversion;
 using IXTARIX.Model;
 using IXTARIX.Rpt;
@@ -115,7 +116,7 @@ namespace IXTARIX.View
         protected void Page_Load(object sender, EventArgs e)
         {            
             controller = new C_Default(this);
-            controller.DataModel = new M_TDSProjection();
+            controller.DataModel = new IXTARIX.Model.M_TDSProjection();
             if (!IsPostBack)
             {                             
                 LoadSessionUsers();

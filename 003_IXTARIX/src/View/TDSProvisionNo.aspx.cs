@@ -12,12 +12,13 @@ using EasyPay.Controller;
 using EasyPay.Model;
 using EasyPay.View;
 using Conversion;
-using Enums;
+using static EasyPay.Enums;
+using static Conversion.ValueConverter;
 using IXTARIX.Model;
 
 namespace IXTARIX.View
 {
-    public partial class TDSProvisionNo : BasePage, IView
+    public partial class TDSProvisionNo : EasyPay.View.BasePage, IView
     {
         #region Declarations
         /// <summary>

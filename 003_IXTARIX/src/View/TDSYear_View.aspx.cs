@@ -1,8 +1,7 @@
 using System;
 using System.Data;
 using IXTARIX.Utils;
-using Enums;
-using Message;
+using static EasyPay.Enums;
 using EasyPay.View;
 using EasyPay.Controller;
 using IXTARIX.Model;

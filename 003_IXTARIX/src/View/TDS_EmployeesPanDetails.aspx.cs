@@ -1,8 +1,6 @@
 using EasyPay;
-using EasyPay.Business;
 using EasyPay.Controller;
 using EasyPay.Utils;
-using EasyPay.Utils.Library;
 using EasyPay.View;
 using System;
 using System.Collections.Specialized;

@@ -11,12 +11,12 @@ using System.Collections.Specialized;
 
 using EasyPay;
 using EasyPay.Utils;
-using EasyPay.Business;
 using EasyPay.View;
-using EasyPay.Utils.Library;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
 using EasyPay.Controller;
+using static Conversion.ValueConverter;
+using static IXTARIX.View.TaxPlanningKeys;
 using Telerik.Web.UI;
 using Telerik.Web.UI.GridExcelBuilder;
 

@@ -8,7 +8,6 @@ using System.IO;
 using EasyPay;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
-using Conversion = EasyPay.Utils.ConversionHelper.Conversion;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 

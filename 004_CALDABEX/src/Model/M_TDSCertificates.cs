@@ -4,7 +4,6 @@ using System.Web;
 using EasyPay;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
-using Conversion = EasyPay.Utils.ConversionHelper.Conversion;
 
 namespace CALDABEX.Model
 {

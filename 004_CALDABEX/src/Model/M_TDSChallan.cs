@@ -6,7 +6,6 @@ using System.Web;
 using EasyPay;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
-using Conversion = EasyPay.Utils.ConversionHelper.Conversion;
 
 using CALDABEX.Model.DAO;
 

@@ -177,7 +177,7 @@ namespace CALDABEX.Model
                         this.ResultType = Enums.Result.Successfull;
 
                         //'Set 100% in Progress bar
-                        status.Status = 100.0;
+                        status.Status = 100;
                         status.CurrentPosition = 1;
                         status.Count = 1;
                         ProgressInfo.SetEntityStatus(strfunc, status);

@@ -130,5 +130,6 @@ namespace CALDABEX.Model
         public const string m_stringModule = "m_stringModule";
         public const string m_stringOperationFailed = "m_stringOperationFailed";
         public const string m_stringUpdateCompletedSuccessfully = "m_stringUpdateCompletedSuccessfully";
+        public const string str76 = "str76";
     }
 }

@@ -6,7 +6,6 @@ using System.Collections;
 using System.Resources;
 using Telerik.Web.UI;
 using System.IO;
-using RightsManager;
 using FarPoint.Excel;
 using FarPoint.Win.Spread;
 using Conversion;

@@ -289,6 +289,23 @@ namespace CALDABEX.View
 			return string.Empty;
 		}
 
+		/// <summary>
+		/// Shows a value in the specified Webcontrol: the counterpart of GetTextData over the same
+		/// controls (a list selects the value when it holds it)
+		/// </summary>
+		protected void SetTextData(Control ctl, object value)
+		{
+			string text = ValueConverter.Str(value);
+			if(ctl is TextBox) ((TextBox)ctl).Text = text;
+			else if(ctl is RadTextBox) ((RadTextBox)ctl).Text = text;
+			else if(ctl is RadNumericTextBox) ((RadNumericTextBox)ctl).Text = text;
+			else if(ctl is Label) ((Label)ctl).Text = text;
+			else if(ctl is Button) ((Button)ctl).Text = text;
+			else if(ctl is HiddenField) ((HiddenField)ctl).Value = text;
+			else if(ctl is DropDownList && ((DropDownList)ctl).Items.FindByValue(text) != null) ((DropDownList)ctl).SelectedValue = text;
+			else if(ctl is RadComboBox && ((RadComboBox)ctl).FindItemByValue(text) != null) ((RadComboBox)ctl).SelectedValue = text;
+		}
+
 		protected string GetAttributeData(Control ctl,string attribute)
 		{
 			if (ctl is RadComboBox)

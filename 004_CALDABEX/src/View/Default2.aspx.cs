@@ -12,7 +12,7 @@ namespace CALDABEX.View {
     using EasyPay.Controller;
     using EasyPay.Model;
     using EasyPay.View;
-    using Enums;
+    using static EasyPay.Enums;
     using msg;
 
     public partial class TDSDeclaration_ProjectionSettings : BasePage, IView {

@@ -13,7 +13,6 @@ using System.Collections.Specialized;
 
 
 using Helper;
-using AppLogic;
 using Conversion;
 
 using EasyPay.Model;
@@ -22,8 +21,6 @@ using EasyPay.Utils;
 
 
 using EasyPay.Controller;
-using EasyPay.Data;
-using Models;
 
 #endregion
 namespace CALDABEX.View
@@ -98,15 +95,15 @@ namespace CALDABEX.View
             Hash = (HybridDictionary)obj;
             if (C.Str(Hash["NeedData"]) == "TDS_Document_Scan_Show")
             {
-                if (posController.DataModel.DataSource.Rows.Count > 0)
+                if (((System.Data.DataTable)posController.DataModel.DataSource).Rows.Count > 0)
                 {
-                    byte[] content = (byte[])posController.DataModel.DataSource.Rows[0]["DocumentScan"];
+                    byte[] content = (byte[])((System.Data.DataTable)posController.DataModel.DataSource).Rows[0]["DocumentScan"];
                     if (content.Length > 0)
                     {
-                        string fileName = Conversion.C.Str(posController.DataModel.DataSource.Rows[0]["SourceFile"]);
+                        string fileName = Conversion.C.Str(((System.Data.DataTable)posController.DataModel.DataSource).Rows[0]["SourceFile"]);
                         string extn = fileName.Substring(fileName.LastIndexOf('.'));
 
-                        string p1 = Server.MapPath(@"..\TempFiles") + @"\" + Helper.AppManager.GetUniqueString(true) + extn;
+                        string p1 = Server.MapPath(@"..\TempFiles") + @"\" + EasyPay.AppManager.GetUniqueString(true) + extn;
                         File.WriteAllBytes(p1, content);
                         p1 = (System.IO.Path.GetFileName(p1));
                         hdnFile.Value = p1;
@@ -116,10 +113,10 @@ namespace CALDABEX.View
             else if (C.Str(Hash["NeedData"]) == "TDS_Document_Show_By_Name")
             {
 
-                if (posController.DataModel.DataSource.Rows.Count > 0)
+                if (((System.Data.DataTable)posController.DataModel.DataSource).Rows.Count > 0)
                 {
-                    byte[] content = (byte[])posController.DataModel.DataSource.Rows[0]["XMLExportTxt"];
-                    string p1 = Server.MapPath(@"..\TempFiles") + @"\" + Helper.AppManager.GetUniqueString(true) + ".txt";
+                    byte[] content = (byte[])((System.Data.DataTable)posController.DataModel.DataSource).Rows[0]["XMLExportTxt"];
+                    string p1 = Server.MapPath(@"..\TempFiles") + @"\" + EasyPay.AppManager.GetUniqueString(true) + ".txt";
                     File.WriteAllBytes(p1, content);
                     p1 = (System.IO.Path.GetFileName(p1));
                     hdnFile.Value = p1;

@@ -14,7 +14,6 @@ using System.Collections.Specialized;
 
 
 using Helper;
-using AppLogic;
 
 using EasyPay;
 using EasyPay.Model;
@@ -168,7 +167,7 @@ namespace CALDABEX.View
         protected void Page_Load(object sender, EventArgs e)
         {
             pController = new C_Default(this);
-            pController.DataModel = new M_EmployeeFilter();
+            pController.DataModel = new CALDABEX.Model.M_EmployeeFilter();
             rbAllRecords.Attributes.Add("OnClick", "ControlEvents(this.id);");
             rbFilter.Attributes.Add("OnClick", "ControlEvents(this.id);");
             chkExitDate.Attributes.Add("OnClick", "ControlEvents(this.id);");

@@ -1,5 +1,6 @@
 using System.Collections.Specialized;
 using System.Web.UI;
+using EasyPay;
 
 namespace CALDABEX.View
 {

@@ -8,7 +8,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using Base;
 using EasyPay;
 using EasyPay.Controller;
 using EasyPay.Core;
@@ -22,6 +21,7 @@ using System.Collections.Specialized;
 
 namespace CALDABEX.View
 {
+    using AppManager = EasyPay.AppManager;
     public class LoginMain : BasePage, IView
     {
         #region Controls

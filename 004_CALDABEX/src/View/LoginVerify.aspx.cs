@@ -8,7 +8,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using Base;
 using Telerik.Web.UI;
 using EasyPay.Utils.Controls;
 using EasyPay;

@@ -17,7 +17,6 @@ using EasyPay.Utils;
 using EasyPay.Utils.Controls;
 using EasyPay.Model.DAO;
 
-using Base;
 
 namespace CALDABEX.View
 {

@@ -14,7 +14,6 @@ using EasyPay.Model.DAO;
 using EasyPay.Model;
 using EasyPay.View;
 using EasyPay.Utils;
-using Base;
 
 namespace CALDABEX.View
 {

@@ -7,7 +7,6 @@ using EasyPay;
 using EasyPay.Controller;
 using EasyPay.Model;
 using EasyPay.View;
-using EasyPay.Employee;
 using EasyPay.Core;
 using CALDABEX.Model;
 using CALDABEX.Rpt;
@@ -47,7 +46,7 @@ namespace CALDABEX.View
         {
             get
             {
-                return QS(64);
+                return QS(l.av(64));
             }
         }
 
@@ -58,7 +57,7 @@ namespace CALDABEX.View
         {
             get
             {
-                return QS(73);
+                return QS(l.av(73));
             }
         }
 
@@ -69,7 +68,7 @@ namespace CALDABEX.View
         {
             get
             {
-                return QS(70);
+                return QS(l.av(70));
             }
         }
 
@@ -80,7 +79,7 @@ namespace CALDABEX.View
         {
             get
             {
-                return QS(48);
+                return QS(l.av(48));
             }
         }
         #endregion Public Properties

@@ -41,7 +41,7 @@ namespace CALDABEX.View
 		{
 			get
 			{
-				return QS(64);
+				return QS(l.av(64));
 			}
 		}
 
@@ -52,7 +52,7 @@ namespace CALDABEX.View
 		{
 			get
 			{
-				return QS(73);
+				return QS(l.av(73));
 			}
 		}
 
@@ -63,7 +63,7 @@ namespace CALDABEX.View
 		{
 			get
 			{
-				return QS(70);
+				return QS(l.av(70));
 			}
 		}
 
@@ -74,7 +74,7 @@ namespace CALDABEX.View
 		{
 			get
 			{
-				return QS(48);
+				return QS(l.av(48));
 			}
 		}
 
@@ -208,7 +208,7 @@ namespace CALDABEX.View
 			{
 				// This query value chooses whether the result is offered as a Form 12BA download
 				// or a Form 16 download, and only one link is shown.
-				if (C.Str(QS(33)) == Strings.str109)
+				if (C.Str(QS(l.av(33))) == Strings.str109)
 				{
 					form12BAFileName = C.Str(Hash["FormName"]);
 					btnDownload_Form16.Visible=false;

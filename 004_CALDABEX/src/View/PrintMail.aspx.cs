@@ -9,7 +9,6 @@ using Conversion;
 using EasyPay.Controller;
 using EasyPay.Model;
 using EasyPay.View;
-using EasyPay.Employee;
 using EasyPay.Core;
 using msg;
 using CustomizedValidators;
@@ -67,7 +66,7 @@ namespace CALDABEX.View
         {
             get
             {
-                return QS(64);
+                return QS(l.av(64));
             }
         }
 
@@ -78,7 +77,7 @@ namespace CALDABEX.View
         {
             get
             {
-                return QS(73);
+                return QS(l.av(73));
             }
         }
 
@@ -89,7 +88,7 @@ namespace CALDABEX.View
         {
             get
             {
-                return QS(70);
+                return QS(l.av(70));
             }
         }
 
@@ -100,7 +99,7 @@ namespace CALDABEX.View
         {
             get
             {
-                return QS(48);
+                return QS(l.av(48));
             }
         }
         #endregion Public Properties

@@ -2,7 +2,6 @@ using System;
 
 
 using Helper.Web;
-using Helper.Web.Validators;
 
 namespace CALDABEX.View
 {

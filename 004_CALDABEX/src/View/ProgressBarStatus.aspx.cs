@@ -1,7 +1,6 @@
 using System;
 using Conversion;
 using Helper.Web;
-using Helper.Web.Validators;
 
 namespace CALDABEX.View
 {
@@ -28,7 +27,7 @@ namespace CALDABEX.View
 			// A count of 0 gives 0% instead of dividing by zero.
 			if (v_status.Count > 0)
 			{
-				ProgressPercentage = System.Math.Round((v_status.CurrentPosition / v_status.Count) * 100, 2) ;
+				ProgressPercentage = System.Math.Round(((double)v_status.CurrentPosition / v_status.Count) * 100, 2) ;
 			}
 			else
 			{

@@ -75,10 +75,10 @@ namespace CALDABEX.View
             this.itsController.DataModel = new M_TDSEmployeePANDetails();
             // Pushes the query-string year and registration, plus the application's year bounds,
             // to the page manager on every request.
-            PgMgr.SetValue(this, "TdsYear", TdsYear);
-            PgMgr.SetValue(this, "TanReg", TanReg);
-            PgMgr.SetValue(this, "StartYear", AppManager.StartYear);
-            PgMgr.SetValue(this, "EndYear", AppManager.EndYear);
+            Window.SetValue(this, "TdsYear", TdsYear);
+            Window.SetValue(this, "TanReg", TanReg);
+            Window.SetValue(this, "StartYear", AppManager.StartYear);
+            Window.SetValue(this, "EndYear", AppManager.EndYear);
 
             // The first load fills the grid here. Later rebinds come through NeedDataSource and
             // paging, which call ExeQry themselves.
@@ -106,8 +106,8 @@ namespace CALDABEX.View
             Hash[DAO.ModelAction] = DAO.GetDataTable;
             Hash[DAO.Procedure] = TDSFunctions.Get_EmployeeTDS;
             // The statement code is the logged-in user's id from session. If the session holds
-            // none, StrVal decides what is sent.
-            Hash[DAO.StatementCode] = StrVal(SessionValue.GetSessionValue("UserId"));
+            // none, ValueConverter.Str decides what is sent.
+            Hash[DAO.StatementCode] = ValueConverter.Str(SessionValue.GetSessionValue("UserId"));
             Hash["TanReg"] = TanReg;
             Hash["TdsYear"] = TdsYear;
             // Load runs the procedure and calls back into RenderView with this same dictionary.
@@ -138,14 +138,14 @@ namespace CALDABEX.View
             this.Hash = (HybridDictionary)renderObj;
 
             // The list branch: drop employees rejected by checkpan, then bind the rest.
-            if (StrVal(Hash[DAO.ModelAction]) == DAO.ModelList)
+            if (ValueConverter.Str(Hash[DAO.ModelAction]) == DAO.ModelList)
             {
                 var itsEmployee = FnRemoveDeletedEmps((System.Data.DataTable)itsController.DataModel.DataSource);
 
                 dgData.DataSource = itsEmployee;
                 RenderGridCols();
             }
-            else if (StrVal(Hash[DAO.ModelAction]) == DAO.GetDataTable)
+            else if (ValueConverter.Str(Hash[DAO.ModelAction]) == DAO.GetDataTable)
             {
                     // In the data-set branch the procedure returns at least three result sets.
                     // Indexing Tables[2] throws if fewer come back.
@@ -235,7 +235,7 @@ namespace CALDABEX.View
                                     // first block.
                                     var sBasic = 0;
                                     for (int i = 0; i < 12; i++)
-                                    { sBasic = sBasic + CInt(empDetail[i][2]); }
+                                    { sBasic = sBasic + ValueConverter.Int(empDetail[i][2]); }
 
                                     // An all-zero first block: rows 12 to 23 supply the values
                                     // instead.
@@ -361,7 +361,7 @@ namespace CALDABEX.View
                                     // halves.
                                     var sAlw = 0;
                                     for (int i = 0; i < 12; i++)
-                                    { sAlw = sAlw + CInt(empDetail[i][3]); }
+                                    { sAlw = sAlw + ValueConverter.Int(empDetail[i][3]); }
                                     // An all-zero column 3 in the first twelve rows switches these
                                     // columns to rows 12 to 23, as for column 2.
                                     if (sAlw == 0)
@@ -679,7 +679,7 @@ namespace CALDABEX.View
                 for (var i = 0; i < dt.Rows.Count; i++)
                 {
                     var dr = dt.Rows[i];
-                    var empcode = StrVal(dr["EmpCode"]);
+                    var empcode = ValueConverter.Str(dr["EmpCode"]);
 
                     // The result of this first call is not used. Only the second call below
                     // decides removal.

@@ -58,10 +58,10 @@ namespace CALDABEX.View
            
             itsController = new C_Default(this);
             this.itsController.DataModel = new M_TDSEmployeePANDetails();
-            PgMgr.SetValue(this, "TdsYear", TdsYear);
-            PgMgr.SetValue(this, "TanReg", TanReg);
-            PgMgr.SetValue(this, "StartYear", AppManager.StartYear);
-            PgMgr.SetValue(this, "EndYear", AppManager.EndYear);
+            Window.SetValue(this, "TdsYear", TdsYear);
+            Window.SetValue(this, "TanReg", TanReg);
+            Window.SetValue(this, "StartYear", AppManager.StartYear);
+            Window.SetValue(this, "EndYear", AppManager.EndYear);
 
             // The first load fills the grid. Later rebinds come from NeedDataSource.
             if (!IsPostBack)
@@ -85,7 +85,7 @@ namespace CALDABEX.View
             Hash[DAO.ModelAction] = DAO.ModelList;
             Hash[DAO.Procedure] = TDSFunctions.Get_EmployeeTDS;
             // The statement code is the logged-in user's id from session.
-            Hash[DAO.StatementCode] = StrVal(SessionValue.GetSessionValue("UserId"));
+            Hash[DAO.StatementCode] = ValueConverter.Str(SessionValue.GetSessionValue("UserId"));
             Hash["TanReg"] = TanReg;
             Hash["TdsYear"] = TdsYear;
             itsController.Load(this.Hash);
@@ -109,7 +109,7 @@ namespace CALDABEX.View
          
             this.Hash = (HybridDictionary)renderObj;
            
-            if (StrVal(Hash[DAO.ModelAction]) == DAO.ModelList)
+            if (ValueConverter.Str(Hash[DAO.ModelAction]) == DAO.ModelList)
             {
                 var itsEmployee = FnRemoveDeletedEmps((System.Data.DataTable)itsController.DataModel.DataSource);
 
@@ -129,7 +129,7 @@ namespace CALDABEX.View
                 for (var i = 0; i < dt.Rows.Count; i++)
                 { 
                     var dr = dt.Rows[i];
-                    var empcode =StrVal(dr["EmpCode"]); 
+                    var empcode =ValueConverter.Str(dr["EmpCode"]); 
                    
                     // The result of this call is not used. The check is run again below.
                     TDSFunctions.checkpan(empcode);
@@ -143,9 +143,9 @@ namespace CALDABEX.View
                     }
                     else {
                         // A kept row is one where checkpan returned false. The negation stored
-                        // here is therefore true, converted by CInt, for every kept row.
-                        dr["Deleted"] = CInt(!TDSFunctions.checkpan(empcode));
-                        dr["HasPaySheet"] = CInt(!TDSFunctions.checkpan(empcode));
+                        // here is therefore true, converted by ValueConverter.Int, for every kept row.
+                        dr["Deleted"] = ValueConverter.Int(!TDSFunctions.checkpan(empcode));
+                        dr["HasPaySheet"] = ValueConverter.Int(!TDSFunctions.checkpan(empcode));
                     }
                 }
             }

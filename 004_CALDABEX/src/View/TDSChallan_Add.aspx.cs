@@ -12,6 +12,7 @@ using CALDABEX.Model;
 using CALDABEX.Model.DAO;
 using System.Data;
 using CommonFunctions = CALDABEX.Mst.CommonFunctions;
+using static CALDABEX.View.ChallanKeys;
 
 namespace CALDABEX.View
 {

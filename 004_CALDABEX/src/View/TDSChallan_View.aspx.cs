@@ -9,7 +9,6 @@ using EasyPay.View;
 using EasyPay.Model;
 using EasyPay.Controller;
 using EasyPay;
-using Helper.Core;
 using System.Data;
 
 namespace CALDABEX.View

@@ -14,6 +14,7 @@ using EasyPay.Model;
 using EasyPay.Controller;
 using EasyPay;
 using EasyPay.Utils;
+using CALDABEX.Rpt;
 
 namespace CALDABEX.View
 {

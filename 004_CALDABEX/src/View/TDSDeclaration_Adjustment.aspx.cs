@@ -13,7 +13,6 @@ using CALDABEX.Utils;
 using EasyPay.View;
 using EasyPay.Model;
 using EasyPay;
-using Helper.Core;
 using msg;
 
 namespace CALDABEX.View

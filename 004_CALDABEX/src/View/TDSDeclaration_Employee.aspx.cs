@@ -6,7 +6,7 @@ using EasyPay.View;
 using EasyPay.Utils;
 using EasyPay.Controller;
 using EasyPay.Model;
-using Enums;
+using static EasyPay.Enums;
 using Conversion;
 using System.Data;
 using msg;
@@ -62,7 +62,7 @@ namespace CALDABEX.View
             Hash["Mode"] = "Load";
             Hash["CommandType"] = "GetEmployeeList";
 
-            Hash["EmployeeID"] = ValueConverter.Str(SessionValue.GetSessionValue("Emp"));
+            Hash["EmployeeID"] = Conversion.ValueConverter.Str(SessionValue.GetSessionValue("Emp"));
 
             Hash["TanReg"] = TanReg;
             Hash["TdsYear"] = TdsYear;
@@ -97,7 +97,7 @@ namespace CALDABEX.View
         void IView.RenderView(object objdata)
         {
             Hash = (HybridDictionary)objdata;
-            if (ValueConverter.Str(Hash["CommandType"]) == "GetEmployeeList")
+            if (Conversion.ValueConverter.Str(Hash["CommandType"]) == "GetEmployeeList")
             {
                 dgData.DataSource = (DataTable)c.DataModel.DataSource;
                 RenderGridCols();

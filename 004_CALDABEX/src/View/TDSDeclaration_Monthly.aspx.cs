@@ -5,7 +5,7 @@ using EasyPay.View;
 using EasyPay.Utils;
 using EasyPay.Controller;
 using EasyPay.Model;
-using Enums;
+using static EasyPay.Enums;
 using Conversion;
 using System.Data;
 using msg;

@@ -10,11 +10,10 @@ using EasyPay.Controller;
 using EasyPay.Model;
 using EasyPay.View;
 using Conversion;
-using Enums;
+using static EasyPay.Enums;
 using Telerik.Web.UI;
 using System.Data;
 using System.Web.Configuration;
-using AccesMgt;
 using CALDABEX.Model;
 using CALDABEX.Model.DAO;
 

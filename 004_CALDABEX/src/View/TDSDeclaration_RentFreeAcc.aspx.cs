@@ -10,7 +10,7 @@ namespace CALDABEX.View
     using Telerik.Web.UI;
     using CALDABEX.Model;
     using CALDABEX.Model.DAO;
-    using Enums;
+    using static EasyPay.Enums;
 
     public class TDSDeclaration_RentFreeAcc : BasePage, IView
     {

@@ -4,6 +4,7 @@ using EasyPay.Controller;
 using Conversion;
 using Telerik.Web.UI;
 using System.Web.UI.WebControls;
+using static CALDABEX.View.PageKeys;
 
 namespace CALDABEX.View
 {

@@ -12,8 +12,8 @@ using Telerik.Web.UI;
 using System.IO;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using EasyPay.DAO;
 using CALDABEX.Mst;
+using static CALDABEX.View.PageKeys;
 
 namespace CALDABEX.View
 {

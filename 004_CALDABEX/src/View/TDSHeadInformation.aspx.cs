@@ -3,6 +3,7 @@ using EasyPay.View;
 using EasyPay.Controller;
 using Conversion;
 using CALDABEX.Utils;
+using static CALDABEX.View.PageKeys;
 
 namespace CALDABEX.View
 {

@@ -235,7 +235,7 @@ namespace CALDABEX.View {
             }
             // The window closes after both branches, including when Create does not report
             // success.
-            this.Window.Close(this);
+            Window.Close(this);
 
         }
 
@@ -250,7 +250,7 @@ namespace CALDABEX.View {
             // In ADD mode a success is shown as a message. In any other mode a success closes the
             // window and signals FORM_CHANGE to the opener.
             if ((type == Enums.Result.Success) && (QS("iselect") != "ADD")) {
-                this.Window.Close(this, "FORM_CHANGE");
+                Window.Close(this, "FORM_CHANGE");
                 return;
             }
             this.ShowMessage(this.ActionMessage1, type, title, message, details);

@@ -215,7 +215,7 @@ namespace CALDABEX.View {
 
             this.c.Create(this.Hash);
             // The closing message shows the exempt amount, even though its wording says "Taxable".
-            this.Window.Close(this, "Taxable = " + this.txtExempt.Text + " have been updated.");
+            Window.Close(this, "Taxable = " + this.txtExempt.Text + " have been updated.");
         }
 
         /// <summary>

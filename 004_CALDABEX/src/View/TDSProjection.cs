@@ -20,6 +20,7 @@ using CALDABEX.Utils;
 using CALDABEX.Rpt;
 
 using EasyPay;
+using CALDABEX.Rpt;
 
 namespace CALDABEX.View {
     public class TDSProjection : BasePage, EasyPay.View.IView {
@@ -92,10 +93,10 @@ namespace CALDABEX.View {
             this.btnCancel.Attributes.Add(Util.Properties.ALERT, Util.Properties.CANCEL_MSG);
             this.btnProjection.Attributes.Add(Util.Properties.ALERT, Util.Properties.OK_MSG);
 
-            base.Window.SetValue(this, Util.Properties.LTAN_REG_ID, TanReg);
-            base.Window.SetValue(this, Util.Properties.XTDS_YEAR, TdsYear);
-            base.Window.SetValue(this.Page, Util.Properties.WINDOW_MODE, Util.Properties.DIALOG);
-            base.Window.SetValue(this, Util.Properties.ICOMPANY_ID, CALDABEX.Model.DAO.TDSFunctions.xg("iCompany_id"));
+            Window.SetValue(this, Util.Properties.LTAN_REG_ID, TanReg);
+            Window.SetValue(this, Util.Properties.XTDS_YEAR, TdsYear);
+            Window.SetValue(this.Page, Util.Properties.WINDOW_MODE, Util.Properties.DIALOG);
+            Window.SetValue(this, Util.Properties.ICOMPANY_ID, CALDABEX.Model.DAO.TDSFunctions.xg("iCompany_id"));
 
             if (!this.IsPostBack) {
                 this.LoadReports();
@@ -142,7 +143,7 @@ namespace CALDABEX.View {
         /// Redirects to Employee Selection Page.
         /// </summary>
         protected void btnEmpFilter_Click(object sender, EventArgs e) {
-            this.Window.Execute_Sync(this, Util.JavaScript.OPEN_EMPLOYEE_SELECTION_PAGE);
+            Window.Execute_Sync(this, Util.JavaScript.OPEN_EMPLOYEE_SELECTION_PAGE);
         }
         /// <summary>
         /// Projects tax liability based on selected/declared investments.
@@ -183,7 +184,7 @@ namespace CALDABEX.View {
             // inside the quoted openRpt call.
             string lc_RepParams = ReportParameters.SetReportParams(this.Hash);
             string lc_FileName = this.GetTextData(ddlReportType);
-            this.Window.Execute_Sync(this, @"openRpt('" + HttpUtility.UrlEncode(lc_FileName) + "','" + HttpUtility.JavaScriptStringEncode(lc_RepParams) + "')");
+            Window.Execute_Sync(this, @"openRpt('" + HttpUtility.UrlEncode(lc_FileName) + "','" + HttpUtility.JavaScriptStringEncode(lc_RepParams) + "')");
 
         }
         #endregion

@@ -158,7 +158,7 @@ namespace CALDABEX.View
             Hash[RequestParams.C_COMPANYID] = EasyPay.Users.CompanyID;
             Hash[RequestParams.C_TANREG] = TanReg;
 
-            IDao user = (IDao)EasyPay.Utils.ObjectFactory.CreateObject(ProjectList.C_DALPATH + PageList.C_LPROSS);
+            IDao user = (IDao)EasyPay.ObjectFactory.CreateObject(ProjectList.C_DALPATH + PageList.C_LPROSS);
 
             DataTable dt = user.SelectData(Hash, out ErrorMsg);
             if (dt != null)

@@ -18,6 +18,7 @@ using FarPoint.Win;
 using CALDABEX.Mst;
 using System.Text;
 using System.Collections.Generic;
+using CALDABEX.Rpt;
 
 namespace CALDABEX.View
 {

@@ -12,7 +12,6 @@ using EasyPay.Model.DAO;
 using EasyPay.View;
 using EasyPay.Model;
 using System.Web;
-using EasyPay.AppSource.Core;
 using System.IO;
 using CALDABEX.Model;
 

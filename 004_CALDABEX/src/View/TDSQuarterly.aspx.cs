@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using msg;
 using Telerik.Web.UI;
 using EasyPay;
-using EasyPay.AppSource.Core;
 using EasyPay.Controller;
 using EasyPay.Core;
 using EasyPay.Model;
@@ -18,7 +17,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using RightsManager;
 using CustomizedValidators;
 using CALDABEX.Model;
 using CALDABEX.Model.DAO;
@@ -48,7 +46,7 @@ namespace CALDABEX.View
         {
             get
             {
-                return QS(EasyPay.Url2.C_STARTMONTH);
+                return QS(Url2.C_STARTMONTH);
             }
         }
 
@@ -56,7 +54,7 @@ namespace CALDABEX.View
         {
             get
             {
-                return QS(EasyPay.Url2.C_ENDMONTH);
+                return QS(Url2.C_ENDMONTH);
             }
         }
 
@@ -124,7 +122,7 @@ namespace CALDABEX.View
             Hash = new HybridDictionary();
             Hash[RequestParams.C_TYPE] = RequestParams.C_LOAD;
             Hash[RequestParams.C_PROC] = TDSPageList.C_MONTHASSE;
-            Hash[EasyPay.Url2.C_STARTMONTH] = SMonthVal;
+            Hash[Url2.C_STARTMONTH] = SMonthVal;
             Hash[CommonObjects.C_TANREG] = TanReg;
             Hash[CommonObjects.C_TDSYEAR] = TdsYear;
             impl.Load(Hash);

@@ -59,7 +59,7 @@ namespace CALDABEX.View
     protected void Page_Load(object sender, EventArgs e)
     {
       iController = new C_Default(this);
-      iController.DataModel = new M_TDSYearMaster();
+      iController.DataModel = new CALDABEX.Model.M_TDSYearMaster();
       btnCancel.Attributes.Add("onClick","javascript:window.close();");
       
       // The year list is loaded on the first request only; on postbacks the combo box keeps its

@@ -88,7 +88,7 @@ namespace CALDABEX.View
     protected void Page_Load(object sender, EventArgs e)
     {
       iController = new C_Default(this);
-      iController.DataModel = new M_TDSYearMaster();
+      iController.DataModel = new CALDABEX.Model.M_TDSYearMaster();
       btnCancel.Attributes.Add("onClick","javascript:window.close();");
 
       // Loading happens on the first request only; the grid reloads itself through NeedDataSource.

@@ -54,7 +54,7 @@ namespace CALDABEX.View
     protected void Page_Load(object sender, EventArgs e)
     {
       iController = new C_Default(this);
-      iController.DataModel = new M_TDSYearMaster();
+      iController.DataModel = new CALDABEX.Model.M_TDSYearMaster();
     }
 
     private void LoadMappedTDSLocations()

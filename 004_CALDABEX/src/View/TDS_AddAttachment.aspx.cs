@@ -7,14 +7,14 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using msg;
-using RightsManager;
 using EasyPay.Controller;
 using EasyPay.Model;
 using EasyPay.View;
 using Telerik.Web.UI;
-using Enums;
+using static EasyPay.Enums;
 using CALDABEX.Model.DAO;
 using Conversion;
+using static CALDABEX.View.AttachmentKeys;
 
 namespace CALDABEX.View
 {

@@ -14,11 +14,12 @@ using EasyPay.Model;
 using EasyPay.Model.DAO;
 using EasyPay.Controller;
 using EasyPay.Utils;
-using Enums;
+using static EasyPay.Enums;
 using CALDABEX.Core;
 using CALDABEX.Model;
 using CALDABEX.Model.DAO;
 using Conversion;
+using static CALDABEX.View.TaxPlanningKeys;
 
 namespace CALDABEX.View
 {

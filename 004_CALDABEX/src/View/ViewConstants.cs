@@ -292,3 +292,205 @@ namespace CALDABEX.Message
         public const string str22 = "str22";
     }
 }
+
+
+namespace CALDABEX.View
+{
+    /// <summary>Names of the challan page.</summary>
+    public static class ChallanKeys
+    {
+        /// <summary>Keys, captions and script names of the challan page.</summary>
+        public static class AppResources
+        {
+            public const string Add = "Add";
+            public const string Amount = "Amount";
+            public const string BankCode = "BankCode";
+            public const string BankDispatchClick = "BankDispatchClick";
+            public const string BankLoadForChallan = "BankLoadForChallan";
+            public const string ChallanDetForUpdate = "ChallanDetForUpdate";
+            public const string ChallanSerial = "ChallanSerial";
+            public const string ChallanType = "ChallanType";
+            public const string ChequeEdit = "ChequeEdit";
+            public const string Cheque_Num = "Cheque_Num";
+            public const string ClearCheque = "ClearCheque";
+            public const string ClientClick = "ClientClick";
+            public const string CloseWindow = "CloseWindow";
+            public const string ClosingWindow = "ClosingWindow";
+            public const string ComboDefault = "ComboDefault";
+            public const string Command = "Command";
+            public const string CreateChallan = "CreateChallan";
+            public const string DBDateOnlyformat = "DBDateOnlyformat";
+            public const string DBName = "DBName";
+            public const string Dateof_Deposit = "Dateof_Deposit";
+            public const string Default = "Default";
+            public const string DrawnOn = "DrawnOn";
+            public const string DrawnOnnForChallan = "DrawnOnnForChallan";
+            public const string Dtof_Cheque = "Dtof_Cheque";
+            public const string EMployeeSequence = "EMployeeSequence";
+            public const string Edn = "Edn";
+            public const string EmployeeFilter = "EmployeeFilter";
+            public const string FeeAmt = "FeeAmt";
+            public const string FinanceDB = "FinanceDB";
+            public const string GrossAmnt = "GrossAmnt";
+            public const string Instrument = "Instrument";
+            public const string InterestAccCode = "InterestAccCode";
+            public const string IntrAmt = "IntrAmt";
+            public const string KeypressVal = "KeypressVal";
+            public const string MonthFilter = "MonthFilter";
+            public const string Months = "Months";
+            public const string Numeric = "Numeric";
+            public const string OtherAmt = "OtherAmt";
+            public const string PageType = "PageType";
+            public const string PaymentFilter = "PaymentFilter";
+            public const string PaymentFilterClick = "PaymentFilterClick";
+            public const string PaymentTypeCode = "PaymentTypeCode";
+            public const string PaymentTypeCode1 = "PaymentTypeCode1";
+            public const string PaymentTypeCode2 = "PaymentTypeCode2";
+            public const string PaymentTypeCode3 = "PaymentTypeCode3";
+            public const string PaymentTypeCode4 = "PaymentTypeCode4";
+            public const string Scharge = "Scharge";
+            public const string SelectChallanDistribution = "SelectChallanDistribution";
+            public const string Submit = "Submit";
+            public const string TDSDepositID = "TDSDepositID";
+            public const string TanRegistrationNumber = "TanRegistrationNumber";
+            public const string TaxAmount = "TaxAmount";
+            public const string TdsYear = "TdsYear";
+            public const string TransferVoucher = "TransferVoucher";
+            public const string Update = "Update";
+        }
+    }
+
+    /// <summary>Keys and query codes of the certificates page.</summary>
+    public static class M
+    {
+        public const string ACTION = "ACTION";
+        public const string LOAD = "LOAD";
+        public const string QUERY = "QUERY";
+        public const string R75 = "R75";
+        public const string R76 = "R76";
+        public const string T05 = "T05";
+        public const string T14 = "T14";
+    }
+
+    /// <summary>Transaction keys of the calculator and head information pages.</summary>
+    public static class PageKeys
+    {
+        public const string _DirectExec = "_DirectExec";
+        public const string _TransactionScheme = "_TransactionScheme";
+    }
+
+    /// <summary>Column, script and key names of the tax planning page.</summary>
+    public static class TaxPlanningKeys
+    {
+        public const string _JSKeyEasypay = "_JSKeyEasypay";
+        public const string colChildSettingID = "colChildSettingID";
+        public const string colIsUpdate = "colIsUpdate";
+        public const string colJs15Cur = "colJs15Cur";
+        public const string colJs15Pre = "colJs15Pre";
+        public const string colJs17 = "colJs17";
+        public const string colJs4 = "colJs4";
+        public const string colJsData = "colJsData";
+        public const string colJsEnd = "colJsEnd";
+        public const string colJsStep = "colJsStep";
+        public const string colJsTotal = "colJsTotal";
+        public const string colJs_21 = "colJs_21";
+        public const string colJs_22 = "colJs_22";
+        public const string colOLSettingID = "colOLSettingID";
+        public const string colParticulars = "colParticulars";
+        public const string colSavingAmt = "colSavingAmt";
+        public const string colTaxAmt = "colTaxAmt";
+        public const string colTaxAmt_Other = "colTaxAmt_Other";
+        public const string nysc = "nysc";
+        public const string strAccessDenied_ID = "strAccessDenied_ID";
+        public const string tbEmployee = "tbEmployee";
+
+        /// <summary>Keys and filters of the tax planning model.</summary>
+        public static class modelConstant
+        {
+            public const string ACTION = "ACTION";
+            public const string ACTION_PROCESS = "ACTION_PROCESS";
+            public const string ACTION_SELECT = "ACTION_SELECT";
+            public const string AFFECT_TOTAL_89 = "AFFECT_TOTAL_89";
+            public const string CHILD_SETTING_FILTER = "CHILD_SETTING_FILTER";
+            public const string COMPANY_ID = "COMPANY_ID";
+            public const string COMPO_PARENT_ID = "COMPO_PARENT_ID";
+            public const string COVERAGE = "COVERAGE";
+            public const string DESC_ON = "DESC_ON";
+            public const string EMPLOYEE_ID = "EMPLOYEE_ID";
+            public const string ENTITY_KEY = "ENTITY_KEY";
+            public const string FILTER_SETTING_15_CUR = "FILTER_SETTING_15_CUR";
+            public const string FILTER_SETTING_15_PREV = "FILTER_SETTING_15_PREV";
+            public const string FILTER_SETTING_17 = "FILTER_SETTING_17";
+            public const string FILTER_SETTING_4 = "FILTER_SETTING_4";
+            public const string FILTER_SETTING_TOTAL = "FILTER_SETTING_TOTAL";
+            public const string INDI_SAVING = "INDI_SAVING";
+            public const string INPUT = "INPUT";
+            public const string OL_SETTING_FILTER = "OL_SETTING_FILTER";
+            public const string OPERATION_ID = "OPERATION_ID";
+            public const string PREF_EMP = "PREF_EMP";
+            public const string PROC_DATE = "PROC_DATE";
+            public const string REIM_LIMIT = "REIM_LIMIT";
+            public const string TANNO = "TANNO";
+            public const string TANNumber = "TANNumber";
+            public const string TDSYear = "TDSYear";
+            public const string TEMP_CALCULATION = "TEMP_CALCULATION";
+        }
+
+        /// <summary>Setting codes of the tax planning page.</summary>
+        public static class settingConstant
+        {
+            public const string SETTING_80CCD1B_ID = "SETTING_80CCD1B_ID";
+            public const string SETTING_80CCD2_ID = "SETTING_80CCD2_ID";
+            public const string SETTING_80CCD2_OL_ID = "SETTING_80CCD2_OL_ID";
+            public const string SETTING_A_80_CHAPTER_VIA_DED_ID = "SETTING_A_80_CHAPTER_VIA_DED_ID";
+            public const string SETTING_B_80_CHAPTER_VIA_DED_ID = "SETTING_B_80_CHAPTER_VIA_DED_ID";
+            public const string SETTING_CENTGOVTEMP_DEPUTE_IND = "SETTING_CENTGOVTEMP_DEPUTE_IND";
+            public const string SETTING_C_80_CHAPTER_VIA_DED_ID = "SETTING_C_80_CHAPTER_VIA_DED_ID";
+            public const string SETTING_DOCTOR_ID = "SETTING_DOCTOR_ID";
+            public const string SETTING_HOME_LETOUT_ID = "SETTING_HOME_LETOUT_ID";
+            public const string SETTING_HOME_LETOUT_OL_ID = "SETTING_HOME_LETOUT_OL_ID";
+            public const string SETTING_HOME_OTHER_ID = "SETTING_HOME_OTHER_ID";
+            public const string SETTING_HOME_OTHER_OL_ID = "SETTING_HOME_OTHER_OL_ID";
+            public const string SETTING_HOME_SELFOCC_ID = "SETTING_HOME_SELFOCC_ID";
+            public const string SETTING_HOME_SELFOCC_OL_ID = "SETTING_HOME_SELFOCC_OL_ID";
+            public const string SETTING_NPS_CENT_ID = "SETTING_NPS_CENT_ID";
+            public const string SETTING_REGIME_ID = "SETTING_REGIME_ID";
+            public const string SETTING_SALARYU_DEDUC_ID = "SETTING_SALARYU_DEDUC_ID";
+            public const string SETTING_TOTAL_89 = "SETTING_TOTAL_89";
+            public const string TAX_AMT_ID = "TAX_AMT_ID";
+        }
+
+        /// <summary>Input kinds of the tax planning page.</summary>
+        public static class inputConstant
+        {
+            public const string NYSC = "NYSC";
+            public const string PROJECTED = "PROJECTED";
+        }
+
+        /// <summary>Entity keys of the tax planning page.</summary>
+        public static class Entity
+        {
+            public const string TDSProjection = "TDSProjection";
+        }
+    }
+}
+
+namespace CALDABEX.View
+{
+    /// <summary>Names of the attachment page.</summary>
+    public static class AttachmentKeys
+    {
+        /// <summary>Keys of the attachment record.</summary>
+        public static class Dictionary
+        {
+            public const string COMPANY = "COMPANY";
+        }
+    }
+
+    /// <summary>Query-string names of the quarterly return page.</summary>
+    public static class Url2
+    {
+        public const string C_ENDMONTH = "C_ENDMONTH";
+        public const string C_STARTMONTH = "C_STARTMONTH";
+    }
+}

@@ -1,15 +1,10 @@
 using System;
 using System.Data;
-using Common.Logging;
 using EasyPay.Model.DAO;
 using System.Collections.Specialized;
 using EasyPayDomain;
 using NHibernate;
 using NHibernate.Criterion;
-using EasyPay.IO;
-using Telerik.Reporting;
-using Telerik.Reporting.Processing;
-using CarlosAg.ExcelXmlWriter;
 namespace EasyPay.Core
 {
     public partial class Reimbursement

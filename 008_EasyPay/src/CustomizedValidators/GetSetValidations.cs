@@ -24,6 +24,9 @@ namespace CustomizedValidators
         {
         }
 
+        /// <summary>The text of a list's empty choice (its own name: the original text is not known).</summary>
+        public string LabelText { get; set; } = "LabelText";
+
         public bool IsCompulsoryForCompCtl
         {
             get { return isCompulsoryForCompCtl; }

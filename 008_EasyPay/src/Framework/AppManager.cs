@@ -31,7 +31,8 @@ namespace EasyPay
             foreach (string name in new string[] { "Server", "Database", "DbUser", "DbPass", "IntegratedSecurity",
                 "ConnectionString", "MDB", "ESS", "MSS", "HttpsForwarding", "ApplicationUrl", "DBProvider",
                 "AccountingYear", "AssessmentYear", "FolderName", "CustomEmployeeExitDate", "TDSAssemblyDAO",
-                "AllowanceEndsWith", "TDSTXNTYPEID_1415", "TDSTXNTYPEID_intimation1415" })
+                "AllowanceEndsWith", "TDSTXNTYPEID_1415", "TDSTXNTYPEID_intimation1415",
+                "MailServer", "MailPort", "MailSsl", "MailFrom", "MailUser", "MailPassword" })
             {
                 string value = source[ValueConverter.Encrypt(name)] ?? source[name];
                 if (value != null) loaded[name] = value;
@@ -69,6 +70,13 @@ namespace EasyPay
         public static string AllowanceEndsWith { get { return Setting("AllowanceEndsWith"); } }
         public static string TDSTXNTYPEID_1415 { get { return Setting("TDSTXNTYPEID_1415"); } }
         public static string TDSTXNTYPEID_intimation1415 { get { return Setting("TDSTXNTYPEID_intimation1415"); } }
+        /// <summary>The SMTP server the application's own notices (leave, reimbursement) go through.</summary>
+        public static string MailServer { get { return Setting("MailServer"); } }
+        public static int MailPort { get { return ValueConverter.Int(Setting("MailPort")); } }
+        public static bool MailSsl { get { return ValueConverter.Bool(Setting("MailSsl")); } }
+        public static string MailFrom { get { return Setting("MailFrom"); } }
+        public static string MailUser { get { return Setting("MailUser"); } }
+        public static string MailPassword { get { return Setting("MailPassword"); } }
 
         public static bool MultiDatabase { get; set; }
         public static bool ESS { get; set; }

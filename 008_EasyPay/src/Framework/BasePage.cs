@@ -10,6 +10,25 @@ namespace EasyPay.View
     /// </summary>
     public class BasePage : IXTARIX.View.BasePage
     {
+        /// <summary>The window scripts of the page base, with the cancel button's: close the window.</summary>
+        protected new class Window : IXTARIX.View.BasePage.Window
+        {
+            public const string _doCancel = "window.close(); return false;";
+        }
+
+        /// <summary>
+        /// The push notice to the mobile app of the employees in the rows of dt. No push service
+        /// runs here: a plain stand-in that writes each notice (the row's values) to the trace.
+        /// </summary>
+        public static void SendMobileNotification(System.Data.DataTable dt)
+        {
+            if (dt == null) return;
+            foreach (System.Data.DataRow row in dt.Rows)
+            {
+                System.Diagnostics.Trace.WriteLine(string.Join(" | ", System.Array.ConvertAll(row.ItemArray, Conversion.ValueConverter.Str)), "MobileNotification");
+            }
+        }
+
         /// <summary>
         /// Shows a value in a control: the text of a text box, label, button or numeric box, the
         /// value of a hidden field, the selected value of a list (when the list holds it).

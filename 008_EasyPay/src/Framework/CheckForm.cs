@@ -25,6 +25,13 @@ namespace CustomizedValidators
         private readonly string title;
         private readonly bool showToolTip;
         private readonly List<GetSetValidations> rules = new List<GetSetValidations>();
+        private readonly GetSetValidations listSettings = new GetSetValidations();
+
+        /// <summary>The form's list settings: LabelText is the text of a checked list's empty choice.</summary>
+        public GetSetValidations GetSetValidations
+        {
+            get { return listSettings; }
+        }
 
         public CheckForm(Page page, Control submit) : this(page, submit, null, string.Empty, false) { }
 

@@ -35,6 +35,7 @@ namespace EasyPay
             End,
             Danger,
             Notifiy,
+            Message,
             Failure = Fail,
             Failed = Fail,
             Successful = Success,

@@ -21,6 +21,39 @@ namespace EasyPay.Model
         public string ErrorCode = string.Empty;
         public Enums.Result ResultType = Enums.Result.Success;
 
+        /// <summary>
+        /// The request keys, actions and message keys that the recruitment models read from their
+        /// base; each holds its own name (the original texts are not known).
+        /// </summary>
+        protected readonly string _Action = "_Action";
+        protected readonly string _CRUDMode = "_CRUDMode";
+        protected readonly string DML = "DML";
+        protected readonly string SAVE = "SAVE";
+        protected readonly string GET = "GET";
+        protected readonly string EXCEPTION_MESSAGE = "EXCEPTION_MESSAGE";
+        protected readonly string ALERT_ADD_SUCESS = "ALERT_ADD_SUCESS";
+        protected readonly string ALERT_UPDATE_SUCCESS = "ALERT_UPDATE_SUCCESS";
+        protected readonly string ALERT_DELETE_SUCESS = "ALERT_DELETE_SUCESS";
+        protected readonly string ALERT_ALLREADY_LINKED_RECORD = "ALERT_ALLREADY_LINKED_RECORD";
+        protected readonly string ALERT_APPLICANT_STATUS_UPDATE_SUCCESS = "ALERT_APPLICANT_STATUS_UPDATE_SUCCESS";
+        protected readonly string RECORD_ALREADY_EXISTS = "RECORD_ALREADY_EXISTS";
+        protected readonly string DUPLICATE_PASSPORT = "DUPLICATE_PASSPORT";
+        protected readonly string XML_SELECT = "XML_SELECT";
+        protected readonly string UPDATE_CV = "UPDATE_CV";
+        protected readonly string UPDATE_APPLICANT_FOR_AGENT = "UPDATE_APPLICANT_FOR_AGENT";
+        protected readonly string FIND_RESUME = "FIND_RESUME";
+        protected readonly string DELETE_SPEC_AND_LANG = "DELETE_SPEC_AND_LANG";
+        protected readonly string DELETE_RAW_DATA = "DELETE_RAW_DATA";
+        protected readonly string DELETE_JOB_DATA = "DELETE_JOB_DATA";
+
+        /// <summary>The message keys a model reads as ModelName.MessageText.X; each holds its own name.</summary>
+        public static class MessageText
+        {
+            public const string IDEXISTS = "IDEXISTS";
+            public const string IDNOTEXISTS = "IDNOTEXISTS";
+            public const string DUPEXISTS = "DUPEXISTS";
+        }
+
         public ModelBase()
         {
         }

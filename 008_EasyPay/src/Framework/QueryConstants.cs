@@ -7,7 +7,22 @@ namespace EasyPay.Model.DAO.MsSql
     public class QueryConstants
     {
         protected QueryConstants() { }
-
+        public static string SQLCheckMasterDelete(params object[] values) { return "SQLCheckMasterDelete"; }
+        public static string SQLDeleteMaster(params object[] values) { return "SQLDeleteMaster"; }
+        public static string SQLFetchRightsQuery(params object[] values) { return "SQLFetchRightsQuery"; }
+        public static string SQLIndividualEmployeeFetchYRCR(params object[] values) { return "SQLIndividualEmployeeFetchYRCR"; }
+        public static string SQLIndividualEmployeeFetchYRCRDeclaration(params object[] values) { return "SQLIndividualEmployeeFetchYRCRDeclaration"; }
+        public static string SQL_ClauseStatement(params object[] values) { return "SQL_ClauseStatement"; }
+        public static string SQL_DeclareVariables(params object[] values) { return "SQL_DeclareVariables"; }
+        public static string SQL_Inbox_InformationReceived(params object[] values) { return "SQL_Inbox_InformationReceived"; }
+        public static string SQL_Inbox_ReplyPending(params object[] values) { return "SQL_Inbox_ReplyPending"; }
+        public static string SQL_Inbox_ReplyReceived(params object[] values) { return "SQL_Inbox_ReplyReceived"; }
+        public static string SQL_JoinStatement(params object[] values) { return "SQL_JoinStatement"; }
+        public static string SQL_OutBox_InformationSent(params object[] values) { return "SQL_OutBox_InformationSent"; }
+        public static string SQL_OutBox_ReplyAwaited(params object[] values) { return "SQL_OutBox_ReplyAwaited"; }
+        public static string SQL_OutBox_ReplyGiven(params object[] values) { return "SQL_OutBox_ReplyGiven"; }
+        public static string SQL_QueryLedger(params object[] values) { return "SQL_QueryLedger"; }
+        public static string SQL_SelectStatement(params object[] values) { return "SQL_SelectStatement"; }
         public const string ALID = "ALID";
         public const string AND = "AND";
         public const string AnnualLeaveID = "AnnualLeaveID";
@@ -29,7 +44,6 @@ namespace EasyPay.Model.DAO.MsSql
         public const string QuerySwitch = "QuerySwitch";
         public const string RETURN_FLAG = "RETURN_FLAG";
         public const string RecordNumber = "RecordNumber";
-        public const string SQLAllTableMap = "SQLAllTableMap";
         public const string SQLCheckMasterInsert = "SQLCheckMasterInsert";
         public const string SQLCurMasterID = "SQLCurMasterID";
         public const string SQLCurOpenDate = "SQLCurOpenDate";
@@ -164,35 +178,20 @@ namespace EasyPay.Model.DAO.MsSql
         public const string whereLike = "whereLike";
         public const string whereRecordNo = "whereRecordNo";
         public const string year = "year";
-
-        public static string SQLCheckMasterDelete(params object[] values) { return "SQLCheckMasterDelete"; }
-        public static string SQLDeleteMaster(params object[] values) { return "SQLDeleteMaster"; }
-        public static string SQLFetchRightsQuery(params object[] values) { return "SQLFetchRightsQuery"; }
-        public static string SQLIndividualEmployeeFetchYRCR(params object[] values) { return "SQLIndividualEmployeeFetchYRCR"; }
-        public static string SQLIndividualEmployeeFetchYRCRDeclaration(params object[] values) { return "SQLIndividualEmployeeFetchYRCRDeclaration"; }
-        public static string SQL_ClauseStatement(params object[] values) { return "SQL_ClauseStatement"; }
-        public static string SQL_DeclareVariables(params object[] values) { return "SQL_DeclareVariables"; }
-        public static string SQL_Inbox_InformationReceived(params object[] values) { return "SQL_Inbox_InformationReceived"; }
-        public static string SQL_Inbox_ReplyPending(params object[] values) { return "SQL_Inbox_ReplyPending"; }
-        public static string SQL_Inbox_ReplyReceived(params object[] values) { return "SQL_Inbox_ReplyReceived"; }
-        public static string SQL_JoinStatement(params object[] values) { return "SQL_JoinStatement"; }
-        public static string SQL_OutBox_InformationSent(params object[] values) { return "SQL_OutBox_InformationSent"; }
-        public static string SQL_OutBox_ReplyAwaited(params object[] values) { return "SQL_OutBox_ReplyAwaited"; }
-        public static string SQL_OutBox_ReplyGiven(params object[] values) { return "SQL_OutBox_ReplyGiven"; }
-        public static string SQL_QueryLedger(params object[] values) { return "SQL_QueryLedger"; }
-        public static string SQL_SelectStatement(params object[] values) { return "SQL_SelectStatement"; }
+        public static class SQLAllTableMap
+        {
+            public const string OpRuleID = "OpRuleID";
+        }
     }
 
     public class ReportConstants
     {
         protected ReportConstants() { }
-
-        public const string MONTHLY_CLOSING = "MONTHLY_CLOSING";
-
         public static string CREATE_tbl_CTDetailsWithoutNetpay_temp(params object[] values) { return "CREATE_tbl_CTDetailsWithoutNetpay_temp"; }
         public static string CREATE_tbl_salaryheadsWithoutNetpay_temp(params object[] values) { return "CREATE_tbl_salaryheadsWithoutNetpay_temp"; }
         public static string GetCompanyIDSql(params object[] values) { return "GetCompanyIDSql"; }
         public static string GetCompanyList_MSS(params object[] values) { return "GetCompanyList_MSS"; }
         public static string QueryForSalaryHeadsEDV(params object[] values) { return "QueryForSalaryHeadsEDV"; }
+        public const string MONTHLY_CLOSING = "MONTHLY_CLOSING";
     }
 }

@@ -1,22 +1,16 @@
 using System.Data.SqlClient;
-using EasyPay.Application;
-using EasyPay.Model.IPay;
 using EasyPay.Model;
-using EasyPay.Utility;
 using EasyPay.Controller;
-using EasyPay.Handler;
 using EasyPayDomain;
 using Ionic.Zip;
 using NHibernate;
 using RightsControl;
-using EasyPay.Entity;
 using System.Web;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using System.Web.UI;
 using iTextSharp.text.pdf;
 using iTextSharp.text;
-using Telerik.Reporting;
 using NHibernate.Hql.Ast.ANTLR;
 using System.Runtime.Remoting.Messaging;
 

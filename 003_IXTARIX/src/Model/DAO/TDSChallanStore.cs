@@ -9,7 +9,6 @@ using System.Web.UI.HtmlControls;
 using System.Collections.Specialized;
 using EasyPay.Model.DAO;
 using EasyPay;
-using EasyPay.Model.Data;
 namespace IXTARIX.Model.DAO
 {
 	/// <summary>

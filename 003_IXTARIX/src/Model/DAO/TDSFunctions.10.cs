@@ -3,7 +3,6 @@ using System.Data;
 
 using IXTARIX.Model.Constant;
 using Cts = IXTARIX.Model.Constant;
-using IXTARIX.Model.BO;
 using IXTARIX.Mst;
 using System.Collections.Specialized;
 namespace IXTARIX.Model.DAO

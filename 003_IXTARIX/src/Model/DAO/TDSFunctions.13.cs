@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using IXTARIX.Utils;
-using Message;
 using System.Collections.Specialized;
 
 namespace IXTARIX.Model.DAO

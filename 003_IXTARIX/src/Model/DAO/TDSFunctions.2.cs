@@ -37,10 +37,10 @@ namespace IXTARIX.Model.DAO
             // unused.
             if (Conversion.C.Str(Hash[a.j(-203141997)]) == a.j(-203138834) || Conversion.C.Str(Hash[a.j(-203141997)]) == a.j(-203138914) || Conversion.C.Str(Hash[a.j(-203141997)]) == a.j(-203145033))
             {
-                es.Count = 0.0;
-                es.CurrentPosition = 0.0;
+                es.Count = 0;
+                es.CurrentPosition = 0;
                 es.Name = string.Empty;
-                es.Status = 0.0;
+                es.Status = 0;
             }
 
             // Rows added to the tables taken from this dataset go into the returned object, since

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 
 using CrystalDecisions.Shared;
 
-using IXTARIX.Helper;
 
 namespace IXTARIX.Model.DAO
 {

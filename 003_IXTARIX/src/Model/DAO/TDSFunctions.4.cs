@@ -13,13 +13,9 @@ using Microsoft.SqlServer.Server;
 using EasyPay.Model.DAO;
 
 using NORLAVEX;
-using TDS.Assessment;
-using TDS.CollectionsReports;
 using IXTARIX.Model.DAO;
-using IXTARIX.Validation;
 using IXTARIX.Dataset;
 using IXTARIX.Mst;
-using IXTARIX.Utility;
 using IXTARIX.Utils;
 namespace IXTARIX.Model.DAO
 {
@@ -66,7 +62,7 @@ namespace IXTARIX.Model.DAO
             DataTable dtpaysettings = dsret.Tables["paysettings"];
             EasyPay.Model.DAO.IDao dynamicDAO;
             DataTable dtempbonus = null;
-            dynamicDAO = (EasyPay.Model.DAO.IDao)NORLAVEX.ObjectFactory.CreateObject(AppManager.TDSAssemblyDAO + ".Common.DAOPaySettings");
+            dynamicDAO = (EasyPay.Model.DAO.IDao)EasyPay.ObjectFactory.CreateObject(AppManager.TDSAssemblyDAO + ".Common.DAOPaySettings");
             // REMARK is restored to the full id list before hsh is copied into the bonus lookup
             // and reused by the pay query.
             hsh["REMARK"] = esid;

@@ -1,9 +1,6 @@
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using IXTARIX.DesignControl;
-using IXTARIX.Message;
-using IXTARIX.Model.BE;
 namespace IXTARIX.Model.DAO
 {
     public partial class TDSFunctions

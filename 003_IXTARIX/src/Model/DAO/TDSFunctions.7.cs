@@ -1,5 +1,4 @@
 using EasyPay;
-using ReportingCommon;
 using System;
 using System.Collections.Specialized;
 using System.Data;

@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 
 using System.Web;
 using Conversion;
-using RightsManager;
 using EasyPay.Model.DAO;
 using EasyPay.Model;
 

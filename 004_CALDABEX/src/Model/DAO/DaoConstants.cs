@@ -550,3 +550,29 @@ namespace CALDABEX.Model.DAO
         public const string winTax = "winTax";
     }
 }
+
+
+namespace CALDABEX.Model.DAO
+{
+    /// <summary>Modes and keys of the provision number data access.</summary>
+    public static class ProvisionKeys
+    {
+        public const string arrangementType = "arrangementType";
+        public const string cNew = "cNew";
+        public const string ddoName = "ddoName";
+        public const string ddohold = "ddohold";
+        public const string frequency1 = "frequency1";
+        public const string frequency2 = "frequency2";
+        public const string nnew = "nnew";
+        public const string paConstitution = "paConstitution";
+        public const string panNo = "panNo";
+        public const string panabb = "panabb";
+        public const string qrnew = "qrnew";
+        public const string rFinancialYear = "rFinancialYear";
+        public const string rNew = "rNew";
+        public const string rProvisionNumber = "rProvisionNumber";
+        public const string rnew = "rnew";
+        public const string stateAbb1 = "stateAbb1";
+        public const string stateAbb2 = "stateAbb2";
+    }
+}

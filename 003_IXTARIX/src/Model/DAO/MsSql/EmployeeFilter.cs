@@ -13,7 +13,6 @@ using System.Web.UI.HtmlControls;
 using EasyPay.Model.DAO.MsSql;
 using EasyPay.Model.DAO;
 using EasyPay.Model;
-using EasyPay.Resources;
 using System.Text.RegularExpressions;
 using Telerik.Web.UI;
 
@@ -21,7 +20,7 @@ namespace IXTARIX.Model.DAO.MsSql
 {
     public class EmployeeFilter:BaseDao,IDao
     {
-        DAL.MSDataTier sqlHelper = new IXTARIX.DAL.MSDataTier();
+        DAL.MSDataTier sqlHelper = new DAL.MSDataTier();
 
         public EmployeeFilter()
         {

@@ -42,7 +42,7 @@ namespace IXTARIX.Model.DAO.MsSql
                     {
                         strQuery += UpdateBankBSRDuplicateCode.CodeEmptyChallanSerialNumber + SqlText(Conversion.C.Str(paramValues[TDSQueryConstants.YEAR])) + UpdateQuery.NISMISfilterPost;
                     }
-                    strQuery += QueryConstants.orderPlus + EasyPay.Users.QuerySortStatement;
+                    strQuery += EasyPay.Model.DAO.MsSql.QueryConstants.orderPlus + EasyPay.Users.QuerySortStatement;
                     return msDataTier.ExecuteDataTable(strQuery, out pErrorMsg);
                 }
 

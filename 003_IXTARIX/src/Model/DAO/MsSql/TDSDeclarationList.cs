@@ -1,17 +1,14 @@
 using System;
+using static IXTARIX.Model.DAO.MsSql.DeclarationKeys;
 using System.Collections.Specialized;
 using System.Data;
 
 using EasyPay;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
-using EasyPay.Model.DAO.Mixed;
-using EasyPay.Model.VO.Mixed;
-using EasyPay.Model.VO;
 
 using IXTARIX.Model.DAO;
 using IXTARIX.Model.DAO.MsSql;
-using IXTARIX.Model.VO;
 
 namespace IXTARIX.Model.DAO.MsSql
 {

@@ -1,16 +1,13 @@
 using System.Collections.Specialized;
+using static IXTARIX.Model.DAO.MsSql.DeclarationKeys;
 using System.Data;
 
 using EasyPay;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
-using EasyPay.Model.DAO.Mixed;
-using EasyPay.Model.VO.Mixed;
-using EasyPay.Model.VO;
 
 using IXTARIX.Model.DAO;
 using IXTARIX.Model.DAO.MsSql;
-using IXTARIX.Model.VO;
 
 namespace IXTARIX.Model.DAO.MsSql
 {

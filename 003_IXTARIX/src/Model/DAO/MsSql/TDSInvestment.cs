@@ -6,7 +6,6 @@ using EasyPay.Model;
 using EasyPay.Model.DAO;
 using System.Collections.Specialized;
 using System.Text;
-using IXTARIX.BO;
 
 namespace IXTARIX.Model.DAO.MsSql
 {

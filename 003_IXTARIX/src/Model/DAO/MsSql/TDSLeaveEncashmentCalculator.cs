@@ -4,7 +4,6 @@ using Conversion;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
 using System.Collections.Specialized;
-using IXTARIX.BO;
 
 namespace IXTARIX.Model.DAO.MsSql
 {

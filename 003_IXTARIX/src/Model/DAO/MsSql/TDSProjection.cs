@@ -5,12 +5,9 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using IXTARIX.Dataset;
-using IXTARIX.Dataset.MstDatasetTableAdapters;
-using IXTARIX.Dataset.TxnDatasetTableAdapters;
 using IXTARIX.Mst;
 using EasyPay;
-using EasyPay.Audit;
-using EasyPay.Core.AuditController;
+using static EasyPay.Core.AuditController;
 using EasyPay.Utils;
 namespace IXTARIX.Model.DAO.MsSql
 {

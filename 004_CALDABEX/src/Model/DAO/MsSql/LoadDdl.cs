@@ -4,10 +4,9 @@ using System.Data;
 using System.Web;
 using System.Data.SqlClient;
 using EasyPay.Model;
-using CALDABEX.Model.DTO;
 using EasyPay.Model.DAO;
+using EasyPay;
 using CALDABEX.Model.DAO;
-using EasyPay.Model.Exceptions;
 
 namespace CALDABEX.Model.DAO.MsSql
 {

@@ -4,13 +4,12 @@ using System.Data;
 using System.Web;
 using System.Data.SqlClient;
 using EasyPay.Model;
-using CALDABEX.Model.DTO;
 using EasyPay.Model.DAO;
 using CALDABEX.Model.DAO;
-using EasyPay.Model.Exceptions;
 using Telerik.Web.UI;
 using CALDABEX.Dataset;
 using System.IO;
+using EasyPay;
 
 namespace CALDABEX.Model.DAO.MsSql
 {

@@ -5,7 +5,7 @@ namespace CALDABEX.Model.DAO.MsSql
     using System.Data;
     using System.Data.SqlClient;
     using System.Runtime.CompilerServices;
-    using CALDABEX.DAL;
+    using DAL;
     using CALDABEX.Model;
 
     /// <summary>
@@ -163,7 +163,7 @@ namespace CALDABEX.Model.DAO.MsSql
         /// </summary>
         public void FillDataset(ref CALDABEX.Dataset.DSReports ds, string tblname)
         {
-            string strconnection = CALDABEX.DAL.DBConnStrings.GetConnStr();
+            string strconnection = DAL.DBConnStrings.GetConnStr();
             SqlConnection connection = new SqlConnection(strconnection);
             SqlDataAdapter sda = new SqlDataAdapter(this.selectCommandText, connection);
             // This test is true in every state, so the connection is closed before the fill.

@@ -1,9 +1,8 @@
 namespace CALDABEX.Model.DAO.MsSql
 {
-    using RightsManager;
     using System.Collections.Specialized;
     using System.Data;
-    using CALDABEX.DAL;
+    using DAL;
     using CALDABEX.Model;
 
     /// <summary>

@@ -6,7 +6,6 @@ using EasyPay;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
 using EasyPay.Model.DAO.MsSql;
-using CALDABEX.Controller;
 #endregion
 
 namespace CALDABEX.Model.DAO.MsSql

@@ -4,8 +4,9 @@ using System.Data;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
 
-using CALDABEX.Model.DAL;
+using DAL;
 using Conversion;
+using EasyPay;
 
 namespace CALDABEX.Model.DAO.MsSql
 {

@@ -9,7 +9,7 @@ namespace CALDABEX.Model.DAO.MsSql
     /// Data-access object for per-employee declaration settings in MsFieldCriteria. Each operation
     /// is picked by the valOperation key of the HybridDictionary passed in.
     /// </summary>
-    public class TDSDeclaretionBulkSetting : EasyPay.Model.BaseDao, EasyPay.Model.DAO.IDao
+    public class TDSDeclarationBulkSetting : EasyPay.Model.BaseDao, EasyPay.Model.DAO.IDao
     {
         DAL.MSDataTier mdt = new DAL.MSDataTier();
 

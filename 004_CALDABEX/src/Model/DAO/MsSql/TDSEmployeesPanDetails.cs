@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Specialized;
 using System.Data;
-using EasyPay.Server.MsSql;
 using System.Data.Common;
 
 namespace CALDABEX.Model.DAO.MsSql
@@ -9,7 +8,7 @@ namespace CALDABEX.Model.DAO.MsSql
     /// <summary>
     /// Data-access object for the employee detail and housing-loan lookups.
     /// </summary>
-    public class TDSEmployeesPANDetails : EasyPay.Model.BaseDao, EasyPay.Model.DAO.IDao
+    public class TDSDeclarationEmployeePAN : EasyPay.Model.BaseDao, EasyPay.Model.DAO.IDao
     {
         DAL.MSDataTier mdt = new DAL.MSDataTier();
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Data;
 using EasyPay.Model.DAO;
+using EasyPay;
 using CALDABEX.Dataset;
 using System.Text;
 
@@ -35,24 +36,24 @@ namespace CALDABEX.Model.DAO.MsSql
                 System.Collections.Specialized.HybridDictionary ht = (System.Collections.Specialized.HybridDictionary)criteria;
                 String sql = String.Empty;
 
-                if (Conversion.C.Str(ht[EasyPay.Model.Constants.Constants.queryType]) == Constants.ProjectionConstants.qp1)
+                if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp1)
                 {
-                    sql = Conversion.C.Str(ht[EasyPay.Model.Constants.Constants.criteria]);
+                    sql = Conversion.C.Str(ht[EasyPay.Constants.criteria]);
                     return tt.ExecuteDataTable(sql, out errorstring);
                 }
-                else if (Conversion.C.Str(ht[EasyPay.Model.Constants.Constants.queryType]) == Constants.ProjectionConstants.qp2)
+                else if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp2)
                 {
                     sql = ProjectionTdsScripts.CheckEmpslbWinTax + EasyPay.Users.CompanyID + ProjectionTdsScripts.winTax + Conversion.C.Int(ht[Constants.ProjectionConstants.winTax]) + ProjectionTdsScripts.CheckEmpslbEnd;
                     return tt.ExecuteDataTable(sql, out errorstring);
 
                 }
-                else if (Conversion.C.Str(ht[EasyPay.Model.Constants.Constants.queryType]) == Constants.ProjectionConstants.qp3)
+                else if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp3)
                 {
                     sql = ProjectionTdsScripts.CheckEmpslb + EasyPay.Users.CompanyID;
                     return tt.ExecuteDataTable(sql, out errorstring);
 
                 }
-                else if (Conversion.C.Str(ht[EasyPay.Model.Constants.Constants.queryType]) == Constants.ProjectionConstants.qp7)
+                else if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp7)
                 {
                     sql = ProjectionTdsScripts.CompareSal;
                     return tt.ExecuteDataTable(sql, out errorstring);
@@ -69,9 +70,9 @@ namespace CALDABEX.Model.DAO.MsSql
                 System.Collections.Specialized.HybridDictionary ht = (System.Collections.Specialized.HybridDictionary)criteria;
                 String sql = String.Empty;
 
-                if (Conversion.C.Str(ht[EasyPay.Model.Constants.Constants.queryType]) == Constants.ProjectionConstants.qp8)
+                if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp8)
                 {
-                    sql = Conversion.C.Str(ht[EasyPay.Model.Constants.Constants.criteria]);
+                    sql = Conversion.C.Str(ht[EasyPay.Constants.criteria]);
                     sql = sql.TrimEnd(';');
                     int empIdValue = Conversion.C.Int(ht[Constants.ProjectionConstants.employeeIds]);
                     int winDuration = Conversion.C.Int(ht[Constants.ProjectionConstants.windDur]);
@@ -157,14 +158,14 @@ namespace CALDABEX.Model.DAO.MsSql
                         sql = sql + ProjectionTdsScripts.dsqlDataset39 + empIdValue + ProjectionTdsScripts.dsqlDataset37 + winDuration;
                     }
                 }
-                else if (Conversion.C.Str(ht[EasyPay.Model.Constants.Constants.queryType]) == Constants.ProjectionConstants.qp9)
+                else if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp9)
                 {
-                    sql = Conversion.C.Str(ht[EasyPay.Model.Constants.Constants.criteria]);
+                    sql = Conversion.C.Str(ht[EasyPay.Constants.criteria]);
                     sql = sql.TrimEnd(';');
                 }
-                else if (Conversion.C.Str(ht[EasyPay.Model.Constants.Constants.queryType]) == Constants.ProjectionConstants.qp10)
+                else if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp10)
                 {
-                    sql = Conversion.C.Str(ht[EasyPay.Model.Constants.Constants.criteria]);
+                    sql = Conversion.C.Str(ht[EasyPay.Constants.criteria]);
                     sql = sql.TrimEnd(';');
                 }
 
@@ -182,7 +183,7 @@ namespace CALDABEX.Model.DAO.MsSql
             if (criteria is System.Collections.Specialized.HybridDictionary)
             {
                 System.Collections.Specialized.HybridDictionary ht = (System.Collections.Specialized.HybridDictionary)criteria;
-                if (Conversion.C.Str(ht[EasyPay.Model.Constants.Constants.queryType]) == Constants.ProjectionConstants.qp11)
+                if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp11)
                 {
                     string empStr = string.Empty;
                     System.Data.DataTable dr1 = (System.Data.DataTable)ht[Constants.ProjectionConstants.combResult];
@@ -214,10 +215,10 @@ namespace CALDABEX.Model.DAO.MsSql
                     ht[Constants.ProjectionConstants.empId] = empStr.TrimEnd(',');
                     return tt.UpdateDB(sql, out errorstring);
                 }
-                else if (Conversion.C.Str(ht[EasyPay.Model.Constants.Constants.queryType]) == Constants.ProjectionConstants.qp12)
+                else if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp12)
                 {
                     string str = ProjectionTdsScripts.updateTds;
-                    DataSet dsFormula = (DataSet)EasyPay.Utils.SessionValue.GetSessionValue(EasyPay.Model.Constants.Constants.noOfPayRuns);
+                    DataSet dsFormula = (DataSet)EasyPay.Utils.SessionValue.GetSessionValue(EasyPay.Constants.noOfPayRuns);
                     DataTable tableFormula = dsFormula.Tables[Constants.ProjectionConstants.runNum];
                     checkSql = ProjectionTdsScripts.dsFormula1 + EasyPay.Users.CompanyID;
                     if (tt.checkloginexist(checkSql, out errorstring))
@@ -347,9 +348,9 @@ namespace CALDABEX.Model.DAO.MsSql
                         return result;
                     }
                 }
-                else if (Conversion.C.Str(ht[EasyPay.Model.Constants.Constants.queryType]) == Constants.ProjectionConstants.qp15)
+                else if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp15)
                 {
-                    DataTable tableFormula = ((DataSet)EasyPay.Utils.SessionValue.GetSessionValue(EasyPay.Model.Constants.Constants.noOfPayRuns)).Tables[Constants.ProjectionConstants.runNum];
+                    DataTable tableFormula = ((DataSet)EasyPay.Utils.SessionValue.GetSessionValue(EasyPay.Constants.noOfPayRuns)).Tables[Constants.ProjectionConstants.runNum];
                     checkSql = ProjectionTdsScripts.dsFormula15 + EasyPay.Users.CompanyID;
                     double tax = 0d;
                     string empList = string.Empty;
@@ -423,9 +424,9 @@ namespace CALDABEX.Model.DAO.MsSql
                     }
                     return result;
                 }
-                else if (Conversion.C.Str(ht[EasyPay.Model.Constants.Constants.queryType]) == Constants.ProjectionConstants.qp13)
+                else if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp13)
                 {
-                    DSReports dsTdsDataSet = (DSReports)EasyPay.Utils.SessionValue.GetSessionValue(EasyPay.Model.Constants.Constants.noOfPayRuns);
+                    DSReports dsTdsDataSet = (DSReports)EasyPay.Utils.SessionValue.GetSessionValue(EasyPay.Constants.noOfPayRuns);
                     DSReports.dtResultDataTable finalresult = dsTdsDataSet.dtResult;
                     DSReports.dtMonthlyDataDataTable monnthlyAmount = dsTdsDataSet.dtMonthlyData;
                     DSReports.dtCompanyDataTable companyDetails = dsTdsDataSet.dtCompany;
@@ -470,9 +471,9 @@ namespace CALDABEX.Model.DAO.MsSql
                         tblMonthly = Conversion.C.StrDBSafe(sw.ToString());
                         insertSql.Append(ProjectionTdsScripts.dsSql4 + Conversion.C.Str(projecctionEmployee.Rows[i][ProjectionTdsScripts.employeeCode]) +
                                      ProjectionTdsScripts.separator
-                                        + Conversion.C.StrDBSafe(ht[EasyPay.Model.Constants.Constants.time])
+                                        + Conversion.C.StrDBSafe(ht[EasyPay.Constants.time])
                                         + ProjectionTdsScripts.separator
-                                        + Conversion.C.StrDBSafe(ht[EasyPay.Model.Constants.Constants.remark])
+                                        + Conversion.C.StrDBSafe(ht[EasyPay.Constants.remark])
                                         + ProjectionTdsScripts.dsSql7
                                         + tblResult + ProjectionTdsScripts.dsSql8 + tblEmployee
                                         + ProjectionTdsScripts.dsSql8 + tblCompany
@@ -491,13 +492,13 @@ namespace CALDABEX.Model.DAO.MsSql
                     }
                     return 0;
                 }
-                else if (Conversion.C.Str(ht[EasyPay.Model.Constants.Constants.queryType]) == Constants.ProjectionConstants.qp14)
+                else if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp14)
                 {
                     sql = ProjectionTdsScripts.deleteProjection;
                     sql = sql + ProjectionTdsScripts.deleteProjection1
-                              + Conversion.C.StrDBSafe(ht[EasyPay.Model.Constants.Constants.fromPayPeriod])
+                              + Conversion.C.StrDBSafe(ht[EasyPay.Constants.fromPayPeriod])
                               + ProjectionTdsScripts.deleteProjection2
-                              + Conversion.C.StrDBSafe(ht[EasyPay.Model.Constants.Constants.toPayPeriod])
+                              + Conversion.C.StrDBSafe(ht[EasyPay.Constants.toPayPeriod])
                               + ProjectionTdsScripts.deleteProjection3;
                     sql = sql + ProjectionTdsScripts.insertLog1
                               + Conversion.C.StrDBSafe(ht[Constants.ProjectionConstants.logRemark])

@@ -5,6 +5,7 @@ using EasyPay;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
 using Conversion;
+using static CALDABEX.Model.DAO.ProvisionKeys;
 
 namespace CALDABEX.Model.DAO.MsSql
 {

@@ -1,13 +1,6 @@
-using AjaxControlToolkit;
-using CarlosAg.ExcelXmlWriter;
-using EasyPay.Application.User_Controls;
-using EasyPay.Application.WS;
-using EasyPay.BusinessLogic.Helper;
 using EasyPay.Core;
-using EasyPay.Helpers.WebModules.BusinessLogic;
 using EasyPay.Model;
 using MySql.Data.MySqlClient;
-using RMGovernance;
 using System;
 using System.Collections.Specialized;
 using System.Data;

@@ -227,7 +227,7 @@ namespace EasyPay.Model.DAO.MsSql
 
     
 
-    public class Entity : BaseDao, IDao
+    public partial class Entity : BaseDao, IDao
     {
         DAL.MSDataTier mobj_DBEngine = new DAL.MSDataTier();
 

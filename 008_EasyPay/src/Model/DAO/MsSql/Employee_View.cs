@@ -8,7 +8,6 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Web;
 using CrystalDecisions.ReportSource;
-using CarlosAg.ExcelXmlWriter;
 
 namespace EasyPay.Model.DAO.MsSql
 {

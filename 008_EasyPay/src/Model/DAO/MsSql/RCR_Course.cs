@@ -3,18 +3,14 @@ using System.Data;
 using System.Collections.Specialized;
 using System.Data.SqlClient;
 
-using Microsoft.Exchange.WebServices;
 using Telerik.Web.UI;
 using System.Data.SqlTypes;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using EasyPay;
 
-using MelroDor.AbstractLayer.DA;
 using System.Web.Security;
 using System.Web;
-using Telerik.Reporting.Data;
-using Telerik.Reporting;
 using System.Xml.XPath;
 using System.Security.Cryptography;
 using System.Web.UI.HtmlControls;

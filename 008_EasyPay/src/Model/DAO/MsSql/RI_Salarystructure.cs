@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using EasyPayDomain;
-using CarlosAg.ExcelXmlWriter;
-using EasyPayDomain.HRMS_Management;
-using EasyPayDomain.SalaryStructure;
 namespace EasyPay.Model.DAO.MsSql
 {
     /// <summary>

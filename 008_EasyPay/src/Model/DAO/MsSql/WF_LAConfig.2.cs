@@ -12,7 +12,6 @@ using System.Web.UI.HtmlControls;
 using System.Web;
 using System.Data.Odbc;
 using System.Data.OleDb;
-using CarlosAg.ExcelXmlWriter;
 using NHibernate;
 using NHibernate.Criterion;
 using System.Resources; 
