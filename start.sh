@@ -10,7 +10,8 @@ cd "$(dirname "$0")"
 ROOT=$PWD
 PORT=${PORT:-8080}
 RUN=${EASYPAY_RUN:-/tmp/easypay}
-mkdir -p "$RUN" site/bin site/Report   # site/Report: the report layouts (*.rpt) CALDABEX lists
+# The folders of report layouts (*.rpt) that the TDS pages list: none ship, the lists stay empty.
+mkdir -p "$RUN" site/bin site/Report site/IXTARIX/View/custom/Reports
 export MONO_IOMAP=all
 
 # 1. Build, and copy every web part's output into site/bin: its assembly and the packages it

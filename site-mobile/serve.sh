@@ -18,5 +18,5 @@ FPID=$!
 "$(command -v nginx || echo /usr/sbin/nginx)" -c "$RUN/nginx.conf" &
 NPID=$!
 trap 'kill $FPID $NPID 2>/dev/null; wait; rm -rf "$RUN"' EXIT
-trap 'exit 0' INT TERM
+trap 'exit 0' HUP INT TERM
 wait $NPID

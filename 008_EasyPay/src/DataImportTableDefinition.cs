@@ -5,6 +5,7 @@ using System.Data;
 using System.Web.UI;
 using GardaTro.Model.DAO;
 using Telerik.Web.UI;
+using EasyPay;
 
 /// <summary>
 /// Column layout for the default import. Fields appear in the order added, because the

@@ -6,6 +6,7 @@ using System.Data;
 using FarPoint.Win.Spread;
 
 using EasyPay.Model.DAO;
+using EasyPay;
 
 /// <summary>
 /// Builds the earnings-item column list: one fixed leading column, one column per row returned by

@@ -5,6 +5,7 @@ using System.Web.UI.WebControls;
 using FarPoint.Win.Spread;
 
 using EasyPay.Model.DAO;
+using EasyPay;
 
 /// <summary>
 /// Fixed list of 19 columns. Only the leading one is required. Nothing here reads from the

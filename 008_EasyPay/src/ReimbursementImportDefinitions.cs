@@ -6,6 +6,7 @@ using EasyPay.Core;
 using EasyPay.Model.DAO;
 
 using FarPoint.Win.Spread;
+using EasyPay;
 
 /// <summary>
 /// Fixed list of reimbursement-claim columns. Insertion order is the column order. Four columns are

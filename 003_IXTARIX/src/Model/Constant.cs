@@ -1,3 +1,7 @@
+// The field names, parameter keys, filters and state codes that the perquisite formulas
+// (TDSFunctions.10) read from IXTARIX.Model.Constant, which is not part of this source. Their texts
+// are not known: each holds its own name, so a key written and read under one name meets; the
+// state codes that the formulas compare after ToUpper() hold their name in capitals.
 namespace IXTARIX.Model.Constant
 {
     public static class FieldNames
@@ -55,19 +59,19 @@ namespace IXTARIX.Model.Constant
         public const string Adult = "Adult";
         public const string Allowance = "Allowance";
         public const string Building = "Building";
-        public const string Child = "Child";
+        public const string Child = "CHILD";
         public const string Fixed = "Fixed";
         public const string FixedInterest = "FixedInterest";
-        public const string India = "India";
+        public const string India = "INDIA";
         public const string Indian = "Indian";
         public const string LWP = "LWP";
-        public const string Maternity = "Maternity";
+        public const string Maternity = "MATERNITY";
         public const string MedicalLoan = "MedicalLoan";
-        public const string OutSide = "OutSide";
-        public const string OutSideIndia = "OutSideIndia";
+        public const string OutSide = "OUTSIDE";
+        public const string OutSideIndia = "OUTSIDEINDIA";
         public const string Outside = "Outside";
         public const string PercentInterest = "PercentInterest";
-        public const string PostGraduateChild = "PostGraduateChild";
+        public const string PostGraduateChild = "POSTGRADUATECHILD";
         public const string Reimbursement = "Reimbursement";
         public const string Supreme = "Supreme";
         public const string WithinCity = "WithinCity";

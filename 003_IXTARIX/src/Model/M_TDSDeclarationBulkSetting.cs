@@ -51,7 +51,7 @@ namespace IXTARIX.Model
                     EasyPay.Model.DAO.IDao iDao = null;
                     if (Conversion.C.Str(Hash["DAOACTION"]) == "InsertData")
                     {
-                        iDao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject("DAO.IXTARIX.TDSDeclarationBulkSetting");
+                        iDao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject("DAO.IXTARIX.TDSDeclaretionBulkSetting");
                         DataSource = iDao.InsertData(Hash, out this.ExcMessage);
                     }
                     // Compares with string.Empty rather than IsEmpty, so a null ExcMessage counts
@@ -83,7 +83,7 @@ namespace IXTARIX.Model
                     EasyPay.Model.DAO.IDao iDao = null;
                     if (Conversion.C.Str(Hash["DAOACTION"]) == "SelectData" || Conversion.C.Str(Hash["DAOACTION"]) == "SelectDataCrud")
                     {
-                        iDao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject("DAO.IXTARIX.TDSDeclarationBulkSetting");
+                        iDao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject("DAO.IXTARIX.TDSDeclaretionBulkSetting");
                         this.DataSource = iDao.SelectData(Hash, out this.ExcMessage);
                         ResultType = Enums.Result.Success;
                     }

@@ -57,7 +57,7 @@ namespace IXTARIX.Model
                     EasyPay.Model.DAO.IDao iDao = null;
                     if (Conversion.C.Str(Hash["DAOACTION"]) == "SelectObject")
                     {
-                        iDao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject("DAO.TDSEmployeePANDetails");
+                        iDao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject("DAO.TDSEmployeesPANDetails");
                         this.DataSource = iDao.SelectObject(Hash, out this.ExcMessage);
                         ResultType = Enums.Result.Success;
                     }

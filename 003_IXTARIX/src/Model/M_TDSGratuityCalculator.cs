@@ -57,7 +57,7 @@ namespace IXTARIX.Model
                     // nothing.
                     if (Conversion.C.Str(Hash["METHOD"]) == "UPDATE")
                     {
-                        db = (IDao)ObjectFactory.CreateObject("TDSGratuity");
+                        db = (IDao)ObjectFactory.CreateObject("TDSGratuityCalculator");
                         DataSource = db.UpdateData(Hash, out ExcMessage);
                         // An empty ExcMessage from the DAO is the success signal; any text means
                         // the update failed.
@@ -92,13 +92,13 @@ namespace IXTARIX.Model
                     IDao db = null;
                     if (Conversion.C.Str(Hash["METHOD"]) == "SELECT")
                     {
-                        db = (IDao)ObjectFactory.CreateObject("TDSGratuity");
+                        db = (IDao)ObjectFactory.CreateObject("TDSGratuityCalculator");
                         DataSource = db.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (Conversion.C.Str(Hash["METHOD"]) == "SELECTDATASET")
                     {
-                        db = (IDao)ObjectFactory.CreateObject("TDSGratuity");
+                        db = (IDao)ObjectFactory.CreateObject("TDSGratuityCalculator");
                         DataSource = db.SelectDataSet(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }

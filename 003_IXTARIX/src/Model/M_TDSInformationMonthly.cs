@@ -52,7 +52,7 @@ namespace IXTARIX.Model
                     // what callers send.
                     if (Conversion.C.Str(Hash["METHOD"]) == "SAVETDSPERFOMANCE")
                     {
-                        db = (IDao)ObjectFactory.CreateObject("TDSPerformanceDao");
+                        db = (IDao)ObjectFactory.CreateObject("TDSInformationMonthly");
 
                         // A missing or empty ROWID means a new row, so insert; otherwise the
                         // existing row is updated.
@@ -67,7 +67,7 @@ namespace IXTARIX.Model
                     }
                     else if (Conversion.C.Str(Hash["METHOD"]) == "UPDATETDSPERFOMANCE")
                     {
-                        db = (IDao)ObjectFactory.CreateObject("TDSPerformanceDao");
+                        db = (IDao)ObjectFactory.CreateObject("TDSInformationMonthly");
                         DataSource = db.UpdateData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
@@ -87,7 +87,7 @@ namespace IXTARIX.Model
 
                 if (Conversion.C.Str(Hash["DAO"]) == "PERFORMANCE")
                 {
-                    IDao db = (IDao)ObjectFactory.CreateObject("TDSPerformanceDao");
+                    IDao db = (IDao)ObjectFactory.CreateObject("TDSInformationMonthly");
                     if (Conversion.C.Str(Hash["METHOD"]) == "SELECTTDSPERFOMANCESET")
                     {
                         DataSource = db.SelectDataSet(Hash, out ExcMessage);

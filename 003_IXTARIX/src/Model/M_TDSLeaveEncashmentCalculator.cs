@@ -53,7 +53,7 @@ namespace IXTARIX.Model
                     // gratuity model's.
                     if (Conversion.C.Str(Hash["METHOD"]) == "UPDATE")
                     {
-                        db = (IDao)ObjectFactory.CreateObject("TDSLeaveEncashmentDao");
+                        db = (IDao)ObjectFactory.CreateObject("TDSLeaveEncashmentCalculator");
                         DataSource = db.UpdateData(Hash, out ExcMessage);
                         // An empty ExcMessage means success; anything else is reported as a server
                         // error.
@@ -87,13 +87,13 @@ namespace IXTARIX.Model
                     IDao db = null;
                     if (Conversion.C.Str(Hash["METHOD"]) == "SELECT")
                     {
-                        db = (IDao)ObjectFactory.CreateObject("TDSLeaveEncashmentDao");
+                        db = (IDao)ObjectFactory.CreateObject("TDSLeaveEncashmentCalculator");
                         DataSource = db.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (Conversion.C.Str(Hash["METHOD"]) == "SELECTDATASET")
                     {
-                        db = (IDao)ObjectFactory.CreateObject("TDSLeaveEncashmentDao");
+                        db = (IDao)ObjectFactory.CreateObject("TDSLeaveEncashmentCalculator");
                         DataSource = db.SelectDataSet(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }

@@ -66,7 +66,7 @@ namespace IXTARIX.Model
                 // through TDSReturn with the same call.
                 if (C.Str(Hash["_PR_"]) == "IU")
                 {
-                    IDao dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.QuaterlyReturns");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSQuarterlyReturns");
                     DataSource = dao.GetStringData(Hash, out ExcMessage);
                     // Success is set first and is downgraded below if the DAO returned a message.
                     ResultType = Enums.Result.Success;
@@ -252,7 +252,7 @@ namespace IXTARIX.Model
                             Hash["PR_PRIOD_FROM"] = Hash["certeffectdate"];
                             Hash["_PR_"] = "QCN";
                             Hash["Qtrno"] = Conversion.C.Str(Hash["ca_certno"]);
-                            dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSCertificate");
+                            dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSCertificates");
                             // QCN reads Qtrno and PR_PRIOD_FROM, set just above, so those
                             // assignments must stay before this call.
                             Hash["PR_PRIOD_TEMP_FROM"] = C.Str(dao.SelectObject(Hash, out ExcMessage));
@@ -274,7 +274,7 @@ namespace IXTARIX.Model
                             Hash["Grossamt"] = System.DateTime.Now;
                             Hash["Certstatus"] = true;
                             Hash["Dateofdeduction"] = strExceptioninfo;
-                            dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSCertificate");
+                            dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSCertificates");
                             int intResult = dao.InsertData(Hash, out ExcMessage);
                             // Certificate processing runs only when the insert returns a positive
                             // result. Otherwise ProcessedData stays empty.
@@ -417,13 +417,13 @@ namespace IXTARIX.Model
                     // call.
                     if (C.Str(Hash["_PR_"]) == "IWAA") // load and display the Year data into the application screen after successful  insert/update process
                     {
-                        dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSYear");
+                        dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSYearMaster");
                         DataSource = dao.SelectData(Hash, out ExcMessage);
                     }
 
                     else if (C.Str(Hash["_PR_"]) == "SA")// load and display the Section Amt data into the application screen after successful  insert/update process
                     {
-                        dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSYear");
+                        dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSYearMaster");
                         DataSource = dao.SelectData(Hash, out ExcMessage);
                     }
                     // This compares with string.Empty rather than using C.IsEmpty, so a null
@@ -461,31 +461,31 @@ namespace IXTARIX.Model
                     // Every branch makes the same TDSYear SelectData call.
                     if (C.Str(Hash["_PR_"]) == "IXTARIX.Model.DAO.TDSYear")
                     {
-                        dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSYear");
+                        dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSYearMaster");
                         DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (C.Str(Hash["_PR_"]) == "ACO") //asst year 
                     {
-                        dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSYear");
+                        dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSYearMaster");
                         DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (C.Str(Hash["_PR_"]) == "RD")
                     {
-                        dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSYear");
+                        dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSYearMaster");
                         DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (C.Str(Hash["_PR_"]) == "RSEC")
                     {
-                        dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSYear");
+                        dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSYearMaster");
                         DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (C.Str(Hash["_PR_"]) == "IWAA") // load and display the Year data into the application screen after successful  insert/update process
                     {
-                        dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSYear");
+                        dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSYearMaster");
                         DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }

@@ -8,6 +8,8 @@ namespace IXTARIX.Mst
     /// </summary>
     public static class CommonFunctions
     {
+        /// <summary>The aggregate expression the monthly counts are computed with (its own name: the text is not in this source).</summary>
+        public const string ConvertDataType = "ConvertDataType";
         /// <summary>
         /// Check Value argument is Zero or Negative.
         /// </summary>

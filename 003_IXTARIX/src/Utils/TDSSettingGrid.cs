@@ -22,7 +22,7 @@ namespace IXTARIX.Utils
             {
                 #region DataGrid数据读取
                 tdsSettingCon[ordinal, 0] = Conversion.C.Str(grid.MasterTableView.DataKeyValues[item.ItemIndex][grid.MasterTableView.ClientDataKeyNames[0]]);
-                RadComboBox ddConditionName = (RadComboBox)((GridEditableItem)item)["ConditionName"].FindControl("ddConditionName");
+                RadComboBox ddConditionName = (RadComboBox)((GridEditableItem)item)["ConditionName"].FindControl("ddlTdsGroup");
                 tdsSettingCon[ordinal, 1] = Conversion.C.Str(ddConditionName.SelectedValue);
                 tdsSettingCon[ordinal, 2] = Conversion.C.Str(ddConditionName.SelectedItem.Text);
                 ordinal++;

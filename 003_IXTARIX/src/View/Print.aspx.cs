@@ -111,9 +111,9 @@ namespace IXTARIX.View
                 case "Crystal":
                     return CrystalDecisions.Shared.ExportFormatType.PortableDocFormat;
                 case "XLS":
-                    return CrystalDecisions.Shared.ExportFormatType.WordForWindows;
-                case "PDF":
                     return CrystalDecisions.Shared.ExportFormatType.Excel;
+                case "PDF":
+                    return CrystalDecisions.Shared.ExportFormatType.PortableDocFormat;
                 case "HTML":
                     return CrystalDecisions.Shared.ExportFormatType.HTML40;
                 default:

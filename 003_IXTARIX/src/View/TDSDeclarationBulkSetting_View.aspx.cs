@@ -57,7 +57,7 @@ namespace IXTARIX.View
         {
             Hash = new HybridDictionary();
             Hash[Attributes.RequestAction] = Actions.ReadOne;
-            Hash["Action"] = "GetEmployeeDetail";
+            Hash["Action"] = "GetEmployeeSettings";
             Hash["TanReg"] = TanReg;
             Hash["TdsYear"] = TdsYear;
             dcontroller.Load(Hash);

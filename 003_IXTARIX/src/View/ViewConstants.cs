@@ -1,7 +1,8 @@
 // Keys, query-string names, operations and column names that the module's pages read from
 // classes that are not part of this source, written from their callers. Their texts are not
 // known: each holds its own name (as the core's Constants.cs does), so a key written and read
-// under one name meets; the texts they stood for are not rebuilt.
+// under one name meets; the texts they stood for are not rebuilt. AREA_SYSTEM names the
+// data-access class its page hands to ObjectFactory (the TAN loader "DAO", see Model/Sql/DAO.cs).
 namespace IXTARIX.View
 {
     public static class TDSDeclaration { public const string GET_DECLARATION_PRINT_HORIZONTAL = "GET_DECLARATION_PRINT_HORIZONTAL"; }
@@ -125,7 +126,7 @@ namespace IXTARIX.View
 
     public static class TaxPlanningKeys
     {
-        public const string AREA_SYSTEM = "AREA_SYSTEM";
+        public const string AREA_SYSTEM = "DAO";
         public const string COVERAGE = "COVERAGE";
         public const string DEDUCTION_AMT_5_COL = "DEDUCTION_AMT_5_COL";
         public const string EMP_ID = "EMP_ID";

@@ -11,6 +11,14 @@ namespace EasyPay
 
 namespace EasyPay
 {
+    /// <summary>The conversions under the short name CF (CF.Str, CF.Int, ...).</summary>
+    public class CF : global::Conversion.ValueConverter
+    {
+    }
+}
+
+namespace EasyPay
+{
     /// <summary>
     /// The conversions as the payroll code names them from inside the EasyPay namespace:
     /// Conversion.Str(...), Conversion.C.Str(...), Conversion.ValueConverter.Str(...) and

@@ -65,35 +65,13 @@ namespace EasyPay.Core
         /// </summary>
         private static HybridDictionary Check(HybridDictionary hash)
         {
-            DataTable result = (DataTable)LeaveApplicationValidation.ValidateLA(hash);
-            if (!ValueConverter.Bool(result.Rows[0]["IsValid"]))
+            HybridDictionary result = EasyPay.Model.LeaveApplicationValidation.ValidateLA(hash);
+            if (ValueConverter.Int(result["isSuccess"]) == 0)
             {
                 hash[StringTable.ResolveString(143327279)] = 1;
-                hash[StringTable.ResolveString(143327236)] = result.Rows[0]["Message"];
+                hash[StringTable.ResolveString(143327236)] = result["ErrorMsg"];
             }
             return hash;
-        }
-    }
-
-    /// <summary>The check of a leave request's period ("FromDate", "ToDate"): both dates given and the first not after the second.</summary>
-    public static class LeaveApplicationValidation
-    {
-        /// <summary>A one-row table: IsValid, and Message telling what is wrong.</summary>
-        public static object ValidateLA(HybridDictionary hash)
-        {
-            DataTable result = new DataTable("Validation");
-            result.Columns.Add("IsValid", typeof(bool));
-            result.Columns.Add("Message", typeof(string));
-            string from = ValueConverter.Str(hash["FromDate"]).Trim('\'', ' ');
-            string to = ValueConverter.Str(hash["ToDate"]).Trim('\'', ' ');
-            DateTime fromDate, toDate;
-            if (!DateTime.TryParse(from, out fromDate) || !DateTime.TryParse(to, out toDate))
-                result.Rows.Add(false, "The leave period needs a from date and a to date.");
-            else if (fromDate > toDate)
-                result.Rows.Add(false, "The leave starts after it ends.");
-            else
-                result.Rows.Add(true, string.Empty);
-            return result;
         }
     }
 
@@ -245,6 +223,84 @@ namespace EasyPay.Model.DAO
         {
             Type type = column.DataType;
             return type == typeof(int) || type == typeof(long) || type == typeof(short) || type == typeof(double) || type == typeof(decimal) || type == typeof(float);
+        }
+    }
+}
+
+namespace EasyPay.Model.DAO
+{
+    /// <summary>The cache of the salary views the statutory sheets (PF, ESIC, LWF, TDS) read; Clear empties it.</summary>
+    public static class ViewSalaryStore
+    {
+        private static readonly Hashtable views = Hashtable.Synchronized(new Hashtable());
+
+        public static void Clear()
+        {
+            views.Clear();
+        }
+    }
+}
+
+namespace EasyPay.Model.DAO.MsSql
+{
+    /// <summary>A salary function's request: its name and its parameters, as the functions DAO reads them.</summary>
+    public class FunctionEntity
+    {
+        public string Name { get; set; }
+        public string[] Prm { get; set; }
+    }
+}
+
+namespace EasyPay.Model
+{
+    /// <summary>
+    /// The check of a leave request's period: the leave dates ("dtLeaveFrom", "dtLeaveTo"; else
+    /// "FromDate", "ToDate") both given and the first not after the second. The answer: isSuccess
+    /// (1 valid, 0 not), ErrorMsg, isPrompt and isBlock (an invalid period blocks the request).
+    /// </summary>
+    public static class LeaveApplicationValidation
+    {
+        public static HybridDictionary ValidateLA(HybridDictionary hash)
+        {
+            HybridDictionary result = new HybridDictionary();
+            string error = string.Empty;
+            DateTime from, to;
+            if (!Date(hash["dtLeaveFrom"] ?? hash["FromDate"], out from) || !Date(hash["dtLeaveTo"] ?? hash["ToDate"], out to))
+                error = "The leave period needs a from date and a to date.";
+            else if (from.Date > to.Date)
+                error = "The leave starts after it ends.";
+            result["isSuccess"] = error.Length == 0 ? 1 : 0;
+            result["ErrorMsg"] = error;
+            result["isPrompt"] = false;
+            result["isBlock"] = error.Length > 0;
+            return result;
+        }
+
+        private static bool Date(object value, out DateTime date)
+        {
+            if (value is DateTime)
+            {
+                date = (DateTime)value;
+                return date != DateTime.MinValue;
+            }
+            return DateTime.TryParse(ValueConverter.Str(value).Trim('\'', ' '), out date);
+        }
+    }
+}
+
+namespace EasyPay.Model.DAO.MsSql
+{
+    /// <summary>
+    /// The DAO of the mobile sign-in's notices: the leave notifications of a request (Type
+    /// "LoadNotifications") are read by the leave DAO (WF_LAConfig), which holds the leave
+    /// applications and their workflow.
+    /// </summary>
+    public class Login : BaseDao, IDao
+    {
+        DataSet IDao.SelectDataSet(object criteria, out string error)
+        {
+            IDao leave = new WF_LAConfig();
+            return leave.SelectDataSet(criteria, out error);
         }
     }
 }

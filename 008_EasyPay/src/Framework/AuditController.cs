@@ -22,6 +22,7 @@ namespace EasyPay.Core
             Action,
             Activity1,
             Activity2,
+            Data_Import,
             Activity3,
             Activitywise_Billing_Rate,
             Agency,
@@ -315,6 +316,12 @@ namespace EasyPay.Core
             Write(entityID, entityCode, entityDescription, parentID, action, type.ToString(), Snapshot(preSql) + Snapshot(fromTableSql));
         }
 
+        /// <summary>The employee-form audit: the form stands as the record's code.</summary>
+        public static void WriteAuditWithFromCondn(string entityID, Form3 form, string entityDescription, string parentID, Enums.CRUDMode action, AuditTypes type, string preSql, string fromTableSql)
+        {
+            WriteAuditWithFromCondn(entityID, form.ToString(), entityDescription, parentID, action, type, preSql, fromTableSql);
+        }
+
         /// <summary>Audits a salary process run (bonus, arrears) over a list of employees.</summary>
         public static void SaveAudit(string entityID, string description, string employees, Enums.CRUDMode action, AuditTypes type, bool process)
         {
@@ -344,6 +351,12 @@ namespace EasyPay.Core
                 }
             }
             Write(entityID, entityCode, description, parentID, action, type.ToString(), changes.ToString());
+        }
+
+        /// <summary>Audits an updated record: the columns whose values differ between the row before and the row after.</summary>
+        public static void WriteAudit(string entityID, string entityCode, string entityDescription, string parentID, Enums.CRUDMode action, AuditTypes type, DataRow before, DataRow after)
+        {
+            WriteAuditSalStructImp(entityID, entityCode, entityDescription, parentID, action, type, before, after, null);
         }
 
         /// <summary>The audited kinds of record, for the audit report's filter (ID, Name).</summary>

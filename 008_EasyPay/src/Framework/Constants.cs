@@ -404,35 +404,11 @@ namespace EasyPay
         }
     }
 
-    public class BANK_STATEMENT
-    {
-        protected BANK_STATEMENT() { }
-    }
 
-    public class BANK_STATEMENT_DETAIL
-    {
-        protected BANK_STATEMENT_DETAIL() { }
-    }
 
-    public class BANK_STATEMENT_DETAIL_DROPDOWNLIST
-    {
-        protected BANK_STATEMENT_DETAIL_DROPDOWNLIST() { }
-    }
 
-    public class BANK_STATEMENT_DETAIL_LIST
-    {
-        protected BANK_STATEMENT_DETAIL_LIST() { }
-    }
 
-    public class BANK_STATEMENT_FROM_REPLACE_COLUMN_LIST
-    {
-        protected BANK_STATEMENT_FROM_REPLACE_COLUMN_LIST() { }
-    }
 
-    public class BANK_STATEMENT_LIST
-    {
-        protected BANK_STATEMENT_LIST() { }
-    }
 
     public class BLLBase
     {
@@ -445,85 +421,21 @@ namespace EasyPay
         }
     }
 
-    public class BONUS
-    {
-        protected BONUS() { }
-    }
 
-    public class BONUS_CALCULATION
-    {
-        protected BONUS_CALCULATION() { }
-    }
 
-    public class BONUS_DELETE
-    {
-        protected BONUS_DELETE() { }
-    }
 
-    public class BONUS_DICTIONARY_LOAD
-    {
-        protected BONUS_DICTIONARY_LOAD() { }
-    }
 
-    public class BONUS_DICTIONARY_LOAD_BONUSTYPE
-    {
-        protected BONUS_DICTIONARY_LOAD_BONUSTYPE() { }
-    }
 
-    public class BONUS_DICTIONARY_LOAD_OBJECT
-    {
-        protected BONUS_DICTIONARY_LOAD_OBJECT() { }
-    }
 
-    public class BONUS_GENERATE
-    {
-        protected BONUS_GENERATE() { }
-    }
 
-    public class BONUS_LIST
-    {
-        protected BONUS_LIST() { }
-    }
 
-    public class BONUS_MARK_AS_PAID
-    {
-        protected BONUS_MARK_AS_PAID() { }
-    }
 
-    public class BONUS_POLICY
-    {
-        protected BONUS_POLICY() { }
-    }
 
-    public class BONUS_POLICY_EE_SALARY_DROPDOWNLIST
-    {
-        protected BONUS_POLICY_EE_SALARY_DROPDOWNLIST() { }
-    }
 
-    public class BONUS_POLICY_MAIN
-    {
-        protected BONUS_POLICY_MAIN() { }
-    }
 
-    public class BONUS_POLICY_OPEN
-    {
-        protected BONUS_POLICY_OPEN() { }
-    }
 
-    public class BONUS_PREVIEW
-    {
-        protected BONUS_PREVIEW() { }
-    }
 
-    public class BONUS_ROLLBACK
-    {
-        protected BONUS_ROLLBACK() { }
-    }
 
-    public class BONUS_RPT
-    {
-        protected BONUS_RPT() { }
-    }
 
     public class Base
     {
@@ -1992,10 +1904,7 @@ namespace EasyPay
         public const string remark = "remark";
         public const string time = "time";
         public const string toPayPeriod = "toPayPeriod";
-        public static class ADD
-        {
-            public const string Any = "Any";
-        }
+        public const string ADD = "ADD";
         public static class Attribute
         {
             public const string AccessLevel = "AccessLevel";
@@ -2104,14 +2013,11 @@ namespace EasyPay
         }
         public static class Intconstants
         {
-            public const string STR_COMMA_SYMBOL_CHAR = "STR_COMMA_SYMBOL_CHAR";
-            public const string STR_PIPE_SYMBOL_CHAR = "STR_PIPE_SYMBOL_CHAR";
-            public const string STR_ZERO = "STR_ZERO";
+            public const char STR_COMMA_SYMBOL_CHAR = ',';
+            public const char STR_PIPE_SYMBOL_CHAR = '|';
+            public const string STR_ZERO = "0";
         }
-        public static class KeyField
-        {
-            public const string Evict = "Evict";
-        }
+        public const string KeyField = "KeyField";
         public static class Methods
         {
             public const string Confirm = "Confirm";
@@ -2182,11 +2088,7 @@ namespace EasyPay
         {
             public const string UpdateConditon = "UpdateConditon";
         }
-        public static class PID1
-        {
-            public const string sourceObject = "sourceObject";
-            public const string ss = "ss";
-        }
+        public const string PID1 = "PID1";
         public static class Parameters
         {
             public const string blnShowUnclassified = "blnShowUnclassified";
@@ -2259,10 +2161,7 @@ namespace EasyPay
         {
             public const string QueryName = "QueryName";
         }
-        public static class SUPERIOR
-        {
-            public const string The = "The";
-        }
+        public const string SUPERIOR = "SUPERIOR";
         public static class Table
         {
             public const string Grade = "Grade";
@@ -2312,6 +2211,32 @@ namespace EasyPay
     public class CoreKeys
     {
         protected CoreKeys() { }
+        public const string BANK_STATEMENT = "BANK_STATEMENT";
+        public const string BANK_STATEMENT_DETAIL = "BANK_STATEMENT_DETAIL";
+        public const string BANK_STATEMENT_DETAIL_DROPDOWNLIST = "BANK_STATEMENT_DETAIL_DROPDOWNLIST";
+        public const string BANK_STATEMENT_DETAIL_LIST = "BANK_STATEMENT_DETAIL_LIST";
+        public const string BANK_STATEMENT_FROM_REPLACE_COLUMN_LIST = "BANK_STATEMENT_FROM_REPLACE_COLUMN_LIST";
+        public const string BANK_STATEMENT_LIST = "BANK_STATEMENT_LIST";
+        public const string BONUS = "BONUS";
+        public const string BONUS_CALCULATION = "BONUS_CALCULATION";
+        public const string BONUS_DELETE = "BONUS_DELETE";
+        public const string BONUS_DICTIONARY_LOAD = "BONUS_DICTIONARY_LOAD";
+        public const string BONUS_DICTIONARY_LOAD_BONUSTYPE = "BONUS_DICTIONARY_LOAD_BONUSTYPE";
+        public const string BONUS_DICTIONARY_LOAD_OBJECT = "BONUS_DICTIONARY_LOAD_OBJECT";
+        public const string BONUS_GENERATE = "BONUS_GENERATE";
+        public const string BONUS_LIST = "BONUS_LIST";
+        public const string BONUS_MARK_AS_PAID = "BONUS_MARK_AS_PAID";
+        public const string BONUS_POLICY = "BONUS_POLICY";
+        public const string BONUS_POLICY_EE_SALARY_DROPDOWNLIST = "BONUS_POLICY_EE_SALARY_DROPDOWNLIST";
+        public const string BONUS_POLICY_MAIN = "BONUS_POLICY_MAIN";
+        public const string BONUS_POLICY_OPEN = "BONUS_POLICY_OPEN";
+        public const string BONUS_PREVIEW = "BONUS_PREVIEW";
+        public const string BONUS_ROLLBACK = "BONUS_ROLLBACK";
+        public const string BONUS_RPT = "BONUS_RPT";
+        public const string EMPLOYEE_SALARY = "EMPLOYEE_SALARY";
+        public const string M_LOAD = "M_LOAD";
+        public const string M_MODEL = "M_MODEL";
+        public const string REPLACE_COLUMN_LIST = "REPLACE_COLUMN_LIST";
         public const string ATTD_REC = "ATTD_REC";
         public const string EMAIL_EXCEPTION = "EMAIL_EXCEPTION";
         public const string EMPREC = "EMPREC";
@@ -2320,7 +2245,7 @@ namespace EasyPay
         public const string MSG = "MSG";
         public const string SELECTMONTH = "SELECTMONTH";
         public const string STR_ONE = "STR_ONE";
-        public const string STR_ZERO = "STR_ZERO";
+        public const string STR_ZERO = "0";
         public const string TABLE = "TABLE";
     }
 
@@ -2951,10 +2876,6 @@ namespace EasyPay
         public const string BRANCH_GRID_DAO = "BRANCH_GRID_DAO";
     }
 
-    public class EMPLOYEE_SALARY
-    {
-        protected EMPLOYEE_SALARY() { }
-    }
 
     public class EasyPayKey
     {
@@ -3058,10 +2979,7 @@ namespace EasyPay
     public class EncodingTable
     {
         protected EncodingTable() { }
-        public static class Extension
-        {
-            public const string With = "With";
-        }
+        public const string Extension = "Extension";
     }
 
     public class EnumBo
@@ -3656,15 +3574,7 @@ namespace EasyPay
         public const string msg_SaveSuccess = "msg_SaveSuccess";
     }
 
-    public class M_LOAD
-    {
-        protected M_LOAD() { }
-    }
 
-    public class M_MODEL
-    {
-        protected M_MODEL() { }
-    }
 
     public class M_TBLTANREGISTRATIONMASTER
     {
@@ -4706,10 +4616,6 @@ namespace EasyPay
         public const string K_DELETE_INCREMENT_POLICY = "K_DELETE_INCREMENT_POLICY";
     }
 
-    public class REPLACE_COLUMN_LIST
-    {
-        protected REPLACE_COLUMN_LIST() { }
-    }
 
     public class ReimbursementBill
     {
@@ -4780,16 +4686,17 @@ namespace EasyPay
         public const string EMPLOYEE_SUMMARY_SELECTION = "EMPLOYEE_SUMMARY_SELECTION";
     }
 
+    /// <summary>The rights-override flag of a request: 1 lets the request see past the user's rights.</summary>
     public class RightsOverrideOptions
     {
         protected RightsOverrideOptions() { }
-        public const string Override = "Override";
+        public const int Override = 1;
     }
 
-    public class RoleTypes
+    /// <summary>The role ids the code names (the administrator's role is the first role).</summary>
+    public enum RoleTypes
     {
-        protected RoleTypes() { }
-        public const string Administrator = "Administrator";
+        Administrator = 1
     }
 
     public class SQLGenValue
@@ -4883,10 +4790,7 @@ namespace EasyPay
     {
         protected TableAlias() { }
         public const string EmpAchievement = "EmpAchievement";
-        public static class M_Discipline
-        {
-            public const string session = "session";
-        }
+        public const string M_Discipline = "M_Discipline";
     }
 
     public class TableConstants
@@ -5131,10 +5035,7 @@ namespace EasyPay
         public const string MasterChart = "MasterChart";
         public const string MasterReport = "MasterReport";
         public const string SystemAmin = "SystemAmin";
-        public static class Mailscheduler
-        {
-            public const string Input = "Input";
-        }
+        public const string Mailscheduler = "Mailscheduler";
     }
 
     public class _instance

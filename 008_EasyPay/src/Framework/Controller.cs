@@ -21,11 +21,13 @@ namespace EasyPay.Controller
     /// The controller of the pages. Each operation runs the same operation of the model with the
     /// page's Hash. After a Load that succeeded the page renders the Hash (RenderView); after any
     /// other operation, or a Load that did not succeed, the page is told the model's message,
-    /// exception text, result and error code (Notify).
+    /// exception text, result and error code (Notify). A Load that the page makes while it renders
+    /// (to read data for that render) does not render again.
     /// </summary>
     public class C_Default : IController
     {
         private readonly IView view;
+        private bool rendering;
 
         public C_Default(IView view)
         {
@@ -63,7 +65,18 @@ namespace EasyPay.Controller
             DataModel.Load(obj);
             if (DataModel.ResultType == Enums.Result.Success)
             {
-                if (view != null) view.RenderView(obj);
+                if (view != null && !rendering)
+                {
+                    rendering = true;
+                    try
+                    {
+                        view.RenderView(obj);
+                    }
+                    finally
+                    {
+                        rendering = false;
+                    }
+                }
             }
             else
             {

@@ -4,21 +4,27 @@
 
 namespace EasyPay.Core
 {
+    using System.Drawing;
+
+    /// <summary>
+    /// The colour that marks an import cell of each legend (the original colours are not known: each
+    /// legend has its own, so the checks that compare them tell the legends apart).
+    /// </summary>
     public static class LegendColor
     {
-        public const string ADD = "ADD";
-        public const string COMPULSORYDATA = "COMPULSORYDATA";
-        public const string DATAINDATABASE = "DATAINDATABASE";
-        public const string DATANOTINDATABASE = "DATANOTINDATABASE";
-        public const string DATATYPEMISMATCH = "DATATYPEMISMATCH";
-        public const string DUPLICATEENTRY = "DUPLICATEENTRY";
-        public const string MASTERENTRYNOTFOUND = "MASTERENTRYNOTFOUND";
-        public const string NEGATIVEPAY_NO = "NEGATIVEPAY_NO";
-        public const string NEGATIVEPAY_YES = "NEGATIVEPAY_YES";
-        public const string OTHERERROR = "OTHERERROR";
-        public const string PROPERDATA = "PROPERDATA";
-        public const string SALARYSTRUCTURE = "SALARYSTRUCTURE";
-        public const string UPDATE = "UPDATE";
+        public static readonly Color ADD = Color.LightGreen;
+        public static readonly Color COMPULSORYDATA = Color.Tomato;
+        public static readonly Color DATAINDATABASE = Color.Yellow;
+        public static readonly Color DATANOTINDATABASE = Color.Pink;
+        public static readonly Color DATATYPEMISMATCH = Color.Red;
+        public static readonly Color DUPLICATEENTRY = Color.Orange;
+        public static readonly Color MASTERENTRYNOTFOUND = Color.Violet;
+        public static readonly Color NEGATIVEPAY_NO = Color.PaleGreen;
+        public static readonly Color NEGATIVEPAY_YES = Color.Salmon;
+        public static readonly Color OTHERERROR = Color.Gray;
+        public static readonly Color PROPERDATA = Color.White;
+        public static readonly Color SALARYSTRUCTURE = Color.Cyan;
+        public static readonly Color UPDATE = Color.LightSkyBlue;
     }
 }
 
@@ -449,6 +455,7 @@ namespace EasyPay.Model
 {
     public static class P
     {
+        public const string FrmCnd = "FrmCnd";
         public const string CompanyId = "CompanyId";
         public const string Description = "Description";
         public const string Query_Name = "Query_Name";
@@ -770,7 +777,7 @@ namespace EasyPay.Utils
 {
     public static class RPT
     {
-        public const string SUCCESS = "SUCCESS";
+        public const EasyPay.Enums.Result SUCCESS = EasyPay.Enums.Result.Success;
     }
 }
 
@@ -813,7 +820,7 @@ namespace EasyPay.Utils
 {
     public static class ActionResult
     {
-        public const string SUCCESS = "SUCCESS";
+        public const EasyPay.Enums.Result SUCCESS = EasyPay.Enums.Result.Success;
     }
 }
 
@@ -837,7 +844,7 @@ namespace EasyPay.Utils
 {
     public static class OperationResult
     {
-        public const string Success = "Success";
+        public const EasyPay.Enums.Result Success = EasyPay.Enums.Result.Success;
     }
 }
 
@@ -864,7 +871,7 @@ namespace EasyPay.Utils
 {
     public static class BL
     {
-        public const string NVL = "NVL";
+        public const EasyPay.Enums.Result NVL = EasyPay.Enums.Result.Success;
         public const string TRUE = "TRUE";
     }
 }
@@ -936,7 +943,7 @@ namespace EasyPay.Utils
 {
     public static class ErrorResult
     {
-        public const string NoError = "NoError";
+        public const EasyPay.Enums.Result NoError = EasyPay.Enums.Result.NoError;
     }
 }
 
@@ -952,7 +959,7 @@ namespace EasyPay.Utils
 {
     public static class ResultTypes
     {
-        public const string Success = "Success";
+        public const EasyPay.Enums.Result Success = EasyPay.Enums.Result.Success;
     }
 }
 
@@ -1007,5 +1014,101 @@ namespace EasyPay.Model.DAO.MsSql
         public const string RecordEdit = "RecordEdit";
         public const string StoredProcedure = "StoredProcedure";
         public const string Text = "Text";
+    }
+}
+
+namespace EasyPay.Model.DAO.MsSql
+{
+    public static class Tables
+    {
+        public const string EmpHREmpContract = "EmpHREmpContract";
+    }
+}
+
+namespace EasyPay.Model
+{
+    public static class Helper
+    {
+        public static class Crud
+        {
+            public const string CONST_CP_LBLCOMPANY = "CONST_CP_LBLCOMPANY";
+            public const string CONST_CP_LBLEMPLOYEE = "CONST_CP_LBLEMPLOYEE";
+        }
+    }
+}
+
+namespace EasyPay.Utils
+{
+    public static class ImportUtilityArea
+    {
+        public const string ADHAAR = "ADHAAR";
+        public const string BANKDETAILS = "BANKDETAILS";
+        public const string DOCTYPE = "DOCTYPE";
+        public const string DRIVINGLICENSE = "DRIVINGLICENSE";
+        public const string ELECTRICITYBILLBILL = "ELECTRICITYBILLBILL";
+        public const string PAN = "PAN";
+        public const string PASSPORT = "PASSPORT";
+        public const string RENTAGREEMENT = "RENTAGREEMENT";
+        public const string RENTEE = "RENTEE";
+        public const string VOTERID = "VOTERID";
+    }
+}
+
+namespace EasyPay.Utils
+{
+    public static class TDSMasterStoreField
+    {
+        public const string TDSRENTAGREEMENT = "TDSRENTAGREEMENT";
+    }
+}
+
+namespace EasyPay.Utils
+{
+    public static class Prospective
+    {
+        public const string EMP_PRIVATE_PRESUMPTIVE = "EMP_PRIVATE_PRESUMPTIVE";
+        public const string EMP_PRIVATE_SHORT_TAGNAME = "EMP_PRIVATE_SHORT_TAGNAME";
+        public const string NOPRESUMPTIVEINCOME = "NOPRESUMPTIVEINCOME";
+        public const string PRESUMPTIVEINCOME = "PRESUMPTIVEINCOME";
+        public const string PRESUMPTIVEINCOME_R = "PRESUMPTIVEINCOME_R";
+    }
+}
+
+namespace EasyPay.Utils
+{
+    public static class TDSImportLabels
+    {
+        public const string CAPS_M = "M";
+        public const string CATEGORYCODE = "CATEGORYCODE";
+        public const string D = "D";
+        public const string EMPLOYMENT = "EMPLOYMENT";
+        public const string EMPLOYMENTTYPE = "EMPLOYMENTTYPE";
+        public const string F = "F";
+        public const string GENDER = "GENDER";
+        public const string JOINDATE = "JOINDATE";
+        public const string M = "M";
+        public const string N = "N";
+        public const string P = "P";
+        public const string SEX = "sex";
+        public const string SMALLF = "f";
+        public const string SMALLM = "m";
+        public const string SMALLT = "t";
+        public const string T = "T";
+        public const string TEXT_FEMALE = "female";
+        public const string TEXT_MALE = "male";
+        public const string TEXT_TRANSGENDER = "transgender";
+        public const string TG = "tg";
+        public const string VALIDATE = "VALIDATE";
+        public const string Y = "Y";
+    }
+}
+
+namespace EasyPay.Model
+{
+    public static class DB
+    {
+        public const string AppName = "AppName";
+        public const string DBName = "DBName";
+        public const string ProcName = "ProcName";
     }
 }

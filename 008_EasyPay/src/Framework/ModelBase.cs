@@ -22,8 +22,7 @@ namespace EasyPay.Model
         public Enums.Result ResultType = Enums.Result.Success;
 
         /// <summary>
-        /// The request keys, actions and message keys that the recruitment models read from their
-        /// base; each holds its own name (the original texts are not known).
+        /// The request keys, actions and message keys that the models read from their base; each holds its own name (the original texts are not known).
         /// </summary>
         protected readonly string _Action = "_Action";
         protected readonly string _CRUDMode = "_CRUDMode";
@@ -45,6 +44,32 @@ namespace EasyPay.Model
         protected readonly string DELETE_SPEC_AND_LANG = "DELETE_SPEC_AND_LANG";
         protected readonly string DELETE_RAW_DATA = "DELETE_RAW_DATA";
         protected readonly string DELETE_JOB_DATA = "DELETE_JOB_DATA";
+        protected readonly string Cms_Function = "Cms_Function";
+        protected readonly string Cms_Mode = "Cms_Mode";
+        protected readonly string Cms_PKID = "Cms_PKID";
+        protected readonly string SProcTableScreenData = "SProcTableScreenData";
+        protected readonly string BussLayerStoreProcClass = "BussLayerStoreProcClass";
+        protected readonly string ERROR = "ERROR";
+        protected readonly string EModelMSgForDeleteOK = "EModelMSgForDeleteOK";
+        protected readonly string EModelMSgForAlreadyUsed = "EModelMSgForAlreadyUsed";
+        protected readonly string EModelMSgForSaveOK = "EModelMSgForSaveOK";
+        protected readonly string EModelMsgAlreadyExist = "EModelMsgAlreadyExist";
+        protected readonly string EModelMsgForUpdateOK = "EModelMsgForUpdateOK";
+        protected readonly string EventNull = "EventNull";
+        protected readonly string EventType = "EventType";
+        protected readonly string KeyCRUDMode = "KeyCRUDMode";
+        protected readonly string MessageDataBaseException = "MessageDataBaseException";
+        protected readonly string MessageDeleted = "MessageDeleted";
+        protected readonly string SavedSucessfully = "SavedSucessfully";
+        protected readonly string UpdatedSucessfully = "UpdatedSucessfully";
+        protected readonly string Application_Key = "Application_Key";
+        protected readonly string VirtualPathRecruitmentFolder = "VirtualPathRecruitmentFolder";
+
+        /// <summary>The session of the request the model serves.</summary>
+        protected System.Web.SessionState.HttpSessionState Session
+        {
+            get { return System.Web.HttpContext.Current.Session; }
+        }
 
         /// <summary>The message keys a model reads as ModelName.MessageText.X; each holds its own name.</summary>
         public static class MessageText

@@ -10,8 +10,8 @@ namespace EasyPay
         public string Name = string.Empty;
         public string NameTitle = string.Empty;
         public string Description = string.Empty;
-        public int Count;
-        public int CurrentPosition;
+        public double Count;
+        public double CurrentPosition;
         public int Status;
         public bool ShowCount = true;
     }

@@ -9,7 +9,22 @@ namespace EasyPay.Model.DAO.MsSql
         protected QueryConstants() { }
         public static string SQLCheckMasterDelete(params object[] values) { return "SQLCheckMasterDelete"; }
         public static string SQLDeleteMaster(params object[] values) { return "SQLDeleteMaster"; }
-        public static string SQLFetchRightsQuery(params object[] values) { return "SQLFetchRightsQuery"; }
+        /// <summary>
+        /// The condition that limits a query to the rights of the user's rights row: "column IN (ids)"
+        /// for each column of the row that lists ids, joined with AND; extra is left empty.
+        /// </summary>
+        public static string SQLFetchRightsQuery(System.Data.DataRow rights, out string extra)
+        {
+            extra = string.Empty;
+            System.Collections.Generic.List<string> parts = new System.Collections.Generic.List<string>();
+            foreach (System.Data.DataColumn column in rights.Table.Columns)
+            {
+                string ids = ValueConverter.Str(rights[column]).Trim(',', ' ');
+                if (ids.Length > 0 && System.Text.RegularExpressions.Regex.IsMatch(ids, @"^\d+(\s*,\s*\d+)*$"))
+                    parts.Add(column.ColumnName + " IN (" + ids + ")");
+            }
+            return string.Join(" AND ", parts.ToArray());
+        }
         public static string SQLIndividualEmployeeFetchYRCR(params object[] values) { return "SQLIndividualEmployeeFetchYRCR"; }
         public static string SQLIndividualEmployeeFetchYRCRDeclaration(params object[] values) { return "SQLIndividualEmployeeFetchYRCRDeclaration"; }
         public static string SQL_ClauseStatement(params object[] values) { return "SQL_ClauseStatement"; }

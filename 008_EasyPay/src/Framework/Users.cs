@@ -33,6 +33,7 @@ namespace EasyPay
         public static string ActiveOperation { get { return "ActiveOperation_" + UserID; } }
 
         public static bool AadharDuplicationCheck { get { return ValueConverter.Bool(Get("AadharDuplicationCheck")); } set { Set("AadharDuplicationCheck", value); } }
+        public static bool EnableIntegration { get { return ValueConverter.Bool(Get("EnableIntegration")); } set { Set("EnableIntegration", value); } }
         public static bool AutoEmployeeCode { get { return ValueConverter.Bool(Get("AutoEmployeeCode")); } set { Set("AutoEmployeeCode", value); } }
         public static bool AutoMoveToMss { get { return ValueConverter.Bool(Get("AutoMoveToMss")); } set { Set("AutoMoveToMss", value); } }
         public static bool BankAccountDuplicationCheck { get { return ValueConverter.Bool(Get("BankAccountDuplicationCheck")); } set { Set("BankAccountDuplicationCheck", value); } }

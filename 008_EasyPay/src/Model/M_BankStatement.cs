@@ -7,6 +7,7 @@ using System.Data;
 
 
 namespace EasyPay.Model {
+    using Core = EasyPay.CoreKeys;
     /// <summary>
     /// Model for bank file layouts (header rows) and their field definitions (detail rows). It
     /// fills DataSource, Message, ExcMessage and ResultType for the caller to read after each call.

@@ -4,6 +4,7 @@ using NHibernate;
 using EasyPay.Core;
 
 namespace EasyPay.Model {
+    using Core = EasyPay.CoreKeys;
     /// <summary>
     /// Model for bonus policies. Inserts, updates, lists and deletes all run under GroupName
     /// M_LOAD.

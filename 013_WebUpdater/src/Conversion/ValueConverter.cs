@@ -536,5 +536,10 @@ namespace Conversion
         {
             return ValueConverter.Int(value);
         }
+
+        public static bool Bool(this object value)
+        {
+            return ValueConverter.Bool(value);
+        }
     }
 }

@@ -319,7 +319,7 @@ namespace IXTARIX.Model.DAO
                             // the helpers advance it. Each ReportDesign call uses the current
                             // number before it is incremented.
                             Double rowNumber = 1;
-                            AddSalaryDetails(dsEmployee, dtPayment, dtSettings, dtPayments, dtPaymentsDetail, employeeId, Hash, ExcludedForm16Format1, entities, dr1, ref rowNumber, dsOptions);
+                            GenerateMain(dsEmployee, dtPayment, dtSettings, dtPayments, dtPaymentsDetail, employeeId, Hash, ExcludedForm16Format1, entities, dr1, ref rowNumber, dsOptions);
                             dr1 = dtPayments.NewRow();
                             dr1[a.j(-203142633)] = a.j(-203159910);
                             dr1[a.j(-203145188)] = DBNull.Value;
@@ -351,9 +351,9 @@ namespace IXTARIX.Model.DAO
                                 dtEmployeeDetail.ImportRow(dtPaymentsDetail.Rows[k]);
                             }
 
-                            AddAllowanceDetails(dsEmployee, dtPayment, dtSettings, dtPayments, dtEmployeeDetail, employeeId, Hash, ExcludedForm16Format1, entities, dr1, ref rowNumber);
-                            AddHousePropertyDetails(dsEmployee, dtPayment, dtSettings, dtPayments, dtEmployeeDetail, employeeId, Hash, ExcludedForm16Format1, entities, dr1, ref rowNumber);
-                            AddOtherIncomeDetails(dsEmployee, dtPayment, dtSettings, dtPayments, dtEmployeeDetail, employeeId, Hash, ExcludedForm16Format1, entities, dr1, ref rowNumber);
+                            CalculateTotalIncome(dsEmployee, dtPayment, dtSettings, dtPayments, dtEmployeeDetail, employeeId, Hash, ExcludedForm16Format1, entities, dr1, ref rowNumber);
+                            CalculateIncomeFromHouseProperty(dsEmployee, dtPayment, dtSettings, dtPayments, dtEmployeeDetail, employeeId, Hash, ExcludedForm16Format1, entities, dr1, ref rowNumber);
+                            CalculateIncomeFromOtherSource(dsEmployee, dtPayment, dtSettings, dtPayments, dtEmployeeDetail, employeeId, Hash, ExcludedForm16Format1, entities, dr1, ref rowNumber);
 
                             // Gross total income is the sum of the four income heads that the
                             // helpers filled in above.
@@ -392,7 +392,7 @@ namespace IXTARIX.Model.DAO
                             ReportDesign(dr1, true, false, rowNumber);
                             rowNumber++;
 
-                            AddDeductionDetails(dsEmployee, dtPayment, dtSettings, dtPayments, dtEmployeeDetail, employeeId, Hash, ExcludedForm16Format1, entities, dr1, ref rowNumber, dtPaymentsChallan);
+                            CalculateDeductionsUnder(dsEmployee, dtPayment, dtSettings, dtPayments, dtEmployeeDetail, employeeId, Hash, ExcludedForm16Format1, entities, dr1, ref rowNumber, dtPaymentsChallan);
 
                             dr1 = dtPayments.NewRow();
                             dr1[a.j(-203142633)] = a.j(-203160043);
@@ -450,8 +450,8 @@ namespace IXTARIX.Model.DAO
                             // The order of steps is fixed: income tax comes from the rounded
                             // taxable income, surcharge needs the income tax, and cess needs both.
                             // The Alt figures go through the same chain with their own inputs.
-                            IncomeTax = ComputeIncomeTax(dsEmployee.Tables[a.j(-203159119)], TaxableIncome, dsEmployee);
-                            IncomeTaxAlt = ComputeIncomeTax(dsEmployee.Tables[a.j(-203159119)], TaxableIncomeAlt, dsEmployee);
+                            IncomeTax = mkAmount(dsEmployee.Tables[a.j(-203159119)], TaxableIncome, dsEmployee);
+                            IncomeTaxAlt = mkAmount(dsEmployee.Tables[a.j(-203159119)], TaxableIncomeAlt, dsEmployee);
 
                             dr1 = dtPayments.NewRow();
                             dr1[a.j(-203142633)] = a.j(-203160021);
@@ -469,8 +469,8 @@ namespace IXTARIX.Model.DAO
 
                             ReportDesign(dr1, false, false, rowNumber);
                             rowNumber++;
-                            Surcharge = ComputeSurcharge(dsEmployee.Tables[a.j(-203159119)], TaxableIncome, IncomeTax);
-                            SurchargeAlt = ComputeSurcharge(dsEmployee.Tables[a.j(-203159119)], TaxableIncomeAlt, IncomeTaxAlt);
+                            Surcharge = ApplyRebate87A(dsEmployee.Tables[a.j(-203159119)], TaxableIncome, IncomeTax);
+                            SurchargeAlt = ApplyRebate87A(dsEmployee.Tables[a.j(-203159119)], TaxableIncomeAlt, IncomeTaxAlt);
 
                             dr1 = dtPayments.NewRow();
                             dr1[a.j(-203142633)] = a.j(-203159610);
@@ -488,8 +488,8 @@ namespace IXTARIX.Model.DAO
 
                             ReportDesign(dr1, false, false, rowNumber);
                             rowNumber++;
-                            EducationCess = ComputeEducationCess(dsEmployee.Tables[a.j(-203159119)], TaxableIncome, IncomeTax, Surcharge);
-                            EducationCessAlt = ComputeEducationCess(dsEmployee.Tables[a.j(-203159119)], TaxableIncomeAlt, IncomeTaxAlt, SurchargeAlt);
+                            EducationCess = ApplySurcharge(dsEmployee.Tables[a.j(-203159119)], TaxableIncome, IncomeTax, Surcharge);
+                            EducationCessAlt = ApplySurcharge(dsEmployee.Tables[a.j(-203159119)], TaxableIncomeAlt, IncomeTaxAlt, SurchargeAlt);
 
                             dr1 = dtPayments.NewRow();
                             dr1[a.j(-203142633)] = a.j(-203159559);
@@ -540,7 +540,7 @@ namespace IXTARIX.Model.DAO
 
                             dtPayments.Rows.Add(dr1);
 
-                            Relief = ComputeRelief(dsEmployee, Hash, dtEmployeeDetail);
+                            Relief = CalculateEducsess(dsEmployee, Hash, dtEmployeeDetail);
 
                             // Unlike the tax rows around it, this row leaves the flag column
                             // unset.
@@ -559,7 +559,7 @@ namespace IXTARIX.Model.DAO
 
                             ReportDesign(dr1, false, false, rowNumber);
                             rowNumber++;
-                            TaxDeducted = ComputeTaxDeducted(dsEmployee, Hash, dtEmployeeDetail);
+                            TaxDeducted = CalclateSecandhighereducess(dsEmployee, Hash, dtEmployeeDetail);
                             dr1 = dtPayments.NewRow();
                             dr1[a.j(-203142633)] = a.j(-203159733);
                             dr1[a.j(-203142647)] = a.j(-203159791);
@@ -576,7 +576,7 @@ namespace IXTARIX.Model.DAO
 
                             ReportDesign(dr1, false, false, rowNumber);
                             rowNumber++;
-                            TaxPaid = ComputeTaxPaid(dsEmployee, Hash, dtEmployeeDetail);
+                            TaxPaid = CalculateTaxPayble(dsEmployee, Hash, dtEmployeeDetail);
 
                             dr1 = dtPayments.NewRow();
                             dr1[a.j(-203142633)] = a.j(-203159803);

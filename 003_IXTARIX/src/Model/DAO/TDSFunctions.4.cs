@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using Conversion;
 using System.Data.SqlClient;
 using System.Collections.Specialized;
 using System.Web;

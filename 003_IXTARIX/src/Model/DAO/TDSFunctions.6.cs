@@ -515,7 +515,7 @@ namespace IXTARIX.Model.DAO
             NewRow[IXTARIXDB.CompanyID] = Users.CompanyID;
             // Accommodation is the only perquisite helper that also receives the worksheet table
             // itself.
-            AccommodationPerquisite(MyData, NewRow, dicReportSetting, dt1, dtIXTARIX);
+            EducationAllowance(MyData, NewRow, dicReportSetting, dt1, dtIXTARIX);
             ReportDesign(NewRow, false, false, SNO);
             dtIXTARIX.Rows.Add(NewRow); SNO++;
 
@@ -526,7 +526,7 @@ namespace IXTARIX.Model.DAO
             NewRow[IXTARIXDB.OptionType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.OptionType.ToString()]);
             NewRow[IXTARIXDB.ReportType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.ReportType.ToString()]);
             NewRow[IXTARIXDB.CompanyID] = Users.CompanyID;
-            CarPerquisite(MyData, NewRow, dicReportSetting, dt1);
+            HostelAllowance(MyData, NewRow, dicReportSetting, dt1);
             ReportDesign(NewRow, false, false, SNO);
             dtIXTARIX.Rows.Add(NewRow); SNO++;
 
@@ -537,7 +537,7 @@ namespace IXTARIX.Model.DAO
             NewRow[IXTARIXDB.OptionType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.OptionType.ToString()]);
             NewRow[IXTARIXDB.ReportType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.ReportType.ToString()]);
             NewRow[IXTARIXDB.CompanyID] = Users.CompanyID;
-            ServantPerquisite(MyData, NewRow, dicReportSetting, dt1);
+            GiftVoucher(MyData, NewRow, dicReportSetting, dt1);
             ReportDesign(NewRow, false, false, SNO);
             dtIXTARIX.Rows.Add(NewRow); SNO++;
 
@@ -548,7 +548,7 @@ namespace IXTARIX.Model.DAO
             NewRow[IXTARIXDB.OptionType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.OptionType.ToString()]);
             NewRow[IXTARIXDB.ReportType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.ReportType.ToString()]);
             NewRow[IXTARIXDB.CompanyID] = Users.CompanyID;
-            UtilityPerquisite(MyData, NewRow, dicReportSetting, dt1);
+            ClubExpenditure(MyData, NewRow, dicReportSetting, dt1);
             ReportDesign(NewRow, false, false, SNO);
             dtIXTARIX.Rows.Add(NewRow); SNO++;
 
@@ -559,7 +559,7 @@ namespace IXTARIX.Model.DAO
             NewRow[IXTARIXDB.OptionType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.OptionType.ToString()]);
             NewRow[IXTARIXDB.ReportType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.ReportType.ToString()]);
             NewRow[IXTARIXDB.CompanyID] = Users.CompanyID;
-            LoanPerquisite(MyData, NewRow, dicReportSetting, dt1);
+            ConcessionalLoan(MyData, NewRow, dicReportSetting, dt1);
             ReportDesign(NewRow, false, false, SNO);
             dtIXTARIX.Rows.Add(NewRow); SNO++;
 
@@ -570,7 +570,7 @@ namespace IXTARIX.Model.DAO
             NewRow[IXTARIXDB.OptionType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.OptionType.ToString()]);
             NewRow[IXTARIXDB.ReportType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.ReportType.ToString()]);
             NewRow[IXTARIXDB.CompanyID] = Users.CompanyID;
-            HolidayPerquisite(MyData, NewRow, dicReportSetting, dt1);
+            ExHolidayJourney(MyData, NewRow, dicReportSetting, dt1);
             ReportDesign(NewRow, false, false, SNO);
             dtIXTARIX.Rows.Add(NewRow); SNO++;
 
@@ -581,7 +581,7 @@ namespace IXTARIX.Model.DAO
             NewRow[IXTARIXDB.OptionType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.OptionType.ToString()]);
             NewRow[IXTARIXDB.ReportType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.ReportType.ToString()]);
             NewRow[IXTARIXDB.CompanyID] = Users.CompanyID;
-            TravelPerquisite(MyData, NewRow, dicReportSetting, dt1);
+            MovableAssets(MyData, NewRow, dicReportSetting, dt1);
             ReportDesign(NewRow, false, false, SNO);
             dtIXTARIX.Rows.Add(NewRow); SNO++;
 
@@ -592,9 +592,9 @@ namespace IXTARIX.Model.DAO
             NewRow[IXTARIXDB.OptionType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.OptionType.ToString()]);
             NewRow[IXTARIXDB.ReportType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.ReportType.ToString()]);
             NewRow[IXTARIXDB.CompanyID] = Users.CompanyID;
-            // These kinds share one helper, PerquisiteByColumn, which is given the income column
+            // These kinds share one helper, PrefixedExemption, which is given the income column
             // name for the kind.
-            PerquisiteByColumn(MyData, NewRow, dicReportSetting, dt1, IncomeColumnName.FreeMeals);
+            PrefixedExemption(MyData, NewRow, dicReportSetting, dt1, IncomeColumnName.FreeMeals);
             ReportDesign(NewRow, false, false, SNO);
             dtIXTARIX.Rows.Add(NewRow); SNO++;
 
@@ -605,7 +605,7 @@ namespace IXTARIX.Model.DAO
             NewRow[IXTARIXDB.OptionType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.OptionType.ToString()]);
             NewRow[IXTARIXDB.ReportType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.ReportType.ToString()]);
             NewRow[IXTARIXDB.CompanyID] = Users.CompanyID;
-            PerquisiteByColumn(MyData, NewRow, dicReportSetting, dt1, IncomeColumnName.FreeEducation);
+            PrefixedExemption(MyData, NewRow, dicReportSetting, dt1, IncomeColumnName.FreeEducation);
             ReportDesign(NewRow, false, false, SNO);
             dtIXTARIX.Rows.Add(NewRow); SNO++;
 
@@ -616,7 +616,7 @@ namespace IXTARIX.Model.DAO
             NewRow[IXTARIXDB.OptionType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.OptionType.ToString()]);
             NewRow[IXTARIXDB.ReportType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.ReportType.ToString()]);
             NewRow[IXTARIXDB.CompanyID] = Users.CompanyID;
-            PerquisiteByColumn(MyData, NewRow, dicReportSetting, dt1, IncomeColumnName.Gifts);
+            PrefixedExemption(MyData, NewRow, dicReportSetting, dt1, IncomeColumnName.Gifts);
             ReportDesign(NewRow, false, false, SNO);
             dtIXTARIX.Rows.Add(NewRow); SNO++;
 
@@ -627,7 +627,7 @@ namespace IXTARIX.Model.DAO
             NewRow[IXTARIXDB.OptionType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.OptionType.ToString()]);
             NewRow[IXTARIXDB.ReportType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.ReportType.ToString()]);
             NewRow[IXTARIXDB.CompanyID] = Users.CompanyID;
-            PerquisiteByColumn(MyData, NewRow, dicReportSetting, dt1, IncomeColumnName.CreditCard);
+            PrefixedExemption(MyData, NewRow, dicReportSetting, dt1, IncomeColumnName.CreditCard);
             ReportDesign(NewRow, false, false, SNO);
             dtIXTARIX.Rows.Add(NewRow); SNO++;
 
@@ -638,7 +638,7 @@ namespace IXTARIX.Model.DAO
             NewRow[IXTARIXDB.OptionType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.OptionType.ToString()]);
             NewRow[IXTARIXDB.ReportType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.ReportType.ToString()]);
             NewRow[IXTARIXDB.CompanyID] = Users.CompanyID;
-            PerquisiteByColumn(MyData, NewRow, dicReportSetting, dt1, IncomeColumnName.Club);
+            PrefixedExemption(MyData, NewRow, dicReportSetting, dt1, IncomeColumnName.Club);
             ReportDesign(NewRow, false, false, SNO);
             dtIXTARIX.Rows.Add(NewRow); SNO++;
 
@@ -649,7 +649,7 @@ namespace IXTARIX.Model.DAO
             NewRow[IXTARIXDB.OptionType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.OptionType.ToString()]);
             NewRow[IXTARIXDB.ReportType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.ReportType.ToString()]);
             NewRow[IXTARIXDB.CompanyID] = Users.CompanyID;
-            PerquisiteByColumn(MyData, NewRow, dicReportSetting, dt1, IncomeColumnName.MovableAssets);
+            PrefixedExemption(MyData, NewRow, dicReportSetting, dt1, IncomeColumnName.MovableAssets);
             ReportDesign(NewRow, false, false, SNO);
             dtIXTARIX.Rows.Add(NewRow); SNO++;
 
@@ -660,7 +660,7 @@ namespace IXTARIX.Model.DAO
             NewRow[IXTARIXDB.OptionType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.OptionType.ToString()]);
             NewRow[IXTARIXDB.ReportType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.ReportType.ToString()]);
             NewRow[IXTARIXDB.CompanyID] = Users.CompanyID;
-            PerquisiteByColumn(MyData, NewRow, dicReportSetting, dt1, IncomeColumnName.AssetTransfer);
+            PrefixedExemption(MyData, NewRow, dicReportSetting, dt1, IncomeColumnName.AssetTransfer);
             ReportDesign(NewRow, false, false, SNO);
             dtIXTARIX.Rows.Add(NewRow); SNO++;
 
@@ -671,7 +671,7 @@ namespace IXTARIX.Model.DAO
             NewRow[IXTARIXDB.OptionType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.OptionType.ToString()]);
             NewRow[IXTARIXDB.ReportType] = Conversion.C.Int(dicReportSetting[TDSReportSetting.ReportType.ToString()]);
             NewRow[IXTARIXDB.CompanyID] = Users.CompanyID;
-            StockOptionPerquisite(MyData, NewRow, dicReportSetting, dt1);
+            OtherTaxablePerquisite(MyData, NewRow, dicReportSetting, dt1);
             ReportDesign(NewRow, false, false, SNO);
             dtIXTARIX.Rows.Add(NewRow); SNO++;
 

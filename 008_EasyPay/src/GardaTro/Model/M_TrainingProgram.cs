@@ -5,6 +5,8 @@ using GardaTro.Model.DAO;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
 using EasyPay;
+using EasyPay.Core;
+using GardaTroDomain = EasyPayDomain;
 
 namespace GardaTro.Model
 {
@@ -84,7 +86,7 @@ namespace GardaTro.Model
                 {
                     // The DAO is built by name through ObjectFactory. This model's other methods
                     // use the same name, except one Load mode.
-                    DAO.IDao objDao = (DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146625970));
+                    IDao objDao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146625970));
 
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145202216))
                     {
@@ -269,7 +271,7 @@ namespace GardaTro.Model
                 Hash = (HybridDictionary)pobjEntity;
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    DAO.IDao objDao = (DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146625970));
+                    IDao objDao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146625970));
 
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144423564))
                     {
@@ -362,7 +364,7 @@ namespace GardaTro.Model
                     {
                         // This mode alone replaces the DAO with one built from a different factory
                         // name before it selects.
-                        objDao = (DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
+                        objDao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
                         DataSource = objDao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
@@ -438,7 +440,7 @@ namespace GardaTro.Model
                 Hash = (HybridDictionary)pobjEntity;
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    DAO.IDao objDao = (DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146625970));
+                    IDao objDao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146625970));
 
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143554804))
                     {

@@ -5,6 +5,8 @@ using GardaTro.Model.DAO;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
 using EasyPay;
+using EasyPay.Core;
+using GardaTroDomain = EasyPayDomain;
 
 namespace GardaTro.Model
 {
@@ -71,7 +73,7 @@ namespace GardaTro.Model
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
                     // Every method in this model builds the DAO from the same factory name.
-                    DAO.IDao objDao = (DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145886604));
+                    IDao objDao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145886604));
 
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144996316))
                     {
@@ -134,7 +136,7 @@ namespace GardaTro.Model
                 Hash = (HybridDictionary)pobjEntity;
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    DAO.IDao objDao = (DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145886604));
+                    IDao objDao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145886604));
 
                     // These two tests are separate ifs, not else-if. Both compare the same mode
                     // value, so at most one of them runs.
@@ -192,7 +194,7 @@ namespace GardaTro.Model
                 Hash = (HybridDictionary)pobjEntity;
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    DAO.IDao objDao = (DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145886604));
+                    IDao objDao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145886604));
 
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144995836))
                     {

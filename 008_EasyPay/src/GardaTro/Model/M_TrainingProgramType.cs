@@ -5,6 +5,8 @@ using GardaTro.Model.DAO;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
 using EasyPay;
+using EasyPay.Core;
+using GardaTroDomain = EasyPayDomain;
 
 namespace GardaTro.Model
 {
@@ -70,7 +72,7 @@ namespace GardaTro.Model
                 Hash = (HybridDictionary)pobjEntity;
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    DAO.IDao objDao = (DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145886280));
+                    IDao objDao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145886280));
 
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144995190))
                     {
@@ -132,7 +134,7 @@ namespace GardaTro.Model
                 Hash = (HybridDictionary)pobjEntity;
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    DAO.IDao objDao = (DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145886280));
+                    IDao objDao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145886280));
 
                     // Separate ifs against the same mode value, so at most one of them selects.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144995391))
@@ -188,7 +190,7 @@ namespace GardaTro.Model
                 Hash = (HybridDictionary)pobjEntity;
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    DAO.IDao objDao = (DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145886280));
+                    IDao objDao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145886280));
 
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144994668))
                     {

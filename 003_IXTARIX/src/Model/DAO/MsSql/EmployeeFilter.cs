@@ -13,6 +13,7 @@ using System.Web.UI.HtmlControls;
 using EasyPay.Model.DAO.MsSql;
 using EasyPay.Model.DAO;
 using EasyPay.Model;
+using QueryConstants = EasyPay.Model.DAO.MsSql.QueryConstants;
 using System.Text.RegularExpressions;
 using Telerik.Web.UI;
 

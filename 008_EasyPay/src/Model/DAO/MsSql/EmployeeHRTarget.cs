@@ -6,7 +6,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class EmployeeHRTarget : BaseDao, IDao
     {
-        DAL.MSDataTier odt = new EasyPay.DAL.MSDataTier();
+        DAL.MSDataTier odt = new DAL.MSDataTier();
         public EmployeeHRTarget()
         {
 

@@ -6,7 +6,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class EmployeeHRTraining : BaseDao, IDao
     {
-        DAL.MSDataTier odt = new EasyPay.DAL.MSDataTier();
+        DAL.MSDataTier odt = new DAL.MSDataTier();
         public EmployeeHRTraining()
         {
 

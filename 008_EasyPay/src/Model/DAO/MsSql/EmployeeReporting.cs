@@ -134,7 +134,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 {
 
-                    sbXML.Append(StringTable.ResolveString(144350112) + EasyPay.Model.DAO.QueryConstants.ModuleCondition);
+                    sbXML.Append(StringTable.ResolveString(144350112) + QueryConstants.ModuleCondition);
 
                 }
 

@@ -12,6 +12,23 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class Employee_Gratuity : BaseDao, IDao
     {
+        // The keys this class reads from its request; each holds its own name (the original texts are not known).
+        private const string strAmount = "strAmount";
+        private const string strAppNo = "strAppNo";
+        private const string strApplicationType = "strApplicationType";
+        private const string strCalDate = "strCalDate";
+        private const string strCreatedBy = "strCreatedBy";
+        private const string strCreatedOn = "strCreatedOn";
+        private const string strDate = "strDate";
+        private const string strDay = "strDay";
+        private const string strEmployeeID = "strEmployeeID";
+        private const string strEmployeeId = "strEmployeeId";
+        private const string strFirstFive = "strFirstFive";
+        private const string strGratuity = "strGratuity";
+        private const string strNationality = "strNationality";
+        private const string strQueryType = "strQueryType";
+        private const string strReqEmpRegdNo = "strReqEmpRegdNo";
+        private const string strUpdateId = "strUpdateId";
         MSDataTier objData = new MSDataTier();
         public Employee_Gratuity() : base()
         {

@@ -9,6 +9,13 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class Employee_HR_visa : BaseDao, IDao
     {
+        // The keys this class reads from its request; each holds its own name (the original texts are not known).
+        private const string strEmployeeID = "strEmployeeID";
+        private const string strEmployeeVisaID = "strEmployeeVisaID";
+        private const string strEndDate = "strEndDate";
+        private const string strQueryType = "strQueryType";
+        private const string strStartDate = "strStartDate";
+        private const string strVisaNo = "strVisaNo";
         MSDataTier objData = new MSDataTier();
 
         public Employee_HR_visa()

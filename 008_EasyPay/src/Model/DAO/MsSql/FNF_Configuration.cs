@@ -5,6 +5,28 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class FNF_Configuration : BaseDao, IDao
     {
+        // The keys and statement texts this class reads; each holds its own name (the original texts are not known).
+        private const string powerCFNF_CONFIG_QRY_5 = "powerCFNF_CONFIG_QRY_5";
+        private const string powerCFNF_CONFIG_QRY_6 = "powerCFNF_CONFIG_QRY_6";
+        private const string sCStr_BATCH_TASK = "sCStr_BATCH_TASK";
+        private const string sCStr_COMPANY_CLOSING_MONTH = "sCStr_COMPANY_CLOSING_MONTH";
+        private const string sINSERT_FNF_CONFIG = "sINSERT_FNF_CONFIG";
+        private const string sINSERT_FNF_CONFIG_QRY = "sINSERT_FNF_CONFIG_QRY";
+        private const string sINSERT_FNF_CONFIG_QRY_ACCR_LEAVE_APPLY = "sINSERT_FNF_CONFIG_QRY_ACCR_LEAVE_APPLY";
+        private const string sINSERT_FNF_CONFIG_QRY_ACCR_LEAVE_CALC_METH = "sINSERT_FNF_CONFIG_QRY_ACCR_LEAVE_CALC_METH";
+        private const string sINSERT_FNF_CONFIG_QRY_VOUCHER_NO = "sINSERT_FNF_CONFIG_QRY_VOUCHER_NO";
+        private const string sSELECT_CLOS_MONTH = "sSELECT_CLOS_MONTH";
+        private const string sSELECT_CLOS_MONTH_QRY = "sSELECT_CLOS_MONTH_QRY";
+        private const string sSELECT_COMP_FNF_CONFIG = "sSELECT_COMP_FNF_CONFIG";
+        private const string sSELECT_CURR_CLOS_MONTH = "sSELECT_CURR_CLOS_MONTH";
+        private const string sSELECT_CURR_CLOS_MONTH_QRY = "sSELECT_CURR_CLOS_MONTH_QRY";
+        private const string sSELECT_CURR_CLOS_MONTH_QRY_WC = "sSELECT_CURR_CLOS_MONTH_QRY_WC";
+        private const string sSELECT_FNF_CONFIG = "sSELECT_FNF_CONFIG";
+        private const string sUPDATE_FNF_CONFIG = "sUPDATE_FNF_CONFIG";
+        private const string sUPDATE_FNF_CONFIG_QRY_1 = "sUPDATE_FNF_CONFIG_QRY_1";
+        private const string sUPDATE_FNF_CONFIG_QRY_2 = "sUPDATE_FNF_CONFIG_QRY_2";
+        private const string sUPDATE_FNF_CONFIG_QRY_3 = "sUPDATE_FNF_CONFIG_QRY_3";
+        private const string sUPDATE_FNF_CONFIG_QRY_4 = "sUPDATE_FNF_CONFIG_QRY_4";
         DAL.MSDataTier lsf = new DAL.MSDataTier();
 
         public FNF_Configuration()

@@ -57,7 +57,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     // Every select is limited to the company of the signed-in user, taken from
                     // Users.CompanyID.
-                    strSQL = "SELECT * FROM CompTran WHERE CompanyId = " + global::Users.CompanyID + "";
+                    strSQL = "SELECT * FROM CompTran WHERE CompanyId = " + Users.CompanyID + "";
                     // The employee filter is added only for a positive EmpId. A missing key, zero
                     // or a negative value leaves all employees of the company in the result.
                     if (hashtable.Contains("EmpId") && ValueConverter.Int(hashtable["EmpId"]) > 0)
@@ -70,7 +70,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(hashtable["CommandType"]) == "AddLoan")
                 {
-                    strSQL = "SELECT * FROM CompTran WHERE CompanyId = " + global::Users.CompanyID + "";
+                    strSQL = "SELECT * FROM CompTran WHERE CompanyId = " + Users.CompanyID + "";
                     if (hashtable.Contains("EmpId") && ValueConverter.Int(hashtable["EmpId"]) > 0)
                     {
                         strSQL = strSQL + " AND EmpId = " + ValueConverter.Int(hashtable["EmpId"]) + "";
@@ -81,7 +81,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(hashtable["CommandType"]) == "ModifyReim")
                 {
-                    strSQL = "SELECT * FROM CompTran WHERE CompanyId = " + global::Users.CompanyID + "";
+                    strSQL = "SELECT * FROM CompTran WHERE CompanyId = " + Users.CompanyID + "";
                     if (hashtable.Contains("EmpId") && ValueConverter.Int(hashtable["EmpId"]) > 0)
                     {
                         strSQL = strSQL + " AND EmpId = " + ValueConverter.Int(hashtable["EmpId"]) + "";
@@ -102,7 +102,7 @@ namespace EasyPay.Model.DAO.MsSql
                 string strSQL = string.Empty;
                 if (ValueConverter.Str(hashtable["CommandType"]) == "ModifyRange")
                 {
-                    strSQL = "SELECT * FROM CompTran WHERE CompanyId = " + global::Users.CompanyID + "";
+                    strSQL = "SELECT * FROM CompTran WHERE CompanyId = " + Users.CompanyID + "";
                     if (hashtable.Contains("EmpId") && ValueConverter.Int(hashtable["EmpId"]) > 0)
                     {
                         strSQL = strSQL + " AND EmpId = " + ValueConverter.Int(hashtable["EmpId"]) + "";

@@ -12,6 +12,18 @@ namespace EasyPay.Model.DAO.MsSql
     /// </summary>
     public class TS_UserSchedule : BaseDao, IDao 
     {
+        // The keys this class reads from its request; each holds its own name (the original texts are not known).
+        private const string m_CheckRecordExist = "m_CheckRecordExist";
+        private const string m_Control = "m_Control";
+        private const string m_DeleteUserSchedule = "m_DeleteUserSchedule";
+        private const string m_FiscalYear = "m_FiscalYear";
+        private const string m_GetApplicableList = "m_GetApplicableList";
+        private const string m_Get_Recent_UserSchedule = "m_Get_Recent_UserSchedule";
+        private const string m_Get_UserSchedule_Filter = "m_Get_UserSchedule_Filter";
+        private const string m_Get_UserSchedule_Header = "m_Get_UserSchedule_Header";
+        private const string m_Save_UserSchedule = "m_Save_UserSchedule";
+        private const string m_UserID = "m_UserID";
+        private const string m_UserName = "m_UserName";
         #region DECLARATIVES
             private DAL.MSDataTier _MSDataTier = new DAL.MSDataTier();
         #endregion

@@ -7,6 +7,14 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class TrainingFeedback : BaseDao,IDao
     {
+        // The keys this class reads from its request; each holds its own name (the original texts are not known).
+        private const string conf_Month = "conf_Month";
+        private const string conf_TraineeID = "conf_TraineeID";
+        private const string conf_TrainerID = "conf_TrainerID";
+        private const string conf_TrainingDate = "conf_TrainingDate";
+        private const string conf_Year = "conf_Year";
+        private const string fld_Action = "fld_Action";
+        private const string fld_Filter = "fld_Filter";
         MSDataTier mdo = new MSDataTier();
 
         private static string SqlText(string value)

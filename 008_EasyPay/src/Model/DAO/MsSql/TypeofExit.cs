@@ -9,6 +9,9 @@ namespace EasyPay.Model.DAO.MsSql
     /// </summary>
     public class TypeofExit : BaseDao, IDao 
     {
+        // The keys this class reads from its request; each holds its own name (the original texts are not known).
+        private const string m_Control = "m_Control";
+        private const string m_Get_TypeofExit = "m_Get_TypeofExit";
         #region DECLARATIVES
             private DAL.MSDataTier _MSDataTier = new DAL.MSDataTier();
         #endregion

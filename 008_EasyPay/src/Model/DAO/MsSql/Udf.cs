@@ -9,6 +9,13 @@ namespace EasyPay.Model.DAO.MsSql
     /// </summary>
     public class Udf : BaseDao, IDao 
     {
+        // The keys this class reads from its request; each holds its own name (the original texts are not known).
+        private const string m_Control = "m_Control";
+        private const string m_GetUdf = "m_GetUdf";
+        private const string m_Udfid = "m_Udfid";
+        private const string m_Udfodescription = "m_Udfodescription";
+        private const string m_Udfshortcut = "m_Udfshortcut";
+        private const string md = "md";
         #region DECLARATIVES
             private DAL.MSDataTier _MSDataTier = new DAL.MSDataTier();
         #endregion

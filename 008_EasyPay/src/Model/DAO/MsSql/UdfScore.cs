@@ -11,6 +11,12 @@ namespace EasyPay.Model.DAO.MsSql
     /// </summary>
     public class UdfScore : BaseDao, IDao 
     {
+        // The keys this class reads from its request; each holds its own name (the original texts are not known).
+        private const string UDFSCORE = "UDFSCORE";
+        private const string m_Control = "m_Control";
+        private const string m_Fiscalid = "m_Fiscalid";
+        private const string m_GetUdfScore = "m_GetUdfScore";
+        private const string m_InsertUdfScore = "m_InsertUdfScore";
         #region DECLARATIVES
             private DAL.MSDataTier _MSDataTier = new DAL.MSDataTier();
         #endregion

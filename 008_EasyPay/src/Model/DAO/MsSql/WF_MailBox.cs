@@ -1,4 +1,5 @@
 using System.Linq;
+using DAL;
 using System.Web;
 using System.Data;
 using System.Collections.Specialized;

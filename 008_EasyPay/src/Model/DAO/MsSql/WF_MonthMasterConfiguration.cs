@@ -11,6 +11,8 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class WF_MonthMasterConfiguration : BaseDao, IDao
     {
+        // The keys this class reads from its request; each holds its own name (the original texts are not known).
+        private const string KeyPayMonth = "KeyPayMonth";
 
         private MSDataTier db = new MSDataTier();
 

@@ -4,6 +4,7 @@ using System.Data;
 using System.Web;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
+using EasyPay.Model.DAO.MsSql;
 using DAL;
 using EasyPay;
 
