@@ -54,6 +54,8 @@ if curl -sf -o /dev/null "$url"; then
   echo "EasyPay is already served at $url"
   exit 0
 fi
+# What is left of an earlier start from this run folder (a server that stopped answering) goes.
+for p in web fcgi; do [ -f "$RUN/$p.pid" ] && kill "$(cat "$RUN/$p.pid")" 2>/dev/null || true; done; sleep 1
 FCGI=${FCGI_PORT:-$((PORT + 1000))}
 sed -e "s|@RUN@|$RUN|g" -e "s|@PORT@|$PORT|g" -e "s|@FCGI@|$FCGI|g" -e "s|@ROOT@|$ROOT/site|g" \
   nginx.conf >"$RUN/nginx.conf"

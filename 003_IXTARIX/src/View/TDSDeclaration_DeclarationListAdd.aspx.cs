@@ -8,6 +8,7 @@ using System.Data;
 using Telerik.Web.UI;
 
 using EasyPay;
+using EasyPay.View;
 using CustomizedValidators;
 using IXTARIX.Model;
 

@@ -5,8 +5,8 @@ using Telerik.Web.UI;
 namespace EasyPay.View
 {
     /// <summary>
-    /// The combo filler of the EasyPay pages (the TDS modules hold the same helper in their own
-    /// namespaces, 004_CALDABEX/src/DynamicCombo.cs; EasyPay cannot reference them).
+    /// The combo filler of the EasyPay and IXTARIX pages (004_CALDABEX/src/DynamicCombo.cs holds
+    /// CALDABEX's own, which EasyPay cannot reference).
     /// </summary>
     public static class DynamicCombo
     {

@@ -16,11 +16,14 @@ namespace EasyPay.Model
     /// services get the user's row), the company list, the database list, and the query of the
     /// mobile services (Sql). After a sign-in the step key says so ("signed in" value of its form:
     /// APP_PROCESS_LOGIN_SUBMIT, Login, FetchMenu), which the page's RenderView reads.
-    /// A wrong user name or password is an Error with its message.
+    /// A wrong user name or password is an Error with the message its page tests for.
     /// </summary>
     public class M_Login : ModelBase, IModel
     {
         public const string InvalidLogin = "Invalid user name or password.";
+        // The messages the two login pages test for a refused sign-in (CALDABEX, IXTARIX).
+        public const string NoDataReturned = "No data returned";
+        public const string InvalidCredentials = "Invalid Login credentials";
 
         void IModel.Load(object obj)
         {
@@ -88,7 +91,9 @@ namespace EasyPay.Model
             if (user == null || user.Rows.Count == 0)
             {
                 ResultType = Enums.Result.Error;
-                Message = ExcMessage.Length > 0 ? ExcMessage : InvalidLogin;
+                Message = ExcMessage.Length > 0 ? ExcMessage
+                    : Hash.Contains(LoginKeys.APP_PROCESS) ? NoDataReturned
+                    : Hash.Contains("Switch") ? InvalidCredentials : InvalidLogin;
                 ExcMessage = Message;
                 return;
             }

@@ -10,8 +10,10 @@ namespace EasyPay.Rpt
     /// it: SetReportParams keeps the dictionary in the user's session under a new key and returns
     /// that key (it travels in the address); GetReportParams gives the dictionary back.
     /// </summary>
-    public static class ReportParameters
+    public class ReportParameters
     {
+        protected ReportParameters() { }
+
         private const string Prefix = "ReportParameters.";
 
         public static string SetReportParams(HybridDictionary hash)
@@ -21,10 +23,10 @@ namespace EasyPay.Rpt
             return key;
         }
 
-        /// <summary>The dictionary kept under the key; null when none is.</summary>
+        /// <summary>The dictionary kept under the key; an empty one when none is.</summary>
         public static HybridDictionary GetReportParams(string key)
         {
-            return HttpContext.Current.Session[Prefix + key] as HybridDictionary;
+            return HttpContext.Current.Session[Prefix + key] as HybridDictionary ?? new HybridDictionary();
         }
 
         /// <summary>The report's own name: the given name without its folder and file extension.</summary>

@@ -1,0 +1,3 @@
+using System.Web.UI;
+
+[assembly: WebResource("msg.message.js", "text/javascript")]
