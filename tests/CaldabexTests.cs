@@ -1,3 +1,5 @@
+using System.Collections.Specialized;
+using System.Data;
 using System.Reflection;
 using System.Web.UI.WebControls;
 using Xunit;
@@ -32,6 +34,38 @@ namespace EasyPay.Tests
             Assert.Equal("500000", total.Text);
             Assert.Equal("230769", exempt.Text);
             Assert.Equal("269231", taxable.Text);
+        }
+
+        [Fact]
+        public void Form16ListsThe80CItemsAboveTheSectionAndTotalsChapterVIA()
+        {
+            var ds = new DataSet();
+            DataTable sections = ds.Tables.Add("SalarySectionWiseTemp");
+            sections.Columns.Add("SectionName");
+            sections.Columns.Add("QualifyingAmount", typeof(double));
+            sections.Rows.Add("80C", 150000);
+            sections.Rows.Add("80D", 25000);
+            sections.Rows.Add("Sec 80CCD(1B)", 50000);
+            DataTable items = ds.Tables.Add("SalaryDeductionTemp");
+            items.Columns.Add("Description");
+            items.Columns.Add("SectionName");
+            items.Columns.Add("DeductionAmount", typeof(double));
+            items.Rows.Add("PPF", "80C", 100000);
+            items.Rows.Add("LIC", "80C", 70000);
+            items.Rows.Add("Mediclaim", "80D", 25000);
+            DataSet report = new CALDABEX.Dataset.DSReports();
+            DataTable result = report.Tables["Result"];
+            var functions = typeof(CALDABEX.Model.DAO.TDSFunctions);
+            functions.GetField("DeductionTotal", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, 0d);
+
+            object[] args = { ds, null, null, result, report.Tables["EmployeeDetails"], 1, new HybridDictionary(), false, null, null, 1d, report.Tables["SalaryDetails"] };
+            functions.GetMethod("AddDeductionRows", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args);
+
+            // The two 80C items come first, then the 80C row, then one row per other section.
+            Assert.Equal(new object[] { 100000d, 70000d, 150000d }, new[] { result.Rows[0]["values"], result.Rows[1]["values"], result.Rows[2]["values"] });
+            Assert.Equal(1d, result.Rows[0]["serialno"]);
+            Assert.Equal(225000d, functions.GetField("DeductionTotal", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
+            Assert.Equal(1d + result.Rows.Count, args[10]);
         }
     }
 }

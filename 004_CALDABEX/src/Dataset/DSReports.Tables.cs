@@ -1,8 +1,10 @@
 // Parts of the typed DataSet DSReports that none of DSReports.Designer.cs, .2 and .3 holds,
 // written in the style of those pieces: the DataSet itself (constructor, table properties,
 // InitClass/InitVars, Clone), the members of dtResult that the pieces use but do not define,
-// dtCompany with the columns Print.cs fills, and a table, row and event class for each
-// row-change handler of DSReports.3.Designer.cs whose table no piece holds. No piece and no
+// dtCompany with the columns Print.cs fills, a table, row and event class for each
+// row-change handler of DSReports.3.Designer.cs whose table no piece holds, and the tables
+// that TDSFunctions.Process fills by name (Result, EmployeeDetails, SalaryDetails,
+// CompanyDetails, AdditionalInformation, CertificateInformation) with the columns its steps write. No piece and no
 // caller of this module names the columns of those tables: they take them from the data
 // merged or filled into them.
 #pragma warning disable 1591
@@ -48,6 +50,18 @@ namespace CALDABEX.Dataset {
         private dtResultDetailsDataTable tabledtResultDetails;
 
         private dtdeclarationDataTable tabledtdeclaration;
+
+        private ResultDataTable tableResult;
+
+        private EmployeeDetailsDataTable tableEmployeeDetails;
+
+        private SalaryDetailsDataTable tableSalaryDetails;
+
+        private CompanyDetailsDataTable tableCompanyDetails;
+
+        private AdditionalInformationDataTable tableAdditionalInformation;
+
+        private CertificateInformationDataTable tableCertificateInformation;
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public DSReports() {
@@ -213,6 +227,60 @@ namespace CALDABEX.Dataset {
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ResultDataTable Result {
+            get {
+                return this.tableResult;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public EmployeeDetailsDataTable EmployeeDetails {
+            get {
+                return this.tableEmployeeDetails;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public SalaryDetailsDataTable SalaryDetails {
+            get {
+                return this.tableSalaryDetails;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public CompanyDetailsDataTable CompanyDetails {
+            get {
+                return this.tableCompanyDetails;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public AdditionalInformationDataTable AdditionalInformation {
+            get {
+                return this.tableAdditionalInformation;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public CertificateInformationDataTable CertificateInformation {
+            get {
+                return this.tableCertificateInformation;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public override global::System.Data.DataSet Clone() {
             DSReports cln = ((DSReports)(base.Clone()));
             cln.InitVars();
@@ -267,6 +335,42 @@ namespace CALDABEX.Dataset {
                 }
             }
             this.tabledtdeclaration = ((dtdeclarationDataTable)(base.Tables["dtdeclaration"]));
+            this.tableResult = ((ResultDataTable)(base.Tables["Result"]));
+            if ((initTable == true)) {
+                if ((this.tableResult != null)) {
+                    this.tableResult.InitVars();
+                }
+            }
+            this.tableEmployeeDetails = ((EmployeeDetailsDataTable)(base.Tables["EmployeeDetails"]));
+            if ((initTable == true)) {
+                if ((this.tableEmployeeDetails != null)) {
+                    this.tableEmployeeDetails.InitVars();
+                }
+            }
+            this.tableSalaryDetails = ((SalaryDetailsDataTable)(base.Tables["SalaryDetails"]));
+            if ((initTable == true)) {
+                if ((this.tableSalaryDetails != null)) {
+                    this.tableSalaryDetails.InitVars();
+                }
+            }
+            this.tableCompanyDetails = ((CompanyDetailsDataTable)(base.Tables["CompanyDetails"]));
+            if ((initTable == true)) {
+                if ((this.tableCompanyDetails != null)) {
+                    this.tableCompanyDetails.InitVars();
+                }
+            }
+            this.tableAdditionalInformation = ((AdditionalInformationDataTable)(base.Tables["AdditionalInformation"]));
+            if ((initTable == true)) {
+                if ((this.tableAdditionalInformation != null)) {
+                    this.tableAdditionalInformation.InitVars();
+                }
+            }
+            this.tableCertificateInformation = ((CertificateInformationDataTable)(base.Tables["CertificateInformation"]));
+            if ((initTable == true)) {
+                if ((this.tableCertificateInformation != null)) {
+                    this.tableCertificateInformation.InitVars();
+                }
+            }
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -309,6 +413,18 @@ namespace CALDABEX.Dataset {
             base.Tables.Add(this.tabledtResultDetails);
             this.tabledtdeclaration = new dtdeclarationDataTable();
             base.Tables.Add(this.tabledtdeclaration);
+            this.tableResult = new ResultDataTable();
+            base.Tables.Add(this.tableResult);
+            this.tableEmployeeDetails = new EmployeeDetailsDataTable();
+            base.Tables.Add(this.tableEmployeeDetails);
+            this.tableSalaryDetails = new SalaryDetailsDataTable();
+            base.Tables.Add(this.tableSalaryDetails);
+            this.tableCompanyDetails = new CompanyDetailsDataTable();
+            base.Tables.Add(this.tableCompanyDetails);
+            this.tableAdditionalInformation = new AdditionalInformationDataTable();
+            base.Tables.Add(this.tableAdditionalInformation);
+            this.tableCertificateInformation = new CertificateInformationDataTable();
+            base.Tables.Add(this.tableCertificateInformation);
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1694,6 +1810,801 @@ namespace CALDABEX.Dataset {
                 get {
                     return this.eventAction;
                 }
+            }
+        }
+            
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class ResultDataTable : global::System.Data.TypedTableBase<ResultRow> {
+            
+            private global::System.Data.DataColumn columnFields;
+            
+            private global::System.Data.DataColumn columnSrNo;
+            
+            private global::System.Data.DataColumn columnAmount;
+            
+            private global::System.Data.DataColumn columnAmount1;
+            
+            private global::System.Data.DataColumn columnEmployeeTransactionID;
+            
+            private global::System.Data.DataColumn columnIsParent;
+            
+            private global::System.Data.DataColumn columnCompanyID;
+            
+            private global::System.Data.DataColumn columnUserCompanyID;
+            
+            private global::System.Data.DataColumn columnIsAmount;
+            
+            private global::System.Data.DataColumn columnisbold;
+            
+            private global::System.Data.DataColumn columnisoverline;
+            
+            private global::System.Data.DataColumn columnserialno;
+            
+            private global::System.Data.DataColumn columnpay_amount;
+            
+            private global::System.Data.DataColumn columncon2;
+            
+            private global::System.Data.DataColumn columnCC1;
+            
+            private global::System.Data.DataColumn columnIDSOURCE;
+            
+            private global::System.Data.DataColumn columnIDCOLUMN;
+            
+            private global::System.Data.DataColumn columncol4;
+            
+            private global::System.Data.DataColumn columnCOMPANY_ID;
+            
+            private global::System.Data.DataColumn columnvalues;
+            
+            private global::System.Data.DataColumn columnrep;
+            
+            private global::System.Data.DataColumn columnfont;
+            
+            private global::System.Data.DataColumn columnfcolor;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public ResultDataTable() {
+                this.TableName = "Result";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public override global::System.Data.DataTable Clone() {
+                ResultDataTable cln = ((ResultDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new ResultDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal void InitVars() {
+                this.columnFields = base.Columns["Fields"];
+                this.columnSrNo = base.Columns["SrNo"];
+                this.columnAmount = base.Columns["Amount"];
+                this.columnAmount1 = base.Columns["Amount1"];
+                this.columnEmployeeTransactionID = base.Columns["EmployeeTransactionID"];
+                this.columnIsParent = base.Columns["IsParent"];
+                this.columnCompanyID = base.Columns["CompanyID"];
+                this.columnUserCompanyID = base.Columns["UserCompanyID"];
+                this.columnIsAmount = base.Columns["IsAmount"];
+                this.columnisbold = base.Columns["isbold"];
+                this.columnisoverline = base.Columns["isoverline"];
+                this.columnserialno = base.Columns["serialno"];
+                this.columnpay_amount = base.Columns["pay_amount"];
+                this.columncon2 = base.Columns["con2"];
+                this.columnCC1 = base.Columns["CC1"];
+                this.columnIDSOURCE = base.Columns["IDSOURCE"];
+                this.columnIDCOLUMN = base.Columns["IDCOLUMN"];
+                this.columncol4 = base.Columns["col4"];
+                this.columnCOMPANY_ID = base.Columns["COMPANY_ID"];
+                this.columnvalues = base.Columns["values"];
+                this.columnrep = base.Columns["rep"];
+                this.columnfont = base.Columns["font"];
+                this.columnfcolor = base.Columns["fcolor"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            private void InitClass() {
+                this.columnFields = new global::System.Data.DataColumn("Fields", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFields);
+                this.columnSrNo = new global::System.Data.DataColumn("SrNo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSrNo);
+                this.columnAmount = new global::System.Data.DataColumn("Amount", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAmount);
+                this.columnAmount1 = new global::System.Data.DataColumn("Amount1", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAmount1);
+                this.columnEmployeeTransactionID = new global::System.Data.DataColumn("EmployeeTransactionID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEmployeeTransactionID);
+                this.columnIsParent = new global::System.Data.DataColumn("IsParent", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsParent);
+                this.columnCompanyID = new global::System.Data.DataColumn("CompanyID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCompanyID);
+                this.columnUserCompanyID = new global::System.Data.DataColumn("UserCompanyID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUserCompanyID);
+                this.columnIsAmount = new global::System.Data.DataColumn("IsAmount", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsAmount);
+                this.columnisbold = new global::System.Data.DataColumn("isbold", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnisbold);
+                this.columnisoverline = new global::System.Data.DataColumn("isoverline", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnisoverline);
+                this.columnserialno = new global::System.Data.DataColumn("serialno", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnserialno);
+                this.columnpay_amount = new global::System.Data.DataColumn("pay_amount", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnpay_amount);
+                this.columncon2 = new global::System.Data.DataColumn("con2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncon2);
+                this.columnCC1 = new global::System.Data.DataColumn("CC1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCC1);
+                this.columnIDSOURCE = new global::System.Data.DataColumn("IDSOURCE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDSOURCE);
+                this.columnIDCOLUMN = new global::System.Data.DataColumn("IDCOLUMN", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDCOLUMN);
+                this.columncol4 = new global::System.Data.DataColumn("col4", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncol4);
+                this.columnCOMPANY_ID = new global::System.Data.DataColumn("COMPANY_ID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOMPANY_ID);
+                this.columnvalues = new global::System.Data.DataColumn("values", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnvalues);
+                this.columnrep = new global::System.Data.DataColumn("rep", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnrep);
+                this.columnfont = new global::System.Data.DataColumn("font", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnfont);
+                this.columnfcolor = new global::System.Data.DataColumn("fcolor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnfcolor);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public ResultRow NewResultRow() {
+                return ((ResultRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new ResultRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(ResultRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class ResultRow : global::System.Data.DataRow {
+            
+            private ResultDataTable tableResult;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal ResultRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableResult = ((ResultDataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class EmployeeDetailsDataTable : global::System.Data.TypedTableBase<EmployeeDetailsRow> {
+            
+            private global::System.Data.DataColumn columnFinancialID;
+            
+            private global::System.Data.DataColumn columnfield1;
+            
+            private global::System.Data.DataColumn columnCompanyCode;
+            
+            private global::System.Data.DataColumn columnpay_head;
+            
+            private global::System.Data.DataColumn columnSerialNoFull;
+            
+            private global::System.Data.DataColumn columnempid;
+            
+            private global::System.Data.DataColumn columnquarter;
+            
+            private global::System.Data.DataColumn columnmonth;
+            
+            private global::System.Data.DataColumn columnreport_type;
+            
+            private global::System.Data.DataColumn columncorrespondingserialkey;
+            
+            private global::System.Data.DataColumn columnApr;
+            
+            private global::System.Data.DataColumn columnMay;
+            
+            private global::System.Data.DataColumn columnJun;
+            
+            private global::System.Data.DataColumn columnJul;
+            
+            private global::System.Data.DataColumn columnAug;
+            
+            private global::System.Data.DataColumn columnSep;
+            
+            private global::System.Data.DataColumn columnOct;
+            
+            private global::System.Data.DataColumn columnNov;
+            
+            private global::System.Data.DataColumn columnDec;
+            
+            private global::System.Data.DataColumn columnJan;
+            
+            private global::System.Data.DataColumn columnFeb;
+            
+            private global::System.Data.DataColumn columnMar;
+            
+            private global::System.Data.DataColumn columnmon_tot;
+            
+            private global::System.Data.DataColumn columntax_total;
+            
+            private global::System.Data.DataColumn columntotal;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public EmployeeDetailsDataTable() {
+                this.TableName = "EmployeeDetails";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public override global::System.Data.DataTable Clone() {
+                EmployeeDetailsDataTable cln = ((EmployeeDetailsDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new EmployeeDetailsDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal void InitVars() {
+                this.columnFinancialID = base.Columns["FinancialID"];
+                this.columnfield1 = base.Columns["field1"];
+                this.columnCompanyCode = base.Columns["CompanyCode"];
+                this.columnpay_head = base.Columns["pay_head"];
+                this.columnSerialNoFull = base.Columns["SerialNoFull"];
+                this.columnempid = base.Columns["empid"];
+                this.columnquarter = base.Columns["quarter"];
+                this.columnmonth = base.Columns["month"];
+                this.columnreport_type = base.Columns["report_type"];
+                this.columncorrespondingserialkey = base.Columns["correspondingserialkey"];
+                this.columnApr = base.Columns["Apr"];
+                this.columnMay = base.Columns["May"];
+                this.columnJun = base.Columns["Jun"];
+                this.columnJul = base.Columns["Jul"];
+                this.columnAug = base.Columns["Aug"];
+                this.columnSep = base.Columns["Sep"];
+                this.columnOct = base.Columns["Oct"];
+                this.columnNov = base.Columns["Nov"];
+                this.columnDec = base.Columns["Dec"];
+                this.columnJan = base.Columns["Jan"];
+                this.columnFeb = base.Columns["Feb"];
+                this.columnMar = base.Columns["Mar"];
+                this.columnmon_tot = base.Columns["mon_tot"];
+                this.columntax_total = base.Columns["tax_total"];
+                this.columntotal = base.Columns["total"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            private void InitClass() {
+                this.columnFinancialID = new global::System.Data.DataColumn("FinancialID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFinancialID);
+                this.columnfield1 = new global::System.Data.DataColumn("field1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnfield1);
+                this.columnCompanyCode = new global::System.Data.DataColumn("CompanyCode", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCompanyCode);
+                this.columnpay_head = new global::System.Data.DataColumn("pay_head", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnpay_head);
+                this.columnSerialNoFull = new global::System.Data.DataColumn("SerialNoFull", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSerialNoFull);
+                this.columnempid = new global::System.Data.DataColumn("empid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnempid);
+                this.columnquarter = new global::System.Data.DataColumn("quarter", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnquarter);
+                this.columnmonth = new global::System.Data.DataColumn("month", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnmonth);
+                this.columnreport_type = new global::System.Data.DataColumn("report_type", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnreport_type);
+                this.columncorrespondingserialkey = new global::System.Data.DataColumn("correspondingserialkey", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncorrespondingserialkey);
+                this.columnApr = new global::System.Data.DataColumn("Apr", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnApr);
+                this.columnMay = new global::System.Data.DataColumn("May", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMay);
+                this.columnJun = new global::System.Data.DataColumn("Jun", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnJun);
+                this.columnJul = new global::System.Data.DataColumn("Jul", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnJul);
+                this.columnAug = new global::System.Data.DataColumn("Aug", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAug);
+                this.columnSep = new global::System.Data.DataColumn("Sep", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSep);
+                this.columnOct = new global::System.Data.DataColumn("Oct", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOct);
+                this.columnNov = new global::System.Data.DataColumn("Nov", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNov);
+                this.columnDec = new global::System.Data.DataColumn("Dec", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDec);
+                this.columnJan = new global::System.Data.DataColumn("Jan", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnJan);
+                this.columnFeb = new global::System.Data.DataColumn("Feb", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFeb);
+                this.columnMar = new global::System.Data.DataColumn("Mar", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMar);
+                this.columnmon_tot = new global::System.Data.DataColumn("mon_tot", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnmon_tot);
+                this.columntax_total = new global::System.Data.DataColumn("tax_total", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntax_total);
+                this.columntotal = new global::System.Data.DataColumn("total", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntotal);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public EmployeeDetailsRow NewEmployeeDetailsRow() {
+                return ((EmployeeDetailsRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new EmployeeDetailsRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(EmployeeDetailsRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class EmployeeDetailsRow : global::System.Data.DataRow {
+            
+            private EmployeeDetailsDataTable tableEmployeeDetails;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal EmployeeDetailsRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableEmployeeDetails = ((EmployeeDetailsDataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class SalaryDetailsDataTable : global::System.Data.TypedTableBase<SalaryDetailsRow> {
+            
+            private global::System.Data.DataColumn columncon2;
+            
+            private global::System.Data.DataColumn columnCTF_E_M;
+            
+            private global::System.Data.DataColumn columnrep;
+            
+            private global::System.Data.DataColumn columnfont;
+            
+            private global::System.Data.DataColumn columnIDSOURCE;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public SalaryDetailsDataTable() {
+                this.TableName = "SalaryDetails";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public override global::System.Data.DataTable Clone() {
+                SalaryDetailsDataTable cln = ((SalaryDetailsDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new SalaryDetailsDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal void InitVars() {
+                this.columncon2 = base.Columns["con2"];
+                this.columnCTF_E_M = base.Columns["CTF_E_M"];
+                this.columnrep = base.Columns["rep"];
+                this.columnfont = base.Columns["font"];
+                this.columnIDSOURCE = base.Columns["IDSOURCE"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            private void InitClass() {
+                this.columncon2 = new global::System.Data.DataColumn("con2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncon2);
+                this.columnCTF_E_M = new global::System.Data.DataColumn("CTF_E_M", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCTF_E_M);
+                this.columnrep = new global::System.Data.DataColumn("rep", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnrep);
+                this.columnfont = new global::System.Data.DataColumn("font", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnfont);
+                this.columnIDSOURCE = new global::System.Data.DataColumn("IDSOURCE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDSOURCE);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public SalaryDetailsRow NewSalaryDetailsRow() {
+                return ((SalaryDetailsRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new SalaryDetailsRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(SalaryDetailsRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class SalaryDetailsRow : global::System.Data.DataRow {
+            
+            private SalaryDetailsDataTable tableSalaryDetails;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal SalaryDetailsRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableSalaryDetails = ((SalaryDetailsDataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class CompanyDetailsDataTable : global::System.Data.TypedTableBase<CompanyDetailsRow> {
+            
+            private global::System.Data.DataColumn columnCompanyName;
+            
+            private global::System.Data.DataColumn columnCompanyPan;
+            
+            private global::System.Data.DataColumn columnTanNo;
+            
+            private global::System.Data.DataColumn columnTanTdsCircle;
+            
+            private global::System.Data.DataColumn columnFinancialYear;
+            
+            private global::System.Data.DataColumn columnYear;
+            
+            private global::System.Data.DataColumn columnResidentialAddress;
+            
+            private global::System.Data.DataColumn columnAddress;
+            
+            private global::System.Data.DataColumn columnAddress1;
+            
+            private global::System.Data.DataColumn columnAddress2;
+            
+            private global::System.Data.DataColumn columnAddress3;
+            
+            private global::System.Data.DataColumn columnAddress4;
+            
+            private global::System.Data.DataColumn columnPincode;
+            
+            private global::System.Data.DataColumn columnState;
+            
+            private global::System.Data.DataColumn columnPeriodFrom;
+            
+            private global::System.Data.DataColumn columnCompanyID;
+            
+            private global::System.Data.DataColumn columnResidentialAddress2;
+            
+            private global::System.Data.DataColumn columnTANCityAddress;
+            
+            private global::System.Data.DataColumn columnTANPincode;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public CompanyDetailsDataTable() {
+                this.TableName = "CompanyDetails";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public override global::System.Data.DataTable Clone() {
+                CompanyDetailsDataTable cln = ((CompanyDetailsDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new CompanyDetailsDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal void InitVars() {
+                this.columnCompanyName = base.Columns["CompanyName"];
+                this.columnCompanyPan = base.Columns["CompanyPan"];
+                this.columnTanNo = base.Columns["TanNo"];
+                this.columnTanTdsCircle = base.Columns["TanTdsCircle"];
+                this.columnFinancialYear = base.Columns["FinancialYear"];
+                this.columnYear = base.Columns["Year"];
+                this.columnResidentialAddress = base.Columns["ResidentialAddress"];
+                this.columnAddress = base.Columns["Address"];
+                this.columnAddress1 = base.Columns["Address1"];
+                this.columnAddress2 = base.Columns["Address2"];
+                this.columnAddress3 = base.Columns["Address3"];
+                this.columnAddress4 = base.Columns["Address4"];
+                this.columnPincode = base.Columns["Pincode"];
+                this.columnState = base.Columns["State"];
+                this.columnPeriodFrom = base.Columns["PeriodFrom"];
+                this.columnCompanyID = base.Columns["CompanyID"];
+                this.columnResidentialAddress2 = base.Columns["ResidentialAddress2"];
+                this.columnTANCityAddress = base.Columns["TANCityAddress"];
+                this.columnTANPincode = base.Columns["TANPincode"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            private void InitClass() {
+                this.columnCompanyName = new global::System.Data.DataColumn("CompanyName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCompanyName);
+                this.columnCompanyPan = new global::System.Data.DataColumn("CompanyPan", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCompanyPan);
+                this.columnTanNo = new global::System.Data.DataColumn("TanNo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTanNo);
+                this.columnTanTdsCircle = new global::System.Data.DataColumn("TanTdsCircle", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTanTdsCircle);
+                this.columnFinancialYear = new global::System.Data.DataColumn("FinancialYear", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFinancialYear);
+                this.columnYear = new global::System.Data.DataColumn("Year", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnYear);
+                this.columnResidentialAddress = new global::System.Data.DataColumn("ResidentialAddress", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnResidentialAddress);
+                this.columnAddress = new global::System.Data.DataColumn("Address", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAddress);
+                this.columnAddress1 = new global::System.Data.DataColumn("Address1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAddress1);
+                this.columnAddress2 = new global::System.Data.DataColumn("Address2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAddress2);
+                this.columnAddress3 = new global::System.Data.DataColumn("Address3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAddress3);
+                this.columnAddress4 = new global::System.Data.DataColumn("Address4", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAddress4);
+                this.columnPincode = new global::System.Data.DataColumn("Pincode", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPincode);
+                this.columnState = new global::System.Data.DataColumn("State", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnState);
+                this.columnPeriodFrom = new global::System.Data.DataColumn("PeriodFrom", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPeriodFrom);
+                this.columnCompanyID = new global::System.Data.DataColumn("CompanyID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCompanyID);
+                this.columnResidentialAddress2 = new global::System.Data.DataColumn("ResidentialAddress2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnResidentialAddress2);
+                this.columnTANCityAddress = new global::System.Data.DataColumn("TANCityAddress", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTANCityAddress);
+                this.columnTANPincode = new global::System.Data.DataColumn("TANPincode", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTANPincode);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public CompanyDetailsRow NewCompanyDetailsRow() {
+                return ((CompanyDetailsRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new CompanyDetailsRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(CompanyDetailsRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class CompanyDetailsRow : global::System.Data.DataRow {
+            
+            private CompanyDetailsDataTable tableCompanyDetails;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal CompanyDetailsRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableCompanyDetails = ((CompanyDetailsDataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class AdditionalInformationDataTable : global::System.Data.TypedTableBase<AdditionalInformationRow> {
+            
+            private global::System.Data.DataColumn columnPreviousTotal;
+            
+            private global::System.Data.DataColumn columnPreviousTotalTax;
+            
+            private global::System.Data.DataColumn columnPreviousTDSDeducted;
+            
+            private global::System.Data.DataColumn columnPreviousTDSDeposited;
+            
+            private global::System.Data.DataColumn columnUserCompanyID;
+            
+            private global::System.Data.DataColumn columnLeaveEncashed;
+            
+            private global::System.Data.DataColumn columnLeaveEncashedAmount;
+            
+            private global::System.Data.DataColumn columnGratuityReceived;
+            
+            private global::System.Data.DataColumn columnGratuityExemption;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public AdditionalInformationDataTable() {
+                this.TableName = "AdditionalInformation";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public override global::System.Data.DataTable Clone() {
+                AdditionalInformationDataTable cln = ((AdditionalInformationDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new AdditionalInformationDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal void InitVars() {
+                this.columnPreviousTotal = base.Columns["PreviousTotal"];
+                this.columnPreviousTotalTax = base.Columns["PreviousTotalTax"];
+                this.columnPreviousTDSDeducted = base.Columns["PreviousTDSDeducted"];
+                this.columnPreviousTDSDeposited = base.Columns["PreviousTDSDeposited"];
+                this.columnUserCompanyID = base.Columns["UserCompanyID"];
+                this.columnLeaveEncashed = base.Columns["LeaveEncashed"];
+                this.columnLeaveEncashedAmount = base.Columns["LeaveEncashedAmount"];
+                this.columnGratuityReceived = base.Columns["GratuityReceived"];
+                this.columnGratuityExemption = base.Columns["GratuityExemption"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            private void InitClass() {
+                this.columnPreviousTotal = new global::System.Data.DataColumn("PreviousTotal", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPreviousTotal);
+                this.columnPreviousTotalTax = new global::System.Data.DataColumn("PreviousTotalTax", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPreviousTotalTax);
+                this.columnPreviousTDSDeducted = new global::System.Data.DataColumn("PreviousTDSDeducted", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPreviousTDSDeducted);
+                this.columnPreviousTDSDeposited = new global::System.Data.DataColumn("PreviousTDSDeposited", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPreviousTDSDeposited);
+                this.columnUserCompanyID = new global::System.Data.DataColumn("UserCompanyID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUserCompanyID);
+                this.columnLeaveEncashed = new global::System.Data.DataColumn("LeaveEncashed", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLeaveEncashed);
+                this.columnLeaveEncashedAmount = new global::System.Data.DataColumn("LeaveEncashedAmount", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLeaveEncashedAmount);
+                this.columnGratuityReceived = new global::System.Data.DataColumn("GratuityReceived", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGratuityReceived);
+                this.columnGratuityExemption = new global::System.Data.DataColumn("GratuityExemption", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGratuityExemption);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public AdditionalInformationRow NewAdditionalInformationRow() {
+                return ((AdditionalInformationRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new AdditionalInformationRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(AdditionalInformationRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class AdditionalInformationRow : global::System.Data.DataRow {
+            
+            private AdditionalInformationDataTable tableAdditionalInformation;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal AdditionalInformationRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableAdditionalInformation = ((AdditionalInformationDataTable)(this.Table));
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public class CertificateInformationDataTable : global::System.Data.TypedTableBase<CertificateInformationRow> {
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public CertificateInformationDataTable() {
+                this.TableName = "CertificateInformation";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public override global::System.Data.DataTable Clone() {
+                CertificateInformationDataTable cln = ((CertificateInformationDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new CertificateInformationDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal void InitVars() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            private void InitClass() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public CertificateInformationRow NewCertificateInformationRow() {
+                return ((CertificateInformationRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new CertificateInformationRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(CertificateInformationRow);
+            }
+        }
+        
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public class CertificateInformationRow : global::System.Data.DataRow {
+            
+            private CertificateInformationDataTable tableCertificateInformation;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal CertificateInformationRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableCertificateInformation = ((CertificateInformationDataTable)(this.Table));
             }
         }
     }

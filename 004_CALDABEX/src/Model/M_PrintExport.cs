@@ -21,7 +21,7 @@ namespace CALDABEX.Model
     /// <summary>
     /// Model For Printing Data. Independent Report Export, it may be any Report.
     /// The Param Collection Should Contain Param "ReportPath". Params for the Report
-    /// are taken from CALDABEX.Rpt.ReportParameters
+    /// are taken from EasyPay.Rpt.ReportParameters
     /// </summary>
     public class M_PrintExport :ModelBase, IModel
     {
@@ -100,7 +100,7 @@ namespace CALDABEX.Model
                         // The report parameters come from the form's registered defaults, not from
                         // the incoming Hash. Only ReportPath, FormName and ModelName are read from
                         // Hash itself.
-                        HybridDictionary hshIn = CALDABEX.Rpt.ReportParameters.GetReportParams(Conversion.Str(Hash["FormName"]));
+                        HybridDictionary hshIn = EasyPay.Rpt.ReportParameters.GetReportParams(Conversion.Str(Hash["FormName"]));
                         // ProgKey names the progress entry that the client polls. Every
                         // ProgressInfo.SetEntityStatus call below writes to this same key.
                         string sKey = Conversion.Str(hshIn["ProgKey"]);

@@ -10,6 +10,7 @@ using EasyPay.View;
 using EasyPay.Core;
 using CALDABEX.Model;
 using CALDABEX.Rpt;
+using EasyPay.Rpt;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 
@@ -99,7 +100,7 @@ namespace CALDABEX.View
             // The controller is built in Page_Init so it exists before Page_Load and before any
             // postback event handler uses it.
             controller = (IController)new C_Default(this);
-            controller.DataModel = (IModel)new M_Print();
+            controller.DataModel = (IModel)new CALDABEX.Model.M_Print();
 
         }
 

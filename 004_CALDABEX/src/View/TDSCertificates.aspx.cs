@@ -15,7 +15,7 @@ using EasyPay.View;
 using CALDABEX.Model;
 using CALDABEX.Model.DAO;
 using CALDABEX.Rpt;
-using CALDABEX.Rpt;
+using EasyPay.Rpt;
 
 
 namespace CALDABEX.View

@@ -5,6 +5,7 @@ using CALDABEX.Utils;
 using CALDABEX.Model;
 using CALDABEX.Model.DAO;
 using CALDABEX.Rpt;
+using EasyPay.Rpt;
 using EasyPay.View;
 using EasyPay.Model;
 using EasyPay.Controller;

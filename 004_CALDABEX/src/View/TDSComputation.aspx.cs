@@ -14,7 +14,7 @@ using EasyPay.Model;
 using EasyPay.Controller;
 using EasyPay;
 using EasyPay.Utils;
-using CALDABEX.Rpt;
+using EasyPay.Rpt;
 
 namespace CALDABEX.View
 {

@@ -20,7 +20,7 @@ using CALDABEX.Utils;
 using CALDABEX.Rpt;
 
 using EasyPay;
-using CALDABEX.Rpt;
+using EasyPay.Rpt;
 
 namespace CALDABEX.View {
     public class TDSProjection : BasePage, EasyPay.View.IView {

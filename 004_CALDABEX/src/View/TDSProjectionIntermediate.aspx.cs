@@ -86,7 +86,7 @@ namespace CALDABEX.View
             }
 
             impl = new C_Default(this);
-            impl.DataModel = (IModel)new M_TDSProjection();
+            impl.DataModel = (IModel)new CALDABEX.Model.M_TDSProjection();
             
             if (!IsPostBack)
             {
@@ -125,7 +125,7 @@ namespace CALDABEX.View
 
             impl.Load(Hash);
 
-            string parameter = Rpt.ReportParameters.SetReportParams(Hash);
+            string parameter = EasyPay.Rpt.ReportParameters.SetReportParams(Hash);
             
             Window.Execute(this, "parent.showReports('"
                     + System.Web.HttpUtility.UrlEncode(Conversion.C.Str(Hash[PageList.C_FRMCAPTION]))
@@ -142,7 +142,7 @@ namespace CALDABEX.View
             Hash[PageList.C_FRMCAPTION] = TDSPageList.C_PRINTPROJ;
             Hash[TDSPageList.C_ID] = EmpID;
 
-            string parameter = Rpt.ReportParameters.SetReportParams(Hash);
+            string parameter = EasyPay.Rpt.ReportParameters.SetReportParams(Hash);
 
             Window.Execute(this, "parent.showReports('"
                     + System.Web.HttpUtility.UrlEncode(Conversion.C.Str(Hash[PageList.C_FRMCAPTION]))

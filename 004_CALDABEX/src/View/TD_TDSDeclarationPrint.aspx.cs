@@ -9,7 +9,7 @@ using EasyPay.Utils;
 using CALDABEX.Rpt;
 using CALDABEX.Model.DAO;
 using System.Web.UI;
-using CALDABEX.Rpt;
+using EasyPay.Rpt;
 
 namespace CALDABEX.View
 {

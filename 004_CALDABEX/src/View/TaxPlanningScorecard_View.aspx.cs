@@ -116,7 +116,7 @@ namespace CALDABEX.View
                 return;
             }
             controller = new C_Default(this);
-            controller.DataModel = new M_TDSProjection();
+            controller.DataModel = new CALDABEX.Model.M_TDSProjection();
 
             // The projection is built only on the first request. Postbacks keep the page as
             // already rendered and do not recalculate.

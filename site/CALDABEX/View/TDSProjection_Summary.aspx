@@ -6,6 +6,17 @@
 <asp:LinkButton ID="lnkError" runat="server" Text="Error" />
 <asp:Button ID="btnIncrease" runat="server" OnClick="btnIncrease_Click" Text="Increase" />
 <asp:Button ID="btnDecrease" runat="server" OnClick="btnDecrease_Click" Text="Decrease" />
+<telerik:RadToolBar ID="RadToolBar1" runat="server" OnInit="RadToolBar1_InIt" OnButtonClick="RadToolBar1_ButtonClick">
+<Items>
+<telerik:RadToolBarButton CommandName="Summary" Text="Summary" />
+<telerik:RadToolBarButton CommandName="PrintSelected" Text="PrintSelected" />
+<telerik:RadToolBarButton CommandName="Cancel" Text="Cancel" />
+<telerik:RadToolBarButton IsSeparator="true" />
+<telerik:RadToolBarButton CommandName="PrintAllowOfflineSelected" Text="PrintAllowOfflineSelected" />
+<telerik:RadToolBarButton IsSeparator="true" />
+<telerik:RadToolBarButton CommandName="AllowOffline" Text="AllowOffline" />
+</Items>
+</telerik:RadToolBar>
 <asp:Panel ID="pnlGrid" runat="server">
   <telerik:RadGrid ID="dgData" runat="server" AutoGenerateColumns="true" OnNeedDataSource="dgData_NeedDataSource" OnUpdateCommand="dgData_UpdateCommand" OnDataBound="dgData_DataBound" AllowMultiRowSelection="true">
   <MasterTableView DataKeyNames="EmployeeID" ClientDataKeyNames="EmployeeID">

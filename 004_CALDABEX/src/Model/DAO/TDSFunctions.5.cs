@@ -20,7 +20,7 @@ namespace CALDABEX.Model.DAO
         /// </summary>
         public static object Process(HybridDictionary Hash)
         {
-            string wef_contTableName = GetProgressName(Conversion.C.Str(Hash["FormName"]));
+            string wef_contTableName = GetIPAddress(Conversion.C.Str(Hash["FormName"]));
             EntityProgStatus objProgStatus = new EntityProgStatus();
             // Progress is reported only for the certificate forms, and starts from a cleared
             // state.
@@ -91,7 +91,7 @@ namespace CALDABEX.Model.DAO
                     ProgressInfo.SetEntityStatus(wef_contTableName, objProgStatus);
                 }
 
-                // These accumulators are shared state that the Prepare* helpers add to. They must
+                // These accumulators are shared state that the steps below add to. They must
                 // be cleared for every ID, or amounts would carry over from the previous employee.
                 // They are reset even when the ID turns out invalid and is skipped.
                 SalaryAmount = 0;
@@ -284,7 +284,7 @@ namespace CALDABEX.Model.DAO
                             // lb is the running display line number. Each printed row takes the
                             // current value and then increments it.
                             double lb = 1;
-                            PrepareEmployeeDetails(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, dtEmployeeDetails, iEmployeeTransactionID, Hash, bIsForm16, drFooter, drHeader, ref lb, dsList, dtCertificateInformation, dtListForm16AAdd);
+                            CalculateFYTDS(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, dtEmployeeDetails, iEmployeeTransactionID, Hash, bIsForm16, drFooter, drHeader, ref lb, dsList, dtCertificateInformation, dtListForm16AAdd);
 
                             drHeader = dtResult.NewRow();
                             drHeader["Fields"] = "Particulars of Income, Salary and Tax Credit for the Previous Employment";
@@ -301,7 +301,7 @@ namespace CALDABEX.Model.DAO
                             // Walks backwards from the end of EmployeeDetails and copies rows only
                             // while FinancialID matches the current transaction. It stops at the
                             // first row from an earlier employee, so this depends on
-                            // PrepareEmployeeDetails appending this employee's rows last.
+                            // CalculateFYTDS appending this employee's rows last.
                             for (var i1 = dtEmployeeDetails.Rows.Count - 1; i1 >= 0; i1--)
                             {
                                 if (Conversion.C.Int(dtEmployeeDetails.Rows[i1]["FinancialID"]) != iEmployeeTransactionID)
@@ -311,9 +311,9 @@ namespace CALDABEX.Model.DAO
                             // The steps below must run in this order. Each one advances lb, and
                             // together they accumulate SalaryAmount, SalaryAmountHigher and the
                             // IncomeAdjustment fields that are read right after.
-                            PrepareEmployerDetails(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, PreviousEmployer, iEmployeeTransactionID, Hash, bIsForm16, drFooter, drHeader, ref lb);
-                            PrepareGrossIncome(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, PreviousEmployer, iEmployeeTransactionID, Hash, bIsForm16, drFooter, drHeader, ref lb);
-                            PreparingIncome(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, PreviousEmployer, iEmployeeTransactionID, Hash, bIsForm16, drFooter, drHeader, ref lb);
+                            AddIncomeFromPreviousEmployerRow(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, PreviousEmployer, iEmployeeTransactionID, Hash, bIsForm16, drFooter, drHeader, ref lb);
+                            AddIncomeFromHousePropertyRow(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, PreviousEmployer, iEmployeeTransactionID, Hash, bIsForm16, drFooter, drHeader, ref lb);
+                            AddIncomeFromOtherSourcesRow(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, PreviousEmployer, iEmployeeTransactionID, Hash, bIsForm16, drFooter, drHeader, ref lb);
                             drHeader = dtResult.NewRow();
                             drHeader["Fields"] = "Income Chargeable under the head Salaries(4-6)";
                             drHeader["SrNo"] = "1";
@@ -344,7 +344,7 @@ namespace CALDABEX.Model.DAO
                             ReportDesign(drHeader, true, false, lb);
                             lb = lb + 1;
 
-                            PrepareDeductions(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, PreviousEmployer, iEmployeeTransactionID, Hash, bIsForm16, drFooter, drHeader, ref lb, dtSalaryDetails);
+                            AddDeductionRows(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, PreviousEmployer, iEmployeeTransactionID, Hash, bIsForm16, drFooter, drHeader, ref lb, dtSalaryDetails);
 
                             drHeader = dtResult.NewRow();
                             drHeader["Fields"] = "A Aggregate of deductible amount under Chapter VI-A";

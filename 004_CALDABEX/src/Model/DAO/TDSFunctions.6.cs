@@ -125,7 +125,7 @@ namespace CALDABEX.Model.DAO
 			if(prs != string.Empty){
 				hsh[SK.BA(255495988)] = prs;
 			}
-			string sc = GetDeducteeClassification(Conversion.C.Str(hsh[SK.BA(255495988)]));
+			string sc = GetIPAddress(Conversion.C.Str(hsh[SK.BA(255495988)]));
             EasyPay.EntityProgStatus es = new EasyPay.EntityProgStatus();
             es.Count = 1;
             es.CurrentPosition = 0;

@@ -58,7 +58,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 HybridDictionary paramDictionary = (HybridDictionary)param;
                 // Report parameters for the calling page; the department filter below is read from
                 // these, not from paramDictionary.
-                HybridDictionary reportParam = CALDABEX.Rpt.ReportParameters.GetReportParams(Conversion.C.Str(paramDictionary["routepage"]));
+                HybridDictionary reportParam = EasyPay.Rpt.ReportParameters.GetReportParams(Conversion.C.Str(paramDictionary["routepage"]));
                 if (Conversion.C.Str(paramDictionary["qrytype"]) == "allocatemonth")
                 {
                     // Delivery months that have printed top-level waybills (status 2, update

@@ -25,7 +25,7 @@ namespace CALDABEX.Model.DAO.MsSql
             if (param is HybridDictionary)
             {
                 HybridDictionary paramDictionary = (HybridDictionary)param;
-                HybridDictionary reportParam = CALDABEX.Rpt.ReportParameters.GetReportParams(Conversion.C.Str(paramDictionary["routepage"]));
+                HybridDictionary reportParam = EasyPay.Rpt.ReportParameters.GetReportParams(Conversion.C.Str(paramDictionary["routepage"]));
                 // Delivery months with printed top-level waybills for the current company, with
                 // the accounting period name.
                 if (Conversion.C.Str(paramDictionary["qrytype"]) == "allocatemonth")
