@@ -14,31 +14,28 @@ namespace EasyPay.Tests
         }
 
         [Fact]
-        public void EmployerContributionOf2016_17IsCappedAtTheEarnings()
+        public void PensionDeduction80CCD1BOf2016_17IsTheDeclaredAndMonthlyAmountCappedAt50000()
         {
             var data = new DataSet();
-            data.Tables.Add("Employee");
-            DataTable declared = data.Tables.Add("Declared");
-            declared.Columns.Add("ParameterSrNo");
-            declared.Columns.Add("Amount", typeof(double));
-            declared.Rows.Add("55", 50000);
+            DataTable declared = data.Tables.Add(TDS1617.Model.DAO.SalDB.Sal_Deduction80C);
+            declared.Columns.Add("TDST_SECTION_CODE");
+            declared.Columns.Add("TDST_AMOUNT", typeof(double));
+            declared.Rows.Add(TDS1617.Model.DAO.SalDB.Ded80CCD1BInvestment, 40000);
             var monthly = new DataTable();
-            monthly.Columns.Add("ParameterSrNo", typeof(int));
-            monthly.Columns.Add("ParameterType");
-            monthly.Columns.Add("EarningOrDeductionType");
-            monthly.Columns.Add("Amount", typeof(double));
-            monthly.Rows.Add(10, "C", "C", 30000);
-            DataRow earnings = monthly.Rows.Add(1, "E", "E", 60000);
-            var hash = new HybridDictionary { { "EmployerPraramaterSrNo", 10 }, { "Deduction80CCDempContri", "55" } };
-            DataRow result = ResultRow("MaximumAllowed", "AmountAllowed", "AmountLeastToDeduct", "SummaryID", "ActualDeduct");
+            monthly.Columns.Add(Fields.PayMonth, typeof(int));
+            monthly.Columns.Add(Fields.Deduction80CAmt, typeof(double));
+            monthly.Rows.Add(3, 99000);
+            DataRow month = monthly.Rows.Add(4, 15000);
+            var hash = new HybridDictionary { { Constants.EmpID, 7 }, { Constants.PayMonth, 4 } };
+            DataRow result = ResultRow(Fields.Deduction80CAmt, Fields.Total80CDed, Fields.Deduction80CRemarks, Fields.DeductionMaxAmt, Fields.Deduction80CAdjAmt);
 
-            // Declared 50000 plus the employer's 30000 of the month, capped at the earnings 60000.
-            TDS1617.Model.DAO.TDSFunctions.Deduction80CCDEmployer(data, result, hash, monthly, 0, 0);
-            Assert.Equal(60000.0, result["ActualDeduct"]);
+            // Declared 40000 plus this month's 15000, capped at 50000.
+            TDS1617.Model.DAO.TDSFunctions.Deduction80CCD1B(data, result, hash, monthly, 0, 0, 0);
+            Assert.Equal(50000.0, result[Fields.Deduction80CAdjAmt]);
 
-            earnings["Amount"] = 100000.0;
-            TDS1617.Model.DAO.TDSFunctions.Deduction80CCDEmployer(data, result, hash, monthly, 0, 0);
-            Assert.Equal(80000.0, result["AmountAllowed"]);
+            month[Fields.Deduction80CAmt] = 5000.0;
+            TDS1617.Model.DAO.TDSFunctions.Deduction80CCD1B(data, result, hash, monthly, 0, 0, 0);
+            Assert.Equal(45000.0, result[Fields.Deduction80CAdjAmt]);
         }
 
         [Fact]

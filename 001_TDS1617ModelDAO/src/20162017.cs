@@ -166,7 +166,7 @@ namespace TDS1617.Model.DAO {
             return CommonFunctions.CheckNegative((double) (CommonFunctions.GetMinimum(new double[] { num5, num2 }) - finalLiability));
         }
 
-        private static double EducationCess(DataTable dsEmpDetails, double grossGTI, double lTax, double Surcharge) {
+        private static double CalculateEducationCess(DataTable dsEmpDetails, double grossGTI, double lTax, double Surcharge) {
             if (ChkNotEligibleEducessCalc()) {
                 return 0.0;
             }

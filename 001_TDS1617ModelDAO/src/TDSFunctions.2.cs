@@ -4,9 +4,9 @@ using System.Web;
 using System.Web.SessionState;
 using System.Data;
 using System.Diagnostics;
-using TDS1617.Core;
 using EasyPay;
 using EasyPay.Model.DAO;
+using CALDABEX.Core;
 
 namespace TDS1617.Model.DAO
 {

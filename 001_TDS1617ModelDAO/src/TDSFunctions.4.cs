@@ -1,7 +1,6 @@
 namespace TDS1617.Model.DAO
 {
     using EasyPay;
-    using Message;
     using System;
     using System.Collections.Specialized;
     using System.Data;

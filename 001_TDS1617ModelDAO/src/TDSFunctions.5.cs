@@ -1,12 +1,10 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using SalaryTDS.DAO;
 using System.Web.UI;
 using System.Collections.Specialized;
 using EasyPay;
 using System.Web;
-using SalaryTDS.Utility;
 using EasyPay.Model.DAO;
 using System.Transactions;
 using Ionic.Zip;

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using System.Linq;
-using pay.Common;
 
 using TDS1617.Mst;
 using TDS1617.Utils;
 
-using EasyPay.Common;
 
 
 namespace TDS1617.Model.DAO

@@ -3,8 +3,8 @@ namespace TDS1617.Model.DAO
     using System;
     using System.Collections.Specialized;
     using System.Data;
+    using EasyPay;
     using TDS1617.Mst;
-    using TDS1617.vb;
 
     public partial class TDSFunctions
     {

@@ -1,6 +1,7 @@
 using System.Data;
 using TDS1617.Mst;
 using System.Collections.Specialized;
+using EasyPay;
 
 namespace TDS1617.Model.DAO
 {

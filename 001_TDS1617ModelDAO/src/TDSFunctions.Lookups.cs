@@ -25,10 +25,10 @@ namespace TDS1617.Model.DAO
             return 0;
         }
 
-        /// <summary>The value of the named variable in the first row of the variables table; null when it is empty.</summary>
+        /// <summary>The value of the named variable in the first row of the variables table (GetVirtualIncomeValue).</summary>
         private static object LookupVariable(DataTable dt, string variableName)
         {
-            return dt.Rows.Count > 0 ? dt.Rows[0][variableName] : null;
+            return GetVirtualIncomeValue(dt, variableName);
         }
 
         /// <summary>The employee's gender (GenderFemaleOrMale of TDS_Employee) starts with F.</summary>
