@@ -51,7 +51,7 @@ namespace EasyPay
                     {
                         if (t == null || !t.IsClass || t.IsAbstract || t.GetConstructor(Type.EmptyTypes) == null) continue;
                         if (string.Equals(t.FullName, candidate, StringComparison.OrdinalIgnoreCase) ||
-                            (candidate != typeName && string.Equals(t.Name, candidate, StringComparison.OrdinalIgnoreCase)))
+                            ((candidate != typeName || lastPart == typeName) && string.Equals(t.Name, candidate, StringComparison.OrdinalIgnoreCase)))
                             return t;
                     }
                 }

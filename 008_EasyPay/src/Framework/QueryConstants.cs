@@ -119,7 +119,8 @@ namespace EasyPay.Model.DAO.MsSql
         public const string condLeaveTypeId = "condLeaveTypeId";
         public const string condNull = "condNull";
         public const string condPeriod = "condPeriod";
-        public const string condPlus = "condPlus";
+        /// <summary>The extra condition of the signed-in user's query rights: blank for a user without SQL query rights, as every user here is (callers test it for blank).</summary>
+        public const string condPlus = "";
         public const string condQuotePlus = "condQuotePlus";
         public const string condRecordNo = "condRecordNo";
         public const string condStrAnnualLeaveId = "condStrAnnualLeaveId";

@@ -63,7 +63,7 @@ namespace EasyPay.Model
                     {
                         // This renders the HTML in HtmlContent onto a Letter-size page, writes the
                         // PDF bytes under the PDF document folder, and returns only the file name.
-                        EasyPay.Utils.HtmlToPdfBuilder builder = new EasyPay.Utils.HtmlToPdfBuilder(iTextSharp.text.PageSize.LETTER);
+                        EasyPay.Utils.HtmlToPdfBuilder builder = new EasyPay.Utils.HtmlToPdfBuilder(iTextSharp.text.PageSize.Letter);
                         EasyPay.Utils.HtmlPdfPage page = builder.AddPage();
                         page.AppendHtml(ValueConverter.Str(this.Hash[Constants.HtmlContent]));
                         byte[] pdf = builder.RenderPdf();
