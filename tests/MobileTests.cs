@@ -8,35 +8,32 @@ using Xunit;
 
 namespace EasyPay.Tests
 {
-    public class MobileTests
+    /// <summary>The mobile application served by site-mobile/serve.sh, started once for the mobile tests.</summary>
+    public class MobileServer : IDisposable
     {
-        [Fact]
-        public void EmployeeProfileServicePagesTheGridThroughTheRunningSite()
+        public readonly string Url;
+        private readonly Process server;
+
+        public MobileServer()
         {
             string site = FindSite();
             int[] ports = FreePorts(2);
-            int port = ports[0], fastCgiPort = ports[1];
-            Process server = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(site, "serve.sh") + "\" " + port + " " + fastCgiPort) { UseShellExecute = false });
-            try
-            {
-                string json = Post("http://127.0.0.1:" + port + "/Services/EmployeeProfile.asmx/TestMethod2",
-                    "{\"page\":21,\"rows\":10,\"sidx\":\"\",\"sord\":\"\",\"_search\":false,\"filters\":\"\"}");
-                // The last page of 205 records holds only rows 200 to 204.
-                Assert.Contains("\"total\":21", json);
-                Assert.Contains("\"records\":205", json);
-                Assert.Contains("{\"id\":204,\"cell\":[\"Name204\",\"Title204\"]}", json);
-                Assert.DoesNotContain("\"id\":205", json);
-            }
-            finally
-            {
-                Process.Start("kill", server.Id.ToString()).WaitForExit();
-                server.WaitForExit(10000);
-            }
+            Url = "http://127.0.0.1:" + ports[0];
+            server = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(site, "serve.sh") + "\" " + ports[0] + " " + ports[1]) { UseShellExecute = false });
         }
 
-        static string Post(string url, string body)
+        public void Dispose()
         {
-            // Until the application listens behind nginx there is no answer or a 502: it is given time.
+            Process.Start("kill", server.Id.ToString()).WaitForExit();
+            server.WaitForExit(10000);
+        }
+
+        /// <summary>
+        /// The answer of a service method to a JSON POST, or to a GET where body is null. Until the
+        /// application listens behind nginx there is no answer or a 502: it is given time.
+        /// </summary>
+        public string Call(string path, string body)
+        {
             for (int i = 0; ; i++)
             {
                 try
@@ -44,7 +41,7 @@ namespace EasyPay.Tests
                     using (var client = new WebClient())
                     {
                         client.Headers[HttpRequestHeader.ContentType] = "application/json; charset=utf-8";
-                        return client.UploadString(url, body);
+                        return body == null ? client.DownloadString(Url + path) : client.UploadString(Url + path, body);
                     }
                 }
                 catch (WebException e) when ((e.Response == null || ((HttpWebResponse)e.Response).StatusCode == HttpStatusCode.BadGateway) && i < 90)
@@ -82,6 +79,37 @@ namespace EasyPay.Tests
                 listener.Stop();
             }
             return ports;
+        }
+    }
+
+    /// <summary>The mobile services through the running application.</summary>
+    public class MobileTests : IClassFixture<MobileServer>
+    {
+        private readonly MobileServer mobile;
+
+        public MobileTests(MobileServer mobile)
+        {
+            this.mobile = mobile;
+        }
+
+        [Fact]
+        public void EmployeeProfileServicePagesTheGridThroughTheRunningSite()
+        {
+            string json = mobile.Call("/Services/EmployeeProfile.asmx/TestMethod2",
+                "{\"page\":21,\"rows\":10,\"sidx\":\"\",\"sord\":\"\",\"_search\":false,\"filters\":\"\"}");
+            // The last page of 205 records holds only rows 200 to 204.
+            Assert.Contains("\"total\":21", json);
+            Assert.Contains("\"records\":205", json);
+            Assert.Contains("{\"id\":204,\"cell\":[\"Name204\",\"Title204\"]}", json);
+            Assert.DoesNotContain("\"id\":205", json);
+        }
+
+        [Fact]
+        public void AttendanceServiceRefusesASignInWithAWrongPassword()
+        {
+            string markData = "{\"BeforeLogin\":true,\"CompanyCode\":\"EASYPAY\",\"LoginName\":\"admin\",\"LoginPassword\":\"wrong\",\"DBName\":\"\",\"AttMode\":\"In\"}";
+            string answer = mobile.Call("/Services/Attendance.asmx/AttendanceMarkInOut?markData=" + Uri.EscapeDataString(markData), null);
+            Assert.Equal("mycallback({\"IsSuccess\":false,\"Message\":\"Invalid Login Credentials\"})", answer);
         }
     }
 }

@@ -181,31 +181,31 @@ namespace TDS1920.View
                         {
                             for (int j = 12; j < 24; j++)
                             {
-                                // The month label is read from row j of the whole CSV table. The
-                                // amount is read from the j-th line matched for this employee.
-                                if (csvTable.Rows[j][1].ToString() == "Apr")
+                                // The month label and the amount are read from the j-th line
+                                // matched for this employee.
+                                if (csvTableRows[j][1].ToString() == "Apr")
                                     masterTable.Rows[i]["Apr"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "May")
+                                else if (csvTableRows[j][1].ToString() == "May")
                                     masterTable.Rows[i]["May"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Jun")
+                                else if (csvTableRows[j][1].ToString() == "Jun")
                                     masterTable.Rows[i]["Jun"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Jul")
+                                else if (csvTableRows[j][1].ToString() == "Jul")
                                     masterTable.Rows[i]["Jul"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Aug")
+                                else if (csvTableRows[j][1].ToString() == "Aug")
                                     masterTable.Rows[i]["Aug"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Sep")
+                                else if (csvTableRows[j][1].ToString() == "Sep")
                                     masterTable.Rows[i]["Sep"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Oct")
+                                else if (csvTableRows[j][1].ToString() == "Oct")
                                     masterTable.Rows[i]["Oct"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Nov")
+                                else if (csvTableRows[j][1].ToString() == "Nov")
                                     masterTable.Rows[i]["Nov"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Dec")
+                                else if (csvTableRows[j][1].ToString() == "Dec")
                                     masterTable.Rows[i]["Dec"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Jan")
+                                else if (csvTableRows[j][1].ToString() == "Jan")
                                     masterTable.Rows[i]["Jan"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Feb")
+                                else if (csvTableRows[j][1].ToString() == "Feb")
                                     masterTable.Rows[i]["Feb"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Mar")
+                                else if (csvTableRows[j][1].ToString() == "Mar")
                                     masterTable.Rows[i]["Mar"] = csvTableRows[j][2];
                             }
                         }
@@ -213,29 +213,29 @@ namespace TDS1920.View
                         {
                             for (int j = 0; j < 12; j++)
                             {
-                                if (csvTable.Rows[j][1].ToString() == "Apr")
+                                if (csvTableRows[j][1].ToString() == "Apr")
                                     masterTable.Rows[i]["Apr"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "May")
+                                else if (csvTableRows[j][1].ToString() == "May")
                                     masterTable.Rows[i]["May"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Jun")
+                                else if (csvTableRows[j][1].ToString() == "Jun")
                                     masterTable.Rows[i]["Jun"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Jul")
+                                else if (csvTableRows[j][1].ToString() == "Jul")
                                     masterTable.Rows[i]["Jul"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Aug")
+                                else if (csvTableRows[j][1].ToString() == "Aug")
                                     masterTable.Rows[i]["Aug"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Sep")
+                                else if (csvTableRows[j][1].ToString() == "Sep")
                                     masterTable.Rows[i]["Sep"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Oct")
+                                else if (csvTableRows[j][1].ToString() == "Oct")
                                     masterTable.Rows[i]["Oct"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Nov")
+                                else if (csvTableRows[j][1].ToString() == "Nov")
                                     masterTable.Rows[i]["Nov"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Dec")
+                                else if (csvTableRows[j][1].ToString() == "Dec")
                                     masterTable.Rows[i]["Dec"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Jan")
+                                else if (csvTableRows[j][1].ToString() == "Jan")
                                     masterTable.Rows[i]["Jan"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Feb")
+                                else if (csvTableRows[j][1].ToString() == "Feb")
                                     masterTable.Rows[i]["Feb"] = csvTableRows[j][2];
-                                else if (csvTable.Rows[j][1].ToString() == "Mar")
+                                else if (csvTableRows[j][1].ToString() == "Mar")
                                     masterTable.Rows[i]["Mar"] = csvTableRows[j][2];
                             }
                         }
@@ -253,29 +253,29 @@ namespace TDS1920.View
                                 // Surcharge values are stored one column earlier than their month
                                 // label. Apr goes to Tds_Deducted, May to Apr_Surcharge, and so
                                 // on, until Mar goes to Feb_Surcharge.
-                                if (csvTable.Rows[j][1].ToString() == "Apr")
+                                if (csvTableRows[j][1].ToString() == "Apr")
                                     masterTable.Rows[i]["Tds_Deducted"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "May")
+                                else if (csvTableRows[j][1].ToString() == "May")
                                     masterTable.Rows[i]["Apr_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Jun")
+                                else if (csvTableRows[j][1].ToString() == "Jun")
                                     masterTable.Rows[i]["May_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Jul")
+                                else if (csvTableRows[j][1].ToString() == "Jul")
                                     masterTable.Rows[i]["Jun_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Aug")
+                                else if (csvTableRows[j][1].ToString() == "Aug")
                                     masterTable.Rows[i]["Jul_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Sep")
+                                else if (csvTableRows[j][1].ToString() == "Sep")
                                     masterTable.Rows[i]["Aug_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Oct")
+                                else if (csvTableRows[j][1].ToString() == "Oct")
                                     masterTable.Rows[i]["Sep_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Nov")
+                                else if (csvTableRows[j][1].ToString() == "Nov")
                                     masterTable.Rows[i]["Oct_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Dec")
+                                else if (csvTableRows[j][1].ToString() == "Dec")
                                     masterTable.Rows[i]["Nov_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Jan")
+                                else if (csvTableRows[j][1].ToString() == "Jan")
                                     masterTable.Rows[i]["Dec_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Feb")
+                                else if (csvTableRows[j][1].ToString() == "Feb")
                                     masterTable.Rows[i]["Jan_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Mar")
+                                else if (csvTableRows[j][1].ToString() == "Mar")
                                     masterTable.Rows[i]["Feb_Surcharge"] = csvTableRows[j][3];
                             }
                         }
@@ -283,29 +283,29 @@ namespace TDS1920.View
                         {
                             for (int j = 0; j < 12; j++)
                             {
-                                if (csvTable.Rows[j][1].ToString() == "Apr")
+                                if (csvTableRows[j][1].ToString() == "Apr")
                                     masterTable.Rows[i]["Tds_Deducted"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "May")
+                                else if (csvTableRows[j][1].ToString() == "May")
                                     masterTable.Rows[i]["Apr_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Jun")
+                                else if (csvTableRows[j][1].ToString() == "Jun")
                                     masterTable.Rows[i]["May_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Jul")
+                                else if (csvTableRows[j][1].ToString() == "Jul")
                                     masterTable.Rows[i]["Jun_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Aug")
+                                else if (csvTableRows[j][1].ToString() == "Aug")
                                     masterTable.Rows[i]["Jul_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Sep")
+                                else if (csvTableRows[j][1].ToString() == "Sep")
                                     masterTable.Rows[i]["Aug_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Oct")
+                                else if (csvTableRows[j][1].ToString() == "Oct")
                                     masterTable.Rows[i]["Sep_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Nov")
+                                else if (csvTableRows[j][1].ToString() == "Nov")
                                     masterTable.Rows[i]["Oct_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Dec")
+                                else if (csvTableRows[j][1].ToString() == "Dec")
                                     masterTable.Rows[i]["Nov_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Jan")
+                                else if (csvTableRows[j][1].ToString() == "Jan")
                                     masterTable.Rows[i]["Dec_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Feb")
+                                else if (csvTableRows[j][1].ToString() == "Feb")
                                     masterTable.Rows[i]["Jan_Surcharge"] = csvTableRows[j][3];
-                                else if (csvTable.Rows[j][1].ToString() == "Mar")
+                                else if (csvTableRows[j][1].ToString() == "Mar")
                                     masterTable.Rows[i]["Feb_Surcharge"] = csvTableRows[j][3];
                             }
                         }
@@ -316,29 +316,29 @@ namespace TDS1920.View
                         // again read from the same position in the whole CSV table.
                         for (int j = 0; j < noOfcsvTableRow; j++)
                         {
-                            if (csvTable.Rows[j][1].ToString() == "Apr")
+                            if (csvTableRows[j][1].ToString() == "Apr")
                                 masterTable.Rows[i]["Apr"] = csvTableRows[j][2];
-                            else if (csvTable.Rows[j][1].ToString() == "May")
+                            else if (csvTableRows[j][1].ToString() == "May")
                                 masterTable.Rows[i]["May"] = csvTableRows[j][2];
-                            else if (csvTable.Rows[j][1].ToString() == "Jun")
+                            else if (csvTableRows[j][1].ToString() == "Jun")
                                 masterTable.Rows[i]["Jun"] = csvTableRows[j][2];
-                            else if (csvTable.Rows[j][1].ToString() == "Jul")
+                            else if (csvTableRows[j][1].ToString() == "Jul")
                                 masterTable.Rows[i]["Jul"] = csvTableRows[j][2];
-                            else if (csvTable.Rows[j][1].ToString() == "Aug")
+                            else if (csvTableRows[j][1].ToString() == "Aug")
                                 masterTable.Rows[i]["Aug"] = csvTableRows[j][2];
-                            else if (csvTable.Rows[j][1].ToString() == "Sep")
+                            else if (csvTableRows[j][1].ToString() == "Sep")
                                 masterTable.Rows[i]["Sep"] = csvTableRows[j][2];
-                            else if (csvTable.Rows[j][1].ToString() == "Oct")
+                            else if (csvTableRows[j][1].ToString() == "Oct")
                                 masterTable.Rows[i]["Oct"] = csvTableRows[j][2];
-                            else if (csvTable.Rows[j][1].ToString() == "Nov")
+                            else if (csvTableRows[j][1].ToString() == "Nov")
                                 masterTable.Rows[i]["Nov"] = csvTableRows[j][2];
-                            else if (csvTable.Rows[j][1].ToString() == "Dec")
+                            else if (csvTableRows[j][1].ToString() == "Dec")
                                 masterTable.Rows[i]["Dec"] = csvTableRows[j][2];
-                            else if (csvTable.Rows[j][1].ToString() == "Jan")
+                            else if (csvTableRows[j][1].ToString() == "Jan")
                                 masterTable.Rows[i]["Jan"] = csvTableRows[j][2];
-                            else if (csvTable.Rows[j][1].ToString() == "Feb")
+                            else if (csvTableRows[j][1].ToString() == "Feb")
                                 masterTable.Rows[i]["Feb"] = csvTableRows[j][2];
-                            else if (csvTable.Rows[j][1].ToString() == "Mar")
+                            else if (csvTableRows[j][1].ToString() == "Mar")
                                 masterTable.Rows[i]["Mar"] = csvTableRows[j][2];
                         }
 
@@ -346,29 +346,29 @@ namespace TDS1920.View
                         // other branch.
                         for (int j = 0; j < noOfcsvTableRow; j++)
                         {
-                            if (csvTable.Rows[j][1].ToString() == "Apr")
+                            if (csvTableRows[j][1].ToString() == "Apr")
                                 masterTable.Rows[i]["Tds_Deducted"] = csvTableRows[j][3];
-                            else if (csvTable.Rows[j][1].ToString() == "May")
+                            else if (csvTableRows[j][1].ToString() == "May")
                                 masterTable.Rows[i]["Apr_Surcharge"] = csvTableRows[j][3];
-                            else if (csvTable.Rows[j][1].ToString() == "Jun")
+                            else if (csvTableRows[j][1].ToString() == "Jun")
                                 masterTable.Rows[i]["May_Surcharge"] = csvTableRows[j][3];
-                            else if (csvTable.Rows[j][1].ToString() == "Jul")
+                            else if (csvTableRows[j][1].ToString() == "Jul")
                                 masterTable.Rows[i]["Jun_Surcharge"] = csvTableRows[j][3];
-                            else if (csvTable.Rows[j][1].ToString() == "Aug")
+                            else if (csvTableRows[j][1].ToString() == "Aug")
                                 masterTable.Rows[i]["Jul_Surcharge"] = csvTableRows[j][3];
-                            else if (csvTable.Rows[j][1].ToString() == "Sep")
+                            else if (csvTableRows[j][1].ToString() == "Sep")
                                 masterTable.Rows[i]["Aug_Surcharge"] = csvTableRows[j][3];
-                            else if (csvTable.Rows[j][1].ToString() == "Oct")
+                            else if (csvTableRows[j][1].ToString() == "Oct")
                                 masterTable.Rows[i]["Sep_Surcharge"] = csvTableRows[j][3];
-                            else if (csvTable.Rows[j][1].ToString() == "Nov")
+                            else if (csvTableRows[j][1].ToString() == "Nov")
                                 masterTable.Rows[i]["Oct_Surcharge"] = csvTableRows[j][3];
-                            else if (csvTable.Rows[j][1].ToString() == "Dec")
+                            else if (csvTableRows[j][1].ToString() == "Dec")
                                 masterTable.Rows[i]["Nov_Surcharge"] = csvTableRows[j][3];
-                            else if (csvTable.Rows[j][1].ToString() == "Jan")
+                            else if (csvTableRows[j][1].ToString() == "Jan")
                                 masterTable.Rows[i]["Dec_Surcharge"] = csvTableRows[j][3];
-                            else if (csvTable.Rows[j][1].ToString() == "Feb")
+                            else if (csvTableRows[j][1].ToString() == "Feb")
                                 masterTable.Rows[i]["Jan_Surcharge"] = csvTableRows[j][3];
-                            else if (csvTable.Rows[j][1].ToString() == "Mar")
+                            else if (csvTableRows[j][1].ToString() == "Mar")
                                 masterTable.Rows[i]["Feb_Surcharge"] = csvTableRows[j][3];
                         }
                     }

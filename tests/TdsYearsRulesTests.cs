@@ -1,0 +1,127 @@
+using System.Collections.Specialized;
+using System.Data;
+using System.Linq;
+using Xunit;
+using Tds1617 = TDS1617.Model.DAO.TDSFunctions;
+using Tds1718 = TDS1718.Model.DAO.TDSFunctions;
+
+namespace EasyPay.Tests
+{
+    /// <summary>The rules of the single years: the PAN check and the return's numbering (2016-17), the 2017-18 head rules' caps and branches.</summary>
+    public class TdsYearsRulesTests
+    {
+        private static DataTable Table(string name, params string[] columns)
+        {
+            var table = new DataTable(name);
+            foreach (string column in columns) table.Columns.Add(column);
+            return table;
+        }
+
+        private static DataTable In(DataSet data, DataTable table)
+        {
+            data.Tables.Add(table);
+            return table;
+        }
+
+        private static DataRow Result()
+        {
+            var table = new DataTable();
+            table.Columns.Add("TaxableAmount", typeof(double));
+            return table.NewRow();
+        }
+
+        [Fact]
+        public void PanIsFiveLettersFourDigitsAndALetterWithAHolderTypeFourth()
+        {
+            Assert.True(Tds1617.checkpan("ABCPD1234E"));
+            Assert.True(Tds1617.checkpan("abcpd1234e"));
+            Assert.False(Tds1617.checkpan("ABCPD1234"));
+            Assert.False(Tds1617.checkpan(" BCPD1234E"));
+            Assert.False(Tds1617.checkpan("A1CPD1234E"));
+            Assert.False(Tds1617.checkpan("ABCXD1234E"));
+            Assert.False(Tds1617.checkpan("ABCP11234E"));
+            Assert.False(Tds1617.checkpan("ABCPD12A4E"));
+            Assert.False(Tds1617.checkpan("ABCPD12345"));
+        }
+
+        [Fact]
+        public void ReturnNumbersEmployeesInOrderAndMovesUnassignedChallansToTheLast()
+        {
+            var ds = new DataSet();
+            DataTable employees = ds.Tables.Add("TDS_Employee");
+            employees.Columns.Add("EmployeeSrNo", typeof(int));
+            employees.Columns.Add("SrNoTDS", typeof(int));
+            employees.Rows.Add(10);
+            employees.Rows.Add(30);
+            DataTable challans = ds.Tables.Add("TDS_ChallanDetails");
+            foreach (string column in new[] { "EmployeeSrNo", "SrNoTDS", "ChallanSerialNo", "SummaryID", "SectionCode" }) challans.Columns.Add(column, typeof(int));
+            challans.Columns.Add("PAN");
+            challans.Rows.Add(10, null, 1, 5, 92, "ABCPD1234E");
+            challans.Rows.Add(30, null, 2, 6, 92, "NOPAN");
+            challans.Rows.Add(0, null, 999999, 0, 92, "");
+            challans.Rows.Add(10, null, 3, 7, 25, "ABCPD1234E");
+            DataTable information = ds.Tables.Add("TDS_EmployeeInformation");
+            information.Columns.Add("EmployeeSrNo", typeof(int));
+            information.Columns.Add("IsRowEditable", typeof(bool));
+            information.Rows.Add(10, true);
+            information.Rows.Add(30, true);
+
+            Assert.True(TDS1617.Model.DAO.TDSReturn.ManipulateFinalData(ref ds, Table("Salary", "Amount")));
+
+            // Employees 10 and 30 become 1 and 2; the challan without an employee (999999) takes
+            // the last number and, lacking a PAN, a card; only rows with a bad PAN may be edited;
+            // section 25 is left out.
+            Assert.Equal(new object[] { 1, 2 }, employees.Rows.Cast<DataRow>().Select(r => r["SrNoTDS"]).ToArray());
+            Assert.Null(ds.Tables["TDS_ChallanDetails"]);
+            Assert.NotNull(ds.Tables["Salary"]);
+            string[] rows = ds.Tables["ChallanDetailsTDS"].Rows.Cast<DataRow>()
+                .Select(r => r["ChallanSerialNo"] + ":" + r["SrNoTDS"] + ":" + r["IsERICardAdded"] + ":" + r["IsRowEditable"]).ToArray();
+            Assert.Equal(new[] { "999999:2:True:False", "1:1:False:False", "2:2:False:True" }, rows);
+        }
+
+        [Fact]
+        public void HouseRentOutsideTheAnnualCategoryIsTheSumOfEachMonthsLeast()
+        {
+            var data = new DataSet();
+            In(data, Table("PersonalDetail", "CityCategory")).Rows.Add("M");
+            In(data, Table("ExemptIncome", "TaidN", "AddRentPaid")).Rows.Add("3", "1000");
+            DataTable rent = In(data, Table("HouseRentPaid", "Month", "TaidN", "CityCategory", "ActualRentPaid"));
+            rent.Rows.Add(1, "3", "", "5000");
+            rent.Rows.Add(2, "3", "B1", "15000");
+            DataTable months = Table("Monthly", "EmpID", "HeadCode", "Aggrg", "APR", "MAY", "JUN", "JUL", "AUG", "SEP", "OCT", "NOV", "DEC", "JAN", "FEB", "MAR");
+            months.Rows.Add("7", "SALARY", "40000", "20000", "20000");
+            DataRow hra = months.Rows.Add("7", "HRA", "17000", "8000", "9000");
+            DataRow result = Result();
+
+            Tds1718.HouseRentAllowance(data, result, null, new HybridDictionary { { "EmpID", 7 }, { "TaidN", "3" } }, hra);
+
+            // April: rent 5000 less 10% of 20000 = 3000; May (B1, 40%): 8000 of pay, below the
+            // 13000 and the 9000 allowance; plus the 1000 additional rent.
+            Assert.Equal(12000.0, result["TaxableAmount"]);
+        }
+
+        [Fact]
+        public void VoluntaryRetirementPaymentIsCappedAt500000()
+        {
+            DataRow paid = Table("Monthly", "Aggrg").Rows.Add("650000");
+            DataRow result = Result();
+            Tds1718.PaymentreceivedonVoluntaryretirementseperation(null, result, null, null, paid);
+            Assert.Equal(500000.0, result["TaxableAmount"]);
+        }
+
+        [Fact]
+        public void LeaveEncashmentOnRetirementInJammuAndKashmirTakesTheFlat300000Limit()
+        {
+            var data = new DataSet();
+            In(data, Table("PersonalDetail", "EmpStatusDate")).Rows.Add("2099-01-01");
+            In(data, Table("ExemptIncome", "TaidN", "LTCAEncashment")).Rows.Add("3", "100000");
+            DataRow paid = Table("Monthly", "Aggrg").Rows.Add("450000");
+            DataRow result = Result();
+
+            Tds1718.Leaveencashmentonretirement(data, result, null, new HybridDictionary { { "TaidN", "3" }, { "IsJammKashmir", true } }, paid);
+
+            // The configured 100000 is replaced by 300000, the least with the 450000 received.
+            Assert.Equal(300000.0, result["TaxableAmount"]);
+        }
+    }
+}
