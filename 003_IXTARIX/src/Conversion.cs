@@ -24,15 +24,3 @@ namespace IXTARIX.Model
         public class C : global::Conversion.C { }
     }
 }
-
-namespace IXTARIX
-{
-    /// <summary>Extension form used by the pages: value.Bool() is ValueConverter.Bool(value).</summary>
-    public static class ValueExtensions
-    {
-        public static bool Bool(this object value)
-        {
-            return global::Conversion.ValueConverter.Bool(value);
-        }
-    }
-}

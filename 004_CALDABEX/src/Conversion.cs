@@ -8,15 +8,3 @@ namespace CALDABEX
     {
     }
 }
-
-namespace CALDABEX
-{
-    /// <summary>The extension form of the conversions: text.IsBlank() is ValueConverter.IsBlank(text).</summary>
-    public static class ValueExtensions
-    {
-        public static bool IsBlank(this object value)
-        {
-            return global::Conversion.ValueConverter.IsBlank(value);
-        }
-    }
-}

@@ -404,12 +404,6 @@ namespace EasyPay
         }
     }
 
-
-
-
-
-
-
     public class BLLBase
     {
         protected BLLBase() { }
@@ -420,22 +414,6 @@ namespace EasyPay
             public const string M_Journal = "M_Journal";
         }
     }
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
 
     public class Base
     {
@@ -2876,7 +2854,6 @@ namespace EasyPay
         public const string BRANCH_GRID_DAO = "BRANCH_GRID_DAO";
     }
 
-
     public class EasyPayKey
     {
         protected EasyPayKey() { }
@@ -3573,8 +3550,6 @@ namespace EasyPay
         public const string msg_SaveFailure = "msg_SaveFailure";
         public const string msg_SaveSuccess = "msg_SaveSuccess";
     }
-
-
 
     public class M_TBLTANREGISTRATIONMASTER
     {
@@ -4615,7 +4590,6 @@ namespace EasyPay
         public const string K_DELETE_INCREMENT = "K_DELETE_INCREMENT";
         public const string K_DELETE_INCREMENT_POLICY = "K_DELETE_INCREMENT_POLICY";
     }
-
 
     public class ReimbursementBill
     {

@@ -541,5 +541,10 @@ namespace Conversion
         {
             return ValueConverter.Bool(value);
         }
+
+        public static bool IsBlank(this object value)
+        {
+            return ValueConverter.IsBlank(value);
+        }
     }
 }
