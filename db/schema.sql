@@ -47,6 +47,26 @@ CREATE TABLE IF NOT EXISTS app_employee (
   first_name VARCHAR(100),
   last_name VARCHAR(100)
 );
+-- The employee's profile, as the mobile application reads it (added to a table loaded before).
+ALTER TABLE app_employee
+  ADD COLUMN IF NOT EXISTS title VARCHAR(20),
+  ADD COLUMN IF NOT EXISTS gender CHAR(1),
+  ADD COLUMN IF NOT EXISTS middle_name VARCHAR(100),
+  ADD COLUMN IF NOT EXISTS date_of_birth DATE,
+  ADD COLUMN IF NOT EXISTS date_of_joining DATE,
+  ADD COLUMN IF NOT EXISTS pan VARCHAR(10),
+  ADD COLUMN IF NOT EXISTS email VARCHAR(200),
+  ADD COLUMN IF NOT EXISTS mobile VARCHAR(20),
+  ADD COLUMN IF NOT EXISTS branch_id INT,
+  ADD COLUMN IF NOT EXISTS branch_name VARCHAR(100),
+  ADD COLUMN IF NOT EXISTS department_name VARCHAR(100),
+  ADD COLUMN IF NOT EXISTS grade_id INT,
+  ADD COLUMN IF NOT EXISTS grade_name VARCHAR(100),
+  ADD COLUMN IF NOT EXISTS designation_name VARCHAR(100),
+  ADD COLUMN IF NOT EXISTS unit_name VARCHAR(100),
+  ADD COLUMN IF NOT EXISTS employee_category_name VARCHAR(100),
+  ADD COLUMN IF NOT EXISTS project_name VARCHAR(100),
+  ADD COLUMN IF NOT EXISTS division_name VARCHAR(100);
 
 -- The databases offered at sign-in in multi-database mode (comma-separated), by key.
 CREATE TABLE IF NOT EXISTS app_database_key (

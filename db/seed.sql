@@ -4,8 +4,12 @@ USE easypay;
 
 INSERT IGNORE INTO app_company (company_id, company_code, company_name) VALUES (1, 'EASYPAY', 'EasyPay');
 
-INSERT IGNORE INTO app_employee (employee_id, company_id, employee_code, first_name, last_name)
-VALUES (1, 1, 'E001', 'Admin', 'User');
+-- REPLACE, so that a database seeded before also gets the profile.
+REPLACE INTO app_employee (employee_id, company_id, employee_code, first_name, last_name, title, gender, middle_name,
+  date_of_birth, date_of_joining, pan, email, mobile, branch_id, branch_name, department_name, grade_id, grade_name,
+  designation_name, unit_name, employee_category_name, project_name, division_name)
+VALUES (1, 1, 'E001', 'Admin', 'User', NULL, 'M', 'K', '1990-03-05', '2015-04-01', 'ABCDE1234F', 'admin@easypay.example',
+  '9800000001', 1, 'Mumbai', 'Payroll', 1, 'G1', 'Manager', 'Head Office', 'Staff', 'EasyPay', 'Finance');
 
 INSERT IGNORE INTO app_user (user_id, company_id, login_name, login_password, role_code, role_id, employee_id, active)
 VALUES (1, 1, 'admin', 'q0OOu1C0LFhvaOMBUUbeZ0cTrduhCtcaArNWtiLYimw=', 'Admin', 1, 1, 1);

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Specialized;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Xunit;
 
@@ -110,6 +113,43 @@ namespace EasyPay.Tests
             string markData = "{\"BeforeLogin\":true,\"CompanyCode\":\"EASYPAY\",\"LoginName\":\"admin\",\"LoginPassword\":\"wrong\",\"DBName\":\"\",\"AttMode\":\"In\"}";
             string answer = mobile.Call("/Services/Attendance.asmx/AttendanceMarkInOut?markData=" + Uri.EscapeDataString(markData), null);
             Assert.Equal("mycallback({\"IsSuccess\":false,\"Message\":\"Invalid Login Credentials\"})", answer);
+        }
+
+        [Fact]
+        public void SignInLandsOnTheProfilePageAndTheProfileServicesAnswerTheSeededEmployee()
+        {
+            mobile.Call("/EmployeeProfile.htm", null);
+            using (var browser = new CookieClient())
+            {
+                string login = browser.DownloadString(mobile.Url + "/LoginMain.aspx");
+                var form = new NameValueCollection { { "__EVENTTARGET", "btnLoginSubmit" }, { "cboModule", "ESS" },
+                    { "txtCompanyCode", "EASYPAY" }, { "txtLoginUsername", "admin" }, { "txtLoginPassword", "admin" } };
+                foreach (Match hidden in Regex.Matches(login, "name=\"(__VIEWSTATE\\w*|__EVENTVALIDATION)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                    form[hidden.Groups[1].Value] = hidden.Groups[2].Value;
+                // The sign-in redirects to EmployeeProfile.htm, which loads GetEmpProfile as JSONP.
+                string landed = Encoding.UTF8.GetString(browser.UploadValues(mobile.Url + "/LoginMain.aspx", form));
+                Assert.Contains("<script src=\"Services/EmployeeProfile.asmx/GetEmpProfile\"></script>", landed);
+                // Without a title the name is built from gender M: "Mr. " and first, middle and last name.
+                Assert.StartsWith("mycallback({\"EmpID\":1,\"EmpData\":{\"Employee Code\":\"E001\",\"Employee Name\":\"Mr. Admin K User\",\"01Gender\":\"Male\",\"02Date of Birth\":\"05-03-1990\"",
+                    browser.DownloadString(mobile.Url + "/Services/EmployeeProfile.asmx/GetEmpProfile"));
+                Assert.StartsWith("mycallback({\"EmpID\":1,\"MyEmpCode\":\"E001\",\"MyName\":\"Mr. Admin K User\"",
+                    browser.DownloadString(mobile.Url + "/Services/EmployeeProfile.asmx/GetMyProfile"));
+                Assert.Contains("<td>Date of Birth</td><td>05-03-1990</td></tr><tr><td>Branch</td><td>Mumbai</td>",
+                    browser.DownloadString(mobile.Url + "/MobileTest.aspx"));
+            }
+        }
+
+        /// <summary>A WebClient that keeps the session cookie, as a browser does.</summary>
+        private class CookieClient : WebClient
+        {
+            private readonly CookieContainer cookies = new CookieContainer();
+
+            protected override WebRequest GetWebRequest(Uri address)
+            {
+                var request = (HttpWebRequest)base.GetWebRequest(address);
+                request.CookieContainer = cookies;
+                return request;
+            }
         }
     }
 }

@@ -96,15 +96,21 @@ namespace EasyPay.Tests
         /// <summary>The login page's own hidden fields (view state, event validation) with the values posted.</summary>
         public Dictionary<string, string> LoginForm(CookieContainer cookies, string password)
         {
-            string page = Body(Send("/IXTARIX/View/LoginMain.aspx", cookies));
-            var form = new Dictionary<string, string>();
-            foreach (Match hidden in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                form[hidden.Groups[1].Value] = WebUtility.HtmlDecode(hidden.Groups[2].Value);
+            Dictionary<string, string> form = HiddenFields(Body(Send("/IXTARIX/View/LoginMain.aspx", cookies)));
             form["__EVENTTARGET"] = "btnLoginSubmit";
             form["cboModule"] = "HR";
             form["txtCompanyCode"] = "EASYPAY";
             form["txtLoginUsername"] = "admin";
             form["txtLoginPassword"] = password;
+            return form;
+        }
+
+        /// <summary>A page's own hidden fields (view state, event validation, event target) with their values.</summary>
+        public static Dictionary<string, string> HiddenFields(string page)
+        {
+            var form = new Dictionary<string, string>();
+            foreach (Match hidden in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                form[hidden.Groups[1].Value] = WebUtility.HtmlDecode(hidden.Groups[2].Value);
             return form;
         }
 
@@ -176,6 +182,22 @@ namespace EasyPay.Tests
             // The page shows the refusal and disables its login button.
             Assert.Matches("<span id=\"lblMessage\"[^>]*>Invalid Login credentials</span>", page);
             Assert.Matches("id=\"btnLoginSubmit\"[^>]*aspNetDisabled", page);
+        }
+
+        [Fact]
+        public void SuperGridExampleReceivesTheSavedRows()
+        {
+            var cookies = new CookieContainer();
+            string page = SiteServer.Body(site.Send("/SuperGridExample.aspx", cookies));
+            // The extender's script is served from SuperGrid.dll.
+            Assert.Contains("function SG_Submit()", SiteServer.Body(site.Send(WebUtility.HtmlDecode(Regex.Match(page, "/WebResource.axd[^\"]+").Value), cookies)));
+            // The Save button's post back, with the field as SG_Submit writes it: an edited, an added and a deleted row.
+            Dictionary<string, string> form = SiteServer.HiddenFields(page);
+            form["__EVENTTARGET"] = "SG_dg1";
+            form["__EVENTARGUMENT"] = "SGSave$dg1";
+            form["ge"] = "dg1||E%%E2%%Ravi%%40000||A%%E6%%Neha%%30000||D%%E1%%Asha%%42000|PostData|dg1{E2##Code##,E2,}";
+            Assert.Contains("SaveGridData: dg1; edited [E2, Ravi, 40000]; added [E6, Neha, 30000]; deleted [E1, Asha, 42000]",
+                SiteServer.Body(site.Send("/SuperGridExample.aspx", cookies, form)));
         }
     }
 }

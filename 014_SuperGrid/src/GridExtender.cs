@@ -185,7 +185,7 @@ namespace SuperGrid
 
             }
 
-            Page.ClientScript.RegisterStartupScript(GetType(), "key", " <script type=\"text/javascript\"  >function initSuperGrid(){ (eval(document.getElementById('" + this.ClientID + "').Code));};initSuperGrid()</script>");
+            Page.ClientScript.RegisterStartupScript(GetType(), "key", " <script type=\"text/javascript\"  >function initSuperGrid(){ (eval(document.getElementById('" + this.ClientID + "').getAttribute('Code')));};initSuperGrid()</script>");
 
         }
 

@@ -13,7 +13,8 @@ namespace EasyPay.Model.DAO
     /// login_name, login_password: Users.EncryptPassword of the password, role_code, role_id,
     /// employee_id, active), app_page (page_id, page_name, page_url, module_name), app_resource
     /// (res_id, company_id, code, name), app_employee (employee_id, company_id, employee_code,
-    /// first_name, last_name), app_database_key (key_code, database_list).
+    /// first_name, last_name and the profile the mobile application reads), app_database_key
+    /// (key_code, database_list).
     /// SelectData: Query = User | CompanyList | DatabaseList; SelectDataSet: Query = Session gives
     /// the tables the login pages put into Users: pages, resources, custom data, employee, web
     /// parts and the user's query sets (the last four without rows where the schema has none).
@@ -42,7 +43,12 @@ namespace EasyPay.Model.DAO
 
         private const string EmployeeSql =
             "SELECT employee_id, employee_code AS LoginEmployeeCode, first_name AS LoginEmployeeFName, last_name AS LoginEmployeeLName, " +
-            "CONCAT(first_name, ' ', last_name) AS LoginEmployeeFullName FROM app_employee WHERE employee_id = @employee AND company_id = @company";
+            "CONCAT(first_name, ' ', last_name) AS LoginEmployeeFullName, employee_code AS employeecode, title, gender, " +
+            "first_name AS fname, middle_name AS mname, last_name AS lname, date_of_birth AS dateofbirth, date_of_joining AS dateofjoining, " +
+            "pan, email, mobile, branch_id AS branch_fid, branch_name AS branchname, department_name AS departmentname, grade_id AS grade_fid, " +
+            "grade_name AS gradename, designation_name AS designationname, unit_name AS unitname, " +
+            "employee_category_name AS employeecategoryname, project_name AS projectname, division_name AS divisionname " +
+            "FROM app_employee WHERE employee_id = @employee AND company_id = @company";
 
         DataTable IDao.SelectData(object o, out string result)
         {

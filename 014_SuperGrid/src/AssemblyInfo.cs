@@ -1,0 +1,3 @@
+using System.Web.UI;
+
+[assembly: WebResource("SuperGridExtender.SuperGrid.js", "text/javascript")]
