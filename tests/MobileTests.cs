@@ -5,7 +5,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Threading;
 using Xunit;
 
@@ -122,10 +121,13 @@ namespace EasyPay.Tests
             using (var browser = new CookieClient())
             {
                 string login = browser.DownloadString(mobile.Url + "/LoginMain.aspx");
-                var form = new NameValueCollection { { "__EVENTTARGET", "btnLoginSubmit" }, { "cboModule", "ESS" },
-                    { "txtCompanyCode", "EASYPAY" }, { "txtLoginUsername", "admin" }, { "txtLoginPassword", "admin" } };
-                foreach (Match hidden in Regex.Matches(login, "name=\"(__VIEWSTATE\\w*|__EVENTVALIDATION)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                    form[hidden.Groups[1].Value] = hidden.Groups[2].Value;
+                var form = new NameValueCollection();
+                foreach (var hidden in SiteServer.HiddenFields(login)) form[hidden.Key] = hidden.Value;
+                form["__EVENTTARGET"] = "btnLoginSubmit";
+                form["cboModule"] = "ESS";
+                form["txtCompanyCode"] = "EASYPAY";
+                form["txtLoginUsername"] = "admin";
+                form["txtLoginPassword"] = "admin";
                 // The sign-in redirects to EmployeeProfile.htm, which loads GetEmpProfile as JSONP.
                 string landed = Encoding.UTF8.GetString(browser.UploadValues(mobile.Url + "/LoginMain.aspx", form));
                 Assert.Contains("<script src=\"Services/EmployeeProfile.asmx/GetEmpProfile\"></script>", landed);
