@@ -77,7 +77,7 @@ SuperGrid.prototype.setup = function (row, state) {
     if (this.selectable) {
         var check = row.cells[0].appendChild(document.createElement('input'));
         check.type = 'checkbox';
-        check.checked = this.selected.indexOf(',' + this.key(row) + ',') >= 0;
+        check.checked = this.key(row) != '' && this.selected.indexOf(',' + this.key(row) + ',') >= 0;
         check.onclick = function () {
             var key = grid.key(row);
             grid.selected = check.checked ? grid.selected + key + ',' : grid.selected.replace(',' + key + ',', ',');
