@@ -555,11 +555,17 @@ namespace TDS1617.Model.DAO {
                     if (dtFilteredEmployeeDetails.Rows.Count > 0) {
 
                         //########################################################GENERATE COLUMN BASED ON ROWS###################################################################
-                        if (iCount == 0) {
+                        {
                             for (int dCount = 0; dCount < dt4.Rows.Count; dCount++) {
                                 string fieldName = Conversion.C.Str(dt4.Rows[dCount]["Parameter"]).Replace("Amount_", string.Empty).Replace("/", string.Empty).Replace(".", "_");
-                                dt.Columns.Add(fieldName + "_Monthly", typeof(Double));
-                                dt.Columns.Add(fieldName + "_Val", typeof(Double));
+                                if (!dt.Columns.Contains("Amount_" + fieldName + "_Monthly")) {
+                                    dt.Columns.Add("Amount_" + fieldName + "_Monthly", typeof(Double));
+                                    dt.Columns.Add("Amount_" + fieldName + "_Val", typeof(Double));
+                                }
+                            }
+                            if (!dt.Columns.Contains("Amount_Total_Monthly")) {
+                                dt.Columns.Add("Amount_Total_Monthly", typeof(Double));
+                                dt.Columns.Add("Amount_Total_Val", typeof(Double));
                             }
                         }
                         //######################################################## GENERATE COLUMN BASED ON ROWS ###################################################################
