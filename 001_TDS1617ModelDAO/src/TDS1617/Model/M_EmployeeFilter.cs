@@ -47,6 +47,11 @@ namespace TDS1617.Model
                     IDao iDao = (IDao)ObjectFactory.CreateObject("TDSDropDown");
                     this.DataSource = iDao.GetStringData(this.Hash, out this.ExcMessage);
                     this.ResultType = Enums.Result.Success;
+                    if (!Conversion.C.IsEmpty(this.ExcMessage))
+                    {
+                        this.Message = "Unable to load the data.";
+                        this.ResultType = Enums.Result.Failure;
+                    }
                 }
             }
         }
