@@ -191,7 +191,7 @@ namespace TDS1617.Model.DAO
                                 dr["DepartmentName"] = InputTablesDataSet.Tables["OtherTDSMonthlyTrippedHeader"].Rows[Rows]["DepartmentName"];
                                 dr["DesignationName"] = InputTablesDataSet.Tables["OtherTDSMonthlyTrippedHeader"].Rows[Rows]["DesignationName"];
                                 dr["Sex"] = InputTablesDataSet.Tables["OtherTDSMonthlyTrippedHeader"].Rows[Rows]["Sex"];
-                                dr["IsCitizen"] = InputTablesDataSet.Tables["OtherTDSMonthlyTrippedHeader"].Rows[Rows]["PAN"];
+                                dr["IsCitizen"] = InputTablesDataSet.Tables["OtherTDSMonthlyTrippedHeader"].Rows[Rows]["IsCitizen"];
                                 dr["PAN"] = InputTablesDataSet.Tables["OtherTDSMonthlyTrippedHeader"].Rows[Rows]["PAN"];
                                 InputTablesDataSet.Tables["EmployeeAddress"].Rows.Add(dr);
                             }
