@@ -454,7 +454,7 @@ namespace TDS1617.Model.DAO
                         // For heads with the second flag set, only the taxable share minus an
                         // exempt value is added to the total allowance, floored at zero. Nothing
                         // is added to the exempt total on this path.
-                        SetTotalAllowance(GetTotalAllowance() + CommonFunctions.CheckNegative(Conversion.C.Dbl(reportRow[\u0061.j(1272661269)]) - Conversion.C.Dbl(reportTable.DefaultView[i][\u0061.j(1272666558)])));
+                        SetTotalAllowance(GetTotalAllowance() + CommonFunctions.CheckNegative(Conversion.C.Dbl(reportRow[\u0061.j(1272661269)]) - Conversion.C.Dbl(reportRow[\u0061.j(1272666558)])));
                     }
                 }
                 serialNo += 1.0;
