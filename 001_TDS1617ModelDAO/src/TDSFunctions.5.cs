@@ -61,7 +61,7 @@ namespace TDS1617.Model.DAO
             ReportDesign(drAdd, false, false, dTotalCalculatedWageComponents);
             dtCalculatedValues.Rows.Add(drAdd);
             dTotalCalculatedWageComponents = dTotalCalculatedWageComponents + 1;
-            SetIncomeFromOtherSources(dHouseProperty);
+            SetIncomeFromHouseProperty(dHouseProperty);
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace TDS1617.Model.DAO
             drAdd[TDSColumns.TDS_CompanyId.ToString()] = Users.CompanyID;
             IncomeFromOtherSources(dsEmployeeTDSData, drAdd, hdcEmpCategoryRelation, dtStructureExemptionLimit);
             double dblOtherSource = Conversion.C.Dbl(drAdd[TDSColumns.TDS_WageComponentValue.ToString()]);
-            SetIncomeFromHouseProperty(dblOtherSource);
+            SetIncomeFromOtherSources(dblOtherSource);
             ReportDesign(drAdd, false, false, dTotalCalculatedWageComponents);
             dtCalculatedValues.Rows.Add(drAdd);
             dTotalCalculatedWageComponents = dTotalCalculatedWageComponents + 1;
