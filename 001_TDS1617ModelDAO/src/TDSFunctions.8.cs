@@ -570,7 +570,7 @@ namespace TDS1617.Model.DAO
 
         public static void Deduction80CCF(DataSet dsSalaryData, DataRow drResult, HybridDictionary hsh, DataTable dtMonthlyData)
         {
-            string columnName = RST.DEDUCTION_80C;
+            string columnName = RST.DEDUCTION_80CCF;
             double num = 0.0;
             double numeric = GetNumeric(dsSalaryData.Tables[RST.SALARYCOMPONENT], columnName, Conversion.C.Str(hsh[CFG.EMP_NO]));
             // This lookup's result is discarded and nothing uses it.

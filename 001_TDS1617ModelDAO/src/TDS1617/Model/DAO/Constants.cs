@@ -99,6 +99,7 @@ namespace TDS1617.Model.DAO
         public const string CASHPART = "CASHPART";
         public const string DATEOFBIRTH = "DATEOFBIRTH";
         public const string DEDUCTION_80C = "DEDUCTION_80C";
+        public const string DEDUCTION_80CCF = "DEDUCTION_80CCF";
         public const string DEDUCTION_80DDB_AMTGETTRETMENT = "DEDUCTION_80DDB_AMTGETTRETMENT";
         public const string DEDUCTION_80DDB_MEDICALTREATMENT = "DEDUCTION_80DDB_MEDICALTREATMENT";
         public const string DEDUCTION_80DD_DEPEND_DISEASE = "DEDUCTION_80DD_DEPEND_DISEASE";
