@@ -534,9 +534,9 @@ namespace TDS1617.Model.DAO
         {
             double dedMax80CC = Conversion.C.Dbl(GetPayItemAmount(dsSalaryData.Tables[SalDB.Sal_Deduction80C], SalDB.DeductionMax, Conversion.C.Str(hsh[Constants.EmpID])));
             // Example: with deduction80C 120000, the limit is 30000, so a declared 45000 yields
-            // 30000. If deduction80C is above 150000, the limit is negative and GetMinimum returns
-            // that negative value.
-            dedMax80CC = CommonFunctions.GetMinimum(new double[] { dedMax80CC, 150000 - deduction80C });
+            // 30000. If deduction80C is above 150000, the limit is negative and the result is
+            // held at zero.
+            dedMax80CC = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(new double[] { dedMax80CC, 150000 - deduction80C }));
             drResult[Fields.Deduction80CAdjAmt] = dedMax80CC;
             drResult[Fields.Deduction80CAmt] = dedMax80CC;
             drResult[Fields.Total80CDed] = dedMax80CC;
@@ -576,7 +576,7 @@ namespace TDS1617.Model.DAO
             // Example: a declared 20000 plus a monthly 5000 gives 25000. With salary 18000 this
             // becomes 18000. With deduction80C 100000 and deduction80CCC 40000, the room left is
             // 10000, so the result is 10000.
-            numOtherDed_b = CommonFunctions.GetMinimum(new double[] { numOtherDed_b, 150000 - deduction80C - deduction80CCC });
+            numOtherDed_b = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(new double[] { numOtherDed_b, 150000 - deduction80C - deduction80CCC }));
 
             drResult[Fields.Deduction80CAmt] = numOtherDed_b;
             drResult[Fields.Total80CDed] = numOtherDed_b;
