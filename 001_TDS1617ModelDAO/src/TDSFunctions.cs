@@ -58,9 +58,8 @@ namespace  TDS1617.Model.DAO
             DataRow drResidence = null;
             if (dvResidence.Count > 0)
             {
-                // This reads the table's first row, not the view's first match. When the filter
-                // matches a later row, values are still taken from row 0.
-                drResidence = dvResidence.Table.Rows[0];
+                // This reads the view's first row that matches the filter.
+                drResidence = dvResidence[0].Row;
             }
             else
             {
@@ -69,9 +68,8 @@ namespace  TDS1617.Model.DAO
             double MaxLimit = 0;
             for (int i = 0; i < drResidence.Table.Columns.Count; i++)
             {
-                // The match needs a leading comma, so only the second and later codes in the list
-                // are counted. The first code, which has no comma before it, is never matched.
-                if (strYestDays.Contains(",'" + drResidence.Table.Columns[i].ColumnName + "'"))
+                // Any quoted code in the list is matched against the column name.
+                if (strYestDays.Contains("'" + drResidence.Table.Columns[i].ColumnName + "'"))
                 {
                     MaxLimit = MaxLimit + Conversion.C.Dbl(drResidence[i]);
                 }
@@ -635,7 +633,7 @@ namespace  TDS1617.Model.DAO
                         // value reads as true.
                         drItem["TDST_ADDITIONAL"] = Conversion.C.Dbl(dtsettingandamounts.Rows[i]["TDST_ADDITIONAL"]);
                         drItem["TDST_ISSECENABLE"] = Conversion.C.Dbl(dtsettingandamounts.Rows[i]["TDST_ISSECENABLE"]);
-                        drItem["TDST_ITEM_NAME"] = Conversion.C.Dbl(dtsettingandamounts.Rows[i]["TDST_ITEM_NAME"]);
+                        drItem["TDST_ITEM_NAME"] = Conversion.C.Str(dtsettingandamounts.Rows[i]["TDST_ITEM_NAME"]);
                         drItem["TDST_SUBSYSTEM"] = "(" + Conversion.C.Str(dtsettingandamounts.Rows[i]["TDST_SUBSYSTEM"]) + ")";
                         drItem["TDST_CODE"] = "'" + Conversion.C.Str(dtsettingandamounts.Rows[i]["TDST_SUBSYSTEM"]) + "'";
                         dtSettings.Rows.Add(drItem);
@@ -656,9 +654,9 @@ namespace  TDS1617.Model.DAO
                 for (int i = 0; i < dtSettings.Rows.Count; i++)
                 {
                     // Subsystem TDSAM_IR is reported under TDSAM_ER.
-                    if (Conversion.C.Str(dtSettings.Rows[i]["TDST_SUBSYSTEM"]) == "TDSAM_IR")
+                    if (Conversion.C.Str(dtSettings.Rows[i]["TDST_SUBSYSTEM"]) == "(TDSAM_IR)")
                     {
-                        dtSettings.Rows[i]["TDST_SUBSYSTEM"] = "TDSAM_ER";
+                        dtSettings.Rows[i]["TDST_SUBSYSTEM"] = "(TDSAM_ER)";
                     }
                     // One SELECT fragment is added per item with no separator between them. The
                     // trailing comma trim below removes only commas at the very end.
