@@ -424,7 +424,7 @@ namespace TDS1718.Model.DAO
                 // Only rows whose own page is PartA, LIC or PartB, compared ignoring case, go into
                 // the statement. Other rows still count in the Chapter 6A sums below and still
                 // take a row number.
-                if (Conversion.C.Str(dt.Rows[j]["pageno"]).ToUpper() == Enums.TDS24QReportPages.PartA.ToUpper() || Conversion.C.Str(dt.Rows[j]["pageno"]).ToUpper() == Enums.TDS24QReportPages.LIC.ToUpper() || Conversion.C.Str(dt.Rows[j]["pageno"]).ToUpper() == Enums.TDS24QReportPages.PartB.ToUpper())
+                if (Conversion.C.Str(dr1["pageno"]).ToUpper() == Enums.TDS24QReportPages.PartA.ToUpper() || Conversion.C.Str(dr1["pageno"]).ToUpper() == Enums.TDS24QReportPages.LIC.ToUpper() || Conversion.C.Str(dr1["pageno"]).ToUpper() == Enums.TDS24QReportPages.PartB.ToUpper())
                 {
                     dtReport.Rows.Add(dr1);
                 }
@@ -464,10 +464,9 @@ namespace TDS1718.Model.DAO
                     else
                     {
                         // Flagged allowances add their unexempt amount minus the ExemptedPay of
-                        // the j-th row in the default view of dtReport, with a negative result
-                        // treated as zero. Row j of that view is counted over the whole table, not
-                        // over this employee's rows.
-                        MaxQLicTotal += TDS1718.Mst.CommonFunctions.CheckNegative(Conversion.C.Dbl(dr1["UnExemptAllowance"]) - Conversion.C.Dbl(dtReport.DefaultView[j]["ExemptedPay"]));
+                        // the row just built for this allowance, with a negative result
+                        // treated as zero.
+                        MaxQLicTotal += TDS1718.Mst.CommonFunctions.CheckNegative(Conversion.C.Dbl(dr1["UnExemptAllowance"]) - Conversion.C.Dbl(dr1["ExemptedPay"]));
                     }
                 }
                 // i goes up for every allowance, including those whose row was not added to
