@@ -278,12 +278,13 @@ namespace IXTARIX.Model.DAO.MsSql
 
                                 Regex rx = new Regex(@"\""(.*?)\""");
                                 MatchCollection matches = rx.Matches(filt.Replace("''A''", string.Empty));
-                                if (matches.Count > 0)
+                                if (matches.Count > 1)
                                 {
                                     columnValue = Conversion.C.Str(matches[1]);
                                     if (columnValue.Length > 0)
                                     {
                                         columnValue = columnValue.TrimStart(new char[] { '(', '"' }).TrimEnd(new char[] { '"', ')' });
+                                        columnValue = columnValue.Replace("'", "''");
                                     }
                                 }
                                 else
@@ -298,6 +299,7 @@ namespace IXTARIX.Model.DAO.MsSql
                                         else
                                         {
                                             columnValue = columnValue.Substring(columnValue.LastIndexOf(Constants.SingleQuote) + 1);
+                                            columnValue = columnValue.Replace("'", "''");
                                         }
 
                                     }
@@ -326,12 +328,14 @@ namespace IXTARIX.Model.DAO.MsSql
                                 }
                                 else if (filt.Contains(Constants.EndsWith))
                                 {
-                                    leftFilterExps = leftFilterExps + Constants.AndJoin + columnName1 + Constants.EndsWith;
+                                    leftFilterExps = leftFilterExps + Constants.AndJoin + columnName1 + " LIKE '%" +
+                                                             columnValue + "'";
 
                                 }
                                 else if (filt.Contains(Constants.ContainsFilter))
                                 {
-                                    leftFilterExps = leftFilterExps + Constants.AndJoin + columnName1 + Constants.EndCurly;
+                                    leftFilterExps = leftFilterExps + Constants.AndJoin + columnName1 + " LIKE '%" +
+                                                             columnValue + "%'";
 
                                 }
                                 else if (filt.Contains(Constants.NotEqualTo))
