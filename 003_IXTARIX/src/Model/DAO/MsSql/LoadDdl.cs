@@ -69,19 +69,19 @@ namespace IXTARIX.Model.DAO.MsSql
                 // the string callers must send, and nothing else enforces the pairing.
                 if (C.Str(hd["Option"]) == nameof(Attributes.ListUserCategoryEditDelete))
                 {
-                    string Qry = "select * from tblUserCategory where (UserCatlevel<'10' and UserCatlevel>'1') or UserCatID>'10' order by UserCatID asc" + Users.CompanyID;
+                    string Qry = "select * from tblUserCategory where (UserCatlevel<'10' and UserCatlevel>'1') or UserCatID>'10' order by UserCatID asc";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
                 if (C.Str(hd["Option"]) == nameof(Attributes.ListOfLocationDes))
                 {
-                    string Qry = "Select * from tblFileLocations  where DesLocation='DES' OR DesLocation='COURIER' order by DesLocation asc" + Users.CompanyID;
+                    string Qry = "Select * from tblFileLocations  where DesLocation='DES' OR DesLocation='COURIER' order by DesLocation asc";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
                 if (C.Str(hd["Option"]) == nameof(Attributes.ListOfLocationSource))
                 {
-                    string Qry = "select * from tblFileLocations where DesLocation='SOURCE' order by DesLocation asc" + Users.CompanyID;
+                    string Qry = "select * from tblFileLocations where DesLocation='SOURCE' order by DesLocation asc";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
@@ -90,7 +90,7 @@ namespace IXTARIX.Model.DAO.MsSql
                     // Rows are ordered by the extension text starting at its first digit, so a
                     // letter prefix is skipped. For example, 'EXT12' sorts as '12'. The sort is
                     // still textual, so '12' comes before '9'.
-                    string Qry ="select * from tblinvalidcalls order by substring(ivrsExtension,patindex('%[0-9]%',ivrsExtension),len(ivrsExtension)) asc" + Users.CompanyID;
+                    string Qry ="select * from tblinvalidcalls order by substring(ivrsExtension,patindex('%[0-9]%',ivrsExtension),len(ivrsExtension)) asc";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
@@ -102,7 +102,7 @@ namespace IXTARIX.Model.DAO.MsSql
                 }
                 if (C.Str(hd["Option"]) == nameof(Attributes.GeCallerIdMasking))
                 {
-                    string Qry = "select * from tblcompany" + Users.CompanyID;
+                    string Qry = "select * from tblcompany";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
@@ -120,7 +120,7 @@ namespace IXTARIX.Model.DAO.MsSql
                 }
                 if (C.Str(hd["Option"]) == nameof(Attributes.UserCatDdl))
                 {
-                    string Qry = "Select * from tblUserCategory" + Users.CompanyID;
+                    string Qry = "Select * from tblUserCategory";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
@@ -132,13 +132,13 @@ namespace IXTARIX.Model.DAO.MsSql
                 }
                 if (C.Str(hd["Option"]) == nameof(Attributes.UserCat))
                 {
-                    string Qry = "select * from tblUserCategory" + Users.CompanyID;
+                    string Qry = "select * from tblUserCategory";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
                 if (C.Str(hd["Option"]) == nameof(Attributes.ListOfUser))
                 {
-                    string Qry = "select tblUsers.UserName, tblUsers.userid from tblUsers where tblUsers.Activated=1" + Users.CompanyID;
+                    string Qry = "select tblUsers.UserName, tblUsers.userid from tblUsers where tblUsers.Activated=1";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
@@ -174,19 +174,19 @@ namespace IXTARIX.Model.DAO.MsSql
                 }
                 if (C.Str(hd["Option"]) == nameof(Attributes.GetTabs))
                 {
-                    string Qry = "select  *  from tblUserTabs where UserId='" + Users.CompanyID;
+                    string Qry = "select  *  from tblUserTabs where UserId='" + Users.CompanyID + "'";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
                 if (C.Str(hd["Option"]) == nameof(Attributes.GetPrev))
                 {
-                    string Qry = "select tblUserPreviledges.* from tblUserPreviledges" + Users.CompanyID;
+                    string Qry = "select tblUserPreviledges.* from tblUserPreviledges";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
                 if (C.Str(hd["Option"]) == nameof(Attributes.ListOfLocationSourceAndDes))
                 {
-                    string Qry = "Select * from tblFileLocations " + Users.CompanyID;
+                    string Qry = "Select * from tblFileLocations ";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
@@ -197,19 +197,19 @@ namespace IXTARIX.Model.DAO.MsSql
                     // its first digit at 2, so the key is '12', which becomes 12.00. A key that is
                     // not numeric makes the conversion fail for the whole query. Only rows with
                     // non-empty level2, level3 and level4 are returned.
-                    string Qry = "  select * from tblcallcategory where  level2<>'' and level3<>'' and level4<>''  Order by convert(decimal(10,2), substring(level1,(patindex('%[0-9]%',level1)),(patindex('%[0-9]%',level1))))" + Users.CompanyID;
+                    string Qry = "  select * from tblcallcategory where  level2<>'' and level3<>'' and level4<>''  Order by convert(decimal(10,2), substring(level1,(patindex('%[0-9]%',level1)),(patindex('%[0-9]%',level1))))";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
                 if (C.Str(hd["Option"]) == nameof(Attributes.ListOfName))
                 {
-                    string Qry = "select * from tblInwardContent" + Users.CompanyID;
+                    string Qry = "select * from tblInwardContent";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
                 if (C.Str(hd["Option"]) == nameof(Attributes.ListOfCurrierNo))
                 {
-                    string Qry = "  select * from tblcallcategory where  level2<>'' and level3<>'' and level4<>''  Order by convert(decimal(10,2), substring(level1,(patindex('%[0-9]%',level1)),(patindex('%[0-9]%',level1))))" + Users.CompanyID;
+                    string Qry = "select * from tblinwardcontent where CurrierNo!='' ";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
@@ -223,20 +223,20 @@ namespace IXTARIX.Model.DAO.MsSql
                 {
                     // The subcat value goes through C.Int before being quoted as text and compared
                     // with Level3. The Level1 filter is fixed.
-                    string Qry = "select tblCallCategory.* from tblCallCategory where tblCallCategory.Level3='" + C.Int(hd["subcat"]) + "' AND Level1='FO AUDIT MEMOS'" + Users.CompanyID;
+                    string Qry = "select tblCallCategory.* from tblCallCategory where tblCallCategory.Level3='" + C.Int(hd["subcat"]) + "' AND Level1='FO AUDIT MEMOS'";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
                 if (C.Str(hd["Option"]) == nameof(Attributes.ListDis))
                 {
                     // Fid goes through C.Int here, unlike the text handling of Fid in Print.
-                    string Qry = "select tblCallCategory.Level1 from tblCallCategory where tblCallCategory.Level3='" + C.Int(hd["Fid"]) + "' AND Level1='FO AUDIT MEMOS'" + Users.CompanyID;
+                    string Qry = "select tblCallCategory.Level1 from tblCallCategory where tblCallCategory.Level3='" + C.Int(hd["Fid"]) + "' AND Level1='FO AUDIT MEMOS'";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
                 if (C.Str(hd["Option"]) == nameof(Attributes.ListOfTypeOfTask))
                 {
-                    string Qry = "select * from tblTypeOfTask" + Users.CompanyID;
+                    string Qry = "select * from tblTypeOfTask";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
@@ -248,7 +248,7 @@ namespace IXTARIX.Model.DAO.MsSql
                 }
                 if (C.Str(hd["Option"]) == nameof(Attributes.Selectcategory))
                 {
-                    string Qry = "select DISTINCT(tblcallcategory.level2) from tblcallcategory" + Users.CompanyID;
+                    string Qry = "select DISTINCT(tblcallcategory.level2) from tblcallcategory";
 
                     return msd.ExecuteDataTable(Qry, out Msg);
                 }
