@@ -40,9 +40,9 @@ namespace IXTARIX.Model.DAO.MsSql
 							Dperson = "0";
 						}
 
-						// This variant passes only company and department; quotes in the
-						// department value are doubled so it stays one SQL string literal.
-						string strSQL = "EXEC rpt.PrintPayment " + EasyPay.Users.CompanyID + " ,'" + Dperson.Replace("'", "''") + "'";
+						// Arguments follow the procedure order company, month, type, department, year;
+						// quotes in the department value are doubled so it stays one SQL string literal.
+						string strSQL = "EXEC rpt.PrintPayment " + EasyPay.Users.CompanyID + ", " + Conversion.C.Int(Emp_dic["paymentMonth"]) + " , " + Conversion.C.Int(Emp_dic["paymentType"]) + ", '" + Dperson.Replace("'", "''") + "' " + ", '" + Conversion.C.Str(AppManager.AccountingYear).Replace("'", "''") + "'";
 
 						return dataTier.ExecuteDataTable(strSQL, out errMsg);
 					#endregion
@@ -76,17 +76,17 @@ namespace IXTARIX.Model.DAO.MsSql
 
 							// Tables are renamed by position, so the order of result sets returned
 							// by the query must match the names the report expects.
-							if (ds2.Tables[0] != null)
+							if (ds2.Tables.Count > 0 && ds2.Tables[0] != null)
 								ds2.Tables[0].TableName = "Company";
 							else
 								ds2.Tables.Add("Company");
 
-							if (ds2.Tables[1] != null)
+							if (ds2.Tables.Count > 1 && ds2.Tables[1] != null)
 								ds2.Tables[1].TableName = "FAMILY_STATUS";
 							else
 								ds2.Tables.Add("FAMILY_STATUS");
 
-							if (ds2.Tables[2] != null)
+							if (ds2.Tables.Count > 2 && ds2.Tables[2] != null)
 								ds2.Tables[2].TableName = "EMPLOYEE_BASIC";
 							else
 								ds2.Tables.Add("EMPLOYEE_BASIC");
