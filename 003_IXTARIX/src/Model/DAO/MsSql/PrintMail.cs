@@ -44,17 +44,17 @@ namespace IXTARIX.Model.DAO.MsSql
 
 							// Result sets are named by position; their order from the query must
 							// match Company, FAMILY_STATUS, EMPLOYEE_BASIC.
-							if (ds2.Tables[0] != null)
+							if (ds2.Tables.Count > 0)
 								ds2.Tables[0].TableName = "Company";
 							else
 								ds2.Tables.Add("Company");
 
-							if (ds2.Tables[1] != null)
+							if (ds2.Tables.Count > 1)
 								ds2.Tables[1].TableName = "FAMILY_STATUS";
 							else
 								ds2.Tables.Add("FAMILY_STATUS");
 
-							if (ds2.Tables[2] != null)
+							if (ds2.Tables.Count > 2)
 								ds2.Tables[2].TableName = "EMPLOYEE_BASIC";
 							else
 								ds2.Tables.Add("EMPLOYEE_BASIC");
