@@ -160,6 +160,7 @@ and FormName='"+SqlText(tblname)+@"'";
 					// single unit.
 					strb.Append("Delete From TDSDetail where CompanyId='"+EasyPay.Users.CompanyID+"' and TableName='"+SqlText(Hash[GarreZo.Field_TblName])+"' and FormTableID="+Conversion.C.Int(Hash[GarreZo.Field_TrnNo])+" and TypeID="+Conversion.C.Int(Hash[GarreZo.Field_FormTypeCode]));
 					ret=qd.UpdateDB(strb.ToString(), out Error);
+					if(Error!=null && Error.Length>0) return ret;
 					// The builder must be empty before each insert loop, because the loops add a
 					// leading comma whenever it has content.
 					strb.Length=0;
@@ -171,6 +172,7 @@ and FormName='"+SqlText(tblname)+@"'";
 
 					strb.Append("Delete from TDSAnnualRecord where companyid='"+EasyPay.Users.CompanyID+"' and TableName='"+SqlText(Hash[GarreZo.Field_TblName])+"' and FormTableID="+Conversion.C.Int(Hash[GarreZo.Field_TrnNo])+" and TypeID="+Conversion.C.Int(Hash[GarreZo.Field_FormTypeCode]));
 					ret= qd.UpdateDB(strb.ToString(), out Error);
+					if(Error!=null && Error.Length>0) return ret;
 					strb.Length=0;
 					progStatus.Count=prog_count+10;
 					progStatus.CurrentPosition=prog_pos++;
@@ -179,6 +181,7 @@ and FormName='"+SqlText(tblname)+@"'";
 
 					strb.Append("Delete from TDSEmployeeDetail where companyid='"+EasyPay.Users.CompanyID+"' and TableName='"+SqlText(Hash[GarreZo.Field_TblName])+"' and FormTableID="+Conversion.C.Int(Hash[GarreZo.Field_TrnNo])+" and TypeID="+Conversion.C.Int(Hash[GarreZo.Field_FormTypeCode]));
 					ret=qd.UpdateDB(strb.ToString(), out Error);
+					if(Error!=null && Error.Length>0) return ret;
 					strb.Length=0;
 					progStatus.Count=prog_count+10;
 					progStatus.CurrentPosition=prog_pos++;
@@ -188,7 +191,7 @@ and FormName='"+SqlText(tblname)+@"'";
 
 					string str_sql_TDSDetail=@"insert into TDSDetail 
 (TypeID, EmployeeID, FormTypeID, TableName, HeadCode, AmountPaid, TaxDeducted, Surcharge, 
-EducationCess, TotalTax, Interest, Others, TaxDeposited, ChallanNo, BSRCode, Month, Quarter, Year) VALUES ";
+EducationCess, TotalTax, Interest, Others, TaxDeposited, ChallanNo, BSRCode, Month, Quarter, Year, FormTableID, CompanyId) VALUES ";
 					int i=0;
 					// Each row becomes one parenthesised VALUES tuple. Numbers are written through
 					// C.Int or C.Dbl, and text goes through SqlText with single quotes.
@@ -214,7 +217,9 @@ EducationCess, TotalTax, Interest, Others, TaxDeposited, ChallanNo, BSRCode, Mon
 						strb.Append("'"+SqlText(dt_TDSDet.Rows[i]["BSRCode"])+"',");
 						strb.Append(Conversion.C.Int(dt_TDSDet.Rows[i]["Month"])+",");
 						strb.Append(Conversion.C.Int(dt_TDSDet.Rows[i]["Quarter"])+",");
-						strb.Append(Conversion.C.Int(dt_TDSDet.Rows[i]["Year"]));
+						strb.Append(Conversion.C.Int(dt_TDSDet.Rows[i]["Year"])+",");
+						strb.Append(Conversion.C.Int(Hash[GarreZo.Field_TrnNo])+",");
+						strb.Append("'"+EasyPay.Users.CompanyID+"'");
 						strb.Append(")");
 						// The flush runs only after i = 500, 1000 and so on. The first statement
 						// therefore carries rows 0 to 500, which is 501 tuples, and later ones
@@ -223,6 +228,7 @@ EducationCess, TotalTax, Interest, Others, TaxDeposited, ChallanNo, BSRCode, Mon
 						if (i>0 &&  i % p_len==0)
 						{
 							ret=qd.UpdateDB(str_sql_TDSDetail +  strb.ToString(), out Error);
+							if(Error!=null && Error.Length>0) return ret;
 							strb.Length=0;
 							progStatus.Count=prog_count+10;
 							progStatus.CurrentPosition=prog_pos++;
@@ -235,6 +241,7 @@ EducationCess, TotalTax, Interest, Others, TaxDeposited, ChallanNo, BSRCode, Mon
 					if(strb.ToString()!=string.Empty)
 					{
 						ret=qd.UpdateDB(str_sql_TDSDetail + strb.ToString(), out Error);
+						if(Error!=null && Error.Length>0) return ret;
 						strb.Length=0;
 						progStatus.Count=prog_count+10;
 						progStatus.CurrentPosition=prog_pos++;
@@ -246,7 +253,7 @@ EducationCess, TotalTax, Interest, Others, TaxDeposited, ChallanNo, BSRCode, Mon
 (EmployeeCode, EmployeeName, ChallanNo, AssessmentYear, BSRCode, PANNo, GrossSalary, Perquisites, 
 ProfitsInLieu, Allowances, StandardDeduction, EntertainmentAllowance, ProfessionalTax, IncomeFromSalary, 
 OtherIncome, GrossTotalIncome, Chapter6ADeduction, TotalIncome, TaxOnTotalIncome, Surcharge, 
-EducationCess, Place, FormTableID, EmployeeID, CompanyId) VALUES ";
+EducationCess, Place, FormTableID, EmployeeID, CompanyId, TableName, TypeID) VALUES ";
 					// The builder is empty here, so the first tuple gets no leading comma.
 					for(i=0;i<dt_AnnualRecord.Rows.Count;i++)
 					{
@@ -279,7 +286,9 @@ EducationCess, Place, FormTableID, EmployeeID, CompanyId) VALUES ";
 						strb.Append(Conversion.C.Dbl(dt_AnnualRecord.Rows[i]["FormTableID"])+",");
 						strb.Append(Conversion.C.Dbl(dt_AnnualRecord.Rows[i]["EmployeeID"])+",");
 						// CompanyId is stamped from the signed-in user, not taken from the row.
-						strb.Append("'"+EasyPay.Users.CompanyID+"'");
+						strb.Append("'"+EasyPay.Users.CompanyID+"',");
+						strb.Append("'"+SqlText(Hash[GarreZo.Field_TblName])+"',");
+						strb.Append(Conversion.C.Int(Hash[GarreZo.Field_FormTypeCode]));
 						strb.Append(")");
 						// Unlike the TDSDetail loop, there is no i > 0 guard. Row 0 is sent alone,
 						// then each following statement carries the next 500 rows. For example,
@@ -287,6 +296,7 @@ EducationCess, Place, FormTableID, EmployeeID, CompanyId) VALUES ";
 						if (i % p_len==0)
 						{
 							ret=qd.UpdateDB(str_sql_TDSAnnualRecord + strb.ToString(), out Error);
+							if(Error!=null && Error.Length>0) return ret;
 							strb.Length=0;
 							progStatus.Count=prog_count+10;
 							progStatus.CurrentPosition=prog_pos++;
@@ -297,6 +307,7 @@ EducationCess, Place, FormTableID, EmployeeID, CompanyId) VALUES ";
 					if(strb.ToString()!=string.Empty)
 					{
 						ret=qd.UpdateDB(str_sql_TDSAnnualRecord + strb.ToString(), out Error);
+						if(Error!=null && Error.Length>0) return ret;
 						strb.Length=0;
 						progStatus.Count=prog_count+10;
 						progStatus.CurrentPosition=prog_pos++;
@@ -325,6 +336,7 @@ EducationCess, Place, FormTableID, EmployeeID, CompanyId) VALUES ";
 						if (i % p_len==0)
 						{
 							ret=qd.UpdateDB(str_sql_EmployeeDetail + strb.ToString(), out Error);
+							if(Error!=null && Error.Length>0) return ret;
 							strb.Length=0;
 							progStatus.Count=prog_count+10;
 							progStatus.CurrentPosition=prog_pos++;
@@ -335,6 +347,7 @@ EducationCess, Place, FormTableID, EmployeeID, CompanyId) VALUES ";
 					if(strb.ToString()!=string.Empty)
 					{
 						ret=qd.UpdateDB(str_sql_EmployeeDetail + strb.ToString(), out Error);
+						if(Error!=null && Error.Length>0) return ret;
 						strb.Length=0;
 						progStatus.Count=prog_count+10;
 						progStatus.CurrentPosition=prog_pos++;
@@ -347,8 +360,7 @@ EducationCess, Place, FormTableID, EmployeeID, CompanyId) VALUES ";
 					progStatus.Count=prog_count+10;
 					progStatus.CurrentPosition=prog_pos++;
 					EasyPay.ProgressInfo.SetEntityStatus(key,progStatus);
-					// Only the result and Error of the last statement survive. Earlier failures
-					// are overwritten.
+					// A failing statement stops the run early and returns its result and Error.
 					return ret;
 				}
 			}
@@ -404,8 +416,7 @@ and FormTypeID=" + Conversion.C.Int(Hash[GarreZo.Field_FormTypeCode])+
 			dtTDSFormTable=qd.ExecuteDataTable(Qry, out Error);
 			string strselect="";
 
-			// The UPDATE filters only on form type and form table, not on company, while the
-			// existence check does include company.
+			// The UPDATE filters on company, form type and form table, like the existence check.
 			if(dtTDSFormTable.Rows.Count > 0)
 				strselect="Update TDSFormTable set "+
 				"LastUpdated='" + SqlText(Hash[GarreZo.Field_LastUpdated])+
@@ -419,7 +430,8 @@ and FormTypeID=" + Conversion.C.Int(Hash[GarreZo.Field_FormTypeCode])+
 				+"',PeriodTo='" +SqlText(Hash[GarreZo.Field_PeriodTo])
 				+"' where FormTypeID="
 				+Conversion.C.Int(Hash[GarreZo.Field_FormTypeCode]) +" and FormTableID="
-				+Conversion.C.Int(Hash[GarreZo.Field_TrnNo]);
+				+Conversion.C.Int(Hash[GarreZo.Field_TrnNo]) +" and CompanyId='"
+				+EasyPay.Users.CompanyID+"'";
 			else
 				strselect="Insert into TDSFormTable (FormTableID, FormTypeID, LastUpdated, FormTableDate, UserID, "+
 					"FormTableNameString, CompanyCode, CertificateNo, CertificateDate, PeriodFrom, PeriodTo, CompanyId) values("+
@@ -437,11 +449,12 @@ and FormTypeID=" + Conversion.C.Int(Hash[GarreZo.Field_FormTypeCode])+
 					EasyPay.Users.CompanyID+"')";
 
 			// Always appended. It sets TAN, PAN and CIT address on every TDSFormTable row of this
-			// form type, across all form tables and with no company filter.
+			// form type for the company, across all form tables.
 			strselect=strselect + "; Update TDSFormTable set TANNo='" + SqlText(Hash[GarreZo.Field_TANNo]) +
 				"', PANNo='" + SqlText(Hash[GarreZo.Field_PANNo]) +
 				"', CITAddress='" + SqlText(Hash[GarreZo.Field_CITAddress]) +
-				"' where FormTypeID=" + Conversion.C.Int(Hash[GarreZo.Field_FormTypeCode]);
+				"' where FormTypeID=" + Conversion.C.Int(Hash[GarreZo.Field_FormTypeCode]) +
+				" and CompanyId='" + EasyPay.Users.CompanyID + "'";
 			
 			return strselect;
 		}
