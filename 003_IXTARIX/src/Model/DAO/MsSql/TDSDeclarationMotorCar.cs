@@ -42,9 +42,9 @@ namespace IXTARIX.Model.DAO.MsSql
                        "       left join PREmployee c on b.VehicleRegNo=c.VehicleRegNo and b.VehicleRegNo<>'-1' and right(rtrim(b.VehicleRegNo),4)<>'-1' "+
                        "       left join PREmpCmp d on a.EmpNo=d.EmpNo  "+
                        "       left join PREmpProfile e on d.EmpCmpID=e.EmpCmpID and EmpProfileID=10 "                 +
-                       " WHERE DeclarationID=" + Conversion.C.Int(voHD[CntDeclarationID]) + "  " +
-                       "   AND PayrollID=" + Conversion.C.Int(voHD[TaxYear]) + "  " +
-                       "   AND TaxYear=" + Conversion.C.Int(voHD[CntYear]) + "  " +
+                       " WHERE a.DeclarationID=" + Conversion.C.Int(voHD[CntDeclarationID]) + "  " +
+                       "   AND a.PayrollID=" + Conversion.C.Int(voHD[TaxYear]) + "  " +
+                       "   AND a.TaxYear=" + Conversion.C.Int(voHD[CntYear]) + "  " +
                        "   AND a.CompanyID=" + Users.CompanyID +
                          " ORDER BY a.EmpNo";
                     return dao.ExecuteDataTable(sql, out errMsg);
@@ -65,6 +65,7 @@ namespace IXTARIX.Model.DAO.MsSql
                     string sql = "SELECT a.* ,c.enginSize ,c.seatingCapacity ";
                     sql += "  FROM TDSDeclarationList a join TDSDeclarationMotorCar b on a.DeclarationID=b.DeclarationID  ";
                     sql += "       left join PREmployee c on b.VehicleRegNo=c.VehicleRegNo ";
+                    sql += " WHERE a.CompanyID=" + Users.CompanyID;
                     sql += " ORDER BY a.EmpNo";
                     return dao.ExecuteDataSet(sql, out errMsg);
                 }
@@ -100,14 +101,14 @@ namespace IXTARIX.Model.DAO.MsSql
                                     "   and CompanyID=" + Users.CompanyID + ";";
                     for (int intKey = 0; intKey < 12; intKey++)
                     {
-                        if (Conversion.C.Int(strReg[intKey, 1]) == 1)
+                        if (Conversion.C.Str(strReg[intKey, CntVehicleRegNo]).Trim().Length > 0)
                         {
                                 sql += "insert into TDSDeclarationMotorCar(CompanyID,DeclarationID,TaxYear,Type,VehicleRegNo,ManMonth,LocalOther,Mathed,FirstRegDate,FirstRegDateOld,Amount,PayrollID)" +
                                     "values(" + EasyPay.Users.CompanyID +
                                     "," + Conversion.C.Int(voHD[CntDeclarationID]) +
                                     "," + Conversion.C.Int(voHD[CntYear]) +
                                     ",'" + Conversion.C.StrDBSafe(strReg[intKey, CntType]) +"'"+
-                                    "," + Conversion.C.Int(strReg[intKey, CntVehicleRegNo]) +
+                                    ",'" + Conversion.C.StrDBSafe(strReg[intKey, CntVehicleRegNo]) + "'" +
                                     ",'" + Conversion.C.StrDBSafe(strReg[intKey, CntManMonth]) + "'" +
                                     ",'" + Conversion.C.StrDBSafe(strReg[intKey, CntLocalOther]) + "'" +
                                     ",'" + Conversion.C.StrDBSafe(strReg[intKey, CntMathed]) + "'" +
