@@ -31,9 +31,9 @@ namespace IXTARIX.Model.DAO.MsSql
                 System.Collections.Specialized.HybridDictionary hy = (System.Collections.Specialized.HybridDictionary)e;
                 if (Conversion.C.Str(hy[a.j(-203141997)]) == a.j(-203074997))
                 {
-                    string strQuery = a.j(-203047001) + Conversion.C.Str(hy[a.j(-203047059)]) + a.j(-203143720);
+                    string strQuery = a.j(-203047001) + Conversion.C.Str(hy[a.j(-203047059)]).Replace("'", "''") + a.j(-203143720);
 
-                    strQuery = strQuery + a.j(-203047162) + Conversion.C.Str(hy[a.j(-203047059)]) + a.j(-203048808) + Conversion.C.Int(hy[a.j(-203143644)]) + a.j(-203131912) + Conversion.C.Int(hy[a.j(-203141836)]) + a.j(-203132006) + Conversion.C.Int(hy[a.j(-203142435)]) + a.j(-203131037) + EasyPay.Users.CompanyID;
+                    strQuery = strQuery + a.j(-203047162) + Conversion.C.Str(hy[a.j(-203047059)]).Replace("'", "''") + a.j(-203048808) + Conversion.C.Int(hy[a.j(-203143644)]) + a.j(-203131912) + Conversion.C.Int(hy[a.j(-203141836)]) + a.j(-203132006) + Conversion.C.Int(hy[a.j(-203142435)]) + a.j(-203131037) + EasyPay.Users.CompanyID;
 
                     return dataTier.ExecuteDataSet(strQuery, out strMessage);
                 }
@@ -88,7 +88,7 @@ namespace IXTARIX.Model.DAO.MsSql
 
                         if (hy.Contains(sortMon))
                         {
-                            strMonthly = Conversion.C.Str(hy[sortMon]);
+                            strMonthly = Conversion.C.Str(hy[sortMon]).Replace("'", "''");
                         }
 
                         strDML = strDML + a.j(-203048637) + strMonthly + a.j(-203048675) + EasyPay.Users.CompanyID + a.j(-203140162) + Conversion.C.Int(hy[a.j(-203143644)]) + a.j(-203140194) + Conversion.C.Int(hy[a.j(-203141836)]) + a.j(-203048648) + Conversion.C.Int(hy[a.j(-203142435)]) + a.j(-203048239) + sortMon + a.j(-203143720);
