@@ -84,8 +84,8 @@ namespace IXTARIX.Model.DAO.MsSql
                     sqlA += "SECTION_C='" + SqlText(C.Str(lbHD[O.ColumnC])) + "', SECTIONEE='" + SqlText(C.Str(lbHD[O.ColumnE])) + "', ";
                     sqlA += " SECTIONFF='" + SqlText(C.Str(lbHD[O.ColumnF])) + "' ";
                     sqlA += "WHERE EMPNO='" + C.Int(lbHD[O.ID]) + "'";
-                    sqlA += " AND FYEAR='" + C.Int(lbHD[O.ID]) + "'";
-                    sqlA += Save87A();
+                    sqlA += " AND FYEAR='" + C.Int(lbHD[O.FYear]) + "'";
+                    sqlA += " " + Save87A().Substring(2);
                     return qs.ExecuteDataTable(sqlA, out errMsg);
                 }
             }
@@ -103,10 +103,9 @@ namespace IXTARIX.Model.DAO.MsSql
             DataTable lbDTA = TDSInvestmentStore.GetDataStore(null);
             StringBuilder sqlA = new StringBuilder();
             sqlA.Append(" )");
-            // When the store holds no table, an empty string is returned and nothing is appended,
-            // not even the closing parenthesis.
+            // When the store holds no table, only the closing parenthesis is returned.
             if (lbDTA == null)
-            { return string.Empty; }
+            { return sqlA.ToString(); }
             // The INSERT keyword is written only when at least one row exists. With zero rows only
             // " )" is returned.
             if (lbDTA.Rows.Count > 0)
@@ -123,7 +122,7 @@ namespace IXTARIX.Model.DAO.MsSql
                 sqlA.Append(" ," + C.Dbl(lbDTA.Rows[loop]["SECTIONAB"]));
                 sqlA.Append(" ," + C.Dbl(lbDTA.Rows[loop]["SEC87AGROSS"]));
                 sqlA.Append(" ," + C.Dbl(lbDTA.Rows[loop]["SEC87ADAMT"]));
-                sqlA.Append(" ,'" + SqlText(C.Str(lbDTA.Rows[loop]["SEC87ACODE"])) + "'),");
+                sqlA.Append(" ,'" + SqlText(C.Str(lbDTA.Rows[loop]["SEC87ACODE"])) + "')" + (loop < lbDTA.Rows.Count - 1 ? "," : ""));
             }
             return sqlA.ToString();
         }
