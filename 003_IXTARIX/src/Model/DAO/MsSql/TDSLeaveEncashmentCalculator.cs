@@ -84,9 +84,9 @@ namespace IXTARIX.Model.DAO.MsSql
                    // year and accounting year. The SET values and the INSERT values must be
                    // changed together.
                    string sqlA = "UPDATE MY_EMP_LEAVEBAL SET MEMBERSCONTRI = "+C.Dbl(lbHD[O.Member])+",NONGOVTALV = "+C.Dbl(lbHD[O.NonGovt])+",LEAVEBALANCE="+
-                       C.Dbl(lbHD[O.Balance])+",EARNLEAVE='"+C.Int(lbHD[O.EarnLeave])+"',TENPAYLEAVE='"+C.Dbl(lbHD[O.TenLeave])+"',REMARKS='"+C.Dbl(lbHD[O.Remarks])+"'";
+                       C.Dbl(lbHD[O.Balance])+",EARNLEAVE='"+C.Int(lbHD[O.EarnLeave])+"',TENPAYLEAVE='"+C.Dbl(lbHD[O.TenLeave])+"',REMARKS='"+C.Str(lbHD[O.Remarks]).Replace("'", "''")+"'";
                    sqlA +=" WHERE EMPNO=" + C.Int(lbHD[O.EmpNo]) + " AND ACYEAR = " + C.Int(lbHD[O.ACYear]) + " AND FYEAR = " + C.Int(lbHD[O.FYear]) + " and CO_ID=" + EasyPay.Users.CompanyID +
-                       " IF @@ROWCOUNT=0 INSERT INTO MY_EMP_LEAVEBAL (CO_ID,EMPNO,FYEAR,ACYEAR,MEMBERSCONTRI,NONGOVTALV,LEAVEBALANCE,EARNLEAVE,TENPAYLEAVE,REMARKS) VALUES(" + EasyPay.Users.CompanyID + "," + C.Int(lbHD[O.EmpNo]) + "," + C.Int(lbHD[O.FYear]) + "," + C.Int(lbHD[O.ACYear]) + "," + C.Dbl(lbHD[O.Member]) + "," + C.Dbl(lbHD[O.NonGovt]) + "," + C.Dbl(lbHD[O.Balance]) + "," + C.Int(lbHD[O.EarnLeave]) + "," + C.Dbl(lbHD[O.TenLeave]) + "," + C.Dbl(lbHD[O.Remarks]) + ")";
+                       " IF @@ROWCOUNT=0 INSERT INTO MY_EMP_LEAVEBAL (CO_ID,EMPNO,FYEAR,ACYEAR,MEMBERSCONTRI,NONGOVTALV,LEAVEBALANCE,EARNLEAVE,TENPAYLEAVE,REMARKS) VALUES(" + EasyPay.Users.CompanyID + "," + C.Int(lbHD[O.EmpNo]) + "," + C.Int(lbHD[O.FYear]) + "," + C.Int(lbHD[O.ACYear]) + "," + C.Dbl(lbHD[O.Member]) + "," + C.Dbl(lbHD[O.NonGovt]) + "," + C.Dbl(lbHD[O.Balance]) + "," + C.Int(lbHD[O.EarnLeave]) + "," + C.Dbl(lbHD[O.TenLeave]) + ",'" + C.Str(lbHD[O.Remarks]).Replace("'", "''") + "')";
                     // Returns whatever UpdateDB reports. When the key does not match, 0 is
                     // returned instead.
                     return qs.UpdateDB(sqlA, out errMsg);
