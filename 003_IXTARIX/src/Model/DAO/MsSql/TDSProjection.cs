@@ -245,6 +245,7 @@ namespace IXTARIX.Model.DAO.MsSql
                            " and TPCODE=" + Conversion.C.Int(hs[Keys.TDS_PROJECTION.TPCODE]) +
                             Keys.SQL_MST_INCREMENT_COMPANY + EasyPay.Users.CompanyID;
                         DataTable data = _dataTier.ExecuteDataTable(strsql1, out _dataTier.Err);
+                        strvalue = Keys.MST_INCREMENT_INCREMENT;
 
                         for (int i = 0; i < dtIncrement.Rows.Count; i++)
                         {
@@ -382,6 +383,7 @@ namespace IXTARIX.Model.DAO.MsSql
 
                     if (_dataTier.checkloginexist(strprjcode, out err))
                     {
+                        strprj = string.Empty;
                         for (int i = 0; i < dtTaxIncometds.Rows.Count; i++)
                         {
                             if (Conversion.C.Str(hs[Keys.TDS_PROJECTION.TAX_TYPE]) == "TAX")
@@ -458,7 +460,7 @@ namespace IXTARIX.Model.DAO.MsSql
                         string empcode = Conversion.C.Str(dtEmployee.Rows[i]["EMPCODE"]);
 
                         DataView dvResult = dtResult.DefaultView;
-                        dvResult.RowFilter = "PRJCODE=" + empcode;
+                        dvResult.RowFilter = "EMPCODE=" + empcode;
                         DSReports.dtResultDataTable result1 = new DSReports.dtResultDataTable();
                         result1.Merge(dvResult.ToTable());
 
