@@ -73,6 +73,7 @@ namespace IXTARIX.Model.DAO
 		    // stay doubles, and EntryDate is written unquoted as a number.
 		    sSQL+="values(  " + EasyPay.Users.CompanyID + "," + Conversion.C.Int(hsh[Constants.YearStart]) + "," + Conversion.C.Int(hsh[Constants.Month]) + ",'" + SqlText(hsh[Constants.BankName]) + "','" + SqlText(hsh[Constants.AccountNo]) + "','" + SqlText(hsh[Constants.BranchName]) + "','" + SqlText(hsh[Constants.BSRCode]) + "'," + Conversion.C.Dbl(hsh[Constants.MonthlyTax]) + "," + Conversion.C.Dbl(hsh[Constants.OverDueSurcharge]) + "," + Conversion.C.Dbl(hsh[Constants.EduCess]) + "," + Conversion.C.Dbl(hsh[Constants.HighEduCess]) + "," + Conversion.C.Dbl(hsh[Constants.SubTotal]) + "," + Conversion.C.Dbl(hsh[Constants.Interest]) + ",'" + SqlText(hsh[Constants.Challan]) + "','" + SqlText(hsh[Constants.ChallanDate]) + "'," + Conversion.C.Int(hsh[Constants.TotalAmount]) + "," + Conversion.C.Int(hsh[Constants.Adjust]) + "," + Conversion.C.Int(hsh[Constants.AdjustedFlag]) + ", " + Conversion.C.Flt(hsh[Constants.EntryDate]) + ",'" + SqlText(hsh[Constants.EntryUserName]) + "'," + Conversion.C.Dbl(hsh[Constants.PostedStatus]) + "," + Conversion.C.Dbl(hsh[Constants.LateFee]) + "," + Conversion.C.Dbl(hsh[Constants.Penalty]) + "," + Conversion.C.Dbl(hsh[Constants.Others]) + "," + Conversion.C.Dbl(hsh[Constants.AdjustTax]) + "," + Conversion.C.Dbl(hsh[Constants.AdjustSurcharge]) + "," + Conversion.C.Dbl(hsh[Constants.AdjustEduCess]) + "," + Conversion.C.Dbl(hsh[Constants.AdjustHighEduCess]) + ")";
             sSQL += " " + Environment.NewLine+"";
+            sSQL += "DECLARE @NewTaxPaymentID NUMERIC(38,0) SET @NewTaxPaymentID = SCOPE_IDENTITY()" + Environment.NewLine;
 
             // The employee split comes from the session rather than from the passed dictionary, so
             // it has to have been stored before this is called.
@@ -87,10 +88,9 @@ namespace IXTARIX.Model.DAO
                         // Rows with a zero or negative amount are left out of the split.
                         if (Conversion.C.Dbl(dtCompDetailProject.Rows[i][Constants.TAmount]) > 0)
                         {
-                            // IDENT_CURRENT takes the latest identity of TaxPayment on any
-                            // session, so the batch has to run right after the insert above for
-                            // the rows to attach to this challan.
-                            sSQL += " INSERT INTO TaxPaymentProject (CompanyId, TaxPaymentID, EmpID, CreditSection, CreditId, TaxAmount, OverDueSurchargePerc, Educess, HighEducess )" + "VALUES (" + EasyPay.Users.CompanyID + ",IDENT_CURRENT('TaxPayment')," + Conversion.C.Int(dtCompDetailProject.Rows[i][Constants.EmpID]) + ",'" + SqlText(dtCompDetailProject.Rows[i][Constants.Creditsection]) + "','" + SqlText(dtCompDetailProject.Rows[i][Constants.Credittype]) + "'," + Conversion.C.Dbl(dtCompDetailProject.Rows[i][Constants.TAmount]) + "," + Conversion.C.Dbl(dtCompDetailProject.Rows[i][Constants.Overdue]) + "," + Conversion.C.Dbl(dtCompDetailProject.Rows[i][Constants.Edu]) + "," + Conversion.C.Dbl(dtCompDetailProject.Rows[i][Constants.EduTaxAmount]) + ")";
+                            // The identity of the header insert above is kept in @NewTaxPaymentID
+                            // within this batch, so the rows attach to this challan.
+                            sSQL += " INSERT INTO TaxPaymentProject (CompanyId, TaxPaymentID, EmpID, CreditSection, CreditId, TaxAmount, OverDueSurchargePerc, Educess, HighEducess )" + "VALUES (" + EasyPay.Users.CompanyID + ",@NewTaxPaymentID," + Conversion.C.Int(dtCompDetailProject.Rows[i][Constants.EmpID]) + ",'" + SqlText(dtCompDetailProject.Rows[i][Constants.Creditsection]) + "','" + SqlText(dtCompDetailProject.Rows[i][Constants.Credittype]) + "'," + Conversion.C.Dbl(dtCompDetailProject.Rows[i][Constants.TAmount]) + "," + Conversion.C.Dbl(dtCompDetailProject.Rows[i][Constants.Overdue]) + "," + Conversion.C.Dbl(dtCompDetailProject.Rows[i][Constants.Edu]) + "," + Conversion.C.Dbl(dtCompDetailProject.Rows[i][Constants.EduTaxAmount]) + ")";
                         }
                     }
                 }
@@ -125,8 +125,8 @@ namespace IXTARIX.Model.DAO
                     {
                         if (Conversion.C.Dbl(dtCompDetailProject.Rows[i][Constants.TAmount]) > 0)
                         {
-                            // The known TaxPaymentID is used here, so unlike the insert this batch
-                            // does not depend on IDENT_CURRENT.
+                            // The known TaxPaymentID is used here, so this batch does not need
+                            // the identity of a new header row.
                             sSQL += " INSERT INTO TaxPaymentProject (CompanyId, TaxPaymentID, EmpID, CreditSection, CreditId, TaxAmount, OverDueSurchargePerc, Educess, HighEducess )" + "VALUES (" + EasyPay.Users.CompanyID + "," + Conversion.C.Int(hsh[Constants.TaxPaymentID]) + "," + Conversion.C.Int(dtCompDetailProject.Rows[i][Constants.EmpID]) + ",'" + SqlText(dtCompDetailProject.Rows[i][Constants.Creditsection]) + "','" + SqlText(dtCompDetailProject.Rows[i][Constants.Credittype]) + "'," + Conversion.C.Dbl(dtCompDetailProject.Rows[i][Constants.TAmount]) + "," + Conversion.C.Dbl(dtCompDetailProject.Rows[i][Constants.Overdue]) + "," + Conversion.C.Dbl(dtCompDetailProject.Rows[i][Constants.Edu]) + "," + Conversion.C.Dbl(dtCompDetailProject.Rows[i][Constants.EduTaxAmount]) + ")";
                         }
                     }
