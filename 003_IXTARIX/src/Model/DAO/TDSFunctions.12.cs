@@ -27,7 +27,7 @@ namespace IXTARIX.Model.DAO
             // dtMonthlyData.DefaultView is shared by every user of the table, so each filter set
             // here is cleared as soon as the row is fetched. Otherwise the next lookup or another
             // caller would see a narrowed view.
-            dv.RowFilter = "Section='Gannoot - BC'";
+            dv.RowFilter = "Section='Gannoot - BC' And QuarterNo = " + Conversion.C.Int(hsh["QuarterNo"]);
 
             drTemp = GetDataRow(dv);
 
