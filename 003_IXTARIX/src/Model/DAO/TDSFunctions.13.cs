@@ -251,9 +251,9 @@ namespace IXTARIX.Model.DAO
             DataRow drComponentValueQuery = null;
             if (dv.Count > 0)
             {
-                // This reads Rows[0] of the underlying table, not dv[0]. That row may not be the
-                // one the filter matched, and the RowFilter stays set on the shared DefaultView.
-                drComponentValueQuery = dv.Table.Rows[0];
+                // This reads the first row the filter matched, and the RowFilter stays set on the
+                // shared DefaultView.
+                drComponentValueQuery = dv[0].Row;
             }
             else
             {
