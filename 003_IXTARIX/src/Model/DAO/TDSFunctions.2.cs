@@ -144,7 +144,7 @@ namespace IXTARIX.Model.DAO
                 // Codes that do not convert to a positive id are skipped. Their totals are still
                 // reset and progress is still reported for them.
                 Int32 employeeId = Conversion.C.Int(employeeCodes[i]);
-                if (employeeId > 0)
+                if (employeeId > 0 && reportDao != null)
                 {
                     Hash[a.j(-203159257)] = settingsFilter;
                     // The comma-separated code list was already split before the loop, so
@@ -665,7 +665,10 @@ namespace IXTARIX.Model.DAO
                         PrepareForm16Format1(dsReports);
                     }
 
-                    reportDao.InsertData(insertHash, out errorMessage);
+                    if (reportDao != null)
+                    {
+                        reportDao.InsertData(insertHash, out errorMessage);
+                    }
                 }
             }
 
