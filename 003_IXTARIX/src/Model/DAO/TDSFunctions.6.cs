@@ -477,9 +477,9 @@ namespace IXTARIX.Model.DAO
                     else
                     {
                         // For abated components, the amount added is Difference less the
-                        // AbatedAmount of the worksheet view row at the same index i, floored at
+                        // AbatedAmount of this component's row, floored at
                         // zero by CheckNegative.
-                        SetPFLimit(GetPFLimit() + CommonFunctions.CheckNegative((Conversion.C.Dbl(NewRow[IXTARIXDB.Difference]) - Conversion.C.Dbl(dtIXTARIX.DefaultView[i][IXTARIXDB.AbatedAmount]))));
+                        SetPFLimit(GetPFLimit() + CommonFunctions.CheckNegative((Conversion.C.Dbl(NewRow[IXTARIXDB.Difference]) - Conversion.C.Dbl(NewRow[IXTARIXDB.AbatedAmount]))));
                     }
                 }
                 // Advances for every income component, including those not written to the
@@ -690,11 +690,11 @@ namespace IXTARIX.Model.DAO
             DataView dvIncome = dtIncome.DefaultView;
             double GrossSalary = 0.0;
             // Backward scan over this header's trailing rows to total gross salary. It stops at
-            // the first row whose TDSHeaderId differs from TDSHID.
+            // the first row whose TDSHId differs from TDSHID.
             for (int i = dtIXTARIX.Rows.Count - 1; i >= 0; i--)
             {
 
-                if (Conversion.C.Int(dtIXTARIX.Rows[i][IXTARIXDB.TDSHeaderId]) != TDSHID)
+                if (Conversion.C.Int(dtIXTARIX.Rows[i][IXTARIXDB.TDSHId]) != TDSHID)
                 {
                     break;
                 }
