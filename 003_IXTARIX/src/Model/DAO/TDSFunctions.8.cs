@@ -147,10 +147,11 @@ namespace IXTARIX.Model.DAO
                 amount = Conversion.C.Dbl(dtPayDetails.Rows[dtPayDetails.Rows.Count - 1][headcode]);
                 top = Conversion.C.Str(dtPayDetails.Rows[dtPayDetails.Rows.Count - 1]["ENDMONTH"]);
                 string y = Conversion.C.Str(dtPayDetails.Rows[dtPayDetails.Rows.Count - 1]["PAYMONTH"]);
-                // The last two characters of PAYMONTH are read as a month number. The year 1900
+                // The last two characters of PAYMONTH, or the whole value when it is shorter, are
+                // read as a month number. The year 1900
                 // only carries that month, so a PAYMONTH of 12 moves to January and top becomes
                 // "January".
-                y = y.Substring(y.Length - 2);
+                y = y.Substring(Math.Max(0, y.Length - 2));
                 DateTime dt = new DateTime(1900, Conversion.C.Int(y), 1);
                 dt = dt.AddMonths(1);
                 top = dt.ToString("MMMM");
