@@ -131,7 +131,7 @@ namespace IXTARIX.Model.DAO
             if (cityName == TDSConstantProperties.CityCategoryB2 || cityName == string.Empty)
             {
 
-                empCityCategory = Conversion.C.Str(GetEmployeeDetail(dsSalaryData.Tables[CommonTableProperties.SalaryDetailsTable], FieldNameProperties.EmployeeCommonTable.EmployeeName)).ToUpper();
+                empCityCategory = Conversion.C.Str(GetEmployeeDetail(dsSalaryData.Tables[CommonTableProperties.EmployeeCommonTable], FieldNameProperties.EmployeeCommonTable.EMP_CADRE)).ToUpper();
 
                 if (Conversion.C.Bool(hsh[StringFactory.TDSStringFactory.IsPreviousEmployer]) && !Conversion.C.IsBlank(CityCategory_for_XYZ_cities))
                 {
