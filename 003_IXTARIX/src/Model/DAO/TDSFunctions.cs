@@ -27,9 +27,10 @@ namespace IXTARIX.Model.DAO
         {
             sql = string.Empty;
 
-            // Only the presence of the table is checked, so once cached, the table and SQL are
-            // reused for the session even when hsh names another report type or date.
-            if (HttpContext.Current.Session["tds_settings"] != null)
+            // The cached table and SQL are reused only when they were built for the same report
+            // type and date that hsh names.
+            string crit = C.Str(hsh["CALENDER_REPORTTYPE_ID"]) + "|" + C.Str(hsh["FROMDATE"]);
+            if (HttpContext.Current.Session["tds_settings"] != null && C.Str(HttpContext.Current.Session["tds_settings_crit"]) == crit)
             {
                 sql = C.Str(HttpContext.Current.Session["tds_settings_sql"]);
                 return (DataTable)HttpContext.Current.Session["tds_settings"];
@@ -146,6 +147,7 @@ namespace IXTARIX.Model.DAO
             // table and empty SQL are reused later.
             HttpContext.Current.Session["tds_settings"] = dv;
             HttpContext.Current.Session["tds_settings_sql"] = sql;
+            HttpContext.Current.Session["tds_settings_crit"] = C.Str(hsh["CALENDER_REPORTTYPE_ID"]) + "|" + C.Str(hsh["FROMDATE"]);
 
             return dv;
         }
