@@ -291,6 +291,11 @@ namespace IXTARIX.Model.DAO
 
                                 IsCreatedDynamicColumns = true;
                             }
+                            if (!dt.Columns.Contains("TaxableSalaryORCurr"))
+                            {
+                                dt.Columns.Add("TaxableSalaryORCurr", typeof(Double));
+                                dt.Columns.Add("TaxableSalaryORCurrINR", typeof(Double));
+                            }
                         }
 
                         // The TaxableSalary row is built from the sum of that employee's payroll
@@ -299,14 +304,18 @@ namespace IXTARIX.Model.DAO
                         double SalApplicableCurr = Conversion.C.Dbl(dtPayrollDt.Compute("Sum(PTHeadValueinReportingCurrency)", " EmployeeRowID = " + employeerowid));
                         double SalApplicableCurrInINR = Conversion.C.Dbl(dtPayrollDt.Compute("Sum(PTHeadValueinRupees)", " EmployeeRowID = " + employeerowid));
 
-                        DataRow drTaxableSalary = dtsalary.NewRow();
+                        DataRow[] drsExistingTaxable = dtsalary.Select("TaxLiteral = 'TaxableSalary'");
+                        DataRow drTaxableSalary = drsExistingTaxable.Length > 0 ? drsExistingTaxable[0] : dtsalary.NewRow();
 
                         drTaxableSalary["TaxLiteral"] = "TaxableSalary";
 
 
                         drTaxableSalary["PTHeadValueinReportingCurrency"] = SalApplicableCurr;
                         drTaxableSalary["PTHeadValueinRupees"] = SalApplicableCurrInINR;
-                        dtsalary.Rows.Add(drTaxableSalary);
+                        if (drsExistingTaxable.Length == 0)
+                        {
+                            dtsalary.Rows.Add(drTaxableSalary);
+                        }
 
                         for (int l = 0; l < dtsalary.Rows.Count; l++)
                         {
