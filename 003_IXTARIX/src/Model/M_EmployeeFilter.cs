@@ -35,6 +35,11 @@ namespace IXTARIX.Model
                     dao = (IDao)ObjectFactory.CreateObject(TDSFields.TDSDAO.C);
                     this.DataSource = dao.GetStringData(Hash, out ExcMessage);
                     this.ResultType = Enums.Result.SUCCESS;
+                    if (!Conversion.C.IsEmpty(this.ExcMessage))
+                    {
+                        this.Message = EasyPayFields.InvalidMessageCode.C;
+                        this.ResultType = Enums.Result.INVALID;
+                    }
                 }
             }
         }
