@@ -55,9 +55,15 @@ namespace IXTARIX.Model
                     {
                         HybridDictionary PrintHash;
                         // The print parameters come from the session under the key passed in the
-                        // request. A missing entry leaves PrintHash null, and the next line then
-                        // throws.
+                        // request. A missing entry leaves PrintHash null, and the load is then
+                        // reported as invalid.
                         PrintHash = (HybridDictionary)HttpContext.Current.Session[Conversion.C.Str(this.Hash[TDSFields.SessionKey.C])];
+                        if (PrintHash == null)
+                        {
+                            this.Message = EasyPayFields.InvalidMessageCode.C;
+                            this.ResultType = Enums.Result.INVALID;
+                            return;
+                        }
 
                         if (Conversion.C.Str(PrintHash[TDSFields.ActionType.C]) == TDSFields.PrintDataActiocType.C)
                         {
