@@ -182,8 +182,8 @@ namespace IXTARIX.Model
                                         // that depends on print type. The TAN part and its
                                         // underscore are dropped when the TAN is blank, for
                                         // example "Ravi_201819" plus the extension. Two employees
-                                        // with the same TAN and name map to the same file, and the
-                                        // later export replaces the earlier one.
+                                        // with the same TAN and name map to the same name, so the
+                                        // later one gets its sequence added to the file name.
                                         strFileName = strReportPath + "\\" +(du.C.Str(dtExportReportDetails.Rows[iEmployee][du["TAN"]]).Trim() == string.Empty ? string.Empty : du.C.Str(dtExportReportDetails.Rows[iEmployee][du["TAN"]]).Trim() + "_") + du.C.Str(dtExportReportDetails.Rows[iEmployee][du["EmployeeName"]]).Trim() + "_" + AppManager.AccountingYear.Replace("-", string.Empty) + du["PDF"];
                                     }
                                     else if (du.C.Bool(hRptParamDetails[du["CertificateTablesPasswordEnable"]]))
@@ -193,6 +193,10 @@ namespace IXTARIX.Model
                                     else
                                     {
                                         strFileName = strReportPath + "\\" + (du.C.Str(dtExportReportDetails.Rows[iEmployee][du["TAN"]]).Trim() == string.Empty ? string.Empty : du.C.Str(dtExportReportDetails.Rows[iEmployee][du["TAN"]]).Trim() + "_") + du.C.Str(dtExportReportDetails.Rows[iEmployee][du["EmployeeName"]]).Trim() + "_"+ AppManager.AccountingYear.Replace("-", string.Empty) + du["Pdf"];
+                                    }
+                                    if (File.Exists(strFileName))
+                                    {
+                                        strFileName = Path.Combine(Path.GetDirectoryName(strFileName), Path.GetFileNameWithoutExtension(strFileName) + "_" + iSequence + Path.GetExtension(strFileName));
                                     }
                                     CrDiskFileDestinationOptions.DiskFileName = strFileName;
                                     // The report's own ExportOptions object is changed in place,
@@ -213,9 +217,9 @@ namespace IXTARIX.Model
                             crReport.Close();
                         }
                         catch (Exception ex)
-                        { ex.Message.ToString(); }
+                        { ExcMessage = ex.Message; }
                         // The zip is built even when the export threw, since the catch above
-                        // ignores the error. It then holds whatever files were written before the
+                        // only records the error. It then holds whatever files were written before the
                         // failure.
                         Hash[du["ZipPath"]] = CreateZiIFile(strReportPath);
                     }
