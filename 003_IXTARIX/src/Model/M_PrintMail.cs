@@ -49,7 +49,7 @@ namespace IXTARIX.Model
                 {
                     // This default DAO name is used unless the criteria carries its own DAO
                     // reference.
-                    string sValue = "~/IXTARIX.Model.DAO.TDSFunctions";
+                    string sValue = du["IXTARIX.Model.DAO.TDSFunctions"];
                     if (Hash.Contains(du["DAOReference"]))
                     {
                         sValue = du.C.Str(Hash[du["DAOReference"]]);
@@ -98,7 +98,7 @@ namespace IXTARIX.Model
                             objProgress.CurrentPosition = objProgress.Count = 100;
                             EasyPay.ProgressInfo.SetEntityStatus(strPrintUniqueID, objProgress);
                             Message = du["PaySlipsCreated"];
-                            ExcMessage = string.Empty;
+                            ExcMessage = ExcMessage ?? string.Empty;
                             ResultType = Enums.Result.Success;
                             
                         }
@@ -115,7 +115,7 @@ namespace IXTARIX.Model
                             objProgress.CurrentPosition = objProgress.Count = 100;
                             EasyPay.ProgressInfo.SetEntityStatus(strPrintUniqueID, objProgress);
                             Message = du["MailInQueue"];
-                            ExcMessage = string.Empty;
+                            ExcMessage = ExcMessage ?? string.Empty;
                             ResultType = Enums.Result.Success;
 
 
