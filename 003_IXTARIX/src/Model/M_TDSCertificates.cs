@@ -54,6 +54,11 @@ namespace IXTARIX.Model
                         DataSource = objD.InsertData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
+                    if (!du.C.IsEmpty(ExcMessage))
+                    {
+                        Message = ExcMessage;
+                        ResultType = Enums.Result.Warning;
+                    }
                 }
             }
         }
