@@ -57,8 +57,8 @@ namespace IXTARIX.Model
                     {
                         iDao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject("DAO.IXTARIX.TDSChallanBank");
                         this.DataSource = iDao.SelectObject(Hash, out this.ExcMessage);
-                        // ResultType is set to Success whatever ExcMessage holds, because Execute
-                        // has no error check after the call.
+                        // ResultType is set to Success whatever ExcMessage holds, because this
+                        // branch has no error check after the call.
                         ResultType = Enums.Result.Success;
                     }
                     if (Conversion.C.Str(Hash["DAOACTION"]) == "Update")
@@ -66,6 +66,11 @@ namespace IXTARIX.Model
                         iDao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject("DAO.IXTARIX.TDSChallanBank");
                         this.DataSource = iDao.UpdateData(Hash, out this.ExcMessage);
                         ResultType = Enums.Result.Success;
+                        if (!Conversion.C.IsEmpty(ExcMessage))
+                        {
+                            this.Message = this.ExcMessage;
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                 }
             }
