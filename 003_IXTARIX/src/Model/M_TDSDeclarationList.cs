@@ -64,9 +64,8 @@ namespace IXTARIX.Model
                             // when ExcMessage is non-empty.
                             Audit.WriteAuditWithFromCondn(Conversion.C.Str(Hash["INDEVERIFICATIONNO"]) == string.Empty ? Conversion.C.Str(DataSource) : Conversion.C.Str(Hash["INDEVERIFICATIONNO"]), "Audit.Datapath", Conversion.C.Str(Hash["AUDIT.AUDITID"]), null, pMode, EasyPay.Core.AuditController.AuditTypes.RENT_FREE_ACC_TDS, string.Empty, "Audit Data Saved of " + Conversion.C.Int(Hash["SRNO"]));
                         }
-                        // Success is set even when the write failed; callers need to check
-                        // ExcMessage.
-                        ResultType = Enums.Result.Success;
+                        // Success is set only when the write returned no error message.
+                        ResultType = Conversion.C.IsEmpty(this.ExcMessage) ? Enums.Result.Success : Enums.Result.Error;
                     }
                 }
             }
