@@ -56,6 +56,10 @@ namespace IXTARIX.Model
                             // ExcMessage empty.
                             Audit.WriteAuditWithFromCondn(Conversion.C.Str(Hash["SRNO"]), "Audit.Datapath", Conversion.C.Str(Hash["AUDIT.AUDITID"]), null, Enums.CRUDMode.Update, EasyPay.Core.AuditController.AuditTypes.MOTOR_CAR_TDS, string.Empty, "Audit Data Saved of " + Conversion.C.Int(Hash["SRNO"]));
                         }
+                        else
+                        {
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                 }
             }
