@@ -52,14 +52,14 @@ namespace IXTARIX.Model
                     {
                         iDao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject("DAO.IXTARIX1920.TDSDeclarationProjectionSetting");
                         DataSource = iDao.SelectData(Hash, out ExcMessage);
-                        ResultType = Enums.Result.Success;
+                        ResultType = Conversion.C.IsEmpty(ExcMessage) ? Enums.Result.Success : Enums.Result.Error;
                         return;
                     }
                     else if (Conversion.C.Str(Hash["DAOACTION"]) == "UpdateArithmeticOpration")
                     {
                         iDao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject("DAO.IXTARIX1920.TDSDeclarationProjectionSetting");
                         DataSource = iDao.UpdateData(Hash, out this.ExcMessage);
-                        ResultType = Enums.Result.Success;
+                        ResultType = Conversion.C.IsEmpty(this.ExcMessage) ? Enums.Result.Success : Enums.Result.Error;
                         if (this.ExcMessage == string.Empty)
                         {
                             // The audit key is the value UpdateData returned, and the audit ID is
