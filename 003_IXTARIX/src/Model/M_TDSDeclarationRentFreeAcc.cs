@@ -48,9 +48,13 @@ namespace IXTARIX.Model
                     {
                         iDao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject("DAO.IXTARIX1920.TDSDeclarationRentFreeAcc");
                         this.DataSource = iDao.UpdateData(Hash, out this.ExcMessage);
-                        // Success is set before ExcMessage is checked, and the check only decides
-                        // whether to audit.
+                        // Success is set before ExcMessage is checked; the check decides whether
+                        // to audit or to report an error.
                         ResultType = Enums.Result.Success;
+                        if (!Conversion.C.IsEmpty(ExcMessage))
+                        {
+                            ResultType = Enums.Result.Error;
+                        }
                         if (this.ExcMessage == string.Empty)
                         {
                             // The audit is always recorded as Update mode, whichever interface
