@@ -49,13 +49,19 @@ namespace IXTARIX.Model
                 if (Conversion.C.Str(Hash["DAO"]) == "PERFORMANCE")
                 {
                     IDao db = null;
-                    // ResultType becomes Success even when the insert reports an error, because
-                    // ExcMessage is not checked on this path.
+                    // A non-empty DAO message from the insert turns the result into ExceptionCaught
+                    // with a generic message.
                     if (Conversion.C.Str(Hash["METHOD"]) == "INSERT")
                     {
                         db = (IDao)ObjectFactory.CreateObject("TDSHeadInformation");
                         DataSource = db.InsertData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                        if (!Conversion.C.IsEmpty(ExcMessage))
+                        {
+                            Message = "Internal Server Error!";
+                            ResultType = Enums.Result.ExceptionCaught;
+                            return;
+                        }
                     }
                 }
             }
