@@ -58,6 +58,12 @@ namespace IXTARIX.Model
                     if (Conversion.C.Str(Hash["METHOD"]) == "UPDATERENTINFO")
                     {
                         DataSource = db.SelectData(Hash, out ExcMessage);
+                        if (!Conversion.C.IsEmpty(ExcMessage))
+                        {
+                            Message = "Internal Server Error!";
+                            ResultType = Enums.Result.ExceptionCaught;
+                            return;
+                        }
                         ResultType = Enums.Result.Success;
                         return;
                     }
