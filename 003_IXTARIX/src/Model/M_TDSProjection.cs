@@ -61,8 +61,8 @@ namespace IXTARIX.Model
                 }
                 else if (Conversion.C.Str(Hash["METHOD"]) == "UPDATE")
                 {
-                    // "UPDATE" writes through InsertData and always reports success; only the
-                    // audit entry depends on STATUSID.
+                    // "UPDATE" writes through InsertData and reports success only when ExcMessage
+                    // is empty; the audit entry depends on STATUSID.
                     db = (IDao)ObjectFactory.CreateObject("TDSProjection");
                     DataSource = db.InsertData(Hash, out ExcMessage);
                     // An audit record is written only when STATUSID is present and not blank,
@@ -73,8 +73,16 @@ namespace IXTARIX.Model
                         Audit.WriteAudit(Conversion.C.Str(Guid.NewGuid()), "Personnel No: " + EasyPay.Users.TanRegistrationNo, str, null, Enums.CRUDMode.Update, EasyPay.Core.AuditController.AuditTypes.Report);
                     }
 
-                    Message = "Personnel Information Updated Successfully!";
-                    ResultType = Enums.Result.Success;
+                    if (ExcMessage == string.Empty)
+                    {
+                        Message = "Personnel Information Updated Successfully!";
+                        ResultType = Enums.Result.Success;
+                    }
+                    else
+                    {
+                        Message = "Personnel Information Updation Cancelled!";
+                        ResultType = Enums.Result.ExceptionCaught;
+                    }
 
                 }
 
