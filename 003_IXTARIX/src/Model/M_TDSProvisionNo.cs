@@ -50,11 +50,17 @@ namespace IXTARIX.Model
                     // The DAO is created for every "PERFORMANCE" request, even when METHOD matches
                     // no branch.
                     IDao db = (IDao)ObjectFactory.CreateObject("TDSProvisionNoDao");
-                    // "INSERT" reports Success without checking ExcMessage.
+                    // "INSERT" reports Success unless ExcMessage carries error text.
                     if (Conversion.C.Str(Hash["METHOD"]) == "INSERT")
                     {
                         DataSource = db.InsertData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                        if (!Conversion.C.IsEmpty(ExcMessage))
+                        {
+                            Message = "Internal Server Error!";
+                            ResultType = Enums.Result.ExceptionCaught;
+                            return;
+                        }
                     }
 
                 }
