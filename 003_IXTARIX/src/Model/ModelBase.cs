@@ -124,9 +124,10 @@ namespace IXTARIX.Model
                         if (objDTGrade.Rows.Count > 0)
                         {
                             drResult = objDTGrade.Rows[0];
-                            strQuarterTwo = C.Str(drResult["Quarter1"]);
-                            strQuarterThree = C.Str(drResult["Quarter2"]);
-                            strQuarterFour = C.Str(drResult["Quarter3"]);
+                            strQuarterOne = C.Str(drResult["Quarter1"]);
+                            strQuarterTwo = C.Str(drResult["Quarter2"]);
+                            strQuarterThree = C.Str(drResult["Quarter3"]);
+                            strQuarterFour = C.Str(drResult["Quarter4"]);
                         }
                         // Display code, sort order, start and end dates as yyyyMMdd text, and the
                         // quarter's date string.
@@ -244,7 +245,7 @@ namespace IXTARIX.Model
                             // gives "RV4_".
                             Hash["RVFormNo"] = "RV" + C.Str(Hash["quarterno"]) + "_";
 
-                            dao = (IDao)ObjectFactory.CreateObject("UCI");
+                            dao = (IDao)ObjectFactory.CreateObject("IXTARIX.Model.DAO.TDSCertificates");
                             // The UCI result is kept and later stored as Dateofdeduction for the
                             // SPC insert.
                             string strExceptioninfo = (string)dao.SelectObject(Hash, out ExcMessage);
