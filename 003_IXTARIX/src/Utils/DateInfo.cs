@@ -8,7 +8,7 @@ namespace IXTARIX.Utils
         {
             if (monthName == "April")
             {
-                return AppManager.EndYear + "-04-01";
+                return AppManager.StartYear + "-04-01";
             }
             else if (monthName == "February")
             {
@@ -28,7 +28,7 @@ namespace IXTARIX.Utils
             }
             else if (monthName == "Mar")
             {
-                return AppManager.StartYear + "-03-01";
+                return AppManager.EndYear + "-03-01";
             }
             else if (monthName == "May")
             {
@@ -65,7 +65,7 @@ namespace IXTARIX.Utils
         {
             if (monthName == "April")
             {
-                return AppManager.EndYear + "-04-30";
+                return AppManager.StartYear + "-04-30";
             }
             else if (monthName == "February")
             {
@@ -85,7 +85,7 @@ namespace IXTARIX.Utils
             }
             else if (monthName == "Mar")
             {
-                return AppManager.StartYear + "-03-31";
+                return AppManager.EndYear + "-03-31";
             }
             else if (monthName == "May")
             {
