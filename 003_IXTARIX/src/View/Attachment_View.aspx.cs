@@ -68,7 +68,7 @@ namespace IXTARIX.View
         }
         protected void RadToolBar1_ButtonClick(object sender, Telerik.Web.UI.RadToolBarEventArgs e)
         {
-            if (((Telerik.Web.UI.RadToolBarButton)e.Item).CommandName == "DoPageLoad")
+            if (((Telerik.Web.UI.RadToolBarButton)e.Item).CommandName == "DoPageLoad" && dgData.SelectedItems.Count > 0)
             {
                 Hash = new HybridDictionary();
                 Hash["Task"] = "DoPageLoad";
