@@ -515,7 +515,7 @@ namespace IXTARIX.View
             SessionValue.SetSessionValue(Key, controller.DataModel.DataSource);
             SessionValue.SetSessionValue(Key + "ShowExit", C.Str(Hash["ShowExit"]));
 
-            if (C.IsEmpty(ParentFunction))
+            if (C.IsEmpty(ParentFunction) || !System.Text.RegularExpressions.Regex.IsMatch(ParentFunction, @"^[A-Za-z_$][A-Za-z0-9_$]*(\.[A-Za-z_$][A-Za-z0-9_$]*)*$"))
             {
                 EasyPay.View.BasePage.Window.Close(this);
             }
