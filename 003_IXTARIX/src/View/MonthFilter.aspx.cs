@@ -53,7 +53,7 @@ namespace IXTARIX.View
                     }
                     else
                     {
-                        str = str + Conversion.C.Str(AppManager.StartYear) + i + ",";
+                        str = str + Conversion.C.Str(AppManager.StartYear) + "|" + i + ",";
                     }
                 }
             }
