@@ -33,7 +33,7 @@ namespace IXTARIX.View
             {
                 this.Response.Redirect("~/IXTARIX/View/LoginMain.aspx?NPV=" + HttpUtility.UrlEncode(this.Page.Request.RawUrl));
             }
-            else if ((EasyPay.Users.dtPages != null) && (this.Request.QueryString["Menu"] != null) && (this.Request.QueryString["pos"] != null))
+            if ((EasyPay.Users.dtPages != null) && (this.Request.QueryString["Menu"] != null) && (this.Request.QueryString["pos"] != null))
             {
                 IXTARIX.Core.UsersReload.LoadTANData(EasyPay.Users.UserID, EasyPay.Users.CompanyID, Conversion.C.Int(this.Request.QueryString["Menu"]).ToString());
             }
