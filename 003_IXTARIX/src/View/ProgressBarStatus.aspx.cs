@@ -24,7 +24,7 @@ namespace IXTARIX.View
         {
             Response.CacheControl = "no-cache";
             EntityProgStatus oStatus = ProgressInfo.GetEntityStatus(C.Str(Request.QueryString["type"]));
-            string strStatus = "{'Code':'" + oStatus.Code + "','Name':'" + oStatus.Name + "','CurrentPosition':'" + oStatus.CurrentPosition + "','Count':'" + oStatus.Count + "','Description':'" + oStatus.Description + "'}";
+            string strStatus = "{'Code':'" + oStatus.Code + "','Name':'" + System.Web.HttpUtility.JavaScriptStringEncode(C.Str(oStatus.Name)) + "','CurrentPosition':'" + oStatus.CurrentPosition + "','Count':'" + oStatus.Count + "','Description':'" + System.Web.HttpUtility.JavaScriptStringEncode(C.Str(oStatus.Description)) + "'}";
             if (oStatus.Count > 0)
             {
                 dblPercentage = Math.Round(((double)oStatus.CurrentPosition / (double)oStatus.Count) * 100, 2);
