@@ -81,14 +81,14 @@ namespace IXTARIX.View
 			controller = new C_Default( this );
             controller.DataModel = new IXTARIX.Model.M_TDSInvestment();
 
-            // Only the item id is encoded as a quoted string. The other values are placed into the
+            // Text values are encoded as quoted strings. The numeric ids are placed into the
             // script as they stand.
             string script = "RCString = " + Users.CompanyID
                 + "; UserID = " + Users.UserID
-                + "; Role = " + Users.UserRoleCode
-                + "; ModuleName = " + Users.ModuleName
-                + "; Username = " + Users.LoginUsername
-                + "; DatabaseName = " + AppManager.CurrentDatabase
+                + "; Role = " + System.Web.HttpUtility.JavaScriptStringEncode(Conversion.C.Str(Users.UserRoleCode), true)
+                + "; ModuleName = " + System.Web.HttpUtility.JavaScriptStringEncode(Conversion.C.Str(Users.ModuleName), true)
+                + "; Username = " + System.Web.HttpUtility.JavaScriptStringEncode(Conversion.C.Str(Users.LoginUsername), true)
+                + "; DatabaseName = " + System.Web.HttpUtility.JavaScriptStringEncode(Conversion.C.Str(AppManager.CurrentDatabase), true)
                 + "; TDSItemID = " + System.Web.HttpUtility.JavaScriptStringEncode(this.ItemID, true)
                 + "; Page.Refresh();";
 
