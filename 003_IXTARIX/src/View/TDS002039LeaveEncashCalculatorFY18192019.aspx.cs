@@ -19,6 +19,7 @@ namespace IXTARIX.View
     public class TDSLeaveEncashmentCalculator : EasyPay.View.BasePage, IView
     {
         private IController controller;
+        private bool saveFailed;
 
         public DataSet DDL_data;
         protected System.Web.UI.UpdatePanel UpdatePanel1;
@@ -121,10 +122,11 @@ namespace IXTARIX.View
 
         void IView.Notify(string Message, string MessageDetails, Result Result, string Extra)
         {
-            if (Result == Result.Success)
+            if (Result != Result.Success)
             {
-                ShowMessage(this.ActionMessage1, Result, Message, MessageDetails, Extra);
+                saveFailed = true;
             }
+            ShowMessage(this.ActionMessage1, Result, Message, MessageDetails, Extra);
         }
         
         void IView.RenderView(object DataSource)
@@ -184,11 +186,13 @@ namespace IXTARIX.View
             Hash["TL_YEARLY_LE_ENACHMENT_ALLOWED"] = GetTextData(this.txtLeaveEntitledPerYear);
             Hash["TL_LEAVE_TOTAL_AMT_CURR_EMP"] = GetTextData(this.txtLeaveEnacashmentReceivedEarlier);
 
+            saveFailed = false;
             controller.Create(Hash);
 
             // The window closes with the exempt figure from the last calculation, even if the
             // inputs were edited after it.
-            Window.Close(this, "Exempted : " + txtExempt.Text + " successfully added in other Income");
+            if (!saveFailed)
+                Window.Close(this, "Exempted : " + txtExempt.Text + " successfully added in other Income");
         }
 
         /// <summary>
@@ -267,7 +271,7 @@ namespace IXTARIX.View
                 var exempted1 = (yearOfService15months * Lesser4) - LeaveEncashReceBfr1Rec;
                 // Converts days to money at a 30-day month of the last drawn salary. For example,
                 // 250 / 30 * 60000 = 500000.
-                amount1 = (exempted1 / 30 * LastdrawnSal2);
+                amount1 = CommonFunctions.CheckNegative(exempted1 / 30 * LastdrawnSal2);
                 // Ten months of the last drawn salary. For example, 60000 * 10 = 600000.
                 amount2 = LastdrawnSal2 * 10;
                 double[] value1 = { LeaveEncashPrvempr1, 300000 };
@@ -281,8 +285,7 @@ namespace IXTARIX.View
             taxable = totalLeavEncashRec - CommonFunctions.GetMinimum(n);
 
             this.SetTextData(this.txtTaxable, taxable);
-            // Negative results are clamped by CheckNegative, which matters when amount1 goes below
-            // zero.
+            // Negative results are clamped by CheckNegative.
             Exempted = CommonFunctions.CheckNegative(totalLeavEncashRec - taxable);
 
             this.SetTextData(this.txtExempt, Exempted);
