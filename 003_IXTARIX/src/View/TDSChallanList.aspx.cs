@@ -108,12 +108,12 @@ namespace IXTARIX.View
 
         protected void RadToolBar1_ButtonClick(object sender, RadToolBarEventArgs e)
         {
-            if (((RadToolBarButton)e.Item).CommandName == Qry.Delete)
+            if (((RadToolBarButton)e.Item).CommandName == Qry.Delete && dgData.SelectedItems.Count > 0)
             {
                 Hash = new HybridDictionary();
                 Hash[Key.QueryName] = Qry.Select;
                 Hash[Key.Operation] = Op.Delete;
-                // Requires a selected row; otherwise SelectedItems[0] throws.
+                // Requires a selected row; the click is ignored otherwise.
                 Hash[IXTARIX.Model.Key.ChallanYrlDtlID] = dgData.MasterTableView.DataKeyValues[dgData.SelectedItems[0].ItemIndex][dgData.MasterTableView.ClientDataKeyNames[0]];
                 controller.Delete(Hash);
                 this.dgData.Rebind();
@@ -121,7 +121,7 @@ namespace IXTARIX.View
 
             // This is a separate if rather than an else, so both checks run on every click; only
             // one can match a given command name.
-            if (((RadToolBarButton)e.Item).CommandName == IXTARIX.View.Key.Print)
+            if (((RadToolBarButton)e.Item).CommandName == IXTARIX.View.Key.Print && dgData.SelectedItems.Count > 0)
             {
                 Hash = new HybridDictionary();
                 Hash[Key.QueryName] = Qry.Select;
