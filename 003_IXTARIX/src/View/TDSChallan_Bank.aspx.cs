@@ -152,8 +152,10 @@ namespace IXTARIX.View
                 Hash = new HybridDictionary();
                 Hash[Key.QueryName] = Qry.Select;
                 Hash[Key.Operation] = Op.Delete;
-                // This assumes a row is selected; with no selection, SelectedItems[0] throws. The
-                // key is read from the first client data key name.
+                // Nothing is deleted when no row is selected. The key is read from the first
+                // client data key name.
+                if (dgData.SelectedItems.Count == 0)
+                    return;
                 Hash[IXTARIX.Model.Key.BankID] = dgData.MasterTableView.DataKeyValues[dgData.SelectedItems[0].ItemIndex][dgData.MasterTableView.ClientDataKeyNames[0]];
                 controller.Delete(Hash);
                 // Rebind raises NeedDataSource so the deleted bank disappears from the list.
