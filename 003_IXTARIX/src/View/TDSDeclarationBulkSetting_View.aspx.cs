@@ -243,7 +243,7 @@ namespace IXTARIX.View
                 strData += "," + (Conversion.C.IsBlank(txtNrRegularInterest.Text) ? "null" : Conversion.C.DBStr(txtNrRegularInterest.Text));
                 TextBox txtNrTotalForClaim = dgData.Items[i].Cells[21].FindControl("txtWithOutNewLoan") as TextBox;
                 strData += "," + (Conversion.C.IsBlank(txtNrTotalForClaim.Text) ? "null" : Conversion.C.DBStr(txtNrTotalForClaim.Text));
-                TextBox txtRegularInterest = dgData.Items[i].Cells[22].FindControl("txtNrTotalForClaim") as TextBox;
+                TextBox txtRegularInterest = dgData.Items[i].Cells[22].FindControl("txtWithOutOtherMethod") as TextBox;
                 strData += "," + (Conversion.C.IsBlank(txtRegularInterest.Text) ? "null" : Conversion.C.DBStr(txtRegularInterest.Text));
                 TextBox txtTotalForClaim = dgData.Items[i].Cells[23].FindControl("txtWithOutPaymentOfPrinciple") as TextBox;
                 strData += "," + (Conversion.C.IsBlank(txtTotalForClaim.Text) ? "null" : Conversion.C.DBStr(txtTotalForClaim.Text));
@@ -253,7 +253,7 @@ namespace IXTARIX.View
                 strData += "," + (Conversion.C.IsBlank(txtHraNrActual.Text) ? "null" : Conversion.C.DBStr(txtHraNrActual.Text));
                 TextBox txtHraNrBasic = dgData.Items[i].Cells[26].FindControl("txtNrTotalForClaim") as TextBox;
                 strData += "," + (Conversion.C.IsBlank(txtHraNrBasic.Text) ? "null" : Conversion.C.DBStr(txtHraNrBasic.Text));
-                TextBox txtHraNrCalculated = dgData.Items[i].Cells[27].FindControl("txtWithTotalForClaim") as TextBox;
+                TextBox txtHraNrCalculated = dgData.Items[i].Cells[27].FindControl("txtNrRegularInterest") as TextBox;
                 strData += "," + (Conversion.C.IsBlank(txtHraNrCalculated.Text) ? "null" : Conversion.C.DBStr(txtHraNrCalculated.Text));
                 strValues[i] = strData;
             }
