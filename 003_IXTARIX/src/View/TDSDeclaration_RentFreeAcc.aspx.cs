@@ -206,7 +206,7 @@ namespace IXTARIX.View
                     {
                         // Months 10 to 12 use the unpadded names, e.g. i = 10 reads chk11Yes into
                         // row 10.
-                        arr[i, 0] = Conversion.C.Str(i + 1);
+                        arr[i, 0] = "TDS_M_ID = " + (i + 1);
                         arr[i, 1] = Conversion.C.Int(((CheckBox)FindControlRecursive(pnlControl, "chk" + (i + 1) + "Yes")).Checked).ToString(); ;
                         arr[i, 2] = ((DropDownList)FindControlRecursive(pnlControl, "ddl" + (i + 1) + "Furnished")).SelectedValue;
                         arr[i, 3] = ((DropDownList)FindControlRecursive(pnlControl, "ddl" + (i + 1) + "Owned")).SelectedValue;
