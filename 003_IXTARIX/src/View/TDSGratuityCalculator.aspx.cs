@@ -22,6 +22,7 @@ namespace IXTARIX.View
         /// </summary>
         IController objController;
         public DataSet DDL_data;
+        private bool notifyFailed;
         protected void Page_Load(object sender, EventArgs e)
         {
             objController = new C_Default(this);
@@ -70,10 +71,11 @@ namespace IXTARIX.View
 
         void IView.Notify(string title, string message, EasyPay.Enums.Result result, string targetControlId)
         {
-            // Only success messages are shown; any other result is dropped without a message.
-            if (result == Enums.Result.Success)
+            // Every message is shown; any result other than success is also recorded.
+            ShowMessage(ActionMessage1, result, title, message, targetControlId);
+            if (result != Enums.Result.Success)
             {
-                ShowMessage(ActionMessage1, result, title, message, targetControlId);
+                notifyFailed = true;
             }
         }
 
@@ -121,7 +123,12 @@ namespace IXTARIX.View
             Hash["GratuityRecdFromPreviousEmp"] = GetTextData(txtGratuityRecedPrvEmp);
             Hash["StaySeasonalEstablishment"] = GetBoolData(chkSeasonalEst);
             Hash["GratuityAppyPvtAndOtherEstablishment"] = GetBoolData(chkGratuityApp);
+            notifyFailed = false;
             objController.Create(Hash);
+            if (notifyFailed)
+            {
+                return;
+            }
             // Closing the window writes the exempt amount into the opener's TextBox32, encoded as
             // a quoted JavaScript string.
             BasePage.Window.Close(this, "TextBox32.value =" + HttpUtility.JavaScriptStringEncode(txtExempt.Text, true) + ";");
