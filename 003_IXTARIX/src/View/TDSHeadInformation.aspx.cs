@@ -93,11 +93,10 @@ namespace IXTARIX.View
         {
             if (result == Enums.Result.Success)
             {
-                // On success the window closes; information results are shown instead, and other
-                // results show nothing.
+                // On success the window closes; every other result is shown instead.
                 BasePage.Window.Close(this);
             }
-            else if (result == Enums.Result.Information)
+            else
             {
                 ShowMessage(ActionMessage1, result, title, message, targetControlId);
             }
