@@ -192,10 +192,10 @@ namespace IXTARIX.View
                         {
                             sb.Append("<tbody><tr>");
                             sb.Append("<td>");
-                            sb.Append(Convert.Str(drow["EmpId"]));
+                            sb.Append(HttpUtility.HtmlEncode(Convert.Str(drow["EmpId"])));
                             sb.Append("</td>");
                             sb.Append("<td>");
-                            sb.Append(Convert.Str(drow["EmpName"]));
+                            sb.Append(HttpUtility.HtmlEncode(Convert.Str(drow["EmpName"])));
                             sb.Append("</td>");
                             sb.Append("<td align='right'>");
                             sb.Append(Convert.Str(Gross));
