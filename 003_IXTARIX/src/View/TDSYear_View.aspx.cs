@@ -75,8 +75,7 @@ namespace IXTARIX.View
         #endregion
 
         /// <summary>
-        /// Deletes the selected year. At least one row must be selected, because SelectedItems[0]
-        /// is read directly.
+        /// Deletes the selected year. With no row selected, nothing is deleted.
         /// </summary>
         protected void RadToolBar1_ButtonClick(object sender, RadToolBarEventArgs e)
         {
@@ -84,6 +83,8 @@ namespace IXTARIX.View
             {
                 Hash = new HybridDictionary();
                 Hash["PageId"] = "DELETE";
+                if (dgData.SelectedItems.Count == 0)
+                    return;
                 // The first client data key of the selected row identifies the year to delete.
                 Hash["ItemID"] = (dgData.MasterTableView.DataKeyValues[dgData.SelectedItems[0].ItemIndex])[dgData.MasterTableView.ClientDataKeyNames[(0)]];
                 controller.Delete(Hash);
