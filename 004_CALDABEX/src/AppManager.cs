@@ -167,13 +167,13 @@ namespace CALDABEX
             // Application state is shared by all sessions, so the key read here carries the user
             // and company IDs.
             get { return (ValueConverter.Bool(HttpContext.Current.Application["MultiDatabase_" + Users.UserID + "_" + Users.CompanyID])); }
-            set { HttpContext.Current.Application["MultiDatabase"] = value; }
+            set { HttpContext.Current.Application["MultiDatabase_" + Users.UserID + "_" + Users.CompanyID] = value; }
         }
 
         public static string CurrentDatabase
         {
             get { return (ValueConverter.Str(HttpContext.Current.Application["CurrentDatabase_" + Users.UserID + "_" + Users.CompanyID])); }
-            set { HttpContext.Current.Application["CurrentDatabase"] = value; }
+            set { HttpContext.Current.Application["CurrentDatabase_" + Users.UserID + "_" + Users.CompanyID] = value; }
         }
 
         public static string ProjEmpKeys
