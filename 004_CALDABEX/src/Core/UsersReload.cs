@@ -157,8 +157,8 @@ namespace CALDABEX.Core
         }
 
         /// <summary>
-        /// Returns 1 whenever the data layer hands back a table, even one with no rows, and 0 only
-        /// when it returns null. Any error text from the data layer is dropped, so callers see only
+        /// Returns 1 when the data layer hands back a table with at least one row, and 0 when it
+        /// returns null or an empty table. Any error text from the data layer is dropped, so callers see only
         /// this flag.
         /// </summary>
         public static int LoadTANData(int userid, int compid, string tanID)
@@ -176,9 +176,9 @@ namespace CALDABEX.Core
             IDao dao = (IDao)ObjectFactory.CreateObject("rdt.ema.dao.DAO");
             DataTable dt = dao.SelectData(h, out strError);
 
-            if (dt != null)
+            if (dt != null && dt.Rows.Count > 0)
             {
-                // The session is filled only on a non-null result. On a null result, the values
+                // The session is filled only on a non-empty result. On a null or empty result, the values
                 // already in the session stay as they were.
                 SetUsersSession.SetSessionData(dt);
                 return 1;
