@@ -264,7 +264,7 @@ namespace CALDABEX.Model.DAO.MsSql
                                     }
                                     Regex regg = new Regex(l.av(255517071));
                                     var coll = regg.Matches(expressionnew.Replace(l.av(255517096), string.Empty));
-                                    if (coll.Count > 0)
+                                    if (coll.Count > 1)
                                     {
                                         fop = Conversion.C.Str(coll[1]);
                                         if (fop.Length > 0)
@@ -289,6 +289,7 @@ namespace CALDABEX.Model.DAO.MsSql
                                             }
                                         }
                                     }
+                                    fop = fop.Replace("'", "''");
                                     if (expressionnew.StartsWith(l.av(255517105)) && expressionnew.Contains(l.av(255517129)))
                                     {
                                         cond = cond + l.av(255495332) + fn + l.av(255517144) + fop + l.av(255517163);
