@@ -61,10 +61,10 @@ namespace CALDABEX.Model.DAO.MsSql
                 }
                 else if (Conversion.C.Str(hdparam["ftype"]) == ConstantClass.DdlFilterSTE)
                 {
-                    // This filter is identical to the one in the DdlFilterRegular branch. Both
-                    // list 24Q filings with Audit=0 and Statustype 'F' that are outside the 'STE'
-                    // quarter and have no formField10 value.
-                    string query = @"select tanregistrationpid as ChallanPID from tracesmaster where FormType='24Q' and Audit=0 and qtr not in ('STE') and Statustype='F' and formField10 is null and EID =" + EasyPay.Users.CompanyID;
+                    // This filter matches the one in the DdlFilterRegular branch except that it
+                    // keeps only the 'STE' quarter. Both list 24Q filings with Audit=0 and
+                    // Statustype 'F' that have no formField10 value.
+                    string query = @"select tanregistrationpid as ChallanPID from tracesmaster where FormType='24Q' and Audit=0 and qtr in ('STE') and Statustype='F' and formField10 is null and EID =" + EasyPay.Users.CompanyID;
                     return dataTier.ExecuteDataTable(query, out errMsg);
                 }
                 else if (Conversion.C.Str(hdparam["ftype"]) == ConstantClass.DdlFilterRegular)
