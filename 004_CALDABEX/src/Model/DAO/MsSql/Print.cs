@@ -24,6 +24,7 @@ namespace CALDABEX.Model.DAO.MsSql
         /// therefore runs whatever query was set last.
         /// </summary>
         private string selectInnerJoinQuery= string.Empty;
+        private string fillErrMsg = string.Empty;
         DAL.MSDataTier dataTier = new DAL.MSDataTier();
         #endregion Global Variables
 
@@ -189,6 +190,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     // The query must be fully built before this call, because FillDataset reads
                     // the field rather than taking the query as an argument.
                     this.FillDataset(ref dsReports, "dtForm16Data");
+                    errMsg = fillErrMsg;
 
                     DataTable dtCompany = dsReports.Tables["dtCompany"];
                     // The single company row comes from values in the current session and TAN
@@ -220,6 +222,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 {
                     selectInnerJoinQuery = @"select * from ChallanMaster where PID=" + Conversion.C.Int(hdparam["tid"]) + " and Quarter=" + Conversion.C.Int(hdparam["qtr"]) + " and CompanyID=" + EasyPay.Users.CompanyID + " and TanRegistrationPid=" + EasyPay.Users.TanRegistrationPid;
                     this.FillDataset(ref dsReports, "dtChallanData");
+                    errMsg = fillErrMsg;
                     return dsReports;
                 }
             }
@@ -233,11 +236,12 @@ namespace CALDABEX.Model.DAO.MsSql
 
         #region FillDataset
         /// <summary>
-        /// Fills the named table from selectInnerJoinQuery. Any error is swallowed, so a failed
-        /// query leaves the table empty and gives no message.
+        /// Fills the named table from selectInnerJoinQuery. A failed query leaves the table empty
+        /// and its message is kept in fillErrMsg.
         /// </summary>
         public void FillDataset(ref DSReports ds, string tblname)
         {
+            fillErrMsg = string.Empty;
             string strconn = DAL.DBConnStrings.GetConnStr();
             SqlConnection conn = new SqlConnection(strconn);
             SqlDataAdapter da = new SqlDataAdapter(selectInnerJoinQuery, conn);
@@ -255,7 +259,7 @@ namespace CALDABEX.Model.DAO.MsSql
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                fillErrMsg = ex.Message;
             }
             finally
             {
