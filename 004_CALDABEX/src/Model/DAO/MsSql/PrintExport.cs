@@ -78,7 +78,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         {
                             ds.Tables.Add("Allocate_Month");
                         }
-                        if (ds.Tables[1] != null)
+                        if (ds.Tables.Count > 1)
                         {
                             ds.Tables[1].TableName = "AccountingMonth";
                         }
@@ -86,7 +86,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         {
                             ds.Tables.Add("AccountingMonth");
                         }
-                        if (ds.Tables[2] != null)
+                        if (ds.Tables.Count > 2)
                         {
                             ds.Tables[2].TableName = "User";
                         }
@@ -126,7 +126,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         {
                             ds.Tables.Add("T_PrintHistory");
                         }
-                        if (ds.Tables[1] != null)
+                        if (ds.Tables.Count > 1)
                         {
                             ds.Tables[1].TableName = "TF_FilterValue";
                         }
@@ -134,7 +134,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         {
                             ds.Tables.Add("TF_FilterValue");
                         }
-                        if (ds.Tables[2] != null)
+                        if (ds.Tables.Count > 2)
                         {
                             ds.Tables[2].TableName = "Allocate_Month";
                         }
@@ -142,7 +142,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         {
                             ds.Tables.Add("Allocate_Month");
                         }
-                        if (ds.Tables[3] != null)
+                        if (ds.Tables.Count > 3)
                         {
                             ds.Tables[3].TableName = "T_SS_WebfleetLogonUsers";
                         }
