@@ -44,7 +44,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         {
                             ds.Tables.Add("Allocate_Month");
                         }
-                        if (ds.Tables[1] != null)
+                        if (ds.Tables.Count > 1 && ds.Tables[1] != null)
                         {
                             ds.Tables[1].TableName = "AccountingMonth";
                         }
@@ -52,7 +52,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         {
                             ds.Tables.Add("AccountingMonth");
                         }
-                        if (ds.Tables[2] != null)
+                        if (ds.Tables.Count > 2 && ds.Tables[2] != null)
                         {
                             ds.Tables[2].TableName = "User";
                         }
@@ -88,7 +88,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         {
                             ds.Tables.Add("T_PrintHistory");
                         }
-                        if (ds.Tables[1] != null)
+                        if (ds.Tables.Count > 1 && ds.Tables[1] != null)
                         {
                             ds.Tables[1].TableName = "TF_FilterValue";
                         }
@@ -96,7 +96,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         {
                             ds.Tables.Add("TF_FilterValue");
                         }
-                        if (ds.Tables[2] != null)
+                        if (ds.Tables.Count > 2 && ds.Tables[2] != null)
                         {
                             ds.Tables[2].TableName = "Allocate_Month";
                         }
@@ -104,7 +104,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         {
                             ds.Tables.Add("Allocate_Month");
                         }
-                        if (ds.Tables[3] != null)
+                        if (ds.Tables.Count > 3 && ds.Tables[3] != null)
                         {
                             ds.Tables[3].TableName = "T_SS_WebfleetLogonUsers";
                         }
