@@ -299,7 +299,7 @@ namespace CALDABEX.Model.DAO.MsSql
                                       Conversion.C.Int(hdic[Literals.CHALLAN_DEL_MONTH])
                                     + Literals.CLOSE_BRACKET
                                     + Literals.CHECK_CHALLAN_MONTH_FROM_ATTENDANCE_FINALIZE_ForYear +
-                                      Conversion.C.Int(hdic[Literals.CHALLAN_DEL_MONTH]);
+                                      Conversion.C.Int(hdic[Literals.CHALLAN_YEAR]);
 
                     return Conversion.C.Int(tc.GetExecuteScalar(querySQL, out message));
 
