@@ -113,6 +113,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     strquery1 += "'" + C.StrDBSafe(dictData[DictKey.Tbl_Field_name]) + "'," + C.Dbl(dictData[DictKey.Actual_Value]) + ",'" + C.StrDBSafe(dictData[DictKey.Tbl_Field_name]) + "'," + C.Dbl(dictData[DictKey.Tbl_Index]);
                     strquery1 += ",'" + C.StrDBSafe(dictData[DictKey.Cust_Head_Id]) + "'," + C.Int(dictData[DictKey.GuidCode_CSOCode]) + ")";
                     strquery1 += ";";
+                    strquery1 += " Declare @hid int; Set @hid = SCOPE_IDENTITY();";
 
                     if (C.Bool(dictData[DictKey.Local_Employer]))
                     {
@@ -149,7 +150,7 @@ namespace CALDABEX.Model.DAO.MsSql
                             {
                                 dblValue2 = C.Dbl(IncomeListData[m2]);
                             }
-                            strquery1 += " Insert into tds_announcedallowance_mon (cid,mon_id,dec_anno_cr,dec_anno_db) Values (" + EasyPay.Users.CompanyID + ",'" + m2 + "'," + dblValue1 + "," + dblValue2 + ")";
+                            strquery1 += " Insert into tds_announcedallowance_mon (cid,dec_anno_cust_id,mon_id,dec_anno_cr,dec_anno_db) Values (" + EasyPay.Users.CompanyID + ",@hid,'" + m2 + "'," + dblValue1 + "," + dblValue2 + ")";
 
                         }
 
