@@ -58,10 +58,10 @@ namespace CALDABEX.Model.DAO.MsSql
                     // financial year whatever criteria are passed.
                     string strquery1 = "select vw_srtdsemp_income_all_epay.mon_id, sum(vw_srtdsemp_income_all_epay.final_amt) as final_amt";
                     strquery1 += " from vw_srtdsemp_income_all_epay";
-                    strquery1 += " where pay_date between '2011-04-01' and '2012-03-31' group by month(vw_srtdsemp_income_all_epay.pay_date) order by 1";
+                    strquery1 += " where pay_date between '2011-04-01' and '2012-03-31' and cid=" + Users.CompanyID + " group by vw_srtdsemp_income_all_epay.mon_id order by 1";
                     // Two SELECTs are sent as one batch, so the DataSet holds two tables: the
                     // monthly totals first and the type rows second.
-                    strquery1 += " select pay_value,pay_ctrl_code,asset_code,staff_phase_code from vw_srtdsdec_type_emp1";
+                    strquery1 += " select pay_value,pay_ctrl_code,asset_code,staff_phase_code from vw_srtdsdec_type_emp1 where cid=" + Users.CompanyID;
 
                     return dataTier.ExecuteDataSet(strquery1, out error_num);
                 }
