@@ -40,7 +40,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     // GuidCode_CSOCode supplies the month and CalMonth supplies year_id, while
                     // CalYear holds the financial-year text.
                     strRes += " C2.mon_id=" + C.Int(dictCriteria[DictKey.GuidCode_CSOCode]) + " and C2.year_id=" + C.Int(dictCriteria[DictKey.CalMonth]) + " and cid=" + Users.CompanyID;
-                    strRes = strRes + " and C1.cs_comp =0 and C2.fin_year='" + C.StrDBSafe(dictCriteria[DictKey.CalYear]) + "' group by year_id,mon_id,C1.cust_head_code";
+                    strRes = strRes + " and C1.cs_comp =0 and C2.fin_year='" + C.StrDBSafe(dictCriteria[DictKey.CalYear]) + "' group by year_id,mon_id,C2.cust_head_code";
                     strRes += " order by 2";
 
                     return dataTier.ExecuteDataTable(strRes, out error_num);
