@@ -56,12 +56,12 @@ namespace CALDABEX.Model.DAO.MsSql
                     string m2 = string.Empty;
                     string strValue = string.Empty;
                     // The settings row is deleted and inserted again rather than updated. The
-                    // delete does not filter by cso_code, so it clears rows for every cso_code in
+                    // delete filters by cso_code, so it clears only the row for this cso_code in
                     // that month.
                     string strres = "Delete from srtds_assessment_mon_n_list";
                     HybridDictionary dictMonths;
                     int m;
-                    strres += " where mon_id = " + C.Int(dictData[DictKey.CalMonth]) + " and year_id = " + C.Int(dictData[DictKey.CalYear]) + " and cid = " + Users.CompanyID;
+                    strres += " where mon_id = " + C.Int(dictData[DictKey.CalMonth]) + " and cso_code = " + C.Int(dictData[DictKey.GuidCode_CSOCode]) + " and year_id = " + C.Int(dictData[DictKey.CalYear]) + " and cid = " + Users.CompanyID;
                     strres += " Insert into srtds_assessment_mon_n_list (cid,mon_id,cso_code,year_id,tds_letter_no,tds_projection_excess,tds_proj_to_month,tds_prep_fin_state,tds_print_tax_round,tds_income_tax_info,notify_date,tds_information,tds_print_option,tds_sign_name,tds_sign_desig,tds_from_month,tds_to_month";
                     strres += ",tds_line1,tds_line2,tds_line3,tds_line4,tds_line5,tds_line6,tds_line7,tds_line8,tds_line9,tds_line10,tds_line11,tds_line12,tds_line13,tds_line14,tds_letter_format,tds_print_format) Values (";
                     strres += Users.CompanyID + "," + C.Int(dictData[DictKey.CalMonth]) + "," + C.Int(dictData[DictKey.GuidCode_CSOCode]) + "," + C.Int(dictData[DictKey.CalYear]);
