@@ -67,11 +67,11 @@ namespace CALDABEX.Model.DAO.MsSql
                     {
                         if (C.Int(eles[i, 1]) == 1)
                         {
-                            strcolumn += " insert into tds_assessmentdet (cid,emp_id,year_id,sr_attribute_cus_id,sr_attribute_id,sr_attribute_type,sr_section_code,staff_phase_code,sr_sec_amt_emp_RS,sr_sec_amt_emp_PS,cso_code)";
+                            strcolumn += " insert into tds_assessmentdet (cid,emp_id,year_id,sr_attribute_cus_id,sr_attribute_id,sr_attribute_type,sr_section_code,staff_phase_code,sr_sec_amt_emp_RS,sr_sec_amt_emp_PS,mon_id)";
                             strcolumn += " Values (" + EasyPay.Users.CompanyID + "," + C.Int(dictData[DictKey.CalMonth]) + "," + C.Int(dictData[DictKey.CalYear]) + "";
                             // Column 2 is stored as a flag: exactly "Self" gives 1 and any other
                             // value gives 0.
-                            strcolumn += "" + ",'" + C.StrDBSafe(eles[i, 0]) + "', " + C.Int(eles[i, 1]) + " , " + ((C.Str(eles[i, 2]) == "Self") ? "1" : "0") + " ";
+                            strcolumn += "" + ",'" + C.StrDBSafe(eles[i, 0]) + "', 33 , " + ((C.Str(eles[i, 2]) == "Self") ? "1" : "0") + " ";
                             strcolumn += "" + " ,'" + C.StrDBSafe(eles[i, 3]) + "','" + C.StrDBSafe(eles[i, 4]) + "'," + C.Dbl(eles[i, 5]) + " ," + C.Dbl(eles[i, 6]) + "";
                             strcolumn += "" + " ," + C.Int(dictData[DictKey.GuidCode_CSOCode]) + ")";
                         }
