@@ -233,6 +233,7 @@ namespace CALDABEX.Model.DAO.MsSql
                                          + ProjectionTdsScripts.projTaxQuery1 + Conversion.C.Int(ht[Constants.ProjectionConstants.payHeadId])
                                          + ProjectionTdsScripts.updateTds3 + EasyPay.Users.CompanyID;
                         DataTable before = tt.ExecuteDataTable(beforeSql, out tt.Err);
+                        str = ProjectionTdsScripts.updateTds;
 
                         for (int k2 = 0; k2 < tableFormula.Rows.Count; k2++)
                         {
@@ -365,6 +366,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     DataTable before = tt.ExecuteDataTable(beforeSql, out tt.Err);
                     if (tt.checkloginexist(checkSql, out errorstring))
                     {
+                        empList = string.Empty;
                         for (int k2 = 0; k2 < tableFormula.Rows.Count; k2++)
                         {
                             if (Conversion.C.Str(ht[Constants.ProjectionConstants.tdsOption]) == ProjectionTdsScripts.projected)
