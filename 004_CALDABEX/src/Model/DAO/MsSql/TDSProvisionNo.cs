@@ -113,7 +113,7 @@ namespace CALDABEX.Model.DAO.MsSql
                              "	DeductorType = " + SqlText(Hash[arrangementType]) + ", " +
                              "	Frequency1 = " + SqlText(Hash[frequency1]) + ", " +
                              "	Frequency2 = " + SqlText(Hash[frequency2]) + " " +
-                             " where provisionnumber=" + (Hash[rProvisionNumber]).Int() + " and financialyear=" + (Hash[rFinancialYear]).Int();
+                             " where provisionnumber=" + (Hash[rProvisionNumber]).Int() + " and financialyear=" + (Hash[rFinancialYear]).Int() + " and companyid=" + EasyPay.Users.CompanyID;
                     // Appends a select of the existing id, so the scalar read in InsertData
                     // returns that id as it does for an insert.
                     sqlstr = sqlstr + "  select " + rdt.Rows[0]["provisionnoid"].Str() + ";";
@@ -126,7 +126,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     sqlstr = "Update masterytd1 set " +
                              "	DDOPANHOLDERNAME" + ((Hash[qrnew]).Int() - 1) + " = " + SqlText(Hash[ddohold]) + ", " +
                              "	DDOName" + ((Hash[qrnew]).Int() - 1) + " = " + SqlText(Hash[ddoName]) + " " +
-                             " where provisionnumber=" + (Hash[rProvisionNumber]).Int() + " and financialyear=" + (Hash[rFinancialYear]).Int();
+                             " where provisionnumber=" + (Hash[rProvisionNumber]).Int() + " and financialyear=" + (Hash[rFinancialYear]).Int() + " and companyid=" + EasyPay.Users.CompanyID;
                     sqlstr = sqlstr + "  select " + rdt.Rows[0]["provisionnoid"].Str() + ";";
                 }
             }
