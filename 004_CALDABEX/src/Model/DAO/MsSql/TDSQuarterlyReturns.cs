@@ -72,7 +72,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     {
                         InPayId = InPayId + "," + Conversion.C.Str(dt.Rows[i]["INPAY_ID"]) + "";
                     }
-                    string inpayids = InPayId.TrimEnd('+');
+                    string inpayids = InPayId.TrimStart(',');
 
                     if (inpayids == string.Empty)
                     {
@@ -113,7 +113,7 @@ namespace CALDABEX.Model.DAO.MsSql
                                             int chaID = Conversion.C.Int(chaIDs[i]);
                                             if (chaID > 0)
                                             {
-                                                DataRow[] drs = dtResults.Select(QueryText.QUERY_WHERE + QueryColumn.RESULT_CRM_SEQ_NO + " = " + chaID);
+                                                DataRow[] drs = dtResults.Select(QueryColumn.RESULT_CRM_SEQ_NO + " = " + chaID);
                                                 if (drs != null && drs.Length > 0)
                                                 {
                                                     manual = manual + "," + Conversion.C.Str(drs[0]["INPAY_ID"]) + "";
@@ -122,7 +122,7 @@ namespace CALDABEX.Model.DAO.MsSql
                                         }
                                     }
                                     bool blleaf;
-                                    manual = manual.TrimEnd('+');
+                                    manual = manual.TrimStart(',');
                                     blleaf = false;
                                     if (manual == string.Empty)
                                     {
@@ -163,11 +163,11 @@ namespace CALDABEX.Model.DAO.MsSql
                     sel_query += QueryStrings.QueryChallanDetailsQueryLastLine;
 
                     DataSet dsChallan = tv.ExecuteDataSet(sel_query, out error);
-                    if (dsChallan.Tables[0] != null)
+                    if (dsChallan != null && dsChallan.Tables.Count > 0)
                     {
                         dsChallan.Tables[0].TableName = QueryName.DEDUCTER_TABLE;
 
-                        if (dsChallan.Tables[1] != null)
+                        if (dsChallan.Tables.Count > 1)
                         {
                             dsChallan.Tables[1].TableName = QueryName.CHALLAN_TABLE;
                         }
@@ -175,7 +175,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         {
                             dsChallan.Tables.Add(QueryName.CHALLAN_TABLE);
                         }
-                        if (dsChallan.Tables[2] != null)
+                        if (dsChallan.Tables.Count > 2)
                         {
                             dsChallan.Tables[2].TableName = QueryName.DEDUCTEE_TABLE;
                         }
@@ -183,7 +183,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         {
                             dsChallan.Tables.Add(QueryName.DEDUCTEE_TABLE);
                         }
-                        if (dsChallan.Tables[3] != null)
+                        if (dsChallan.Tables.Count > 3)
                         {
                             dsChallan.Tables[3].TableName = QueryName.SUMMARY_TABLE;
                         }
@@ -227,8 +227,8 @@ namespace CALDABEX.Model.DAO.MsSql
                         dr["InCreditOfNegativeSalary"] = 1;
                         bool blharvest = false;
                         // take credit from last to above
-                        DataRow[] drseltemp = dtRawDeductee.Select(QueryText.QUERY_WHERE + QueryColumn. PAN_DEDUCTEE_ID + "=" + PanDeducteeId + " AND "
-                            + QueryColumn. PAYMENT_YEAR_ID + " < " + PayYearId + " order by Payment_Year_Id desc");
+                        DataRow[] drseltemp = dtRawDeductee.Select(QueryColumn. PAN_DEDUCTEE_ID + "=" + PanDeducteeId + " AND "
+                            + QueryColumn. PAYMENT_YEAR_ID + " < " + PayYearId, "Payment_Year_Id desc");
                         if (drseltemp != null && drseltemp.Length > 0)
                         {
                             blharvest = true;
@@ -259,7 +259,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         }
                         if (!(dcAmt == 0 && blharvest))// iff not seized completely OR no harvest at all
                         {
-                            drseltemp = dtRawDeductee.Select(QueryText.QUERY_WHERE + QueryColumn.PAN_DEDUCTEE_ID + "=" + PanDeducteeId);
+                            drseltemp = dtRawDeductee.Select(QueryColumn.PAN_DEDUCTEE_ID + "=" + PanDeducteeId);
                             if (drseltemp != null && drseltemp.Length > 0)
                             {
                                 for (int j = 0; j < drseltemp.Length; j++)
