@@ -55,7 +55,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 }
                 else if (EasyPay.Conversion.C.Str(hsh["SQ"]) == "31")
                 {
-                    string SQL = "Select *from Companypayslabmaster Where TDSSlabYearID=" + EasyPay.Conversion.C.Int(hsh["YearID"]) + " and TDSYearID=" + EasyPay.Conversion.C.Int(hsh["FinalYearID"]) + "";
+                    string SQL = "Select *from Companypayslabmaster Where TDSSlabYearID=" + EasyPay.Conversion.C.Int(hsh["YearID"]) + " and TDSYearID=" + EasyPay.Conversion.C.Int(hsh["FinalYearID"]) + " and CompanyID=" + EasyPay.Users.CompanyID;
                     return tx.ExecuteDataTable(SQL, out errMsg);
                 
                 }
