@@ -51,6 +51,7 @@ namespace CALDABEX.Model.DAO
                     + EasyPay.Conversion.C.Int(hsh["TDSID"]) + "," + EasyPay.Conversion.C.Int(hsh["DeductorCount"]) + "," + EasyPay.Conversion.C.Flt(hsh["Remarks"]) + ",'" + EasyPay.Conversion.C.Str(hsh["Status"]).Replace("'", "''") + "',"
                     + EasyPay.Conversion.C.Dbl(hsh["ChallanAmount"]) + "," + EasyPay.Conversion.C.Dbl(hsh["CommercialTax"]) + "," + EasyPay.Conversion.C.Dbl(hsh["EducationCess1"]) + "," + EasyPay.Conversion.C.Dbl(hsh["InterestEE"]) + ","
                     + EasyPay.Conversion.C.Dbl(hsh["AuthorisedBankBranchScrollNo"]) + "," + EasyPay.Conversion.C.Dbl(hsh["MIN_TIN_No"]) + "," + EasyPay.Conversion.C.Dbl(hsh["PRN_No"]) + "," + EasyPay.Conversion.C.Dbl(hsh["ChallanCount"]) + ")";
+            querystring += " declare @ChallanID numeric(38,0) set @ChallanID = SCOPE_IDENTITY()";
 
             DataTable dStore = (DataTable)(System.Web.HttpContext.Current.Session["ChallanForm"]);
             if (dStore != null)               //tbChallanDetail
@@ -62,7 +63,7 @@ namespace CALDABEX.Model.DAO
                         if (EasyPay.Conversion.C.Dbl(dStore.Rows[i]["TotalTax"]) > 0)
                         {
                             querystring += " insert into tbChallanDetail(CompanyID,InternalID,SrNo,MinorHead,MajorHead,TaxDeducted,Surcharge,EducationCess,Interest)values("
-                            + " " + EasyPay.Users.CompanyID + ",IDENT_CURRENT('ITChallanTabTransactions')," + EasyPay.Conversion.C.Int(dStore.Rows[i]["SrNo"]) + ",'" + EasyPay.Conversion.C.Str(dStore.Rows[i]["MinorHead"]).Replace("'", "''") + "','" + EasyPay.Conversion.C.Str(dStore.Rows[i]["MajorHead"]).Replace("'", "''") + "'," + EasyPay.Conversion.C.Dbl(dStore.Rows[i]["TotalTax"]) + ","
+                            + " " + EasyPay.Users.CompanyID + ",@ChallanID," + EasyPay.Conversion.C.Int(dStore.Rows[i]["SrNo"]) + ",'" + EasyPay.Conversion.C.Str(dStore.Rows[i]["MinorHead"]).Replace("'", "''") + "','" + EasyPay.Conversion.C.Str(dStore.Rows[i]["MajorHead"]).Replace("'", "''") + "'," + EasyPay.Conversion.C.Dbl(dStore.Rows[i]["TotalTax"]) + ","
                             + EasyPay.Conversion.C.Dbl(dStore.Rows[i]["Surcharge"]) + "," + EasyPay.Conversion.C.Dbl(dStore.Rows[i]["Cess"]) + "," + EasyPay.Conversion.C.Dbl(dStore.Rows[i]["Interest"]) + ")";
                             querystring += " ";
                         }
