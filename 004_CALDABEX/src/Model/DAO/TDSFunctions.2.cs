@@ -437,7 +437,8 @@ namespace CALDABEX.Model.DAO
                 // even when the report row is skipped.
                 if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX16]).ToUpper() == Constants.MAX89.ToUpper()
                     || Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX16]).ToUpper() == Constants.MAX90.ToUpper()
-                    || Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX16]).ToUpper() == Constants.MAX82.ToUpper())
+                    || Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX16]).ToUpper() == Constants.MAX82.ToUpper()
+                    || Conversion.C.Str(dr3[Constants.MAX16]).ToUpper() == Constants.MAX82.ToUpper())
                 {
                     dtblReport.Rows.Add(dr3);
                 }
@@ -484,9 +485,8 @@ namespace CALDABEX.Model.DAO
                     {
                         // With the second flag, the net amount minus the exempt amount is added to
                         // gross, with a negative result clamped to 0. The exempt amount is read
-                        // from dtblReport's default view at index i, which is the loop index over
-                        // the exempt-heads table and not this row's own index.
-                        _grandTotalIncome = _grandTotalIncome + CALDABEX.Mst.CommonFunctions.CheckNegative(Conversion.C.Dbl(dr3[Constants.MAX87]) - Conversion.C.Dbl(dtblReport.DefaultView[i][Constants.MAX88]));
+                        // from this head's own report row.
+                        _grandTotalIncome = _grandTotalIncome + CALDABEX.Mst.CommonFunctions.CheckNegative(Conversion.C.Dbl(dr3[Constants.MAX87]) - Conversion.C.Dbl(dr3[Constants.MAX88]));
                     }
                 }
                 // rowNo advances for every head, including heads whose report row was not added.
