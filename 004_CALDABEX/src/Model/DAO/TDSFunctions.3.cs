@@ -169,9 +169,6 @@ namespace CALDABEX.Model.DAO
                 rowTemp["rep"] = Conversion.C.Dbl(dtbDeduction.Rows[count]["rep"]);
                 rowTemp["font"] = dtbDeduction.Rows[count]["font"];
                 rowTemp["fcolor"] = DBNull.Value;
-                rowTemp["con2"] = DBNull.Value;
-                rowTemp["con2"] = DBNull.Value;
-                rowTemp["font"] = DBNull.Value;
                 // ReportDesign receives the current ReportRows before it is incremented, so each
                 // row is formatted with its own position in the report.
                 ReportDesign(rowTemp, false, false, ReportRows);
