@@ -390,7 +390,7 @@ namespace CALDABEX.Model.DAO
 			dblGratuityLmt = GetMaxOrderPrioityAmount(dsSalaryData.Tables["EmployeeStructure"],"GratuityLmt",Conversion.C.Str(hsh["calculationprofiledetail"]));
 			DataTable dtEmpDetails = dsSalaryData.Tables["EmployeeDetails"];
 
-			dblGratuityLmt = GetMaxOrderPrioityAmount(dsSalaryData.Tables["EmployeeStructure"],"LeaveEncashmentLmt",Conversion.C.Str(hsh["calculationprofiledetail"]));
+			dblGratuityLmt = GetMaxOrderPrioityAmount(dsSalaryData.Tables["EmployeeStructure"],"GratuityLmt",Conversion.C.Str(hsh["calculationprofiledetail"]));
 			if(Conversion.C.Bool(hsh["IsEmpTaxPayment"]) && dblGratuityLmt<=0)
 			{
 				double dblGratuityReceived = 0;
