@@ -397,11 +397,11 @@ namespace CALDABEX.Model.DAO
                             lb = lb + 1;
 
                             double dRebate = 0;
+                            double dRebateHigher = 0;
                             TaxOnIncome = TaxOnTotalIncome(ds.Tables["AdditionalInformation"], TotalIncome, ds, out dRebate);
-                            // The second call overwrites dRebate. The rebate shown on the
-                            // certificate therefore belongs to the second-option income, not to
-                            // TotalIncome.
-                            TaxOnIncomeHigher = TaxOnTotalIncome(ds.Tables["AdditionalInformation"], TotalIncomeHigher, ds, out dRebate);
+                            // The second call writes its rebate to its own variable. The rebate
+                            // shown on the certificate therefore belongs to TotalIncome.
+                            TaxOnIncomeHigher = TaxOnTotalIncome(ds.Tables["AdditionalInformation"], TotalIncomeHigher, ds, out dRebateHigher);
 
                             drHeader = dtResult.NewRow();
                             drHeader["Fields"] = "Tax on Total Income";
