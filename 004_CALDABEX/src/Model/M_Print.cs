@@ -76,8 +76,14 @@ namespace CALDABEX.Model
                     {
                         // The actual request settings are stored in session under the key given in
                         // the incoming hash. If that entry was cleared, Hash1 is null and the
-                        // lookups below throw.
+                        // load ends with an error result.
                         HybridDictionary Hash1 = (HybridDictionary)System.Web.HttpContext.Current.Session[Conversion.Str(Hash[TDSConstants.TDSSessionValue])];
+                        if (Hash1 == null)
+                        {
+                            Message = HRMessages.MsgFetchDataFailure;
+                            ResultType = Enums.Result.Error;
+                            return;
+                        }
                        
 
                         if (Conversion.Str(Hash1[QueryConstants.ManipulationType]) == ManipulationType.GetConfigData)
