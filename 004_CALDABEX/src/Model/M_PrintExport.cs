@@ -167,7 +167,7 @@ namespace CALDABEX.Model
                             ReportDocument rpt = new ReportDocument();
 
                             // GetReportFile throws if ReportPath resolves outside ~/Rpt/. That
-                            // exception is caught below, and zipping still runs on the folder.
+                            // exception is caught below, and zipping is skipped when no folder exists.
                             rpt.Load(GetReportFile(reportPath));
 
                             EntityProgStatus esr = null;
@@ -279,7 +279,7 @@ namespace CALDABEX.Model
                                         tempPath = path + @"/" + ((Conversion.Str(dt.Rows[k]["Scale"]).Trim() == string.Empty) ? string.Empty : (Conversion.Str(dt.Rows[k]["Scale"]).Trim() + "_")) + Conversion.Str(dt.Rows[k]["EmpCode"]).Trim() + "_" + AppManager.AccountingYear.Replace("/", string.Empty) + "_Mail";
                                     }
 
-                                    diskOpts.DiskFileName = tempPath;
+                                    diskOpts.DiskFileName = tempPath + ".pdf";
                                     // The report's own ExportOptions object is changed in place.
                                     // Assigning the new exportOpts created above has no effect on
                                     // the report.
@@ -300,15 +300,19 @@ namespace CALDABEX.Model
                         }
                         catch (Exception ex)
                         {
-                            // Export errors are caught here and not reported. ResultType then
-                            // depends only on ExcMessage from the select.
+                            // Export errors are caught here and reported as an error result.
                             string _Message = ex.Message.ToString();
+                            Message = "Err_01";
+                            ResultType = Enums.Result.Error;
                         }
                         #endregion Report Generation and Zipping....
 
                         // The zip path is returned to the caller in Hash["ZipPath"]. It is set
                         // even when the export failed partway.
-                        Hash["ZipPath"] = ZipUserData(path);
+                        if (Directory.Exists(path))
+                        {
+                            Hash["ZipPath"] = ZipUserData(path);
+                        }
 
                     }
 
