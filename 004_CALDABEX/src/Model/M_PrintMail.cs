@@ -115,6 +115,13 @@ namespace CALDABEX.Model
 
                         Hash["CRUD"] = "SendPaySlip";
 
+                        if (!Conversion.IsEmpty(ExcMessage))
+                        {
+                            Message = "Err_01";
+                            ResultType = Enums.Result.Error;
+                            return;
+                        }
+
                         IDao dao1 = (IDao)ObjectFactory.CreateObject(sDaoName);
                         // The master data is read from a fixed session key. It is null unless an
                         // earlier step stored a DSReports under it.
@@ -178,7 +185,7 @@ namespace CALDABEX.Model
                         ResultType = Enums.Result.Success;
                     }
 
-                    // An error from the challan select is reported even though the branch above
+                    // An error from the select is reported even though the branch above
                     // already set Success.
                     if (!Conversion.IsEmpty(ExcMessage))
                     {
