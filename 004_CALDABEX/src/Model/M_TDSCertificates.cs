@@ -67,8 +67,8 @@ namespace CALDABEX.Model
                     if (Conversion.Str(Hash["CRUD"]) == "Insert")
                     {
                         DataSource = dao.InsertData(Hash, out ExcMessage);
-                        // Success is set regardless of ExcMessage, because this path never checks
-                        // ExcMessage.
+                        // Success is set here and replaced by Error below when ExcMessage is
+                        // not empty.
                         ResultType = Enums.Result.Success;
                     }
 
@@ -76,6 +76,12 @@ namespace CALDABEX.Model
                     {
                         DataSource = dao.InsertData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                    }
+
+                    if (!Conversion.IsEmpty(ExcMessage))
+                    {
+                        Message = "Err_01";
+                        ResultType = Enums.Result.Error;
                     }
 
 
