@@ -62,6 +62,11 @@ namespace CALDABEX.Model
                         // consulted.
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                        if (!C.IsEmpty(ExcMessage))
+                        {
+                            Message = Messages.m_stringOperationFailed;
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                 }
             }
