@@ -60,10 +60,14 @@ namespace CALDABEX.Model
                             // the request has no lot yet; on update it is APPDECL_LOT. C.Int turns
                             // APPDECL_YEAR into the module suffix.
                             Audit.WriteAuditWithFromCondn((C.Str(Hash["APPDECL_LOT"]) == string.Empty) ? C.Str(DataSource) : C.Str(Hash["APPDECL_LOT"]), Messages.m_stringMenuTDSdeclaration, C.Str(Hash["APPDECLARATION_EMPLOYEE_ID"]), null, p_mode, EasyPay.Core.AuditController.AuditTypes.TDSDeclarationList, string.Empty, Messages.m_stringModule + C.Int(Hash["APPDECL_YEAR"]));
+                            ResultType = Enums.Result.Success;
                         }
-                        // Success is set even when ExcMessage is non-empty; only the audit entry
-                        // is skipped.
-                        ResultType = Enums.Result.Success;
+                        else
+                        {
+                            // A non-empty ExcMessage marks the save as failed and skips the audit entry.
+                            Message = Messages.m_stringOperationFailed;
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                 }
             }
