@@ -54,6 +54,11 @@ namespace CALDABEX.Model
                         dao = (IDao)ObjectFactory.CreateObject("TDSDeclarationProjectionSetting");
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                        if (!C.IsEmpty(ExcMessage))
+                        {
+                            Message = Messages.m_stringOperationFailed;
+                            ResultType = Enums.Result.Error;
+                        }
                         if (ExcMessage == string.Empty)
                         {
                             // The audit key is the value UpdateData returned, converted with
