@@ -54,6 +54,11 @@ namespace CALDABEX.Model
                             // the from-condition.
                             Audit.WriteAuditWithFromCondn(C.Str(Hash["APPDECL_YEAR"]), Messages.m_stringMenuTDSdeclaration, C.Str(Hash["APPDECLARATION_EMPLOYEE_ID"]), null, Enums.CRUDMode.Update, EasyPay.Core.AuditController.AuditTypes.TDSDeclarationRentFreeAcc, string.Empty, Messages.m_stringModule + C.Int(Hash["APPDECL_YEAR"]));
                         }
+                        if (!C.IsEmpty(ExcMessage))
+                        {
+                            Message = Messages.m_stringOperationFailed;
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                 }
             }
