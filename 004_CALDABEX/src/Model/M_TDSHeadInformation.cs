@@ -60,9 +60,15 @@ namespace CALDABEX.Model
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSHEADINFORMATIONDAO); //'Dao
                         this.DataSource = dao.InsertData((object)this.Hash, out this.ExcMessage);
-                        // Success is set without checking ExcMessage, so a failed insert still
-                        // reports success here.
+                        // Success is set first and replaced with failure when ExcMessage is not
+                        // empty.
                         this.ResultType = Enums.Result.Successfull;
+
+                        if (Conversion.C.IsEmpty(this.ExcMessage) != true)
+                        {
+                            this.Message = Resource.G_UPDATEFAILED;
+                            this.ResultType = Enums.Result.Fail;
+                        }
                     }
                 }
             }
