@@ -71,15 +71,30 @@ namespace CALDABEX.Model
                             this.DataSource = dao.UpdateData((object)this.Hash, out this.ExcMessage);
                         }
 
-                        // Save reports success without looking at ExcMessage; callers must inspect
-                        // it themselves.
-                        this.ResultType = Enums.Result.Successfull;
+                        // Save reports failure when the DAO returns a message in ExcMessage.
+                        if (Conversion.C.IsEmpty(this.ExcMessage) != true)
+                        {
+                            this.Message = Resource.G_UPDATEFAILED;
+                            this.ResultType = Enums.Result.Fail;
+                        }
+                        else
+                        {
+                            this.ResultType = Enums.Result.Successfull;
+                        }
                     }
                     else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "UPDATE ENCASHMENT")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSINFORMATIONMONTHLYDAO); //'Dao
                         this.DataSource = dao.UpdateData((object)this.Hash, out this.ExcMessage);
-                        this.ResultType = Enums.Result.Successfull;
+                        if (Conversion.C.IsEmpty(this.ExcMessage) != true)
+                        {
+                            this.Message = Resource.G_UPDATEFAILED;
+                            this.ResultType = Enums.Result.Fail;
+                        }
+                        else
+                        {
+                            this.ResultType = Enums.Result.Successfull;
+                        }
                     }
                 }
             }
