@@ -74,6 +74,14 @@ namespace CALDABEX.Model
                         this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
+
+                    // A non-empty ExcMessage overrides any success set above.
+                    if (Conversion.C.IsEmpty(this.ExcMessage) != true)
+                    {
+                        this.Message = Resource.G_UPDATEFAILED;
+                        this.ResultType = Enums.Result.Fail;
+                        return;
+                    }
                 }
             }
         }
