@@ -67,6 +67,13 @@ namespace CALDABEX.Model
                     dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSSAVEPROJECTIONDAO);
                     this.DataSource = dao.InsertData((object)this.Hash, out this.ExcMessage);             
                         
+                    if (Conversion.C.IsEmpty(this.ExcMessage) != true)
+                    {
+                        this.Message = Resource.G_SAVENOT;
+                        this.ResultType = Enums.Result.Fail;
+                        return;
+                    }
+
                     //'Save History in Audit Log
                     if (this.Hash.Contains(Resource.G_OLDVIEW) == true && (Conversion.C.IsBlank(this.Hash[Resource.G_OLDVIEW]) != true))
                     {
