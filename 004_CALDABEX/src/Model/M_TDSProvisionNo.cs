@@ -55,9 +55,15 @@ namespace CALDABEX.Model
 
                     if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "SAVE_PROVISION")
                     {
-                        // SAVE_PROVISION reports success without checking ExcMessage.
+                        // SAVE_PROVISION reports success unless ExcMessage is filled.
                         this.DataSource = dao.InsertData((object)this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
+
+                        if (Conversion.C.IsEmpty(this.ExcMessage) != true)
+                        {
+                            this.Message = Resource.G_UPDATEFAILED;
+                            this.ResultType = Enums.Result.Fail;
+                        }
                     }
                 }
             }
