@@ -299,7 +299,7 @@ namespace CALDABEX.Model
                             Hash["MTABLE"] = "TDS_TransactionDocumentSubType";
                             Hash["DocumentDisplayName"] = "Certificate_Part_A_LIST";
                             Hash["MKEYS"] = "DSPAN == \"" + Conversion.C.Str(Hash["PEmployeePAN"]) + "\" ";
-                            dao = (IDao)ObjectFactory.CreateObject("InsertDS_Details");
+                            dao = (IDao)ObjectFactory.CreateObject("EasyPay.Model.DAO.CommonDAO");
                             // The legacy attribute string has to be fetched before MID changes; it
                             // is stored later as LegacyAttributeString.
                             string Legacystring = (string)dao.SelectObject(this.Hash, out this.ExcMessage);
