@@ -18,10 +18,10 @@ namespace CALDABEX.Utils
             if (monthName == "JANUARY") return AppManager.EndYear + "-01-01";
             else if (monthName == "FEBRUARY")
             {
-                if (DateTime.IsLeapYear(AppManager.EndYear)) return AppManager.EndYear + "-02-28";
-                else return AppManager.EndYear + "-02-28";
+                if (DateTime.IsLeapYear(AppManager.EndYear)) return AppManager.EndYear + "-02-01";
+                else return AppManager.EndYear + "-02-01";
             }
-            else if (monthName == "MARCH") return AppManager.EndYear + "-03-31";
+            else if (monthName == "MARCH") return AppManager.EndYear + "-03-01";
             else if (monthName == "APRIL") return AppManager.StartYear + "-04-01";
             else if (monthName == "MAY") return AppManager.StartYear + "-05-01";
             else if (monthName == "JUNE") return AppManager.StartYear + "-06-01";
@@ -41,12 +41,12 @@ namespace CALDABEX.Utils
                 if (DateTime.IsLeapYear(AppManager.EndYear)) return AppManager.EndYear + "-02-29";
                 else return AppManager.EndYear + "-02-28";
             }
-            else if (monthName == "MARCH") return AppManager.EndYear + "-03-30";
+            else if (monthName == "MARCH") return AppManager.EndYear + "-03-31";
             else if (monthName == "APRIL") return AppManager.StartYear + "-04-30";
             else if (monthName == "MAY") return AppManager.StartYear + "-05-31";
             else if (monthName == "JUNE") return AppManager.StartYear + "-06-30";
             else if (monthName == "JULY") return AppManager.StartYear + "-07-31";
-            else if (monthName == "AUGUST") return AppManager.StartYear + "-08-30";
+            else if (monthName == "AUGUST") return AppManager.StartYear + "-08-31";
             else if (monthName == "SEPTEMBER") return AppManager.StartYear + "-09-30";
             else if (monthName == "OCTOBER") return AppManager.StartYear + "-10-31";
             else if (monthName == "NOVEMBER") return AppManager.StartYear + "-11-30";
