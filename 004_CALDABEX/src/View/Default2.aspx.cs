@@ -42,6 +42,7 @@ namespace CALDABEX.View {
         protected void Page_Load(object sender, EventArgs e) {
             if (!CALDABEX.Model.DAO.TDSFunctions.checkIfAllowed(this.EmpID)) {
                 ShowMessage(ActionMessage1, Enums.Result.Failure, "All good, but you can not update salary", "All good, but you can not update salary", string.Empty);
+                btnSave.Visible = false;
                 return;
             }
             aci = new C_Default(this);
