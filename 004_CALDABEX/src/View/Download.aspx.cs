@@ -47,6 +47,14 @@ namespace CALDABEX.View
                 string fileName = Path.GetFileName(file);
                 if (!File.Exists(file))
                     return;
+                // Only files in the folders under the application (Data, UserData, mail logs)
+                // are sent; not the application root itself (configuration) nor bin.
+                string appDir = Path.GetFullPath(HttpRuntime.AppDomainAppPath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                file = Path.GetFullPath(file);
+                string fileDir = Path.GetDirectoryName(file) + Path.DirectorySeparatorChar;
+                if (!fileDir.StartsWith(appDir, StringComparison.OrdinalIgnoreCase) || fileDir.Length == appDir.Length
+                    || fileDir.StartsWith(appDir + "bin" + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
+                    return;
                 Response.ClearContent();
                 Response.ClearHeaders();
                 Response.AddHeader("Content-Disposition", "attachment;filename="
