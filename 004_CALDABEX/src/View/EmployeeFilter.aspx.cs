@@ -11,6 +11,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using System.Collections.Specialized;
+using System.Text.RegularExpressions;
 
 
 using Helper;
@@ -356,7 +357,7 @@ namespace CALDABEX.View
             {
                 para = CreateData(true, null);
             }
-            else if (cboSelectedOptions.SelectedValue == "Expand" && ((Telerik.Web.UI.ControlItem)pbarEmployees.Items[0]).Value != Constants.A_SINGLE_QUOTE)
+            else if (cboSelectedOptions.SelectedValue == "Expand" && ((StateManagedCollection)pbarEmployees.Items).Count > 0 && ((Telerik.Web.UI.ControlItem)pbarEmployees.Items[0]).Value != Constants.A_SINGLE_QUOTE)
             {
                 para = CreateData(true, pbarEmployees);
             }
@@ -376,7 +377,7 @@ namespace CALDABEX.View
 
             SessionValue.SetSessionValue(Key, pController.DataModel.DataSource);
             SessionValue.SetSessionValue(Key + "Code", Conversion.C.Str( Hash["IsDataExists"]));
-            if (Conversion.C.IsEmpty(ParentFunction))
+            if (Conversion.C.IsEmpty(ParentFunction) || !IsScriptName(ParentFunction))
             {
                 Window.Close(this);
             }
@@ -493,6 +494,11 @@ namespace CALDABEX.View
                 return false;
             }
 
+        }
+
+        private static bool IsScriptName(string name)
+        {
+            return Regex.IsMatch(name, @"^[A-Za-z_$][A-Za-z0-9_$]*(\.[A-Za-z_$][A-Za-z0-9_$]*)*\z");
         }
 
         public void RenderGridCols()
