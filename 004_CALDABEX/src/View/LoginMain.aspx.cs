@@ -123,7 +123,14 @@ namespace CALDABEX.View
 
             if (Request.QueryString["Mod"] != null)
             {
-                cboModule.SelectedValue = Request.QueryString["Mod"];
+                foreach (ListItem modItem in cboModule.Items)
+                {
+                    if (string.Equals(modItem.Value, Request.QueryString["Mod"], StringComparison.OrdinalIgnoreCase))
+                    {
+                        cboModule.SelectedValue = modItem.Value;
+                        break;
+                    }
+                }
                 cboModule.Visible = false;
                 lblApplication.Visible = false;
             }
