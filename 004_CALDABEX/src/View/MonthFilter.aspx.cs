@@ -51,7 +51,7 @@ namespace CALDABEX.View
 
                     if (i < 4) value = value + ValueConverter.Str(AppManager.EndYear) + "-" + i + ",";
                     if (i > 3 && i < 10) value = value + ValueConverter.Str(AppManager.StartYear) + "-" + i + ","; ;
-                    if (i > 9) value = value + ValueConverter.Str(AppManager.StartYear) + i + ",";
+                    if (i > 9) value = value + ValueConverter.Str(AppManager.StartYear) + "-" + i + ",";
 
                 }
             }
