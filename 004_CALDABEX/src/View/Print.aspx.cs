@@ -160,11 +160,11 @@ namespace CALDABEX.View
             }
             else if (format == "html4.0")
             {
-                return ExportFormatType.WordForWindows;
+                return ExportFormatType.HTML40;
             }
             else if (format == "htmlmail")
             {
-                return ExportFormatType.Excel;
+                return ExportFormatType.HTML32;
             }
             else if (format == "htmlframe")
             {
@@ -374,7 +374,7 @@ namespace CALDABEX.View
             }
             catch (Exception e)
             {
-                e.Message.ToString();
+                throw new ApplicationException(e.Message, e);
             }
         }
 
