@@ -36,7 +36,7 @@ namespace CALDABEX.View
 
 			// "~" is replaced with "&" so the client can read ProgInfo as query-string style
 			// pairs.
-			ClientScript.RegisterClientScriptBlock(this.GetType(), "myInfo", @"var ProgInfo='" + buf.Replace("~", "&") + @"';", true);
+			ClientScript.RegisterClientScriptBlock(this.GetType(), "myInfo", @"var ProgInfo='" + System.Web.HttpUtility.JavaScriptStringEncode(buf.Replace("~", "&")) + @"';", true);
 			ClientScript.RegisterClientScriptBlock(this.GetType(), "myScript", "var Percentage=" + ProgressPercentage + ";", true);
 
 			if (ProgressPercentage == 100)
