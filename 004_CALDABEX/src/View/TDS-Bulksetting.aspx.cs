@@ -241,60 +241,58 @@ namespace CALDABEX.View
                                     // instead.
                                     if (sBasic == 0)
                                     {
-                                        // The label test reads dt2's own row j, not the employee's
-                                        // row j, while the value comes from empDetail[j]. The two
-                                        // only line up when this employee's rows start at the top
-                                        // of dt2.
+                                        // The label and the value both come from the employee's
+                                        // own row j.
                                         for (int j = 12; j < 24; j++)
                                         {
                                             // When several rows carry the same label, each match
                                             // overwrites the last, so the latest matching row in
                                             // the range wins.
-                                            if (dt2.Rows[j][1].ToString() == "Basic")
+                                            if (empDetail[j][1].ToString() == "Basic")
                                             {
                                                 dt1.Rows[kk]["St_BasicAmt"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "BasicEx")
+                                            else if (empDetail[j][1].ToString() == "BasicEx")
                                             {
                                                 dt1.Rows[kk]["St_BasicTdsAmt"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "BasicDay")
+                                            else if (empDetail[j][1].ToString() == "BasicDay")
                                             {
                                                 dt1.Rows[kk]["St_BasicTdsDay"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "BasicTax")
+                                            else if (empDetail[j][1].ToString() == "BasicTax")
                                             {
                                                 dt1.Rows[kk]["St_BasicTdsTaxAmt"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "HRA")
+                                            else if (empDetail[j][1].ToString() == "HRA")
                                             {
                                                 dt1.Rows[kk]["St_HraAmt"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "HRAEx")
+                                            else if (empDetail[j][1].ToString() == "HRAEx")
                                             {
                                                 dt1.Rows[kk]["St_HraTdsFlag"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "HRADay")
+                                            else if (empDetail[j][1].ToString() == "HRADay")
                                             {
                                                 dt1.Rows[kk]["St_HraTdsAmt"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "HRATax")
+                                            else if (empDetail[j][1].ToString() == "HRATax")
                                             {
                                                 dt1.Rows[kk]["St_HraTdsDay"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "LTA")
+                                            else if (empDetail[j][1].ToString() == "LTA")
                                             {
                                                 dt1.Rows[kk]["St_HraTdsTaxAmt"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "LTAEx")
+                                            else if (empDetail[j][1].ToString() == "LTAEx")
                                             {
                                                 dt1.Rows[kk]["St_LtaAmt"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "LTATax")
+                                            else if (empDetail[j][1].ToString() == "LTATax")
                                             {
                                                 dt1.Rows[kk]["St_LtaTdsAmt"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "Bonus")
+                                            else if (empDetail[j][1].ToString() == "Bonus")
                                             {
                                                 dt1.Rows[kk]["St_LtaTdsTaxAmt"] = empDetail[j][2];
                                             }
@@ -304,51 +302,51 @@ namespace CALDABEX.View
                                     {
                                         for (int j = 0; j < 12; j++)
                                         {
-                                            if (dt2.Rows[j][1].ToString() == "Basic")
+                                            if (empDetail[j][1].ToString() == "Basic")
                                             {
                                                 dt1.Rows[kk]["St_BasicAmt"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "BasicEx")
+                                            else if (empDetail[j][1].ToString() == "BasicEx")
                                             {
                                                 dt1.Rows[kk]["St_BasicTdsAmt"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "BasicDay")
+                                            else if (empDetail[j][1].ToString() == "BasicDay")
                                             {
                                                 dt1.Rows[kk]["St_BasicTdsDay"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "BasicTax")
+                                            else if (empDetail[j][1].ToString() == "BasicTax")
                                             {
                                                 dt1.Rows[kk]["St_BasicTdsTaxAmt"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "HRA")
+                                            else if (empDetail[j][1].ToString() == "HRA")
                                             {
                                                 dt1.Rows[kk]["St_HraAmt"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "HRAEx")
+                                            else if (empDetail[j][1].ToString() == "HRAEx")
                                             {
                                                 dt1.Rows[kk]["St_HraTdsFlag"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "HRADay")
+                                            else if (empDetail[j][1].ToString() == "HRADay")
                                             {
                                                 dt1.Rows[kk]["St_HraTdsAmt"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "HRATax")
+                                            else if (empDetail[j][1].ToString() == "HRATax")
                                             {
                                                 dt1.Rows[kk]["St_HraTdsDay"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "LTA")
+                                            else if (empDetail[j][1].ToString() == "LTA")
                                             {
                                                 dt1.Rows[kk]["St_HraTdsTaxAmt"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "LTAEx")
+                                            else if (empDetail[j][1].ToString() == "LTAEx")
                                             {
                                                 dt1.Rows[kk]["St_LtaAmt"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "LTATax")
+                                            else if (empDetail[j][1].ToString() == "LTATax")
                                             {
                                                 dt1.Rows[kk]["St_LtaTdsAmt"] = empDetail[j][2];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "Bonus")
+                                            else if (empDetail[j][1].ToString() == "Bonus")
                                             {
                                                 dt1.Rows[kk]["St_LtaTdsTaxAmt"] = empDetail[j][2];
                                             }
@@ -368,51 +366,51 @@ namespace CALDABEX.View
                                     {
                                         for (int j = 12; j < 24; j++)
                                         {
-                                            if (dt2.Rows[j][1].ToString() == "Basic")
+                                            if (empDetail[j][1].ToString() == "Basic")
                                             {
                                                 dt1.Rows[kk]["St_BonusFlag"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "BasicEx")
+                                            else if (empDetail[j][1].ToString() == "BasicEx")
                                             {
                                                 dt1.Rows[kk]["St_BonusTdsAmt"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "BasicDay")
+                                            else if (empDetail[j][1].ToString() == "BasicDay")
                                             {
                                                 dt1.Rows[kk]["St_BonusTdsDay"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "BasicTax")
+                                            else if (empDetail[j][1].ToString() == "BasicTax")
                                             {
                                                 dt1.Rows[kk]["St_BonusTdsTaxAmt"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "HRA")
+                                            else if (empDetail[j][1].ToString() == "HRA")
                                             {
                                                 dt1.Rows[kk]["St_ReimbAmt"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "HRAEx")
+                                            else if (empDetail[j][1].ToString() == "HRAEx")
                                             {
                                                 dt1.Rows[kk]["St_ReimbFlag"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "HRADay")
+                                            else if (empDetail[j][1].ToString() == "HRADay")
                                             {
                                                 dt1.Rows[kk]["St_ReimbTdsAmt"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "HRATax")
+                                            else if (empDetail[j][1].ToString() == "HRATax")
                                             {
                                                 dt1.Rows[kk]["St_ReimbTdsDay"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "LTA")
+                                            else if (empDetail[j][1].ToString() == "LTA")
                                             {
                                                 dt1.Rows[kk]["St_ReimbTdsTaxAmt"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "LTAEx")
+                                            else if (empDetail[j][1].ToString() == "LTAEx")
                                             {
                                                 dt1.Rows[kk]["St_LeaveEncAmt"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "LTATax")
+                                            else if (empDetail[j][1].ToString() == "LTATax")
                                             {
                                                 dt1.Rows[kk]["St_LeaveEncTdsAmt"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "Bonus")
+                                            else if (empDetail[j][1].ToString() == "Bonus")
                                             {
                                                 dt1.Rows[kk]["St_LeaveEncTdsTaxAmt"] = empDetail[j][3];
                                             }
@@ -424,51 +422,51 @@ namespace CALDABEX.View
                                         // so only those rows are read.
                                         for (int j = 0; j < 12; j++)
                                         {
-                                            if (dt2.Rows[j][1].ToString() == "Basic")
+                                            if (empDetail[j][1].ToString() == "Basic")
                                             {
                                                 dt1.Rows[kk]["St_BonusFlag"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "BasicEx")
+                                            else if (empDetail[j][1].ToString() == "BasicEx")
                                             {
                                                 dt1.Rows[kk]["St_BonusTdsAmt"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "BasicDay")
+                                            else if (empDetail[j][1].ToString() == "BasicDay")
                                             {
                                                 dt1.Rows[kk]["St_BonusTdsDay"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "BasicTax")
+                                            else if (empDetail[j][1].ToString() == "BasicTax")
                                             {
                                                 dt1.Rows[kk]["St_BonusTdsTaxAmt"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "HRA")
+                                            else if (empDetail[j][1].ToString() == "HRA")
                                             {
                                                 dt1.Rows[kk]["St_ReimbAmt"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "HRAEx")
+                                            else if (empDetail[j][1].ToString() == "HRAEx")
                                             {
                                                 dt1.Rows[kk]["St_ReimbFlag"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "HRADay")
+                                            else if (empDetail[j][1].ToString() == "HRADay")
                                             {
                                                 dt1.Rows[kk]["St_ReimbTdsAmt"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "HRATax")
+                                            else if (empDetail[j][1].ToString() == "HRATax")
                                             {
                                                 dt1.Rows[kk]["St_ReimbTdsDay"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "LTA")
+                                            else if (empDetail[j][1].ToString() == "LTA")
                                             {
                                                 dt1.Rows[kk]["St_ReimbTdsTaxAmt"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "LTAEx")
+                                            else if (empDetail[j][1].ToString() == "LTAEx")
                                             {
                                                 dt1.Rows[kk]["St_LeaveEncAmt"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "LTATax")
+                                            else if (empDetail[j][1].ToString() == "LTATax")
                                             {
                                                 dt1.Rows[kk]["St_LeaveEncTdsAmt"] = empDetail[j][3];
                                             }
-                                            else if (dt2.Rows[j][1].ToString() == "Bonus")
+                                            else if (empDetail[j][1].ToString() == "Bonus")
                                             {
                                                 dt1.Rows[kk]["St_LeaveEncTdsTaxAmt"] = empDetail[j][3];
                                             }
@@ -478,54 +476,54 @@ namespace CALDABEX.View
                                 else if (iMonths > 0)
                                 {
                                     // The loop is bounded by the employee's own row count. The
-                                    // label still comes from dt2's row at the same index.
+                                    // label comes from the employee's own row at the same index.
                                     for (int j = 0; j < iMonths; j++)
                                     {
-                                        if (dt2.Rows[j][1].ToString() == "Basic")
+                                        if (empDetail[j][1].ToString() == "Basic")
                                         {
                                             dt1.Rows[kk]["St_BasicAmt"] = empDetail[j][2];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "BasicEx")
+                                        else if (empDetail[j][1].ToString() == "BasicEx")
                                         {
                                             dt1.Rows[kk]["St_BasicTdsAmt"] = empDetail[j][2];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "BasicDay")
+                                        else if (empDetail[j][1].ToString() == "BasicDay")
                                         {
                                             dt1.Rows[kk]["St_BasicTdsDay"] = empDetail[j][2];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "BasicTax")
+                                        else if (empDetail[j][1].ToString() == "BasicTax")
                                         {
                                             dt1.Rows[kk]["St_BasicTdsTaxAmt"] = empDetail[j][2];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "HRA")
+                                        else if (empDetail[j][1].ToString() == "HRA")
                                         {
                                             dt1.Rows[kk]["St_HraAmt"] = empDetail[j][2];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "HRAEx")
+                                        else if (empDetail[j][1].ToString() == "HRAEx")
                                         {
                                             dt1.Rows[kk]["St_HraTdsFlag"] = empDetail[j][2];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "HRADay")
+                                        else if (empDetail[j][1].ToString() == "HRADay")
                                         {
                                             dt1.Rows[kk]["St_HraTdsAmt"] = empDetail[j][2];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "HRATax")
+                                        else if (empDetail[j][1].ToString() == "HRATax")
                                         {
                                             dt1.Rows[kk]["St_HraTdsDay"] = empDetail[j][2];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "LTA")
+                                        else if (empDetail[j][1].ToString() == "LTA")
                                         {
                                             dt1.Rows[kk]["St_HraTdsTaxAmt"] = empDetail[j][2];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "LTAEx")
+                                        else if (empDetail[j][1].ToString() == "LTAEx")
                                         {
                                             dt1.Rows[kk]["St_LtaAmt"] = empDetail[j][2];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "LTATax")
+                                        else if (empDetail[j][1].ToString() == "LTATax")
                                         {
                                             dt1.Rows[kk]["St_LtaTdsAmt"] = empDetail[j][2];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "Bonus")
+                                        else if (empDetail[j][1].ToString() == "Bonus")
                                         {
                                             dt1.Rows[kk]["St_LtaTdsTaxAmt"] = empDetail[j][2];
                                         }
@@ -535,51 +533,51 @@ namespace CALDABEX.View
                                     // of columns.
                                     for (int j = 0; j < iMonths; j++)
                                     {
-                                        if (dt2.Rows[j][1].ToString() == "Basic")
+                                        if (empDetail[j][1].ToString() == "Basic")
                                         {
                                             dt1.Rows[kk]["St_BonusFlag"] = empDetail[j][3];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "BasicEx")
+                                        else if (empDetail[j][1].ToString() == "BasicEx")
                                         {
                                             dt1.Rows[kk]["St_BonusTdsAmt"] = empDetail[j][3];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "BasicDay")
+                                        else if (empDetail[j][1].ToString() == "BasicDay")
                                         {
                                             dt1.Rows[kk]["St_BonusTdsDay"] = empDetail[j][3];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "BasicTax")
+                                        else if (empDetail[j][1].ToString() == "BasicTax")
                                         {
                                             dt1.Rows[kk]["St_BonusTdsTaxAmt"] = empDetail[j][3];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "HRA")
+                                        else if (empDetail[j][1].ToString() == "HRA")
                                         {
                                             dt1.Rows[kk]["St_ReimbAmt"] = empDetail[j][3];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "HRAEx")
+                                        else if (empDetail[j][1].ToString() == "HRAEx")
                                         {
                                             dt1.Rows[kk]["St_ReimbFlag"] = empDetail[j][3];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "HRADay")
+                                        else if (empDetail[j][1].ToString() == "HRADay")
                                         {
                                             dt1.Rows[kk]["St_ReimbTdsAmt"] = empDetail[j][3];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "HRATax")
+                                        else if (empDetail[j][1].ToString() == "HRATax")
                                         {
                                             dt1.Rows[kk]["St_ReimbTdsDay"] = empDetail[j][3];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "LTA")
+                                        else if (empDetail[j][1].ToString() == "LTA")
                                         {
                                             dt1.Rows[kk]["St_ReimbTdsTaxAmt"] = empDetail[j][3];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "LTAEx")
+                                        else if (empDetail[j][1].ToString() == "LTAEx")
                                         {
                                             dt1.Rows[kk]["St_LeaveEncAmt"] = empDetail[j][3];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "LTATax")
+                                        else if (empDetail[j][1].ToString() == "LTATax")
                                         {
                                             dt1.Rows[kk]["St_LeaveEncTdsAmt"] = empDetail[j][3];
                                         }
-                                        else if (dt2.Rows[j][1].ToString() == "Bonus")
+                                        else if (empDetail[j][1].ToString() == "Bonus")
                                         {
                                             dt1.Rows[kk]["St_LeaveEncTdsTaxAmt"] = empDetail[j][3];
                                         }
@@ -604,54 +602,54 @@ namespace CALDABEX.View
                                     // to 4.
                                     for (int k = 0; k < 12 && k < iMonths; k++)
                                     {
-                                        // The label sits in column 5 of dt3's row k and the value
-                                        // in column 6 of the employee's row k. As above, the last
+                                        // The label sits in column 5 and the value in column 6,
+                                        // both of the employee's row k. As above, the last
                                         // matching label wins.
-                                        if (dt3.Rows[k][5].ToString() == "Basic")
+                                        if (empDetail[k][5].ToString() == "Basic")
                                         {
                                             dt1.Rows[kk]["St_HraPer"] = empDetail[k][6];
                                         }
-                                        else if (dt3.Rows[k][5].ToString() == "BasicEx")
+                                        else if (empDetail[k][5].ToString() == "BasicEx")
                                         {
                                             dt1.Rows[kk]["St_HraMetro"] = empDetail[k][6];
                                         }
-                                        else if (dt3.Rows[k][5].ToString() == "BasicDay")
+                                        else if (empDetail[k][5].ToString() == "BasicDay")
                                         {
                                             dt1.Rows[kk]["St_HraRent"] = empDetail[k][6];
                                         }
-                                        else if (dt3.Rows[k][5].ToString() == "BasicTax")
+                                        else if (empDetail[k][5].ToString() == "BasicTax")
                                         {
                                             dt1.Rows[kk]["St_HraRentPer"] = empDetail[k][6];
                                         }
-                                        else if (dt3.Rows[k][5].ToString() == "HRA")
+                                        else if (empDetail[k][5].ToString() == "HRA")
                                         {
                                             dt1.Rows[kk]["St_HraTdsDur"] = empDetail[k][6];
                                         }
-                                        else if (dt3.Rows[k][5].ToString() == "HRAEx")
+                                        else if (empDetail[k][5].ToString() == "HRAEx")
                                         {
                                             dt1.Rows[kk]["St_LtaBlkAmt1"] = empDetail[k][6];
                                         }
-                                        else if (dt3.Rows[k][5].ToString() == "HRADay")
+                                        else if (empDetail[k][5].ToString() == "HRADay")
                                         {
                                             dt1.Rows[kk]["St_LtaBlkAmt2"] = empDetail[k][6];
                                         }
-                                        else if (dt3.Rows[k][5].ToString() == "HRATax")
+                                        else if (empDetail[k][5].ToString() == "HRATax")
                                         {
                                             dt1.Rows[kk]["St_LtaCurDesc1"] = empDetail[k][6];
                                         }
-                                        else if (dt3.Rows[k][5].ToString() == "LTA")
+                                        else if (empDetail[k][5].ToString() == "LTA")
                                         {
                                             dt1.Rows[kk]["St_LtaCurDesc2"] = empDetail[k][6];
                                         }
-                                        else if (dt3.Rows[k][5].ToString() == "LTAEx")
+                                        else if (empDetail[k][5].ToString() == "LTAEx")
                                         {
                                             dt1.Rows[kk]["St_LtaTdsDur"] = empDetail[k][6];
                                         }
-                                        else if (dt3.Rows[k][5].ToString() == "LTATax")
+                                        else if (empDetail[k][5].ToString() == "LTATax")
                                         {
                                             dt1.Rows[kk]["St_BonusTdsDur"] = empDetail[k][6];
                                         }
-                                        else if (dt3.Rows[k][5].ToString() == "Bonus")
+                                        else if (empDetail[k][5].ToString() == "Bonus")
                                         {
                                             dt1.Rows[kk]["St_ReimbTdsDur"] = empDetail[k][6];
                                         }
