@@ -143,7 +143,7 @@ namespace CALDABEX.View
 		{
 
             //start of customized view code
-			if(((Telerik.Web.UI.RadToolBarButton)e.Item).CommandName == "DELETE")
+			if(((Telerik.Web.UI.RadToolBarButton)e.Item).CommandName == "DELETE" && this.dgData.SelectedItems.Count > 0)
 			{
 				this.Hash = new HybridDictionary();
                 this.Hash["Type"] = "DELETE";
@@ -160,7 +160,8 @@ namespace CALDABEX.View
 
 		protected void dgData_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
 		{
-			this.BindGrid();
+			if (this.ctlr != null)
+				this.BindGrid();
 		}
 	}
 }
