@@ -66,7 +66,7 @@ namespace CALDABEX.View
 
         protected override void OnPreRender(EventArgs e)
         {
-            if (!IsPostBack)
+            if (!IsPostBack && ach != null)
             {
                 LoadData();
             }
@@ -76,7 +76,7 @@ namespace CALDABEX.View
 
         protected void LoadDdlData(object sender, EventArgs e)
         {
-            if (!IsPostBack)
+            if (!IsPostBack && ach != null)
             {
                 DropDownList oDdl = ((DropDownList)sender);
 
