@@ -219,7 +219,7 @@ namespace CALDABEX.View
         {
             // Saved entries are loaded once, on first render. On postbacks the controls keep what
             // the user typed instead of being reset from storage.
-            if (!IsPostBack)
+            if (!IsPostBack && this.controller != null)
             {
                 this.LoadData();
             }
@@ -354,7 +354,7 @@ namespace CALDABEX.View
                     // example "chk0" + 4 + "Yes" gives "chk04Yes".
                     if (i < 9)
                     {
-                        declaration[i, 0] = "PayrollMonth" + (i + 1);
+                        declaration[i, 0] = Conversion.C.Str(i + 1);
                         // The checkbox state is stored as the text of its integer form, not as
                         // "True" or "False".
                         declaration[i, 1] = Conversion.C.Int(((CheckBox)FindControlRecursive(this.pnlControl, "chk0" + (i + 1) + "Yes")).Checked).ToString();
@@ -383,7 +383,7 @@ namespace CALDABEX.View
                 {
                     // Here i is 12..14, so i + 1 - 12 gives months 1..3 and i - 12 gives rows
                     // 0..2. These months are one digit, so they take the "0" pad.
-                    declaration[i - 12, 0] = "PayrollMonth" + Conversion.C.Str(i + 1 - 12);
+                    declaration[i - 12, 0] = Conversion.C.Str(i + 1 - 12);
                     declaration[i - 12, 1] = Conversion.C.Int(((CheckBox)FindControlRecursive(this.pnlControl, "chk0" + (i + 1 - 12) + "Yes")).Checked).ToString();
                     declaration[i - 12, 2] = ((DropDownList)FindControlRecursive(this.pnlControl, "ddl0" + (i + 1 - 12) + "Furnished")).SelectedValue;
                     declaration[i - 12, 3] = ((DropDownList)FindControlRecursive(this.pnlControl, "ddl0" + (i + 1 - 12) + "Owned")).SelectedValue;
