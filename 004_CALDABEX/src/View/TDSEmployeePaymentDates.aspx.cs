@@ -90,7 +90,7 @@ namespace CALDABEX.View
             else if (Quarter == 3)
             {
                 for (int i = 9; i < 12; i++)
-                    Months += MonthVal.Substring(0, 4) + (i + 1) + ",";
+                    Months += MonthVal.Substring(0, 4) + "/" + (i + 1) + ",";
             }
             else if (Quarter == 4)
             {
