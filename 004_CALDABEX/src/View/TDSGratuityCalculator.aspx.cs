@@ -46,6 +46,7 @@ namespace CALDABEX.View
         #endregion
 
         private IController c;
+        private bool saveFailed;
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -85,10 +86,11 @@ namespace CALDABEX.View
 
         void IView.Notify(string code, string message, Enums.Result result, string transactionNo)
         {
-            if (result == Enums.Result.Yes)
+            if (result != Enums.Result.Success)
             {
-                ShowMessage(this.ActionMessage1, result, code, message, transactionNo);
+                saveFailed = true;
             }
+            ShowMessage(this.ActionMessage1, result, code, message, transactionNo);
         }
 
         void IView.RenderView(object ds)
@@ -126,6 +128,8 @@ namespace CALDABEX.View
 
         protected void btnOk_Click(object sender, EventArgs e)
         {
+            if (c == null)
+                return;
 
             Hash = new System.Collections.Specialized.HybridDictionary();
             Hash[_TransactionScheme] = _DirectExec;
@@ -139,7 +143,10 @@ namespace CALDABEX.View
             Hash["SeasonalAndFactorEmploye"] = GetBoolData(chkSeasonalEst);
             Hash["GratuityGovernmentApplied"] = GetBoolData(chkGratuityApp);
 
+            saveFailed = false;
             c.Create(Hash);
+            if (saveFailed)
+                return;
 
             BasePage.Window.Close(this, "txtGratuity_DATA" + txtExempt.Text + "_StandardAbatement");
         }
