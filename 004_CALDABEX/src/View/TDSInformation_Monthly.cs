@@ -199,6 +199,9 @@ namespace CALDABEX.View {
         }
 
         protected void btnSubmit_Click(object sender, System.EventArgs e) {
+            if (this.c == null) {
+                return;
+            }
             HybridDictionary dict = new HybridDictionary();
             // A dropdown with no selection is stored as "0", so every one of the twelve keys
             // always has a value. The key-to-control pairing here mirrors LoadDataInAddMode.
