@@ -64,6 +64,8 @@ namespace CALDABEX.View {
 
         private IController c;
 
+        private bool saveFailed;
+
         public DataSet DDL_data;
 
         #endregion "Declarations..."
@@ -154,9 +156,10 @@ namespace CALDABEX.View {
         }
 
         void EasyPay.View.IView.Notify(string title, string message, Enums.Result type, string details) {
-            if (type == Enums.Result.Success) {
-                this.ShowMessage(this.ActionMessage1, type, title, message, details);
+            if (type == Enums.Result.Failed) {
+                this.saveFailed = true;
             }
+            this.ShowMessage(this.ActionMessage1, type, title, message, details);
         }
         /// <summary>
         /// Renders the view that is passed through as model.
@@ -170,16 +173,16 @@ namespace CALDABEX.View {
                 DataSet ds = (DataSet)this.c.DataModel.DataSource;
               
 
-                this.SetTextData(this.txtRetDt, ds.Tables[0].Rows[0]["xRet_dt"]);
-                // When a resign date is present, it is shown in the joining-date box instead of
-                // the join date, so the years of service are counted from that date.
+                this.SetTextData(this.txtdateofjoining, ds.Tables[0].Rows[0]["xJoin_dt"]);
+                // When a resign date is present, it is shown in the retirement-date box instead of
+                // the retirement date, so the years of service are counted up to that date.
                 if (Conversion.C.IsEmpty(ds.Tables[0].Rows[0]["xResign_dt"]))
                 {
-                    this.SetTextData(this.txtdateofjoining, ds.Tables[0].Rows[0]["xJoin_dt"]);
+                    this.SetTextData(this.txtRetDt, ds.Tables[0].Rows[0]["xRet_dt"]);
                 }
                 else
                 {
-                    this.SetTextData(this.txtdateofjoining, ds.Tables[0].Rows[0]["xResign_dt"]);
+                    this.SetTextData(this.txtRetDt, ds.Tables[0].Rows[0]["xResign_dt"]);
                 }
                     
                 // The second table may be empty. In that case the input boxes keep their blank
@@ -200,6 +203,9 @@ namespace CALDABEX.View {
         /// Saves selected data into database.
         /// </summary>
         protected void btnOk_Click(object sender, System.EventArgs e) {
+            if (this.c == null) {
+                return;
+            }
             this.Hash = new HybridDictionary();
             this.Hash[Util.Properties.ACTION_TYPE] = Util.Properties.FILL_DATA;
             this.Hash[Util.Properties.RESULT_SET_TYPE] = Util.Properties.LEAVE_ENC_SAVE_DATA;
@@ -214,6 +220,9 @@ namespace CALDABEX.View {
             this.Hash["mLeave_encas_tax_date"] = this.GetTextData(this.txtLeaveEnacashmentReceivedEarlier);
 
             this.c.Create(this.Hash);
+            if (this.saveFailed) {
+                return;
+            }
             // The closing message shows the exempt amount, even though its wording says "Taxable".
             Window.Close(this, "Taxable = " + this.txtExempt.Text + " have been updated.");
         }
