@@ -129,7 +129,7 @@ namespace CALDABEX.View
             
             Window.Execute(this, "parent.showReports('"
                     + System.Web.HttpUtility.UrlEncode(Conversion.C.Str(Hash[PageList.C_FRMCAPTION]))
-                    + "','" + parameter + "','false');", false);
+                    + "','" + System.Web.HttpUtility.JavaScriptStringEncode(parameter) + "','false');", false);
         }
 
         void PrintUtilityOffline()
@@ -146,7 +146,7 @@ namespace CALDABEX.View
 
             Window.Execute(this, "parent.showReports('"
                     + System.Web.HttpUtility.UrlEncode(Conversion.C.Str(Hash[PageList.C_FRMCAPTION]))
-                    + "','" + parameter + "','false');", false);
+                    + "','" + System.Web.HttpUtility.JavaScriptStringEncode(parameter) + "','false');", false);
         }
 
         void LoadUserSession()
