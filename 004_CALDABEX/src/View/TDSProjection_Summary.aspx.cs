@@ -274,17 +274,17 @@ namespace CALDABEX.View
                 string enameList = string.Empty;
                 for (int i = 0; i < dgData.SelectedItems.Count; i++)
                 {
-                    // Each key gets a comma in front and a closing quote after it, e.g. for keys A
-                    // and B this builds ",A',B'".
-                    enameList = enameList + "," + ((System.Collections.Hashtable)dgData.MasterTableView.DataKeyValues[dgData.SelectedItems[i].ItemIndex])[dgData.MasterTableView.ClientDataKeyNames[0]] + "'";
+                    // Each key gets a quoted separator in front of it, e.g. for keys A
+                    // and B this builds "','A','B".
+                    enameList = enameList + "','" + ((System.Collections.Hashtable)dgData.MasterTableView.DataKeyValues[dgData.SelectedItems[i].ItemIndex])[dgData.MasterTableView.ClientDataKeyNames[0]];
                 }
                 if (enameList != string.Empty)
                 {
-                    // Substring(3) assumes the first key is exactly one character long; with no
-                    // selection the list stays empty and the result is "Enames in (')".
+                    // Substring(3) removes the leading "','" separator; with no
+                    // selection the list stays empty and the result is "Enames in ('')".
                     enameList = enameList.Substring(3);
                 }
-                enameList = "Enames in ('" + enameList + ")";
+                enameList = "Enames in ('" + enameList + "')";
                 HybridDictionary Data = ReportParameters.GetReportParams(RepKey);
                 Data["TDSFlag"] = true;
                 Data["EnameList"] = enameList;
