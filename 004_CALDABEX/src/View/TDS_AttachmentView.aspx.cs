@@ -65,7 +65,7 @@ namespace CALDABEX.View
         protected void RadToolBar1_ButtonClick(object sender, RadToolBarEventArgs e)
         {
 
-            if (((RadToolBarButton)e.Item).CommandName == "01")
+            if (((RadToolBarButton)e.Item).CommandName == "01" && dgData.SelectedItems.Count > 0)
             {
                 Hash = new HybridDictionary();
                 Hash["iMode"] = "01";
