@@ -261,7 +261,7 @@ namespace CALDABEX.View
                 TextBox e_tax_regime_saving_disability = (TextBox)((TableRow)this.dgData.Items[i]).Cells[21].FindControl("e_REL_MEDI_SP");
                 records += "^" + (Conversion.C.IsBlank(e_tax_regime_saving_disability.Text) ? "0" : "'" + e_tax_regime_saving_disability.Text.Replace("'", "''") + "'");
 
-                TextBox e_particular_disability_s80u = (TextBox)((TableRow)this.dgData.Items[i]).Cells[22].FindControl("e_OTHER_DED_2");
+                TextBox e_particular_disability_s80u = (TextBox)((TableRow)this.dgData.Items[i]).Cells[22].FindControl("e_REL_MEDI_SI");
                 records += "^" + (Conversion.C.IsBlank(e_particular_disability_s80u.Text) ? "0" : "'" + e_particular_disability_s80u.Text.Replace("'", "''") + "'");
 
                 TextBox e_donation_s80qq = (TextBox)((TableRow)this.dgData.Items[i]).Cells[23].FindControl("e_REL_MEDI_T");
@@ -276,7 +276,7 @@ namespace CALDABEX.View
                 TextBox e_tax_regime_saving_donation_2 = (TextBox)((TableRow)this.dgData.Items[i]).Cells[26].FindControl("e_OTHER_DED_2");
                 records += "^" + (Conversion.C.IsBlank(e_tax_regime_saving_donation_2.Text) ? "0" : "'" + e_tax_regime_saving_donation_2.Text.Replace("'", "''") + "'");
 
-                TextBox total_other = (TextBox)((TableRow)this.dgData.Items[i]).Cells[27].FindControl("e_INS_PREM_OTHER_MCA_T");
+                TextBox total_other = (TextBox)((TableRow)this.dgData.Items[i]).Cells[27].FindControl("e_OTHER_DED_3");
                 records += "^" + (Conversion.C.IsBlank(total_other.Text) ? "0" : "'" + total_other.Text.Replace("'", "''") + "'");
 
                 CheckBox e_ft_taxation_2 = (CheckBox)((TableRow)this.dgData.Items[i]).Cells[28].FindControl("e_saving_den_mediclaim");

@@ -29,7 +29,9 @@
     <telerik:GridTemplateColumn UniqueName="e_INS_PREM_OTHER_MCA_T"><ItemTemplate><asp:TextBox ID="e_INS_PREM_OTHER_MCA_T" runat="server" /></ItemTemplate></telerik:GridTemplateColumn>
     <telerik:GridTemplateColumn UniqueName="e_INS_PREM_OTHER_MCA_P"><ItemTemplate><asp:TextBox ID="e_INS_PREM_OTHER_MCA_P" runat="server" /></ItemTemplate></telerik:GridTemplateColumn>
     <telerik:GridTemplateColumn UniqueName="e_REL_MEDI_SP"><ItemTemplate><asp:TextBox ID="e_REL_MEDI_SP" runat="server" /></ItemTemplate></telerik:GridTemplateColumn>
+    <telerik:GridTemplateColumn UniqueName="e_REL_MEDI_SI"><ItemTemplate><asp:TextBox ID="e_REL_MEDI_SI" runat="server" /></ItemTemplate></telerik:GridTemplateColumn>
     <telerik:GridTemplateColumn UniqueName="e_OTHER_DED_2"><ItemTemplate><asp:TextBox ID="e_OTHER_DED_2" runat="server" /></ItemTemplate></telerik:GridTemplateColumn>
+    <telerik:GridTemplateColumn UniqueName="e_OTHER_DED_3"><ItemTemplate><asp:TextBox ID="e_OTHER_DED_3" runat="server" /></ItemTemplate></telerik:GridTemplateColumn>
     <telerik:GridTemplateColumn UniqueName="e_REL_MEDI_T"><ItemTemplate><asp:TextBox ID="e_REL_MEDI_T" runat="server" /></ItemTemplate></telerik:GridTemplateColumn>
     <telerik:GridTemplateColumn UniqueName="e_REL_MEDI_P"><ItemTemplate><asp:TextBox ID="e_REL_MEDI_P" runat="server" /></ItemTemplate></telerik:GridTemplateColumn>
     <telerik:GridTemplateColumn UniqueName="e_OTHER_DED_1"><ItemTemplate><asp:TextBox ID="e_OTHER_DED_1" runat="server" /></ItemTemplate></telerik:GridTemplateColumn>
