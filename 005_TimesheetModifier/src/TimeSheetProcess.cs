@@ -254,6 +254,7 @@ namespace TimesheetModifier
             catch (Exception ex)
             {
                 operation.TestWorking("\r\n Error while reading Xml File: " + StrPath + " Error: " + ex.Message + "\r\n");
+                throw;
             }
         }
 
@@ -374,10 +375,10 @@ namespace TimesheetModifier
                 else if (action.ToUpper() == "D" && this.checkIfNodePresent(node, "clientcode"))
                 {
                     query = "select * from tbl_ts_timesheetrecord inner join tbl_ts_client on client_pid = client_fid where clientcode='" + ValueConverter.StrDBSafe(hybridDictionary["clientcode"]) + "'";
-                    query += "\r\n if @@rowcount <=0  \r\n";
+                    query += "\r\n if @@rowcount <=0  \r\n begin ";
                     query = query + " delete from tbl_ts_legalentities where client_fid= (select client_pid from tbl_ts_client  where clientcode='" + ValueConverter.StrDBSafe(hybridDictionary["clientcode"]) + "')";
                     query = query + " delete from tbl_ts_client where clientcode='" + ValueConverter.StrDBSafe(hybridDictionary["clientcode"]) + "'";
-                    query = query + "delete from tbl_ts_legalentities where client_fid= (select client_pid from tbl_ts_client  where clientcode='" + ValueConverter.StrDBSafe(hybridDictionary["clientcode"]) + "')";
+                    query = query + "delete from tbl_ts_legalentities where client_fid= (select client_pid from tbl_ts_client  where clientcode='" + ValueConverter.StrDBSafe(hybridDictionary["clientcode"]) + "') end ";
                 }
             }
             else if (tablename.ToLower() == "tbl_project")
@@ -562,9 +563,9 @@ namespace TimesheetModifier
                 else if (action.ToUpper() == "D" && this.checkIfNodePresent(node, "Projectcode"))
                 {
                     query = "select * from tbl_ts_timesheetrecord inner join tbl_ts_project on project_pid = project_fid where projectcode='" + ValueConverter.StrDBSafe(hybridDictionary["Projectcode"]) + "'";
-                    query += "\r\n if @@rowcount <=0  \r\n";
+                    query += "\r\n if @@rowcount <=0  \r\n begin ";
                     query = query + " delete from tbl_ts_legalentities where project_fid= (select Project_pid from tbl_ts_Project  where projectcode='" + ValueConverter.StrDBSafe(hybridDictionary["Projectcode"]) + "')";
-                    query = query + " delete from tbl_ts_project where projectcode='" + ValueConverter.StrDBSafe(hybridDictionary["Projectcode"]) + "'";
+                    query = query + " delete from tbl_ts_project where projectcode='" + ValueConverter.StrDBSafe(hybridDictionary["Projectcode"]) + "' end ";
                 }
             }
             else if (tablename.ToLower() == "tbl_activity1")
