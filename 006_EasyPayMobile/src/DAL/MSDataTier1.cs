@@ -440,7 +440,7 @@ namespace DAL
             {
                 if (newline)
                 {
-                    msg = msg.Substring(0, msg.Length - separator.Length - 1); ;
+                    msg = msg.Substring(0, msg.Length - 1); ;
                 }
                 else
                 {
@@ -486,7 +486,7 @@ namespace DAL
                     else
                     {
                         scommand.Parameters.Add(de.Key.ToString(), (SqlDbType)hshType[de.Key.ToString()]);
-                        scommand.Parameters[de.Key.ToString()].Value = null;
+                        scommand.Parameters[de.Key.ToString()].Value = DBNull.Value;
                     }
                 }
 
@@ -541,7 +541,7 @@ namespace DAL
                     }
                     else
                     {
-                        scommand.Parameters.AddWithValue(de.Key.ToString(), null);
+                        scommand.Parameters.AddWithValue(de.Key.ToString(), DBNull.Value);
                     }
                 }
 
