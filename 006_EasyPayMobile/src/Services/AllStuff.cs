@@ -47,8 +47,7 @@ namespace EasyPayMobile.Services
                 {
                     // Always resizes to exactly 512 x 384, so photos with another aspect ratio are
                     // stretched.
-                    Bitmap ImageToReturn = ResizeImage(img, 512, 384);
-
+                    using (Bitmap ImageToReturn = ResizeImage(img, 512, 384))
                     using (MemoryStream ms = new MemoryStream())
                     {
                         ImageToReturn.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
