@@ -413,6 +413,8 @@ namespace EasyPayMobile.Services
                 int CompanyID = 0;
 
 
+                if (Conversion.C.Str(xparams["DBName"]).Contains(";"))
+                    throw new ArgumentException("Invalid database name.");
                 if (EasyPay.AppManager.MultiDatabase)
                 {
                     EasyPay.AppManager.CurrentDatabase = Conversion.C.Str(xparams["DBName"]);
@@ -744,6 +746,7 @@ namespace EasyPayMobile.Services
                 UNION ALL
                 select employee_fid, CONVERT(date, logtime, 101) as attendance_date from tbl_ta_timelog
                 ) A on E.employee_pid=A.employee_fid
+                where E.company_fid = " + Users.CompanyID + @"
                 group by E.branch_fid,A.attendance_date having A.attendance_date = '"+ attDate + "')as E" +
                 " inner join tbl_branch B on E.branch_fid=B.branch_pid";
 
@@ -771,7 +774,7 @@ namespace EasyPayMobile.Services
             var res = "mycallback({\"BranchWiseDetails\":" + ser.Serialize(attList) + "})";
             HttpContext.Current.Response.Clear();
             HttpContext.Current.Response.ContentType = "application/json";
-            HttpContext.Current.Response.AddHeader("content-length", res.Length.ToString());
+            HttpContext.Current.Response.AddHeader("content-length", HttpContext.Current.Response.ContentEncoding.GetByteCount(res).ToString());
             HttpContext.Current.Response.Flush();
             HttpContext.Current.Response.Write(res);
             HttpContext.Current.ApplicationInstance.CompleteRequest();
@@ -796,6 +799,7 @@ namespace EasyPayMobile.Services
                 UNION ALL
                 select employee_fid, CONVERT(date, logtime, 101) as attendance_date from tbl_ta_timelog
                 ) A on E.employee_pid=A.employee_fid
+                where E.company_fid = " + Users.CompanyID + @"
                 group by E.department_fid,A.attendance_date having A.attendance_date = '" + attDate + "')as E" +
                 " inner join tbl_department D on E.department_fid=D.department_pid";
 
@@ -823,7 +827,7 @@ namespace EasyPayMobile.Services
             var res = "mycallback({\"DepartmentWiseDetails\":" + ser.Serialize(attList) + "})";
             HttpContext.Current.Response.Clear();
             HttpContext.Current.Response.ContentType = "application/json";
-            HttpContext.Current.Response.AddHeader("content-length", res.Length.ToString());
+            HttpContext.Current.Response.AddHeader("content-length", HttpContext.Current.Response.ContentEncoding.GetByteCount(res).ToString());
             HttpContext.Current.Response.Flush();
             HttpContext.Current.Response.Write(res);
             HttpContext.Current.ApplicationInstance.CompleteRequest();
@@ -846,7 +850,7 @@ namespace EasyPayMobile.Services
             @" inner join (select employee_fid, CONVERT(date, attendance_date_from, 101) as attendance_date from tbl_attendance
             UNION ALL
             select employee_fid, CONVERT(date, logtime, 101) as attendance_date from tbl_ta_timelog) A on E.employee_pid=A.employee_fid
-            where E.department_fid = " + DepartmentId+ " and  A.attendance_date = '"+ attDate + "'";
+            where E.department_fid = " + DepartmentId+ " and E.company_fid = " + Users.CompanyID + " and  A.attendance_date = '"+ attDate + "'";
 
             prms["Sql"] = sqlCode;
             prms["Type"] = "AttendanceHistory";
@@ -871,7 +875,7 @@ namespace EasyPayMobile.Services
             var res = "mycallback({\"data\":" + ser.Serialize(attList) + "})";
             HttpContext.Current.Response.Clear();
             HttpContext.Current.Response.ContentType = "application/json";
-            HttpContext.Current.Response.AddHeader("content-length", res.Length.ToString());
+            HttpContext.Current.Response.AddHeader("content-length", HttpContext.Current.Response.ContentEncoding.GetByteCount(res).ToString());
             HttpContext.Current.Response.Flush();
             HttpContext.Current.Response.Write(res);
             HttpContext.Current.ApplicationInstance.CompleteRequest();
@@ -894,7 +898,7 @@ namespace EasyPayMobile.Services
             @" inner join (select employee_fid, CONVERT(date, attendance_date_from, 101) as attendance_date from tbl_attendance
                 UNION ALL
                 select employee_fid, CONVERT(date, logtime, 101) as attendance_date from tbl_ta_timelog) A on E.employee_pid=A.employee_fid
-                where E.branch_fid = " + BranchId + " and  A.attendance_date = '"+ attDate + "'";
+                where E.branch_fid = " + BranchId + " and E.company_fid = " + Users.CompanyID + " and  A.attendance_date = '"+ attDate + "'";
 
             prms["Sql"] = sqlCode;
             prms["Type"] = "AttendanceHistory";
@@ -919,7 +923,7 @@ namespace EasyPayMobile.Services
             var res = "mycallback({\"data\":" + ser.Serialize(attList) + "})";
             HttpContext.Current.Response.Clear();
             HttpContext.Current.Response.ContentType = "application/json";
-            HttpContext.Current.Response.AddHeader("content-length", res.Length.ToString());
+            HttpContext.Current.Response.AddHeader("content-length", HttpContext.Current.Response.ContentEncoding.GetByteCount(res).ToString());
             HttpContext.Current.Response.Flush();
             HttpContext.Current.Response.Write(res);
             HttpContext.Current.ApplicationInstance.CompleteRequest();
@@ -1140,10 +1144,10 @@ namespace EasyPayMobile.Services
                         }
                         else
                         {
-                            sql.Append(" set @trackid = isnull((select top 1 tracking_pid from tbl_tracking where employee_fid = " + empId + " and company_fid = " + compId + " and [starttime] = '" + Conversion.C.Date(item.StartTrackTime).ToString("yyyy-MM-dd hh:mm:ss") + "' and [endtime] = '" + Conversion.C.Date(item.EndTrackTime).ToString("yyyy-MM-dd hh:mm:ss") + "'), 0) ");
-                            sql.Append(" if @trackid <= 0 ");
-                            sql.Append(" insert into [tbl_tracking] (company_fid, employee_fid, trackdate, starttime, endtime) values(" + compId + "," + empId + ",'" + Conversion.C.Date(item.StartTrackTime).ToString("yyyy-MM-dd") + "','" + Conversion.C.Date(item.StartTrackTime).ToString("yyyy-MM-dd hh:mm:ss") + "', '" + Conversion.C.Date(item.EndTrackTime).ToString("yyyy-MM-dd hh:mm:ss") + "')");
-                            sql.Append(" set @trackid = (select @@identity)");
+                            sql.Append(" set @trackid = isnull((select top 1 tracking_pid from tbl_tracking where employee_fid = " + empId + " and company_fid = " + compId + " and [starttime] = '" + Conversion.C.Date(item.StartTrackTime).ToString("yyyy-MM-dd HH:mm:ss") + "' and [endtime] = '" + Conversion.C.Date(item.EndTrackTime).ToString("yyyy-MM-dd HH:mm:ss") + "'), 0) ");
+                            sql.Append(" if @trackid <= 0 begin ");
+                            sql.Append(" insert into [tbl_tracking] (company_fid, employee_fid, trackdate, starttime, endtime) values(" + compId + "," + empId + ",'" + Conversion.C.Date(item.StartTrackTime).ToString("yyyy-MM-dd") + "','" + Conversion.C.Date(item.StartTrackTime).ToString("yyyy-MM-dd HH:mm:ss") + "', '" + Conversion.C.Date(item.EndTrackTime).ToString("yyyy-MM-dd HH:mm:ss") + "')");
+                            sql.Append(" set @trackid = (select @@identity) end ");
                         }
 
                         if (locItem != null)
@@ -1361,6 +1365,11 @@ namespace EasyPayMobile.Services
                                             prevDate = Conversion.C.Date(drTimeslot[0]["endtime"]);
                                             item = new TrackTime();
                                             item.StartTime = Conversion.C.Date(drTimeslot[0]["starttime"]);
+                                            if (stringArray.Length == j + 1)
+                                            {
+                                                item.EndTime = Conversion.C.Date(drTimeslot[0]["endtime"]);
+                                                ttList.Add(item);
+                                            }
                                         }
                                         else
                                         {
@@ -1422,6 +1431,10 @@ namespace EasyPayMobile.Services
                                         if (!Conversion.C.IsBlank(dateArray[j]))
                                         {
                                             tmList = new List<TrackingHistory>();
+                                            if (Conversion.C.Int(dateArray[j]) > DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month))
+                                            {
+                                                continue;
+                                            }
                                             DateTime tmpdate = new DateTime(Conversion.C.Int(Conversion.C.Date(DateTime.Now).ToString("yyyy")), Conversion.C.Int(Conversion.C.Date(DateTime.Now).ToString("MM")), Conversion.C.Int(dateArray[j]));
                                             tsItem = tsList.Find(x => Conversion.C.Date(x.TrackDate).ToString("dd-MM-yyyy") == Conversion.C.Date(tmpdate).ToString("dd-MM-yyyy"));
 
