@@ -337,17 +337,19 @@ namespace EasyPayMobile.Services
             var searchField = HttpContext.Current.Request.Params["searchField"];
             var searchString = HttpContext.Current.Request.Params["searchString"];
             string errmsg = "";
-            int totalRowsCount = 205;
+            int totalRowsCount = 0;
 
             HybridDictionary ht = new HybridDictionary();
             DAL.MSDataTier dataTier = new DAL.MSDataTier();
             // page is 1-based. For example, page 3 with rows 20 gives initialRow 40.
             int initialRow = (currentPageIndex - 1) * pgSize;
+            sql = GetEmployeeSql(initialRow + pgSize);
+            DataTable dataTable = dataTier.ExecuteDataTable(sql, out errmsg);
+            if (dataTable.Rows.Count > 0)
+                totalRowsCount = Conversion.C.Int(dataTable.Rows[0]["TotalRowCount"]);
             // The end row is clamped to the total. Page 3 of 20 gives 60, while page 11 of 20 with
             // 205 records gives 205 instead of 220.
             int maxRows = initialRow + pgSize < totalRowsCount ? initialRow + pgSize : totalRowsCount;
-            sql = GetEmployeeSql(maxRows);
-            DataTable dataTable = dataTier.ExecuteDataTable(sql, out errmsg);
             if (loadOnlySearched != 0 && !string.IsNullOrEmpty(searchData))
             {
                 var serializer = new JavaScriptSerializer();
@@ -465,7 +467,7 @@ namespace EasyPayMobile.Services
 							left join tbl_employeeothermaster14 on tbl_employeeothermaster14.employeeothermaster14_pid = tbl_employee.employeeothermaster14_fid
 							left join tbl_employeeothermaster15 on tbl_employeeothermaster15.employeeothermaster15_pid = tbl_employee.employeeothermaster15_fid
 							left join tbl_employeeothermaster16 on tbl_employeeothermaster16.employeeothermaster16_pid = tbl_employee.employeeothermaster16_fid
-							left join tbl_employeeothermaster17 on tbl_employeeothermaster17.employeeothermaster17_pid = tbl_employee.employeeothermaster17_fid  where tbl_employee.company_fid = 1" + EasyPay.Model.DAO.MsSql.QueryConstants.condPlus;
+							left join tbl_employeeothermaster17 on tbl_employeeothermaster17.employeeothermaster17_pid = tbl_employee.employeeothermaster17_fid  where tbl_employee.company_fid = " + Users.CompanyID + EasyPay.Model.DAO.MsSql.QueryConstants.condPlus;
             // The status filters go into fromClause so the count query and the row query filter
             // the same rows.
             fromClause += statusConditionCurrent;
