@@ -411,7 +411,7 @@ namespace EasyPayMobile.Services
                                                     }
                                                     else if (RestrictCutoffPeriod.ToLower() == "calendar")
                                                     {
-                                                        DateTime date2 = date;
+                                                        DateTime date2 = Today;
                                                         DateTime month1 = new DateTime(date2.Year, date2.Month, 1);
                                                         DateTime month2 = month1.AddMonths(1);
                                                         DateTime month2End = month2.AddDays(-1);
@@ -1787,6 +1787,8 @@ namespace EasyPayMobile.Services
                 {
                     try
                     {
+                        if (Conversion.C.Str(data["DBName"]).Contains(";"))
+                            throw new ArgumentException("Invalid database name.");
                         AppManager.CurrentDatabase = Conversion.C.Str(data["DBName"]);
                         DBName = Conversion.C.Str(data["DBName"]);
                     }
@@ -1803,8 +1805,8 @@ namespace EasyPayMobile.Services
                         if (dt.Rows.Count > 0)
                         {
                             byte[] b1 = (byte[])dt.Rows[0]["document"];
-                            string Name = Conversion.C.Str(dt.Rows[0]["actualname"]).Replace(" ", "_");
-                            if (Name != "")
+                            string Name = Path.GetFileName(Conversion.C.Str(dt.Rows[0]["actualname"]).Replace(" ", "_"));
+                            if (Name != "" && !IsServerScriptExtension(Path.GetExtension(Name)))
                             {
                                 string Extension = Name.Substring(Name.LastIndexOf('.'));
                                 string myPath = "";
@@ -1833,7 +1835,16 @@ namespace EasyPayMobile.Services
                 DocResult.Error = ex.Message;
                 writer.LogWrite("Error in Download Attachment " + ex.Message);
             }
+            Context.Response.Clear();
+            Context.Response.ContentType = "application/json";
             Context.Response.Write(jss.Serialize(DocResult));
+            Context.Response.End();
+        }
+
+        private static bool IsServerScriptExtension(string extension)
+        {
+            string[] blocked = { ".aspx", ".asp", ".ashx", ".asmx", ".ascx", ".asax", ".axd", ".cshtml", ".vbhtml", ".svc", ".config", ".master", ".soap", ".rem", ".cer", ".shtml", ".shtm", ".stm" };
+            return Array.IndexOf(blocked, (extension ?? "").ToLowerInvariant()) >= 0;
         }
         #endregion
     }
