@@ -139,6 +139,12 @@ namespace EasyPayMobile.Services
             LogWriter iPayHead = new LogWriter("PaySlipHistoryUpdated");
             var ser = new JavaScriptSerializer();
             Dictionary<string, string> objPay = ser.Deserialize<Dictionary<string, string>>(payData.ToString());
+            if (Conversion.C.Int(objPay["EmployeeID"]) != Conversion.C.Int(EasyPay.Users.LoginEmployeeId)
+                || Conversion.C.Int(objPay["CompanyID"]) != Conversion.C.Int(EasyPay.Users.CompanyID))
+            {
+                Context.Response.Write(ser.Serialize(new List<PaySlips>()));
+                return;
+            }
             HybridDictionary dict = new HybridDictionary();
 
             string Sql = @"" +
