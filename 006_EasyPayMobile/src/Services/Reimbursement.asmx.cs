@@ -203,6 +203,14 @@ namespace EasyPayMobile.Services
             int CompId = 0;
             int UserId = 0;
             string CompanyGroup = "";
+            if (Data["DBName"].C_Str().IndexOfAny(new[] { ';', '"', '\'' }) != -1)
+            {
+                HttpContext.Current.Response.Clear();
+                HttpContext.Current.Response.ContentType = "application/json";
+                HttpContext.Current.Response.Write("mycallback({" + serializer.Serialize("ReimGroup") + ":" + serializer.Serialize(oReimGroupList) + "," + serializer.Serialize("TDSYear") + ":" + serializer.Serialize(oTDSYearList) + "})");
+                HttpContext.Current.Response.End();
+                return;
+            }
             if (AppManager.MultiDatabase)
                 AppManager.CurrentDatabase = Data["DBName"].C_Str();
             new MSDataTier("server=" + AppManager.ServerName + ";database=" + Data["DBName"].C_Str() + ";uid=" + AppManager.DbUser + ";pwd=" + AppManager.DbPass);
@@ -733,6 +741,8 @@ namespace EasyPayMobile.Services
             string CompanyGroup = "";
             string EmpCode = "";
             string EmpName = "";
+            if (hdReimbursement["DBName"].C_Str().IndexOfAny(new[] { ';', '"', '\'' }) != -1)
+                throw new ArgumentException("Invalid database name.");
             if (AppManager.MultiDatabase)
                 AppManager.CurrentDatabase = hdReimbursement["DBName"].C_Str();
             new MSDataTier("server=" + AppManager.ServerName + ";database=" + hdReimbursement["DBName"].C_Str() + ";uid=" + AppManager.DbUser + ";pwd=" + AppManager.DbPass);
@@ -907,6 +917,8 @@ namespace EasyPayMobile.Services
             int EmpId = 0;
             int CompId = 0;
             int UserId = 0;
+            if (objAttachmentData["DBName"].C_Str().IndexOfAny(new[] { ';', '"', '\'' }) != -1)
+                throw new ArgumentException("Invalid database name.");
             if (AppManager.MultiDatabase)
                 AppManager.CurrentDatabase = objAttachmentData["DBName"].C_Str();
             new MSDataTier("server=" + AppManager.ServerName + ";database=" + objAttachmentData["DBName"].C_Str() + ";uid=" + AppManager.DbUser + ";pwd=" + AppManager.DbPass);
@@ -1065,6 +1077,8 @@ namespace EasyPayMobile.Services
             string CompanyGroup = "";
             string EmpCode = "";
             string EmpName = "";
+            if (hdRem["DBName"].C_Str().IndexOfAny(new[] { ';', '"', '\'' }) != -1)
+                throw new ArgumentException("Invalid database name.");
             if (AppManager.MultiDatabase)
                 AppManager.CurrentDatabase = hdRem["DBName"].C_Str();
             new MSDataTier("server=" + AppManager.ServerName + ";database=" + hdRem["DBName"].C_Str() + ";uid=" + AppManager.DbUser + ";pwd=" + AppManager.DbPass);
@@ -1253,6 +1267,8 @@ namespace EasyPayMobile.Services
             string action = "[]";
             string subAction = "[]";
             string receive = "[]";
+            if (data["DBName"].C_Str().IndexOfAny(new[] { ';', '"', '\'' }) != -1)
+                throw new ArgumentException("Invalid database name.");
             if (AppManager.MultiDatabase)
                 AppManager.CurrentDatabase = data["DBName"].C_Str();
             new MSDataTier("server=" + AppManager.ServerName + ";database=" + data["DBName"].C_Str() + ";uid=" + AppManager.DbUser + ";pwd=" + AppManager.DbPass);
@@ -1435,7 +1451,7 @@ namespace EasyPayMobile.Services
                 expenseInfo.ExpTitle = dr["expensename"].C_Str();
                 expenseInfo.FormLocation = dr["fromlocation"].C_Str();
                 expenseInfo.ToLocation = dr["tolocation"].C_Str();
-                expenseInfo.Amount = dr["amount"].C_Int();
+                expenseInfo.Amount = dr["amount"].C_Dbl();
                 expenseInfo.Narration = dr["narration"].C_Str();
                 objExpenseList.Add(expenseInfo);
             }
@@ -1462,6 +1478,8 @@ namespace EasyPayMobile.Services
             int CompId = 0;
             int UserId = 0;
             bool Auth = false;
+            if (data["DBName"].C_Str().IndexOfAny(new[] { ';', '"', '\'' }) != -1)
+                throw new ArgumentException("Invalid database name.");
             if (AppManager.MultiDatabase)
                 AppManager.CurrentDatabase = data["DBName"].C_Str();
             new MSDataTier("server=" + AppManager.ServerName + ";database=" + data["DBName"].C_Str() + ";uid=" + AppManager.DbUser + ";pwd=" + AppManager.DbPass);
@@ -1503,7 +1521,7 @@ namespace EasyPayMobile.Services
                     expenseInfo.ExpTitle = dr["expensename"].C_Str();
                     expenseInfo.FormLocation = dr["fromlocation"].C_Str();
                     expenseInfo.ToLocation = dr["tolocation"].C_Str();
-                    expenseInfo.Amount = dr["amount"].C_Int();
+                    expenseInfo.Amount = dr["amount"].C_Dbl();
                     expenseInfo.Narration = dr["narration"].C_Str();
                     objExpenseList.Add(expenseInfo);
                 }
@@ -1599,6 +1617,8 @@ namespace EasyPayMobile.Services
             int CompId = 0;
             int UserId = 0;
             bool Auth = false;
+            if (data["DBName"].C_Str().IndexOfAny(new[] { ';', '"', '\'' }) != -1)
+                throw new ArgumentException("Invalid database name.");
             if (AppManager.MultiDatabase)
                 AppManager.CurrentDatabase = data["DBName"].C_Str();
             new MSDataTier("server=" + AppManager.ServerName + ";database=" + data["DBName"].C_Str() + ";uid=" + AppManager.DbUser + ";pwd=" + AppManager.DbPass);
@@ -1692,6 +1712,8 @@ namespace EasyPayMobile.Services
                 {
                     try
                     {
+                        if (Data["DBName"].C_Str().IndexOfAny(new[] { ';', '"', '\'' }) != -1)
+                            throw new ArgumentException("Invalid database name.");
                         AppManager.CurrentDatabase = Data["DBName"].C_Str();
                         dbName = Data["DBName"].C_Str();
                     }
@@ -1711,7 +1733,7 @@ namespace EasyPayMobile.Services
                     try
                     {
                         byte[] bytes = (byte[])dtDoc.Rows[0]["document"];
-                        string fileName = dtDoc.Rows[0]["actualname"].C_Str().Replace(" ", "_");
+                        string fileName = Path.GetFileName(dtDoc.Rows[0]["actualname"].C_Str().Replace(" ", "_"));
                         objLog.LogWrite("download File Name: " + fileName);
                         if (fileName != "")
                         {
@@ -1740,7 +1762,10 @@ namespace EasyPayMobile.Services
                 objLog.LogWrite("download Exception: " + e.Message);
             }
             objLog.LogWrite("download service complete.");
+            Context.Response.Clear();
+            Context.Response.ContentType = "application/json";
             Context.Response.Write(serializer.Serialize(objRes));
+            Context.Response.End();
         }
 
         #endregion
