@@ -71,7 +71,11 @@ namespace EasyPay.Core
                         // stops the validation.
                         for (int i = 0; i < objDat.Rows.Count; i++)
                         {
-                            // Unlike the later loop, blank session dates are not skipped here.
+                            // As in the later loop, blank session dates are skipped here.
+                            if (ValueConverter.IsBlank(objDat.Rows[i][DBField.strImplDate]))
+                            {
+                                continue;
+                            }
                             objDate = ValueConverter.Date(objDat.Rows[i][DBField.strImplDate]);
                             ts = ValueConverter.Date(DateTime.Now.ToString(DBField.strDateFmt_YMd)) - ValueConverter.Date(objDate.ToString(DBField.strDateFmt_YMd));
                             ssd = ts.TotalDays;
@@ -125,9 +129,13 @@ namespace EasyPay.Core
                     {
                         if (ValueConverter.IsBlank(objDate.Rows[i][DBField.strImplDate]) == false)
                         {
-                            // On a blank row, strDateCond keeps the previous date, or the comma
-                            // list if no dated row came before it.
+                            // Blank rows are skipped, so strDateCond always holds this row's
+                            // date.
                             strDateCond = DBField.strSqlQuote + ValueConverter.Date(objDate.Rows[i][DBField.strImplDate]).ToString(DBField.strDateFmt_YMd) + DBField.strSqlQuote;
+                        }
+                        else
+                        {
+                            continue;
                         }
                         // Finds an opening period whose start and end enclose this session date.
                         // Each session without one is collected so that every missing date is
