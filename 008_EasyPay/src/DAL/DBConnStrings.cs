@@ -78,6 +78,10 @@ namespace DAL
                     AppManager.DbPass
                 });
             }
+            else
+            {
+                connStr = AppManager.AltConnString;
+            }
             return connStr;
         }
     }
