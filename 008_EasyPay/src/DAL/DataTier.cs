@@ -186,7 +186,7 @@ namespace DAL
             {
                 if (newline)
                 {
-                    result = result.Substring(0, result.Length - separator.Length - 1);
+                    result = result.Substring(0, result.Length - StringTable.ResolveString(143287877).Length);
                 }
                 else
                 {
