@@ -258,11 +258,7 @@ namespace DAL
             SqlConnection conn = new SqlConnection();
             SqlCommand cmd = new SqlCommand();
             s = string.Empty;
-            if (connstr == string.Empty)
-            {
-                connstr = DBConnStrings.GetTimeLogConnStr(db);
-            }
-            conn.ConnectionString = connstr;
+            conn.ConnectionString = DBConnStrings.GetTimeLogConnStr(db);
             cmd.Connection = conn;
             cmd.CommandText = strsql;
             cmd.CommandTimeout = 300;   // For Time Logs
@@ -448,7 +444,7 @@ namespace DAL
             if (temp.Length > 1)
             {
                 if (newline)
-                    temp = temp.Substring(0, temp.Length - separator.Length - 1);   // remove last newline character "\r"
+                    temp = temp.Substring(0, temp.Length - 1);   // remove last newline character "\r"
                 else
                     temp = temp.Substring(0, temp.Length - separator.Length);
             }
@@ -485,7 +481,7 @@ namespace DAL
                     else
                     {
                         cmd.Parameters.Add(de.Key.ToString(), (SqlDbType)hshType[de.Key.ToString()]);
-                        cmd.Parameters[de.Key.ToString()].Value = null;
+                        cmd.Parameters[de.Key.ToString()].Value = DBNull.Value;
                     }
                 }
                 int result = cmd.ExecuteNonQuery();
@@ -532,7 +528,7 @@ namespace DAL
                     if (de.Value != null)
                         cmd.Parameters.AddWithValue(de.Key.ToString(), de.Value.ToString());
                     else
-                        cmd.Parameters.AddWithValue(de.Key.ToString(), null);
+                        cmd.Parameters.AddWithValue(de.Key.ToString(), DBNull.Value);
                 }
                 int result = cmd.ExecuteNonQuery();
                 transaction.Commit();
@@ -619,7 +615,7 @@ namespace DAL
                     if (de.Value != null)
                         cmd.Parameters.AddWithValue(de.Key.ToString(), de.Value.ToString());
                     else
-                        cmd.Parameters.AddWithValue(de.Key.ToString(), null);
+                        cmd.Parameters.AddWithValue(de.Key.ToString(), DBNull.Value);
                 }
                 int result = cmd.ExecuteNonQuery();
                 transaction.Commit();
@@ -684,7 +680,7 @@ namespace DAL
                         else
                         {
                             cmd.Parameters.Add(de.Key.ToString(), (SqlDbType)hshType[de.Key.ToString()]);
-                            cmd.Parameters[de.Key.ToString()].Value = null;
+                            cmd.Parameters[de.Key.ToString()].Value = DBNull.Value;
                         }
                     }
 
@@ -915,11 +911,7 @@ namespace DAL
             s = string.Empty;
             try
             {
-                if (connstr == string.Empty)
-                {
-                    connstr = DBConnStrings.GetTimeLogConnStr(db);
-                }
-                conn.ConnectionString = connstr;
+                conn.ConnectionString = DBConnStrings.GetTimeLogConnStr(db);
                 conn.Open();
                 cmd.Connection = conn;
                 cmd.CommandType = CommandType.Text;
