@@ -70,11 +70,11 @@ namespace GardaTro.Model.DAO.MsSql
                 {
                     // QualificationSelected is 1 when the vacancy has at least one row in
                     // RCR_QUALIFICATION_SEGMENTS for that qualification. GroupNo comes from a join
-                    // keyed on LetterType.VacancyDesigner rather than on the vacancy, and defaults
+                    // keyed on the vacancy, and defaults
                     // to 0 when no row matches.
                     string strSql = "SELECT QUALIFICATIONS.ID,QUALIFICATIONS.NAME,CASE WHEN ((SELECT COUNT(QUALIFICATIONS.ID) FROM RCR_QUALIFICATION_SEGMENTS WHERE QUALIFICATIONS.ID = QUALIFICATION_ID AND VACANCY_ID = " + ValueConverter.Int(hbTemp["VacancyID"]) +
                         ") > 0) THEN 1 ELSE 0 END AS QualificationSelected, CASE WHEN Q.GROUP_NO IS NULL THEN 0 ELSE Q.GROUP_NO END AS GroupNo, QUALIFICATIONS.ORDER_NO AS OrderNo FROM mirmis.smis.dbo.QUALIFICATIONS QUALIFICATIONS" +
-                        " LEFT OUTER JOIN RCR_QUALIFICATION_SEGMENTS Q ON QUALIFICATIONS.ID = Q.QUALIFICATION_ID AND Q.VACANCY_ID = " + LetterType.VacancyDesigner +
+                        " LEFT OUTER JOIN RCR_QUALIFICATION_SEGMENTS Q ON QUALIFICATIONS.ID = Q.QUALIFICATION_ID AND Q.VACANCY_ID = " + ValueConverter.Int(hbTemp["VacancyID"]) +
                         " ORDER BY ORDER_NO ASC";
                     return dt.ExecuteDataTable(strSql, out error);
                 }
