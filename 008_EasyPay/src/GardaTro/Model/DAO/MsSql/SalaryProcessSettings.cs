@@ -44,7 +44,7 @@ namespace GardaTro.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(htSearchData[QueryConstants.QuerySwitch]) == "CdWiseBonusEmpCountQuery")
                 {
-                    strCmd = @"Select Companyid from company_mst Where Newcode = '" + ValueConverter.Str(htSearchData["NewCompCode"]) + StringTable.jj(144242329) + Users.CompanyID;
+                    strCmd = @"Select Companyid from company_mst Where Newcode = '" + ValueConverter.StrDBSafe(htSearchData["NewCompCode"]) + StringTable.jj(144242329) + Users.CompanyID;
                     return this.msMstDT.ExecuteDataTable(strCmd, out ErrMessage);
                 }
                 else if (ValueConverter.Str(htSearchData[QueryConstants.QuerySwitch]) == "GetArrearEarningsSalHeadForTheMonth")
@@ -64,9 +64,9 @@ namespace GardaTro.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(htSearchData[QueryConstants.QuerySwitch]) == "CompleteSelectWithJoin")
                 {
-                    strCmd = @"Select A.Headid,A.Fieldname,B.HeadName,C.PaymentName From rc_mapping_" + ValueConverter.Str(htSearchData[StringTable.jj(143262393)]) + StringTable.jj(144791431) +
-                    ValueConverter.Str(htSearchData[StringTable.jj(143262393)]) + StringTable.jj(144791236) + Users.CompanyID + StringTable.jj(143086571) +
-                    ValueConverter.Str(htSearchData["NewCompCode"]) + StringTable.jj(144791188) + ValueConverter.Str(htSearchData[StringTable.jj(143262393)]) + StringTable.jj(144790857);
+                    strCmd = @"Select A.Headid,A.Fieldname,B.HeadName,C.PaymentName From rc_mapping_" + ValueConverter.Int(htSearchData[StringTable.jj(143262393)]) + StringTable.jj(144791431) +
+                    ValueConverter.Int(htSearchData[StringTable.jj(143262393)]) + StringTable.jj(144791236) + Users.CompanyID + StringTable.jj(143086571) +
+                    ValueConverter.StrDBSafe(htSearchData["NewCompCode"]) + StringTable.jj(144791188) + ValueConverter.Int(htSearchData[StringTable.jj(143262393)]) + StringTable.jj(144790857);
                     return this.msMstDT.ExecuteDataTable(strCmd, out ErrMessage);
                 }
             }
@@ -278,8 +278,8 @@ namespace GardaTro.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(htUpdateData[QueryConstants.QuerySwitch]) == "Update_SalaryDetails_Paymenttypeid")
                 {
-                    sqlstr = StringTable.jj(144782305) + ValueConverter.Str(htUpdateData[StringTable.jj(143282841)]) +
-                    StringTable.jj(144782250) + ValueConverter.Str(htUpdateData[StringTable.jj(143262393)]) + StringTable.jj(144781923);
+                    sqlstr = StringTable.jj(144782305) + ValueConverter.StrDBSafe(htUpdateData[StringTable.jj(143282841)]) +
+                    StringTable.jj(144782250) + ValueConverter.Int(htUpdateData[StringTable.jj(143262393)]) + StringTable.jj(144781923);
                 }
                 return msMstDT.UpdateDB(sqlstr, out ErrMessage);
             }
