@@ -391,7 +391,7 @@ namespace IXTARIX.Model.DAO
 						ownDeduction,
 						150000.0 - deduction80C - deduction80CCC
 					};
-					ownDeduction = CommonFunctions.GetMinimum(vals2);
+					ownDeduction = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(vals2));
 					double employerContribution = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "NPSEmployer", Conversion.C.Str(hsh["HRYear"])));
 					employerContribution += ((dataRow == null) ? 0.0 : Conversion.C.Dbl(dataRow["ActAmount"]));
 					double[] vals3 = new double[]

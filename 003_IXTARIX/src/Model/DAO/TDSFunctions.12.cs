@@ -390,7 +390,7 @@ namespace IXTARIX.Model.DAO
             double result = tempProffesioanlTax;
 
             double[] arrvalue = new double[2] { result, 150000 - deduction80C };
-            result = CommonFunctions.GetMinimum(arrvalue);
+            result = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(arrvalue));
 
             drResult["Amount"] = result;
             drResult["Actual_Amount"] = result;
@@ -430,7 +430,7 @@ namespace IXTARIX.Model.DAO
             double[] arrvalue = new double[2] { tempAC2Amt, tempFFFValue };
             double result = CommonFunctions.GetMinimum(arrvalue);
             double[] arrvalue1 = new double[2] { result, 150000 - deduction80C - deduction80CCC };
-            result = CommonFunctions.GetMinimum(arrvalue1);
+            result = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(arrvalue1));
 
 
             drResult["Amount"] = result;
