@@ -299,7 +299,6 @@ namespace CALDABEX.Model.DAO
             dt.Columns.Add("Age", typeof(string));
             dt.Columns.Add("InvestmentMode", typeof(bool));
             dt.Columns.Add("RemoveRow", typeof(bool));
-            bool IsNewColumn = false;
 
             if (dt.Rows.Count > 0 && dtFormulae.Rows.Count > 0)
             {
@@ -346,17 +345,22 @@ namespace CALDABEX.Model.DAO
                     DataTable dtCurrentFormulae = dtEmpFormulae;
                     if (dtCurrentFormulae.Rows.Count > 0)
                     {
-                        // After the first employee who has formulae, IsNewColumn stays true, so
-                        // columns come only from that first employee's heads. Later employees with
-                        // a head not in that list will fail when their amount is written.
-                        if (emp == 0 || !IsNewColumn)
+                        // Each employee adds the columns of any head not seen before, including
+                        // the made-up ExemptAllw head added below.
                         {
                             for (int j = 0; j < dtCurrentFormulae.Rows.Count; j++)
                             {
                                 string HeadName = Conversion.Str(dtCurrentFormulae.Rows[j]["HeadName"]).Replace("-", string.Empty).Replace("-", string.Empty).Replace('(', '_');
-                                dt.Columns.Add(HeadName + "_1", typeof(double));
-                                dt.Columns.Add(HeadName + "_2", typeof(double));
-                                IsNewColumn = true;
+                                if (!dt.Columns.Contains(HeadName + "_1"))
+                                {
+                                    dt.Columns.Add(HeadName + "_1", typeof(double));
+                                    dt.Columns.Add(HeadName + "_2", typeof(double));
+                                }
+                            }
+                            if (!dt.Columns.Contains("ExemptAllw_1"))
+                            {
+                                dt.Columns.Add("ExemptAllw_1", typeof(double));
+                                dt.Columns.Add("ExemptAllw_2", typeof(double));
                             }
                         }
 
@@ -369,8 +373,7 @@ namespace CALDABEX.Model.DAO
                         drNewRow["NetAmt"] = PayableAmt;
                         drNewRow["ExemptAmt"] = ExemptAllowance;
                         // Adds a made-up ExemptAllw head holding the totals from
-                        // OtherTDSSalParticulars. Its _1/_2 columns are not created in the loop
-                        // above.
+                        // OtherTDSSalParticulars. Its _1/_2 columns are created above.
                         dtCurrentFormulae.Rows.Add(drNewRow);
 
                         for (int j = 0; j < dtCurrentFormulae.Rows.Count; j++)
