@@ -108,6 +108,8 @@ namespace EasyPayMobile.Services
             {
                 // Database must be selected before the login model loads, since the load reads
                 // from the current database.
+                if (Conversion.C.Str(hshParams["DBName"]).Contains(";"))
+                    throw new ArgumentException("Invalid database name.");
                 if (AppManager.MultiDatabase)
                     AppManager.CurrentDatabase = Conversion.C.Str(hshParams["DBName"]);
                 lw.LogWrite("before login sql");

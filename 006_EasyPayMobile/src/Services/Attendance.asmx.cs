@@ -79,6 +79,8 @@ namespace EasyPayMobile.Services
                 loginparams["FromMobileApp"] = true;
                 loginparams["WithSession"] = false;
                 loginparams["DeviceID"] = devId;
+                if (Conversion.C.Str(xparams["DBName"]).Contains(";"))
+                    throw new ArgumentException("Invalid database name.");
                 AppManager.CurrentDatabase = Conversion.C.Str(xparams["DBName"]);
 
                 IModel loginmodel = new M_Login();
@@ -279,6 +281,8 @@ namespace EasyPayMobile.Services
                 loginparams["FromMobileApp"] = true;
                 loginparams["WithSession"] = false;
                 loginparams["DeviceID"] = devId;
+                if (Conversion.C.Str(xparams["DBName"]).Contains(";"))
+                    throw new ArgumentException("Invalid database name.");
                 AppManager.CurrentDatabase = Conversion.C.Str(xparams["DBName"]);
 
                 IModel loginmodel = new M_Login();

@@ -339,6 +339,8 @@ namespace EasyPayMobile.Services
                 dictCheckLogIn["FromMobileApp"] = true;
                 dictCheckLogIn["WithSession"] = true;
 
+                if (Conversion.C.Str(objPay["DBName"]).Contains(";"))
+                    throw new ArgumentException("Invalid database name.");
                 AppManager.CurrentDatabase = Conversion.C.Str(objPay["DBName"]);
                 IModel m_Login = new M_Login();
                 m_Login.Load(dictCheckLogIn);
