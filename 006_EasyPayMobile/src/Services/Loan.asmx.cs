@@ -82,7 +82,7 @@ namespace EasyPayMobile.Services
                         ldet.LoanDistribution_pid = Conversion.C.Int(row["loandistribution_pid"]);
                         ldet.Loan_Description = row["loan_description"].ToString();
                         ldet.InterestType = row["InterrestType"].ToString();
-                        ldet.LoanInstallment = Conversion.C.Int(row["loaninstallment"]);
+                        ldet.LoanInstallment = Conversion.C.Dec(row["loaninstallment"]);
                         ldet.LoanAmount = Conversion.C.Dec(row["loanamount"]);
                         lb.Interest = Conversion.C.Dec(row["loaninterestrecover"]);
                         lb.Principal = Conversion.C.Dec(row["loanamountrecover"]);
