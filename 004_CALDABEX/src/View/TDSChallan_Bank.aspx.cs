@@ -94,12 +94,12 @@ namespace CALDABEX.View
 		}
 
 		/// <summary>
-		/// Assumes a row is selected: with none, SelectedItems[0] throws.
+		/// Nothing is deleted when no row is selected.
 		/// </summary>
 		protected void RadToolBar1_ButtonClick(object sender, Telerik.Web.UI.RadToolBarEventArgs e)
 		{
 
-			if (((Telerik.Web.UI.RadToolBarButton) e.Item).CommandName == "DELETE")
+			if (((Telerik.Web.UI.RadToolBarButton) e.Item).CommandName == "DELETE" && this.dgData.SelectedItems.Count > 0)
 			{
 				//start of customized view code
 				this.Hash = new HybridDictionary();

@@ -102,21 +102,21 @@ namespace CALDABEX.View
 
 		protected void RadToolBar1_ButtonClick(object sender, Telerik.Web.UI.RadToolBarEventArgs e)
 		{
-			if(((Telerik.Web.UI.RadToolBarButton)e.Item).CommandName == "DELETE")
+			if(((Telerik.Web.UI.RadToolBarButton)e.Item).CommandName == "DELETE" && this.dgData.SelectedItems.Count > 0)
 			{
                 //start of customized view code
 				this.Hash = new HybridDictionary();
 				this.Hash["Type"] = "DELETE";
 				this.Hash["Action"] = "Delete";
-				// Both delete and print need a selected row and take the challan reference from
-				// the first client data key.
+				// Both delete and print need a selected row (the click is ignored otherwise) and
+				// take the challan reference from the first client data key.
 				this.Hash["ChallanRefNo"] = this.dgData.MasterTableView.DataKeyValues[this.dgData.SelectedItems[0].ItemIndex]
 					[this.dgData.MasterTableView.ClientDataKeyNames[0]];
 				this.ctlr.Delete( this.Hash );
                 this.dgData.Rebind();
                 //end of customized view code
 			} 
-            else if (((Telerik.Web.UI.RadToolBarButton)e.Item).CommandName == "PRINT")
+            else if (((Telerik.Web.UI.RadToolBarButton)e.Item).CommandName == "PRINT" && this.dgData.SelectedItems.Count > 0)
             {
                 //start of customized view code
                 this.Hash = new HybridDictionary();
