@@ -281,7 +281,7 @@ namespace CALDABEX.View {
 
                 // Example: 10 years × 30 days = 300, minus 60 days earlier gives 240. Divided by
                 // 30 that is 8, and 8 × 20000 = 160000.
-                lc_TestCase5 = ((lc_DaysWorked * lc_DaysPerYear) - lc_leaveeearlier) / 30 * lc_BasicLastMonth;
+                lc_TestCase5 = CALDABEX.Mst.CommonFunctions.CheckNegative(((lc_DaysWorked * lc_DaysPerYear) - lc_leaveeearlier) / 30 * lc_BasicLastMonth);
                 lc_TestCase6 = lc_BasicLastMonth * 10;
                 double[] leaveTaxArray = { lc_leavepreviouscompany, 300000 };
                 // Example: 100000 from earlier employers leaves 200000 of the 300000 ceiling. If
