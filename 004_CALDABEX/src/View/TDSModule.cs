@@ -95,11 +95,11 @@ namespace CALDABEX.View {
            Window.Execute_Sync(this, @"global = "
                                 + " {iCompany_id : '" + Users.CompanyID + "'"
                                 + ", lUser_id : '" + Users.UserID + "'"
-                                + ", cUser_cd : '" + Users.UserRoleCode + "'"
+                                + ", cUser_cd : " + HttpUtility.JavaScriptStringEncode(Users.UserRoleCode, true)
                                 
-                                + ", module : '" + Users.ModuleName + "'"
-                                + ", logName : '" + Users.LoginUsername + "'"
-                                + ", database : '" + AppManager.CurrentDatabase + "'"
+                                + ", module : " + HttpUtility.JavaScriptStringEncode(Users.ModuleName, true)
+                                + ", logName : " + HttpUtility.JavaScriptStringEncode(Users.LoginUsername, true)
+                                + ", database : " + HttpUtility.JavaScriptStringEncode(AppManager.CurrentDatabase, true)
                                 + ", lTan_Reg_id : " + tanRegLiteral + ""
                                 + " }");
 
