@@ -55,6 +55,11 @@ namespace CALDABEX.View
 
         protected void Page_Init(object sender, EventArgs e)
         {
+            // The TAN data is reloaded for every role, before the page check can return.
+            if (Users.dtPages != null && this.Request.QueryString["NoRefresh"] != null && this.Request.QueryString["BackDate"] != null)
+            {
+                Core.UsersReload.LoadTANData(Users.UserID, Users.CompanyID, ValueConverter.Int(this.Request.QueryString["BackDate"]).ToString());
+            }
             if (Users.dtPages != null && Users.UserRoleCode != "ADM" && Users.UserRoleCode != "SA")
             {
                 string roleCode = Users.UserRoleID.ToString();
@@ -79,10 +84,6 @@ namespace CALDABEX.View
                     Response.Redirect("~/CALDABEX/View/LoginMain.aspx?UrlPath=" +
                         HttpUtility.UrlEncode(this.Page.Request.RawUrl));
                     return;
-                }
-                else if (Users.dtPages != null && this.Request.QueryString["NoRefresh"] != null && this.Request.QueryString["BackDate"] != null)
-                {
-                    Core.UsersReload.LoadTANData(Users.UserID, Users.CompanyID, ValueConverter.Int(this.Request.QueryString["BackDate"]).ToString());
                 }
             }
         }
