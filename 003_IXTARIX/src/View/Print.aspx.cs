@@ -286,7 +286,7 @@ namespace IXTARIX.View
             }
             catch (Exception err)
             {
-                err.Message.ToString();
+                throw new ApplicationException(err.Message, err);
             }
 
 
