@@ -60,9 +60,14 @@ namespace IXTARIX.Model
                             DataSource = db.InsertData(Hash, out ExcMessage);
                         else
                             DataSource = db.UpdateData(Hash, out ExcMessage);
-                        // Success is set whichever DAO call ran; ExcMessage is not inspected on
-                        // the save path.
+                        // Success is set whichever DAO call ran, unless ExcMessage carries error
+                        // text.
                         ResultType = Enums.Result.Success;
+                        if (!Conversion.C.IsEmpty(ExcMessage))
+                        {
+                            Message = "Internal Server Error!";
+                            ResultType = Enums.Result.ExceptionCaught;
+                        }
                         return;
                     }
                     else if (Conversion.C.Str(Hash["METHOD"]) == "UPDATETDSPERFOMANCE")
@@ -70,6 +75,11 @@ namespace IXTARIX.Model
                         db = (IDao)ObjectFactory.CreateObject("TDSInformationMonthly");
                         DataSource = db.UpdateData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                        if (!Conversion.C.IsEmpty(ExcMessage))
+                        {
+                            Message = "Internal Server Error!";
+                            ResultType = Enums.Result.ExceptionCaught;
+                        }
                     }
                 }
             }

@@ -48,6 +48,11 @@ namespace CALDABEX.Model
                         dao = (IDao)ObjectFactory.CreateObject("TDSDeclarationProjectionSetting");
                         DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                        if (!C.IsEmpty(ExcMessage))
+                        {
+                            Message = Messages.m_stringOperationFailed;
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                     else if (C.Str(Hash["OPERATION"]) == "SAVEPROJECTIONSETTING")
                     {
