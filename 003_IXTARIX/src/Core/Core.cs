@@ -79,7 +79,7 @@ namespace IXTARIX.Core
         /// <summary>
         /// Loads the user's TAN registration through the stored procedure SP_LOAD_TAN (the other
         /// keys are its parameters) and puts it in the session. Returns 1 when the data layer gave
-        /// a table, 0 when it gave none; its error text is dropped.
+        /// a table with rows, 0 when it gave none or an empty one; its error text is dropped.
         /// </summary>
         public static int LoadTANData(int userid, int compid, string tanID)
         {
@@ -91,7 +91,7 @@ namespace IXTARIX.Core
             h["ITanId"] = tanID;
             IDao dao = (IDao)ObjectFactory.CreateObject("DAO");
             DataTable dt = dao.SelectData(h, out strError);
-            if (dt == null)
+            if (dt == null || dt.Rows.Count == 0)
                 return 0;
             SetUsersSession.SetSessionData(dt);
             return 1;
