@@ -30,6 +30,7 @@ namespace IXTARIX.Model.DAO.MsSql
         /// serve concurrent requests.
         /// </summary>
         string strSql = string.Empty;
+        string fillErrMsg = string.Empty;
 
         MSDataTier msd = new MSDataTier();
 
@@ -196,6 +197,7 @@ namespace IXTARIX.Model.DAO.MsSql
                     strSql += "";
 
                     FillDataset(ref ds, "");
+                    Msg = fillErrMsg;
 
                     dtCompany = ds.Tables[""];
 
@@ -235,6 +237,7 @@ namespace IXTARIX.Model.DAO.MsSql
                     strSql = "" + C.Int(hd["EmployeeId"]) + "" + C.Int(hd[""]) + "" + Users.CompanyID + "" + Users.TanRegistrationPid;
 
                     FillDataset(ref ds, "");
+                    Msg = fillErrMsg;
 
                     return ds;
                 }
@@ -249,10 +252,11 @@ namespace IXTARIX.Model.DAO.MsSql
         /// <summary>
         /// Fills the named table of ds from strSql. The adapter opens and closes the connection
         /// itself during Fill. Exceptions from Fill are caught and not rethrown, so a failing query
-        /// leaves ds with whatever loaded, and the caller sees no error.
+        /// leaves ds with whatever loaded, and its message is kept in fillErrMsg.
         /// </summary>
         public void FillDataset(ref DSReports ds, string tblname)
         {
+            fillErrMsg = string.Empty;
             string strConnString = DBConnStrings.GetConnStr();
 
             SqlConnection nwindConn = new SqlConnection(strConnString);
@@ -270,7 +274,7 @@ namespace IXTARIX.Model.DAO.MsSql
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                fillErrMsg = ex.Message;
             }
             finally
             {
