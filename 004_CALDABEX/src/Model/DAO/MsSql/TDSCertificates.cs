@@ -108,6 +108,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     int _RowMixArrected = 0;
                     _SQL.Append(@"delete FROM TDSSupplementary WHERE StatusID = " + EasyPay.Users.CompanyID + " AND TDSSupplementary.CycleCode IN(" + Conversion.C.Str(properties["SQLPeriodFilter"]) + ") AND TDSType = " + Conversion.C.Int(properties["TDSType"]) + " AND BatchStatus = " + Conversion.C.Int(properties["BatchStatus"]) + ";");
                     _RowMixArrected = tb.UpdateDB(_SQL.ToString(), out ErrorMessage);
+                    if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                     _SQL.Length = 0;
 
                     _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -116,6 +117,7 @@ namespace CALDABEX.Model.DAO.MsSql
 
                     _SQL.Append(@"delete FROM TDSTaxTransactions WHERE StatusID = " + EasyPay.Users.CompanyID + " AND CycleCode IN(" + Conversion.C.Str(properties["SQLPeriodFilter"]) + ") AND TDSType = " + Conversion.C.Int(properties["TDSType"]) + " AND BatchStatus = " + Conversion.C.Int(properties["BatchStatus"]) + ";");
                     _RowMixArrected = tb.UpdateDB(_SQL.ToString(), out ErrorMessage);
+                    if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                     _SQL.Length = 0;
 
                     _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -124,6 +126,7 @@ namespace CALDABEX.Model.DAO.MsSql
 
                     _SQL.Append(@"delete FROM TDSTransactionMCF WHERE StatusID = " + EasyPay.Users.CompanyID + " AND CycleCode IN(" + Conversion.C.Str(properties["SQLPeriodFilter"]) + ") AND TDSType = " + Conversion.C.Int(properties["TDSType"]) + " AND BatchStatus = " + Conversion.C.Int(properties["BatchStatus"]) + ";");
                     _RowMixArrected = tb.UpdateDB(_SQL.ToString(), out ErrorMessage);
+                    if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                     _SQL.Length = 0;
 
                     _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -141,6 +144,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         if ((_RowIndex % _LoopTimes) == 0)
                         {
                             _RowMixArrected = tb.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                            if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                             _SQL.Length = 0;
 
                             _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -152,6 +156,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     if (_SQL.ToString() != string.Empty)
                     {
                         _RowMixArrected = tb.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                        if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                         _SQL.Length = 0;
 
                         _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -171,6 +176,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         if ((_RowIndex % _LoopTimes) == 0)
                         {
                             _RowMixArrected = tb.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                            if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                             _SQL.Length = 0;
 
                             _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -182,6 +188,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     if (_SQL.ToString() != string.Empty)
                     {
                         _RowMixArrected = tb.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                        if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                         _SQL.Length = 0;
 
                         _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -201,6 +208,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         if ((_RowIndex % _LoopTimes) == 0)
                         {
                             _RowMixArrected = tb.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                            if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                             _SQL.Length = 0;
 
                             _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -212,6 +220,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     if (_SQL.ToString() != string.Empty)
                     {
                         _RowMixArrected = tb.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                        if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                         _SQL.Length = 0;
 
                         _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
