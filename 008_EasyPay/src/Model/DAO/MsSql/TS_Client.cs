@@ -97,6 +97,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQL +=   "'" + ValueConverter.StrDBSafe(criTable["emailadd"]) + "', ";
                     strSQL += "'" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')";
                     strSQL += " ";
+                    strSQL += " DECLARE @NewClientID NUMERIC(38,0) SET @NewClientID = SCOPE_IDENTITY()";
 
                     string[] linkedIds = ValueConverter.Str(criTable[StringTable.ResolveString(144359351)]).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     if (linkedIds.Length > 0)
@@ -109,7 +110,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                     }
 
-                    strSQL += " SELECT IDENT_CURRENT('TS_Client') AS [Identity]";
+                    strSQL += " SELECT @NewClientID AS [Identity]";
                 }
             }
 

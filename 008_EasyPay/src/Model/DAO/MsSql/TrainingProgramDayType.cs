@@ -55,7 +55,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQL += " insert into T0040_CASTE(CMP_ID, CT_CODE, CT_TYPE, CT_D_RATE, CT_A_RATE )";
                     strSQL += " values('" + Users.CompanyID + "', '" + ValueConverter.DBStr(varHidLib["ShortName"]) + "', '" + ValueConverter.DBStr(varHidLib["Type"]) + "', '" + ValueConverter.Int(varHidLib["DReportMargin"]) + "', '" + ValueConverter.DBStr(varHidLib["AReportMargin"]) + "')";
                     strSQL += ";";
-                    strSQL += " SELECT IDENT_CURRENT('T0040_CASTE')";
+                    strSQL += " SELECT SCOPE_IDENTITY()";
                     intId = ValueConverter.Int(dataTier.GetExecuteScalar(strSQL, out strErrorMessage));  
                     return intId;
                 }

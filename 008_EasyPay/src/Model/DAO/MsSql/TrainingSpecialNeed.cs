@@ -56,7 +56,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQL += " insert into T0040_JOB(CMP_ID, SP_NEED_CODE, SP_NEED )";
                     strSQL += " values('" + Users.CompanyID + "', '" + ValueConverter.DBStr(varHidLib["ShortName"]) + "', '" + ValueConverter.DBStr(varHidLib["Type"]) + "')";
                     strSQL += ";";
-                    strSQL += " SELECT IDENT_CURRENT('T0040_JOB')";
+                    strSQL += " SELECT SCOPE_IDENTITY()";
                     intId = ValueConverter.Int(dataTier.GetExecuteScalar(strSQL, out strErrorMessage));
                     return intId;
                 }

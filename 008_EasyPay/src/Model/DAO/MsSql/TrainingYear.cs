@@ -55,7 +55,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQL += " insert into T0100_ADVANCE(CMP_ID, AD_CODE, AD_NAME )";
                     strSQL += " values('" + Users.CompanyID + "', '" + ValueConverter.DBStr(varHidLib["ShortName"]) + "', '" + ValueConverter.DBStr(varHidLib["Type"]) + "')";
                     strSQL += ";";
-                    strSQL += " SELECT IDENT_CURRENT('T0100_ADVANCE')";
+                    strSQL += " SELECT SCOPE_IDENTITY()";
                     intId = ValueConverter.Int(dataTier.GetExecuteScalar(strSQL, out strErrorMessage));
                     return intId;
                 }
