@@ -67,5 +67,15 @@ namespace EasyPay.Tests
             Assert.Equal(225000d, functions.GetField("DeductionTotal", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
             Assert.Equal(1d + result.Rows.Count, args[10]);
         }
+
+        [Fact]
+        public void DateInfoGivesTheFirstAndLastDayOfEachMonth()
+        {
+            // The module's year is 2019-20: February and March fall in 2020, August in 2019.
+            Assert.Equal("2020-02-01", CALDABEX.Utils.DateInfo.GetYearStart("FEBRUARY"));
+            Assert.Equal("2020-03-01", CALDABEX.Utils.DateInfo.GetYearStart("MARCH"));
+            Assert.Equal("2020-03-31", CALDABEX.Utils.DateInfo.GetYearEnd("MARCH"));
+            Assert.Equal("2019-08-31", CALDABEX.Utils.DateInfo.GetYearEnd("AUGUST"));
+        }
     }
 }

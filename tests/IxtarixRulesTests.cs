@@ -1,3 +1,4 @@
+using System.Collections.Specialized;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -112,6 +113,119 @@ namespace EasyPay.Tests
             // 300000) do not apply to heirs.
             Assert.Equal("400000", exempt.Text);
             Assert.Equal("0", taxable.Text);
+        }
+
+        [Fact]
+        public void Form16ListCarriesTheTaxableSalaryTotalOfEachEmployeesPayrollRows()
+        {
+            var data = new DataSet();
+            DataTable main = data.Tables.Add("GetEmployeeMAIN");
+            main.Columns.Add("EmployeeRowID", typeof(int));
+            foreach (string column in new[] { "FinalCodeProgID", "TransactionForYear", "EmployeeFUIDForUpdate", "EmployeePAN", "EmployeeDOB", "EmployeeStatus" })
+                main.Columns.Add(column);
+            main.Rows.Add(1, "F1", "2019", "U1", "ABCDE1234F", "", "A");
+            DataTable salary = data.Tables.Add("GetPayrollMSTSalaryDT");
+            salary.Columns.Add("EmployeeRowID", typeof(int));
+            salary.Columns.Add("RelatedToEvent");
+            salary.Columns.Add("DeleteRow", typeof(bool));
+            salary.Rows.Add(1, "", false);
+            DataTable rule = data.Tables.Add("GetIncomeTaxRuleSetting1819");
+            rule.Columns.Add("EmployeeRowID", typeof(int));
+            rule.Columns.Add("TaxLiteral");
+            rule.Columns.Add("PTHeadValueinReportingCurrency", typeof(double));
+            rule.Columns.Add("PTHeadValueinRupees", typeof(double));
+            rule.Rows.Add(1, "GrossSalary", 520000.0, 520000.0);
+            DataTable payroll = data.Tables.Add("GetPayrollTRNDetailDT");
+            payroll.Columns.Add("EmployeeRowID", typeof(int));
+            payroll.Columns.Add("PTHeadValueinReportingCurrency", typeof(double));
+            payroll.Columns.Add("PTHeadValueinRupees", typeof(double));
+            payroll.Rows.Add(1, 300000.0, 300000.0);
+            payroll.Rows.Add(1, 200000.0, 200000.0);
+            var information = new DataTable();
+            information.Columns.Add("EmployeeRowID", typeof(int));
+            information.Columns.Add("IsFormNo16", typeof(bool));
+            information.Rows.Add(1, true);
+            DataTable list = null;
+
+            IXTARIX.Model.DAO.TDSReturn.ManipulateSalaryDetails(data, ref list, new HybridDictionary { { "IsLesserTaxableSalary", true } }, information);
+
+            // The rule's own heading and the taxable salary summed from the payroll rows
+            // (300000 + 200000) both get their columns.
+            Assert.Equal(520000.0, list.Rows[0]["GrossSalaryORCurr"]);
+            Assert.Equal(500000.0, list.Rows[0]["TaxableSalaryORCurr"]);
+            Assert.Equal(false, list.Rows[0]["IsSecondFormNo16"]);
+        }
+
+        [Fact]
+        public void TraineesMonthlyDataTakesASingleDigitPayMonth()
+        {
+            var pay = new DataTable();
+            pay.Columns.Add("PAYMONTH", typeof(int));
+            pay.Columns.Add("BASIC", typeof(double));
+            pay.Columns.Add("ENDMONTH");
+            pay.Columns.Add("DATEOFJOINING");
+            pay.Rows.Add(4, 10000.0, "", "");
+            var monthly = new DataTable();
+            foreach (string column in new[] { "GRADE", "COUNTERNAME", "HEADCODE", "HEADGROUPTYPE", "TDSEMPID", "TAXABLE", "DEDUCTION", "FORMULATYPE", "ISARREAR" })
+                monthly.Columns.Add(column);
+            foreach (string column in new[] { "APRIL", "MAY", "JUNE", "JULY", "AUG", "SEPT", "OCTOBER", "NOV", "DECEMBER", "JANUARY", "FEBRUARY", "MARCH", "TOTALAMOUNT", "TOTALVALUE" })
+                monthly.Columns.Add(column, typeof(double));
+            DataRow month = monthly.NewRow();
+            var heads = new DataTable();
+            foreach (string column in new[] { "HEADCODE", "COUNTERNAME", "HEADGROUPTYPE", "FORMULATYPE", "ISARREAR", "EMPTYVALUEBASIC", "FORMULADAFIXED" })
+                heads.Columns.Add(column);
+            DataRow head = heads.Rows.Add("BASIC", "", "", "", "0", "0", "0");
+
+            IXTARIX.Model.DAO.TDSFunctions.PopulateMonthlyData(pay, month, head, 7, false, new DataTable(), new HybridDictionary { { "ISTRAINEE", true } }, new DataTable());
+
+            // A trainee's April pay (PAYMONTH 4) is shifted to May.
+            Assert.Equal(10000.0, month["MAY"]);
+            Assert.Equal(10000.0, month["TOTALVALUE"]);
+        }
+
+        [Fact]
+        public void Deduction80CTakesTheMonthlyRowOfTheCurrentQuarter()
+        {
+            var salary = new DataSet();
+            salary.Tables.Add("Salary");
+            var monthly = new DataTable();
+            monthly.Columns.Add("Section");
+            monthly.Columns.Add("QuarterNo", typeof(int));
+            foreach (string column in new[] { "Amount", "Actual_Amount", "aaInvestment" })
+                monthly.Columns.Add(column, typeof(double));
+            monthly.Rows.Add("Gannoot - BC", 1, 20000.0, 20000.0, 20000.0);
+            monthly.Rows.Add("Gannoot - BC", 2, 30000.0, 30000.0, 30000.0);
+            var investments = new DataTable();
+            investments.Columns.Add("Section");
+            investments.Columns.Add("EmpID", typeof(int));
+            var results = new DataTable();
+            foreach (string column in new[] { "Amount", "Actual_Amount", "claimStatus", "itemHead", "aaSequence" })
+                results.Columns.Add(column, typeof(double));
+            DataRow result = results.NewRow();
+
+            IXTARIX.Model.DAO.TDSFunctions.Deduction80C(salary, result, new HybridDictionary { { "QuarterNo", 2 } }, monthly, investments, 7);
+
+            // Only the second quarter's life insurance premium counts in the second quarter.
+            Assert.Equal(30000.0, result["Amount"]);
+        }
+
+        [Fact]
+        public void Deduction80CCCIsHeldAtZeroWhen80CIsAboveTheLimit()
+        {
+            var salary = new DataSet();
+            DataTable sheet = salary.Tables.Add("Salary");
+            sheet.Columns.Add("Item");
+            sheet.Columns.Add("Amount", typeof(double));
+            sheet.Rows.Add("PQR Profession Tax paid", 20000.0);
+            var results = new DataTable();
+            foreach (string column in new[] { "Amount", "Actual_Amount", "claimStatus", "itemHead", "aaSequence" })
+                results.Columns.Add(column, typeof(double));
+            DataRow result = results.NewRow();
+
+            IXTARIX.Model.DAO.TDSFunctions.Deduction80CCC(salary, result, new HybridDictionary(), new DataTable(), 160000.0);
+
+            // 80C of 160000 leaves no room under the 150000 limit, so 80CCC is 0, not -10000.
+            Assert.Equal(0.0, result["Amount"]);
         }
     }
 }

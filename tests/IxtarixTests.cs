@@ -1,4 +1,8 @@
+using System.Collections.Specialized;
+using System.IO;
 using System.Reflection;
+using System.Web;
+using System.Web.SessionState;
 using System.Web.UI.WebControls;
 using Xunit;
 
@@ -62,6 +66,33 @@ namespace EasyPay.Tests
             Assert.Equal("400000", total.Text);
             Assert.Equal("250000", exempt.Text);
             Assert.Equal("150000", taxable.Text);
+        }
+
+        [Fact]
+        public void FinancialYearStartsInAprilOfTheStartYearAndEndsInMarchOfTheEndYear()
+        {
+            Assert.Equal(EasyPay.AppManager.StartYear + "-04-01", IXTARIX.Utils.DateInfo.GetYearStart("April"));
+            Assert.Equal(EasyPay.AppManager.StartYear + "-04-30", IXTARIX.Utils.DateInfo.GetYearEnd("April"));
+            Assert.Equal(EasyPay.AppManager.EndYear + "-03-01", IXTARIX.Utils.DateInfo.GetYearStart("Mar"));
+            Assert.Equal(EasyPay.AppManager.EndYear + "-03-31", IXTARIX.Utils.DateInfo.GetYearEnd("Mar"));
+        }
+
+        [Fact]
+        public void PrintLoadWithAnExpiredSessionEntryIsReportedInvalid()
+        {
+            var context = new HttpContext(new HttpRequest(string.Empty, "http://localhost/", string.Empty), new HttpResponse(new StringWriter()));
+            SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s", new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            HttpContext.Current = context;
+            try
+            {
+                EasyPay.Model.IModel model = new IXTARIX.Model.M_Print();
+                model.Load(new HybridDictionary { { "ActionCode", "SelectCode" }, { "ActionType", "TypeCode" }, { "SessionKey", "expired" } });
+                Assert.Equal(EasyPay.Enums.Result.INVALID, model.ResultType);
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
         }
     }
 }

@@ -80,6 +80,47 @@ namespace EasyPay.Tests
         }
 
         [Fact]
+        public void SalaryDetailsGetAMonthlyAndAValueColumnPerParameterAndForTheTotal()
+        {
+            var ds = new DataSet();
+            DataTable employees = ds.Tables.Add("TDS_Employee");
+            employees.Columns.Add("EmployeeSrNo", typeof(int));
+            foreach (string column in new[] { "ITPanNo", "GenderFemaleOrMale", "SwitchSeniorCitizen", "PanNo", "DaB", "EmployeeREFID" }) employees.Columns.Add(column);
+            employees.Rows.Add(1, "", "", "", "NOPAN", "", "E1");
+            employees.Rows.Add(2, "", "", "", "NOPAN", "", "E2");
+            DataTable grid = ds.Tables.Add("TDSData_Manipulategrid");
+            grid.Columns.Add("EmployeeSrNo", typeof(int));
+            grid.Columns.Add("SwitchGender");
+            grid.Columns.Add("Dob");
+            grid.Columns.Add("IsNotSelected", typeof(bool));
+            grid.Rows.Add(1, "", "", false);
+            grid.Rows.Add(2, "", "", false);
+            DataTable parameters = ds.Tables.Add("TDS_ParameterDetails");
+            parameters.Columns.Add("EmployeeSrNo", typeof(int));
+            parameters.Columns.Add("Parameter");
+            parameters.Columns.Add("AmountMonthly", typeof(double));
+            parameters.Columns.Add("AmountVal", typeof(double));
+            parameters.Rows.Add(2, "Basic", 10000, 120000);
+            DataTable periods = ds.Tables.Add("TDS_EmployePeriod");
+            periods.Columns.Add("EmployeeSrNo", typeof(int));
+            periods.Columns.Add("TaxPayable", typeof(double));
+            periods.Columns.Add("Surcharge", typeof(double));
+            periods.Rows.Add(2, 3000, 0);
+            periods.Rows.Add(2, 4000, 0);
+            var information = new DataTable();
+            information.Columns.Add("EmployeeSrNo", typeof(int));
+            information.Columns.Add("IsRowEditable", typeof(bool));
+            DataTable dt = null;
+
+            // Only the second employee has parameter rows; its figures and the period total land
+            // in Amount_<parameter>_Monthly/_Val and Amount_Total_Monthly/_Val.
+            Assert.True(TDS1617.Model.DAO.TDSReturn.ManipulateSalaryDetails(ds, ref dt, new HybridDictionary(), information));
+            Assert.Equal(10000.0, dt.Rows[1]["Amount_Basic_Monthly"]);
+            Assert.Equal(120000.0, dt.Rows[1]["Amount_Basic_Val"]);
+            Assert.Equal(7000.0, dt.Rows[1]["Amount_Total_Monthly"]);
+        }
+
+        [Fact]
         public void HouseRentOutsideTheAnnualCategoryIsTheSumOfEachMonthsLeast()
         {
             var data = new DataSet();

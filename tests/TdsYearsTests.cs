@@ -39,6 +39,46 @@ namespace EasyPay.Tests
         }
 
         [Fact]
+        public void Deduction80CCFOf2016_17IsItsOwnAmountCappedAt20000()
+        {
+            var data = new DataSet();
+            DataTable components = data.Tables.Add(TDS1617.Model.DAO.RST.SALARYCOMPONENT);
+            components.Columns.Add(TDS1617.Model.DAO.RST.EMPNO);
+            components.Columns.Add(TDS1617.Model.DAO.RST.DEDUCTION_80C, typeof(double));
+            components.Columns.Add(TDS1617.Model.DAO.RST.DEDUCTION_80CCF, typeof(double));
+            components.Rows.Add("7", 120000, 15000);
+            var hash = new HybridDictionary { { TDS1617.Model.DAO.CFG.EMP_NO, "7" } };
+            DataRow result = ResultRow(TDS1617.Model.DAO.RST.NETSALARY_GRADIVITY, TDS1617.Model.DAO.RST.NETSALARY_GROSSTOTAL, TDS1617.Model.DAO.RST.NETSALARY_TAXEXEMPTED, TDS1617.Model.DAO.RST.NETSALARY_NETSALARY, TDS1617.Model.DAO.RST.NETSALARY_TAXABLESALARY);
+
+            // The 15000 entered under 80CCF, not the 80C amount.
+            TDS1617.Model.DAO.TDSFunctions.Deduction80CCF(data, result, hash, null);
+            Assert.Equal(15000.0, result[TDS1617.Model.DAO.RST.NETSALARY_TAXABLESALARY]);
+
+            components.Rows[0]["DEDUCTION_80CCF"] = 25000.0;
+            TDS1617.Model.DAO.TDSFunctions.Deduction80CCF(data, result, hash, null);
+            Assert.Equal(20000.0, result[TDS1617.Model.DAO.RST.NETSALARY_TAXABLESALARY]);
+        }
+
+        [Fact]
+        public void Deduction80CCCOf2016_17IsNotNegativeWhen80CFillsTheCeiling()
+        {
+            var data = new DataSet();
+            DataTable declared = data.Tables.Add(TDS1617.Model.DAO.SalDB.Sal_Deduction80C);
+            declared.Columns.Add("TDST_SECTION_CODE");
+            declared.Columns.Add("TDST_AMOUNT", typeof(double));
+            declared.Rows.Add(TDS1617.Model.DAO.SalDB.DeductionMax, 20000);
+            var hash = new HybridDictionary { { Constants.EmpID, 7 } };
+            DataRow result = ResultRow(Fields.Deduction80CAmt, Fields.Total80CDed, Fields.Deduction80CRemarks, Fields.DeductionMaxAmt, Fields.Deduction80CAdjAmt);
+
+            // 80C of 140000 leaves 10000 of the declared 20000; 80C of 160000 leaves nothing,
+            // not -10000.
+            TDS1617.Model.DAO.TDSFunctions.Deduction80CCC(data, result, hash, null, 140000);
+            Assert.Equal(10000.0, result[Fields.Deduction80CAdjAmt]);
+            TDS1617.Model.DAO.TDSFunctions.Deduction80CCC(data, result, hash, null, 160000);
+            Assert.Equal(0.0, result[Fields.Deduction80CAdjAmt]);
+        }
+
+        [Fact]
         public void HouseRentExemptionOf2017_18IsTheLeastOfRentSalaryShareAndAllowance()
         {
             var data = new DataSet();

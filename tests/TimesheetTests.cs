@@ -84,6 +84,40 @@ namespace EasyPay.Tests
             }
         }
 
+        [Fact]
+        public void TimesheetFileThatCannotBeReadIsKeptWhileTheOthersAreImported()
+        {
+            Sql("CREATE TABLE IF NOT EXISTS tbl_ts_client (client_pid INT AUTO_INCREMENT PRIMARY KEY, clientcode VARCHAR(50) NOT NULL UNIQUE, " +
+                "clientname VARCHAR(200), address1 VARCHAR(200), address2 VARCHAR(200), city VARCHAR(100), state VARCHAR(100), " +
+                "pincode VARCHAR(20), contact1 VARCHAR(50), contact2 VARCHAR(50), emailid VARCHAR(100))");
+            Sql("DELETE FROM tbl_ts_client WHERE clientcode = @code");
+            Sql("INSERT INTO tbl_ts_client (clientcode, clientname, city) VALUES (@code, 'Old name', 'Mumbai')");
+            string folder = Path.Combine(Path.GetTempPath(), "ts" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "a.xml"), "<rows><row action=\"E\" table=\"tbl_client\"><column name=\"clientcode\">T900</column>" +
+                "<column name=\"clientname\">New name</column></row></rows>");
+            // A file cut off in the middle: it cannot be read now and must wait for the next run.
+            string broken = Path.Combine(folder, "b.xml");
+            File.WriteAllText(broken, "<rows><row action=\"E\" table=\"tbl_client\"><column name=\"clientcode\">T900");
+
+            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+            var setup = new AppDomainSetup { ApplicationBase = baseDir, ConfigurationFile = Path.Combine(baseDir, "TimesheetModifier.exe.config") };
+            AppDomain domain = AppDomain.CreateDomain("TimesheetModifierBroken", null, setup);
+            try
+            {
+                domain.SetData("folder", folder);
+                domain.DoCallBack(RunTimesheetModifier);
+
+                Assert.Equal("New name", Sql("SELECT clientname FROM tbl_ts_client WHERE clientcode = @code"));
+                Assert.Equal(new[] { broken }, Directory.GetFiles(folder, "*.xml"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Directory.Delete(folder, true);
+            }
+        }
+
         static void RunTimesheetModifier()
         {
             EasyPay.AppManager.LoadConfigFile();
