@@ -13,25 +13,10 @@ namespace EasyPay.Tests
         [Fact]
         public void LeaveEncashmentExemptsTheLeastOfLeaveEarnedTenMonthsCeilingAndReceived()
         {
-            var page = new CALDABEX.View.TDSLeaveEncashmentCalculator();
-            Control<TextBox>(page, "txtdateofjoining").Text = "2010-04-01";
-            Control<TextBox>(page, "txtRetDt").Text = "2020-03-31";
-            Control<TextBox>(page, "txtLeaveEncashmentReced").Text = "180000";
-            Control<TextBox>(page, "txtLeaveEncashmentRecedPrvEmp").Text = "100000";
-            Control<TextBox>(page, "txtLeaveEntitledPerYear").Text = "45";
-            Control<TextBox>(page, "txtLeaveEnacashmentReceivedEarlier").Text = "60";
-            Control<TextBox>(page, "txtLastDrawnSal").Text = "15000";
-            Control<CheckBox>(page, "chkLegalHeirs");
-            TextBox total = Control<TextBox>(page, "txtTotal"), exempt = Control<TextBox>(page, "txtExempt"), taxable = Control<TextBox>(page, "txtTaxable");
-            foreach (string label in new[] { "lblAmt1", "lblAmt2", "lblAmt3", "lblAmt4", "lblComptYear" }) Control<Label>(page, label);
-
-            Run(page, "btnCalculate_Click");
-
             // 10 whole years x 30 days (45 capped) - 60 days = 240 days: 8 months, 120000; ten
             // months 150000; 300000 less 100000 from earlier employers 200000; received 180000.
-            Assert.Equal("180000", total.Text);
-            Assert.Equal("120000", exempt.Text);
-            Assert.Equal("60000", taxable.Text);
+            Assert.Equal(new[] { "180000", "120000", "60000" },
+                LeaveEncashment(new CALDABEX.View.TDSLeaveEncashmentCalculator(), "2010-04-01", "2020-03-31", "15000", "180000", "100000", "45", "60", false));
         }
 
         [Fact]
@@ -124,25 +109,12 @@ namespace EasyPay.Tests
         [Fact]
         public void LeaveEncashedEarlierBeyondTheLeaveEarnedLeavesNoExemptionAndNoMoreThanTheAmountTaxable()
         {
-            var page = new CALDABEX.View.TDSLeaveEncashmentCalculator();
-            Control<TextBox>(page, "txtdateofjoining").Text = "2018-04-01";
-            Control<TextBox>(page, "txtRetDt").Text = "2020-03-31";
-            Control<TextBox>(page, "txtLeaveEncashmentReced").Text = "180000";
-            Control<TextBox>(page, "txtLeaveEncashmentRecedPrvEmp").Text = "0";
-            Control<TextBox>(page, "txtLeaveEntitledPerYear").Text = "30";
-            Control<TextBox>(page, "txtLeaveEnacashmentReceivedEarlier").Text = "90";
-            Control<TextBox>(page, "txtLastDrawnSal").Text = "15000";
-            Control<CheckBox>(page, "chkLegalHeirs");
-            TextBox exempt = Control<TextBox>(page, "txtExempt"), taxable = Control<TextBox>(page, "txtTaxable");
-            Control<TextBox>(page, "txtTotal");
-            foreach (string label in new[] { "lblAmt1", "lblAmt2", "lblAmt3", "lblAmt4", "lblComptYear" }) Control<Label>(page, label);
-
-            Run(page, "btnCalculate_Click");
+            string[] result = LeaveEncashment(new CALDABEX.View.TDSLeaveEncashmentCalculator(), "2018-04-01", "2020-03-31", "15000", "180000", "0", "30", "90", false);
 
             // 2 whole years x 30 days - 90 days encashed earlier leaves no leave to exempt (not
             // -30 days, -15000), so the 180000 received is wholly taxable, not 195000.
-            Assert.Equal("0", exempt.Text);
-            Assert.Equal("180000", taxable.Text);
+            Assert.Equal("0", result[1]);
+            Assert.Equal("180000", result[2]);
         }
 
         [Fact]

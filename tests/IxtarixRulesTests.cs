@@ -41,6 +41,23 @@ namespace EasyPay.Tests
             return new[] { total.Text, exempt.Text, taxable.Text };
         }
 
+        /// <summary>Runs a leave encashment calculator page (IXTARIX or CALDABEX) on its inputs: total, exempt, taxable.</summary>
+        internal static string[] LeaveEncashment(object page, string joined, string retired, string salary, string received, string previous, string perYear, string earlier, bool heirs)
+        {
+            Control<TextBox>(page, "txtdateofjoining").Text = joined;
+            Control<TextBox>(page, "txtRetDt").Text = retired;
+            Control<TextBox>(page, "txtLastDrawnSal").Text = salary;
+            Control<TextBox>(page, "txtLeaveEncashmentReced").Text = received;
+            Control<TextBox>(page, "txtLeaveEncashmentRecedPrvEmp").Text = previous;
+            Control<TextBox>(page, "txtLeaveEntitledPerYear").Text = perYear;
+            Control<TextBox>(page, "txtLeaveEnacashmentReceivedEarlier").Text = earlier;
+            Control<CheckBox>(page, "chkLegalHeirs").Checked = heirs;
+            TextBox total = Control<TextBox>(page, "txtTotal"), exempt = Control<TextBox>(page, "txtExempt"), taxable = Control<TextBox>(page, "txtTaxable");
+            foreach (string label in new[] { "lblAmt1", "lblAmt2", "lblAmt3", "lblAmt4", "lblComptYear" }) Control<Label>(page, label);
+            Run(page, "btnCalculate_Click");
+            return new[] { total.Text, exempt.Text, taxable.Text };
+        }
+
         [Fact]
         public void DeclarationGridHidesTheKeyColumnsAndNamesEachValueColumnFromTheValueTable()
         {
@@ -94,25 +111,23 @@ namespace EasyPay.Tests
         [Fact]
         public void LeaveEncashmentPaidToLegalHeirsIsWhollyExempt()
         {
-            var page = new IXTARIX.View.TDSLeaveEncashmentCalculator();
-            Control<TextBox>(page, "txtdateofjoining").Text = "2018-04-01";
-            Control<TextBox>(page, "txtRetDt").Text = "2020-03-31";
-            Control<TextBox>(page, "txtLeaveEncashmentReced").Text = "400000";
-            Control<TextBox>(page, "txtLeaveEncashmentRecedPrvEmp").Text = "300000";
-            Control<TextBox>(page, "txtLeaveEntitledPerYear").Text = "30";
-            Control<TextBox>(page, "txtLeaveEnacashmentReceivedEarlier").Text = "0";
-            Control<TextBox>(page, "txtLastDrawnSal").Text = "10000";
-            Control<CheckBox>(page, "chkLegalHeirs").Checked = true;
-            TextBox exempt = Control<TextBox>(page, "txtExempt"), taxable = Control<TextBox>(page, "txtTaxable");
-            Control<TextBox>(page, "txtTotal");
-            foreach (string label in new[] { "lblAmt1", "lblAmt2", "lblAmt3", "lblAmt4", "lblComptYear" }) Control<Label>(page, label);
-
-            Run(page, "btnCalculate_Click");
+            string[] result = LeaveEncashment(new IXTARIX.View.TDSLeaveEncashmentCalculator(), "2018-04-01", "2020-03-31", "10000", "400000", "300000", "30", "0", true);
 
             // The service, salary and ceiling limits (60 days: 20000; 100000; nothing left of
             // 300000) do not apply to heirs.
-            Assert.Equal("400000", exempt.Text);
-            Assert.Equal("0", taxable.Text);
+            Assert.Equal("400000", result[1]);
+            Assert.Equal("0", result[2]);
+        }
+
+        [Fact]
+        public void LeaveEncashmentWithMoreLeaveEncashedThanEarnedHasNothingExemptAndTheReceivedAmountTaxable()
+        {
+            string[] result = LeaveEncashment(new IXTARIX.View.TDSLeaveEncashmentCalculator(), "2015-04-01", "2020-03-31", "30000", "100000", "0", "30", "200", false);
+
+            // 5 years x 30 days - 200 days already encashed leaves no leave to exempt: the
+            // 100000 received is all taxable, not more.
+            Assert.Equal("0", result[1]);
+            Assert.Equal("100000", result[2]);
         }
 
         [Fact]

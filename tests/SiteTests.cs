@@ -4,11 +4,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
-using System.Web.UI.WebControls;
 using Xunit;
 
 namespace EasyPay.Tests
@@ -211,41 +209,6 @@ namespace EasyPay.Tests
             form["ge"] = "dg1||E%%E2%%Ravi%%40000||A%%E6%%Neha%%30000||D%%E1%%Asha%%42000|PostData|dg1{E2##Code##,E2,}";
             Assert.Contains("SaveGridData: dg1; edited [E2, Ravi, 40000]; added [E6, Neha, 30000]; deleted [E1, Asha, 42000]",
                 SiteServer.Body(site.Send("/SuperGridExample.aspx", cookies, form)));
-        }
-    }
-
-    /// <summary>The site's calculator pages, run without the server.</summary>
-    public class SiteCalculatorPageTests
-    {
-        private static T Control<T>(object page, string name) where T : new()
-        {
-            var control = new T();
-            page.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(page, control);
-            return control;
-        }
-
-        [Fact]
-        public void LeaveEncashmentWithMoreLeaveEncashedThanEarnedHasNothingExemptAndTheReceivedAmountTaxable()
-        {
-            var page = new IXTARIX.View.TDSLeaveEncashmentCalculator();
-            Control<TextBox>(page, "txtdateofjoining").Text = "2015-04-01";
-            Control<TextBox>(page, "txtRetDt").Text = "2020-03-31";
-            Control<TextBox>(page, "txtLeaveEncashmentReced").Text = "100000";
-            Control<TextBox>(page, "txtLeaveEncashmentRecedPrvEmp").Text = "0";
-            Control<TextBox>(page, "txtLeaveEntitledPerYear").Text = "30";
-            Control<TextBox>(page, "txtLeaveEnacashmentReceivedEarlier").Text = "200";
-            Control<TextBox>(page, "txtLastDrawnSal").Text = "30000";
-            Control<CheckBox>(page, "chkLegalHeirs");
-            TextBox exempt = Control<TextBox>(page, "txtExempt"), taxable = Control<TextBox>(page, "txtTaxable");
-            Control<TextBox>(page, "txtTotal");
-            foreach (string label in new[] { "lblAmt1", "lblAmt2", "lblAmt3", "lblAmt4", "lblComptYear" }) Control<Label>(page, label);
-
-            page.GetType().GetMethod("btnCalculate_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, null });
-
-            // 5 years x 30 days - 200 days already encashed leaves no leave to exempt: the
-            // 100000 received is all taxable, not more.
-            Assert.Equal("0", exempt.Text);
-            Assert.Equal("100000", taxable.Text);
         }
     }
 }

@@ -54,7 +54,7 @@ namespace EasyPay.Tests
             TDS1617.Model.DAO.TDSFunctions.Deduction80CCF(data, result, hash, null);
             Assert.Equal(15000.0, result[TDS1617.Model.DAO.RST.NETSALARY_TAXABLESALARY]);
 
-            components.Rows[0]["DEDUCTION_80CCF"] = 25000.0;
+            components.Rows[0][TDS1617.Model.DAO.RST.DEDUCTION_80CCF] = 25000.0;
             TDS1617.Model.DAO.TDSFunctions.Deduction80CCF(data, result, hash, null);
             Assert.Equal(20000.0, result[TDS1617.Model.DAO.RST.NETSALARY_TAXABLESALARY]);
         }

@@ -13,9 +13,7 @@ namespace EasyPay.Tests
         [Fact]
         public void TimesheetModifierUpdatesTheClientOfATimesheetFile()
         {
-            Sql("CREATE TABLE IF NOT EXISTS tbl_ts_client (client_pid INT AUTO_INCREMENT PRIMARY KEY, clientcode VARCHAR(50) NOT NULL UNIQUE, " +
-                "clientname VARCHAR(200), address1 VARCHAR(200), address2 VARCHAR(200), city VARCHAR(100), state VARCHAR(100), " +
-                "pincode VARCHAR(20), contact1 VARCHAR(50), contact2 VARCHAR(50), emailid VARCHAR(100))");
+            ClientTable();
             Sql("DELETE FROM tbl_ts_client WHERE clientcode = @code");
             Sql("INSERT INTO tbl_ts_client (clientcode, clientname, city) VALUES (@code, 'Old name', 'Mumbai')");
             string dir = Path.Combine(Path.GetTempPath(), "ts" + Guid.NewGuid().ToString("N"));
@@ -24,20 +22,14 @@ namespace EasyPay.Tests
             File.WriteAllText(Path.Combine(folder, "t.xml"), "<rows><row action=\"E\" table=\"tbl_client\"><column name=\"clientcode\">T900</column>" +
                 "<column name=\"clientname\">Rao &amp; Rao</column><column name=\"city\">Pune</column></row></rows>");
 
-            // The program runs with its own configuration file (its connection string is ConnStr).
-            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
-            var setup = new AppDomainSetup { ApplicationBase = baseDir, ConfigurationFile = Path.Combine(baseDir, "TimesheetModifier.exe.config") };
-            AppDomain domain = AppDomain.CreateDomain("TimesheetModifier", null, setup);
             try
             {
-                domain.SetData("folder", folder);
-                domain.DoCallBack(RunTimesheetModifier);
+                Import(folder);
                 Assert.Empty(Directory.GetFiles(folder, "*.xml"));
                 Assert.Equal("Rao & Rao/Pune", Sql("SELECT CONCAT(clientname, '/', city) FROM tbl_ts_client WHERE clientcode = @code"));
             }
             finally
             {
-                AppDomain.Unload(domain);
                 Directory.Delete(dir, true);
             }
         }
@@ -45,9 +37,7 @@ namespace EasyPay.Tests
         [Fact]
         public void TimesheetRefusedByTheDatabaseStopsTheImportAndKeepsItsFile()
         {
-            Sql("CREATE TABLE IF NOT EXISTS tbl_ts_client (client_pid INT AUTO_INCREMENT PRIMARY KEY, clientcode VARCHAR(50) NOT NULL UNIQUE, " +
-                "clientname VARCHAR(200), address1 VARCHAR(200), address2 VARCHAR(200), city VARCHAR(100), state VARCHAR(100), " +
-                "pincode VARCHAR(20), contact1 VARCHAR(50), contact2 VARCHAR(50), emailid VARCHAR(100))");
+            ClientTable();
             Sql("CREATE TABLE IF NOT EXISTS tbl_ts_projectactivity1 (projectactivity1_pid INT AUTO_INCREMENT PRIMARY KEY, project_fid INT, " +
                 "activitycode VARCHAR(50) NOT NULL UNIQUE, activityname VARCHAR(200), activitydescription VARCHAR(500), regularhours INT, " +
                 "overtimehours INT, isleave INT, istimeoff INT, activity1_startdate DATE, activity1_enddate DATE)");
@@ -64,13 +54,9 @@ namespace EasyPay.Tests
                 "<row action=\"E\" table=\"tbl_activity1\"><column name=\"activitycode\">A901</column>" +
                 "<column name=\"activityname\">After</column></row></rows>");
 
-            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
-            var setup = new AppDomainSetup { ApplicationBase = baseDir, ConfigurationFile = Path.Combine(baseDir, "TimesheetModifier.exe.config") };
-            AppDomain domain = AppDomain.CreateDomain("TimesheetModifierError", null, setup);
             try
             {
-                domain.SetData("folder", folder);
-                domain.DoCallBack(RunTimesheetModifier);
+                Import(folder);
 
                 // Nothing after the refused client batch runs, and the file stays to be imported again.
                 Assert.Equal("Before", Sql("SELECT clientname FROM tbl_ts_client WHERE clientcode = @client"));
@@ -79,7 +65,6 @@ namespace EasyPay.Tests
             }
             finally
             {
-                AppDomain.Unload(domain);
                 Directory.Delete(folder, true);
             }
         }
@@ -87,9 +72,7 @@ namespace EasyPay.Tests
         [Fact]
         public void TimesheetFileThatCannotBeReadIsKeptWhileTheOthersAreImported()
         {
-            Sql("CREATE TABLE IF NOT EXISTS tbl_ts_client (client_pid INT AUTO_INCREMENT PRIMARY KEY, clientcode VARCHAR(50) NOT NULL UNIQUE, " +
-                "clientname VARCHAR(200), address1 VARCHAR(200), address2 VARCHAR(200), city VARCHAR(100), state VARCHAR(100), " +
-                "pincode VARCHAR(20), contact1 VARCHAR(50), contact2 VARCHAR(50), emailid VARCHAR(100))");
+            ClientTable();
             Sql("DELETE FROM tbl_ts_client WHERE clientcode = @code");
             Sql("INSERT INTO tbl_ts_client (clientcode, clientname, city) VALUES (@code, 'Old name', 'Mumbai')");
             string folder = Path.Combine(Path.GetTempPath(), "ts" + Guid.NewGuid().ToString("N"));
@@ -100,21 +83,41 @@ namespace EasyPay.Tests
             string broken = Path.Combine(folder, "b.xml");
             File.WriteAllText(broken, "<rows><row action=\"E\" table=\"tbl_client\"><column name=\"clientcode\">T900");
 
-            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
-            var setup = new AppDomainSetup { ApplicationBase = baseDir, ConfigurationFile = Path.Combine(baseDir, "TimesheetModifier.exe.config") };
-            AppDomain domain = AppDomain.CreateDomain("TimesheetModifierBroken", null, setup);
             try
             {
-                domain.SetData("folder", folder);
-                domain.DoCallBack(RunTimesheetModifier);
+                Import(folder);
 
                 Assert.Equal("New name", Sql("SELECT clientname FROM tbl_ts_client WHERE clientcode = @code"));
                 Assert.Equal(new[] { broken }, Directory.GetFiles(folder, "*.xml"));
             }
             finally
             {
-                AppDomain.Unload(domain);
                 Directory.Delete(folder, true);
+            }
+        }
+
+        static void ClientTable()
+        {
+            Sql("CREATE TABLE IF NOT EXISTS tbl_ts_client (client_pid INT AUTO_INCREMENT PRIMARY KEY, clientcode VARCHAR(50) NOT NULL UNIQUE, " +
+                "clientname VARCHAR(200), address1 VARCHAR(200), address2 VARCHAR(200), city VARCHAR(100), state VARCHAR(100), " +
+                "pincode VARCHAR(20), contact1 VARCHAR(50), contact2 VARCHAR(50), emailid VARCHAR(100))");
+        }
+
+        /// <summary>Runs TimesheetModifier on a folder in an application domain of its own, with the
+        /// program's own configuration file (its connection string is ConnStr).</summary>
+        static void Import(string folder)
+        {
+            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+            var setup = new AppDomainSetup { ApplicationBase = baseDir, ConfigurationFile = Path.Combine(baseDir, "TimesheetModifier.exe.config") };
+            AppDomain domain = AppDomain.CreateDomain("TimesheetModifier", null, setup);
+            try
+            {
+                domain.SetData("folder", folder);
+                domain.DoCallBack(RunTimesheetModifier);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
             }
         }
 
