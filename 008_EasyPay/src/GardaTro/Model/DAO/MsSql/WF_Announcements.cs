@@ -43,7 +43,7 @@ namespace GardaTro.Model.DAO.MsSql
 
                         if (ValueConverter.Str(objHTable_Input[StringTable.ResolveString(143263602)]) != StringTable.ResolveString(143288085) && ValueConverter.Str(objHTable_Input[StringTable.ResolveString(143263525)]) != StringTable.ResolveString(143288085))
                         {
-                            SqlStr = SqlStr + " and(FromDate < " + ValueConverter.Str(objHTable_Input[StringTable.ResolveString(143263602)]) + " and ToDate >" + ValueConverter.Str(objHTable_Input[StringTable.ResolveString(143263525)]) + ")";
+                            SqlStr = SqlStr + " and(FromDate < '" + ValueConverter.StrDBSafe(objHTable_Input[StringTable.ResolveString(143263602)]) + "' and ToDate >'" + ValueConverter.StrDBSafe(objHTable_Input[StringTable.ResolveString(143263525)]) + "')";
 
                         }
                         else if (ValueConverter.Str(objHTable_Input[StringTable.ResolveString(143263602)]) == StringTable.ResolveString(143288085) && ValueConverter.Str(objHTable_Input[StringTable.ResolveString(143263525)]) == StringTable.ResolveString(143288085))
@@ -51,12 +51,12 @@ namespace GardaTro.Model.DAO.MsSql
                         }
                         else if (ValueConverter.Str(objHTable_Input[StringTable.ResolveString(143263602)]) == StringTable.ResolveString(143288085))
                         {
-                            SqlStr = SqlStr + StringTable.ResolveString(146472165) + ValueConverter.Str(objHTable_Input[StringTable.ResolveString(143263525)]);
+                            SqlStr = SqlStr + StringTable.ResolveString(146472165) + ValueConverter.StrDBSafe(objHTable_Input[StringTable.ResolveString(143263525)]);
 
                         }
                         else if (ValueConverter.Str(objHTable_Input[StringTable.ResolveString(143263525)]) == StringTable.ResolveString(143288085))
                         {
-                            SqlStr = SqlStr + StringTable.ResolveString(146472187) + ValueConverter.Str(objHTable_Input[StringTable.ResolveString(143263602)]);
+                            SqlStr = SqlStr + StringTable.ResolveString(146472187) + ValueConverter.StrDBSafe(objHTable_Input[StringTable.ResolveString(143263602)]);
                         }
                     }
 
@@ -68,7 +68,7 @@ namespace GardaTro.Model.DAO.MsSql
                     }
 
                     SqlStr = SqlStr +
-                        "SELECT * FROM Announcements_reads WHERE UserID = " + Users.CompanyID + StringTable.ResolveString(143286099) + Users.LoginEmployeeId;
+                        StringTable.ResolveString(146471255) + Users.CompanyID + StringTable.ResolveString(143286099) + Users.LoginEmployeeId;
 
                     return objmsdb.ExecuteDataSet(SqlStr, out recordAffected);  
                     
