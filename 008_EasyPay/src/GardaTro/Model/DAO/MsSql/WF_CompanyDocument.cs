@@ -246,7 +246,7 @@ namespace GardaTro.Model.DAO.MsSql
 					foreach (string slKey in existingdata.Keys) 
 					{
 						slSQL = StringTable.ResolveString(146452885);
-						slCaption = slKey.Split('_')[0];
+						slCaption = ValueConverter.StrDBSafe(slKey.Split('_')[0]);
 						
 						slSQL += StringTable.ResolveString(146452590);
 				
@@ -263,7 +263,11 @@ namespace GardaTro.Model.DAO.MsSql
 							  + StringTable.ResolveString(143287773) + DateTime.Now.ToString(StringTable.ResolveString(143288094))
 							  + StringTable.ResolveString(143282923) + Users.CompanyID + StringTable.ResolveString(143290113);
 
-						obj_db.ParamaterizedUpdateDB(slSQL, out errorMsg, new Object[] { StringTable.ResolveString(146452815), (byte[])existingdata[slKey] });
+						string slErr;
+						obj_db.ParamaterizedUpdateDB(slSQL, out slErr, new Object[] { StringTable.ResolveString(146452815), (byte[])existingdata[slKey] });
+						if (errorMsg == string.Empty && !string.IsNullOrEmpty(slErr)) {
+							errorMsg = slErr;
+						}
 					}
 				}
 			}
