@@ -87,16 +87,16 @@ namespace GardaTro.Model.DAO.MsSql
                         {
                             sql = StringTable.ResolveString(145214224);
                             sql = sql + StringTable.ResolveString(146469384) + Users.CompanyID + StringTable.ResolveString(143282692) +
-                                    ValueConverter.Str(objHTable_Input[StringTable.ResolveString(145214037)]) + StringTable.ResolveString(143287773) +
+                                    ValueConverter.StrDBSafe(objHTable_Input[StringTable.ResolveString(145214037)]) + StringTable.ResolveString(143287773) +
                                     Users.EncryptPassword(objHTable_Input[StringTable.ResolveString(143152706)]) + StringTable.ResolveString(143282923) +
                                     ValueConverter.Int(objHTable_Input[StringTable.ResolveString(144395368)]) + StringTable.ResolveString(143282692) +
-                                    ValueConverter.Str(objHTable_Input[StringTable.ResolveString(143383042)]) + StringTable.ResolveString(143273497);
+                                    ValueConverter.StrDBSafe(objHTable_Input[StringTable.ResolveString(143383042)]) + StringTable.ResolveString(143273497);
                             sql += StringTable.ResolveString(145214046);
                         }
                         sql = sql + StringTable.ResolveString(145214015) + Users.CompanyID + StringTable.ResolveString(143331851) +
                                 ValueConverter.Int(objHTable_Input[StringTable.ResolveString(145214280)]) + StringTable.ResolveString(143331851) +
                                 ValueConverter.Int(objHTable_Input[StringTable.ResolveString(144431754)]) + StringTable.ResolveString(145214084) +
-                                ValueConverter.Str(objHTable_Input[StringTable.ResolveString(143341191)]) + StringTable.ResolveString(143153377) +
+                                ValueConverter.StrDBSafe(objHTable_Input[StringTable.ResolveString(143341191)]) + StringTable.ResolveString(143153377) +
                                 ValueConverter.Int(objHTable_Input[StringTable.ResolveString(145214298)]) + StringTable.ResolveString(145214094) +
                                 ValueConverter.Int(objHTable_Input[StringTable.ResolveString(145214212)]) + StringTable.ResolveString(143551607);
                     }
@@ -134,7 +134,7 @@ namespace GardaTro.Model.DAO.MsSql
                         {
                             strUpdateSql =                                  
                                    StringTable.ResolveString(143288107) + ValueConverter.Date(objDic_Input["actStartDate"]).ToString(AppManager.DbDateFormat) +
-                                   StringTable.ResolveString(143288242) + ValueConverter.Str(objDic_Input["percent_Com"]) + StringTable.ResolveString(143288107);
+                                   StringTable.ResolveString(143288242) + ValueConverter.StrDBSafe(objDic_Input["percent_Com"]) + StringTable.ResolveString(143288107);
                         }
                         else
                         {
@@ -179,7 +179,7 @@ namespace GardaTro.Model.DAO.MsSql
                         {
                             strUpdateSql = 
                                 StringTable.ResolveString(143288107) + ValueConverter.Date(objDic_Input["actStartDate"]).ToString(AppManager.DbDateFormat) +
-                                StringTable.ResolveString(143288242) + ValueConverter.Str(objDic_Input["percent_Com"]) + StringTable.ResolveString(143288107);
+                                StringTable.ResolveString(143288242) + ValueConverter.StrDBSafe(objDic_Input["percent_Com"]) + StringTable.ResolveString(143288107);
 
                         }
                         else
