@@ -499,6 +499,12 @@ namespace EasyPay .Model
 
                                             Hash[StringTable.ResolveString(142977095)] = empDayWiseTemp;
                                             _iDao.InsertData(Hash, out ExcMessage);
+                                            if (!ValueConverter.IsEmpty(ExcMessage))
+                                            {
+                                                ResultType = Enums.Result.Error;
+                                                Message = StringTable.ResolveString(143364489);
+                                                return;
+                                            }
                                         }
 
                                     }
@@ -533,17 +539,26 @@ namespace EasyPay .Model
                                 this.ResultType = Enums.Result.Error;
                                 this.Message = StringTable.ResolveString(146627446);
                                 ExcMessage = _validResult;
+                                return;
                             }
 
 
                         }
 
                         // Monthly data is updated on every successful save, whether or not the
-                        // insert above ran.
+                        // insert above ran, unless that insert failed.
                         _validResult = MonthlyData.UpdateMonthlyData(
                                     ValueConverter.Str(Hash[StringTable.ResolveString(143364588)]),
                                     nMonthlyEmployeeId,
                                     ValueConverter.Int(Hash[StringTable.ResolveString(143311421)]));
+
+                        if (_validResult != string.Empty)
+                        {
+                            this.ResultType = Enums.Result.Error;
+                            this.Message = StringTable.ResolveString(146627446);
+                            ExcMessage = _validResult;
+                            return;
+                        }
 
                         this.DataSource = iRes;
                         this.ResultType = Enums.Result.Success;
