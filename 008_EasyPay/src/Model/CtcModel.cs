@@ -81,8 +81,8 @@ namespace EasyPay.Model
 
                 if (ValueConverter.Str(this.Hash[ModelService.MODEL_SERVICE]) == ModelService.TablesMaintenanceService)
                 {
-                    // Only the GetStringData calls write to this variable, and it alone decides
-                    // the final result below.
+                    // The GetStringData calls and a failed InsertData write to this variable, and
+                    // it alone decides the final result below.
                     string message = string.Empty;
 
                     if (ValueConverter.Str(this.Hash[ModelService.OPERATION_TYPE]) == Operation.OperationBuild)
@@ -115,6 +115,8 @@ namespace EasyPay.Model
                         //Insert CTC Download Modules
                         this.Hash[ModelService.OPERATION_TYPE] = Operation.OperationAdd;
                         oDAO_CTC2.GetStringData(this.Hash, out message);
+                        if (message == String.Empty && !string.IsNullOrEmpty(this.ExcMessage))
+                            message = this.ExcMessage;
                         
                         // Module audits need a clean InsertData. The overall result below does not
                         // depend on this check.
