@@ -55,7 +55,7 @@ namespace EasyPay.Model.DAO.MsSql
                     "[reason]=cast('" + C.StrDBSafe(forUpdate[Constants.Reason]) + "' as nvarchar(max)) , " +
                     "[client_machine_name]='" + C.StrDBSafe(forUpdate[Constants.ClientMachineName]) + "', " +
                     "[user_id] = " + C.Int(forUpdate[Constants.UserId]) +
-                    " WHERE [unique_id]=" + C.Int(forUpdate[Constants.UniqueId]);
+                    " WHERE [appointment_log_unique_id]=" + C.Int(forUpdate[Constants.UniqueId]);
                 }
                 return objDaml.UpdateDB(updateStr, out errmesg);
 
