@@ -36,7 +36,7 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(values[StringTable.jj(143289925)]) == StringTable.jj(143285460))
                 {
                     string query = StringTable.jj(143081876);
-                    query += StringTable.jj(143081579) + ValueConverter.Int(values[StringTable.jj(143264901)]);
+                    query += StringTable.jj(143081579) + Users.CompanyID + StringTable.jj(143279983);
                     if (values.Contains(StringTable.jj(143264901)) && ValueConverter.Int(values[StringTable.jj(143264901)]) > 0)
                     {
                         query += StringTable.jj(143081579) + ValueConverter.Int(values[StringTable.jj(143264901)]);
@@ -535,8 +535,8 @@ namespace EasyPay.Model.DAO.MsSql
                             }
                             if (!ValueConverter.IsBlank(rows[row, 12]) || !ValueConverter.IsBlank(rows[row, 13]))
                             {
-                                string inValue = ValueConverter.Str(rows[row, 12]);
-                                string outValue = ValueConverter.Str(rows[row, 13]);
+                                string inValue = ValueConverter.StrDBSafe(rows[row, 12]);
+                                string outValue = ValueConverter.StrDBSafe(rows[row, 13]);
                                 sql.Append(StringTable.jj(143126675));
                                 sql.Append(StringTable.jj(143130472) + inValue + StringTable.jj(143130417) + outValue + StringTable.jj(143130370) + employeeId + StringTable.jj(143130564) + ValueConverter.Str(values[StringTable.jj(143191287)]) + StringTable.jj(143288107));
                                 sql.Append(StringTable.jj(143054279));
@@ -555,6 +555,7 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(values[StringTable.jj(143289925)]) == StringTable.jj(143130356))
                 {
                     List<MannualMultiAttendance_Result> failures = new List<MannualMultiAttendance_Result>();
+                    string flushErrors = string.Empty;
                     object[] entries = (object[])values[StringTable.jj(143140831)];
                     StringBuilder sql = new StringBuilder();
                     object[] firstTexts = (object[])values[StringTable.jj(143130319)];
@@ -699,7 +700,12 @@ namespace EasyPay.Model.DAO.MsSql
 
                             if (sql.Length > 5000)
                             {
-                                result = dataTier.UpdateDB(sql.ToString(), out error);
+                                string batchError;
+                                result += dataTier.UpdateDB(sql.ToString(), out batchError);
+                                if (!string.IsNullOrEmpty(batchError))
+                                {
+                                    flushErrors += batchError + Environment.NewLine;
+                                }
                                 sql = new StringBuilder(StringTable.jj(143081876));
                                 sql.Append(StringTable.jj(143081579) + Users.CompanyID + StringTable.jj(143279983));
                                 if (values.Contains(StringTable.jj(143264901)) && ValueConverter.Int(values[StringTable.jj(143264901)]) > 0)
@@ -714,7 +720,11 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         sql.Append(StringTable.jj(143130340));
                     }
-                    result = dataTier.UpdateDB(sql.ToString(), out error);
+                    result += dataTier.UpdateDB(sql.ToString(), out error);
+                    if (!string.IsNullOrEmpty(flushErrors))
+                    {
+                        error = flushErrors + error;
+                    }
 
                     values[StringTable.jj(143116106)] = failures;
                 }
