@@ -42,7 +42,7 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(htIn[PayEnum.REPORT_TYPE]) == PayEnum.SP_SHOW_DAILY_STATUS)
                 {
                     sb.Append(ReportConstants.GetCompanyIDSql(htIn));
-                    sb.Append(" exec usp_get_shift_sch  " + DateLiteral(htIn[PayEnum.REPORT_FROMDATE]) + "and " + DateLiteral(htIn[PayEnum.REPORT_TODATE]) + "  , " + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142895302));
+                    sb.Append(" exec usp_get_shift_sch  " + DateLiteral(htIn[PayEnum.REPORT_FROMDATE]) + " , " + DateLiteral(htIn[PayEnum.REPORT_TODATE]) + "  , " + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142895302));
                 }
                 if (ValueConverter.Str(htIn[PayEnum.REPORT_TYPE]) == PayEnum.REPORT_SEARCH_CHECKER)
                 {
