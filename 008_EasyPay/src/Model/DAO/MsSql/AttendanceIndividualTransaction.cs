@@ -475,7 +475,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 strSQL.Append(BuildAmountUpdate(ValueConverter.Int(dic[StringTable.ResolveString(143289925) + amountKey + StringTable.ResolveString(143333753)]), ValueConverter.Dbl(dic[amountKey]), StringTable.ResolveString(142893758), ValueConverter.Int(dic[StringTable.ResolveString(143271037) + amountKey + StringTable.ResolveString(143333753)])));
                                 if (ValueConverter.Bool(dic[StringTable.ResolveString(142894056)]))
                                 {
-                                    strSQL.Append(BuildApprovalUpdate(dic, ValueConverter.Int(dic[StringTable.ResolveString(142896871)])));
+                                    strSQL.Append(BuildApprovalUpdate(dic, ValueConverter.Int(dic[StringTable.ResolveString(143271037) + amountKey + StringTable.ResolveString(143333753)])));
                                 }
                             }
                         }
