@@ -55,7 +55,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     sSql += StringTable.ResolveString(142900945);
 
-                    if (htIn.Contains(PayEnum.INCLUDE_APPLIED_PER_DAY) || ValueConverter.Bool(htIn[PayEnum.INCLUDE_APPLIED_PER_DAY]))
+                    if (htIn.Contains(PayEnum.INCLUDE_APPLIED_PER_DAY) && ValueConverter.Bool(htIn[PayEnum.INCLUDE_APPLIED_PER_DAY]))
                     {
                         string sSqlInitial = ReportConstants.GetCompanyIDSql(htIn);
                         sSqlInitial += StringTable.ResolveString(142900598);
@@ -68,7 +68,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sSql = StringTable.ResolveString(142897822) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142900471) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(143331888);
                     sSql = sSql + StringTable.ResolveString(142900065) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142899787) + ValueConverter.Int(htIn[StringTable.ResolveString(143112215)]) + StringTable.ResolveString(142899890) + ValueConverter.Int(htIn[StringTable.ResolveString(143099851)]) + StringTable.ResolveString(142899535) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142899639);
 
-                    if (htIn.Contains(PayEnum.INCLUDE_APPLIED_PER_DAY) || ValueConverter.Bool(htIn[PayEnum.INCLUDE_APPLIED_PER_DAY]))
+                    if (htIn.Contains(PayEnum.INCLUDE_APPLIED_PER_DAY) && ValueConverter.Bool(htIn[PayEnum.INCLUDE_APPLIED_PER_DAY]))
                     {
                         string sSqlInitial = string.Empty;
                         sSqlInitial = sSqlInitial + StringTable.ResolveString(142899325) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142899416);
@@ -132,7 +132,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sSql = ReportConstants.GetCompanyIDSql(htIn);
                     sSql = sSql + StringTable.ResolveString(142889028) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142892856) + ValueConverter.Str(htIn[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(142892976) + ValueConverter.Str(htIn[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(142892655);
 
-                    if (htIn.Contains(PayEnum.INCLUDE_APPLIED_PER_DAY) || ValueConverter.Bool(htIn[PayEnum.INCLUDE_APPLIED_PER_DAY]))
+                    if (htIn.Contains(PayEnum.INCLUDE_APPLIED_PER_DAY) && ValueConverter.Bool(htIn[PayEnum.INCLUDE_APPLIED_PER_DAY]))
                     {
                         string sSqlInitial = ReportConstants.GetCompanyIDSql(htIn);
                         sSqlInitial += StringTable.ResolveString(142892554);
@@ -144,7 +144,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     sSql = StringTable.ResolveString(142892480) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142892203) + ValueConverter.Str(htIn[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(142891813) + ValueConverter.Str(htIn[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(142891833) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142891905);
 
-                    if (htIn.Contains(PayEnum.INCLUDE_APPLIED_PER_DAY) || ValueConverter.Bool(htIn[PayEnum.INCLUDE_APPLIED_PER_DAY]))
+                    if (htIn.Contains(PayEnum.INCLUDE_APPLIED_PER_DAY) && ValueConverter.Bool(htIn[PayEnum.INCLUDE_APPLIED_PER_DAY]))
                     {
                         string sSqlInitial = StringTable.ResolveString(142891600) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142890277);
                         sSqlInitial = sSqlInitial + StringTable.ResolveString(142900505) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(143290360);
