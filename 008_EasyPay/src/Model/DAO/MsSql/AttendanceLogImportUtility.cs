@@ -106,8 +106,8 @@ namespace EasyPay.Model.DAO.MsSql
                 for (int k = 0; k < dtExeProcess.Rows.Count; k++)
                 {
                     liEmployeeNo = ValueConverter.Int(dtExeProcess.Rows[k][PayEnum.COL_EMP_ID]);
-                    strTagProcess = Convert.ToString(dtExeProcess.Rows[k][PayEnum.COL_PROCESS_TEXT]);
-                    strDeptWise = Convert.ToString(dtExeProcess.Rows[k][StringTable.ResolveString(143273861)]);
+                    strTagProcess = (Convert.ToString(dtExeProcess.Rows[k][PayEnum.COL_PROCESS_TEXT]) ?? string.Empty).Replace("'", "''");
+                    strDeptWise = (Convert.ToString(dtExeProcess.Rows[k][StringTable.ResolveString(143273861)]) ?? string.Empty).Replace("'", "''");
                     strProcessCode = "'" + (ValueConverter.Str(dtExeProcess.Rows[k][PayEnum.COL_PROCESS_CODE]) ?? string.Empty).Replace("'", "''") + "'";
                     oSB.Append(StringTable.ResolveString(143126675));
                     oSB.Append(StringTable.ResolveString(143120222) + strTagProcess + StringTable.ResolveString(143130417) + strDeptWise + StringTable.ResolveString(143130370) + liEmployeeNo + StringTable.ResolveString(143120369) + strProcessCode + StringTable.ResolveString(142881145) + strExecType + StringTable.ResolveString(143274813));
