@@ -83,10 +83,10 @@ namespace EasyPay.Model.DAO.MsSql
                       ValueConverter.Int(htable[StringTable.ResolveString(142992012)]) + StringTable.ResolveString(142992030) +
                       ValueConverter.Flt(htable[StringTable.ResolveString(142991733)]) + StringTable.ResolveString(142991686) +
                       ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142991708)]) + StringTable.ResolveString(142991662) +
-                      ValueConverter.Str(htable[StringTable.ResolveString(142991631)]) + StringTable.ResolveString(142991846) +
-                      ValueConverter.Str(htable[StringTable.ResolveString(142991815)]) + StringTable.ResolveString(142991838) +
-                      ValueConverter.Str(htable[StringTable.ResolveString(142991806)]) + StringTable.ResolveString(142991760) +
-                      ValueConverter.Str(htable[StringTable.ResolveString(142991472)]) + StringTable.ResolveString(142991434) +
+                      ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142991631)]) + StringTable.ResolveString(142991846) +
+                      ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142991815)]) + StringTable.ResolveString(142991838) +
+                      ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142991806)]) + StringTable.ResolveString(142991760) +
+                      ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142991472)]) + StringTable.ResolveString(142991434) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142991393)]) + StringTable.ResolveString(142991414) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142991373)]) + StringTable.ResolveString(142991388) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142991607)]) + StringTable.ResolveString(142991564) +
@@ -97,21 +97,21 @@ namespace EasyPay.Model.DAO.MsSql
                       ValueConverter.Int(htable[StringTable.ResolveString(142995205)]) + StringTable.ResolveString(142995218) +
                       ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142995446)]) + StringTable.ResolveString(142995404) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142995339)]) + StringTable.ResolveString(142995045) +
-                      ValueConverter.Str(htable[StringTable.ResolveString(142995012)]) + StringTable.ResolveString(142995038) +
+                      ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142995012)]) + StringTable.ResolveString(142995038) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994966)]) + StringTable.ResolveString(142995177) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142995157)]) + StringTable.ResolveString(142995119) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142995080)]) + StringTable.ResolveString(142994799) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994754)]) + StringTable.ResolveString(142994727) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994693)]) + StringTable.ResolveString(142994713) +
-                      ValueConverter.Str(htable[StringTable.ResolveString(142994930)]) + StringTable.ResolveString(142994891) +
-                      ValueConverter.Str(htable[StringTable.ResolveString(142994867)]) + StringTable.ResolveString(142994825) +
+                      ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142994930)]) + StringTable.ResolveString(142994891) +
+                      ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142994867)]) + StringTable.ResolveString(142994825) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994496)]) + StringTable.ResolveString(142994515) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994485)]) + StringTable.ResolveString(142994437) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994661)]) + StringTable.ResolveString(142994675) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994640)]) + StringTable.ResolveString(142994607) +
-                      ValueConverter.Str(htable[StringTable.ResolveString(142994561)]) + StringTable.ResolveString(142994591) +
+                      ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142994561)]) + StringTable.ResolveString(142994591) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994291)]) + StringTable.ResolveString(142994248) +
-                      ValueConverter.Str(htable[StringTable.ResolveString(142994211)]) + StringTable.ResolveString(142994238) +
+                      ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142994211)]) + StringTable.ResolveString(142994238) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994195)]) + StringTable.ResolveString(142994409) +
                       Users.CompanyID;
                     sql1 = sql1 + "  ON DUPLICATE KEY UPDATE ";
@@ -140,20 +140,20 @@ namespace EasyPay.Model.DAO.MsSql
                       ValueConverter.Int(htable[StringTable.ResolveString(142995205)]) + StringTable.ResolveString(143282692) +
                       ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142995446)]) + StringTable.ResolveString(143282923) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142995339)]) + StringTable.ResolveString(143282692) +
-                      ValueConverter.Str(htable[StringTable.ResolveString(142995012)]) + StringTable.ResolveString(143282923) +
+                      ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142995012)]) + StringTable.ResolveString(143282923) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994966)]) + StringTable.ResolveString(143288297) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142995157)]) + StringTable.ResolveString(143288297) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142995080)]) + StringTable.ResolveString(143282692) +
-                      ValueConverter.Str(htable[StringTable.ResolveString(142994867)]) + StringTable.ResolveString(143282923) +
+                      ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142994867)]) + StringTable.ResolveString(143282923) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994496)]) + StringTable.ResolveString(143288297) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994485)]) + StringTable.ResolveString(143288297) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994661)]) + StringTable.ResolveString(143288297) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994640)]) + StringTable.ResolveString(143282692) +
-                      ValueConverter.Str(htable[StringTable.ResolveString(142994561)]) + StringTable.ResolveString(143282923) +
+                      ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142994561)]) + StringTable.ResolveString(143282923) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994291)]) + StringTable.ResolveString(143282692) +
-                      ValueConverter.Str(htable[StringTable.ResolveString(142994211)]) + StringTable.ResolveString(143282923) +
+                      ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142994211)]) + StringTable.ResolveString(143282923) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994195)]) + StringTable.ResolveString(143282692) +
-                      ValueConverter.Str(htable[StringTable.ResolveString(142994930)]) + StringTable.ResolveString(143282923) +
+                      ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142994930)]) + StringTable.ResolveString(143282923) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994754)]) + StringTable.ResolveString(143288297) +
                       ValueConverter.Int(htable[StringTable.ResolveString(142994693)]) + StringTable.ResolveString(143290113);
 
