@@ -22,8 +22,8 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (ValueConverter.Str(htable[DaoAttribute.PostMode.Key]) == DaoAttribute.PostMode.AutoNumber)
                 {
-                    sql1 = "SELECT PayTypeCode FROM paytype WHERE CompanyID =" +
-                        Users.CompanyID + " ORDER BY PayTypeCode DESC LIMIT 1";
+                    sql1 = "SELECT TOP 1 AtdSubTypeID FROM atdsubtype WHERE CompanyID =" +
+                        Users.CompanyID + " ORDER BY AtdSubTypeID DESC";
 
 
                 }
