@@ -85,7 +85,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sql = "SELECT 1 FROM atdtype WHERE CompanyID='" + Users.CompanyID 
                             + "' AND  AtdTypeID=" + ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142999010)]) 
                             + " AND TypeCode='" + ValueConverter.StrDBSafe(htable[StringTable.ResolveString(142998955)]) + "' "
-                            + " AND CompanyID=" + ValueConverter.Int(htable[DaoAttribute.AtdTypeID.Key]);
+                            + " AND CompanyID=" + Users.CompanyID;
                     }
                     return db.checkloginexist(sql, out retMsg);
 
