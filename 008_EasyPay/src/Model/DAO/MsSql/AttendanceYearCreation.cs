@@ -403,7 +403,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         strSQL = strSQL + StringTable.ResolveString(142980301) + ValueConverter.Int(dr[StringTable.ResolveString(143276369)])
                                  + StringTable.ResolveString(142953744) + ValueConverter.Int(dr[StringTable.ResolveString(143276475)])
-                                 + StringTable.ResolveString(143282692) + ValueConverter.Str(dr[StringTable.ResolveString(143276293)])
+                                 + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(dr[StringTable.ResolveString(143276293)])
                                  + StringTable.ResolveString(143282923) + ValueConverter.Dbl(dr[StringTable.ResolveString(143276523)])
                                  + StringTable.ResolveString(143288297) + ValueConverter.Int(dr[StringTable.ResolveString(143276323)])
                                  + StringTable.ResolveString(143141830);
@@ -437,7 +437,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQL = strSQL + StringTable.ResolveString(143173879) + ValueConverter.Int(hdc[StringTable.ResolveString(143276369)]) + StringTable.ResolveString(143286483);
                     strSQL = strSQL + StringTable.ResolveString(142979223) + ValueConverter.Int(hdc[StringTable.ResolveString(143276495)]) + StringTable.ResolveString(143286483);
                     strSQL = strSQL + StringTable.ResolveString(142983016) + ValueConverter.Int(hdc[StringTable.ResolveString(143276475)]) + StringTable.ResolveString(143286483);
-                    strSQL = strSQL + StringTable.ResolveString(142982985) + ValueConverter.Str(hdc[StringTable.ResolveString(143276293)]) + StringTable.ResolveString(142982966);
+                    strSQL = strSQL + StringTable.ResolveString(142982985) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(143276293)]) + StringTable.ResolveString(142982966);
                     strSQL = strSQL + StringTable.ResolveString(142982917) + ValueConverter.Int(hdc[StringTable.ResolveString(143276323)]) + StringTable.ResolveString(143286483);
                     strSQL += StringTable.ResolveString(142982936);
                     strSQL = strSQL + StringTable.ResolveString(142983166) + ValueConverter.Int(hdc[StringTable.ResolveString(143285492)]);
@@ -446,7 +446,7 @@ namespace EasyPay.Model.DAO.MsSql
                              + StringTable.ResolveString(143288297) + ValueConverter.Int(hdc[StringTable.ResolveString(143276369)])
                              + StringTable.ResolveString(143288297) + ValueConverter.Int(hdc[StringTable.ResolveString(143276495)])
                              + StringTable.ResolveString(143288297) + ValueConverter.Int(hdc[StringTable.ResolveString(143276475)])
-                             + StringTable.ResolveString(143282692) + ValueConverter.Str(hdc[StringTable.ResolveString(143276293)])
+                             + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(143276293)])
                              + StringTable.ResolveString(143282923) + ValueConverter.Dbl(hdc[StringTable.ResolveString(143276523)])
                              + StringTable.ResolveString(143288297) + ValueConverter.Int(hdc[StringTable.ResolveString(143276323)])
                              + StringTable.ResolveString(143288297) + ValueConverter.Int(hdc[StringTable.ResolveString(143276455)])
@@ -465,7 +465,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQL = strSQL + StringTable.ResolveString(143173879) + ValueConverter.Int(hdc[StringTable.ResolveString(143276369)]) + StringTable.ResolveString(143286483);
                     strSQL = strSQL + StringTable.ResolveString(142979223) + ValueConverter.Int(hdc[StringTable.ResolveString(143276495)]) + StringTable.ResolveString(143286483);
                     strSQL = strSQL + StringTable.ResolveString(142983016) + ValueConverter.Int(hdc[StringTable.ResolveString(143276475)]) + StringTable.ResolveString(143286483);
-                    strSQL = strSQL + StringTable.ResolveString(142982985) + ValueConverter.Str(hdc[StringTable.ResolveString(143276293)]) + StringTable.ResolveString(142982966);
+                    strSQL = strSQL + StringTable.ResolveString(142982985) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(143276293)]) + StringTable.ResolveString(142982966);
                     strSQL = strSQL + StringTable.ResolveString(142982917) + ValueConverter.Int(hdc[StringTable.ResolveString(143276323)]) + StringTable.ResolveString(143286483);
                     strSQL += StringTable.ResolveString(142982432);
                     strSQL += StringTable.ResolveString(142982936);
@@ -475,7 +475,7 @@ namespace EasyPay.Model.DAO.MsSql
                              + StringTable.ResolveString(143288297) + ValueConverter.Int(hdc[StringTable.ResolveString(143276369)])
                              + StringTable.ResolveString(143288297) + ValueConverter.Int(hdc[StringTable.ResolveString(143276495)])
                              + StringTable.ResolveString(142982149) + ValueConverter.Int(hdc[StringTable.ResolveString(143276475)])
-                             + StringTable.ResolveString(143282692) + ValueConverter.Str(hdc[StringTable.ResolveString(143276293)])
+                             + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(143276293)])
                              + StringTable.ResolveString(143219216) + ValueConverter.Dbl(hdc[StringTable.ResolveString(143276523)])
                              + StringTable.ResolveString(143288297) + ValueConverter.Int(hdc[StringTable.ResolveString(143276323)])
                              + StringTable.ResolveString(142982675);
