@@ -35,7 +35,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (C.Str(forSelect[Constants.QueryString]) == Constants.SelectDetail)
                 {
-                    selectStr = "select * from z_ep_attn_year_creation_new where year_no=" + C.Int(forSelect[Constants.YearNo]) + "";
+                    selectStr = "select * from z_ep_attn_year_creation_new where company_id=" + Users.CompanyID + " and year_no=" + C.Int(forSelect[Constants.YearNo]) + "";
                 }
                 else if (C.Str(forSelect[Constants.QueryString]) == Constants.SPGetEntityAttendanceDetailedModule)
                 {
