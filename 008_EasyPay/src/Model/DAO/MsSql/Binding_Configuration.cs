@@ -63,7 +63,7 @@ namespace EasyPay.Model.DAO.MsSql
                 string qry = string.Empty;
                 if (ValueConverter.Str(objParam1[Entity.qryType]) == Entity.Save)
                 {
-                    qry = "Select ID,BINDINGSYSTEMID from tb_Binding_Config where BINDINGSYSTEMID = " + ValueConverter.Int(objParam1[Entity.BindingSystemID]) + " Order by id desc";
+                    qry = "Select ID,BINDINGSYSTEMID from tb_Binding_Config where BINDINGSYSTEMID = " + ValueConverter.Int(objParam1[Entity.BindingSystemID]) + " and ExCompanyID = " + Users.CompanyID + " Order by id desc";
                     return odal.checkloginexist(qry, out Error);
                 }
             }
@@ -82,11 +82,11 @@ namespace EasyPay.Model.DAO.MsSql
                 HybridDictionary objParam1 = (HybridDictionary)objParam;
                 if (ValueConverter.Str(objParam1[Entity.qryType]) == Entity.Save)
                 {
-                    StrQuery = "INSERT INTO tb_Binding_Config (EmployeeID,ShiftCode,DayDate,InTime,InFlagA,OutTime,OutFlagA,InFlagB,OutFlagB,LunchInTime,ExcompanyID,DeleteFlag) " +
+                    StrQuery = "INSERT INTO tb_Binding_Config (EmployeeID,ShiftCode,DayDate,InTime,InFlagA,OutTime,OutFlagA,InFlagB,OutFlagB,LunchInTime,BINDINGSYSTEMID,ExcompanyID,DeleteFlag) " +
                                "OUTPUT INSERTED.ID VALUES(" + ValueConverter.StrDBSafe(objParam1[Entity.EmployeeID]) + "," + ValueConverter.StrDBSafe(objParam1[Entity.ShiftCode]) + "," + ValueConverter.StrDBSafe(objParam1[Entity.DayDate]) + "," +
                                "" + ValueConverter.StrDBSafe(objParam1[Entity.InTime]) + "," + ValueConverter.StrDBSafe(objParam1[Entity.InFlagA]) + "," + ValueConverter.StrDBSafe(objParam1[Entity.OutTime]) + "," +
                                "" + ValueConverter.StrDBSafe(objParam1[Entity.OutFlagA]) + "," + ValueConverter.StrDBSafe(objParam1[Entity.InFlagB]) + "," + ValueConverter.StrDBSafe(objParam1[Entity.OutFlagB]) + "," +
-                               "" + ValueConverter.StrDBSafe(objParam1[Entity.LunchInTime]) + "," + Users.CompanyID + ",0)";
+                               "" + ValueConverter.StrDBSafe(objParam1[Entity.LunchInTime]) + "," + ValueConverter.Int(objParam1[Entity.BindingSystemID]) + "," + Users.CompanyID + ",0)";
                 }
             }
             retVal = ValueConverter.Int(odal.GetExecuteScalar(StrQuery, out Error));
