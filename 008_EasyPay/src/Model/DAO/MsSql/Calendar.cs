@@ -132,7 +132,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     if (ValueConverter.Bool(dictData["FilterSingleEmployee"]) && ValueConverter.Int(dictData[StringTable.ResolveString(143282841)]) > 0)
                     {
-                        strQuery = strQuery + " t.emp_id = " + ValueConverter.Int(dictData[StringTable.ResolveString(143282841)]) + "";
+                        strQuery = strQuery + ((Users.ModuleName == "ESS" && !Users.ESSManager) ? " AND" : "") + " t.emp_id = " + ValueConverter.Int(dictData[StringTable.ResolveString(143282841)]) + "";
                     }
                     strQuery += Users.QuerySortStatement;
                 }
