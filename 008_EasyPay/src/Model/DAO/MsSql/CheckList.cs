@@ -68,7 +68,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.StrDBSafe(Data[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144352385))
                 {
-                    sSql = " click crm_items_gp " + Users.CompanyID;
+                    sSql = " call crm_items_gp(" + Users.CompanyID + ")";
                 }
                 else if (ValueConverter.StrDBSafe(Data[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144352080))
                 {
