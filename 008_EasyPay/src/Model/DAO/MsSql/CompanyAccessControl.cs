@@ -47,7 +47,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(properties["Action"]) == "GetAccessRightByModule")
                 {
-                    queryString = "SELECT tbl_acceess_rights.* as RightCode FROM CompanyAccessControl  INNER JOIN tbl_acceess_rights ON tbl_acceess_rights.ACCESS_RIGHT_ID = CompanyAccessControl.AccessID " + QueryConstants.ModuleCondition + " AND CompanyAccessControl.CustomerID = " + Users.CompanyID + " AND CompanyAccessControl.AccessModule IN (SELECT AccessModule FROM CompanyAccessControl " + QueryConstants.ModuleCondition + ")";
+                    queryString = "SELECT tbl_acceess_rights.* FROM CompanyAccessControl  INNER JOIN tbl_acceess_rights ON tbl_acceess_rights.ACCESS_RIGHT_ID = CompanyAccessControl.AccessID " + QueryConstants.ModuleCondition + " AND CompanyAccessControl.CustomerID = " + Users.CompanyID + " AND CompanyAccessControl.AccessModule IN (SELECT AccessModule FROM CompanyAccessControl " + QueryConstants.ModuleCondition + ")";
                 }
                 else if (ValueConverter.Str(properties["Action"]) == "CheckAccessPermission")
                 {
