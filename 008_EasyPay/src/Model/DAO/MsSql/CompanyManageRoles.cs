@@ -81,7 +81,7 @@ namespace EasyPay.Model.DAO.MsSql
                             "'" + ValueConverter.StrDBSafe(odic_params["RoleCode"]) + "'," +
                             "'" + ValueConverter.StrDBSafe(odic_params["RoleName"]) + "'," +
                             ValueConverter.Int(odic_params["AccessLevel"]) + "," +
-                            ValueConverter.Str(odic_params["TotalSupervisors"]) + "," +
+                            ValueConverter.Int(odic_params["TotalSupervisors"]) + "," +
                             "'" + ValueConverter.StrDBSafe(odic_params["CreatedBy"]) + "'," +
                             "'" + ValueConverter.StrDBSafe(odic_params["ModuleCode"]) +
                             StringTable.ResolveString(144393397));
@@ -121,7 +121,7 @@ namespace EasyPay.Model.DAO.MsSql
                             ValueConverter.StrDBSafe(odic_params["RoleCode"]) + StringTable.ResolveString(144393017) +
                             ValueConverter.StrDBSafe(odic_params["RoleName"]) + StringTable.ResolveString(144392979) +
                             ValueConverter.Int(odic_params["AccessLevel"]) + StringTable.ResolveString(144393205) +
-                            ValueConverter.Str(odic_params["TotalSupervisors"]) + StringTable.ResolveString(144393161) +
+                            ValueConverter.Int(odic_params["TotalSupervisors"]) + StringTable.ResolveString(144393161) +
                             ValueConverter.StrDBSafe(odic_params["CreatedBy"]) + StringTable.ResolveString(144393124) +
                             ValueConverter.StrDBSafe(odic_params["ModuleCode"]) + StringTable.ResolveString(144393146) +
                             ValueConverter.Int(odic_params["RoleID"]) + StringTable.ResolveString(143290841));
