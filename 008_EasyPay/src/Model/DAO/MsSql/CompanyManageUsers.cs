@@ -181,6 +181,13 @@ namespace EasyPay.Model.DAO.MsSql
 
                     sIDS = sIDS.Trim(',', ' ');
 
+                    string[] aIDS = sIDS.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    for (int i = 0; i < aIDS.Length; i++)
+                    {
+                        aIDS[i] = ValueConverter.Int(aIDS[i].Trim()).ToString();
+                    }
+                    sIDS = string.Join(",", aIDS);
+
                     if (sIDS == string.Empty) return 0;
 
                     DataTable Table = new DataTable();
