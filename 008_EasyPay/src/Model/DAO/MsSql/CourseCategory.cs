@@ -101,7 +101,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
 
                     DataTable _dt;
-                    SQLString = "select CourseCategoryName from dbCourseCategory where CourseCategoryName='" + ValueConverter.DBStr(Input1[QueryConstants.SQLKey1]) + "' and CourseCategoryID=" + ValueConverter.Int(Input1[QueryConstants.SQLCurMasterID]) + " and SchoolID=" + Users.CompanyID;
+                    SQLString = "select CourseCategoryName from dbCourseCategory where CourseCategoryCode='" + ValueConverter.DBStr(Input1[QueryConstants.SQLKey1]) + "' and CourseCategoryID<>" + ValueConverter.Int(Input1[QueryConstants.SQLCurMasterID]) + " and SchoolID=" + Users.CompanyID;
                     _dt = MSTier.ExecuteDataTable(SQLString, out ErrMsg);
                     if (_dt.Rows.Count <= 0)
                     {
