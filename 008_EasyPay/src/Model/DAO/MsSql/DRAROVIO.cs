@@ -91,7 +91,7 @@ namespace EasyPay.Model.DAO.MsSql
                     Where = string.Empty;
                     strSql = "SELECT * FROM [Mst_Salary_PaymentDate]";
                     strSql = strSql + " WHERE Company_ID=" + Users.CompanyID + "; SELECT * FROM [SalarySetData]";
-                    strSql = strSql + " where Company_ID=" + Users.CompanyID + "; SELECT * FROM [SalaryConfig]";
+                    strSql = strSql + " where Company_ID=" + Users.CompanyID + "; SELECT * FROM [SalaryConfig] WHERE Company_ID=" + Users.CompanyID;
                     // The same employee filter is built twice. The first copy goes into the month
                     // query, the second after the ref-number conditions.
                     if (!Convert.IsEmpty(aHyb[OtherCommon.EmpNo]))
@@ -102,7 +102,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         Where = string.Empty;
                     }
-                    strSql = strSql + "; SELECT * FROM [ResidentApprovalRequest] WHERE Employee_No=" + Convert.Int(aHyb[OtherCommon.EmpNo]) + "; SELECT * FROM [SalaryData] where 1=1" + Where + " and MonthID=" + SalaryData.DisplayMonthID + " and CompanyID=" + Users.CompanyID;
+                    strSql = strSql + "; SELECT * FROM [ResidentApprovalRequest] WHERE Company_ID=" + Users.CompanyID + " and Employee_No='" + Convert.Str(aHyb[OtherCommon.EmpNo]).Replace("'", "''") + "'; SELECT * FROM [SalaryData] where 1=1" + Where + " and MonthID=" + SalaryData.DisplayMonthID + " and Company_ID=" + Users.CompanyID;
                     strSql = strSql + "; SELECT DRAROVIO_Refnumber FROM [SalaryData] where Company_ID=" + Users.CompanyID;
                     if (!Convert.IsEmpty(aHyb[OtherCommon.EmpNo]))
                     {
@@ -115,8 +115,8 @@ namespace EasyPay.Model.DAO.MsSql
                     // These conditions continue the SELECT started on the previous line, so the
                     // two must stay adjacent. Only ref numbers above zero and at or above
                     // SalaryData.DRAROVIO_RefNumber are listed, in ascending order.
-                    strSql = strSql + " and DRAROVIO_RefNumber >= " + SalaryData.DRAROVIO_RefNumber + " and CompanyID=" + Users.CompanyID + Where + " and DRAROVIO_RefNumber > 0 order by DRAROVIO_RefNumber";
-                    strSql = strSql + "; SELECT max(DRAROVIO_Refnumber) as DRAROVIO_Refnumber FROM [SalaryData] where DRAROVIO_RefNumber >= " + SalaryData.DRAROVIO_RefNumber;
+                    strSql = strSql + " and DRAROVIO_RefNumber >= " + SalaryData.DRAROVIO_RefNumber + " and Company_ID=" + Users.CompanyID + Where + " and DRAROVIO_RefNumber > 0 order by DRAROVIO_RefNumber";
+                    strSql = strSql + "; SELECT max(DRAROVIO_Refnumber) as DRAROVIO_Refnumber FROM [SalaryData] where DRAROVIO_RefNumber >= " + SalaryData.DRAROVIO_RefNumber + " and Company_ID=" + Users.CompanyID;
 				}				
 				return oaf.ExecuteDataSet(strSql,out strError);
 			}
@@ -147,8 +147,8 @@ namespace EasyPay.Model.DAO.MsSql
 					strSql += "'" + Convert.Str(aHyb[OtherCommon.PA]).Replace("'", "''") +"'," + Convert.Dbl(aHyb[OtherCommon.PayPeriodFixAmt]) +",";					
 					strSql += "'" + Convert.Str(aHyb[OtherCommon.OTP]).Replace("'", "''") +"','" + Convert.Str(aHyb[OtherCommon.Increase]).Replace("'", "''") +"',";
 					strSql += Convert.Int(aHyb[OtherCommon.AbsentPenalty]);
-					// The max is taken over the whole table, with no company filter.
-					strSql += ") set @PayIDTest=(SELECT max(PayID) FROM SalarySetData) ";
+					// The max is taken over this company's rows only.
+					strSql += ") set @PayIDTest=(SELECT max(PayID) FROM SalarySetData where Company_ID=" + Users.CompanyID + ") ";
 				}
 				else if(Convert.Str(aHyb[CommandString.Action])==CommandString.Action2)
 				{
