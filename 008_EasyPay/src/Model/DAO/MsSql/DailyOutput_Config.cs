@@ -61,7 +61,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (ValueConverter.Str(Input1[QueryConstants.SQLFunType]) == Enums.SQLFunType.Insert_DailyChart)
                 {
-                    SQLString = "Delete from dbWorkerConfig Where WorkerCategory='" + ValueConverter.StrDBSafe(Input1[QueryConstants.SQLCurRefName]) + "' and SchoolID=" + ValueConverter.StrDBSafe(Input1[QueryConstants.SQLCurRefName]) + StringTable.ResolveString(144205740);
+                    SQLString = "Delete from dbWorkerConfig Where WorkerCategory='" + ValueConverter.StrDBSafe(Input1[QueryConstants.SQLCurRefName]) + "' and SchoolID=" + Users.CompanyID + StringTable.ResolveString(144205740);
                     return MSTier.UpdateDB(SQLString, out ErrMsg);
                 }
             }
@@ -92,16 +92,15 @@ namespace EasyPay.Model.DAO.MsSql
                         SQLQuery = "Select * from dbWorkerConfig where SchoolID=" + Users.CompanyID +
                                                     " and CTCChart='" + ValueConverter.StrDBSafe(Input2[QueryConstants.SQLCurRefAID]) + "' and WorkerConfigId<>" + ValueConverter.Int(Input2[StringTable.ResolveString(144414974)]) + "";
                     }
-
-                    else if (ValueConverter.Str(Input2[QueryConstants.SQLFunType]) == Enums.SQLFunType.Chk_ClstbByCTC)
+                }
+                else if (ValueConverter.Str(Input2[QueryConstants.SQLFunType]) == Enums.SQLFunType.Chk_ClstbByCTC)
+                {
+                    SQLQuery = "Select * From dbWorkerConfig Where SchoolID=" + ValueConverter.Int(Input2[StringTable.ResolveString(143014808)]);
+                    if (ValueConverter.Str(Input2[QueryConstants.SQLQueryClassifier]) == StringTable.ResolveString(143282086))
                     {
-                        SQLQuery = "Select * From dbWorkerConfig Where SchoolID=" + ValueConverter.Int(Input2[StringTable.ResolveString(143014808)]);
-                        if (ValueConverter.Str(Input2[QueryConstants.SQLQueryClassifier]) == StringTable.ResolveString(143282086))
-                        {
-                            SQLQuery = SQLQuery + StringTable.ResolveString(144205157) + ValueConverter.Int(Input2[StringTable.ResolveString(144414974)]);
-                        }
-                        return MSTier.checkloginexist(SQLQuery, out ErrMsg);
+                        SQLQuery = SQLQuery + StringTable.ResolveString(144205157) + ValueConverter.Int(Input2[StringTable.ResolveString(144414974)]);
                     }
+                    return MSTier.checkloginexist(SQLQuery, out ErrMsg);
                 }
                 else if (ValueConverter.Str(Input2[QueryConstants.SQLFunType]) == Enums.SQLFunType.Insert_DailyChart)
                 {
