@@ -52,7 +52,7 @@ namespace EasyPay.Model.DAO.MsSql
                         return null;
                     }
                     rightsFilter = StringTable.jj(144204166) + (rightsFilter.Trim() != string.Empty ? StringTable.jj(143290681) + rightsFilter + StringTable.jj(143290360) : StringTable.jj(144204181)) + (rightsExtra.Trim() != string.Empty ? rightsExtra : string.Empty) + StringTable.jj(143290113);
-                    string selectionStr = StringTable.jj(144204185) + ValueConverter.Str(col[StringTable.jj(144207765)]) + StringTable.jj(144204550) + ValueConverter.Int(col[StringTable.jj(144414974)]) + StringTable.jj(144207770) + Users.CompanyID + rightsFilter;
+                    string selectionStr = StringTable.jj(144204185) + ValueConverter.Str(col[StringTable.jj(144207765)]).Replace("'", "''") + StringTable.jj(144204550) + ValueConverter.Int(col[StringTable.jj(144414974)]) + StringTable.jj(144207770) + Users.CompanyID + rightsFilter;
                     return msm.ExecuteDataTable(selectionStr, out msg);
                 }
             }
@@ -69,7 +69,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     string selectionStr = StringTable.jj(144207161) + Users.CompanyID + StringTable.jj(144206929);
                     selectionStr = selectionStr + StringTable.jj(143105259) + ValueConverter.Int(col[StringTable.jj(143282841)]);
-                    selectionStr = selectionStr + StringTable.jj(144206891) + ValueConverter.Int(col[StringTable.jj(143282841)]) + StringTable.jj(144207052) + ValueConverter.Str(col[StringTable.jj(143278071)]) + StringTable.jj(143286483) + ValueConverter.Str(col[StringTable.jj(143278023)]) + StringTable.jj(144207010);
+                    selectionStr = selectionStr + StringTable.jj(144206891) + ValueConverter.Int(col[StringTable.jj(143282841)]) + StringTable.jj(144207052) + ValueConverter.Str(col[StringTable.jj(143278071)]).Replace("'", "''") + StringTable.jj(143286483) + ValueConverter.Str(col[StringTable.jj(143278023)]).Replace("'", "''") + StringTable.jj(144207010);
                     return msm.ExecuteDataSet(selectionStr, out msg);
                 }
                 else if (ValueConverter.Str(col["connstring"]) == StringTable.jj(144206980))
@@ -94,8 +94,8 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(col["connstring"]) == StringTable.jj(144206757))
                 {
                         UpdateStr = StringTable.jj(144206432) + ValueConverter.Int(col[StringTable.jj(144206806)]);
-                        UpdateStr = UpdateStr + StringTable.jj(144206374) + ValueConverter.Str(col[StringTable.jj(144206532)]) + StringTable.jj(143290113);
-                        UpdateStr = UpdateStr + StringTable.jj(144206537) + ValueConverter.Int(col[StringTable.jj(143282841)]) + StringTable.jj(143288297) + ValueConverter.Str(col[StringTable.jj(144207765)]) + StringTable.jj(143288297) + Users.CompanyID + StringTable.jj(143288297) + ValueConverter.Int(col[StringTable.jj(144414974)]) + StringTable.jj(143288297) + ValueConverter.Str(col[StringTable.jj(144206558)]) + StringTable.jj(143290113);
+                        UpdateStr = UpdateStr + StringTable.jj(144206374) + ValueConverter.Str(col[StringTable.jj(144206532)]).Replace("'", "''") + StringTable.jj(143290113);
+                        UpdateStr = UpdateStr + StringTable.jj(144206537) + ValueConverter.Int(col[StringTable.jj(143282841)]) + StringTable.jj(143288297) + ValueConverter.Str(col[StringTable.jj(144207765)]).Replace("'", "''") + StringTable.jj(143288297) + Users.CompanyID + StringTable.jj(143288297) + ValueConverter.Int(col[StringTable.jj(144414974)]) + StringTable.jj(143288297) + ValueConverter.Str(col[StringTable.jj(144206558)]).Replace("'", "''") + StringTable.jj(143290113);
                         numRowAffected = msm.UpdateDB(UpdateStr, out msg);
                 }
             }
