@@ -360,9 +360,9 @@ namespace EasyPay.Model.DAO.MsSql
                 // Every path yields "Y" or "N". A value not caught by the first test ends up as
                 // "N".
                 string sV = ValueConverter.Str(oValue);
-                if (sV == "Y" || String.Compare(sV, "YES", true) >= 0 ||
-                    String.Compare(sV, "Ÿ", true) >= 0 ||
-                    String.Compare(sV, "true", true) >= 0)
+                if (sV == "Y" || String.Compare(sV, "YES", true) == 0 ||
+                    String.Compare(sV, "Ÿ", true) == 0 ||
+                    String.Compare(sV, "true", true) == 0)
                 {
                     //Yes
                     strCSV = "Y";
