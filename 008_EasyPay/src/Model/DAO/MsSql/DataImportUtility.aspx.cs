@@ -262,7 +262,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     if (ValueConverter.Str(filterValues[StringTable.jj(143289925)]) == StringTable.jj(144233673))
                     {
-                        string columnValue = ValueConverter.Str(filterValues[StringTable.jj(144233645)]);
+                        string columnValue = ValueConverter.StrDBSafe(filterValues[StringTable.jj(144233645)]);
                         string columnName = ValueConverter.Str(filterValues[StringTable.jj(143032147)]);
                         strQuery = StringTable.jj(144233600) + columnName + StringTable.jj(144233440) + columnValue + StringTable.jj(144233420) + Users.CompanyID + StringTable.jj(144233407);
                         return dataTier.ExecuteDataTable(strQuery, out strError);
@@ -334,19 +334,19 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     else if (ValueConverter.Str(filterValues[StringTable.jj(143289925)]) == StringTable.jj(144235204))
                     {
-                        strQuery = StringTable.jj(144235223) + Users.CompanyID + StringTable.jj(144235158) + ValueConverter.Str(filterValues[StringTable.jj(143380035)]) + StringTable.jj(143288107);
+                        strQuery = StringTable.jj(144235223) + Users.CompanyID + StringTable.jj(144235158) + ValueConverter.StrDBSafe(filterValues[StringTable.jj(143380035)]) + StringTable.jj(143288107);
                     }
                     else if (ValueConverter.Str(filterValues[StringTable.jj(143289925)]) == StringTable.jj(144234858))
                     {
-                        strQuery = StringTable.jj(144234816) + Users.CompanyID + StringTable.jj(144234757) + ValueConverter.Str(filterValues[StringTable.jj(144234780)]) + StringTable.jj(143288107);
+                        strQuery = StringTable.jj(144234816) + Users.CompanyID + StringTable.jj(144234757) + ValueConverter.StrDBSafe(filterValues[StringTable.jj(144234780)]) + StringTable.jj(143288107);
                     }
                     else if (ValueConverter.Str(filterValues[StringTable.jj(143289925)]) == StringTable.jj(144234988))
                     {
-                        strQuery = StringTable.jj(144234945) + Users.CompanyID + StringTable.jj(144234539) + ValueConverter.Str(filterValues[StringTable.jj(143380035)]) + StringTable.jj(144234757) + ValueConverter.Str(filterValues[StringTable.jj(144234780)]) + StringTable.jj(143288107);
+                        strQuery = StringTable.jj(144234945) + Users.CompanyID + StringTable.jj(144234539) + ValueConverter.StrDBSafe(filterValues[StringTable.jj(143380035)]) + StringTable.jj(144234757) + ValueConverter.StrDBSafe(filterValues[StringTable.jj(144234780)]) + StringTable.jj(143288107);
                     }
                     else if (ValueConverter.Str(filterValues[StringTable.jj(143289925)]) == StringTable.jj(144234508))
                     {
-                        strQuery = StringTable.jj(144234523) + Users.CompanyID + StringTable.jj(144235158) + ValueConverter.Str(filterValues[StringTable.jj(143380035)]) + StringTable.jj(144222040) + ValueConverter.Str(filterValues[StringTable.jj(144234780)]) + StringTable.jj(143288107);
+                        strQuery = StringTable.jj(144234523) + Users.CompanyID + StringTable.jj(144235158) + ValueConverter.StrDBSafe(filterValues[StringTable.jj(143380035)]) + StringTable.jj(144222040) + ValueConverter.StrDBSafe(filterValues[StringTable.jj(144234780)]) + StringTable.jj(143288107);
                     }
                 }
 
