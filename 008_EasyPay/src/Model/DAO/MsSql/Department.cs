@@ -33,6 +33,12 @@ namespace EasyPay.Model.DAO.MsSql
             return string.Join(",", ids.ToArray());
         }
 
+        private static string ToExceptList(object value)
+        {
+            string ids = ToIdList(value);
+            return ids.Length > 0 ? ids : "SELECT NULL WHERE 1 = 0";
+        }
+
         DataTable IDao.SelectData(object dataObject, out string errorExp)
         {
             errorExp = string.Empty;
@@ -114,7 +120,7 @@ namespace EasyPay.Model.DAO.MsSql
                     string[] strArr = Conversion.ValueConverter.Str(dicCollection["RoleID"]).Split(',');
                     if (!Conversion.ValueConverter.IsEmpty(dicCollection["CommaSeparatedExceptRoles"]) || Conversion.ValueConverter.Bool(dicCollection["DeleteAll"]) == true)
                     {
-                        strQuery = "DELETE FROM COMPANY_DEPT_PAYDEPT_MAPPING WHERE COM_INT_DEPT_ID = " + Conversion.ValueConverter.Int(dicCollection["HybridKeyID"]) + " AND COM_INT_PAY_DEPT_ID NOT IN (" + ToIdList(dicCollection["CommaSeparatedExceptRoles"]) + ") AND COM_INT_CMPNY_ID =  " + Users.CompanyID + " AND COM_INT_CMPNY_ID =  " + Users.CompanyID + "";
+                        strQuery = "DELETE FROM COMPANY_DEPT_PAYDEPT_MAPPING WHERE COM_INT_DEPT_ID = " + Conversion.ValueConverter.Int(dicCollection["HybridKeyID"]) + " AND COM_INT_PAY_DEPT_ID NOT IN (" + ToExceptList(dicCollection["CommaSeparatedExceptRoles"]) + ") AND COM_INT_CMPNY_ID =  " + Users.CompanyID + " AND COM_INT_CMPNY_ID =  " + Users.CompanyID + "";
                     }
                     else
                     {
@@ -127,7 +133,7 @@ namespace EasyPay.Model.DAO.MsSql
                     string[] strArr = Conversion.ValueConverter.Str(dicCollection["RoleID"]).Split(',');
                     if (!Conversion.ValueConverter.IsEmpty(dicCollection["CommaSeparatedExceptRoles"]) || Conversion.ValueConverter.Bool(dicCollection["DeleteAll"]) == true)
                     {
-                        strQuery = "DELETE FROM COMPANY_DEPT_PAYDEPT_MAPPING WHERE COM_INT_PAY_DEPT_ID = " + Conversion.ValueConverter.Int(dicCollection["HybridKeyID"]) + " AND COM_INT_DEPT_ID NOT IN (" + ToIdList(dicCollection["CommaSeparatedExceptRoles"]) + ") AND COM_INT_CMPNY_ID =  " + Users.CompanyID + " AND COM_INT_CMPNY_ID =  " + Users.CompanyID + "";
+                        strQuery = "DELETE FROM COMPANY_DEPT_PAYDEPT_MAPPING WHERE COM_INT_PAY_DEPT_ID = " + Conversion.ValueConverter.Int(dicCollection["HybridKeyID"]) + " AND COM_INT_DEPT_ID NOT IN (" + ToExceptList(dicCollection["CommaSeparatedExceptRoles"]) + ") AND COM_INT_CMPNY_ID =  " + Users.CompanyID + " AND COM_INT_CMPNY_ID =  " + Users.CompanyID + "";
                     }
                     else
                     {
@@ -195,9 +201,9 @@ namespace EasyPay.Model.DAO.MsSql
                     string[] strArr = Conversion.ValueConverter.Str(dicTrav["PayDeptID"]).Split(',');
                     if (!Conversion.ValueConverter.IsEmpty(dicTrav["CommaSeparatedExceptRoles"]) || Conversion.ValueConverter.Bool(dicTrav["DeleteAll"]) == true)
                     {
-                        strQuery = strQuery + "DELETE  FROM COMPANY_DEPT_PAYDEPT_MAPPING WHERE COM_INT_DEPT_ID = " + Conversion.ValueConverter.Int(dicTrav["HybridKeyID"]) + " AND COM_INT_PAY_DEPT_ID NOT IN (" + ToIdList(dicTrav["CommaSeparatedExceptRoles"]) + ") AND COM_INT_CMPNY_ID =  " + Users.CompanyID + " AND COM_INT_CMPNY_ID =  " + Users.CompanyID + "";
+                        strQuery = strQuery + "DELETE  FROM COMPANY_DEPT_PAYDEPT_MAPPING WHERE COM_INT_DEPT_ID = " + Conversion.ValueConverter.Int(dicTrav["HybridKeyID"]) + " AND COM_INT_PAY_DEPT_ID NOT IN (" + ToExceptList(dicTrav["CommaSeparatedExceptRoles"]) + ") AND COM_INT_CMPNY_ID =  " + Users.CompanyID + " AND COM_INT_CMPNY_ID =  " + Users.CompanyID + "";
                         strQuery = strQuery + StringTable.ResolveString(144269081);
-                        strQuery = strQuery + StringTable.ResolveString(144269244) + Users.CompanyID + "," + Conversion.ValueConverter.Int(dicTrav[StringTable.ResolveString(143282841)]) + "," + Conversion.ValueConverter.Int(dicTrav["HybridKeyID"]) + StringTable.ResolveString(144269206) + ToIdList(dicTrav["CommaSeparatedExceptRoles"]) + ") AND COM_INT_CMPNY_ID =  " + Users.CompanyID;
+                        strQuery = strQuery + StringTable.ResolveString(144269244) + Users.CompanyID + "," + Conversion.ValueConverter.Int(dicTrav[StringTable.ResolveString(143282841)]) + "," + Conversion.ValueConverter.Int(dicTrav["HybridKeyID"]) + StringTable.ResolveString(144269206) + ToExceptList(dicTrav["CommaSeparatedExceptRoles"]) + ") AND COM_INT_CMPNY_ID =  " + Users.CompanyID;
                     }
                     else
                     {
@@ -219,9 +225,9 @@ namespace EasyPay.Model.DAO.MsSql
                     string[] strArr = Conversion.ValueConverter.Str(dicTrav["PayDeptID"]).Split(',');
                     if (!Conversion.ValueConverter.IsEmpty(dicTrav["CommaSeparatedExceptRoles"]) || Conversion.ValueConverter.Bool(dicTrav["DeleteAll"]) == true)
                     {
-                        strQuery = strQuery + "DELETE  FROM COMPANY_DEPT_PAYDEPT_MAPPING WHERE COM_INT_PAY_DEPT_ID = " + Conversion.ValueConverter.Int(dicTrav["HybridKeyID"]) + " AND COM_INT_DEPT_ID NOT IN (" + ToIdList(dicTrav["CommaSeparatedExceptRoles"]) + ") AND COM_INT_CMPNY_ID =  " + Users.CompanyID + " AND COM_INT_CMPNY_ID =  " + Users.CompanyID + "";
+                        strQuery = strQuery + "DELETE  FROM COMPANY_DEPT_PAYDEPT_MAPPING WHERE COM_INT_PAY_DEPT_ID = " + Conversion.ValueConverter.Int(dicTrav["HybridKeyID"]) + " AND COM_INT_DEPT_ID NOT IN (" + ToExceptList(dicTrav["CommaSeparatedExceptRoles"]) + ") AND COM_INT_CMPNY_ID =  " + Users.CompanyID + " AND COM_INT_CMPNY_ID =  " + Users.CompanyID + "";
                         strQuery = strQuery + StringTable.ResolveString(144269040);
-                        strQuery = strQuery + StringTable.ResolveString(144269244) + Users.CompanyID + "," + Conversion.ValueConverter.Int(dicTrav[StringTable.ResolveString(143282841)]) + "," + Conversion.ValueConverter.Int(dicTrav["HybridKeyID"]) + StringTable.ResolveString(144269206) + ToIdList(dicTrav["CommaSeparatedExceptRoles"]) + ") AND COM_INT_CMPNY_ID =  " + Users.CompanyID;
+                        strQuery = strQuery + StringTable.ResolveString(144269244) + Users.CompanyID + "," + Conversion.ValueConverter.Int(dicTrav[StringTable.ResolveString(143282841)]) + "," + Conversion.ValueConverter.Int(dicTrav["HybridKeyID"]) + StringTable.ResolveString(144269206) + ToExceptList(dicTrav["CommaSeparatedExceptRoles"]) + ") AND COM_INT_CMPNY_ID =  " + Users.CompanyID;
                     }
                     else
                     {
