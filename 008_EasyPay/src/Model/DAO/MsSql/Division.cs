@@ -67,7 +67,7 @@ namespace EasyPay.Model.DAO.MsSql
                 string strQueryString = string.Empty;
                 if ((Enums.CRUDMode)dicCollection["CrudMode"] == Enums.CRUDMode.Insert)
                 {
-                    strQueryString = "SELECT * FROM COMPANY_DIVISION_INFO WHERE COM_INT_CMPNY_ID = " + Users.CompanyID + " AND COM_VAR_DIVSN_NAME = " + Conversion.ValueConverter.StrDBSafe(dicCollection["Code"]) + "";
+                    strQueryString = "SELECT * FROM COMPANY_DIVISION_INFO WHERE COM_INT_CMPNY_ID = " + Users.CompanyID + " AND COM_VAR_DIVSN_CODE = " + Conversion.ValueConverter.StrDBSafe(dicCollection["Code"]) + "";
 
                 }
                 else if ((Enums.CRUDMode)dicCollection["CrudMode"] == Enums.CRUDMode.Update)
