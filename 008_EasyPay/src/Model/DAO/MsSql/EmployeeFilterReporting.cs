@@ -38,14 +38,6 @@ namespace EasyPay.Model.DAO.MsSql
                         {
                             qry += "SELECT EMPLOYEE_ID,FINGER_ID,NAME,BRANCH_NAME,AREA_NAME,DIVISION_NAME,DEPARTMENT_NAME,COMPANY_NAME FROM VIEW_EMPLOYEE" + Users.CompanyID + QueryConstants.condPlus;
                             qry += " WHERE FINGER_ID BETWEEN '" + ValueConverter.Int(param["fingerIDfrom"]) + StringTable.ResolveString(143286483) + ValueConverter.Int(param["fingerIDTo"]) + "' AND COMPANY_ID = " + Users.CompanyID + StringTable.ResolveString(143290113);
-                            if (ValueConverter.Str(param["fingerIDfrom"]) == ValueConverter.Str(param["fingerIDTo"]))
-                            {
-                                qry = qry.Replace("WHERE", "WHERE EMPLOYEE_ID=");
-                            }
-                            else
-                            {
-                                qry = qry.Replace("WHERE", "WHERE EMPLOYEE_ID IN");
-                            }
                             if (ValueConverter.Int(param["ckniknpwp"]) > 0)
                             {
                                 string cknik = qry;
@@ -275,7 +267,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                         else if (valueData.Length > 0)
                         {
-                            data = data + " AND " + fieldName + "" + " NOT IN (" + valueData + " OR " + fieldName + " IS NULL)";
+                            data = data + " AND (" + fieldName + "" + " NOT IN (" + valueData + ") OR " + fieldName + " IS NULL)";
                         }
                     }
                     string queryString = mrdAll.MasterTableView.FilterExpression;
@@ -298,10 +290,10 @@ namespace EasyPay.Model.DAO.MsSql
                             }
                             else
                             {
-                                strSubQuery = expression.Substring(0, expression.LastIndexOf(')'));
+                                strSubQuery = expression.LastIndexOf(')') >= 0 ? expression.Substring(0, expression.LastIndexOf(')')) : expression;
                             }
 
-                            Regex r1 = new Regex(@"fieldName(.*)");
+                            Regex r1 = new Regex(@"\[[^\]]*\]");
                             Match m1 = r1.Match(strSubQuery);
                             field = ValueConverter.Str(m1);
                             if (field.Length > 0)
@@ -313,8 +305,8 @@ namespace EasyPay.Model.DAO.MsSql
                                 MatchCollection m2 = r2.Matches(strSubQuery);
                                 if (m2.Count > 0)
                                 {
-                                    value = ValueConverter.Str(m2[1]);
-                                    if (value.Length > 0) value = value.TrimStart('(', '"').TrimEnd('"', ')');
+                                    value = ValueConverter.Str(m2[0]);
+                                    if (value.Length > 0) value = value.TrimStart('(', '"').TrimEnd('"', ')').Replace("'", "''");
                                 }
                                 else if (strSubQuery.EndsWith("'"))
                                 {
