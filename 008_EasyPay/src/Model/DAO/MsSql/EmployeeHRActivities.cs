@@ -53,7 +53,7 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(hdTable["Tag"]) == "GetHRActivitiesDT")
                 {
                     strSQL = ReportConstants.GetCompanyIDSql(hdTable);
-                    strSQL = StringTable.ResolveString(144651980) + ValueConverter.Int(hdTable["FEmpCodeID"]);
+                    strSQL += StringTable.ResolveString(144651980) + ValueConverter.Int(hdTable["FEmpCodeID"]);
                     return objDataTier.ExecuteDataTable(strSQL, out err);
                 }
             }
