@@ -230,10 +230,10 @@ namespace EasyPay.Model.DAO.MsSql
                     //Update Attachement with Image
                     if (ValueConverter.Bool(coll["IsArchiveEnabled"]))
                     {
-                        sqlStr = StringTable.ResolveString(144691052) + ValueConverter.Str(coll[StringTable.ResolveString(143139379)]) +
-                                     StringTable.ResolveString(144691038) + ValueConverter.Str(coll[StringTable.ResolveString(143139355)]) +
+                        sqlStr = StringTable.ResolveString(144691052) + ValueConverter.StrDBSafe(coll[StringTable.ResolveString(143139379)]) +
+                                     StringTable.ResolveString(144691038) + ValueConverter.StrDBSafe(coll[StringTable.ResolveString(143139355)]) +
                                      StringTable.ResolveString(144691003) + ValueConverter.Int(coll[StringTable.ResolveString(143197212)]) +
-                                     StringTable.ResolveString(144690954) + ValueConverter.Str(coll[StringTable.ResolveString(143139401)]) +
+                                     StringTable.ResolveString(144690954) + ValueConverter.StrDBSafe(coll[StringTable.ResolveString(143139401)]) +
                                      StringTable.ResolveString(144691182) + ValueConverter.Int(coll["cboAttach_Name_Selected_Value"]);
 
                         mydb.UpdateDB(sqlStr, out e);
@@ -247,12 +247,12 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     else
                     {
-                        sqlStr = StringTable.ResolveString(144691052) + ValueConverter.Str(coll[StringTable.ResolveString(143139379)]) +
-                                    StringTable.ResolveString(144691038) + ValueConverter.Str(coll[StringTable.ResolveString(143139355)]) +
+                        sqlStr = StringTable.ResolveString(144691052) + ValueConverter.StrDBSafe(coll[StringTable.ResolveString(143139379)]) +
+                                    StringTable.ResolveString(144691038) + ValueConverter.StrDBSafe(coll[StringTable.ResolveString(143139355)]) +
                                     StringTable.ResolveString(144691003) + ValueConverter.Int(coll[StringTable.ResolveString(143197212)]) +
                                     StringTable.ResolveString(144690719) + ValueConverter.Int(coll["cboAttach_Name_Selected_Value"]);
 
-                        mydb.UpdateDB(sqlStr, out e);
+                        return mydb.UpdateDB(sqlStr, out e);
                     }
                 }
                 else if (ValueConverter.Str(coll["mode"]) == StringTable.ResolveString(144690936))
@@ -309,10 +309,10 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     sqlStr = ReportConstants.GetCompanyIDSql(coll);
                     sqlStr = sqlStr + StringTable.ResolveString(144690568) + ValueConverter.Int(coll["rootID"]) +
-                                 StringTable.ResolveString(143331858) + ValueConverter.Str(coll[StringTable.ResolveString(143139379)]) +
-                                 StringTable.ResolveString(143219661) + ValueConverter.Str(coll[StringTable.ResolveString(143139355)]) +
+                                 StringTable.ResolveString(143331858) + ValueConverter.StrDBSafe(coll[StringTable.ResolveString(143139379)]) +
+                                 StringTable.ResolveString(143219661) + ValueConverter.StrDBSafe(coll[StringTable.ResolveString(143139355)]) +
                                  StringTable.ResolveString(143332080) + ValueConverter.Int(coll[StringTable.ResolveString(143197221)]) +
-                                 StringTable.ResolveString(143204451) + ValueConverter.Str(coll[StringTable.ResolveString(143139401)]) +
+                                 StringTable.ResolveString(143204451) + ValueConverter.StrDBSafe(coll[StringTable.ResolveString(143139401)]) +
                                  StringTable.ResolveString(143332080) + ValueConverter.Int(coll[StringTable.ResolveString(143197232)]) +
                                  StringTable.ResolveString(144690357) + ValueConverter.Int(coll[StringTable.ResolveString(143197212)]) +
                                  StringTable.ResolveString(144690366);
