@@ -34,7 +34,7 @@ namespace EasyPay.Model.DAO.MsSql
                 System.String SqlQuery = string.Empty;
                 if (ValueConverter.Str(ht[StringTable.jj(143289925)]) == StringTable.jj(144459760))
                 {
-                    SqlQuery = StringTable.jj(144459724) + Users.CompanyID + StringTable.jj(144459651) + ValueConverter.Str(ht[StringTable.jj(143226631)]);
+                    SqlQuery = StringTable.jj(144459724) + Users.CompanyID + StringTable.jj(144459651) + ValueConverter.StrDBSafe(ht[StringTable.jj(143226631)]);
                 }
                 return SqlQuery;
             }
