@@ -30,6 +30,18 @@ namespace EasyPay.Model.DAO.MsSql
 
         { }
 
+        private static string ToKeyList(string strKeyValues)
+        {
+            StringBuilder sbKeys = new StringBuilder();
+            foreach (string strKey in strKeyValues.Split(','))
+            {
+                long lngKey;
+                if (long.TryParse(strKey.Trim(), out lngKey))
+                    sbKeys.Append(sbKeys.Length > 0 ? "," : "").Append(lngKey);
+            }
+            return sbKeys.ToString();
+        }
+
 
 
         #region IDao Members
@@ -68,7 +80,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     {
 
-                        sbXML.Append(StringTable.ResolveString(144396208) + strAction + StringTable.ResolveString(144402757) + Users.CompanyID);
+                        sbXML.Append(StringTable.ResolveString(144396208) + ValueConverter.StrDBSafe(strAction) + StringTable.ResolveString(144402757) + Users.CompanyID);
 
                     }
 
@@ -92,7 +104,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     {
 
-                        sbXML.Append(StringTable.ResolveString(144396208) + strAction + StringTable.ResolveString(144402757) + Users.CompanyID + StringTable.ResolveString(144395855) + ValueConverter.Int(hdParms[StringTable.ResolveString(144396077)]) + StringTable.ResolveString(144396089) + DateTime.Now.ToString(StringTable.ResolveString(143270829)) + StringTable.ResolveString(144396247));
+                        sbXML.Append(StringTable.ResolveString(144396208) + ValueConverter.StrDBSafe(strAction) + StringTable.ResolveString(144402757) + Users.CompanyID + StringTable.ResolveString(144395855) + ValueConverter.Int(hdParms[StringTable.ResolveString(144396077)]) + StringTable.ResolveString(144396089) + DateTime.Now.ToString(StringTable.ResolveString(143270829)) + StringTable.ResolveString(144396247));
 
                     }
 
@@ -108,7 +120,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     {
 
-                        sbXML.Append(StringTable.ResolveString(144457573) + Users.CompanyID + StringTable.ResolveString(144395669) + ValueConverter.Str(hdParms[StringTable.ResolveString(144395368)]));
+                        sbXML.Append(StringTable.ResolveString(144457573) + Users.CompanyID + StringTable.ResolveString(144395669) + ValueConverter.StrDBSafe(hdParms[StringTable.ResolveString(144395368)]));
 
                     }
 
@@ -116,7 +128,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     {
 
-                        sbXML.Append(StringTable.ResolveString(144457263) + Users.CompanyID + StringTable.ResolveString(144395006) + ValueConverter.Str(hdParms[StringTable.ResolveString(144395368)]) + StringTable.ResolveString(144394972));
+                        sbXML.Append(StringTable.ResolveString(144457263) + Users.CompanyID + StringTable.ResolveString(144395006) + ValueConverter.StrDBSafe(hdParms[StringTable.ResolveString(144395368)]) + StringTable.ResolveString(144394972));
 
                     }
 
@@ -124,7 +136,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     {
 
-                        sbXML.Append(StringTable.ResolveString(144457145) + Users.CompanyID + StringTable.ResolveString(144395006) + ValueConverter.Str(hdParms[StringTable.ResolveString(144395368)]) + StringTable.ResolveString(144394972));
+                        sbXML.Append(StringTable.ResolveString(144457145) + Users.CompanyID + StringTable.ResolveString(144395006) + ValueConverter.StrDBSafe(hdParms[StringTable.ResolveString(144395368)]) + StringTable.ResolveString(144394972));
 
                     }
 
@@ -226,7 +238,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 {
 
-                    string strKeyValues = ValueConverter.Str(hdParms[StringTable.ResolveString(142874561)]);
+                    string strKeyValues = ToKeyList(ValueConverter.Str(hdParms[StringTable.ResolveString(142874561)]));
 
                     strKeyValues = strKeyValues.Trim(',');
 
@@ -270,7 +282,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 {
 
-                    string strKeyValues = ValueConverter.Str(hdParms[StringTable.ResolveString(143333753)]);
+                    string strKeyValues = ToKeyList(ValueConverter.Str(hdParms[StringTable.ResolveString(143333753)]));
 
                     strKeyValues = strKeyValues.Trim(',');
 
@@ -350,13 +362,13 @@ namespace EasyPay.Model.DAO.MsSql
 
                     bool blnTrueUpdate = ValueConverter.Bool(hdParms[StringTable.ResolveString(144397397)]);
 
-                    sbInsertSQL.Append(StringTable.ResolveString(144397350) + ValueConverter.Str(hdParms[StringTable.ResolveString(144405893)]) +
+                    sbInsertSQL.Append(StringTable.ResolveString(144397350) + ValueConverter.StrDBSafe(hdParms[StringTable.ResolveString(144405893)]) +
 
                                        StringTable.ResolveString(144397551) + Users.EncryptPassword(hdParms[StringTable.ResolveString(143292839)]) +
 
                                        StringTable.ResolveString(144397504) + ValueConverter.Int(hdParms[StringTable.ResolveString(143186572)]) +
 
-                                       StringTable.ResolveString(144397477) + ValueConverter.Str(hdParms[StringTable.ResolveString(143184007)]));
+                                       StringTable.ResolveString(144397477) + ValueConverter.StrDBSafe(hdParms[StringTable.ResolveString(143184007)]));
 
                     
 
