@@ -116,7 +116,7 @@ namespace EasyPay.Model.DAO.MsSql
                     string[] skillIDs = (string[])ht[StringTable.ResolveString(144417392)];
                     for (int i = 0; i < skillIDs.Length; ++i)
                     {
-                        sSQL = StringTable.ResolveString(144502067) + ValueConverter.Int(ht[StringTable.ResolveString(144502242)]) + StringTable.ResolveString(144229230) + Users.CompanyID + StringTable.ResolveString(144502486) + ValueConverter.Int(skillIDs[i]) + StringTable.ResolveString(143387411);
+                        sSQL += StringTable.ResolveString(144502067) + ValueConverter.Int(ht[StringTable.ResolveString(144502242)]) + StringTable.ResolveString(144229230) + Users.CompanyID + StringTable.ResolveString(144502486) + ValueConverter.Int(skillIDs[i]) + StringTable.ResolveString(143387411) + Environment.NewLine;
                     } return dataTier.UpdateDB(sSQL, out errDesc);
                 }
             }
