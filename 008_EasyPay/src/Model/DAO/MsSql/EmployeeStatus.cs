@@ -252,14 +252,14 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(dic["dataMode"]) == "DIV_UPDATE_INSERT")
                 {
                     string strSQL = "";
-                    strSQL = StringTable.ResolveString(144502792) + ValueConverter.Str(dic[StringTable.ResolveString(142973864)]) +
+                    strSQL = StringTable.ResolveString(144502792) + ValueConverter.Int(dic[StringTable.ResolveString(142973864)]) +
                     StringTable.ResolveString(143310428) + Users.CompanyID;
                     return this.mobj_DBEngine.ExecuteDataTable(strSQL, out error);
                 }
                 else if (ValueConverter.Str(dic["dataMode"]) == "DIV_UPDATE_UPDATE")
                 {
                     string strSQL = "";
-                    strSQL = StringTable.ResolveString(144502959) + ValueConverter.Str(dic[StringTable.ResolveString(142973864)]) +
+                    strSQL = StringTable.ResolveString(144502959) + ValueConverter.Int(dic[StringTable.ResolveString(142973864)]) +
                     StringTable.ResolveString(143310428) + Users.CompanyID;
                     return this.mobj_DBEngine.ExecuteDataTable(strSQL, out error);
                 }
@@ -371,10 +371,10 @@ namespace EasyPay.Model.DAO.MsSql
                         ValueConverter.Int(dic[StringTable.ResolveString(143307380)]) +
                         " and year_mm = " + ValueConverter.Int(dic[StringTable.ResolveString(143307380)]) +
                         StringTable.ResolveString(142992345) + Users.CompanyID + StringTable.ResolveString(144492429) +
-                        ValueConverter.Str(dic[StringTable.ResolveString(143282841)]) +
+                        ValueConverter.StrDBSafe(dic[StringTable.ResolveString(143282841)]) +
                         StringTable.ResolveString(144242329) + Users.CompanyID + StringTable.ResolveString(144492131) +
-                        ValueConverter.Str(dic["ESICSTE_REGIST"]) + StringTable.ResolveString(144492124) +
-                        ValueConverter.Str(dic[StringTable.ResolveString(144492047)]) + StringTable.ResolveString(144492263);
+                        ValueConverter.StrDBSafe(dic["ESICSTE_REGIST"]) + StringTable.ResolveString(144492124) +
+                        ValueConverter.StrDBSafe(dic[StringTable.ResolveString(144492047)]) + StringTable.ResolveString(144492263);
                     return this.mobj_DBEngine.ExecuteDataTable(lstrSQL, out error);
                 }
             }
