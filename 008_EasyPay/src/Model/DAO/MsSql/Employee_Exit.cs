@@ -32,7 +32,7 @@ namespace EasyPay.Model.DAO.MsSql
                     if ((ValueConverter.Str(objHybid[Constants.QUERYCONDITION]) == Constants.INSERT) || (ValueConverter.Str(objHybid[Constants.QUERYCONDITION]) == Constants.NEWINSERT))
                     {
                         FindingIN = " IN ";
-                        FindingIN += "(1))";
+                        FindingIN += "('1')";
                     }
 
                     DataTable dataTable;
@@ -45,7 +45,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     if (!ValueConverter.IsBlank(objHybid[Constants.SESSSIONID]))
                     {
-                        sqlStatement = sqlStatement + StringTable.ResolveString(143286483) + ValueConverter.Str(objHybid[Constants.SESSSIONID]);
+                        sqlStatement = sqlStatement + StringTable.ResolveString(143286483) + ValueConverter.Int(objHybid[Constants.SESSSIONID]);
                     }
                     sqlStatement += StringTable.ResolveString(144303932);
 
@@ -128,9 +128,9 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     else if (ValueConverter.Str(objHybid[Constants.QUERYTYPE]) == StringTable.ResolveString(144306652))
                     {
-                        sqlStatement = StringTable.ResolveString(144306613) + ValueConverter.Str(objHybid[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(objHybid[StringTable.ResolveString(143263525)])
+                        sqlStatement = StringTable.ResolveString(144306613) + QuoteText(ValueConverter.Str(objHybid[StringTable.ResolveString(143263602)])) + StringTable.ResolveString(143286483) + QuoteText(ValueConverter.Str(objHybid[StringTable.ResolveString(143263525)]))
                             + StringTable.ResolveString(144308347) + Users.CompanyID + StringTable.ResolveString(144308257) + Users.CompanyID
-                            + StringTable.ResolveString(144308434) + ValueConverter.Str(objHybid[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(objHybid[StringTable.ResolveString(143263525)])
+                            + StringTable.ResolveString(144308434) + QuoteText(ValueConverter.Str(objHybid[StringTable.ResolveString(143263602)])) + StringTable.ResolveString(143286483) + QuoteText(ValueConverter.Str(objHybid[StringTable.ResolveString(143263525)]))
                             + StringTable.ResolveString(144308359) + Users.CompanyID + StringTable.ResolveString(144295791);
                     }
                 }
@@ -154,19 +154,19 @@ namespace EasyPay.Model.DAO.MsSql
 
                     if (!ValueConverter.Bool(objHybid[StringTable.ResolveString(144295721)]))
                     {
-                        sqlStatement = "DELETE FROM " + TableConstants.Emp_Exit_FNF + " WHERE " + TableConstants.ABID + Constants.EQUALS + ValueConverter.Int(objHybid[Constants.ABID]) + StringTable.ResolveString(144295292) + ValueConverter.Str(objHybid[StringTable.ResolveString(144295256)]) + StringTable.ResolveString(143273497);
+                        sqlStatement = "DELETE FROM " + TableConstants.Emp_Exit_FNF + " WHERE " + TableConstants.ABID + Constants.EQUALS + ValueConverter.Int(objHybid[Constants.ABID]) + StringTable.ResolveString(144295292) + QuoteText(ValueConverter.Str(objHybid[StringTable.ResolveString(144295256)])) + StringTable.ResolveString(143273497);
                     }
-                    sqlStatement = sqlStatement + StringTable.ResolveString(144295217) + ValueConverter.Str(objHybid[Constants.EXITTYPE])
-                                      + StringTable.ResolveString(144295397) + ValueConverter.Str(objHybid[StringTable.ResolveString(144295416)])
+                    sqlStatement = sqlStatement + StringTable.ResolveString(144295217) + QuoteText(ValueConverter.Str(objHybid[Constants.EXITTYPE]))
+                                      + StringTable.ResolveString(144295397) + QuoteText(ValueConverter.Str(objHybid[StringTable.ResolveString(144295416)]))
                                       + StringTable.ResolveString(144295377) + ValueConverter.Int(objHybid[StringTable.ResolveString(144267638)])
                                       + StringTable.ResolveString(144295340) + ValueConverter.Dbl(objHybid[StringTable.ResolveString(143197446)])
-                                      + StringTable.ResolveString(144295300) + ValueConverter.Str(objHybid[StringTable.ResolveString(144295325)])
-                                      + StringTable.ResolveString(144295010) + ValueConverter.Str(objHybid[StringTable.ResolveString(143216689)])
-                                      + StringTable.ResolveString(144295035) + ValueConverter.Str(objHybid[StringTable.ResolveString(144294995)])
+                                      + StringTable.ResolveString(144295300) + QuoteText(ValueConverter.Str(objHybid[StringTable.ResolveString(144295325)]))
+                                      + StringTable.ResolveString(144295010) + QuoteText(ValueConverter.Str(objHybid[StringTable.ResolveString(143216689)]))
+                                      + StringTable.ResolveString(144295035) + QuoteText(ValueConverter.Str(objHybid[StringTable.ResolveString(144294995)]))
                                       + StringTable.ResolveString(144294957) + ValueConverter.Int(objHybid[StringTable.ResolveString(144294919)])
                                       + StringTable.ResolveString(144294940) + ValueConverter.Int(objHybid[StringTable.ResolveString(144295148)])
-                                      + StringTable.ResolveString(144295161) + ValueConverter.Str(objHybid[StringTable.ResolveString(143208032)])
-                                      + StringTable.ResolveString(144295114) + ValueConverter.Str(objHybid[StringTable.ResolveString(143208051)])
+                                      + StringTable.ResolveString(144295161) + QuoteText(ValueConverter.Str(objHybid[StringTable.ResolveString(143208032)]))
+                                      + StringTable.ResolveString(144295114) + QuoteText(ValueConverter.Str(objHybid[StringTable.ResolveString(143208051)]))
                                       + StringTable.ResolveString(144295072) + ValueConverter.Int(objHybid[Constants.ABID]);
 
                     if (!ValueConverter.Bool(objHybid[StringTable.ResolveString(144295721)]) && ValueConverter.Str(objHybid[Constants.EXITTYPE]) == Constants.FALSE)
@@ -176,7 +176,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     if (!ValueConverter.IsBlank(objHybid[Constants.EXITTYPE]))
                     {
-                        sqlStatement = sqlStatement + StringTable.ResolveString(144294723) + ValueConverter.Int(objHybid[Constants.ABID]) + StringTable.ResolveString(144217118) + ValueConverter.Str(objHybid[Constants.EXITTYPE]) + StringTable.ResolveString(143310428) + Users.CompanyID;
+                        sqlStatement = sqlStatement + StringTable.ResolveString(144294723) + ValueConverter.Int(objHybid[Constants.ABID]) + StringTable.ResolveString(144217118) + QuoteText(ValueConverter.Str(objHybid[Constants.EXITTYPE])) + StringTable.ResolveString(143310428) + Users.CompanyID;
                     }
 
                     if (objHybid.Contains(StringTable.ResolveString(144294659)) && ValueConverter.Bool(objHybid[StringTable.ResolveString(144294659)]))
@@ -193,6 +193,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sqlStatement = "UPDATE " + TableConstants.Emp_Exit_FNF + " SET UPLOADFILENAME='" + (ValueConverter.IsBlank(ValueConverter.Str(objHybid[Constants.FILENAME])) ? Constants.FALSE : QuoteText(ValueConverter.Str(objHybid[Constants.FILENAME]))) + "',UPLOADFILE=? WHERE " + TableConstants.ABID + Constants.EQUALS + ValueConverter.Int(objHybid[Constants.ABID]) + "";
                         msDataTier.ParamaterizedUpdateDB(sqlStatement, out errorMsg, QueryConstants.IMAGE, buffer);
                     }
+                    return iHBA;
                 }
                 else if (ValueConverter.Str(objHybid[Constants.QUERYTYPE]) == Constants.UPDATE)
                 {
