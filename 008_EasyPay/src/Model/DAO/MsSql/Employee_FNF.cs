@@ -40,7 +40,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(objHybid[Constants.QUERYTYPE]) == Constants.GETDATA)
                 {
-                    sqlStatement = TableConstants.Emp_Exit_FNF + " WHERE " + TableConstants.ABID + Constants.equals + ValueConverter.Int(objHybid[StringTable.ResolveString(143228680)]);
+                    sqlStatement = "SELECT * FROM " + TableConstants.Emp_Exit_FNF + " WHERE " + TableConstants.ABID + Constants.equals + ValueConverter.Int(objHybid[StringTable.ResolveString(143228680)]);
                     return msDataTier.ExecuteDataTable(sqlStatement, out errorMsg);
                 }
                 else if (ValueConverter.Str(objHybid[Constants.QUERYTYPE]) == Constants.SELECTDATA_RECORD_BUSINESS_VALIDATION)
@@ -67,7 +67,7 @@ namespace EasyPay.Model.DAO.MsSql
                 HybridDictionary objHybid = (HybridDictionary)paramRequest;
                 if (ValueConverter.Str(objHybid[Constants.QUERYTYPE]) == Constants.INSERTDATA)
                 {
-                    strInsert = StringTable.ResolveString(144299128) + Users.CompanyID + Constants.COMMA + ValueConverter.Int(objHybid[StringTable.ResolveString(143282841)]) + Constants.COMMA + ValueConverter.Str(objHybid[Constants.SALHEADONAME]) + Constants.COMMA + ValueConverter.Int(objHybid[StringTable.ResolveString(143148428)]) + Constants.COMMA + ValueConverter.Int(objHybid[StringTable.ResolveString(143163208)]) + StringTable.ResolveString(143290113);
+                    strInsert = StringTable.ResolveString(144299128) + Users.CompanyID + Constants.COMMA + ValueConverter.Int(objHybid[StringTable.ResolveString(143282841)]) + Constants.COMMA + QuoteText(ValueConverter.Str(objHybid[Constants.SALHEADONAME])) + Constants.COMMA + ValueConverter.Int(objHybid[StringTable.ResolveString(143148428)]) + Constants.COMMA + ValueConverter.Int(objHybid[StringTable.ResolveString(143163208)]) + StringTable.ResolveString(143290113);
                 }
                 iHBA = msDataTier.UpdateDB(strInsert, out errorMsg);
                 return iHBA;
@@ -109,7 +109,7 @@ namespace EasyPay.Model.DAO.MsSql
             if (ValueConverter.Str(objHybid[Constants.QUERYTYPE]) == StringTable.ResolveString(144298821))
             {
                 sqlStatement = StringTable.ResolveString(144298845) + ValueConverter.Int(objHybid[Constants.EMPLOYEEID]) + StringTable.ResolveString(144298908) + ValueConverter.Int(objHybid[Constants.EMPLOYEEID]) + StringTable.ResolveString(144298625);
-                sqlStatement = sqlStatement + QueryConstants.COMPANYIDEQUALS + ValueConverter.Int(objHybid[Constants.EMPLOYEEID]) + "";
+                sqlStatement = sqlStatement + QueryConstants.COMPANYIDEQUALS + Users.CompanyID + "";
                 sqlStatement = sqlStatement + QueryConstants.AND + TableConstants.AB_ID + Constants.equals + ValueConverter.Int(objHybid[Constants.EMPLOYEEID]) + "";
             }
 
