@@ -172,8 +172,8 @@ namespace EasyPay.Model.DAO.MsSql
             {
                 strSql = "DELETE FROM COM360_gratuity_acrual_processing WHERE EMPLOYEE_REGD_NO=(SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[(object)strEmployeeID]) + ")"
                          + " DELETE FROM COM360_gratuity_acrual WHERE EMPLOYEE_REGD_NO=(SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[(object)strEmployeeID]) + ")"
-                         + " UPDATE COM360_EMPLOYEE_GRATUITY SET GRATUITY=" + Conversion.C.Int(objDeleteDictionary[(object)strDate])
-                         + " UPDATE COM360_EMPLOYEE_GRATUITY SET GRATUITY_ACRUED_BROUGHT_FORWARD= " + Conversion.C.Int(objDeleteDictionary[(object)strDate]);
+                         + " UPDATE COM360_EMPLOYEE_GRATUITY SET GRATUITY=" + Conversion.C.Int(objDeleteDictionary[(object)strDate]) + " WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[(object)strEmployeeID])
+                         + " UPDATE COM360_EMPLOYEE_GRATUITY SET GRATUITY_ACRUED_BROUGHT_FORWARD= " + Conversion.C.Int(objDeleteDictionary[(object)strDate]) + " WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[(object)strEmployeeID]);
             }
                 
             int intResult = objData.UpdateDB(strSql, out strError);
