@@ -124,16 +124,16 @@ namespace EasyPay.Model.DAO.MsSql
                         strQry += StringTable.ResolveString(144663919);
                         strQry += StringTable.ResolveString(144663887);
                         strQry += StringTable.ResolveString(144663852) + ValueConverter.Int(myBaseDictionary[StringTable.ResolveString(144663663)]) + StringTable.ResolveString(144663674) + ValueConverter.Int(myBaseDictionary[HashTableConstants.ID]) + StringTable.ResolveString(143288242);
-                        strQry += StringTable.ResolveString(144663643) + ValueConverter.Str(myBaseDictionary[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(144663731) + ValueConverter.Int(myBaseDictionary[StringTable.ResolveString(144663663)]) + StringTable.ResolveString(144663674) + ValueConverter.Int(myBaseDictionary[HashTableConstants.ID]) + StringTable.ResolveString(144663408);
+                        strQry += StringTable.ResolveString(144663643) + ValueConverter.StrDBSafe(myBaseDictionary[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(144663731) + ValueConverter.Int(myBaseDictionary[StringTable.ResolveString(144663663)]) + StringTable.ResolveString(144663674) + ValueConverter.Int(myBaseDictionary[HashTableConstants.ID]) + StringTable.ResolveString(144663408);
                         strQry += StringTable.ResolveString(144663338) + ValueConverter.Int(myBaseDictionary[StringTable.ResolveString(144663663)]) + StringTable.ResolveString(144663674) + ValueConverter.Int(myBaseDictionary[HashTableConstants.ID]) + StringTable.ResolveString(144663408);
                         strQry += StringTable.ResolveString(144663538) + ValueConverter.Int(myBaseDictionary[StringTable.ResolveString(144663663)]) + StringTable.ResolveString(143057176) + ValueConverter.Int(myBaseDictionary[HashTableConstants.ID]);
                         strQry += StringTable.ResolveString(144663286) + ValueConverter.Int(myBaseDictionary[StringTable.ResolveString(144662849)]) + StringTable.ResolveString(144662873) + ValueConverter.Int(myBaseDictionary[HashTableConstants.ID]);
                         strQry += StringTable.ResolveString(144662841);
                         strQry += StringTable.ResolveString(144662808) + ValueConverter.Int(myBaseDictionary[StringTable.ResolveString(144662849)]) + StringTable.ResolveString(143057176) + ValueConverter.Int(myBaseDictionary[HashTableConstants.ID]);
                         strQry += StringTable.ResolveString(144662556) + ValueConverter.Int(myBaseDictionary[StringTable.ResolveString(144662849)]) + StringTable.ResolveString(144663674) + ValueConverter.Int(myBaseDictionary[HashTableConstants.ID]) + StringTable.ResolveString(144663408);
-                        strQry += StringTable.ResolveString(144662693) + ValueConverter.Str(myBaseDictionary[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(144663731) + ValueConverter.Int(myBaseDictionary[StringTable.ResolveString(144662849)]) + StringTable.ResolveString(144663674) + ValueConverter.Int(myBaseDictionary[HashTableConstants.ID]) + StringTable.ResolveString(144663408);
+                        strQry += StringTable.ResolveString(144662693) + ValueConverter.StrDBSafe(myBaseDictionary[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(144663731) + ValueConverter.Int(myBaseDictionary[StringTable.ResolveString(144662849)]) + StringTable.ResolveString(144663674) + ValueConverter.Int(myBaseDictionary[HashTableConstants.ID]) + StringTable.ResolveString(144663408);
                         strQry += StringTable.ResolveString(144666418);
-                        strQry += StringTable.ResolveString(144666374) + ValueConverter.Int(myBaseDictionary[HashTableConstants.ID]) + StringTable.ResolveString(143331505) + ValueConverter.Int(myBaseDictionary[StringTable.ResolveString(144662849)]) + StringTable.ResolveString(144666188) + ValueConverter.Str(myBaseDictionary[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(143279983);
+                        strQry += StringTable.ResolveString(144666374) + ValueConverter.Int(myBaseDictionary[HashTableConstants.ID]) + StringTable.ResolveString(143331505) + ValueConverter.Int(myBaseDictionary[StringTable.ResolveString(144662849)]) + StringTable.ResolveString(144666188) + ValueConverter.StrDBSafe(myBaseDictionary[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(143279983);
 
                         if (Users.AutoMoveToMss)
                         {
@@ -164,7 +164,7 @@ namespace EasyPay.Model.DAO.MsSql
                             StringTable.ResolveString(143288297) + ValueConverter.Int(myBaseDictionary[StringTable.ResolveString(144662849)]) +
                             StringTable.ResolveString(143288297) + (ValueConverter.Str(myBaseDictionary[StringTable.ResolveString(144665857)]) == StringTable.ResolveString(144665879) ? 1 : 0) +
                             StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(myBaseDictionary[StringTable.ResolveString(144665886)]) +
-                            StringTable.ResolveString(143282923) + ValueConverter.Str(myBaseDictionary[StringTable.ResolveString(143263602)]) +
+                            StringTable.ResolveString(143282923) + ValueConverter.StrDBSafe(myBaseDictionary[StringTable.ResolveString(143263602)]) +
                             StringTable.ResolveString(143279983);
 
                         if (ValueConverter.Str(myBaseDictionary[StringTable.ResolveString(144665857)]) == StringTable.ResolveString(144665879) && Users.AutoMoveToMss)
@@ -247,7 +247,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (ValueConverter.Str(myBaseDictionary[HashTableConstants.ActionType]) == "delete")
                 {
-                    strQry = StringTable.ResolveString(144667535) + ValueConverter.Str(myBaseDictionary[StringTable.ResolveString(144662849)]) + StringTable.ResolveString(142992345) + Users.CompanyID;
+                    strQry = StringTable.ResolveString(144667535) + ValueConverter.Int(myBaseDictionary[StringTable.ResolveString(144662849)]) + StringTable.ResolveString(142992345) + Users.CompanyID;
                 }
                 else if (ValueConverter.Str(myBaseDictionary[HashTableConstants.ActionType]) == StringTable.ResolveString(143330664))
                 {
