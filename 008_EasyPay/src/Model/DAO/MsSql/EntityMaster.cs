@@ -19,7 +19,7 @@ namespace  EasyPay.Model.DAO.MsSql
               HybridDictionary entityMaster = (HybridDictionary)dataObject;
               if (ValueConverter.Str(entityMaster[SearchCondition.Keyword_Reference_EntityMaster]) == SearchCondition.Common_CompanyBuilding_Code)
               {
-                  string sqlSqlStatement = SQLStatement.Sql_Data_EntityMaster + ValueConverter.Str(entityMaster[SearchCondition.Keyword_Code_EntityMaster]) + SearchCondition.IsActive_Yes + SearchCondition.Common_Company_Id + Users.CompanyID;
+                  string sqlSqlStatement = SQLStatement.Sql_Data_EntityMaster + ValueConverter.StrDBSafe(entityMaster[SearchCondition.Keyword_Code_EntityMaster]) + SearchCondition.IsActive_Yes + SearchCondition.Common_Company_Id + Users.CompanyID;
                   return obj.ExecuteDataTable(sqlSqlStatement, out ErrorMessage);
               }
           }
