@@ -74,7 +74,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(rs["QueryCase"]) == "Select_ById")
                 {
-                    string sql = "SELECT * FROM BankLedger Where KeyId = " + ValueConverter.Int(rs[StringTable.ResolveString(143282841)]);
+                    string sql = "SELECT * FROM ExpenseLedger Where KeyId = " + ValueConverter.Int(rs[StringTable.ResolveString(143282841)]);
                     return dbMain.ExecuteDataTable(sql, out e);
                 }
                 else if (ValueConverter.Str(rs["QueryCase"]) == StringTable.ResolveString(144496585))
