@@ -81,13 +81,13 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     textQuery += sINSERT_FNF_CONFIG_QRY_ACCR_LEAVE_APPLY;
                     textQuery += sINSERT_FNF_CONFIG_QRY_ACCR_LEAVE_CALC_METH;
-                    textQuery += "'" + ValueConverter.Int(pHList["FNF_CONFIG_APPLY_ACCR_LEAVE"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_ACCR_LEAVE_CALC_METH"]) + "'," + ValueConverter.Int(pHList[StringTable.ResolveString(143313826)]) + ",'" + ValueConverter.Int(pHList["FNF_CONFIG_APPLY_YEAR_MONTH"]) + "','";
+                    textQuery += "'" + ValueConverter.Int(pHList["FNF_CONFIG_APPLY_ACCR_LEAVE"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_ACCR_LEAVE_CALC_METH"]) + "'," + ValueConverter.Int(pHList[StringTable.ResolveString(143313826)]) + ",'" + ValueConverter.Int(pHList["FNF_CONFIG_APPLY_YEAR_MONTH"]) + "',";
                     if (ValueConverter.Bool(pHList["FNF_CONFIG_APPLY_YEAR_MONTH"]))
                     {
-                        textQuery += "'" + ValueConverter.StrDBSafe(pHList["FNF_CONFIG_VOUCHERNO_YEAR_SEPERATOR"]) + "'";
+                        textQuery += "'" + ValueConverter.StrDBSafe(pHList["FNF_CONFIG_VOUCHERNO_YEAR_SEPERATOR"]) + "',";
                     }
 
-                    textQuery += "'" + ValueConverter.Int(pHList["FNF_CONFIG_APPLY_VOUCHER_NO"]) + "','" + ValueConverter.Int(pHList[StringTable.ResolveString(144516371)]) + StringTable.ResolveString(143331858) + ValueConverter.StrDBSafe(pHList["FNF_CONFIG_VOUCHERNO_PREFIX"]) + "'";
+                    textQuery += "'" + ValueConverter.Int(pHList["FNF_CONFIG_APPLY_VOUCHER_NO"]) + "','" + ValueConverter.Int(pHList[StringTable.ResolveString(144516371)]) + StringTable.ResolveString(143331858) + ValueConverter.StrDBSafe(pHList["FNF_CONFIG_VOUCHERNO_PREFIX"]) + "',";
                     textQuery += "'" + ValueConverter.Int(pHList["FNF_CONFIG_START_NUM"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_END_NUM"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_ACCR_LVE_CALC_YEAR"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_ACCR_LVE_CALC_MNTH"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_LVE_APPLY_NXT_FY"]) + "'," + "'" + Users.CompanyID + StringTable.ResolveString(143331888);
                     return lsf.UpdateDB(textQuery, out sErr);
 
@@ -125,13 +125,13 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     textQuery1 += sINSERT_FNF_CONFIG_QRY_ACCR_LEAVE_APPLY;
                     textQuery1 += sINSERT_FNF_CONFIG_QRY_ACCR_LEAVE_CALC_METH;
-                    textQuery1 += "'" + ValueConverter.Int(pHList["FNF_CONFIG_APPLY_ACCR_LEAVE"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_ACCR_LEAVE_CALC_METH"]) + "'," + ValueConverter.Int(pHList[StringTable.ResolveString(143313826)]) + ",'" + ValueConverter.Int(pHList["FNF_CONFIG_APPLY_YEAR_MONTH"]) + "','";
+                    textQuery1 += "'" + ValueConverter.Int(pHList["FNF_CONFIG_APPLY_ACCR_LEAVE"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_ACCR_LEAVE_CALC_METH"]) + "'," + ValueConverter.Int(pHList[StringTable.ResolveString(143313826)]) + ",'" + ValueConverter.Int(pHList["FNF_CONFIG_APPLY_YEAR_MONTH"]) + "',";
                     if (ValueConverter.Bool(pHList["FNF_CONFIG_APPLY_YEAR_MONTH"]))
                     {
-                        textQuery1 += "'" + ValueConverter.StrDBSafe(pHList["FNF_CONFIG_VOUCHERNO_YEAR_SEPERATOR"]) + "'";
+                        textQuery1 += "'" + ValueConverter.StrDBSafe(pHList["FNF_CONFIG_VOUCHERNO_YEAR_SEPERATOR"]) + "',";
                     }
 
-                    textQuery1 += "'" + ValueConverter.Int(pHList["FNF_CONFIG_APPLY_VOUCHER_NO"]) + "','" + ValueConverter.Int(pHList[StringTable.ResolveString(144516371)]) + StringTable.ResolveString(143331858) + ValueConverter.StrDBSafe(pHList["FNF_CONFIG_VOUCHERNO_PREFIX"]) + "'";
+                    textQuery1 += "'" + ValueConverter.Int(pHList["FNF_CONFIG_APPLY_VOUCHER_NO"]) + "','" + ValueConverter.Int(pHList[StringTable.ResolveString(144516371)]) + StringTable.ResolveString(143331858) + ValueConverter.StrDBSafe(pHList["FNF_CONFIG_VOUCHERNO_PREFIX"]) + "',";
                     textQuery1 += "'" + ValueConverter.Int(pHList["FNF_CONFIG_START_NUM"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_END_NUM"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_ACCR_LVE_CALC_YEAR"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_ACCR_LVE_CALC_MNTH"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_LVE_APPLY_NXT_FY"]) + "'," + "'" + Users.CompanyID + StringTable.ResolveString(144515762);
                     return lsf.UpdateDB(textQuery1, out sErr);
                 }
