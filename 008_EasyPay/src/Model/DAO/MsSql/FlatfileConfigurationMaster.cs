@@ -182,7 +182,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if ((Enums.CRUDMode)hstbl["Enums.CRUDMode"] == Enums.CRUDMode.Update)
                 {
-                    strQry = @"SELECT defn_cd FROM ft_cfg WHERE cmp_cd=" + Users.CompanyID + " and defn_cd=" + ValueConverter.StrDBSafe(hstbl["txtDefCode"]) + " and bank_cd=" + ValueConverter.Int(hstbl["ft_eff_dts"]) + @"";
+                    strQry = @"SELECT defn_cd FROM ft_cfg WHERE cmp_cd=" + Users.CompanyID + " and defn_cd=" + ValueConverter.StrDBSafe(hstbl["txtDefCode"]) + " and ft_cfg_id<>" + ValueConverter.Int(hstbl["ft_eff_dts"]) + @"";
 
                 }
                 else if ((Enums.CRUDMode)hstbl["Enums.CRUDMode"] == Enums.CRUDMode.Delete)
