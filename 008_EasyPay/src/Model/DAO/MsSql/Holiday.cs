@@ -24,7 +24,7 @@ namespace EasyPay.Model.DAO.MsSql
 				{
 					string value, query;
 					value = ValueConverter.Str(cr[StringTable.ResolveString(143307384)]);
-					query = StringTable.ResolveString(143843563) + Users.CompanyID + StringTable.ResolveString(143843495) + value + StringTable.ResolveString(143843474);
+					query = StringTable.ResolveString(143843563) + Users.CompanyID + StringTable.ResolveString(143843495) + ValueConverter.StrDBSafe(value) + StringTable.ResolveString(143843474);
 					return lsn.ExecuteDataTable(query, out e);
 				}
 				else if (ValueConverter.Str(cr[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143847292))
@@ -42,10 +42,10 @@ namespace EasyPay.Model.DAO.MsSql
 				else if (ValueConverter.Str(cr[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143847320))
 				{
 					string query;
-					query = StringTable.ResolveString(143847018) + Users.CompanyID + StringTable.ResolveString(143846951) + ValueConverter.Str(cr[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(cr[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(143288242);
+					query = StringTable.ResolveString(143847018) + Users.CompanyID + StringTable.ResolveString(143846951) + ValueConverter.StrDBSafe(cr[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(143286483) + ValueConverter.StrDBSafe(cr[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(143288242);
 					if (ValueConverter.IsEmpty(cr[StringTable.ResolveString(143846919)]) == false)
 					{
-						query = query + StringTable.ResolveString(143846929) + ValueConverter.Str(cr[StringTable.ResolveString(143846919)]) + StringTable.ResolveString(143290113);
+						query = query + StringTable.ResolveString(143846929) + ValueConverter.StrDBSafe(cr[StringTable.ResolveString(143846919)]) + StringTable.ResolveString(143290113);
 					}
 					return lsn.ExecuteDataTable(query, out e);
 				}
@@ -75,7 +75,7 @@ namespace EasyPay.Model.DAO.MsSql
 					query = string.Empty;
 					value = ValueConverter.Str(cr[StringTable.ResolveString(143307384)]);
 					filter = ValueConverter.Str(cr[StringTable.ResolveString(143846828)]);
-					query = StringTable.ResolveString(143843563) + Users.CompanyID + StringTable.ResolveString(143846841) + value;
+					query = StringTable.ResolveString(143843563) + Users.CompanyID + StringTable.ResolveString(143846841) + ValueConverter.StrDBSafe(value);
 					if (filter != string.Empty)
 					{
 						query = query + StringTable.ResolveString(143846516) + filter;
@@ -100,7 +100,7 @@ namespace EasyPay.Model.DAO.MsSql
 					string[] items = (string[])values[StringTable.ResolveString(143847164)];
 					for (int i = 0; i < items.GetLength(0); i++)
 					{
-						query = query + StringTable.ResolveString(143846402) + Users.CompanyID + StringTable.ResolveString(143282692) + ValueConverter.Str(values[StringTable.ResolveString(143846589)]) + StringTable.ResolveString(143287773) + ValueConverter.Str(values[StringTable.ResolveString(143846543)]) + StringTable.ResolveString(143282923) + items[i] + StringTable.ResolveString(143282692) + ValueConverter.Str(values[StringTable.ResolveString(143846554)]) + StringTable.ResolveString(143282923) + ValueConverter.DBInt(values[StringTable.ResolveString(143847292)]) + StringTable.ResolveString(143141830);
+						query = query + StringTable.ResolveString(143846402) + Users.CompanyID + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846589)]) + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846543)]) + StringTable.ResolveString(143282923) + items[i] + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846554)]) + StringTable.ResolveString(143282923) + ValueConverter.DBInt(values[StringTable.ResolveString(143847292)]) + StringTable.ResolveString(143141830);
 					}
 				}
 				else
@@ -113,13 +113,13 @@ namespace EasyPay.Model.DAO.MsSql
 						int dayCount = (int)(toDate - fromDate).TotalDays + 1;
 						for (int i = 0; i < dayCount; i++)
 						{
-							query = query + StringTable.ResolveString(143846402) + Users.CompanyID + StringTable.ResolveString(143282692) + ValueConverter.Str(values[StringTable.ResolveString(143846589)]) + StringTable.ResolveString(143287773) + ValueConverter.Str(values[StringTable.ResolveString(143846543)]) + StringTable.ResolveString(143287773) + fromDate.ToString(StringTable.ResolveString(143288094)) + StringTable.ResolveString(143287773) + ValueConverter.Str(values[StringTable.ResolveString(143846554)]) + StringTable.ResolveString(143282923) + ValueConverter.DBInt(values[StringTable.ResolveString(143847292)]) + StringTable.ResolveString(143141830);
+							query = query + StringTable.ResolveString(143846402) + Users.CompanyID + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846589)]) + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846543)]) + StringTable.ResolveString(143287773) + fromDate.ToString(StringTable.ResolveString(143288094)) + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846554)]) + StringTable.ResolveString(143282923) + ValueConverter.DBInt(values[StringTable.ResolveString(143847292)]) + StringTable.ResolveString(143141830);
 							fromDate = fromDate.AddDays(1);
 						}
 					}
 					else
 					{
-						query = query + StringTable.ResolveString(143846402) + Users.CompanyID + StringTable.ResolveString(143282692) + ValueConverter.Str(values[StringTable.ResolveString(143846589)]) + StringTable.ResolveString(143287773) + ValueConverter.Str(values[StringTable.ResolveString(143846543)]) + StringTable.ResolveString(143282923) + ValueConverter.Str(values[StringTable.ResolveString(143846191)]) + StringTable.ResolveString(143282692) + ValueConverter.Str(values[StringTable.ResolveString(143846554)]) + StringTable.ResolveString(143282923) + ValueConverter.DBInt(values[StringTable.ResolveString(143847292)]) + StringTable.ResolveString(143141830);
+						query = query + StringTable.ResolveString(143846402) + Users.CompanyID + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846589)]) + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846543)]) + StringTable.ResolveString(143282923) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846191)]) + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846554)]) + StringTable.ResolveString(143282923) + ValueConverter.DBInt(values[StringTable.ResolveString(143847292)]) + StringTable.ResolveString(143141830);
 					}
 					query = query + StringTable.ResolveString(142894234);
 				}
@@ -137,7 +137,7 @@ namespace EasyPay.Model.DAO.MsSql
 			if (c is HybridDictionary)
 			{
 				HybridDictionary values = (HybridDictionary)c;
-				query = StringTable.ResolveString(143846201) + Users.CompanyID + StringTable.ResolveString(143846371) + ValueConverter.Str(values[StringTable.ResolveString(143846589)]) + StringTable.ResolveString(143846398) + ValueConverter.Str(values[StringTable.ResolveString(143846543)]) + StringTable.ResolveString(143846353) + ValueConverter.Str(values[StringTable.ResolveString(143846191)]) + StringTable.ResolveString(143846316) + ValueConverter.Str(values[StringTable.ResolveString(143846554)]) + StringTable.ResolveString(144209818) + ValueConverter.DBInt(values[StringTable.ResolveString(143847292)]) + StringTable.ResolveString(143846331) + ValueConverter.Str(values[StringTable.ResolveString(143847304)]) + StringTable.ResolveString(143290841);
+				query = StringTable.ResolveString(143846201) + Users.CompanyID + StringTable.ResolveString(143846371) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846589)]) + StringTable.ResolveString(143846398) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846543)]) + StringTable.ResolveString(143846353) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846191)]) + StringTable.ResolveString(143846316) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846554)]) + StringTable.ResolveString(144209818) + ValueConverter.DBInt(values[StringTable.ResolveString(143847292)]) + StringTable.ResolveString(143846331) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143847304)]) + StringTable.ResolveString(143290841);
 				result = lsn.UpdateDB(query, out e);
 				return result;
 			}
@@ -153,7 +153,7 @@ namespace EasyPay.Model.DAO.MsSql
 				HybridDictionary values = (HybridDictionary)c;
 				if (ValueConverter.Str(values[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143847320))
 				{
-					query = StringTable.ResolveString(143846301) + Users.CompanyID + StringTable.ResolveString(143846951) + ValueConverter.Str(values[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(values[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(143845964) + ValueConverter.Str(values[StringTable.ResolveString(143846919)]) + StringTable.ResolveString(143290113);
+					query = StringTable.ResolveString(143846301) + Users.CompanyID + StringTable.ResolveString(143846951) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(143286483) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(143845964) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846919)]) + StringTable.ResolveString(143290113);
 					return lsn.UpdateDB(query, out e);
 				}
 			}
