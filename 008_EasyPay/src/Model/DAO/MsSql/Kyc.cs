@@ -75,7 +75,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(LDictParam[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144589781))
                 {
-                    lStrQuery = StringTable.ResolveString(143819733) + ValueConverter.Str(LDictParam[StringTable.ResolveString(143298415)]) + StringTable.ResolveString(143819101) + ValueConverter.Int(LDictParam[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(144589264) + Users.CompanyID + StringTable.ResolveString(143290113);
+                    lStrQuery = StringTable.ResolveString(143819733) + ValueConverter.StrDBSafe(LDictParam[StringTable.ResolveString(143298415)]) + StringTable.ResolveString(143819101) + ValueConverter.Int(LDictParam[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(144589264) + Users.CompanyID + StringTable.ResolveString(143290113);
 
                 }
                 return lsv.ExecuteDataTable(lStrQuery, out r_StrError);
@@ -210,7 +210,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(LDictParam[StringTable.ResolveString(144585308)]) == StringTable.ResolveString(144589781))
                 {
-                    lStrSql = StringTable.ResolveString(144588748) + ValueConverter.Str(LDictParam[StringTable.ResolveString(143298415)])
+                    lStrSql = StringTable.ResolveString(144588748) + ValueConverter.StrDBSafe(LDictParam[StringTable.ResolveString(143298415)])
                         + StringTable.ResolveString(144588395) + Users.CompanyID + StringTable.ResolveString(143290113);
                     if (ValueConverter.Str(LDictParam[StringTable.ResolveString(143881357)]) == System.Convert.ToString(Enums.CRUDMode.Update))
                     {
