@@ -104,9 +104,9 @@ namespace EasyPay.Model.DAO.MsSql
 					{
 						strSql=QueryConstants.updateCommon+QueryConstants.attachmentTable+
 							QueryConstants.setPlus+
-							QueryConstants.att_modifiedBy+ValueConverter.Str(htDataColl[StringTable.ResolveString(143882463)])+
+							QueryConstants.att_modifiedBy+ValueConverter.Str(htDataColl[StringTable.ResolveString(143882463)]).Replace("'","''")+
 							QueryConstants.condQuotePlus+
-							QueryConstants.att_fileType+ValueConverter.Str(htDataColl[StringTable.ResolveString(143882380)])+
+							QueryConstants.att_fileType+ValueConverter.Str(htDataColl[StringTable.ResolveString(143882380)]).Replace("'","''")+
 							QueryConstants.condQuotePlus+QueryConstants.whereCompanyCode+Users.CompanyID+
 							QueryConstants.condAndRecordNumber+ValueConverter.Int(htDataColl[QueryConstants.RecordNumber]);
 						return objSql.UpdateDB(strSql,out errMessage);
