@@ -106,7 +106,7 @@ namespace EasyPay.Model.DAO.MsSql
 					string strLvType=string.Empty;
 					if(htDataColl.Contains(QueryConstants.leaveName))
 					{
-						strLvType=ValueConverter.Str(htDataColl[QueryConstants.leaveName]);
+						strLvType=ValueConverter.StrDBSafe(htDataColl[QueryConstants.leaveName]);
 					}
 					string strgrID=QueryConstants.SQL_LedgerGetLeaveGroupID+
 						ValueConverter.Str((object)Users.CompanyID)+
@@ -129,33 +129,33 @@ namespace EasyPay.Model.DAO.MsSql
 							QueryConstants.condQuotePlus;
 					}
 
-					strSql=QueryConstants.SQL_QueryLedger(ValueConverter.Str(htDataColl[QueryConstants.year]),
-						ValueConverter.Str(htDataColl[QueryConstants.period]),
-						ValueConverter.Str(htDataColl[QueryConstants.empNo]),
-						ValueConverter.Str(htDataColl[QueryConstants.accrualMode]),
+					strSql=QueryConstants.SQL_QueryLedger(ValueConverter.StrDBSafe(htDataColl[QueryConstants.year]),
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.period]),
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.empNo]),
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.accrualMode]),
 						strLvType+StringTable.ResolveString(143029549)+strgrID);
 
 					strSql=strSql+
 						StringTable.ResolveString(143870871)+
-						ValueConverter.Str(htDataColl[QueryConstants.year])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.year])+
 						QueryConstants.condPeriod+
-						ValueConverter.Str(htDataColl[QueryConstants.period])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.period])+
 						StringTable.ResolveString(143870164)+strgrID+
 						StringTable.ResolveString(143870121)+strgrID;
 					strSql=strSql+
 						StringTable.ResolveString(143870081)+
-						ValueConverter.Str(htDataColl[QueryConstants.empNo])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.empNo])+
 						StringTable.ResolveString(143875499)+
-						ValueConverter.Str(htDataColl[QueryConstants.accrualMode])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.accrualMode])+
 						StringTable.ResolveString(143290113);
 					strSql+=StringTable.ResolveString(143875179);
 					if(ValueConverter.Bool(htDataColl[StringTable.ResolveString(143875213)]))
 					{
 						strSql=strSql+
 							StringTable.ResolveString(143875224)+
-							ValueConverter.Str(htDataColl[QueryConstants.empNo])+
+							ValueConverter.StrDBSafe(htDataColl[QueryConstants.empNo])+
 							StringTable.ResolveString(143875499)+
-							ValueConverter.Str(htDataColl[QueryConstants.accrualMode])+
+							ValueConverter.StrDBSafe(htDataColl[QueryConstants.accrualMode])+
 							StringTable.ResolveString(143290113);
 						strSql+=StringTable.ResolveString(143863731);
 						strSql+=StringTable.ResolveString(143863321);
@@ -165,29 +165,29 @@ namespace EasyPay.Model.DAO.MsSql
 						strSql+=StringTable.ResolveString(143863138);
 					}
 					strSql=strSql+StringTable.ResolveString(143863127)+
-						ValueConverter.Str(htDataColl[QueryConstants.accrualMode])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.accrualMode])+
 						StringTable.ResolveString(143141830);
 					strSql=strSql+
 						StringTable.ResolveString(143863204)+
-						ValueConverter.Str(htDataColl[QueryConstants.year])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.year])+
 						QueryConstants.condPeriod+
-						ValueConverter.Str(htDataColl[QueryConstants.period])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.period])+
 						StringTable.ResolveString(143142616)+strgrID+
 						StringTable.ResolveString(143870121)+strgrID;
 					strSql=strSql+
 						StringTable.ResolveString(143862683)+
-						ValueConverter.Str(htDataColl[QueryConstants.empNo])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.empNo])+
 						StringTable.ResolveString(143875499)+
-						ValueConverter.Str(htDataColl[QueryConstants.accrualMode])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.accrualMode])+
 						StringTable.ResolveString(143290113);
 					strSql+=StringTable.ResolveString(143875179);
 					if(ValueConverter.Bool(htDataColl[StringTable.ResolveString(143875213)]))
 					{
 						strSql=strSql+
 							StringTable.ResolveString(143864491)+
-							ValueConverter.Str(htDataColl[QueryConstants.empNo])+
+							ValueConverter.StrDBSafe(htDataColl[QueryConstants.empNo])+
 							StringTable.ResolveString(143875499)+
-							ValueConverter.Str(htDataColl[QueryConstants.accrualMode])+
+							ValueConverter.StrDBSafe(htDataColl[QueryConstants.accrualMode])+
 							StringTable.ResolveString(143290113);
 						strSql+=StringTable.ResolveString(143852877);
 					}
@@ -204,17 +204,17 @@ namespace EasyPay.Model.DAO.MsSql
 						StringTable.ResolveString(142946599);
 					strDateCond=strDateCond+
 						StringTable.ResolveString(143852627)+
-						ValueConverter.Str(htDataColl[QueryConstants.accrualMode])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.accrualMode])+
 						StringTable.ResolveString(143852600)+strgrID;
 
 					strSql=strSql+StringTable.ResolveString(143105129)+strDateCond;
 					strSql=strSql+StringTable.ResolveString(143105144)+strDateCond+StringTable.ResolveString(143290113);
 					strSql=strSql+StringTable.ResolveString(143852779)+
-						ValueConverter.Str(htDataColl[QueryConstants.empNo])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.empNo])+
 						StringTable.ResolveString(143290113);
 					strSql=strSql+
 						StringTable.ResolveString(143852717)+
-						ValueConverter.Str(htDataColl[QueryConstants.accrualMode])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.accrualMode])+
 						StringTable.ResolveString(143852407)+strgrID;
 					strSql=strSql+
 						StringTable.ResolveString(143852363)+
@@ -227,12 +227,12 @@ namespace EasyPay.Model.DAO.MsSql
 				{
 					string strsql=string.Empty;
 					strsql=StringTable.ResolveString(143852526)+
-						ValueConverter.Str(htDataColl[QueryConstants.empNo])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.empNo])+
 						StringTable.ResolveString(144398006)+
 						Users.CompanyID;
 					strsql=strsql+
 						StringTable.ResolveString(143852129)+
-						ValueConverter.Str(htDataColl[QueryConstants.leaveName])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.leaveName])+
 						StringTable.ResolveString(142992345)+
 						Users.CompanyID;
 					return ms.ExecuteDataSet(strsql,out errMessage);
@@ -253,26 +253,26 @@ namespace EasyPay.Model.DAO.MsSql
 					string strLvType=string.Empty;
 					if(htDataColl.Contains(QueryConstants.leaveName))
 					{
-						strLvType=ValueConverter.Str(htDataColl[QueryConstants.leaveName]);
+						strLvType=ValueConverter.StrDBSafe(htDataColl[QueryConstants.leaveName]);
 					}
-					strSql=QueryConstants.SQL_QueryLedger(ValueConverter.Str(htDataColl[QueryConstants.year]),
-						ValueConverter.Str(htDataColl[QueryConstants.period]),
-						ValueConverter.Str(htDataColl[QueryConstants.empNo]),
-						ValueConverter.Str(htDataColl[QueryConstants.accrualMode]),
+					strSql=QueryConstants.SQL_QueryLedger(ValueConverter.StrDBSafe(htDataColl[QueryConstants.year]),
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.period]),
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.empNo]),
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.accrualMode]),
 						strLvType);
 					strSql=strSql+
 						StringTable.ResolveString(143852082)+
-						ValueConverter.Str(htDataColl[QueryConstants.year])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.year])+
 						QueryConstants.condPeriod+
-						ValueConverter.Str(htDataColl[QueryConstants.period])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.period])+
 						StringTable.ResolveString(143142616)+Users.CompanyID+
 						StringTable.ResolveString(143870121)+Users.CompanyID;
 					strSql=strSql+StringTable.ResolveString(143855485)+
-						ValueConverter.Str(htDataColl[QueryConstants.empNo])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.empNo])+
 						StringTable.ResolveString(143290113);
 					strSql+=StringTable.ResolveString(143875179);
 					strSql=strSql+StringTable.ResolveString(143857550)+
-						ValueConverter.Str(htDataColl[QueryConstants.empNo])+
+						ValueConverter.StrDBSafe(htDataColl[QueryConstants.empNo])+
 						StringTable.ResolveString(143290113);
 					strSql+=StringTable.ResolveString(143858868);
 					return ms.ExecuteDataTable(strSql,out errMessage);
