@@ -252,7 +252,7 @@ namespace EasyPay.Model.DAO.MsSql
                                     {
                                         if (ValueConverter.Bool(dicInput["_chkSend"]) == true)
                                         {
-                                            string Str_SQL = " SELECT COUNT(*) FROM EMP_LETTER_DATA where LETTER_ID  = " + ValueConverter.Int(strLetterId[i]) + " and EMP_ID =" + ValueConverter.Int(strEmpArr[intNoOfEmp]) + " and COMPANY_ID =" + Users.UserID + "";
+                                            string Str_SQL = " SELECT COUNT(*) FROM EMP_LETTER_DATA where LETTER_ID  = " + ValueConverter.Int(strLetterId[i]) + " and EMP_ID =" + ValueConverter.Int(strEmpArr[intNoOfEmp]) + " and COMPANY_ID =" + Users.CompanyID + "";
                                             Int64 Result = ValueConverter.Int(ltb.GetExecuteScalar(Str_SQL, out errMsg));
                                             if (Result > 0)
                                             {
@@ -275,8 +275,10 @@ namespace EasyPay.Model.DAO.MsSql
                             }
                         }//***End of loop letter***
                     }//***Try ***
-                    catch {
+                    catch (Exception ex) {
                         //***Catch Exception ***
+                        errMsg = ex.Message;
+                        return 0;
                     }
                 }
                 if (sbReturn.Length != 0)
