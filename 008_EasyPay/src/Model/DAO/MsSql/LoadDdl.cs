@@ -287,7 +287,7 @@ namespace EasyPay.Model.DAO.MsSql
 					string doff = "SELECT SEQ vl, D.DATE tx FROM TDAY_OFFS D INNER JOIN TCALENDAR_TYPE C ON (D.CALENDAR_CODE=C.CALENDAR_TYPE AND D.COMPANY_ID=C.COMPANY_ID) WHERE D.YEAR = '"
 						+ DateTime.Now.ToString("yyyy") + "' AND D.COMPANY_ID = " + Users.CompanyID
 						+ " AND C.SEQ IN (SELECT CALENDAR_TYPE FROM TEMPLOYEE_PERSONAL WHERE SEQ=" + ValueConverter.Int(ht["EMPLOYEE_ID"])
-						+ " AND COMPANY_ID=" + Users.CompanyID;
+						+ " AND COMPANY_ID=" + Users.CompanyID + ")";
 
 					return ltc.ExecuteDataTable(doff, out e);
 				}
@@ -420,7 +420,7 @@ namespace EasyPay.Model.DAO.MsSql
 				}
 				else if (ValueConverter.Str(ht["DDL_NAME"]) == "LEAVEPLAN_DDL2")
 				{
-					string sql = "SELECT '' vl, '------ALL------' tx UNION ALL SELECT SEQ vl, LEAVE_PLAN_DESC tx FROM TLEAVE_PLAN WHERE COMPANY_ID=" + Users.CompanyID + " ORDER BY SEQ";
+					string sql = "SELECT '' vl, '------ALL------' tx UNION ALL SELECT SEQ vl, LEAVE_PLAN_DESC tx FROM TLEAVE_PLAN WHERE COMPANY_ID=" + Users.CompanyID + " ORDER BY vl";
 
 					return ltc.ExecuteDataTable(sql, out e);
 				}
