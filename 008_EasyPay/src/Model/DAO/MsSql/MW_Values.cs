@@ -65,7 +65,7 @@ namespace EasyPay.Model.DAO.MsSql
                 HybridDictionary objCriteria = (HybridDictionary)criteria;
                 if (ValueConverter.Str(objCriteria["Function"]) == "Delete")
                 {
-                    strSQL = "DELETE FROM MW_Values WHERE ValueId = " + ValueConverter.Int(objCriteria["id"]);
+                    strSQL = "DELETE FROM MW_Values WHERE ValueId = " + ValueConverter.Int(objCriteria["id"]) + " AND CompanyID = " + Users.CompanyID;
                 }
 
                 ret = dt.UpdateDB(strSQL, out strErr);
@@ -162,7 +162,7 @@ namespace EasyPay.Model.DAO.MsSql
                                                    "ClassAttendance='" + ValueConverter.StrDBSafe(objCriteria["ClassAttendance"]) + "'," +
                                                    "AddUser=" + ValueConverter.Int(objCriteria["AddUser"]) + "," +
                                                    "EditUser=" + ValueConverter.Int(objCriteria["EditUser"]) +
-                        " WHERE ValueId = " + ValueConverter.Int(objCriteria["id"]);
+                        " WHERE ValueId = " + ValueConverter.Int(objCriteria["id"]) + " AND CompanyID = " + Users.CompanyID;
                 }
             }
 
