@@ -141,7 +141,7 @@ namespace EasyPay.Model.DAO.MsSql
                 HybridDictionary ht = (HybridDictionary)obj;
                 if (ValueConverter.Str(ht[Constants.DAOSearchCommandName]) == StringTable.ResolveString(144070885))
                 {
-                    string CommandText = "DELETE FROM MASTER_CHART WHERE DESIGNATION_ID = " + ValueConverter.Int(ht["Designation_ID"]);
+                    string CommandText = "DELETE FROM MASTER_CHART WHERE DESIGNATION_ID = " + ValueConverter.Int(ht["Designation_ID"]) + " AND COMPANY_ID=" + Users.CompanyID;
                     return this.msDataTier.UpdateDB(CommandText, out strError);
                 }
             }
@@ -225,7 +225,7 @@ namespace EasyPay.Model.DAO.MsSql
                                          "WIRELESSDATE='" + ValueConverter.StrDBSafe(ht["WirelessTypeDate"]) + "'," +
                                          "FORMATCODEAPPREM='" + ValueConverter.StrDBSafe(ht["FormatCodeAppRem"]) + "'," +
                                          "CREATED_BY=" + ValueConverter.Int(ht[StringTable.ResolveString(144587061)]) + "," +
-                                         "PARENT_ID=" + ValueConverter.Int(ht[StringTable.ResolveString(143307380)]) + " WHERE DESIGNATION_ID=" + ValueConverter.Int(ht["Designation_ID"]);
+                                         "PARENT_ID=" + ValueConverter.Int(ht[StringTable.ResolveString(143307380)]) + " WHERE DESIGNATION_ID=" + ValueConverter.Int(ht["Designation_ID"]) + " AND COMPANY_ID=" + Users.CompanyID;
 
                     return this.msDataTier.UpdateDB(Commandtext, out strError);
                 }
