@@ -46,8 +46,8 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(rqSchema[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143364404))
                 {
-                    string strFrom = ValueConverter.Str(rqSchema[StringTable.ResolveString(143278071)]);
-                    string strTo = ValueConverter.Str(rqSchema[StringTable.ResolveString(143278023)]);
+                    string strFrom = ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143278071)]);
+                    string strTo = ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143278023)]);
 
                     strQuery = StringTable.ResolveString(143264131);
                     strQuery += StringTable.ResolveString(144054804) + strFrom + StringTable.ResolveString(144054539) + strTo + StringTable.ResolveString(144054779);
@@ -96,7 +96,7 @@ namespace EasyPay.Model.DAO.MsSql
                             prev = y + ValueConverter.Str(ValueConverter.Int(curM) - 1);
                         }
                         strQuery = string.Empty;
-                        strQuery = StringTable.ResolveString(144108810) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143282541)]) +
+                        strQuery = StringTable.ResolveString(144108810) + ValueConverter.Int(rqSchema[StringTable.ResolveString(143282541)]) +
                                          StringTable.ResolveString(144108612) + Users.CompanyID + StringTable.ResolveString(144108797) +
                                          prev + StringTable.ResolveString(142932038) + Users.CompanyID + StringTable.ResolveString(143290113);
                     }
@@ -125,8 +125,8 @@ namespace EasyPay.Model.DAO.MsSql
                     strQuery += StringTable.ResolveString(144108378) + Users.CompanyID;
                     if (ValueConverter.Str(rqSchema[StringTable.ResolveString(143278023)]) != StringTable.ResolveString(143288085))
                     {
-                        strQuery += StringTable.ResolveString(144108052) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143278023)]) +
-                                    StringTable.ResolveString(144108279) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143278023)]) +
+                        strQuery += StringTable.ResolveString(144108052) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143278023)]) +
+                                    StringTable.ResolveString(144108279) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143278023)]) +
                                     StringTable.ResolveString(143290113);
                     }
                     else
@@ -136,7 +136,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     if (ValueConverter.Str(rqSchema[StringTable.ResolveString(143278071)]) != StringTable.ResolveString(143288085))
                     {
-                        strQuery += StringTable.ResolveString(144109181) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143278071)]);
+                        strQuery += StringTable.ResolveString(144109181) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143278071)]);
                     }
                     if (ValueConverter.Int(rqSchema[StringTable.ResolveString(143364988)]) > 0)
                     {
@@ -161,11 +161,11 @@ namespace EasyPay.Model.DAO.MsSql
                         {
                             strQuery += StringTable.ResolveString(144107542) + Users.CompanyID +
                                         StringTable.ResolveString(144111585) + Users.CompanyID +
-                                        StringTable.ResolveString(144111244) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143278071)]) +
-                                        StringTable.ResolveString(144110883) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143278023)]);
+                                        StringTable.ResolveString(144111244) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143278071)]) +
+                                        StringTable.ResolveString(144110883) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143278023)]);
                             if (!ValueConverter.IsEmpty(rqSchema[StringTable.ResolveString(143278046)]))
                             {
-                                strQuery += StringTable.ResolveString(143086571) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143290113);
+                                strQuery += StringTable.ResolveString(143086571) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143290113);
                             }
                             if (ValueConverter.Int(rqSchema[StringTable.ResolveString(143367582)]) > 0)
                             {
@@ -174,13 +174,13 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                         else
                         {
-                            strQuery += StringTable.ResolveString(144111103) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143278046)]) +
+                            strQuery += StringTable.ResolveString(144111103) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143278046)]) +
                                         StringTable.ResolveString(144448381) + Users.CompanyID;
                         }
                         strQuery += StringTable.ResolveString(144110995) + Users.CompanyID + StringTable.ResolveString(144110845);
                         strQuery += StringTable.ResolveString(144110449) + Users.CompanyID +
                                     StringTable.ResolveString(144110572) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143365250)]) +
-                                    StringTable.ResolveString(143286483) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143278023)]) +
+                                    StringTable.ResolveString(143286483) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143278023)]) +
                                     StringTable.ResolveString(143551607);
                         strQuery += StringTable.ResolveString(144110543) + Users.CompanyID;
                     }
@@ -279,7 +279,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 StringTable.ResolveString(143288297) + ValueConverter.Int(rqSchema[StringTable.ResolveString(143263059)]) +
                                 StringTable.ResolveString(144098717);
 
-                    string payDateFrom = ValueConverter.Str(rqSchema[StringTable.ResolveString(143310349)]);
+                    string payDateFrom = ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143310349)]);
                     strQuery += StringTable.ResolveString(144098411) + Users.CompanyID + StringTable.ResolveString(144098434) + payDateFrom + StringTable.ResolveString(144098129);
                     strQuery += StringTable.ResolveString(144098245) + Users.CompanyID + StringTable.ResolveString(144098434) + payDateFrom + StringTable.ResolveString(144097819);
                     strQuery += StringTable.ResolveString(144097943) + Users.CompanyID + StringTable.ResolveString(144098434) + payDateFrom + StringTable.ResolveString(144097711);
@@ -420,16 +420,16 @@ namespace EasyPay.Model.DAO.MsSql
                     string strResignCond = string.Empty;
                     strExitCond = StringTable.ResolveString(144104708) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143365050)]) +
                                   StringTable.ResolveString(144104944) + AppManager.CustomEmployeeExitDate +
-                                  StringTable.ResolveString(144104913) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143310390)]) +
+                                  StringTable.ResolveString(144104913) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143310390)]) +
                                   StringTable.ResolveString(144104922) + ValueConverter.Int(rqSchema[StringTable.ResolveString(143365057)]) +
                                   StringTable.ResolveString(144104872);
-                    strJoinCond = StringTable.ResolveString(144104837) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143310390)]) +
+                    strJoinCond = StringTable.ResolveString(144104837) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143310390)]) +
                                   StringTable.ResolveString(144104561) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143365050)]) +
-                                  StringTable.ResolveString(144104486) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143310390)]) +
+                                  StringTable.ResolveString(144104486) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143310390)]) +
                                   StringTable.ResolveString(144104461);
-                    strResignCond = StringTable.ResolveString(144104682) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143310390)]) +
+                    strResignCond = StringTable.ResolveString(144104682) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143310390)]) +
                                     StringTable.ResolveString(144104561) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143365050)]) +
-                                    StringTable.ResolveString(144104613) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143310349)]) +
+                                    StringTable.ResolveString(144104613) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143310349)]) +
                                     StringTable.ResolveString(144104597);
                     strQuery += StringTable.ResolveString(144104300);
                     strQuery += StringTable.ResolveString(144104409) + Users.CompanyID +
@@ -494,7 +494,7 @@ namespace EasyPay.Model.DAO.MsSql
                     string periodId = string.Empty;
                     if (ValueConverter.Str(rqSchema[StringTable.ResolveString(143278023)]) != StringTable.ResolveString(143288085))
                     {
-                        periodId = ValueConverter.Str(rqSchema[StringTable.ResolveString(143278023)]);
+                        periodId = ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143278023)]);
                     }
                     else
                     {
@@ -504,7 +504,7 @@ namespace EasyPay.Model.DAO.MsSql
                                        StringTable.ResolveString(144090755) + ValueConverter.Int(rqSchema[StringTable.ResolveString(143364968)]) +
                                        StringTable.ResolveString(144090465) + Users.CompanyID +
                                        StringTable.ResolveString(144108243) + periodId +
-                                       StringTable.ResolveString(144090515) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143278071)]) +
+                                       StringTable.ResolveString(144090515) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143278071)]) +
                                        StringTable.ResolveString(144090224) + ValueConverter.Int(rqSchema[StringTable.ResolveString(143364968)]) +
                                        StringTable.ResolveString(144090194);
                     strQuery = StringTable.ResolveString(144090174) + Users.CompanyID + StringTable.ResolveString(144090293) + strPeriod + StringTable.ResolveString(143142210);
@@ -517,8 +517,8 @@ namespace EasyPay.Model.DAO.MsSql
                     strQuery = StringTable.ResolveString(144089887);
                     strQuery += StringTable.ResolveString(144089628) + Users.CompanyID +
                                 StringTable.ResolveString(144089846) + ValueConverter.Int(rqSchema[StringTable.ResolveString(143311421)]) +
-                                StringTable.ResolveString(144089806) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143364588)]) +
-                                StringTable.ResolveString(144089761) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143364600)]) +
+                                StringTable.ResolveString(144089806) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143364588)]) +
+                                StringTable.ResolveString(144089761) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143364600)]) +
                                 StringTable.ResolveString(143290841);
                     strQuery += StringTable.ResolveString(144089786);
                     if (ValueConverter.Str(rqSchema[StringTable.ResolveString(143364600)]) != StringTable.ResolveString(143288085))
@@ -561,14 +561,14 @@ namespace EasyPay.Model.DAO.MsSql
                                     {
                                         strQuery += StringTable.ResolveString(144091213) + Users.CompanyID +
                                                     StringTable.ResolveString(143288297) + ValueConverter.Int(rqSchema[StringTable.ResolveString(143364968)]) +
-                                                    StringTable.ResolveString(143288297) + ids[i] +
-                                                    StringTable.ResolveString(143288297) + ids[i] +
+                                                    StringTable.ResolveString(143288297) + ValueConverter.Int(ids[i]) +
+                                                    StringTable.ResolveString(143288297) + ValueConverter.Int(ids[i]) +
                                                     StringTable.ResolveString(143288297) + ValueConverter.Int(rqSchema[StringTable.ResolveString(143366428)]) +
                                                     StringTable.ResolveString(144091306);
                                         strQuery += StringTable.ResolveString(144091321) + Users.CompanyID +
                                                     StringTable.ResolveString(143288297) + ValueConverter.Int(rqSchema[StringTable.ResolveString(143364968)]) +
-                                                    StringTable.ResolveString(143288297) + ids[i] +
-                                                    StringTable.ResolveString(143288297) + ids[i] +
+                                                    StringTable.ResolveString(143288297) + ValueConverter.Int(ids[i]) +
+                                                    StringTable.ResolveString(143288297) + ValueConverter.Int(ids[i]) +
                                                     StringTable.ResolveString(143288297) + ValueConverter.Int(rqSchema[StringTable.ResolveString(143366428)]) +
                                                     StringTable.ResolveString(144095222);
                                     }
@@ -582,16 +582,16 @@ namespace EasyPay.Model.DAO.MsSql
                                     {
                                         strQuery += StringTable.ResolveString(144095176) + Users.CompanyID +
                                                     StringTable.ResolveString(143288297) + ValueConverter.Int(rqSchema[StringTable.ResolveString(143364968)]) +
-                                                    StringTable.ResolveString(143288297) + ids[i].Split('$')[0] +
-                                                    StringTable.ResolveString(143288297) + ids[i].Split('$')[0] +
+                                                    StringTable.ResolveString(143288297) + ValueConverter.Int(ids[i].Split('$')[0]) +
+                                                    StringTable.ResolveString(143288297) + ValueConverter.Int(ids[i].Split('$')[0]) +
                                                     StringTable.ResolveString(143288297) + ValueConverter.Int(rqSchema[StringTable.ResolveString(143366560)]) +
                                                     StringTable.ResolveString(144091306);
                                         strQuery += StringTable.ResolveString(144094783) + Users.CompanyID +
                                                     StringTable.ResolveString(143288297) + ValueConverter.Int(rqSchema[StringTable.ResolveString(143364968)]) +
-                                                    StringTable.ResolveString(143288297) + ids[i].Split('$')[0] +
-                                                    StringTable.ResolveString(143288297) + ids[i].Split('$')[0] +
+                                                    StringTable.ResolveString(143288297) + ValueConverter.Int(ids[i].Split('$')[0]) +
+                                                    StringTable.ResolveString(143288297) + ValueConverter.Int(ids[i].Split('$')[0]) +
                                                     StringTable.ResolveString(143288297) + ValueConverter.Int(rqSchema[StringTable.ResolveString(143366560)]) +
-                                                    StringTable.ResolveString(144094578) + ids[i].Split('$')[1] +
+                                                    StringTable.ResolveString(144094578) + ValueConverter.StrDBSafe(ids[i].Split('$')[1]) +
                                                     StringTable.ResolveString(143287719);
                                     }
                                 }
@@ -651,11 +651,11 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     strQuery = StringTable.ResolveString(144094414) + Users.CompanyID;
                     strQuery += StringTable.ResolveString(144094355) + ValueConverter.Int(rqSchema[StringTable.ResolveString(143364988)]) +
-                                StringTable.ResolveString(144094202) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143310390)]) +
-                                StringTable.ResolveString(144093936) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143310349)]) +
+                                StringTable.ResolveString(144094202) + ValueConverter.Date(rqSchema[StringTable.ResolveString(143310390)]).ToString(AppManager.DbDateFormat) +
+                                StringTable.ResolveString(144093936) + ValueConverter.Date(rqSchema[StringTable.ResolveString(143310349)]).ToString(AppManager.DbDateFormat) +
                                 StringTable.ResolveString(143310060);
-                    strQuery += StringTable.ResolveString(144093910) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143310349)]) +
-                                StringTable.ResolveString(144093876) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143310390)]) +
+                    strQuery += StringTable.ResolveString(144093910) + ValueConverter.Date(rqSchema[StringTable.ResolveString(143310349)]).ToString(AppManager.DbDateFormat) +
+                                StringTable.ResolveString(144093876) + ValueConverter.Date(rqSchema[StringTable.ResolveString(143310390)]).ToString(AppManager.DbDateFormat) +
                                 StringTable.ResolveString(144093538);
 
                     return m_dataTier.GetCsvResult(strQuery, false, false, StringTable.ResolveString(143288297), out errMsg);
@@ -682,7 +682,7 @@ namespace EasyPay.Model.DAO.MsSql
                     string periodId = string.Empty;
                     if (ValueConverter.Str(rqSchema[StringTable.ResolveString(143278023)]) != StringTable.ResolveString(143288085))
                     {
-                        periodId = ValueConverter.Str(rqSchema[StringTable.ResolveString(143278023)]);
+                        periodId = ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143278023)]);
                     }
                     else
                     {
@@ -692,7 +692,7 @@ namespace EasyPay.Model.DAO.MsSql
                                        StringTable.ResolveString(143236440) + ValueConverter.Int(rqSchema[StringTable.ResolveString(143364968)]) +
                                        StringTable.ResolveString(144093606) + Users.CompanyID +
                                        StringTable.ResolveString(144093198) + periodId +
-                                       StringTable.ResolveString(144093422) + ValueConverter.Str(rqSchema[StringTable.ResolveString(143278071)]) +
+                                       StringTable.ResolveString(144093422) + ValueConverter.StrDBSafe(rqSchema[StringTable.ResolveString(143278071)]) +
                                        StringTable.ResolveString(144093391);
 
                     strQuery = StringTable.ResolveString(144090174) + Users.CompanyID + StringTable.ResolveString(144090293) + strPeriod + StringTable.ResolveString(143142210);
