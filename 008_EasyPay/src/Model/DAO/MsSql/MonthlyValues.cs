@@ -223,8 +223,8 @@ namespace EasyPay.Model.DAO.MsSql
                                                     ValueConverter.StrDBSafe(ValueConverter.Dbl(ValueConverter.Str(dh.Value))) +
                                                     StringTable.ResolveString(143029549);
                             }
-                            strQuery = strQuery + StringTable.ResolveString(143288297) + dh.Key +
-                                       StringTable.ResolveString(143286638) + dh.Value;
+                            strQuery = strQuery + StringTable.ResolveString(143288297) + ValueConverter.StrDBSafe(dh.Key) +
+                                       StringTable.ResolveString(143286638) + ValueConverter.StrDBSafe(dh.Value);
                         }
                     }
                     strUpdateList += StringTable.ResolveString(144082328);
