@@ -111,7 +111,10 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     else if (ValueConverter.Str(objCriteria["UG"]) == "9")
                     {
-                        strSQL += " AND MW_TRN_TrainingRequest.ProjectId = " + Users.LoginEmployeeId +
+                        strSQL += " AND EXISTS(SELECT MW_HRMS_ProjectTeam.ProjectTeamId " +
+                                    "FROM MW_HRMS_ProjectTeam " +
+                                    "WHERE MW_HRMS_ProjectTeam.EmployeeId = " + Users.LoginEmployeeId + " " +
+                                    "AND MW_HRMS_ProjectTeam.ProjectId = MW_TRN_TrainingRequest.ProjectId)" +
                                     " ORDER BY MW_TRN_TrainingRequest.TrainingRequestId DESC";
                     }
                 }
