@@ -18,7 +18,7 @@ namespace EasyPay.Model.DAO.MsSql
                 string MethodName = ValueConverter.Str(dictParam["MethodName"]);
                 if (MethodName == "GetByID")
                 {
-                    string SQlString = "SELECT [IPF3aRemarkMonthlyId] FROM [dbo].[TB_IPF3aRemarkMonthly] a join [dbo].[TB_IPF3aRemarkReference] b on a.[IPF3aRemarkReferenceId] = b.[IPF3aRemarkReferenceId] WHERE b.[Month] >= '" + ValueConverter.StrDBSafe(dictParam["MinDate"]) + "' and b.[Month] <= '" + ValueConverter.StrDBSafe(dictParam["MaxDate"]) + "' and b.[CompanyId] in (" + Users.CompanyID;
+                    string SQlString = "SELECT [IPF3aRemarkMonthlyId] FROM [dbo].[TB_IPF3aRemarkMonthly] a join [dbo].[TB_IPF3aRemarkReference] b on a.[IPF3aRemarkReferenceId] = b.[IPF3aRemarkReferenceId] WHERE b.[Month] >= '" + ValueConverter.StrDBSafe(dictParam["MinDate"]) + "' and b.[Month] <= '" + ValueConverter.StrDBSafe(dictParam["MaxDate"]) + "' and b.[CompanyId] in (" + Users.CompanyID + ")";
                     if (ValueConverter.Str(dictParam["IPF3aRemarkReferenceId"]) != string.Empty && ValueConverter.Str(dictParam["IPF3aRemarkReferenceId"]) != null)
                     {
                         SQlString += " and a.[IPF3aRemarkReferenceId] = " + ValueConverter.Int(dictParam["IPF3aRemarkReferenceId"]) + "";
@@ -27,7 +27,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 if (MethodName == "GetIPF3aRemarkReferenceModel")
                 {
-                    string SQlString = "SELECT * FROM [dbo].[TB_IPF3aRemarkReference] WHERE [CompanyId] in (" + Users.CompanyID;
+                    string SQlString = "SELECT * FROM [dbo].[TB_IPF3aRemarkReference] WHERE [CompanyId] in (" + Users.CompanyID + ")";
                     return DB.ExecuteDataTable(SQlString, out msg);
                 }
             }
