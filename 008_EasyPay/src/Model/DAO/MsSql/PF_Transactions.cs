@@ -113,7 +113,7 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (Conversion.ValueConverter.Str(htParam[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144164002))
                 {
                     strQry = StringTable.ResolveString(144164027)
-                                + Conversion.ValueConverter.Str(htParam[StringTable.ResolveString(144164785)])
+                                + Conversion.ValueConverter.StrDBSafe(htParam[StringTable.ResolveString(144164785)])
                                 + StringTable.ResolveString(144163342) + Users.CompanyID
                                 + StringTable.ResolveString(144163549) + Conversion.ValueConverter.Str(htParam[StringTable.ResolveString(143311421)])
                                 + StringTable.ResolveString(144163860) + Conversion.ValueConverter.Int(htParam[StringTable.ResolveString(143307384)])
@@ -307,10 +307,10 @@ namespace EasyPay.Model.DAO.MsSql
                     strQry = StringTable.ResolveString(144168957)
                                 + Users.CompanyID
                                 + StringTable.ResolveString(143331851) + Conversion.ValueConverter.Int(htParam[StringTable.ResolveString(143307384)])
-                                + StringTable.ResolveString(143331851) + Conversion.ValueConverter.Str(htParam[StringTable.ResolveString(143669093)])
-                                + StringTable.ResolveString(144168652) + Conversion.ValueConverter.Str(htParam[StringTable.ResolveString(144164785)])
+                                + StringTable.ResolveString(143331851) + Conversion.ValueConverter.StrDBSafe(htParam[StringTable.ResolveString(143669093)])
+                                + StringTable.ResolveString(144168652) + Conversion.ValueConverter.StrDBSafe(htParam[StringTable.ResolveString(144164785)])
                                 + StringTable.ResolveString(143332080) + Conversion.ValueConverter.Int(htParam[StringTable.ResolveString(143311421)])
-                                + StringTable.ResolveString(143331858) + Conversion.ValueConverter.Str(htParam[StringTable.ResolveString(144168616)])
+                                + StringTable.ResolveString(143331858) + Conversion.ValueConverter.StrDBSafe(htParam[StringTable.ResolveString(144168616)])
                                 + StringTable.ResolveString(144353636) + Math.Round(Conversion.ValueConverter.Dbl(htParam[StringTable.ResolveString(144168637)]), 2)
                                 + StringTable.ResolveString(143331851) + Math.Round(Conversion.ValueConverter.Dbl(htParam[StringTable.ResolveString(144168588)]), 2)
                                 + StringTable.ResolveString(143331851) + Math.Round(Conversion.ValueConverter.Dbl(htParam[StringTable.ResolveString(144168600)]), 2)
@@ -320,7 +320,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 + StringTable.ResolveString(144168205) + Conversion.ValueConverter.StrDBSafe(htParam[StringTable.ResolveString(143387864)])
                                 + StringTable.ResolveString(143332080) + Conversion.ValueConverter.Int(htParam[StringTable.ResolveString(142713672)])
                                 + StringTable.ResolveString(143288297) + Conversion.ValueConverter.Int(htParam[StringTable.ResolveString(144168430)])
-                                + StringTable.ResolveString(143331851) + Conversion.ValueConverter.Str(htParam[StringTable.ResolveString(144168388)])
+                                + StringTable.ResolveString(143331851) + Conversion.ValueConverter.StrDBSafe(htParam[StringTable.ResolveString(144168388)])
                                 + StringTable.ResolveString(143290113);
                     strQry += StringTable.ResolveString(142894234);
                     return iRetVal = Conversion.ValueConverter.Int(objDAL.GetExecuteScalar(strQry, out strErr));
@@ -420,9 +420,9 @@ namespace EasyPay.Model.DAO.MsSql
                 if (Conversion.ValueConverter.Str(htParam[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144170677))
                 {
                     strQry = StringTable.ResolveString(144170639) + Conversion.ValueConverter.Int(htParam[StringTable.ResolveString(143307384)])
-                                        + StringTable.ResolveString(144170363) + Conversion.ValueConverter.Str(htParam[StringTable.ResolveString(144168616)])
-                                        + StringTable.ResolveString(144170315) + Conversion.ValueConverter.Str(htParam[StringTable.ResolveString(143669093)])
-                                        + StringTable.ResolveString(144170242) + Conversion.ValueConverter.Str(htParam[StringTable.ResolveString(144164785)])
+                                        + StringTable.ResolveString(144170363) + Conversion.ValueConverter.StrDBSafe(htParam[StringTable.ResolveString(144168616)])
+                                        + StringTable.ResolveString(144170315) + Conversion.ValueConverter.StrDBSafe(htParam[StringTable.ResolveString(143669093)])
+                                        + StringTable.ResolveString(144170242) + Conversion.ValueConverter.StrDBSafe(htParam[StringTable.ResolveString(144164785)])
                                         + StringTable.ResolveString(144170433) + Conversion.ValueConverter.Int(htParam[StringTable.ResolveString(142713672)])
                                         + StringTable.ResolveString(144170422) + Math.Round(Conversion.ValueConverter.Dbl(htParam[StringTable.ResolveString(144168637)]), 2)
                                         + StringTable.ResolveString(144170081) + Math.Round(Conversion.ValueConverter.Dbl(htParam[StringTable.ResolveString(144168588)]), 2)
@@ -432,7 +432,7 @@ namespace EasyPay.Model.DAO.MsSql
                                         + StringTable.ResolveString(144170182) + Math.Round(Conversion.ValueConverter.Dbl(htParam[StringTable.ResolveString(144168255)]), 2)
                                         + StringTable.ResolveString(144170154) + Conversion.ValueConverter.StrDBSafe(htParam[StringTable.ResolveString(143387864)])
                                         + StringTable.ResolveString(144170119) + Conversion.ValueConverter.Int(htParam[StringTable.ResolveString(144168430)])
-                                        + StringTable.ResolveString(144169852) + Conversion.ValueConverter.Str(htParam[StringTable.ResolveString(144168388)])
+                                        + StringTable.ResolveString(144169852) + Conversion.ValueConverter.StrDBSafe(htParam[StringTable.ResolveString(144168388)])
                                         + StringTable.ResolveString(144169780) + Conversion.ValueConverter.Int(htParam[StringTable.ResolveString(144179168)]);
                     iRetVal = objDAL.UpdateDB(strQry, out strErr);
                 }
