@@ -69,7 +69,7 @@ namespace EasyPay.Model.DAO.MsSql
                         txtGetMSGID = string.Empty + "WITH ROWS AS (SELECT [PF_Year_ID],ROW_NUMBER() OVER (Order by PF_Year_ID) AS rownumber  FROM PF_YearMaster WHERE ";
                         txtGetMSGID = txtGetMSGID + "PF_Year_ID = " + (ValueConverter.Int(dic["PF_Yearid"]) - 1) + " AND is_deleted =0 AND Cmp_Id = " + Users.CompanyID + ") SELECT [PF_Year_ID] ";
                         txtGetMSGID = txtGetMSGID + "FROM ROWS WHERE rownumber = " + ValueConverter.Int(dic["PF_Yearid"]) + " AND is_deleted =0 AND Cmp_Id = " + ValueConverter.Int(dic["PF_Yearid"]) + StringTable.ResolveString(143290113);
-                        txtGetMSGID = txtGetMSGID + " UPDATE PF_YearMaster SET  Year_Close = 1,Year_Close_By ='" + Users.CompanyID + "',Year_Close_On=GETDATE()";
+                        txtGetMSGID = txtGetMSGID + " UPDATE PF_YearMaster SET  Year_Close = 1,Year_Close_By ='" + Users.UserID + "',Year_Close_On=GETDATE()";
                         txtGetMSGID = txtGetMSGID + "WHERE PF_Year_ID = " + pfYearID + " AND is_deleted =0 AND Cmp_Id = " + Users.CompanyID;
                         iVal = ValueConverter.Int(sqlHR.UpdateDB(txtGetMSGID, out strErrMassage));
                     }
@@ -78,10 +78,13 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         txtGetMSGID = string.Empty + "SELECT * FROM PF_YearMaster WHERE PF_Year_Id = " + pfYearID + " AND Cmp_Id =" + Users.CompanyID + StringTable.ResolveString(143290113);
                         dt = sqlHR.ExecuteDataTable(txtGetMSGID, out strErrMassage);
-                        dic["PF_YearIDNew"] = pfYearID;
-                        dic["Year_FromNew"] = ValueConverter.Str(dt.Rows[0]["Year_To"]);
-                        dic["Year_ToNew"] = ValueConverter.Str(dt.Rows[0]["Year_From"]);
-                        iVal = SavePF_YearMaster(dic);
+                        if (dt != null && dt.Rows.Count > 0)
+                        {
+                            dic["PF_YearIDNew"] = pfYearID;
+                            dic["Year_FromNew"] = ValueConverter.Str(dt.Rows[0]["Year_To"]);
+                            dic["Year_ToNew"] = ValueConverter.Str(dt.Rows[0]["Year_From"]);
+                            iVal = SavePF_YearMaster(dic);
+                        }
                     }
                 }
                 else if (ValueConverter.Str(dic["WHERE"]) == "SavePF_YearMaster")
@@ -110,7 +113,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         iVal = SavePF_YearMaster(dic);
                     }
-                    txtGetMSGID = string.Empty + "UPDATE PF_YearMaster SET Year_Code = " + ValueConverter.Int(dic["Year_Code"]) + ",Year_Desc ='" + ValueConverter.StrDBSafe(dic["PF_Yearid"]) + "',";
+                    txtGetMSGID = string.Empty + "UPDATE PF_YearMaster SET Year_Code = " + ValueConverter.Int(dic["Year_Code"]) + ",Year_Desc ='" + ValueConverter.StrDBSafe(dic["Year_Desc"]) + "',";
                     txtGetMSGID = txtGetMSGID + StringTable.ResolveString(144154946) + ValueConverter.Int(dic["Year_Close"]) + StringTable.ResolveString(144154932) + ValueConverter.Int(dic["PF_YearIDNew"]) + " AND Cmp_Id =" + Users.CompanyID;
                     iVal = sqlHR.UpdateDB(txtGetMSGID, out strErrMassage);
                 }
