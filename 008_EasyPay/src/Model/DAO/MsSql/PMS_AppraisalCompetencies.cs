@@ -65,7 +65,7 @@ namespace EasyPay.Model.DAO.MsSql
                           Users.CompanyID + "," + ValueConverter.StrDBSafe(objHD["LinkNo"]) + "," +
                           ValueConverter.StrDBSafe((objHD["ObjectiveDetails"])) + "," +
                           ValueConverter.Dbl(objHD["Weightage"]) + "," +
-                          ValueConverter.DBInt(objHD["PK_AppraisalCompetencyID"]) +
+                          ValueConverter.DBInt(objHD["FK_AppraisalHeaderID"]) +
                           ") ;";
                     Sql += "SELECT scope_identity();";                  
                 }
