@@ -250,12 +250,6 @@ where empcompanyid=" + Users.CompanyID;
                 HybridDictionary objHybridDictBO = (HybridDictionary)objBaseBO;
                 if (ValueConverter.Str(objHybridDictBO["TranType"]) == "3")
                 {
-                    // This delete runs at once through its own call, before the update batch below
-                    // is built. Its err_msg is overwritten by the UpdateDB call at the end, so the
-                    // caller only sees the error from that batch.
-                    strSQLQuery = @"delete from pms_appraisalformcomposition where appraisalsetupid=" + ValueConverter.Int(objHybridDictBO["keyIDPhaseSetup"]) + " and empcompanyid=" + Users.CompanyID;
-                    mMSDataTier.ExecuteDataTable(strSQLQuery, out err_msg);
-
                     strSQLQuery = @"update PMS_AppraisalFormComposition set formcode='" + ValueConverter.Str(objHybridDictBO["FormCode"]).Replace("'", "''") + "',";
                     strSQLQuery += "quote=" + ValueConverter.Int(objHybridDictBO["Quote"]) + ",";
                     strSQLQuery += "level2id1=" + ValueConverter.Int(objHybridDictBO["level2id1"]) + ",";
@@ -364,12 +358,12 @@ where empcompanyid=" + Users.CompanyID;
                     strSQLQuery = string.Empty;
                     for (int i = 0; i < KeyPairs.Length; i++)
                     {
-                        strSQLQuery = strSQLQuery + "; delete from PMS_AppraisalFormCompositionAddTabAnswer where appraisalsetupid=" + i + " and questionid=" + ValueConverter.Int(KeyPairs[i]) + " and empcompanyid=" + Users.CompanyID;
+                        strSQLQuery = strSQLQuery + "; delete from PMS_AppraisalFormCompositionAddTabAnswer where appraisalsetupid=" + ValueConverter.Int(objHybridDictBO["keyIDPhaseSetup"]) + " and questionid=" + ValueConverter.Int(KeyPairs[i]) + " and empcompanyid=" + Users.CompanyID;
                     }
                 }
             }
             // For TranType 3, this runs the update together with the rater-group deletes as one
-            // batch, after the earlier delete has already run.
+            // batch.
             intSuccess = mMSDataTier.UpdateDB(strSQLQuery, out err_msg);
 
             return intSuccess;
