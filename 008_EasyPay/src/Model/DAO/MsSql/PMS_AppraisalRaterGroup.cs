@@ -403,7 +403,7 @@ namespace EasyPay.Model.DAO.MsSql
             }
             else if (ValueConverter.Str(objSearchInfo["flag"]) == "DELBYRATERID")
             {
-                strWhere = "select RaterGroupContent from dbo.PMS_AppraisalRaterGroup where IsDeleted=0 and GroupID=" + ValueConverter.Int(objSearchInfo[StringTable.ResolveString(144319079)]);
+                strWhere = "update dbo.PMS_AppraisalRaterGroup set IsDeleted=1 where IsDeleted=0 and GroupID='" + ValueConverter.Int(objSearchInfo[StringTable.ResolveString(144319079)]) + StringTable.ResolveString(143310428) + Users.CompanyID;
             }
             return objSql.UpdateDB(strWhere, out errorMsg);
 
