@@ -59,7 +59,8 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(obj1[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143995274))
                 {
-                    if (ValueConverter.Str(obj1[StringTable.ResolveString(143994990)]) != StringTable.ResolveString(144446586))
+                    if (ValueConverter.Str(obj1[StringTable.ResolveString(143994990)]) != StringTable.ResolveString(144446586)
+                        && ValueConverter.Str(obj1[StringTable.ResolveString(143994990)]) != StringTable.ResolveString(143995036))
                     {
                         mySql = StringTable.ResolveString(143995003) + Users.CompanyID + StringTable.ResolveString(143995129) + ValueConverter.Int(obj1[StringTable.ResolveString(143994990)])
                         + StringTable.ResolveString(143995046) + ValueConverter.Int(obj1[StringTable.ResolveString(143995010)]);
