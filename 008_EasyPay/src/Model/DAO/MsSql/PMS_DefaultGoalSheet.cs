@@ -302,7 +302,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     for (int i = 0; i < nsKPIIDs.Length; i++)
                     {
-                        tstrSQLQRY = StringTable.ResolveString(144038693) + Users.CompanyID +
+                        tstrSQLQRY += StringTable.ResolveString(144038693) + Users.CompanyID +
                                      StringTable.ResolveString(143331851) + ValueConverter.Int(nsKPIIDs[i]) +
                                      StringTable.ResolveString(143213030) + Users.UserID +
                                      StringTable.ResolveString(143331851) + ValueConverter.Int(tHybrid[StringTable.ResolveString(143550504)]) +
@@ -523,11 +523,11 @@ namespace EasyPay.Model.DAO.MsSql
 
                     if (tstrKPIList.IndexOf(',') >= 0)
                     {
-                        tstrRemaining = tstrKPIList.Replace(ValueConverter.Str(tHybrid[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(143288297), string.Empty);
+                        tstrRemaining = string.Join(",", Array.FindAll(tstrKPIList.Split(','), s => s.Trim() != ValueConverter.Str(tHybrid[StringTable.ResolveString(143311421)]).Trim()));
                     }
                     else
                     {
-                        tstrRemaining = tstrKPIList.Replace(ValueConverter.Str(tHybrid[StringTable.ResolveString(143311421)]), string.Empty);
+                        tstrRemaining = tstrKPIList.Trim() == ValueConverter.Str(tHybrid[StringTable.ResolveString(143311421)]).Trim() ? string.Empty : tstrKPIList;
                     }
 
                     tstrRemaining = tstrRemaining.Replace(StringTable.ResolveString(144026188), string.Empty);
