@@ -163,7 +163,8 @@ namespace EasyPay.Model.DAO.MsSql
 
                     string[,] lvalue = (string[,])lvalues["RatingSchemes"];
 
-                    sqlString += "; @RatingGroupName";
+                    if (lvalue != null) sqlString += "; @RatingGroupName";
+                    else lvalue = new string[0, 5];
 
                     for (int i = 0; i < lvalue.GetLength(0); i++)
 				    {
@@ -206,8 +207,8 @@ namespace EasyPay.Model.DAO.MsSql
                     string SQL = sqlString;
                     sqlString = SQL.Replace("@RatingGroupName",
                                 "delete from PMS_TargetAchievementScheme" +
-                                " where RatingSchemeItemID not in( " + lstr.Trim(',') + ")" +
-                                " and RatingGroupID = " + ValueConverter.Int(lvalues["ID"]) +
+                                (lstr.Length > 0 ? " where RatingSchemeItemID not in( " + lstr.Trim(',') + ") and" : " where") +
+                                " RatingGroupID = " + ValueConverter.Int(lvalues["ID"]) +
                                 " and CompanyID = " + Users.CompanyID + " ");
                     lintUID = ibcdao.UpdateDB(sqlString, out Msg);
 
@@ -238,7 +239,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     for (int i = 0; i < lvalues1.GetLength(0); i++)
                     {
-                        sqlString = "delete from PMS_TargetAchievementScheme where RatingSchemeItemID = " + ValueConverter.Int(lvalues1[i, 3]) + " and CompanyID = " + Users.CompanyID;
+                        sqlString = "delete from PMS_TargetAchievementScheme where RatingSchemeItemID = " + ValueConverter.Int(lvalues1[i, 3]) + " and CompanyID = " + Users.CompanyID + "; " + sqlString;
                     }
                 }
             }
