@@ -68,7 +68,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (ValueConverter.Str(lvalues["SelectionMode"]) == "Delete")
                 {
-                    lsqlString = "delete from PMS_TargetAchievementScheme where RatingGroupID = " + ValueConverter.Int(lvalues["ID"]);
+                    lsqlString = "delete from PMS_TargetAchievementScheme where RatingGroupID = " + ValueConverter.Int(lvalues["ID"]) + " and CompanyID = " + Users.CompanyID;
                 }
 				
                 lintUID = ibcdao.UpdateDB(lsqlString, out Msg);
@@ -147,7 +147,7 @@ namespace EasyPay.Model.DAO.MsSql
                                                                  ", RatingTo = " + ValueConverter.StrDBSafe(lvalues["RatingTo"]) +
                                                                  ", NoOfPoints = " + ValueConverter.Int(lvalues["NoOfPoints"]) +
                                                                  ", Multiplier = " + ValueConverter.Int(lvalues["Multiplier"]) +
-                                                                 " Where RatingGroupID = " + ValueConverter.Int(lvalues["ID"]);
+                                                                 " Where RatingGroupID = " + ValueConverter.Int(lvalues["ID"]) + " and CompanyID = " + Users.CompanyID;
                 }
 				
 				#endregion
