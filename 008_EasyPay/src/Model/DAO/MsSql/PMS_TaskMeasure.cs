@@ -232,9 +232,9 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (ValueConverter.Str(lvalues["SelectionMode"]) == "LibraryOfLevel")
                 {
-                    sqlString = "select PMS_TaskMeasure.* from PMS_TaskMeasure where PMSLevelOGID = " + ValueConverter.Int(lvalues["ID"]) + " and CompanyID = " + Users.CompanyID + " union " +
-                                "select Task Group.* from Task Group where PMSLevelOGID = " + ValueConverter.Int(lvalues["ID"]) + " and CompanyID = " + Users.CompanyID + " union " +
-                                "select Measure Group.* from Measure Group where PMSLevelOGID = " + ValueConverter.Int(lvalues["ID"]) + " and CompanyID = " + Users.CompanyID;
+                    sqlString = "select 1 from PMS_TaskMeasure where PMSLevelOGID = " + ValueConverter.Int(lvalues["ID"]) + " and CompanyID = " + Users.CompanyID + " union " +
+                                "select 1 from [Task Group] where PMSLevelOGID = " + ValueConverter.Int(lvalues["ID"]) + " and CompanyID = " + Users.CompanyID + " union " +
+                                "select 1 from [Measure Group] where PMSLevelOGID = " + ValueConverter.Int(lvalues["ID"]) + " and CompanyID = " + Users.CompanyID;
 
                     return dao.checkloginexist(sqlString, out Msg);
                 }
