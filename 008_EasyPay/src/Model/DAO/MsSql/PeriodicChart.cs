@@ -31,7 +31,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(objInput[OperationTypes.Operation]) == OperationTypes.SelectAllEmployees)
                 {
-                    string objCmd = CommandTypes.PERIODIC_CHART_SELECT_ALL_Employees + Users.CompanyID + StringTable.ResolveString(144070669) + ValueConverter.Str(objInput[DALConstants.COMPANY_ID]) + CommandTypes.PERIODIC_CHART_SELECT_ALL_Employees_Cond;
+                    string objCmd = CommandTypes.PERIODIC_CHART_SELECT_ALL_Employees + Users.CompanyID + StringTable.ResolveString(144070669) + ValueConverter.StrDBSafe(objInput[DALConstants.COMPANY_ID]) + CommandTypes.PERIODIC_CHART_SELECT_ALL_Employees_Cond;
 
                     return msDT.ExecuteDataTable(objCmd, out errorMessage);
                 }
