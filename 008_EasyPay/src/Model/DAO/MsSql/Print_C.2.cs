@@ -411,6 +411,7 @@ namespace EasyPay.Model.DAO.MsSql
 
 		private void AddSalaryHeadSections(DSReports reports, HybridDictionary criteria, string filterType)
 		{
+			this.printTemplate = string.Empty;
 			if (criteria[StringTable.ResolveString(142718105)].ToString().ToLower().Contains(StringTable.ResolveString(145243222).ToLower()))
 			{
 				this.printTemplate = string.Empty;
