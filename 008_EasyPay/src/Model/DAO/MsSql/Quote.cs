@@ -105,7 +105,7 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.ResolveString(143331858) + ValueConverter.Int(Cond["QuoteTypeID"])
                             + StringTable.ResolveString(143334929) + ValueConverter.StrDBSafe(Cond["Name"])
                             + StringTable.ResolveString(143334929) + ValueConverter.StrDBSafe(Cond["Contents"])
-                            + StringTable.ResolveString(144319376) + ValueConverter.Str(Cond["Price"])
+                            + StringTable.ResolveString(144319376) + ValueConverter.StrDBSafe(Cond["Price"])
                             + StringTable.ResolveString(143551607);
                         ssql += StringTable.ResolveString(142894234);
                     }
@@ -159,9 +159,9 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         ssql = StringTable.ResolveString(145678307) + ValueConverter.StrDBSafe(Cond["Name"])
                             + StringTable.ResolveString(145678280) + ValueConverter.StrDBSafe(Cond["Contents"])
-                            + StringTable.ResolveString(145678247) + ValueConverter.Str(Cond["Price"])
+                            + StringTable.ResolveString(145678247) + ValueConverter.StrDBSafe(Cond["Price"])
                             + StringTable.ResolveString(145678214) + ValueConverter.Int(Cond["searchID"])
-                            + " and CompanyID='" + Users.CompanyID;
+                            + " and CompanyID='" + Users.CompanyID + "'";
                     }
                     else
                     {
@@ -171,12 +171,12 @@ namespace EasyPay.Model.DAO.MsSql
                         ssql += StringTable.ResolveString(145678307) + ValueConverter.StrDBSafe(Cond["Name"])
                             + StringTable.ResolveString(145678069) + ValueConverter.StrDBSafe(Cond["Contents"])
                             + StringTable.ResolveString(145678019) + ValueConverter.Int(Cond["searchID"])
-                            + " and CompanyID='" + Users.CompanyID;
+                            + " and CompanyID='" + Users.CompanyID + "'";
                     }
                 }
                 else if (ValueConverter.Str(Cond["Mode"]) == StringTable.ResolveString(145674884))
                 {
-                    ssql = StringTable.ResolveString(145677674) + ValueConverter.Str(Cond["Price"])
+                    ssql = StringTable.ResolveString(145677674) + ValueConverter.StrDBSafe(Cond["Price"])
                         + StringTable.ResolveString(145677607) + ValueConverter.Int(Cond["searchID"])
                         + StringTable.ResolveString(143545537);
                 }
@@ -186,7 +186,7 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.ResolveString(144402757) + Users.CompanyID
                         + StringTable.ResolveString(143290360);
                     ssql += StringTable.ResolveString(145677823) + ValueConverter.Int(Cond["searchID"])
-                        + " and CompanyID='" + Users.CompanyID;
+                        + " and CompanyID='" + Users.CompanyID + "'";
                 }
                 else if (ValueConverter.Str(Cond["Mode"]) == StringTable.ResolveString(145677378))
                 {
@@ -194,7 +194,7 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.ResolveString(144402757) + Users.CompanyID
                         + StringTable.ResolveString(143331888);
                     ssql += StringTable.ResolveString(145677823) + ValueConverter.Int(Cond["searchID"])
-                        + " and CompanyID='" + Users.CompanyID;
+                        + " and CompanyID='" + Users.CompanyID + "'";
                 }
                 else if (ValueConverter.Str(Cond["Mode"]) == StringTable.ResolveString(145677402))
                 {
@@ -202,11 +202,14 @@ namespace EasyPay.Model.DAO.MsSql
                     string[] ids = ValueConverter.Str(Cond[StringTable.ResolveString(144356962)]).Split(',');
                     if (ids != null)
                     {
+                        string typeFilter = " and QuoteTypeID=" + ValueConverter.Int(Cond["QuoteTypeID"])
+                            + " and CompanyID='" + Users.CompanyID + "'";
                         for (int i = 0; i < ids.Length; i++)
                         {
-                            ssql += "Update FormSource set FormID=" + (i + 1) + " where FormID=" + ValueConverter.Int(ids[i])
-                                + " and CompanyID='" + Users.CompanyID + "';";
+                            ssql += "Update FormSource set FormID=" + (-(i + 1)) + " where FormID=" + ValueConverter.Int(ids[i])
+                                + typeFilter + ";";
                         }
+                        ssql += "Update FormSource set FormID=-FormID where FormID<0" + typeFilter + ";";
                     }
                 }
                 retVal = dataTier.UpdateDB(ssql, out ErrMsg);
@@ -227,7 +230,8 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(Cond["Mode"]) == "DeleteQuote")
                 {
                     ssql = "delete FormSource where FormID=" + ValueConverter.Int(Cond["searchID"])
-                        + " and CompanyID='" + Users.CompanyID;
+                        + " and QuoteTypeID=" + ValueConverter.Int(Cond["QuoteTypeID"])
+                        + " and CompanyID='" + Users.CompanyID + "'";
                 }
                 retVal = dataTier.UpdateDB(ssql, out ErrMsg);
 
@@ -242,6 +246,7 @@ namespace EasyPay.Model.DAO.MsSql
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
                             sql += "Update FormSource set FormID=" + (i + 1) + " where FormID=" + ValueConverter.Int(dt.Rows[i]["FormID"])
+                                + " and QuoteTypeID=" + ValueConverter.Int(Cond["QuoteTypeID"])
                                 + " and CompanyID='" + Users.CompanyID + "';";
                         }
                         if (dt.Rows.Count > 0)
