@@ -99,7 +99,7 @@ namespace EasyPay.Model.DAO.MsSql
                     // Users with role jka see only candidates they created and for which they are
                     // the interviewer. UserRoleCode must not be null, or ToLower throws.
                     if (Users.UserRoleCode.ToLower() == "jka") {
-                        sql += " AND r_candidate.CreatedBy = " + Users.UserID + " AND r_candidate.CompanyID = " + Users.CompanyID + " AND IntervieweeID = " + Users.UserID + ";";
+                        sql += " AND r_candidate.CreatedBy = " + Users.UserID + " AND r_candidate.CompanyID = " + Users.CompanyID + " AND IntervieweeID = " + Users.UserID;
                         
                     }
                     sql += "  ORDER BY CandidateName, MinType ";
@@ -354,7 +354,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (ValueConverter.Str(hObj["Type"]) == "DeleteCandidate")
                 {
-                    sql = "UPDATE r_candidate SET Status = 80 < Reason for Withdrawal > WHERE CandidateID = " + ValueConverter.Int(hObj["CandidateID"]) + "";
+                    sql = "UPDATE r_candidate SET Status = 80 WHERE CandidateID = " + ValueConverter.Int(hObj["CandidateID"]) + "";
                     iResult = objMSDT.UpdateDB(sql, out e);
                     return iResult;
                 }
