@@ -62,7 +62,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     else
                     {
-                        szCriteria = StringTable.ResolveString(145712416) + ValueConverter.Str(dicParam[StringTable.ResolveString(145665129)]) + StringTable.ResolveString(143290113);
+                        szCriteria = StringTable.ResolveString(145712416) + ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(145665129)]) + StringTable.ResolveString(143290113);
                     }
 
                     String szJobCondition = " and (";
@@ -173,14 +173,14 @@ namespace EasyPay.Model.DAO.MsSql
                             ValueConverter.Int(dicParam[StringTable.ResolveString(145665129)]) + StringTable.ResolveString(143288297) +
                             ValueConverter.DBInt(dicParam[StringTable.ResolveString(145712356)]) + StringTable.ResolveString(143288297) +
                             ValueConverter.DBInt(dicParam[StringTable.ResolveString(145712624)]) + StringTable.ResolveString(143288297) +
-                            ValueConverter.Str(dicParam[StringTable.ResolveString(145716243)]) + StringTable.ResolveString(143282692) +
+                            ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(145716243)]) + StringTable.ResolveString(143282692) +
                             ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(145716461)]) + StringTable.ResolveString(143287773) +
                             ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(145716479)]) + StringTable.ResolveString(145716425) +
-                            ValueConverter.Str(dicParam[StringTable.ResolveString(145716443)]) + StringTable.ResolveString(143287773) +
+                            ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(145716443)]) + StringTable.ResolveString(143287773) +
                             ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(145716394)]) + StringTable.ResolveString(143287773) +
                             ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(145716358)]) + StringTable.ResolveString(143282923) +
                             ValueConverter.Int(dicParam[StringTable.ResolveString(145716382)]) + StringTable.ResolveString(143288297) +
-                            ValueConverter.Str(dicParam[StringTable.ResolveString(145716078)]) + StringTable.ResolveString(143282692) +
+                            ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(145716078)]) + StringTable.ResolveString(143282692) +
                             ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(142711312)]) + StringTable.ResolveString(143282923) +
                             ValueConverter.Int(dicParam[StringTable.ResolveString(145715035)]) + StringTable.ResolveString(143675398);
 
@@ -251,14 +251,14 @@ namespace EasyPay.Model.DAO.MsSql
                     szSQL = StringTable.ResolveString(145715720) +
                             ValueConverter.DBInt(dicParam[StringTable.ResolveString(145712356)]) + StringTable.ResolveString(145715881) +
                             ValueConverter.DBInt(dicParam[StringTable.ResolveString(145712624)]) + StringTable.ResolveString(145715842) +
-                            ValueConverter.Str(dicParam[StringTable.ResolveString(145716243)]) + StringTable.ResolveString(145715870) +
+                            ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(145716243)]) + StringTable.ResolveString(145715870) +
                             ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(145716461)]) + StringTable.ResolveString(145715573) +
                             ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(145716479)]) + StringTable.ResolveString(145715523) +
-                            ValueConverter.Str(dicParam[StringTable.ResolveString(145716443)]) + StringTable.ResolveString(145715550) +
+                            ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(145716443)]) + StringTable.ResolveString(145715550) +
                             ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(145716394)]) + StringTable.ResolveString(145715510) +
                             ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(145716358)]) + StringTable.ResolveString(145715466) +
                             ValueConverter.Int(dicParam[StringTable.ResolveString(145716382)]) + StringTable.ResolveString(145715687) +
-                            dicParam[StringTable.ResolveString(145716078)] + StringTable.ResolveString(145715710) +
+                            ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(145716078)]) + StringTable.ResolveString(145715710) +
                             ValueConverter.StrDBSafe(dicParam[StringTable.ResolveString(142711312)]) + StringTable.ResolveString(145715670) +
                             ValueConverter.Int(dicParam[StringTable.ResolveString(145715035)]) + StringTable.ResolveString(145715625) +
                             ValueConverter.Int(dicParam[StringTable.ResolveString(145713321)]) + StringTable.ResolveString(143290841);
@@ -307,7 +307,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     szSQL = "select CandidateID from tbCommunication where CandidateID= " +
                             ValueConverter.Int(dicParam[StringTable.ResolveString(145665129)]) +
-                            ") and ID = " + ValueConverter.Int(dicParam[StringTable.ResolveString(145665129)]);
+                            " and ID = " + ValueConverter.Int(dicParam[StringTable.ResolveString(145715214)]);
                 }
 
                 bool result = oDataSet.checkloginexist(szSQL, out errorMessage);
