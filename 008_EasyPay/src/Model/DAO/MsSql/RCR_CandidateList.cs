@@ -599,7 +599,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 StringTable.ResolveString(145654296) + Conversion.ValueConverter.StrDBSafe(hd[StringTable.ResolveString(143205885)]) +
                                 StringTable.ResolveString(145654504) + Conversion.ValueConverter.StrDBSafe(hd[StringTable.ResolveString(143205836)]) +
                                 StringTable.ResolveString(145654520) + Conversion.ValueConverter.StrDBSafe(hd[StringTable.ResolveString(143380788)]) +
-                                StringTable.ResolveString(145654475) + hd[StringTable.ResolveString(145655471)] +
+                                StringTable.ResolveString(145654475) + Conversion.ValueConverter.StrDBSafe(hd[StringTable.ResolveString(145655471)]) +
                                 StringTable.ResolveString(145654438) + Conversion.ValueConverter.StrDBSafe(hd[StringTable.ResolveString(143212244)]) +
                                 StringTable.ResolveString(145654463) + Conversion.ValueConverter.StrDBSafe(hd[StringTable.ResolveString(143383605)]) +
                                 StringTable.ResolveString(143201391) + Conversion.ValueConverter.StrDBSafe(hd[StringTable.ResolveString(143383555)]) +
