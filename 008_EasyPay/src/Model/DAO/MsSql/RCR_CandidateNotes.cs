@@ -99,7 +99,7 @@ namespace EasyPay.Model.DAO.MsSql
                                     Users.CompanyID + StringTable.ResolveString(143282692) +
                                     ValueConverter.StrDBSafe(hdInfo["hid_next_follow_up_date"]) +
                                     StringTable.ResolveString(143282923) + ValueConverter.Int(hdInfo["hid_candidate_round_id"]) + StringTable.ResolveString(143288297) +
-                                    ValueConverter.Flt(hdInfo["txt_contact_number"]) +
+                                    "'" + ValueConverter.StrDBSafe(hdInfo["txt_contact_number"]) + "'" +
                                     StringTable.ResolveString(143141830);
 
                     id = MSDT.UpdateDB(sql, out error);
