@@ -69,7 +69,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if ((Enums.CRUDMode)h["CRUDMode"] == Enums.CRUDMode.Update)
                 {
-                    strSQL = "select * from company_rcr_certificationtype where typecompanyid=" + Users.CompanyID + " and typecertificatename='" + ValueConverter.StrDBSafe(h["certificatename"]) + "'  and typerecordstatus=1";
+                    strSQL = "select * from company_rcr_certificationtype where typecompanyid=" + Users.CompanyID + " and typecertificatename='" + ValueConverter.StrDBSafe(h["certificatename"]) + "'  and typerecordstatus=1 and typeid<>'" + ValueConverter.DBInt(h["recordtypeid"]) + "'";
 
                 }
                 return dl.checkloginexist(strSQL, out msg);
