@@ -344,7 +344,7 @@ namespace EasyPay.Model.DAO.MsSql
                             {
                                 if (fieldCode.ToLower() == StringTable.Get(143606726).ToLower())
                                 {
-                                    monthEnd = StringTable.Get(144226225) + Users.CompanyID + StringTable.Get(144225861) + fieldData + StringTable.Get(144223865);
+                                    monthEnd = StringTable.Get(144226225) + Users.CompanyID + StringTable.Get(144225861) + ValueConverter.StrDBSafe(fieldData) + StringTable.Get(144223865);
                                 }
                                 else
                                 {
