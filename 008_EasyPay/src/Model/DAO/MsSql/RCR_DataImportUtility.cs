@@ -263,7 +263,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (mode == StringTable.jj(144233673))
                 {
-                    string criteriaValue = ValueConverter.Str(queryParams[StringTable.jj(144233645)]);
+                    string criteriaValue = ValueConverter.StrDBSafe(queryParams[StringTable.jj(144233645)]);
                     string sourceName = ValueConverter.Str(queryParams[StringTable.jj(143032147)]);
                     sqlCommand = StringTable.jj(144233600) + sourceName + StringTable.jj(144233440) + criteriaValue + StringTable.jj(144233420)
                            + Users.CompanyID + StringTable.jj(144233407);
@@ -336,24 +336,24 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (mode == StringTable.jj(144235204))
                 {
                     sqlCommand = StringTable.jj(144235223) + Users.CompanyID + StringTable.jj(144235158)
-                           + ValueConverter.Str(queryParams[StringTable.jj(143380035)]) + StringTable.jj(143288107);
+                           + ValueConverter.StrDBSafe(queryParams[StringTable.jj(143380035)]) + StringTable.jj(143288107);
                 }
                 else if (mode == StringTable.jj(144234858))
                 {
                     sqlCommand = StringTable.jj(144234816) + Users.CompanyID + StringTable.jj(144234757)
-                           + ValueConverter.Str(queryParams[StringTable.jj(144234780)]) + StringTable.jj(143288107);
+                           + ValueConverter.StrDBSafe(queryParams[StringTable.jj(144234780)]) + StringTable.jj(143288107);
                 }
                 else if (mode == StringTable.jj(144234988))
                 {
                     sqlCommand = StringTable.jj(144234945) + Users.CompanyID + StringTable.jj(144234539)
-                           + ValueConverter.Str(queryParams[StringTable.jj(143380035)]) + StringTable.jj(144234757)
-                           + ValueConverter.Str(queryParams[StringTable.jj(144234780)]) + StringTable.jj(143288107);
+                           + ValueConverter.StrDBSafe(queryParams[StringTable.jj(143380035)]) + StringTable.jj(144234757)
+                           + ValueConverter.StrDBSafe(queryParams[StringTable.jj(144234780)]) + StringTable.jj(143288107);
                 }
                 else if (mode == StringTable.jj(144234508))
                 {
                     sqlCommand = StringTable.jj(144234523) + Users.CompanyID + StringTable.jj(144235158)
-                           + ValueConverter.Str(queryParams[StringTable.jj(143380035)]) + StringTable.jj(144222040)
-                           + ValueConverter.Str(queryParams[StringTable.jj(144234780)]) + StringTable.jj(143288107);
+                           + ValueConverter.StrDBSafe(queryParams[StringTable.jj(143380035)]) + StringTable.jj(144222040)
+                           + ValueConverter.StrDBSafe(queryParams[StringTable.jj(144234780)]) + StringTable.jj(143288107);
                 }
                 return this.dataTier.ExecuteDataTable(sqlCommand, out exception);
             }
