@@ -55,7 +55,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         _rcr_reqQuery = "SELECT REQUIREMENT_ID,RCR_REQUIREMENT.COCID,COC_NAME,REQUIREMENT,CREATED," +
                                           "CREATED_BY,MODIFIED,MODIFIED_BY,RCR_REQUIREMENT.STATUS FROM RCR_REQUIREMENT LEFT OUTER JOIN" +
-                                          " CA_CODE ON CA_CODE.COCID = RCR_REQUIREMENT.COCID WHERE RCR_REQUIREMENT.STATUS = 'Active'" +
+                                          " CA_CODE ON CA_CODE.COCID = RCR_REQUIREMENT.COCID WHERE RCR_REQUIREMENT.STATUS = 1" +
                                           " AND RCR_REQUIREMENT.COCID = " + Users.CompanyID;
                         return _dataTier.ExecuteDataTable(_rcr_reqQuery, out errMsg);
                     }
@@ -94,7 +94,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         _userQuery = "SELECT REQUIREMENT_ID,RCR_REQUIREMENT.COCID,COC_NAME,REQUIREMENT,CREATED," +
                                           "CREATED_BY,MODIFIED,MODIFIED_BY,RCR_REQUIREMENT.STATUS FROM RCR_REQUIREMENT LEFT OUTER JOIN" +
-                                          " CA_CODE ON CA_CODE.COCID = RCR_REQUIREMENT.COCID WHERE RCR_REQUIREMENT.STATUS = 'Active'" +
+                                          " CA_CODE ON CA_CODE.COCID = RCR_REQUIREMENT.COCID WHERE RCR_REQUIREMENT.STATUS = 1" +
                                           " AND RCR_REQUIREMENT.CREATED_BY = " + ValueConverter.Int(Criteria["USER_ID"]) +
                                           " AND RCR_REQUIREMENT.COCID = " + Users.CompanyID;
                         return _dataTier.ExecuteDataTable(_userQuery, out errMsg);
