@@ -72,6 +72,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strcmd = "update [RCR_Skills] set [SkillName]='" +ValueConverter.StrDBSafe(criteria["SkillName"]);
                     strcmd = strcmd + "',[SkillDesc]='" + ValueConverter.StrDBSafe(criteria["SkillDesc"]);
                     strcmd = strcmd + StringTable.ResolveString(143153377) + Users.CompanyID + StringTable.ResolveString(143290113);
+                    strcmd = strcmd + " and [RCR_Skills_PKID]=" + ValueConverter.Int(criteria["RCR_Skills_PKID"]);
 
                 }
 
