@@ -64,6 +64,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     strcmd = "update [RCR_Specialisation] set [SpeName]='" + ValueConverter.StrDBSafe(criteria["SpeName"]);
                     strcmd = strcmd + StringTable.ResolveString(143153377) + Users.CompanyID + StringTable.ResolveString(143290113);
+                    strcmd = strcmd + " and [SpePK_ID]=" + ValueConverter.Int(criteria["SpePK_ID"]);
 
                 }
 
