@@ -125,7 +125,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                         for (int row = 0; row < answers.GetLength(0); row++)
                         {
-                            string answerText = ValueConverter.StrDBSafe(answers[row, 0]);
+                            string answerText = answers[row, 0];
                             int answerValue = ValueConverter.Int(answers[row, 1]);
                             int answerId = ValueConverter.Int(answers[row, 2]);
                             if (answerId == 0)
