@@ -65,7 +65,7 @@ namespace EasyPay.Model.DAO.MsSql
                         strSQL = StringTable.ResolveString(145551421);
                         iRecPosted = bao.ParamaterizedUpdateDB(strSQL, out message, StringTable.ResolveString(145555287), ValueConverter.DBInt(hashParam[StringTable.ResolveString(145551818)])
                                                                                      , StringTable.ResolveString(145555235), (byte[])hashParam[StringTable.ResolveString(145657870)]
-                                                                                     , StringTable.ResolveString(143339269), ValueConverter.StrDBSafe(hashParam[StringTable.ResolveString(143341148)])
+                                                                                     , StringTable.ResolveString(143339269), ValueConverter.Str(hashParam[StringTable.ResolveString(143341148)])
                                                                                      , StringTable.ResolveString(145555254), ValueConverter.Int(hashParam[StringTable.ResolveString(145555212)])
                                                                                      , StringTable.ResolveString(145555228), ValueConverter.Int(hashParam[StringTable.ResolveString(145388829)]));
                     }
@@ -75,7 +75,7 @@ namespace EasyPay.Model.DAO.MsSql
                         iRecPosted = bao.ParamaterizedUpdateDB(strSQL
                                                                     , out message
                                                                     , StringTable.ResolveString(145555287), ValueConverter.DBInt(hashParam[StringTable.ResolveString(145551818)])
-                                                                    , StringTable.ResolveString(143339269), ValueConverter.StrDBSafe(hashParam[StringTable.ResolveString(143341148)])
+                                                                    , StringTable.ResolveString(143339269), ValueConverter.Str(hashParam[StringTable.ResolveString(143341148)])
                                                                     , StringTable.ResolveString(145555254), ValueConverter.Int(hashParam[StringTable.ResolveString(145555212)])
                                                                     , StringTable.ResolveString(145555228), ValueConverter.Int(hashParam[StringTable.ResolveString(145388829)]));
                     }
@@ -102,7 +102,7 @@ namespace EasyPay.Model.DAO.MsSql
                         strSQL = StringTable.ResolveString(145554950);
                         iRecPosted = bao.ParamaterizedUpdateDB(strSQL, out message, StringTable.ResolveString(145555287), ValueConverter.Int(hashParam[StringTable.ResolveString(145551818)])
                                                                                      , StringTable.ResolveString(145555235), (byte[])hashParam[StringTable.ResolveString(145657870)]
-                                                                                     , StringTable.ResolveString(145657917), ValueConverter.StrDBSafe(hashParam[StringTable.ResolveString(143341148)])
+                                                                                     , StringTable.ResolveString(145657917), ValueConverter.Str(hashParam[StringTable.ResolveString(143341148)])
                                                                                      , StringTable.ResolveString(145554727), ValueConverter.Int(hashParam[StringTable.ResolveString(145555212)])
                                                                                      , StringTable.ResolveString(145555228), ValueConverter.Int(hashParam[StringTable.ResolveString(145388829)])
                                                                                      , StringTable.ResolveString(145554741), ValueConverter.Int(hashParam[StringTable.ResolveString(145551439)]));
@@ -114,7 +114,7 @@ namespace EasyPay.Model.DAO.MsSql
                         iRecPosted = bao.ParamaterizedUpdateDB(strSQL
                                                                     , out message
                                                                     , StringTable.ResolveString(145555287), ValueConverter.Int(hashParam[StringTable.ResolveString(145551818)])
-                                                                    , StringTable.ResolveString(145657917), ValueConverter.StrDBSafe(hashParam[StringTable.ResolveString(143341148)])
+                                                                    , StringTable.ResolveString(145657917), ValueConverter.Str(hashParam[StringTable.ResolveString(143341148)])
                                                                     , StringTable.ResolveString(145554727), ValueConverter.Int(hashParam[StringTable.ResolveString(145555212)])
                                                                     , StringTable.ResolveString(145555228), ValueConverter.Int(hashParam[StringTable.ResolveString(145388829)])
                                                                     , StringTable.ResolveString(145554741), ValueConverter.Int(hashParam[StringTable.ResolveString(145551439)]));
