@@ -220,7 +220,7 @@ namespace EasyPay.Model.DAO.MsSql
                             string optionValue = ValueConverter.StrDBSafe(ar[i, 0]);
                             int optionScore = ValueConverter.Int(ar[i, 1]);
                             int optionNegScore = ValueConverter.Int(ar[i, 2]);
-                            strSQL += StringTable.ResolveString(145546489) + ValueConverter.StrDBSafe(optionValue) + StringTable.ResolveString(143332080) +
+                            strSQL += StringTable.ResolveString(145546489) + optionValue + StringTable.ResolveString(143332080) +
                                      optionScore + StringTable.ResolveString(143331851) +
                                      ValueConverter.DBInt(optionNegScore) + StringTable.ResolveString(143217119);
                         }
@@ -278,7 +278,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                         for (int i = 0; i < ar.GetLength(0); i++)
                         {
-                            string optionValue = ValueConverter.StrDBSafe(ar[i, 0]);
+                            string optionValue = ValueConverter.Str(ar[i, 0]);
                             int optionScore = ValueConverter.Int(ar[i, 1]);
                             int optionNegScore = ValueConverter.Int(ar[i, 2]);
                             int optionCode = ValueConverter.Int(ar[i, 3]);
