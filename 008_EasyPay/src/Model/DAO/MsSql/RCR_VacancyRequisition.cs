@@ -42,8 +42,8 @@ namespace EasyPay.Model.DAO.MsSql
                                 if (ValueConverter.Str(hdc[StringTable.ResolveString(145712578)]) == StringTable.ResolveString(145726063)) { WFFilter_Join = StringTable.ResolveString(145523406); WFFilter_Where = StringTable.ResolveString(145522963); }
                                 strQ = StringTable.ResolveString(142719942) + WFFilter_Join + StringTable.ResolveString(145523192) + WFUserIDFeild
                                     + StringTable.ResolveString(145523153) + WFFilter_Where + StringTable.ResolveString(145522861)
-                                    + ValueConverter.Str(hdc[StringTable.ResolveString(145696831)]) + StringTable.ResolveString(145696789)
-                                    + ValueConverter.Str(hdc[StringTable.ResolveString(145712578)]) + StringTable.ResolveString(145522829)
+                                    + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145696831)]) + StringTable.ResolveString(145696789)
+                                    + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145712578)]) + StringTable.ResolveString(145522829)
                                     + WFUserIDFeild + StringTable.ResolveString(145526593) + WFUserIDFeild + StringTable.ResolveString(145526563)
                                     + Users.UserID + StringTable.ResolveString(143290113);
                                 if (ValueConverter.Str(hdc[StringTable.ResolveString(145712578)]) == StringTable.ResolveString(145726063))
@@ -62,31 +62,31 @@ namespace EasyPay.Model.DAO.MsSql
                             }
                             else if (ValueConverter.Str(hdc[StringTable.ResolveString(145712578)]) == StringTable.ResolveString(145516109))
                             {
-                                strQ = StringTable.ResolveString(145525657) + ValueConverter.Str(hdc[StringTable.ResolveString(145712578)])
-                                    + StringTable.ResolveString(145525239) + ValueConverter.Str(hdc[StringTable.ResolveString(143323589)])
+                                strQ = StringTable.ResolveString(145525657) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145712578)])
+                                    + StringTable.ResolveString(145525239) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(143323589)])
                                     + StringTable.ResolveString(145524844);
                             }
                             else
                             {
-                                strQ = StringTable.ResolveString(145524765) + ValueConverter.Str(hdc[StringTable.ResolveString(145712578)])
-                                    + StringTable.ResolveString(145528418) + ValueConverter.Str(hdc[StringTable.ResolveString(145696831)])
-                                    + StringTable.ResolveString(145528354) + ValueConverter.Str(hdc[StringTable.ResolveString(145712578)])
-                                    + StringTable.ResolveString(145700493) + ValueConverter.Str(hdc[StringTable.ResolveString(143323589)])
+                                strQ = StringTable.ResolveString(145524765) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145712578)])
+                                    + StringTable.ResolveString(145528418) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145696831)])
+                                    + StringTable.ResolveString(145528354) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145712578)])
+                                    + StringTable.ResolveString(145700493) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(143323589)])
                                     + StringTable.ResolveString(145700504) + Users.UserID + StringTable.ResolveString(145528320);
                             }
                         }
                         else if (ValueConverter.Str(hdc[StringTable.ResolveString(143323589)]).ToUpper() == StringTable.ResolveString(143389321))
                         {
-                            strQ = StringTable.ResolveString(145528513) + ValueConverter.Str(hdc[StringTable.ResolveString(145696831)])
-                                + StringTable.ResolveString(145696789) + ValueConverter.Str(hdc[StringTable.ResolveString(145712578)])
+                            strQ = StringTable.ResolveString(145528513) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145696831)])
+                                + StringTable.ResolveString(145696789) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145712578)])
                                 + StringTable.ResolveString(145527923) + WFUserIDFeild + StringTable.ResolveString(145526593) + WFUserIDFeild
                                 + StringTable.ResolveString(145527856) + Users.UserID + StringTable.ResolveString(145525723);
                         }
                         else
                         {
-                            strQ = StringTable.ResolveString(145527834) + ValueConverter.Str(hdc[StringTable.ResolveString(145696831)])
-                                + StringTable.ResolveString(145696789) + ValueConverter.Str(hdc[StringTable.ResolveString(145712578)])
-                                + StringTable.ResolveString(145700493) + ValueConverter.Str(hdc[StringTable.ResolveString(143323589)])
+                            strQ = StringTable.ResolveString(145527834) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145696831)])
+                                + StringTable.ResolveString(145696789) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145712578)])
+                                + StringTable.ResolveString(145700493) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(143323589)])
                                 + StringTable.ResolveString(145527690) + Users.UserID + StringTable.ResolveString(145525723);
                         }
                     }
@@ -100,7 +100,7 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(hdc[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145668999))
                 {
                     strQ = StringTable.ResolveString(145527432) + ValueConverter.Int(hdc[StringTable.ResolveString(145711253)])
-                        + StringTable.ResolveString(145527263) + ValueConverter.Str(hdc[StringTable.ResolveString(145712578)])
+                        + StringTable.ResolveString(145527263) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145712578)])
                         + StringTable.ResolveString(145527216);
                     if (ValueConverter.Str(hdc[StringTable.ResolveString(143263518)]) == StringTable.ResolveString(143380346))
                     {
@@ -191,8 +191,8 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(hdc[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145581854))
                 {
                     stQ = StringTable.ResolveString(145582071) + ValueConverter.Int(hdc[StringTable.ResolveString(143989644)])
-                        + StringTable.ResolveString(145582042) + ValueConverter.Str(hdc[StringTable.ResolveString(145582000)])
-                        + StringTable.ResolveString(145581965) + ValueConverter.Str(hdc[StringTable.ResolveString(144421284)])
+                        + StringTable.ResolveString(145582042) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145582000)])
+                        + StringTable.ResolveString(145581965) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144421284)])
                         + StringTable.ResolveString(145581668) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145581695)])
                         + StringTable.ResolveString(145581641) + Users.UserID
                         + StringTable.ResolveString(145581602) + ValueConverter.Int(hdc[StringTable.ResolveString(145712356)]);
@@ -243,7 +243,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         if (!ValueConverter.IsBlank(empArr[i]))
                         {
-                            strEmpId = strEmpId + StringTable.ResolveString(143288107) + empArr[i] + StringTable.ResolveString(143282923);
+                            strEmpId = strEmpId + StringTable.ResolveString(143288107) + ValueConverter.StrDBSafe(empArr[i]) + StringTable.ResolveString(143282923);
                         }
                     }
                     char[] arrChar = { ',' };
