@@ -114,7 +114,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (ValueConverter.Str(dc[12000]) == "DELETEACTIONBYCOMPID")
                 {
-                    qry = StringTable.ResolveString(144946777) + ValueConverter.StrDBSafe(dc[473356]) +
+                    qry = StringTable.ResolveString(144946777) + ValueConverter.Int(dc[473356]) +
                           " AND CompanyID=" + Users.CompanyID;
                 }
                 if (ValueConverter.Str(dc[12000]) == "DELETEMODULEBYCOMPID")
@@ -258,7 +258,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(hdc[12000]) == "DELETEACTIONBYCOMPID")
                 {
-                    strCheck = StringTable.ResolveString(144945274) + ValueConverter.StrDBSafe(hdc[473356]) +
+                    strCheck = StringTable.ResolveString(144945274) + ValueConverter.Int(hdc[473356]) +
                         " AND CompanyID=" + Users.CompanyID;
                 }
                 if (ValueConverter.Str(hdc[StringTable.ResolveString(143174654)]) == StringTable.ResolveString(144945213))
