@@ -98,13 +98,13 @@ namespace EasyPay.Model.DAO.MsSql
                         strQuery = @"Select case when a.Exit_Date is null then (Select NumberDays 
                     from PayrollDate where PayrollYear = @Year and PayrollMonth = @Month and CompanyID = " + Users.CompanyID + @")-day(a.Employ_Date) + 1 else
                     isnull(  case  when isnull(day(a.Exit_Date),9999) >=  isnull(day(a.employ_date),9999) and
-                    isnull((select NumberDays from PayrollDate where PayrollYear = @Year and PayrollMonth = @Month),9999)  - isnull(day(a.Exit_Date),9999) <> 0 then
+                    isnull((select NumberDays from PayrollDate where PayrollYear = @Year and PayrollMonth = @Month and CompanyID = " + Users.CompanyID + @"),9999)  - isnull(day(a.Exit_Date),9999) <> 0 then
                     isnull(day(a.Exit_Date),9999) - isnull(day(a.employ_date),9999) +  1  
                     when isnull(day(a.Exit_Date),9999) >  isnull(day(a.employ_date),9999) and
-                    isnull((select NumberDays from PayrollDate where PayrollYear = @Year and PayrollMonth = @Month),9999)  - 
-                    isnull(day(a.Exit_Date),9999) =0 then isnull((select NumberDays from PayrollDate where PayrollYear = @Year and PayrollMonth = @Month),9999) 
+                    isnull((select NumberDays from PayrollDate where PayrollYear = @Year and PayrollMonth = @Month and CompanyID = " + Users.CompanyID + @"),9999)  - 
+                    isnull(day(a.Exit_Date),9999) =0 then isnull((select NumberDays from PayrollDate where PayrollYear = @Year and PayrollMonth = @Month and CompanyID = " + Users.CompanyID + @"),9999) 
                     else isnull(day(a.Exit_Date),9999) end,isnull((select NumberDays from PayrollDate where 
-                    PayrollYear = @Year and PayrollMonth = @Month),9999))   end as NumberDay 
+                    PayrollYear = @Year and PayrollMonth = @Month and CompanyID = " + Users.CompanyID + @"),9999))   end as NumberDay 
                     from Employee a where EmpNo = @EmpNo";
                 }
                 #endregion
