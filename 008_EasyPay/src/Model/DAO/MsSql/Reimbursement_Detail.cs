@@ -91,7 +91,7 @@ namespace EasyPay.Model.DAO.MsSql
                                                StringTable.ResolveString(143282923), Users.CompanyID,
                                                StringTable.ResolveString(143290113) };
                     strQuery = string.Concat(oInsertParams);
-                    iReturn = _dbTier.UpdateDB(strQuery, out _dbTier.Err);
+                    iReturn = _dbTier.UpdateDB(strQuery, out strErrorMessage);
                 }
             }
             return iReturn;
