@@ -40,19 +40,19 @@ namespace EasyPay.Model.DAO.MsSql
                         if (ValueConverter.Str(criteria[StringTable.ResolveString(143263602)]) != StringTable.ResolveString(143288085)
                             && ValueConverter.Str(criteria[StringTable.ResolveString(143263525)]) != StringTable.ResolveString(143288085))
                         {
-                            sql += StringTable.ResolveString(146471999) + ValueConverter.Str(criteria[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(143286483);
-                            sql += ValueConverter.Str(criteria[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(143290360);
+                            sql += StringTable.ResolveString(146471999) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(143286483);
+                            sql += ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(143290360);
                         }
                         else if (ValueConverter.Str(criteria[StringTable.ResolveString(143263602)]) != StringTable.ResolveString(143288085)
                             || ValueConverter.Str(criteria[StringTable.ResolveString(143263525)]) != StringTable.ResolveString(143288085))
                         {
                             if (ValueConverter.Str(criteria[StringTable.ResolveString(143263602)]) == StringTable.ResolveString(143288085))
                             {
-                                sql += StringTable.ResolveString(146472165) + ValueConverter.Str(criteria[StringTable.ResolveString(143263525)]);
+                                sql += StringTable.ResolveString(146472165) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143263525)]);
                             }
                             else if (ValueConverter.Str(criteria[StringTable.ResolveString(143263525)]) == StringTable.ResolveString(143288085))
                             {
-                                sql += StringTable.ResolveString(146472187) + ValueConverter.Str(criteria[StringTable.ResolveString(143263602)]);
+                                sql += StringTable.ResolveString(146472187) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143263602)]);
                             }
                         }
                     }
