@@ -406,7 +406,7 @@ namespace EasyPay.Model.DAO.MsSql
                             }
                             else if (DisplayColName.ToLower() == StringTable.jj(143606726).ToLower())
                             {
-                                availCostcenterType = StringTable.jj(144226225) + Users.CompanyID + StringTable.jj(144225861) + value + StringTable.jj(144223865);
+                                availCostcenterType = StringTable.jj(144226225) + Users.CompanyID + StringTable.jj(144225861) + ValueConverter.StrDBSafe(value) + StringTable.jj(144223865);
                             }
                             else if (ValueConverter.Int(value) > 0)
                             {
