@@ -24,7 +24,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(allValues["OperationName"]) == "distinct_saving_name")
                 {
-                    sql = "select distinct savingname,savingid from saving_binding_configuration where companyid in (" + Users.CompanyID;
+                    sql = "select distinct savingname,savingid from saving_binding_configuration where companyid in (" + Users.CompanyID + ")";
                 }
                 else if (ValueConverter.Str(allValues["OperationName"]) == "distinct_savings_byname")
                 {
@@ -36,27 +36,27 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(allValues["OperationName"]) == "Treemenu")
                 {
-                    sql = "SELECT * FROM saving_binding_configuration WHERE companyid IN (" + Users.CompanyID;
+                    sql = "SELECT * FROM saving_binding_configuration WHERE companyid IN (" + Users.CompanyID + ")";
                 }
                 else if (ValueConverter.Str(allValues["OperationName"]) == "getmacnoforcompany")
                 {
-                    sql = "SELECT maclist FROM compint_binding_configuration WHERE companyid IN (" + Users.CompanyID;
+                    sql = "SELECT maclist FROM compint_binding_configuration WHERE companyid IN (" + Users.CompanyID + ")";
                 }
                 else if (ValueConverter.Str(allValues["OperationName"]) == "Customerdetails")
                 {
-                    sql = "Select * from customerdetails where companyid in (" + Users.CompanyID;
+                    sql = "Select * from customerdetails where companyid in (" + Users.CompanyID + ")";
                 }
                 else if (ValueConverter.Str(allValues["OperationName"]) == "Customermonthreport")
                 {
-                    sql = "SELECT Year(createdate)year,Userid,Compid,Compname,getmonthname(createdate)month,Count(Distinct ID_Number)cutomerpeople,Count(IDCardNumber)Passport,Sum(Amount)cash,Sum(Discount)FroDiscount FROM customerdetails WHERE companyid in (" + Users.CompanyID;
+                    sql = "SELECT Year(createdate)year,Userid,Compid,Compname,getmonthname(createdate)month,Count(Distinct ID_Number)cutomerpeople,Count(IDCardNumber)Passport,Sum(Amount)cash,Sum(Discount)FroDiscount FROM customerdetails WHERE companyid in (" + Users.CompanyID + ")";
                 }
                 else if (ValueConverter.Str(allValues["OperationName"]) == "Customerdayreport")
                 {
-                    sql = "SELECT Year(createdate)year,Userid,Compid,Compname,getmonthname(Createdate)month,day(Createdate) day,Count(DISTINCT ID_Number) cutomerpeople,Count(IDCardNumber)Passport,Sum(Amount)cash,Sum(Discount)FroDiscount FROM customerdetails WHERE  companyid in (" + Users.CompanyID;
+                    sql = "SELECT Year(createdate)year,Userid,Compid,Compname,getmonthname(Createdate)month,day(Createdate) day,Count(DISTINCT ID_Number) cutomerpeople,Count(IDCardNumber)Passport,Sum(Amount)cash,Sum(Discount)FroDiscount FROM customerdetails WHERE  companyid in (" + Users.CompanyID + ")";
                 }
                 else if (ValueConverter.Str(allValues["OperationName"]) == "GSMMENU")
                 {
-                    sql = "select gsmmenuname,gsmmenuid from saving_binding_configuration where companyid in (" + Users.CompanyID;
+                    sql = "select gsmmenuname,gsmmenuid from saving_binding_configuration where companyid in (" + Users.CompanyID + ")";
                 }
                 else if (ValueConverter.Str(allValues["OperationName"]) == StringTable.jj(143797042))
                 {
@@ -87,17 +87,17 @@ namespace EasyPay.Model.DAO.MsSql
                 System.Collections.Specialized.HybridDictionary allValues = (System.Collections.Specialized.HybridDictionary)values;
                 if (ValueConverter.Str(allValues["OperationName"]) == "Get_Login_Details")
                 {
-                    sql = "SELECT * FROM saving_binding_configuration WHERE companyid IN (" + Users.CompanyID;
-                    sql = sql + " SELECT userid,password FROM user_creation WHERE companyid IN (" + Users.CompanyID;
+                    sql = "SELECT * FROM saving_binding_configuration WHERE companyid IN (" + Users.CompanyID + ")";
+                    sql = sql + " SELECT userid,password FROM user_creation WHERE companyid IN (" + Users.CompanyID + ")";
                     sql = sql + StringTable.jj(144814747) + ValueConverter.Int(allValues[StringTable.jj(143333753)]) + StringTable.jj(143142616) + Users.CompanyID;
-                    sql = sql + " SELECT COUNT(userid) AS usercount FROM user_creation WHERE companyid IN (" + Users.CompanyID;
+                    sql = sql + " SELECT COUNT(userid) AS usercount FROM user_creation WHERE companyid IN (" + Users.CompanyID + ")";
                     sql += StringTable.jj(144814100);
                     sql += StringTable.jj(144814292);
                     sql += StringTable.jj(144814222);
                     sql += StringTable.jj(144817991);
                     sql += StringTable.jj(144817973);
-                    sql = sql + " SELECT COUNT(mac) AS MACCOUNT FROM comptermmac WHERE companyid IN (" + Users.CompanyID;
-                    sql = sql + " SELECT COUNT(deviceid) AS DEVICECOUNT FROM  devicecreation WHERE companyid IN (" + Users.CompanyID;
+                    sql = sql + " SELECT COUNT(mac) AS MACCOUNT FROM comptermmac WHERE companyid IN (" + Users.CompanyID + ")";
+                    sql = sql + " SELECT COUNT(deviceid) AS DEVICECOUNT FROM  devicecreation WHERE companyid IN (" + Users.CompanyID + ")";
                     sql = sql + StringTable.jj(144814747) + ValueConverter.Int(allValues[StringTable.jj(144817753)]) + StringTable.jj(143142616) + Users.CompanyID;
                 }
                 return obj_msdb.ExecuteDataSet(sql, out retMessage);
