@@ -313,6 +313,7 @@ namespace EasyPay.Model
                                         ResultType = Enums.Result.Error;
                                         Message = PayConstants.PayrollFailureMessage;
                                         ExcMessage = Msg;
+                                        return;
                                     }
                                 }
                                 Msg = MonthlyData.UpdateMonthlyData(empIdwithquote, ValueConverter.Str(Hash[PayConstants.ExitDate]), ValueConverter.Int(Hash[PayConstants.TblEmployee]));
