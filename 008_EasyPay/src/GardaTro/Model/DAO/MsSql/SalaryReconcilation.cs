@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Specialized;
 using System.Data;
-using System.Text.RegularExpressions;
 using System.Web;
 using EasyPay.Model;
 using EasyPay.Model.DAO;
@@ -66,20 +65,20 @@ namespace GardaTro.Model.DAO.MsSql
                     }
                     strCmd += StringTable.jj(143290841);
 
-                    strCmd = strCmd + StringTable.jj(144770243) + SafeIdent(htSearchData["fldMonthID"]) +
-                    StringTable.jj(144076773) + SafeIdent(htSearchData["fldMonthID"]) +
-                    StringTable.jj(144769908) + SafeIdent(htSearchData["fldMonthID"]) +
+                    strCmd = strCmd + StringTable.jj(144770243) + ValueConverter.Int(htSearchData["fldMonthID"]) +
+                    StringTable.jj(144076773) + ValueConverter.Int(htSearchData["fldMonthID"]) +
+                    StringTable.jj(144769908) + ValueConverter.Int(htSearchData["fldMonthID"]) +
                     StringTable.jj(144769960) + ValueConverter.StrDBSafe(htSearchData[StringTable.jj(144057898)]) +
                     StringTable.jj(143290360) + QueryConstants.condPlus +
-                    StringTable.jj(144772872) + SafeIdent(htSearchData["fldMonthID"]) +
-                    StringTable.jj(144076773) + SafeIdent(htSearchData["fldMonthID"]) +
-                    StringTable.jj(144769908) + SafeIdent(htSearchData["fldMonthID"]) +
+                    StringTable.jj(144772872) + ValueConverter.Int(htSearchData["fldMonthID"]) +
+                    StringTable.jj(144076773) + ValueConverter.Int(htSearchData["fldMonthID"]) +
+                    StringTable.jj(144769908) + ValueConverter.Int(htSearchData["fldMonthID"]) +
                     StringTable.jj(144773022) + ValueConverter.StrDBSafe(htSearchData[StringTable.jj(144057898)]) +
                     StringTable.jj(143290360) + QueryConstants.condPlus +
                     StringTable.jj(144772036) + QueryConstants.condPlus +
                     StringTable.jj(144771251) + QueryConstants.condPlus +
-                    StringTable.jj(144774586) + SafeIdent(htSearchData["fldMonthID"]) +
-                    StringTable.jj(144076773) + SafeIdent(htSearchData["fldMonthID"]) +
+                    StringTable.jj(144774586) + ValueConverter.Int(htSearchData["fldMonthID"]) +
+                    StringTable.jj(144076773) + ValueConverter.Int(htSearchData["fldMonthID"]) +
                     StringTable.jj(144774399) + QueryConstants.condPlus;
                     if (ValueConverter.Bool(htSearchData[StringTable.jj(145266840)]))
                     {
@@ -87,8 +86,8 @@ namespace GardaTro.Model.DAO.MsSql
                     }
                     strCmd += StringTable.jj(144773770);
 
-                    strCmd = strCmd + StringTable.jj(144773461) + SafeIdent(htSearchData["fldMonthID"]) +
-                    StringTable.jj(144076773) + SafeIdent(htSearchData["fldMonthID"]) + StringTable.jj(144773515);
+                    strCmd = strCmd + StringTable.jj(144773461) + ValueConverter.Int(htSearchData["fldMonthID"]) +
+                    StringTable.jj(144076773) + ValueConverter.Int(htSearchData["fldMonthID"]) + StringTable.jj(144773515);
                     if (ValueConverter.Bool(htSearchData[StringTable.jj(145266840)]))
                     {
                         strCmd += StringTable.jj(144773850);
@@ -112,7 +111,7 @@ namespace GardaTro.Model.DAO.MsSql
                 string strCmd = String.Empty;
                 if (ValueConverter.Str(htSearchData[QueryConstants.QuerySwitch]) == "QuerySalHeads")
                 {
-                    strCmd = @"Select Headname From rc_mapping_" + SafeIdent(htSearchData["fldMonthID"]) +
+                    strCmd = @"Select Headname From rc_mapping_" + ValueConverter.Int(htSearchData["fldMonthID"]) +
                     StringTable.jj(144776831) + ValueConverter.Int(htSearchData[StringTable.jj(145319110)]) +
                     StringTable.jj(144659101) + Users.CompanyID +
                     StringTable.jj(144776850) + ValueConverter.Int(htSearchData[StringTable.jj(145319110)]) +
@@ -125,10 +124,5 @@ namespace GardaTro.Model.DAO.MsSql
         }
 
         #endregion
-
-        private static string SafeIdent(object value)
-        {
-            return Regex.Replace(ValueConverter.Str(value), "[^A-Za-z0-9_]", String.Empty);
-        }
     }
 }
