@@ -44,7 +44,7 @@ namespace EasyPay.Model.DAO.MsSql
                       strSQL+=" AND nType="+ValueConverter.Int(objHDict["VOID"])+"";
                     }
                 
-                    strSQL+=" AND dYear=" + ValueConverter.Str(objHDict["FINANCIALYEAR"]) + "";
+                    strSQL+=" AND dYear=" + ValueConverter.Int(objHDict["FINANCIALYEAR"]) + "";
                     
                 }
                 else if(ValueConverter.Str(objHDict["SELECTTYPE"])=="SEARCH_CATEGORY"){
@@ -74,12 +74,12 @@ namespace EasyPay.Model.DAO.MsSql
                       strSQL+=" AND nType="+ValueConverter.Int(objHDict["VOID"])+"";
                     }
 
-                    strSQL+=StringTable.jj(145559944) + ValueConverter.Str(objHDict["FINANCIALYEAR"]) + StringTable.jj(145559581);
+                    strSQL+=StringTable.jj(145559944) + ValueConverter.Int(objHDict["FINANCIALYEAR"]) + StringTable.jj(145559581);
                 }   
                 else if(ValueConverter.Str(objHDict["SELECTTYPE"])=="DELETE"){
-                    strSQL=StringTable.jj(145559737)+ValueConverter.Str(objHDict[StringTable.jj(143282841)]);
-                    strSQL+=StringTable.jj(144534461)+ValueConverter.Str(objHDict["FINANCIALYEAR"]);
-                    strSQL+=StringTable.jj(145568729)+ValueConverter.Str(objHDict[StringTable.jj(143262346)]);
+                    strSQL=StringTable.jj(145559737)+ValueConverter.Int(objHDict[StringTable.jj(143282841)]);
+                    strSQL+=StringTable.jj(144534461)+ValueConverter.Int(objHDict["FINANCIALYEAR"]);
+                    strSQL+=StringTable.jj(145568729)+ValueConverter.Int(objHDict[StringTable.jj(143262346)]);
                     strSQL+=StringTable.jj(145563438)+Users.CompanyID;
                 }
                 else if(ValueConverter.Str(objHDict["SELECTTYPE"])==StringTable.jj(145571253)){
@@ -141,26 +141,26 @@ namespace EasyPay.Model.DAO.MsSql
                 
                 if(ValueConverter.Str(objHDict["SELECTTYPE"])=="NEW_ROW")
                 {
-                    strSQL+=StringTable.jj(145561692)+ValueConverter.Str(objHDict[StringTable.jj(145561831)]);
-                    strSQL+=StringTable.jj(145561841)+ValueConverter.Str(objHDict["FINANCIALYEAR"]);
-                    strSQL+=StringTable.jj(143543422)+ValueConverter.Str(objHDict[StringTable.jj(143282841)]);
-                    strSQL+=StringTable.jj(145561812)+ValueConverter.Str(objHDict[StringTable.jj(143262346)]);
+                    strSQL+=StringTable.jj(145561692)+ValueConverter.Dbl(objHDict[StringTable.jj(145561831)]);
+                    strSQL+=StringTable.jj(145561841)+ValueConverter.Int(objHDict["FINANCIALYEAR"]);
+                    strSQL+=StringTable.jj(143543422)+ValueConverter.Int(objHDict[StringTable.jj(143282841)]);
+                    strSQL+=StringTable.jj(145561812)+ValueConverter.Int(objHDict[StringTable.jj(143262346)]);
                     strSQL+=StringTable.jj(145561777)+Users.CompanyID;
                     strSQL+=StringTable.jj(145614719);
                     strSQL+=StringTable.jj(145614672)+Users.CompanyID;
-                    strSQL+=StringTable.jj(143288297)+ValueConverter.DBInt(objHDict[StringTable.jj(143262346)]);
+                    strSQL+=StringTable.jj(143288297)+ValueConverter.DBInt(ValueConverter.Int(objHDict[StringTable.jj(143262346)]));
                     strSQL+=StringTable.jj(143288297)+ValueConverter.Int(objHDict["FINANCIALYEAR"]);
                     strSQL+=StringTable.jj(143288297)+ValueConverter.Int(objHDict[StringTable.jj(143282841)]);
                     strSQL+=StringTable.jj(143288297)+ValueConverter.Dbl(objHDict[StringTable.jj(145561831)]);
                     strSQL+=StringTable.jj(145614722);
-                    strSQL+=StringTable.jj(145561692)+ValueConverter.Str(objHDict[StringTable.jj(145614748)]);
-                    strSQL+=StringTable.jj(145561841)+ValueConverter.Str(objHDict["FINANCIALYEAR"]);
-                    strSQL+=StringTable.jj(143543422)+ValueConverter.Str(objHDict[StringTable.jj(143282841)]);
-                    strSQL+=StringTable.jj(145561812)+ValueConverter.Str(objHDict[StringTable.jj(143262346)]);
+                    strSQL+=StringTable.jj(145561692)+ValueConverter.Dbl(objHDict[StringTable.jj(145614748)]);
+                    strSQL+=StringTable.jj(145561841)+ValueConverter.Int(objHDict["FINANCIALYEAR"]);
+                    strSQL+=StringTable.jj(143543422)+ValueConverter.Int(objHDict[StringTable.jj(143282841)]);
+                    strSQL+=StringTable.jj(145561812)+ValueConverter.Int(objHDict[StringTable.jj(143262346)]);
                     strSQL+=StringTable.jj(145614434)+Users.CompanyID;
                     strSQL+=StringTable.jj(145614719);
                     strSQL+=StringTable.jj(145614672)+Users.CompanyID;
-                    strSQL+=StringTable.jj(143288297)+ValueConverter.DBInt(objHDict[StringTable.jj(143262346)]);
+                    strSQL+=StringTable.jj(143288297)+ValueConverter.DBInt(ValueConverter.Int(objHDict[StringTable.jj(143262346)]));
                     strSQL+=StringTable.jj(143288297)+ValueConverter.Int(objHDict["FINANCIALYEAR"]);
                     strSQL+=StringTable.jj(143288297)+ValueConverter.Int(objHDict[StringTable.jj(143282841)]);
                     strSQL+=StringTable.jj(143288297)+ValueConverter.Dbl(objHDict[StringTable.jj(145614748)]);
@@ -213,16 +213,16 @@ namespace EasyPay.Model.DAO.MsSql
                       strSQL+=" AND nType="+ValueConverter.Int(objHDict["VOID"])+"";
                     }
                 
-                    strSQL+=StringTable.jj(145614237)+ValueConverter.Str(objHDict[StringTable.jj(143282841)]);
-                    strSQL+=StringTable.jj(144534461)+ValueConverter.Str(objHDict["FINANCIALYEAR"]);
-                    strSQL+=StringTable.jj(145568729)+ValueConverter.Str(objHDict[StringTable.jj(143262346)]);
+                    strSQL+=StringTable.jj(145614237)+ValueConverter.Int(objHDict[StringTable.jj(143282841)]);
+                    strSQL+=StringTable.jj(144534461)+ValueConverter.Int(objHDict["FINANCIALYEAR"]);
+                    strSQL+=StringTable.jj(145568729)+ValueConverter.Int(objHDict[StringTable.jj(143262346)]);
                     strSQL+=StringTable.jj(145613849);
                     strSQL+=StringTable.jj(145614015)+ValueConverter.Int(objHDict[StringTable.jj(143282841)]);
-                    strSQL+=StringTable.jj(145613576)+ValueConverter.Str(objHDict[StringTable.jj(143262346)]);
-                    strSQL+=StringTable.jj(144534461)+ValueConverter.Str(objHDict["FINANCIALYEAR"])+" ";
+                    strSQL+=StringTable.jj(145613576)+ValueConverter.Int(objHDict[StringTable.jj(143262346)]);
+                    strSQL+=StringTable.jj(144534461)+ValueConverter.Int(objHDict["FINANCIALYEAR"])+" ";
                     strSQL+=StringTable.jj(145613763)+ValueConverter.Int(objHDict[StringTable.jj(143282841)]);
-                    strSQL+=StringTable.jj(145613395)+ValueConverter.Str(objHDict[StringTable.jj(143262346)]);
-                    strSQL+=StringTable.jj(144534461)+ValueConverter.Str(objHDict["FINANCIALYEAR"])+" ";
+                    strSQL+=StringTable.jj(145613395)+ValueConverter.Int(objHDict[StringTable.jj(143262346)]);
+                    strSQL+=StringTable.jj(144534461)+ValueConverter.Int(objHDict["FINANCIALYEAR"])+" ";
                     strSQL+=StringTable.jj(145613561);
                     strSQL+=StringTable.jj(145613299);
                     strSQL+=StringTable.jj(145612968);
