@@ -37,7 +37,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(objHDict["SELECTTYPE"])=="GET_POLICY_DESC")
                 {
                     string strSQL=string.Empty;
-                    strSQL="select * from Prj_Reimbursement_ViewPolicy where dYear=" + ValueConverter.Str(objHDict["FINANCIALYEAR"]) + StringTable.jj(143015930) + Users.CompanyID;
+                    strSQL="select * from Prj_Reimbursement_ViewPolicy where dYear=" + ValueConverter.Int(objHDict["FINANCIALYEAR"]) + StringTable.jj(143015930) + Users.CompanyID;
 
                     return objMSDataTier.ExecuteDataTable(strSQL,out errMsg);
                 }
