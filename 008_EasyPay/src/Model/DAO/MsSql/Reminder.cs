@@ -388,7 +388,7 @@ namespace EasyPay.Model.DAO.MsSql
                     // see it even with the trailing space.
                     from = from.Trim();
                     if (from.EndsWith("union")) {
-                        from = "'" + from.Substring(0, from.LastIndexOf("union")) + "'";
+                        from = from.Substring(0, from.LastIndexOf("union"));
                     }
 
                     sql = string.Empty;
