@@ -86,10 +86,9 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(oHashTable[DBFieldName.DBACTION]) == ActionName.ACT_UPDATE)
                 {
                     sSQL += "update tblScheduledReport set";
-                    sSQL += " UserTypeCode='" + ValueConverter.StrDBSafe(oHashTable[DBFieldName.DBFIELD_OT_PRIORITY]) + "',";
-                    sSQL += " Description='" + ValueConverter.StrDBSafe(oHashTable[DBFieldName.DBFIELD_OT_DESCRIPTION]) + "'";
-                    sSQL += " where RuleID=" + ValueConverter.Int(oHashTable[DBFieldName.DBFIELD_USERID]);
-                    sSQL += " where RuleID=" + ValueConverter.Int(oHashTable[DBFieldName.DBFIELD_USERID]);
+                    sSQL += " STime='" + ValueConverter.StrDBSafe(oHashTable[DBFieldName.DBFIELD_OT_PRIORITY]) + "',";
+                    sSQL += " ETime='" + ValueConverter.StrDBSafe(oHashTable[DBFieldName.DBFIELD_OT_DESCRIPTION]) + "'";
+                    sSQL += " where ScheduleId=" + ValueConverter.Int(oHashTable[DBFieldName.DBFIELD_USERID]);
                 }
             }
             iReturnValue = ValueConverter.Int(MSClass.GetExecuteScalar(sSQL, out sErrMsg));
