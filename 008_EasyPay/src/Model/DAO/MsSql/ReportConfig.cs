@@ -30,7 +30,7 @@ namespace EasyPay.Model.DAO.MsSql
                 switch (ValueConverter.Str(hashReceive["psearchby"]))
                 {
                     case "GetMenuName"://default selection
-                        strStatement = "select * from defaultreport where CompanyID = " + Users.CompanyID + " GROUP BY menuname ";
+                        strStatement = "select menuname from defaultreport where CompanyID = " + Users.CompanyID + " GROUP BY menuname ";
                         return dtDBAccess.ExecuteDataTable(strStatement, out messages);
                     case "GetScheduleReport":
                         strStatement = "select * from defaultreport where id= " + ValueConverter.Int(hashReceive["pintReferno"]) + "  and CompanyID = " + Users.CompanyID;
