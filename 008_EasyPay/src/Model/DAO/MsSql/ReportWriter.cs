@@ -61,15 +61,16 @@ namespace EasyPay.Model.DAO.MsSql
                     if (Conversion.ValueConverter.Str(lstCollections["rptName"]).ToLower() == "rptleaveticketsheet")
                     {
                         string strAnd = "nSysID NOT IN ";
+                        string strIds = "";
                         if (Conversion.ValueConverter.Bool(Users.EnableTimeLog) || Conversion.ValueConverter.Bool(Users.EnableTimeAttendance))
                         {
-                            strAnd += "(15,19,20)";
+                            strIds += "15,19,20";
                         }
                         if (Conversion.ValueConverter.Bool(Users.EnableDateAttendance) || Conversion.ValueConverter.Bool(Users.EnableTimeAttendance))
                         {
-                            strAnd += "(14)";
+                            strIds += (strIds.Length > 0 ? "," : "") + "14";
                         }
-                        strSQL = "SELECT * FROM AdminT_MasTemplateMain WHERE " + strAnd + " ORDER BY sTemplateName ASC";
+                        strSQL = "SELECT * FROM AdminT_MasTemplateMain " + (strIds.Length > 0 ? "WHERE " + strAnd + "(" + strIds + ")" : "") + " ORDER BY sTemplateName ASC";
                     }
                     else
                     {
@@ -163,15 +164,15 @@ namespace EasyPay.Model.DAO.MsSql
                     string strItemPrefix = StringTable.ResolveString(143288107);
 
                     strSQL = StringTable.ResolveString(144854995);
-                    strSQL += StringTable.ResolveString(144854966) + Users.CompanyID + StringTable.ResolveString(143282692) + Conversion.ValueConverter.Str(lstCollections["rptName"]);
-                    strSQL += StringTable.ResolveString(143287773) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(144081442)]) + StringTable.ResolveString(143287773) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(144854360)]);
+                    strSQL += StringTable.ResolveString(144854966) + Users.CompanyID + StringTable.ResolveString(143282692) + Conversion.ValueConverter.StrDBSafe(lstCollections["rptName"]);
+                    strSQL += StringTable.ResolveString(143287773) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144081442)]) + StringTable.ResolveString(143287773) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144854360)]);
                     strSQL += StringTable.ResolveString(143282923) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854324)]) + strSep + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854276)]);
-                    strSQL += StringTable.ResolveString(143282692) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(144854288)]) + StringTable.ResolveString(143287773) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144854510)]);
+                    strSQL += StringTable.ResolveString(143282692) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144854288)]) + StringTable.ResolveString(143287773) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144854510)]);
                     strSQL += StringTable.ResolveString(143282923) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854471)]) + strSep + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854492)]);
-                    strSQL += StringTable.ResolveString(143282692) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(144854441)]) + StringTable.ResolveString(143287773) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(144854456)]) + StringTable.ResolveString(143287773) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(144854421)]);
+                    strSQL += StringTable.ResolveString(143282692) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144854441)]) + StringTable.ResolveString(143287773) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144854456)]) + StringTable.ResolveString(143287773) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144854421)]);
                     strSQL += StringTable.ResolveString(143282923) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854119)]) + strSep + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854129)]) + strSep + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854089)]);
-                    strSQL += StringTable.ResolveString(143282692) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(143152706)]) + StringTable.ResolveString(143282923) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854054)]);
-                    strSQL += StringTable.ResolveString(143282692) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(144854077)]) + StringTable.ResolveString(143282923) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854036)]);
+                    strSQL += StringTable.ResolveString(143282692) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(143152706)]) + StringTable.ResolveString(143282923) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854054)]);
+                    strSQL += StringTable.ResolveString(143282692) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144854077)]) + StringTable.ResolveString(143282923) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854036)]);
                     strSQL += strSep + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144319079)]) + strSep + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854244)]) + strSep + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854250)]) + StringTable.ResolveString(143551122);
                     strSQL += StringTable.ResolveString(144854219);
 
@@ -219,8 +220,8 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (Conversion.ValueConverter.Str(lstCollections["FormName"]) == StringTable.ResolveString(144856556))
                 {
-                    strSQL = StringTable.ResolveString(144856516) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(143262103)])
-                        + StringTable.ResolveString(143287773) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(143341191)])
+                    strSQL = StringTable.ResolveString(144856516) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(143262103)])
+                        + StringTable.ResolveString(143287773) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(143341191)])
                         + StringTable.ResolveString(144856066) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144856249)])
                         + StringTable.ResolveString(144856203) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144856249)])
                         + StringTable.ResolveString(143288242);
@@ -245,14 +246,14 @@ namespace EasyPay.Model.DAO.MsSql
                 string strSep = StringTable.ResolveString(143288297);
                 string strItemPrefix = StringTable.ResolveString(143288107);
 
-                strSQL = StringTable.ResolveString(144855680) + Conversion.ValueConverter.Str(lstCollections["rptName"]) + StringTable.ResolveString(144855420) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(144081442)]) + StringTable.ResolveString(144855371) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(144854360)]);
+                strSQL = StringTable.ResolveString(144855680) + Conversion.ValueConverter.StrDBSafe(lstCollections["rptName"]) + StringTable.ResolveString(144855420) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144081442)]) + StringTable.ResolveString(144855371) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144854360)]);
                 strSQL += StringTable.ResolveString(144855331) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854324)]) + StringTable.ResolveString(144855346) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854276)]);
-                strSQL += StringTable.ResolveString(144855310) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(144854288)]) + StringTable.ResolveString(144855521) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144854510)]);
+                strSQL += StringTable.ResolveString(144855310) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144854288)]) + StringTable.ResolveString(144855521) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144854510)]);
                 strSQL += StringTable.ResolveString(144855493) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854471)]) + StringTable.ResolveString(144855517) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854492)]);
-                strSQL += StringTable.ResolveString(144855464) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(144854441)]) + StringTable.ResolveString(144855428) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(144854456)]) + StringTable.ResolveString(144855453) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(144854421)]);
+                strSQL += StringTable.ResolveString(144855464) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144854441)]) + StringTable.ResolveString(144855428) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144854456)]) + StringTable.ResolveString(144855453) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144854421)]);
                 strSQL += StringTable.ResolveString(144855147) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854119)]) + StringTable.ResolveString(144855112) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854129)]) + StringTable.ResolveString(144855092) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854089)]);
-                strSQL += StringTable.ResolveString(144855041) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(143152706)]) + StringTable.ResolveString(144855068) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854054)]);
-                strSQL += StringTable.ResolveString(144855292) + Conversion.ValueConverter.Str(lstCollections[StringTable.ResolveString(144854077)]) + StringTable.ResolveString(144855261) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854036)]);
+                strSQL += StringTable.ResolveString(144855041) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(143152706)]) + StringTable.ResolveString(144855068) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854054)]);
+                strSQL += StringTable.ResolveString(144855292) + Conversion.ValueConverter.StrDBSafe(lstCollections[StringTable.ResolveString(144854077)]) + StringTable.ResolveString(144855261) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854036)]);
                 strSQL += StringTable.ResolveString(144855215) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144319079)]) + StringTable.ResolveString(144855224) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854244)]) + StringTable.ResolveString(144855176) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(144854250)]);
                 strSQL += StringTable.ResolveString(144858984) + Conversion.ValueConverter.Int(lstCollections[StringTable.ResolveString(143181333)]) + StringTable.ResolveString(143116915);
 
