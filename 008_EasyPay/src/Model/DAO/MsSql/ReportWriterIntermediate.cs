@@ -118,11 +118,11 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (ValueConverter.Str(hdic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144858368))
                 {
-                    UDFReportWriterStore.GetReportDataStore();
+                    return UDFReportWriterStore.GetReportDataStore();
                 }
                 else if (ValueConverter.Str(hdic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144858396))
                 {
-                    UDFReportWriterStore.GetReportDataStore();
+                    return UDFReportWriterStore.GetReportDataStore();
                 }
                 else if (ValueConverter.Str(hdic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144858600))
                 {
