@@ -32,23 +32,23 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 if (ValueConverter.Str(_objhead["MODE"]) == "BRANCHSPECIFIC")
                 {
-                    _strSQL = "SELECT * FROM RI_Branch WHERE CompID = " + Users.CompanyID + " AND DEFAULTLIST = 0 AND BRID = " + _objhead["BRID"] + StringTable.Get(144902102) + _objhead[StringTable.Get(144902057)];
+                    _strSQL = "SELECT * FROM RI_Branch WHERE CompID = " + Users.CompanyID + " AND DEFAULTLIST = 0 AND BRID = " + ValueConverter.Int(_objhead["BRID"]) + StringTable.Get(144902102) + ValueConverter.StrDBSafe(_objhead[StringTable.Get(144902057)]);
                     _strSQL += StringTable.Get(144902021);
                 }
                 else if (ValueConverter.Str(_objhead["MODE"]) == "MEMBERSNAMELIST")
                 {
                     if (ValueConverter.Str(_objhead["AVAILABLE"]).ToLower() == "available")
                     {
-                        _strSQL = StringTable.Get(144901802) + ValueConverter.Str(_objhead["BRID"]) + StringTable.Get(144901207) + _objhead[StringTable.Get(143263602)] + StringTable.Get(143105869) + _objhead[StringTable.Get(143263525)] + StringTable.Get(144901335) + Users.CompanyID;
+                        _strSQL = StringTable.Get(144901802) + ValueConverter.StrDBSafe(_objhead["BRID"]) + StringTable.Get(144901207) + ValueConverter.StrDBSafe(_objhead[StringTable.Get(143263602)]) + StringTable.Get(143105869) + ValueConverter.StrDBSafe(_objhead[StringTable.Get(143263525)]) + StringTable.Get(144901335) + Users.CompanyID;
                     }
                     else if (ValueConverter.Str(_objhead["AVAILABLE"]).ToLower() == "exited")
                     {
-                        _strSQL = StringTable.Get(144900960) + ValueConverter.Str(_objhead["BRID"]) + StringTable.Get(144901207) + _objhead[StringTable.Get(143263602)] + StringTable.Get(143105869) + _objhead[StringTable.Get(143263525)] + StringTable.Get(144900624) + Users.CompanyID + StringTable.Get(143288242);
+                        _strSQL = StringTable.Get(144900960) + ValueConverter.StrDBSafe(_objhead["BRID"]) + StringTable.Get(144901207) + ValueConverter.StrDBSafe(_objhead[StringTable.Get(143263602)]) + StringTable.Get(143105869) + ValueConverter.StrDBSafe(_objhead[StringTable.Get(143263525)]) + StringTable.Get(144900624) + Users.CompanyID + StringTable.Get(143288242);
                     }
                     else if (ValueConverter.Str(_objhead["AVAILABLE"]).ToLower() == "both")
                     {
-                        _strSQL = StringTable.Get(144900585) + ValueConverter.Str(_objhead["BRID"]) + StringTable.Get(144900301) + _objhead[StringTable.Get(143263602)] + StringTable.Get(143105869) + _objhead[StringTable.Get(143263525)] + StringTable.Get(144904013) + Users.CompanyID + StringTable.Get(144903748);
-                        string _strSQL1 = StringTable.Get(144903686) + ValueConverter.Str(_objhead["BRID"]) + StringTable.Get(144903508) + Users.CompanyID + StringTable.Get(144903477) + ValueConverter.Str(_objhead["BRID"]) + StringTable.Get(144903205) + _objhead[StringTable.Get(143263602)] + StringTable.Get(143105869) + _objhead[StringTable.Get(143263525)] + StringTable.Get(144901335) + Users.CompanyID;
+                        _strSQL = StringTable.Get(144900585) + ValueConverter.StrDBSafe(_objhead["BRID"]) + StringTable.Get(144900301) + ValueConverter.StrDBSafe(_objhead[StringTable.Get(143263602)]) + StringTable.Get(143105869) + ValueConverter.StrDBSafe(_objhead[StringTable.Get(143263525)]) + StringTable.Get(144904013) + Users.CompanyID + StringTable.Get(144903748);
+                        string _strSQL1 = StringTable.Get(144903686) + ValueConverter.StrDBSafe(_objhead["BRID"]) + StringTable.Get(144903508) + Users.CompanyID + StringTable.Get(144903477) + ValueConverter.StrDBSafe(_objhead["BRID"]) + StringTable.Get(144903205) + ValueConverter.StrDBSafe(_objhead[StringTable.Get(143263602)]) + StringTable.Get(143105869) + ValueConverter.StrDBSafe(_objhead[StringTable.Get(143263525)]) + StringTable.Get(144901335) + Users.CompanyID;
                         _objhead["XXX"] = dbtier.ExecuteDataSet(_strSQL1, out _errMsg);
                     }
                 }
