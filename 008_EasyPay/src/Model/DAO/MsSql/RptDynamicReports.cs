@@ -294,14 +294,14 @@ namespace EasyPay.Model.DAO.MsSql
                     // EMP_CODE in the subquery makes the filter match no employee.
                     case "GETWITHOUTPERSENT":
                         string strPR = string.Empty;
-                        // In calendar mode the subquery is keyed on EmpCode, not on a date, and
-                        // the department comes from ListingPara1.
+                        // In calendar mode the subquery is keyed on TranDate, and the department
+                        // comes from ListingPara1.
                         if (C.Str(objTempData["CalendarType"]) == "EMPWISECALENDAR")
                         {
                             strPR = "SELECT EMP.EMP_CODE,EMP.EMP_FIRST_NAME"
                                + " FROM BIO_EMPLOYEE_MASTER EMP WHERE EMP.IS_ACTIVE='Y'"
                                + " AND EMP.EMP_CODE NOT IN(SELECT CH.EMP_CODE FROM BIO_CHECKINOUT_HISTORY CH"
-                               + " WHERE CH.EMP_CODE=" + C.Int(objTempData["EmpCode"])
+                               + " WHERE CONVERT(NVARCHAR(10),CH.CHECKINDATE,112)=" + C.Int(objTempData["TranDate"])
                                + ") AND EMP.DEPT_ID=" + C.Int(objTempData["ListingPara1"])
                                + " AND EMP.COMPANY_ID=" + Users.CompanyID + " ";
                         }
@@ -520,8 +520,8 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         strQRY = "DELETE FROM BIO_CHECKINOUT_HISTORY"
                                         + " WHERE EMP_CODE= '" + C.Int(objTempData["ListingPara1"]) + "' "
-                                        + " AND CONVERT(NVARCHAR(10),Checkindate,112)="
-                                        + SqlDigits(C.Str(objTempData["TranDate"]))
+                                        + " AND CONVERT(NVARCHAR(10),Checkindate,112)"
+                                        + " IN (" + string.Join(",", arrDates.Select(d => "'" + SqlDigits(d) + "'")) + ")"
                                         + " AND SUBSCRIBER_ID=" + Users.CompanyID + " ";
                         // Issues one INSERT per TranDate entry, with non-digits stripped from
                         // each.
@@ -557,15 +557,15 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         strQRY = "DELETE FROM BIO_CHECKINOUT_HISTORY"
                                         + " WHERE EMP_CODE= '" + C.Int(objTempData["EmpCode"]) + "' "
-                                        + " AND CONVERT(NVARCHAR(10),Checkindate,112)="
-                                        + SqlDigits(C.Str(objTempData["TranDate"]))
+                                        + " AND CONVERT(NVARCHAR(10),Checkindate,112)"
+                                        + " IN (" + string.Join(",", arrDates.Select(d => "'" + SqlDigits(d) + "'")) + ")"
                                         + " AND SUBSCRIBER_ID=" + Users.CompanyID + " ";
-                        // This single-date path fills SUBSCRIBER_ID, not COMPANY_ID, with
+                        // This single-date path fills both SUBSCRIBER_ID and COMPANY_ID with
                         // Users.CompanyID.
                         for (int intIndex = 0; intIndex < arrDates.Length; intIndex++)
                         {
-                            strQRY = strQRY + " INSERT INTO BIO_PRESENT_ABSENT_SEND(PRESENT_ABSENT_DT,SUBSCRIBER_ID,SHIFT_ID,EMP_CODE,PRESENT_ABSENT_FLAG) VALUES ("
-                                        + SqlDigits(arrDates[intIndex]) + "," + Users.CompanyID + "," + C.Int(objTempData["ListingPara3"]) + "," + C.Int(objTempData["EmpCode"]) + ",'A')";
+                            strQRY = strQRY + " INSERT INTO BIO_PRESENT_ABSENT_SEND(PRESENT_ABSENT_DT,SUBSCRIBER_ID,COMPANY_ID,SHIFT_ID,EMP_CODE,PRESENT_ABSENT_FLAG) VALUES ("
+                                        + SqlDigits(arrDates[intIndex]) + "," + Users.CompanyID + "," + Users.CompanyID + "," + C.Int(objTempData["ListingPara3"]) + "," + C.Int(objTempData["EmpCode"]) + ",'A')";
                         }
                     }
                     intRowAffected = C.Int(objdatamgr.UpdateDB(strQRY, out _strErrMsg));
