@@ -67,9 +67,9 @@ namespace EasyPay.Model.DAO.MsSql
                 HybridDictionary w = (HybridDictionary)c;
                 if (Conversion.C.Str(w["@mode"]) == "insert")
                 {
-                    query += " " + "INSERT INTO tb_employeesatisfactory(EmployeeID, PayrollID, CoC, DateofCoC, CoC_Date_Expiry, CoC_CTC, Date_of_CTC, CTC_Date_Expiry, CompID, LastUpdateBy, sys_LastUpdate) VALUES(" + Conversion.C.Int(w["@Employeeid"]) + ",'" + Users.CompanyID + "','" + EscapeSql(Conversion.C.Str(w["@coc"])) + "','" + Conversion.C.Date(w["@date_of_coc"]) + "','" + Conversion.C.Date(w["@coc_date_fr"]) + "','" + Conversion.C.Date(w["@coc_date_to"]) + "') SELECT @@IDENTITY";
+                    query += " " + "INSERT INTO tb_employeesatisfactory(EmployeeID, PayrollID, CoC, DateofCoC, CoC_Date_Expiry, CoC_CTC, CompID) VALUES(" + Conversion.C.Int(w["@Employeeid"]) + ",'" + Users.CompanyID + "','" + EscapeSql(Conversion.C.Str(w["@coc"])) + "','" + Conversion.C.Date(w["@date_of_coc"]) + "','" + Conversion.C.Date(w["@coc_date_fr"]) + "','" + Conversion.C.Date(w["@coc_date_to"]) + "'," + Users.CompanyID + ") SELECT @@IDENTITY";
                 }
-                val = (int)nvd.GetExecuteScalar(query, out e);
+                val = Conversion.C.Int(nvd.GetExecuteScalar(query, out e));
 
 
                 string rec = Conversion.C.Str(val);
