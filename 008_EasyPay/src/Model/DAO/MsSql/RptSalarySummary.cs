@@ -11,6 +11,12 @@ namespace EasyPay.Model.DAO.MsSql
     {
         MSDataTier msda = new MSDataTier();
         public RptSalarySummary() { }
+        private static string IntList(string list)
+        {
+            string[] parts = list.Split(',');
+            for (int i = 0; i < parts.Length; i++) { parts[i] = ValueConverter.Str(ValueConverter.Int(parts[i])); }
+            return string.Join(",", parts);
+        }
         string IDao.GetStringData(object ht, out string err)
         {
             err = string.Empty;
@@ -82,10 +88,10 @@ namespace EasyPay.Model.DAO.MsSql
                     if (tmpM != string.Empty) { tmpM = StringTable.ResolveString(143331851) + tmpM; }
 
                     string codeQuery = StringTable.ResolveString(144961199) + Users.CompanyID + StringTable.ResolveString(144960802);
-                    codeQuery += StringTable.ResolveString(144960983) + ValueConverter.Str(hc[StringTable.ResolveString(144960758)]) + StringTable.ResolveString(144960707) + Users.CompanyID + StringTable.ResolveString(143288242);
+                    codeQuery += StringTable.ResolveString(144960983) + ValueConverter.StrDBSafe(hc[StringTable.ResolveString(144960758)]) + StringTable.ResolveString(144960707) + Users.CompanyID + StringTable.ResolveString(143288242);
                     if (!ValueConverter.IsBlank(hc[StringTable.ResolveString(143311421)]))
                     {
-                        codeQuery += StringTable.ResolveString(143000270) + ValueConverter.Str(hc[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(143290360);
+                        codeQuery += StringTable.ResolveString(143000270) + ValueConverter.StrDBSafe(hc[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(143290360);
                     }
                     hc[StringTable.ResolveString(144960698)] = msda.ExecuteDataSet(codeQuery, out err);
 
@@ -115,7 +121,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                         columns.Append(closingM);
                         string deductCond = StringTable.ResolveString(144959764) + ValueConverter.Int(hc[StringTable.ResolveString(144959519)]) + StringTable.ResolveString(144152172) + Users.CompanyID + StringTable.ResolveString(144959727);
-                        query = StringTable.ResolveString(142719942) + columns.ToString() + StringTable.ResolveString(144959657) + (!ValueConverter.Bool(hc[StringTable.ResolveString(144960355)]) ? deductCond : string.Empty) + StringTable.ResolveString(144963164) + ValueConverter.Str(hc[StringTable.ResolveString(144221772)]) + StringTable.ResolveString(144962915) + ValueConverter.Str(hc[StringTable.ResolveString(143278071)]) + StringTable.ResolveString(144962880) + ValueConverter.Str(hc[StringTable.ResolveString(143278023)]) + StringTable.ResolveString(142977499) + Users.CompanyID + StringTable.ResolveString(143288242);
+                        query = StringTable.ResolveString(142719942) + columns.ToString() + StringTable.ResolveString(144959657) + (!ValueConverter.Bool(hc[StringTable.ResolveString(144960355)]) ? deductCond : string.Empty) + StringTable.ResolveString(144963164) + ValueConverter.StrDBSafe(hc[StringTable.ResolveString(144221772)]) + StringTable.ResolveString(144962915) + ValueConverter.StrDBSafe(hc[StringTable.ResolveString(143278071)]) + StringTable.ResolveString(144962880) + ValueConverter.StrDBSafe(hc[StringTable.ResolveString(143278023)]) + StringTable.ResolveString(142977499) + Users.CompanyID + StringTable.ResolveString(143288242);
                         query += StringTable.ResolveString(144962855);
                         if (ValueConverter.Bool(hc[StringTable.ResolveString(144960355)]))
                         {
@@ -247,7 +253,7 @@ namespace EasyPay.Model.DAO.MsSql
                             {
                                 query += StringTable.ResolveString(144375754);
                             }
-                            query += StringTable.ResolveString(143228136) + columns.ToString() + StringTable.ResolveString(143331858) + sections[sec] + StringTable.ResolveString(144965253) + (!ValueConverter.Bool(hc[StringTable.ResolveString(144960355)]) ? deductCond : string.Empty) + StringTable.ResolveString(144964668) + ValueConverter.Str(hc[StringTable.ResolveString(144221772)]) + StringTable.ResolveString(144964449) + monthList + StringTable.ResolveString(144964385) + Users.CompanyID + StringTable.ResolveString(143288242);
+                            query += StringTable.ResolveString(143228136) + columns.ToString() + StringTable.ResolveString(143331858) + sections[sec] + StringTable.ResolveString(144965253) + (!ValueConverter.Bool(hc[StringTable.ResolveString(144960355)]) ? deductCond : string.Empty) + StringTable.ResolveString(144964668) + ValueConverter.StrDBSafe(hc[StringTable.ResolveString(144221772)]) + StringTable.ResolveString(144964449) + IntList(monthList) + StringTable.ResolveString(144964385) + Users.CompanyID + StringTable.ResolveString(143288242);
                             if (sections[sec] == StringTable.ResolveString(145614748) || sections[sec] == StringTable.ResolveString(143143315))
                             {
                                 if (ValueConverter.Bool(hc[StringTable.ResolveString(144960355)]))
@@ -299,7 +305,7 @@ namespace EasyPay.Model.DAO.MsSql
                             {
                                 amountExpr = StringTable.ResolveString(143286483) + ValueConverter.Str(hc[StringTable.ResolveString(143268369)]).ToLower() + StringTable.ResolveString(144963828) + ValueConverter.Str(hc[StringTable.ResolveString(143268369)]).ToLower() + StringTable.ResolveString(143327094);
                             }
-                            query = StringTable.ResolveString(144963785) + ValueConverter.Str(hc[StringTable.ResolveString(143268369)]).ToLower() + StringTable.ResolveString(144960492) + ValueConverter.Str(hc[StringTable.ResolveString(143268369)]).ToLower() + StringTable.ResolveString(144963744) + amountExpr + StringTable.ResolveString(144951045) + ValueConverter.Str(hc[StringTable.ResolveString(144962646)]) + StringTable.ResolveString(144964385) + Users.CompanyID + StringTable.ResolveString(143288242);
+                            query = StringTable.ResolveString(144963785) + ValueConverter.Str(hc[StringTable.ResolveString(143268369)]).ToLower() + StringTable.ResolveString(144960492) + ValueConverter.Str(hc[StringTable.ResolveString(143268369)]).ToLower() + StringTable.ResolveString(144963744) + amountExpr + StringTable.ResolveString(144951045) + IntList(ValueConverter.Str(hc[StringTable.ResolveString(144962646)])) + StringTable.ResolveString(144964385) + Users.CompanyID + StringTable.ResolveString(143288242);
                             query += StringTable.ResolveString(144311335);
                             if (ValueConverter.Bool(hc[StringTable.ResolveString(144960355)]))
                             {
@@ -312,7 +318,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                         else
                         {
-                            query = StringTable.ResolveString(144950541) + ValueConverter.Int(hc[StringTable.ResolveString(144959519)]) + StringTable.ResolveString(144950086) + ValueConverter.Str(hc[StringTable.ResolveString(144962646)]) + StringTable.ResolveString(144964385) + Users.CompanyID + StringTable.ResolveString(143288242);
+                            query = StringTable.ResolveString(144950541) + ValueConverter.Int(hc[StringTable.ResolveString(144959519)]) + StringTable.ResolveString(144950086) + IntList(ValueConverter.Str(hc[StringTable.ResolveString(144962646)])) + StringTable.ResolveString(144964385) + Users.CompanyID + StringTable.ResolveString(143288242);
                             query += StringTable.ResolveString(144950257);
                         }
                         query += StringTable.ResolveString(144950153);
@@ -320,7 +326,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     else if (ValueConverter.Str(hc[StringTable.ResolveString(143181338)]) == StringTable.ResolveString(144949824))
                     {
-                        query = StringTable.ResolveString(144949846) + closingM + StringTable.ResolveString(143288242) + tmpM + StringTable.ResolveString(144949976) + ValueConverter.Str(hc[StringTable.ResolveString(144221772)]) + StringTable.ResolveString(145292059) + ValueConverter.Str(hc[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(144962915) + ValueConverter.Str(hc[StringTable.ResolveString(143278071)]) + StringTable.ResolveString(144962880) + ValueConverter.Str(hc[StringTable.ResolveString(143278023)]) + StringTable.ResolveString(142977499) + Users.CompanyID + StringTable.ResolveString(144949486) + (!ValueConverter.IsBlank(hc[StringTable.ResolveString(144949398)]) ? StringTable.ResolveString(143288297) + ValueConverter.Str(hc[StringTable.ResolveString(144949398)]).Trim(',') : string.Empty) + StringTable.ResolveString(144953184);
+                        query = StringTable.ResolveString(144949846) + closingM + StringTable.ResolveString(143288242) + tmpM + StringTable.ResolveString(144949976) + ValueConverter.StrDBSafe(hc[StringTable.ResolveString(144221772)]) + StringTable.ResolveString(145292059) + ValueConverter.StrDBSafe(hc[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(144962915) + ValueConverter.StrDBSafe(hc[StringTable.ResolveString(143278071)]) + StringTable.ResolveString(144962880) + ValueConverter.StrDBSafe(hc[StringTable.ResolveString(143278023)]) + StringTable.ResolveString(142977499) + Users.CompanyID + StringTable.ResolveString(144949486) + (!ValueConverter.IsBlank(hc[StringTable.ResolveString(144949398)]) ? StringTable.ResolveString(143288297) + ValueConverter.Str(hc[StringTable.ResolveString(144949398)]).Trim(',') : string.Empty) + StringTable.ResolveString(144953184);
                     }
                 }
                 else if (ValueConverter.Str(hc[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144953178))
@@ -331,7 +337,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         query += StringTable.ResolveString(144952950);
                     }
-                    query += StringTable.ResolveString(144952874) + Users.CompanyID + StringTable.ResolveString(144952184) + Users.CompanyID + StringTable.ResolveString(144952286) + ValueConverter.Str(hc[StringTable.ResolveString(143261808)]) + StringTable.ResolveString(144952216) + ValueConverter.Str(hc[StringTable.ResolveString(143261760)]) + StringTable.ResolveString(144951882);
+                    query += StringTable.ResolveString(144952874) + Users.CompanyID + StringTable.ResolveString(144952184) + Users.CompanyID + StringTable.ResolveString(144952286) + ValueConverter.Int(hc[StringTable.ResolveString(143261808)]) + StringTable.ResolveString(144952216) + ValueConverter.Int(hc[StringTable.ResolveString(143261760)]) + StringTable.ResolveString(144951882);
                 }
                 else if (ValueConverter.Str(hc[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144952022))
                 {
@@ -346,8 +352,8 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     query = StringTable.ResolveString(144951528);
                     query += StringTable.ResolveString(144955250);
-                    query += StringTable.ResolveString(144955349) + Users.CompanyID + StringTable.ResolveString(144954956) + ValueConverter.Str(hc[StringTable.ResolveString(143181338)]) + StringTable.ResolveString(144954894) + Users.CompanyID + StringTable.ResolveString(144954722) + ValueConverter.Str(hc[StringTable.ResolveString(143181338)]) + StringTable.ResolveString(143153443);
-                    query += StringTable.ResolveString(144954718) + Users.CompanyID + StringTable.ResolveString(144954873) + ValueConverter.Str(hc[StringTable.ResolveString(143181338)]) + StringTable.ResolveString(143260871);
+                    query += StringTable.ResolveString(144955349) + Users.CompanyID + StringTable.ResolveString(144954956) + ValueConverter.StrDBSafe(hc[StringTable.ResolveString(143181338)]) + StringTable.ResolveString(144954894) + Users.CompanyID + StringTable.ResolveString(144954722) + ValueConverter.StrDBSafe(hc[StringTable.ResolveString(143181338)]) + StringTable.ResolveString(143153443);
+                    query += StringTable.ResolveString(144954718) + Users.CompanyID + StringTable.ResolveString(144954873) + ValueConverter.StrDBSafe(hc[StringTable.ResolveString(143181338)]) + StringTable.ResolveString(143260871);
                 }
                 else if (ValueConverter.Str(hc[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144954834))
                 {
@@ -406,11 +412,11 @@ namespace EasyPay.Model.DAO.MsSql
                     query += StringTable.ResolveString(144954331) + ValueConverter.Int(hc[StringTable.ResolveString(144166637)]);
                     query += StringTable.ResolveString(144953867) + ValueConverter.Int(hc[StringTable.ResolveString(144155137)]);
                     query += StringTable.ResolveString(144954097) + Users.CompanyID;
-                    query += StringTable.ResolveString(145319375) + ValueConverter.Str(hc[StringTable.ResolveString(144221772)]) + StringTable.ResolveString(144954035);
+                    query += StringTable.ResolveString(145319375) + ValueConverter.StrDBSafe(hc[StringTable.ResolveString(144221772)]) + StringTable.ResolveString(144954035);
                     query += StringTable.ResolveString(144953681) + ValueConverter.Int(hc[StringTable.ResolveString(144166637)]);
                     query += StringTable.ResolveString(144953867) + ValueConverter.Int(hc[StringTable.ResolveString(144155137)]);
                     query += StringTable.ResolveString(144177462) + Users.CompanyID;
-                    query += StringTable.ResolveString(145319375) + ValueConverter.Str(hc[StringTable.ResolveString(144221772)]) + StringTable.ResolveString(144953373);
+                    query += StringTable.ResolveString(145319375) + ValueConverter.StrDBSafe(hc[StringTable.ResolveString(144221772)]) + StringTable.ResolveString(144953373);
                     query += StringTable.ResolveString(143801677) + Users.CompanyID + StringTable.ResolveString(144953500);
                     query += StringTable.ResolveString(144957259);
                 }
