@@ -12,6 +12,18 @@ namespace EasyPay.Model.DAO.MsSql
         public RptUDFReportGeneral()
         {
         }
+
+        private static string QuotedInList(object value)
+        {
+            System.Collections.Generic.List<string> items = new System.Collections.Generic.List<string>();
+            foreach (string part in ValueConverter.Str(value).Split(','))
+            {
+                string item = part.Trim().Trim('\'');
+                if (item.Length > 0)
+                    items.Add("'" + ValueConverter.StrDBSafe(item) + "'");
+            }
+            return string.Join(",", items.ToArray());
+        }
         #region IDao Members
 
         DataTable IDao.SelectData(object tblObj, out string errorMsg)
@@ -36,7 +48,7 @@ namespace EasyPay.Model.DAO.MsSql
                                      "INNER JOIN dbo.EP_tblUDFMaster ON dbo.EP_tblUDF.CompanyID = dbo.EP_tblUDFMaster.CompanyID " +
                                      " And dbo.EP_tblUDF.ModuleID = dbo.EP_tblUDFMaster.ModuleID " +
                                      " WHERE dbo.EP_tblUDF.CompanyID = " + Users.CompanyID +
-                                     " AND dbo.EP_tblUDF.ModuleID In ( " + ValueConverter.StrDBSafe(dc[473201]) +
+                                     " AND dbo.EP_tblUDF.ModuleID In ( " + QuotedInList(dc[473201]) +
                                      StringTable.ResolveString(143288107);
                         
                     qry = strUDF;
