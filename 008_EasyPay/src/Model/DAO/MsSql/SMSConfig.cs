@@ -89,7 +89,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if ((ValueConverter.Str(objHash[DataLayerConstants.SelectCommandType]) == DataLayerConstants.FetchSMSConfigSingle))
                 {
-                    strSelectCommand = strSelectCommand + "Select * from dbo.tblSMSConfig Where MailID=" +
+                    strSelectCommand = strSelectCommand + "Select * from dbo.tblSMSConfig Where SMSID=" +
                         ValueConverter.Int(objHash[DataLayerConstants.SMSID]) +
                         " And Cmpid=" + Users.CompanyID;
                 }
