@@ -31,7 +31,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     sql.Append(StringTable.ResolveString(144937645) + filter + StringTable.ResolveString(144937347) + Users.CompanyID);
                     if (ValueConverter.Str(ht[StringTable.ResolveString(144940628)]) != string.Empty)
-                        sql.Append(StringTable.ResolveString(144860371) + ValueConverter.Str(ht[StringTable.ResolveString(144940628)]) + StringTable.ResolveString(143290113));
+                        sql.Append(StringTable.ResolveString(144860371) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144940628)]) + StringTable.ResolveString(143290113));
 
                     if (ValueConverter.Str(ht[StringTable.ResolveString(143261808)]) != string.Empty && ValueConverter.Str(ht[StringTable.ResolveString(143261760)]) != string.Empty)
                         sql.Append(StringTable.ResolveString(144940577) + ValueConverter.Int(ht[StringTable.ResolveString(143261808)]) + StringTable.ResolveString(143286483) + ValueConverter.Int(ht[StringTable.ResolveString(143261760)]));
@@ -65,7 +65,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(ht[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144730059))
                 {
-                    sql.Append(StringTable.ResolveString(144730074) + ValueConverter.Int(ht[StringTable.ResolveString(144729457)]) + StringTable.ResolveString(144729409) + Users.CompanyID + StringTable.ResolveString(144729353) + ValueConverter.Str(ht[StringTable.ResolveString(142874561)]) + StringTable.ResolveString(144729546));
+                    sql.Append(StringTable.ResolveString(144730074) + ValueConverter.Int(ht[StringTable.ResolveString(144729457)]) + StringTable.ResolveString(144729409) + Users.CompanyID + StringTable.ResolveString(144729353) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(142874561)]) + StringTable.ResolveString(144729546));
                 }
                 else if (ValueConverter.Str(ht[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144729124))
                 {
@@ -73,7 +73,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(ht[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144729260))
                 {
-                    sql.Append(StringTable.ResolveString(144729225) + ValueConverter.Str(ht[StringTable.ResolveString(144729069)]) + StringTable.ResolveString(144729081) + ValueConverter.Str(ht[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(144729008) + Users.CompanyID);
+                    sql.Append(StringTable.ResolveString(144729225) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144729069)]) + StringTable.ResolveString(144729081) + ValueConverter.Int(ht[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(144729008) + Users.CompanyID);
                 }
                 else if (ValueConverter.Str(ht[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144728681))
                 {
@@ -87,11 +87,11 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     sql.Append(StringTable.ResolveString(144728279) + Users.CompanyID);
                     if (ValueConverter.Str(ht[StringTable.ResolveString(143211276)]) != string.Empty)
-                        sql.Append(StringTable.ResolveString(144731518) + ValueConverter.Str(ht[StringTable.ResolveString(143211276)]) + StringTable.ResolveString(143290113));
+                        sql.Append(StringTable.ResolveString(144731518) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143211276)]) + StringTable.ResolveString(143290113));
                     if (ValueConverter.Str(ht[StringTable.ResolveString(143263602)]) != StringTable.ResolveString(143288085) && ValueConverter.Str(ht[StringTable.ResolveString(143263525)]) != StringTable.ResolveString(143288085))
-                        sql.Append(StringTable.ResolveString(144731447) + ValueConverter.Str(ht[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(ht[StringTable.ResolveString(143263525)]));
+                        sql.Append(StringTable.ResolveString(144731447) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(143286483) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143263525)]));
                     if (ValueConverter.Str(ht[StringTable.ResolveString(143550904)]) != string.Empty)
-                        sql.Append(StringTable.ResolveString(144731410) + ValueConverter.Str(ht[StringTable.ResolveString(143550904)]) + StringTable.ResolveString(143290113));
+                        sql.Append(StringTable.ResolveString(144731410) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143550904)]) + StringTable.ResolveString(143290113));
                     sql.Append(QueryConstants.condPlus);
                     sql.Append(StringTable.ResolveString(144731598));
                 }
@@ -108,9 +108,9 @@ namespace EasyPay.Model.DAO.MsSql
                     string p = ValueConverter.Str(SessionValue.GetSessionValue(StringTable.ResolveString(144730877))).Trim(',', ' ');
                     p = ValueConverter.IsBlank(p) ? StringTable.ResolveString(143288186) : p;
 
-                    sql.Append(StringTable.ResolveString(144730836) + p + StringTable.ResolveString(144730364) + ValueConverter.Int(ht[StringTable.ResolveString(143261808)]) + StringTable.ResolveString(143286483) + ValueConverter.Int(ht[StringTable.ResolveString(143261760)]) + StringTable.ResolveString(144867264) + ValueConverter.Str(ht[StringTable.ResolveString(144940628)]) + StringTable.ResolveString(144730279) + Users.CompanyID + QueryConstants.condPlus + StringTable.ResolveString(143141830));
+                    sql.Append(StringTable.ResolveString(144730836) + p + StringTable.ResolveString(144730364) + ValueConverter.Int(ht[StringTable.ResolveString(143261808)]) + StringTable.ResolveString(143286483) + ValueConverter.Int(ht[StringTable.ResolveString(143261760)]) + StringTable.ResolveString(144867264) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144940628)]) + StringTable.ResolveString(144730279) + Users.CompanyID + QueryConstants.condPlus + StringTable.ResolveString(143141830));
                     sql.Append(StringTable.ResolveString(144730252) + Users.CompanyID + StringTable.ResolveString(143290841));
-                    sql.Append(StringTable.ResolveString(144734167) + p + StringTable.ResolveString(144733408) + ValueConverter.Int(ht[StringTable.ResolveString(143261808)]) + StringTable.ResolveString(143286483) + ValueConverter.Int(ht[StringTable.ResolveString(143261760)]) + StringTable.ResolveString(144867264) + ValueConverter.Str(ht[StringTable.ResolveString(144940628)]) + StringTable.ResolveString(144730279) + Users.CompanyID + QueryConstants.condPlus + StringTable.ResolveString(144733339));
+                    sql.Append(StringTable.ResolveString(144734167) + p + StringTable.ResolveString(144733408) + ValueConverter.Int(ht[StringTable.ResolveString(143261808)]) + StringTable.ResolveString(143286483) + ValueConverter.Int(ht[StringTable.ResolveString(143261760)]) + StringTable.ResolveString(144867264) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144940628)]) + StringTable.ResolveString(144730279) + Users.CompanyID + QueryConstants.condPlus + StringTable.ResolveString(144733339));
                 }
                 return mbg.ExecuteDataTable(sql.ToString(), out errStr);
             }
@@ -126,7 +126,7 @@ namespace EasyPay.Model.DAO.MsSql
                 StringBuilder sql = new StringBuilder();
                 if (ValueConverter.Str(ht[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144730059))
                 {
-                    sql.Append(StringTable.ResolveString(144732938) + Users.CompanyID + StringTable.ResolveString(143000270) + ValueConverter.Str(ht[StringTable.ResolveString(142874561)]) + StringTable.ResolveString(144732713) + Users.CompanyID + StringTable.ResolveString(143165550) + ValueConverter.Int(ht[StringTable.ResolveString(144729457)]) + StringTable.ResolveString(144732892));
+                    sql.Append(StringTable.ResolveString(144732938) + Users.CompanyID + StringTable.ResolveString(143000270) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(142874561)]) + StringTable.ResolveString(144732713) + Users.CompanyID + StringTable.ResolveString(143165550) + ValueConverter.Int(ht[StringTable.ResolveString(144729457)]) + StringTable.ResolveString(144732892));
                     sql.Append(StringTable.ResolveString(144732817) + Users.CompanyID);
                     sql.Append(StringTable.ResolveString(144732427) + Users.CompanyID);
                     return mbg.ExecuteDataSet(sql.ToString(), out errStr);
@@ -160,7 +160,7 @@ namespace EasyPay.Model.DAO.MsSql
                         if (fac == string.Empty)
                             fac = StringTable.ResolveString(143154559);
                         else
-                            fac = StringTable.ResolveString(143288107) + ValueConverter.Str(ht[StringTable.ResolveString(144729069)]) + StringTable.ResolveString(143288107);
+                            fac = StringTable.ResolveString(143288107) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144729069)]) + StringTable.ResolveString(143288107);
                         string fday = ValueConverter.Str(row[i, 6]);
                         if (ValueConverter.Int(fday) == 0)
                             fday = StringTable.ResolveString(143154559);
@@ -172,7 +172,7 @@ namespace EasyPay.Model.DAO.MsSql
                         else
                             lday = ValueConverter.Str(ValueConverter.Int(row[i, 4]));
                         sql.Append(StringTable.ResolveString(144732322));
-                        sql.Append(StringTable.ResolveString(143290352) + Users.CompanyID + StringTable.ResolveString(143288297) + ValueConverter.Str(ht[StringTable.ResolveString(144736223)]) + StringTable.ResolveString(143288297) + fac + StringTable.ResolveString(143288297) + fday + StringTable.ResolveString(143282692) + row[i, 2] + StringTable.ResolveString(143282923) + row[i, 3] + StringTable.ResolveString(143288297) + lday + StringTable.ResolveString(143288297) + ValueConverter.Dbl(row[i, 1]) + StringTable.ResolveString(143288297) + ValueConverter.Int(row[i, 0]) + StringTable.ResolveString(143282692) + ValueConverter.Str(row[i, 7]) + StringTable.ResolveString(143287773) + ValueConverter.Str(row[i, 5]) + StringTable.ResolveString(143287719));
+                        sql.Append(StringTable.ResolveString(143290352) + Users.CompanyID + StringTable.ResolveString(143288297) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144736223)]) + StringTable.ResolveString(143288297) + fac + StringTable.ResolveString(143288297) + fday + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(row[i, 2]) + StringTable.ResolveString(143282923) + ValueConverter.StrDBSafe(row[i, 3]) + StringTable.ResolveString(143288297) + lday + StringTable.ResolveString(143288297) + ValueConverter.Dbl(row[i, 1]) + StringTable.ResolveString(143288297) + ValueConverter.Int(row[i, 0]) + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(row[i, 7]) + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(row[i, 5]) + StringTable.ResolveString(143287719));
                         sql.Append(StringTable.ResolveString(144736180));
                         string[] bonusScheduleID = row[i, 8].Split(',');
                         for (int j = 0; j < bonusScheduleID.Length; j++)
@@ -199,7 +199,7 @@ namespace EasyPay.Model.DAO.MsSql
                             if (fac == string.Empty)
                                 fac = StringTable.ResolveString(143154559);
                             else
-                                fac = StringTable.ResolveString(143288107) + ValueConverter.Str(ht[StringTable.ResolveString(144729069)]) + StringTable.ResolveString(143288107);
+                                fac = StringTable.ResolveString(143288107) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144729069)]) + StringTable.ResolveString(143288107);
 
                             string fday = ValueConverter.Str(ht[StringTable.ResolveString(144735713)]);
                             if (ValueConverter.Int(fday) == 0)
@@ -208,7 +208,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 fday = ValueConverter.Str(ValueConverter.Int(ht[StringTable.ResolveString(144735713)]));
 
                             sql.Append(StringTable.ResolveString(144735740));
-                            sql.Append(StringTable.ResolveString(143290352) + Users.CompanyID + StringTable.ResolveString(143288297) + ValueConverter.Str(ht[StringTable.ResolveString(144736223)]) + StringTable.ResolveString(143288297) + fac + StringTable.ResolveString(143282692) + ValueConverter.Str(row[i, 4]) + StringTable.ResolveString(143282923) + ValueConverter.Str(row[i, 5]) + StringTable.ResolveString(143288297) + fday + StringTable.ResolveString(143288297) + ValueConverter.Dbl(row[i, 3]) + StringTable.ResolveString(143288297) + ValueConverter.Int(row[i, 2]) + StringTable.ResolveString(143282692) + ValueConverter.Str(ht[StringTable.ResolveString(143387864)]) + StringTable.ResolveString(143287773) + ValueConverter.Str(row[i, 6]) + StringTable.ResolveString(143287719));
+                            sql.Append(StringTable.ResolveString(143290352) + Users.CompanyID + StringTable.ResolveString(143288297) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144736223)]) + StringTable.ResolveString(143288297) + fac + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(row[i, 4]) + StringTable.ResolveString(143282923) + ValueConverter.StrDBSafe(row[i, 5]) + StringTable.ResolveString(143288297) + fday + StringTable.ResolveString(143288297) + ValueConverter.Dbl(row[i, 3]) + StringTable.ResolveString(143288297) + ValueConverter.Int(row[i, 2]) + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143387864)]) + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(row[i, 6]) + StringTable.ResolveString(143287719));
                             sql.Append(StringTable.ResolveString(144735256) + ValueConverter.Int(row[i, 2]) + StringTable.ResolveString(144735474));
                         }
                         sql.Append(StringTable.ResolveString(144736146));
@@ -227,7 +227,7 @@ namespace EasyPay.Model.DAO.MsSql
                     if (fac == string.Empty)
                         fac = StringTable.ResolveString(143154559);
                     else
-                        fac = StringTable.ResolveString(143288107) + ValueConverter.Str(ht[StringTable.ResolveString(143211276)]) + StringTable.ResolveString(143288107);
+                        fac = StringTable.ResolveString(143288107) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143211276)]) + StringTable.ResolveString(143288107);
 
                     string fday = ValueConverter.Str(ht[StringTable.ResolveString(144735170)]);
                     if (ValueConverter.Int(fday) == 0)
@@ -242,7 +242,7 @@ namespace EasyPay.Model.DAO.MsSql
                         lday = ValueConverter.Str(ValueConverter.Int(ht[StringTable.ResolveString(143211045)]));
 
                     sql.Append(StringTable.ResolveString(144732322));
-                    sql.Append(StringTable.ResolveString(143290352) + Users.CompanyID + StringTable.ResolveString(143288297) + ValueConverter.Str(ht[StringTable.ResolveString(144736223)]) + StringTable.ResolveString(143288297) + fac + StringTable.ResolveString(143288297) + fday + StringTable.ResolveString(143282692) + ValueConverter.Str(ht[StringTable.ResolveString(144735199)]) + StringTable.ResolveString(143282923) + ValueConverter.Str(ht[StringTable.ResolveString(144735144)]) + StringTable.ResolveString(143288297) + lday + StringTable.ResolveString(143288297) + ValueConverter.Dbl(ht[StringTable.ResolveString(144735111)]) + StringTable.ResolveString(143288297) + ValueConverter.Int(ht[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(143282692) + ValueConverter.Str(ht[StringTable.ResolveString(143139709)]) + StringTable.ResolveString(143287773) + ValueConverter.Str(ht[StringTable.ResolveString(144735134)]) + StringTable.ResolveString(143287719));
+                    sql.Append(StringTable.ResolveString(143290352) + Users.CompanyID + StringTable.ResolveString(143288297) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144736223)]) + StringTable.ResolveString(143288297) + fac + StringTable.ResolveString(143288297) + fday + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144735199)]) + StringTable.ResolveString(143282923) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144735144)]) + StringTable.ResolveString(143288297) + lday + StringTable.ResolveString(143288297) + ValueConverter.Dbl(ht[StringTable.ResolveString(144735111)]) + StringTable.ResolveString(143288297) + ValueConverter.Int(ht[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143139709)]) + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144735134)]) + StringTable.ResolveString(143287719));
 
                     HybridDictionary parameters = new HybridDictionary();
                     parameters[StringTable.ResolveString(144591068)] = sql.ToString();
@@ -296,7 +296,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (fac == string.Empty)
                     fac = StringTable.ResolveString(143154559);
                 else
-                    fac = StringTable.ResolveString(143288107) + ValueConverter.Str(ht[StringTable.ResolveString(143211276)]) + StringTable.ResolveString(143288107);
+                    fac = StringTable.ResolveString(143288107) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143211276)]) + StringTable.ResolveString(143288107);
                 string fday = ValueConverter.Str(ht[StringTable.ResolveString(144735170)]);
                 if (ValueConverter.Int(fday) == 0)
                     fday = StringTable.ResolveString(143154559);
@@ -307,7 +307,7 @@ namespace EasyPay.Model.DAO.MsSql
                     lday = StringTable.ResolveString(143154559);
                 else
                     lday = ValueConverter.Str(ValueConverter.Int(ht[StringTable.ResolveString(143211045)]));
-                sql.Append(StringTable.ResolveString(144734226) + Users.CompanyID + StringTable.ResolveString(144734409) + ValueConverter.Str(ht[StringTable.ResolveString(144736223)]) + StringTable.ResolveString(144734368) + fac + StringTable.ResolveString(144734392) + fday + StringTable.ResolveString(144734353) + ValueConverter.Str(ht[StringTable.ResolveString(144735199)]) + StringTable.ResolveString(144721775) + ValueConverter.Str(ht[StringTable.ResolveString(144735144)]) + StringTable.ResolveString(144721734) + lday + StringTable.ResolveString(144721698) + ValueConverter.Dbl(ht[StringTable.ResolveString(144735111)]) + StringTable.ResolveString(143666499) + ValueConverter.Int(ht[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(144721666) + ValueConverter.Str(ht[StringTable.ResolveString(143139709)]) + StringTable.ResolveString(144721889) + ValueConverter.Str(ht[StringTable.ResolveString(144735134)]) + StringTable.ResolveString(143288107));
+                sql.Append(StringTable.ResolveString(144734226) + Users.CompanyID + StringTable.ResolveString(144734409) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144736223)]) + StringTable.ResolveString(144734368) + fac + StringTable.ResolveString(144734392) + fday + StringTable.ResolveString(144734353) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144735199)]) + StringTable.ResolveString(144721775) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144735144)]) + StringTable.ResolveString(144721734) + lday + StringTable.ResolveString(144721698) + ValueConverter.Dbl(ht[StringTable.ResolveString(144735111)]) + StringTable.ResolveString(143666499) + ValueConverter.Int(ht[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(144721666) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143139709)]) + StringTable.ResolveString(144721889) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144735134)]) + StringTable.ResolveString(143288107));
                 sql.Append(StringTable.ResolveString(144721863) + ValueConverter.Int(ht[StringTable.ResolveString(144730645)]));
             }
             else if (ValueConverter.Str(ht[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144721826))
