@@ -87,6 +87,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sql += " AND BaseMonthID = " + SalaryData.BaseMonthID;
                     sql += " AND DisplayMonthID = " + SalaryData.DisplayMonthID;
                     sql += " AND EmpNo = '" + EscapeSql(Convert.ToString(SalaryData.EmpQuery)) + "'";
+                    return mbk.UpdateDB(sql, out e);
                 } 
                 else if (ValueConverter.Str(h["DAODataProc"]) == "NonPayrollHeadSave")
                 {
@@ -223,10 +224,12 @@ namespace EasyPay.Model.DAO.MsSql
                     sql += " AND CompanyID = " + Users.CompanyID;
                     sql += " )";
 
-                    sql += " INSERT INTO tblSupplementaryTransaction (CompanyID, Amount, PaymentId)";
+                    sql += " INSERT INTO tblSupplementaryTransaction (CompanyID, Amount, PaymentId, VouchorType, CalculationDate)";
                     sql += " VALUES('" + Users.CompanyID;
                     sql += "', '" + ValueConverter.Dbl(h["IndividualAmount"]);
                     sql += "', '" + ValueConverter.Int(h["nmzPaymentID"]);
+                    sql += "', '" + EscapeSql(ValueConverter.Str(h["fvVouchorType"]));
+                    sql += "', '" + EscapeSql(ValueConverter.Str(h["dtpCalculationDate"]));
                     sql += "');";
                     return sql;
                 }
