@@ -171,7 +171,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     if (ValueConverter.Int(hPenMaster["isPosted"]) == 1)
                     {
-                        strQuery = "delete from " + ValueConverter.Int(hPenMaster["id"]) + " where headName='" + SqlText(ValueConverter.Str(hPenMaster["headName"])) + "' and companyId= " + Users.CompanyID + "";
+                        strQuery = "delete from tms_m_salaryprocess_heads_selection where headName='" + SqlText(ValueConverter.Str(hPenMaster["headName"])) + "' and companyId= " + Users.CompanyID + "";
                     }
                     strQuery += " Update tms_m_salaryprocess_heads_selection set sequence='" + SqlText(ValueConverter.Str(hPenMaster["sequence"])) + "' ";
                     strQuery += " where headId=" + ValueConverter.Int(hPenMaster["isPosted"]) + " and companyId=" + ValueConverter.Int(hPenMaster["id"]);
@@ -195,7 +195,7 @@ namespace EasyPay.Model.DAO.MsSql
                     // rewritten with head, sequence and operations.
                     if (ValueConverter.Bool(hPenMaster["check"]))
                     {
-                        strQuery = "delete from " + ValueConverter.Int(hPenMaster["salaryHeadId"]) + " where headName='" + SqlText(ValueConverter.Str(hPenMaster["tableName"])) + "' and companyId= " + Users.CompanyID + "";
+                        strQuery = "delete from tms_m_salaryprocess_heads_selection where headName='" + SqlText(ValueConverter.Str(hPenMaster["tableName"])) + "' and companyId= " + Users.CompanyID + "";
                         strQuery += "; Update tms_m_salaryprocess_heads_selection set companyId=" + Users.CompanyID + ",headId=" + ValueConverter.Int(hPenMaster["salaryHeadId"]) + ",sequence='" + SqlText(ValueConverter.Str(hPenMaster["tableName"])) + "',";
                         strQuery += "operations='" + SqlText(ValueConverter.Str(hPenMaster["sortedArray"])) + "' where id=" + ValueConverter.Int(hPenMaster["check"]) + "";
                     }
@@ -206,7 +206,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     else
                     {
-                        strQuery = "delete from " + ValueConverter.Int(hPenMaster["salaryHeadId"]) + " where headName='" + SqlText(ValueConverter.Str(hPenMaster["tableName"])) + "' and companyId= " + Users.CompanyID + "";
+                        strQuery = "delete from tms_m_salaryprocess_heads_selection where headName='" + SqlText(ValueConverter.Str(hPenMaster["tableName"])) + "' and companyId= " + Users.CompanyID + "";
                         strQuery += "; Update tms_m_salaryprocess_heads_selection set companyId=" + Users.CompanyID + ",headId=" + ValueConverter.Int(hPenMaster["salaryHeadId"]) + ",sequence='" + SqlText(ValueConverter.Str(hPenMaster["tableName"])) + "',";
                         strQuery += "operations='" + SqlText(ValueConverter.Str(hPenMaster["sortedArray"])) + "' where id=" + ValueConverter.Int(hPenMaster["check"]) + "";
                     }
