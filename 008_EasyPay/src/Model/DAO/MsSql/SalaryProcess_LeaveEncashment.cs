@@ -206,6 +206,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(mData[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144706176))
                 {
                     sbSql.Append(" update SalaryProcessLog set LogTime='" + SalaryData.CalculationDate + "', " + " LastSalaryPaymentID=" + SalaryData.SalaryPaymentID + ", BaseMonthAtProcess=" + SalaryData.BaseMonthID + ", ForMonthAtProcess=" + SalaryData.DisplayMonthID + ", DisabledEmployeeIdStr='" + SalaryData.EmpQuery + StringTable.ResolveString(144705593));
+                    return this.mbm.UpdateDB(sbSql.ToString(), out strError);
                 }
             }
 
