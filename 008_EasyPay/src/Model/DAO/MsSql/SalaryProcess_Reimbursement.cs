@@ -64,26 +64,28 @@ namespace EasyPay.Model.DAO.MsSql
                         for (int row = 0; row < array.GetLength(0); row++)
                         {
                             string AccountID = string.Empty;
-                            AccountID = array[row, 0];
+                            AccountID = ValueConverter.StrDBSafe(array[row, 0]);
                             string EmpID = StringTable.jj(143289167);
 
                             for (int  col = 2; col < array.GetLength(1) ; col++)
                             {
                                 if (array[row, col] != null)
                                 {
-                                    sbQuery.Append(StringTable.jj(144794240) + ValueConverter.Dbl(array[row, col].Split('|').GetValue(1)) + StringTable.jj(144793930) + Users.CompanyID + StringTable.jj(144094488) + ValueConverter.Int(array[row, 1]) + StringTable.jj(143159978) + AccountID + StringTable.jj(144793878) + EmpID + StringTable.jj(144534461) + ValueConverter.Str(array[row, col].Split('|').GetValue(0)) + StringTable.jj(145315715));
+                                    sbQuery.Append(StringTable.jj(144794240) + ValueConverter.Dbl(array[row, col].Split('|').GetValue(1)) + StringTable.jj(144793930) + Users.CompanyID + StringTable.jj(144094488) + ValueConverter.Int(array[row, 1]) + StringTable.jj(143159978) + AccountID + StringTable.jj(144793878) + EmpID + StringTable.jj(144534461) + ValueConverter.StrDBSafe(array[row, col].Split('|').GetValue(0)) + StringTable.jj(145315715));
                                     sbQuery.Append(StringTable.jj(144535401) + SalaryData.BaseMonthID);
                                     sbQuery.Append(StringTable.jj(144651371));
 
-                                    sbQuery.Append(StringTable.jj(144794091) + Users.CompanyID + StringTable.jj(143288297) + SalaryData.BaseMonthID + StringTable.jj(143288297) + ValueConverter.Str(array[row, col].Split('|').GetValue(0)) + StringTable.jj(143288297) + AccountID + StringTable.jj(143288297) + ValueConverter.Dbl(array[row, col].Split('|').GetValue(1)) + StringTable.jj(144793605) + EmpID + StringTable.jj(143288297) + ValueConverter.Int(array[row, 1]) + StringTable.jj(144793621) + SalaryData.BaseMonthID + StringTable.jj(144659101) + Users.CompanyID + StringTable.jj(144797555) + SalaryData.BaseMonthID + StringTable.jj(144659101) + Users.CompanyID + StringTable.jj(143290113));
-                                    sbQuery.Append(StringTable.jj(144797464) + Users.CompanyID + StringTable.jj(144704975) + ValueConverter.Str(array[row, col].Split('|').GetValue(0)) + StringTable.jj(143142210));
+                                    sbQuery.Append(StringTable.jj(144794091) + Users.CompanyID + StringTable.jj(143288297) + SalaryData.BaseMonthID + StringTable.jj(143288297) + ValueConverter.StrDBSafe(array[row, col].Split('|').GetValue(0)) + StringTable.jj(143288297) + AccountID + StringTable.jj(143288297) + ValueConverter.Dbl(array[row, col].Split('|').GetValue(1)) + StringTable.jj(144793605) + EmpID + StringTable.jj(143288297) + ValueConverter.Int(array[row, 1]) + StringTable.jj(144793621) + SalaryData.BaseMonthID + StringTable.jj(144659101) + Users.CompanyID + StringTable.jj(144797555) + SalaryData.BaseMonthID + StringTable.jj(144659101) + Users.CompanyID + StringTable.jj(143290113));
+                                    sbQuery.Append(StringTable.jj(144797464) + Users.CompanyID + StringTable.jj(144704975) + ValueConverter.StrDBSafe(array[row, col].Split('|').GetValue(0)) + StringTable.jj(143142210));
                                 }
                             }
 
                             if (sbQuery.ToString() != string.Empty && row % 50 == 0)
                             {
-                                dt.UpdateDB(sbQuery.ToString(), out str);
+                                int result = dt.UpdateDB(sbQuery.ToString(), out str);
                                 sbQuery.Length = 0;
+                                if (!string.IsNullOrEmpty(str))
+                                    return result;
                             }
                         }
                     }
@@ -105,6 +107,7 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(param[StringTable.jj(143289925)]) == StringTable.jj(144706176))
                 {
                     sbQuery.Append(StringTable.jj(144797620) + SalaryData.CalculationDate + StringTable.jj(144706015) + SalaryData.SalaryPaymentID + StringTable.jj(144528316) + SalaryData.BaseMonthID + StringTable.jj(144527720) + SalaryData.DisplayMonthID + StringTable.jj(144797425) + SalaryData.EmpQuery + StringTable.jj(144705593));
+                    return dt.UpdateDB(sbQuery.ToString(), out str);
                 }
             }
             return 0;
