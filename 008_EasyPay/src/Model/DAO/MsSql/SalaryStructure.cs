@@ -194,7 +194,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         if (ValueConverter.Bool(objParam[StringTable.jj(144831439)]))
                         {
-                            strFilter = StringTable.jj(142933172) + ValueConverter.Str(objParam[StringTable.jj(143311421)]) + StringTable.jj(143290360);
+                            strFilter = StringTable.jj(142933172) + ValueConverter.StrDBSafe(objParam[StringTable.jj(143311421)]) + StringTable.jj(143290360);
                             if (ValueConverter.Bool(objParam[StringTable.jj(144831449)]))
                             {
                                 strJoin = StringTable.jj(144831518) + Users.CompanyID + StringTable.jj(144831632);
@@ -207,7 +207,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     if (ValueConverter.Bool(objParam[StringTable.jj(144831492)]) && ValueConverter.Bool(objParam[StringTable.jj(144831439)]))
                     {
-                        strFilter = strFilter + StringTable.jj(142933172) + ValueConverter.Str(objParam[StringTable.jj(143311421)]) + StringTable.jj(143290360);
+                        strFilter = strFilter + StringTable.jj(142933172) + ValueConverter.StrDBSafe(objParam[StringTable.jj(143311421)]) + StringTable.jj(143290360);
                     }
                     string strTable = StringTable.jj(144831375) + Users.CompanyID + StringTable.jj(144830741);
                     strQuery = strQuery + StringTable.jj(144830709) + strJoin + strTable + StringTable.jj(144834370) + Users.CompanyID + strFilter + StringTable.jj(144834542);
@@ -819,7 +819,7 @@ namespace EasyPay.Model.DAO.MsSql
                         strQuery += strDetailQuery;
                     }
                     objMSDataTier.UpdateDB(strQuery, out strMessage);
-                    strQuery = strQuery + StringTable.jj(144811984) + strColumnValues + StringTable.jj(144811961) + ValueConverter.Int(drSalary[StringTable.jj(144811624)]);
+                    strQuery = StringTable.jj(144811984) + strColumnValues + StringTable.jj(144811961) + ValueConverter.Int(drSalary[StringTable.jj(144811624)]);
                 }
                 else if (ValueConverter.Str(objParam[StringTable.jj(143289925)]) == StringTable.jj(144811586))
                 {
