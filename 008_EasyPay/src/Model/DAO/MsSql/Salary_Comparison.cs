@@ -68,10 +68,10 @@ namespace EasyPay.Model.DAO.MsSql
                     string cond = string.Empty;
                     if (ValueConverter.Str(p_obj[StringTable.ResolveString(144947493)]).ToLower() == StringTable.ResolveString(144947511))
                     {
-                        cond = StringTable.ResolveString(144954873) + ValueConverter.Str(p_obj[StringTable.ResolveString(143181338)]) + StringTable.ResolveString(143288107);
+                        cond = StringTable.ResolveString(144954873) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(143181338)]) + StringTable.ResolveString(143288107);
                     }
 
-                    SQL = StringTable.ResolveString(144081738) + ValueConverter.Str(p_obj[StringTable.ResolveString(144947493)]) + StringTable.ResolveString(143274813) + cond + StringTable.ResolveString(143142616) + Users.CompanyID + StringTable.ResolveString(143290841);
+                    SQL = StringTable.ResolveString(144081738) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144947493)]) + StringTable.ResolveString(143274813) + cond + StringTable.ResolveString(143142616) + Users.CompanyID + StringTable.ResolveString(143290841);
                     return mbf.ExecuteDataTable(SQL, out disErrMsg);
                 }
 
@@ -366,7 +366,7 @@ namespace EasyPay.Model.DAO.MsSql
                         strDis = StringTable.ResolveString(144933769);
                         dis = StringTable.ResolveString(144933784) + StringTable.ResolveString(144658999) + ValueConverter.Int(p_obj[StringTable.ResolveString(144506018)]) + StringTable.ResolveString(143286483) + ValueConverter.Int(p_obj[StringTable.ResolveString(144506034)]);
                         if (ValueConverter.Str(p_obj[StringTable.ResolveString(144841367)]) != string.Empty)
-                            dis = dis + StringTable.ResolveString(145402544) + ValueConverter.Str(p_obj[StringTable.ResolveString(144841367)]) + StringTable.ResolveString(143290113);
+                            dis = dis + StringTable.ResolveString(145402544) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144841367)]) + StringTable.ResolveString(143290113);
                         if (ValueConverter.Str(p_obj[StringTable.ResolveString(143278046)]) != string.Empty)
                             dis = dis + StringTable.ResolveString(144898684) + strgrandTotalName + StringTable.ResolveString(143290113);
 
@@ -387,7 +387,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     if (ValueConverter.Str(p_obj[StringTable.ResolveString(144841367)]) != string.Empty && ValueConverter.Str(p_obj[StringTable.ResolveString(144841367)]) != StringTable.ResolveString(143288186))
                     {
-                        disDept = disDept + StringTable.ResolveString(145402544) + ValueConverter.Str(p_obj[StringTable.ResolveString(144841367)]) + StringTable.ResolveString(143290113);
+                        disDept = disDept + StringTable.ResolveString(145402544) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144841367)]) + StringTable.ResolveString(143290113);
                     }
 
                     string personal = ValueConverter.Str(p_obj[StringTable.ResolveString(143278046)]);
@@ -431,7 +431,7 @@ namespace EasyPay.Model.DAO.MsSql
                             annunPage += StringTable.ResolveString(144884846);
                         }
                         else
-                            annunPage = annunPage + StringTable.ResolveString(145466763) + ValueConverter.Str(p_obj[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143290113);
+                            annunPage = annunPage + StringTable.ResolveString(145466763) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143290113);
                     }
                     else
                         annunPage += StringTable.ResolveString(144884795);
@@ -497,18 +497,18 @@ namespace EasyPay.Model.DAO.MsSql
                     if (p_obj.Contains(StringTable.ResolveString(144936629))) SQL = SQL + StringTable.ResolveString(144936578) + ValueConverter.Int(p_obj[StringTable.ResolveString(144936629)]);
                     if (p_obj.Contains(StringTable.ResolveString(143408467))) SQL = SQL + StringTable.ResolveString(144936294) + ValueConverter.Int(p_obj[StringTable.ResolveString(143408467)]);
 
-                    if (p_obj.Contains(StringTable.ResolveString(144936307))) SQL = SQL + StringTable.ResolveString(144936268) + ValueConverter.Str(p_obj[StringTable.ResolveString(144936307)]) + StringTable.ResolveString(143288107);
-                    if (p_obj.Contains(StringTable.ResolveString(144936231))) SQL = SQL + StringTable.ResolveString(144936232) + ValueConverter.Str(p_obj[StringTable.ResolveString(144936231)]) + StringTable.ResolveString(143274813);
-                    if (p_obj.Contains(StringTable.ResolveString(144904727))) SQL = SQL + StringTable.ResolveString(144936251) + ValueConverter.Str(p_obj[StringTable.ResolveString(144904727)]) + StringTable.ResolveString(143274813);
+                    if (p_obj.Contains(StringTable.ResolveString(144936307))) SQL = SQL + StringTable.ResolveString(144936268) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144936307)]) + StringTable.ResolveString(143288107);
+                    if (p_obj.Contains(StringTable.ResolveString(144936231))) SQL = SQL + StringTable.ResolveString(144936232) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144936231)]) + StringTable.ResolveString(143274813);
+                    if (p_obj.Contains(StringTable.ResolveString(144904727))) SQL = SQL + StringTable.ResolveString(144936251) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144904727)]) + StringTable.ResolveString(143274813);
 
                     SQL = SQL + StringTable.ResolveString(144858984) + ValueConverter.Int(p_obj[StringTable.ResolveString(143181333)]) + StringTable.ResolveString(143290841);
                     return mbf.UpdateDB(SQL, out disErrMsg);
                 }
                 else if (ValueConverter.Str(p_obj[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144936221) || ValueConverter.Str(p_obj[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144936428))
                 {
-                    SQL = StringTable.ResolveString(144936398) + Users.CompanyID + StringTable.ResolveString(143282692) + ValueConverter.Str(p_obj[StringTable.ResolveString(144947493)])
-                        + StringTable.ResolveString(143287773) + ValueConverter.Str(p_obj[StringTable.ResolveString(144081442)]) + StringTable.ResolveString(143287773)
-                        + ValueConverter.Str(p_obj[StringTable.ResolveString(143181338)]) + StringTable.ResolveString(143287719);
+                    SQL = StringTable.ResolveString(144936398) + Users.CompanyID + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144947493)])
+                        + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144081442)]) + StringTable.ResolveString(143287773)
+                        + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(143181338)]) + StringTable.ResolveString(143287719);
                     return mbf.UpdateDB(SQL, out disErrMsg);
                 }
             }
@@ -526,7 +526,7 @@ namespace EasyPay.Model.DAO.MsSql
                 System.Collections.Specialized.HybridDictionary p_obj = (System.Collections.Specialized.HybridDictionary)obj;
                 if (ValueConverter.Str(p_obj[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144936041))
                 {
-                    SQL = StringTable.ResolveString(144936010) + ValueConverter.Str(p_obj[StringTable.ResolveString(144081442)]) + StringTable.ResolveString(144935998) + ValueConverter.Int(p_obj[StringTable.ResolveString(144954479)]);
+                    SQL = StringTable.ResolveString(144936010) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144081442)]) + StringTable.ResolveString(144935998) + ValueConverter.Int(p_obj[StringTable.ResolveString(144954479)]);
                     return mbf.UpdateDB(SQL, out disErrMsg);
                 }
             }
@@ -564,25 +564,25 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     SQL = StringTable.ResolveString(144936066) + Users.CompanyID;
                     if (ValueConverter.Str(p_obj[StringTable.ResolveString(144935515)]) != string.Empty)
-                        SQL = SQL + StringTable.ResolveString(144935479) + ValueConverter.Str(p_obj[StringTable.ResolveString(144935515)]) + StringTable.ResolveString(143290113);
+                        SQL = SQL + StringTable.ResolveString(144935479) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144935515)]) + StringTable.ResolveString(143290113);
                     SQL += StringTable.ResolveString(144935650);
                     SQL += StringTable.ResolveString(144935635);
 
                     SQL = SQL + StringTable.ResolveString(144935605) + Users.CompanyID
                         + StringTable.ResolveString(145402348) + ValueConverter.Int(p_obj[StringTable.ResolveString(144935271)]) + StringTable.ResolveString(143286483) + ValueConverter.Int(p_obj[StringTable.ResolveString(144935274)]) +
-                        StringTable.ResolveString(144233094) + ValueConverter.Str(p_obj[StringTable.ResolveString(142938419)]).ToLower() + StringTable.ResolveString(143290841);
+                        StringTable.ResolveString(144233094) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(142938419)]).ToLower() + StringTable.ResolveString(143290841);
 
                     SQL = SQL + StringTable.ResolveString(144935289) + Users.CompanyID + StringTable.ResolveString(145402348) +
                         ValueConverter.Int(p_obj[StringTable.ResolveString(144935271)]) + StringTable.ResolveString(143286483) + ValueConverter.Int(p_obj[StringTable.ResolveString(144935274)]);
 
                     if (ValueConverter.Str(p_obj[StringTable.ResolveString(144904727)]) != string.Empty)
-                        SQL = SQL + StringTable.ResolveString(145402544) + ValueConverter.Str(p_obj[StringTable.ResolveString(144904727)]) + StringTable.ResolveString(143290360);
+                        SQL = SQL + StringTable.ResolveString(145402544) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144904727)]) + StringTable.ResolveString(143290360);
 
                     if (ValueConverter.Str(p_obj[StringTable.ResolveString(144164808)]) != string.Empty)
-                        SQL = SQL + StringTable.ResolveString(144934961) + ValueConverter.Str(p_obj[StringTable.ResolveString(144164808)]) + StringTable.ResolveString(143332002);
+                        SQL = SQL + StringTable.ResolveString(144934961) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144164808)]) + StringTable.ResolveString(143332002);
 
                     SQL = SQL + StringTable.ResolveString(144934935) + Users.CompanyID;
-                    SQL = SQL + StringTable.ResolveString(144934961) + ValueConverter.Str(p_obj[StringTable.ResolveString(144164808)]) + StringTable.ResolveString(143332002);
+                    SQL = SQL + StringTable.ResolveString(144934961) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144164808)]) + StringTable.ResolveString(143332002);
 
                     SQL = SQL + StringTable.ResolveString(144938629) + ValueConverter.Int(p_obj[StringTable.ResolveString(143181333)]);
                     SQL = SQL + StringTable.ResolveString(144938365) + Users.CompanyID + StringTable.ResolveString(144852025);
