@@ -322,7 +322,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if ((Enums.CRUDMode)dicParm["CRUDMODE"] == Enums.CRUDMode.Update)
                 {
-                    SQL = "Select nSchResTypeId from Sch2 where CompanyID=" + Users.CompanyID + " and sSchResType='" + SqlLiteral.Escape(ValueConverter.Str(dicParm["SSCHRESTYPE"])) + "' and nSchResTypeId!=" + ValueConverter.Int(dicParm[StringTable.ResolveString(144802076)]) + "," + Users.LoginEmployeeId;
+                    SQL = "Select nSchResTypeId from Sch2 where CompanyID=" + Users.CompanyID + " and sSchResType='" + SqlLiteral.Escape(ValueConverter.Str(dicParm["SSCHRESTYPE"])) + StringTable.ResolveString(143309493) + Users.LoginEmployeeId + " and nSchResTypeId!=" + ValueConverter.Int(dicParm[StringTable.ResolveString(144802076)]);
                 }
                 return p_objSchedulerResourceType.checkloginexist(SQL, out errorMessage);
             }
