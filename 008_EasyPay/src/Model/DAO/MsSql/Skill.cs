@@ -63,7 +63,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     string sql = string.Empty;
                     sql = @"insert into Skill (CompanyID,SkillGroupCode,SkillName,SkillRemarks)
-                        Values('" + Users.CompanyID + "','" + ValueConverter.Int(htObj[Cons.cboSkillGroup]) + "','" + ValueConverter.StrDBSafe(htObj[Cons.cboSkill]) + "','" + ValueConverter.StrDBSafe(htObj[Cons.cboSkillRemarks]) + "')";
+                        Values('" + Users.CompanyID + "','" + ValueConverter.Int(htObj[Cons.cboSkillGroup]) + "','" + ValueConverter.StrDBSafe(htObj[Cons.cboSkill]) + "','" + ValueConverter.StrDBSafe(htObj[Cons.cboSkillRemarks]) + "'); select cast(SCOPE_IDENTITY() as int)";
                     retval = ValueConverter.Int(dataTier.GetExecuteScalar(sql, out errmsg));
                 }
             }
