@@ -127,8 +127,8 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(objHash[DataLayerConstants.SelectCommandType]) == DataLayerConstants.Insert)
                 {
                     int intPayID = ValueConverter.Int(objHash[DataLayerConstants.PayID]);
-                    strInsertCommand.Append("Delete from tblPayMaster where Cmpid = " + intPayID + " And Payid=" + ValueConverter.Int(objHash[DataLayerConstants.PayType]) + "; ");
-                    strInsertCommand.Append("DELETE from tblpays  where Cmpid=" + ValueConverter.Int(objHash[DataLayerConstants.PayID]) + " And Payid=" + ValueConverter.Int(objHash[DataLayerConstants.PayType]) + " ;");
+                    strInsertCommand.Append("Delete from tblPayMaster where Cmpid = " + Users.CompanyID + " And Payid=" + ValueConverter.Int(objHash[DataLayerConstants.PayType]) + "; ");
+                    strInsertCommand.Append("DELETE from tblpays  where Cmpid=" + Users.CompanyID + " And Payid=" + ValueConverter.Int(objHash[DataLayerConstants.PayType]) + " ;");
                     strInsertCommand.Append(StringTable.ResolveString(145127742));
 
                     object[,] araayCat = (object[,])objHash[DataLayerConstants.CatValueArraay];
@@ -172,11 +172,11 @@ namespace EasyPay.Model.DAO.MsSql
                 HybridDictionary objHash = (HybridDictionary)DataTransferObject;
                 if (ValueConverter.Str(objHash[DataLayerConstants.SelectCommandType]) == DataLayerConstants.Delete)
                 {
-                    strDeleteCommand.Append("Delete from tblPayMaster where Cmpid = " + ValueConverter.Int(objHash[DataLayerConstants.PayID]) +
+                    strDeleteCommand.Append("Delete from tblPayMaster where Cmpid = " + Users.CompanyID +
                         StringTable.ResolveString(145114986) + ValueConverter.Dbl(objHash[StringTable.ResolveString(145114946)]) +
                         StringTable.ResolveString(145114973) + ValueConverter.Dbl(objHash[StringTable.ResolveString(145114933)]) +
                         StringTable.ResolveString(143254392) + Users.CompanyID + "; ");
-                    strDeleteCommand.Append("DELETE from tblpays  where Cmpid=" + ValueConverter.Int(objHash[DataLayerConstants.PayID]) +
+                    strDeleteCommand.Append("DELETE from tblpays  where Cmpid=" + Users.CompanyID +
                         StringTable.ResolveString(145114986) + ValueConverter.Dbl(objHash[StringTable.ResolveString(145114946)]) +
                         StringTable.ResolveString(145114973) + ValueConverter.Dbl(objHash[StringTable.ResolveString(145114933)]) +
                         StringTable.ResolveString(143254392) + Users.CompanyID + " ;");
