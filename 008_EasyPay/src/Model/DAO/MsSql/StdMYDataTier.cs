@@ -197,7 +197,7 @@ namespace EasyPay.Model.DAO.MsSql
 
 					if (!ValueConverter.IsEmpty(hdsData[Constants.Parameters.strDate]))
 					{
-						strTemp = StringTable.ResolveString(143798718) + ValueConverter.Str(hdsData[Constants.Parameters.strDate]) + StringTable.ResolveString(143554301);
+						strTemp = StringTable.ResolveString(143798718) + ValueConverter.StrDBSafe(hdsData[Constants.Parameters.strDate]) + StringTable.ResolveString(143554301);
 					}
 					else
 					{
@@ -231,11 +231,11 @@ namespace EasyPay.Model.DAO.MsSql
 					strOut = string.Concat(QueryConstants.SQLInsGratuityCommon, Users.CompanyID, "," + Environment.NewLine,
 										ValueConverter.Int(hdsData[Constants.Parameters.intUserID]) + "," + Environment.NewLine,
 										ValueConverter.Int(hdsData[Constants.Parameters.intEntityID]) + "," + Environment.NewLine,
-										ValueConverter.Str(hdsData[Constants.Parameters.strDescription]) + "," + Environment.NewLine,
-										ValueConverter.Str(hdsData[Constants.Parameters.strCode]) + "," + Environment.NewLine,
+										"'" + ValueConverter.StrDBSafe(hdsData[Constants.Parameters.strDescription]) + "'," + Environment.NewLine,
+										"'" + ValueConverter.StrDBSafe(hdsData[Constants.Parameters.strCode]) + "'," + Environment.NewLine,
 										ValueConverter.Dbl(hdsData[Constants.Parameters.dblTotal]) + "," + Environment.NewLine,
-										ValueConverter.Str(hdsData[Constants.Parameters.strDateFrom]) + "," + Environment.NewLine,
-										ValueConverter.Str(hdsData[Constants.Parameters.strDateTo]) + "," + Environment.NewLine,
+										"'" + ValueConverter.StrDBSafe(hdsData[Constants.Parameters.strDateFrom]) + "'," + Environment.NewLine,
+										"'" + ValueConverter.StrDBSafe(hdsData[Constants.Parameters.strDateTo]) + "'," + Environment.NewLine,
 										ValueConverter.Int(hdsData[Constants.Parameters.intYear]) +
 										")" + Environment.NewLine);
 					strOut = strOut + QueryConstants.SelectLastInsertID;
@@ -371,13 +371,13 @@ namespace EasyPay.Model.DAO.MsSql
 				}
 				else if (ValueConverter.Str(hdsData[Constants.Parameters.strAction]) == Constants.DataAction.InsertBasicValue)
 				{
-					strSQL = string.Concat(StringTable.ResolveString(143801116), ValueConverter.Str(hdsData[Constants.Parameters.strDescription]),
+					strSQL = string.Concat(StringTable.ResolveString(143801116), ValueConverter.StrDBSafe(hdsData[Constants.Parameters.strDescription]),
 											StringTable.ResolveString(143801269), ValueConverter.Int(hdsData[Constants.Parameters.intEntityID]),
 											" and CompanyID=", Users.CompanyID);
 
 					strSQL = string.Concat(strSQL, StringTable.ResolveString(143801236), ValueConverter.Int(hdsData[Constants.Parameters.intEntityID]),
 											StringTable.ResolveString(143331851), Users.CompanyID,
-											StringTable.ResolveString(143213030), ValueConverter.Str(hdsData[Constants.Parameters.strDescription]),
+											StringTable.ResolveString(143213030), ValueConverter.StrDBSafe(hdsData[Constants.Parameters.strDescription]),
 											StringTable.ResolveString(143331851), ValueConverter.Dbl(hdsData[Constants.Parameters.dblAmount]),
 											StringTable.ResolveString(143290113));
 					return objMSDataTier.UpdateDB(strSQL, out strErrMsg);
@@ -510,16 +510,17 @@ namespace EasyPay.Model.DAO.MsSql
 				{
 					strSQL = @"SELECT Em.EmployeeNo, Em.DisplayName, Em.LastLOCID, Em.IPAddress as EmployeeIP, Em.LOCIPAddress as LOCationIP, Em.LastDateStamp, Em.LOCPort, Lo.LOCName
                             FROM Employee as Em INNER JOIN PayLOCation as Lo ON Em.LastLOCID=Lo.ID
-                            ORDER BY Em.EmployeeNo ";
+                            ";
 					if (ValueConverter.Int(hdsData[StringTable.ResolveString(143787771)]) != 0)
 					{
-						strSQL = string.Concat(strSQL, " and CompanyID=", ValueConverter.Int(hdsData[StringTable.ResolveString(143787771)]));
+						strSQL = string.Concat(strSQL, " where CompanyID=", ValueConverter.Int(hdsData[StringTable.ResolveString(143787771)]));
 					}
+					strSQL = strSQL + " ORDER BY Em.EmployeeNo ";
 					return objMSDataTier.ExecuteDataTable(strSQL, out strErrMsg);
 				}
 				else if (ValueConverter.Str(hdsData[Constants.Parameters.strAction]) == Constants.DataAction.EmployeeFPTemplate)
 				{
-					strSQL = StringTable.ResolveString(143787739) + ValueConverter.Str(hdsData[Constants.Parameters.strEmployeeNo]) + StringTable.ResolveString(143787476);
+					strSQL = StringTable.ResolveString(143787739) + ValueConverter.StrDBSafe(hdsData[Constants.Parameters.strEmployeeNo]) + StringTable.ResolveString(143787476);
 					return objMSDataTier.ExecuteDataTable(strSQL, out strErrMsg);
 				}
 				else if (ValueConverter.Str(hdsData[Constants.Parameters.strAction]) == Constants.DataAction.EmployeeFPTempHistory)
@@ -626,10 +627,10 @@ namespace EasyPay.Model.DAO.MsSql
 							{
 								strSQL = string.Concat(strSQL, StringTable.ResolveString(143788828), ValueConverter.StrDBSafe(arSITE_LOC[ii]),
 													StringTable.ResolveString(143287773), ValueConverter.StrDBSafe(hdsData[Constants.Parameters.strIPModel]),
-													StringTable.ResolveString(143287773), arKey[kk],
+													StringTable.ResolveString(143287773), ValueConverter.StrDBSafe(arKey[kk]),
 													StringTable.ResolveString(143287773), System.DateTime.Now.ToString(Constants.DateFormat.DisplayDateTimeSecond),
 													StringTable.ResolveString(143282923), Users.UserID,
-													StringTable.ResolveString(143788621), arValue[jj], StringTable.ResolveString(143290113));
+													StringTable.ResolveString(143788621), ValueConverter.StrDBSafe(arValue[jj]), StringTable.ResolveString(143290113));
 							}
 						}
 					}
