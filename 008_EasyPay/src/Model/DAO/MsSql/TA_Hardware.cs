@@ -109,9 +109,9 @@ namespace EasyPay.Model.DAO.MsSql
                 if(ValueConverter.Str(param["module"]) == "delete")
                 {
                 
-                // Here logid is the only and first positional argument, where the select calls put
+                // Here logid is the only argument and is passed by name, where the select calls put
                 // the company id first.
-                strSQLs = "Exec EasyTimeProHRD.dbo.TA_sp_Device " + ValueConverter.Int(param["logid"]);
+                strSQLs = "Exec EasyTimeProHRD.dbo.TA_sp_Device @in_logid = " + ValueConverter.Int(param["logid"]);
                 }
                 
 
