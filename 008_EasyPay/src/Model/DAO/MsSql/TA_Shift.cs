@@ -33,7 +33,6 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     strsql = "select * from " + ValueConverter.Str("locations") + " where LocationID in (" + ValueConverter.Int(ht["locationid"]) + ")" + ReportConstants.GetCompanyIDSql(ht) + "";
                     strsql += " ";
-                    strsql += "transaction";
                     return this.mcu.ExecuteDataSet(strsql, out errorMessage);
 
 
@@ -42,8 +41,8 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145107528))
                 {
                     strsql = string.Empty;
-                    strsql = strsql + StringTable.ResolveString(145107495) + ValueConverter.Str(ht["locationid"]) + StringTable.ResolveString(144244676) + Users.CompanyID + StringTable.ResolveString(143279983);
-                    strsql = strsql + StringTable.ResolveString(145107186) + ValueConverter.Str(ht["locationid"]) + StringTable.ResolveString(145110982) + Users.CompanyID + StringTable.ResolveString(145110964);
+                    strsql = strsql + StringTable.ResolveString(145107495) + ValueConverter.StrDBSafe(ht["locationid"]) + StringTable.ResolveString(144244676) + Users.CompanyID + StringTable.ResolveString(143279983);
+                    strsql = strsql + StringTable.ResolveString(145107186) + ValueConverter.StrDBSafe(ht["locationid"]) + StringTable.ResolveString(145110982) + Users.CompanyID + StringTable.ResolveString(145110964);
                     strsql = strsql + ValueConverter.Date(ht[StringTable.ResolveString(143263602)]).ToString(StringTable.ResolveString(143288094)) + StringTable.ResolveString(143105869);
                     strsql = strsql + ValueConverter.Date(ht[StringTable.ResolveString(143263525)]).ToString(StringTable.ResolveString(143288094)) + StringTable.ResolveString(143388122);
                     strsql = strsql + StringTable.ResolveString(145110942) + Users.CompanyID;
@@ -54,11 +53,11 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145110610))
                 {
                     strsql = string.Empty;
-                    strsql = strsql + StringTable.ResolveString(145110585) + ValueConverter.Str(ht["locationid"]) + StringTable.ResolveString(143013110);
-                    strsql = strsql + StringTable.ResolveString(145110170) + ValueConverter.Str(ht["locationid"]) + StringTable.ResolveString(145109549) + ValueConverter.Str(ht["locationid"]) + StringTable.ResolveString(145109639);
+                    strsql = strsql + StringTable.ResolveString(145110585) + ValueConverter.StrDBSafe(ht["locationid"]) + StringTable.ResolveString(143013110);
+                    strsql = strsql + StringTable.ResolveString(145110170) + ValueConverter.StrDBSafe(ht["locationid"]) + StringTable.ResolveString(145109549) + ValueConverter.StrDBSafe(ht["locationid"]) + StringTable.ResolveString(145109639);
                     strsql = strsql + ValueConverter.Date(ht[StringTable.ResolveString(143263602)]).ToString(StringTable.ResolveString(143288094)) + StringTable.ResolveString(143105869);
                     strsql = strsql + ValueConverter.Date(ht[StringTable.ResolveString(143263525)]).ToString(StringTable.ResolveString(143288094)) + StringTable.ResolveString(143388122);
-                    strsql = strsql + StringTable.ResolveString(145109322) + ValueConverter.Str(ht["locationid"]) + StringTable.ResolveString(142890277);
+                    strsql = strsql + StringTable.ResolveString(145109322) + ValueConverter.StrDBSafe(ht["locationid"]) + StringTable.ResolveString(142890277);
                     return this.mcu.ExecuteDataSet(strsql, out errorMessage);
 
 
@@ -101,11 +100,11 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     strsql = string.Empty;
                     strsql += StringTable.ResolveString(145112350);
-                    strsql = strsql + StringTable.ResolveString(145112162) + ValueConverter.Str(ht["locationid"]) + StringTable.ResolveString(142890277);
-                    strsql = strsql + StringTable.ResolveString(145111922) + ValueConverter.Str(ht["locationid"]) + StringTable.ResolveString(145111619);
-                    strsql = strsql + StringTable.ResolveString(145111612) + ValueConverter.Str(ht["locationid"]) + StringTable.ResolveString(145111372);
-                    strsql = strsql + StringTable.ResolveString(145111388) + ValueConverter.Str(ht["locationid"]) + StringTable.ResolveString(145111372);
-                    strsql = strsql + StringTable.ResolveString(145111145) + ValueConverter.Str(ht["locationid"]) + StringTable.ResolveString(145111372);
+                    strsql = strsql + StringTable.ResolveString(145112162) + ValueConverter.StrDBSafe(ht["locationid"]) + StringTable.ResolveString(142890277);
+                    strsql = strsql + StringTable.ResolveString(145111922) + ValueConverter.StrDBSafe(ht["locationid"]) + StringTable.ResolveString(145111619);
+                    strsql = strsql + StringTable.ResolveString(145111612) + ValueConverter.StrDBSafe(ht["locationid"]) + StringTable.ResolveString(145111372);
+                    strsql = strsql + StringTable.ResolveString(145111388) + ValueConverter.StrDBSafe(ht["locationid"]) + StringTable.ResolveString(145111372);
+                    strsql = strsql + StringTable.ResolveString(145111145) + ValueConverter.StrDBSafe(ht["locationid"]) + StringTable.ResolveString(145111372);
                     strsql += StringTable.ResolveString(145111230);
                     return this.mcu.ExecuteDataTable(strsql, out errorMessage);
                 }
@@ -146,7 +145,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145098168))
                 {
-                    strsql = StringTable.ResolveString(145098129) + ValueConverter.Str(ht[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143064134) + Users.CompanyID;
+                    strsql = StringTable.ResolveString(145098129) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143064134) + Users.CompanyID;
                     return this.mcu.ExecuteDataTable(strsql, out errorMessage);
                 }
                 #endregion
@@ -218,19 +217,19 @@ namespace EasyPay.Model.DAO.MsSql
                             strsql = strsql + StringTable.ResolveString(145097629) + Users.CompanyID + ")";
                         }
                         strsql = strsql + StringTable.ResolveString(145097305) + Users.CompanyID;
-                        strsql = strsql + StringTable.ResolveString(143282692) + ValueConverter.Str(ht[StringTable.ResolveString(143262103)]);
-                        strsql = strsql + StringTable.ResolveString(143287773) + ValueConverter.Str(ht[StringTable.ResolveString(143341191)]);
+                        strsql = strsql + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143262103)]);
+                        strsql = strsql + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143341191)]);
                         strsql = strsql + StringTable.ResolveString(143282923) + ValueConverter.Int(ht[StringTable.ResolveString(145097189)]);
-                        strsql = strsql + StringTable.ResolveString(143282692) + ValueConverter.Str(ht[StringTable.ResolveString(145097203)]);
-                        strsql = strsql + StringTable.ResolveString(143282923) + ValueConverter.Str(ht[StringTable.ResolveString(145097154)]);
-                        strsql = strsql + StringTable.ResolveString(143282692) + ValueConverter.Str(ht[StringTable.ResolveString(145097178)]);
-                        strsql = strsql + StringTable.ResolveString(143282923) + ValueConverter.Str(ht[StringTable.ResolveString(145097141)]);
+                        strsql = strsql + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145097203)]);
+                        strsql = strsql + StringTable.ResolveString(143282923) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145097154)]);
+                        strsql = strsql + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145097178)]);
+                        strsql = strsql + StringTable.ResolveString(143282923) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145097141)]);
                         strsql = strsql + ", " + ValueConverter.Int(ht[StringTable.ResolveString(145097101)]);
                         strsql = strsql + ", " + ValueConverter.Int(ht[StringTable.ResolveString(145096805)]);
-                        strsql = strsql + StringTable.ResolveString(143282692) + ValueConverter.Str(ht[StringTable.ResolveString(145096818)]);
-                        strsql = strsql + StringTable.ResolveString(143282923) + ValueConverter.Str(ht[StringTable.ResolveString(145096780)]);
-                        strsql = strsql + StringTable.ResolveString(143282692) + ValueConverter.Str(ht[StringTable.ResolveString(145096742)]);
-                        strsql = strsql + StringTable.ResolveString(143282923) + ValueConverter.Str(ht[StringTable.ResolveString(145096752)]);
+                        strsql = strsql + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145096818)]);
+                        strsql = strsql + StringTable.ResolveString(143282923) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145096780)]);
+                        strsql = strsql + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145096742)]);
+                        strsql = strsql + StringTable.ResolveString(143282923) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145096752)]);
                         strsql = strsql + ", " + ValueConverter.Int(ht[StringTable.ResolveString(145096714)]);
                         strsql = strsql + ", " + ValueConverter.Int(ht[StringTable.ResolveString(145096939)]);
                         strsql = strsql + ", " + ValueConverter.Int(ht[StringTable.ResolveString(145096910)]);
@@ -250,19 +249,19 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         strsql = StringTable.ResolveString(145100761);
                         strsql = strsql + StringTable.ResolveString(145100732) + Users.CompanyID;
-                        strsql = strsql + StringTable.ResolveString(145100388) + ValueConverter.Str(ht[StringTable.ResolveString(143262103)]);
-                        strsql = strsql + StringTable.ResolveString(145100401) + ValueConverter.Str(ht[StringTable.ResolveString(143341191)]);
+                        strsql = strsql + StringTable.ResolveString(145100388) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143262103)]);
+                        strsql = strsql + StringTable.ResolveString(145100401) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143341191)]);
                         strsql = strsql + StringTable.ResolveString(145100364) + ValueConverter.Int(ht[StringTable.ResolveString(145097189)]);
-                        strsql = strsql + StringTable.ResolveString(145100332) + ValueConverter.Str(ht[StringTable.ResolveString(145097203)]);
-                        strsql = strsql + StringTable.ResolveString(145100347) + ValueConverter.Str(ht[StringTable.ResolveString(145097154)]);
-                        strsql = strsql + StringTable.ResolveString(145100313) + ValueConverter.Str(ht[StringTable.ResolveString(145097178)]);
-                        strsql = strsql + StringTable.ResolveString(145100532) + ValueConverter.Str(ht[StringTable.ResolveString(145097141)]);
+                        strsql = strsql + StringTable.ResolveString(145100332) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145097203)]);
+                        strsql = strsql + StringTable.ResolveString(145100347) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145097154)]);
+                        strsql = strsql + StringTable.ResolveString(145100313) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145097178)]);
+                        strsql = strsql + StringTable.ResolveString(145100532) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145097141)]);
                         strsql = strsql + StringTable.ResolveString(145100490) + ValueConverter.Int(ht[StringTable.ResolveString(145097101)]);
                         strsql = strsql + StringTable.ResolveString(145100460) + ValueConverter.Int(ht[StringTable.ResolveString(145096805)]);
-                        strsql = strsql + StringTable.ResolveString(145100428) + ValueConverter.Str(ht[StringTable.ResolveString(145096818)]);
-                        strsql = strsql + StringTable.ResolveString(145100442) + ValueConverter.Str(ht[StringTable.ResolveString(145096780)]);
-                        strsql = strsql + StringTable.ResolveString(145100155) + ValueConverter.Str(ht[StringTable.ResolveString(145096742)]);
-                        strsql = strsql + StringTable.ResolveString(145100113) + ValueConverter.Str(ht[StringTable.ResolveString(145096752)]);
+                        strsql = strsql + StringTable.ResolveString(145100428) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145096818)]);
+                        strsql = strsql + StringTable.ResolveString(145100442) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145096780)]);
+                        strsql = strsql + StringTable.ResolveString(145100155) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145096742)]);
+                        strsql = strsql + StringTable.ResolveString(145100113) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145096752)]);
                         strsql = strsql + StringTable.ResolveString(145100086) + ValueConverter.Int((ValueConverter.Int(ht[StringTable.ResolveString(145096714)])));
                         strsql = strsql + StringTable.ResolveString(145100048) + ValueConverter.Int(ht[StringTable.ResolveString(145096939)]);
                         strsql = strsql + StringTable.ResolveString(145100272) + ValueConverter.Int(ht[StringTable.ResolveString(145096910)]);
@@ -666,6 +665,7 @@ namespace EasyPay.Model.DAO.MsSql
                     string[] ids = ValueConverter.Str(ht[StringTable.ResolveString(143278046)]).Split(',');
                     for (int idIndex = 0; idIndex < ids.Length; idIndex++)
                     {
+                        columns = string.Empty;
                         for (int itemIndex = 0; itemIndex < items.GetLength(0); itemIndex++)
                         {
                             if (items[itemIndex] != string.Empty)
