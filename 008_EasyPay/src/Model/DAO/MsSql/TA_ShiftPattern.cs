@@ -94,7 +94,7 @@ namespace EasyPay.Model.DAO.MsSql
                                     + " left join ESS_Employee on EMPLOYEE_SPID = TA_ShiftPattern." + Enums.TAShiftPatternColumns.Employee_Fid + QueryConstants.sqlPlus
                                     + StringTable.ResolveString(145161161);
 
-                    if (ValueConverter.Bool(dictIn[Enums.TAShiftPatternColumns.isSuperUser])) sqlSelectQuery += " and " + strGroup;
+                    if (ValueConverter.Bool(dictIn[Enums.TAShiftPatternColumns.isSuperUser])) sqlSelectQuery += " and ESS_Employee.NamedGroup_Fid in " + strGroup;
                     else sqlSelectQuery += " and TA_ShiftPattern.CompanyID = " + Users.CompanyID;
 
                     bool temp = ValueConverter.Bool(dictIn[Enums.TAShiftPatternColumns.inService]);
@@ -187,7 +187,8 @@ namespace EasyPay.Model.DAO.MsSql
                                         "'" + EscapeSql(ValueConverter.Str(dictIn[Enums.TAShiftPatternColumns.ShiftFormula])) + "'," +
                                         "'" + ValueConverter.Int(dictIn[Enums.TAShiftPatternColumns.Cycle]) + "'," +
                                         "'" + ValueConverter.Int(dictIn[Enums.TAShiftPatternColumns.Stage]) + "'," +
-                                        ValueConverter.Int(dictIn[Enums.TAShiftPatternColumns.IsAllEmployees]) + ")";
+                                        ValueConverter.Int(dictIn[Enums.TAShiftPatternColumns.IsAllEmployees]) + ")"
+                                        + " DECLARE @PatternId int; SET @PatternId = SCOPE_IDENTITY();";
 
                         sqlInsertQuery += " SET ARITHABORT OFF; SET ANSI_WARNINGS OFF;";
 
@@ -196,7 +197,7 @@ namespace EasyPay.Model.DAO.MsSql
                         for (int i = 0; i < arrEmp.GetLength(0); i++)
                         {
                             sqlInsertQuery += "Insert into TA_SHIFT" + " values(" + Users.CompanyID + ","
-                                + " @@IDENTITY,"
+                                + " @PatternId,"
                                 + "'" + EscapeSql(ValueConverter.Str(arrEmp[i])) + "'"
                                 + ")";
                         }
@@ -240,7 +241,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sqlInsertQuery = sqlInsertQuery + StringTable.ResolveString(145149854) + Users.CompanyID
                                         + StringTable.ResolveString(145149515) + EscapeSql(ValueConverter.Str(dictIn[Enums.TAShiftPatternColumns.ShiftPattern])) + "',"
                                         + " ShiftFormula= '" + EscapeSql(ValueConverter.Str(dictIn[Enums.TAShiftPatternColumns.ShiftFormula])) + "',"
-                                        + " Cycle= " + ValueConverter.Str(dictIn[Enums.TAShiftPatternColumns.Cycle]) + ","
+                                        + " Cycle= " + ValueConverter.Int(dictIn[Enums.TAShiftPatternColumns.Cycle]) + ","
                                         + " Stage= " + ValueConverter.Int(dictIn[Enums.TAShiftPatternColumns.Stage]) + ","
                                         + " IsAllEmployees= " + ValueConverter.Int(dictIn[Enums.TAShiftPatternColumns.IsAllEmployees])
                                         + StringTable.ResolveString(145149659);
