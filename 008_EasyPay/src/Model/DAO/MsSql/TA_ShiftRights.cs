@@ -67,6 +67,7 @@ namespace EasyPay.Model.DAO.MsSql
                     "ESSMODULEID=" + ValueConverter.Int(dictIn[Enums.TAShiftRights.SubModuleID]) + "," +
                     "ESSREPORTID=" + ValueConverter.Int(dictIn[Enums.TAShiftRights.RelID]) + "," +
                     "ACCESSRIGHT=" + ValueConverter.Int(dictIn[Enums.TAShiftRights.AccessRights]) +
+                    " where ESSROSTERID=" + ValueConverter.Int(dictIn[Enums.TAShiftRights.ColumnID]) +
                     " and CompanyID = " + Users.CompanyID;
 
                 return dbManager.UpdateDB(sqlUpdateQuery, out strErr);
