@@ -30,22 +30,22 @@ namespace EasyPay.Model.DAO.MsSql
                 HybridDictionary hdTemp = (HybridDictionary)obj;
                 if (ValueConverter.Str(hdTemp[Fields.Action]) == Actions.FillAll)
                 {
-                    string sqlCmd = "Call Pro_FillAllRotation(" + Users.CompanyID;
+                    string sqlCmd = "Call Pro_FillAllRotation(" + Users.CompanyID + ")";
                     return mcx.ExecuteDataTable(sqlCmd, out strMessage);
                 }
                 else if (ValueConverter.Str(hdTemp[Fields.Action]) == Actions.FillOne)
                 {
-                    string sqlCmd = "Call Pro_FillOneRotation(" + ValueConverter.Int(hdTemp[Fields.Rotation_1]) + "," + Users.CompanyID;
+                    string sqlCmd = "Call Pro_FillOneRotation(" + ValueConverter.Int(hdTemp[Fields.Rotation_1]) + "," + Users.CompanyID + ")";
                     return mcx.ExecuteDataTable(sqlCmd, out strMessage);
                 }
                 else if (ValueConverter.Str(hdTemp[Fields.Action]) == Actions.Search)
                 {
-                    string sqlCmd = "Call Pro_SearchRotation(" + ValueConverter.Int(hdTemp[Fields.Rotation_Key]) + "," + Users.CompanyID;
+                    string sqlCmd = "Call Pro_SearchRotation(" + ValueConverter.Int(hdTemp[Fields.Rotation_Key]) + "," + Users.CompanyID + ")";
                     return mcx.ExecuteDataTable(sqlCmd, out strMessage);
                 }
                 else if (ValueConverter.Str(hdTemp[Fields.Action]) == Actions.FillOneByName)
                 {
-                    string sqlCmd = "Call Pro_FillOneRotationByName(" + ValueConverter.Int(hdTemp[Fields.Rotation_1]) + "," + Users.CompanyID;
+                    string sqlCmd = "Call Pro_FillOneRotationByName(" + ValueConverter.Int(hdTemp[Fields.Rotation_1]) + "," + Users.CompanyID + ")";
                     return mcx.ExecuteDataTable(sqlCmd, out strMessage);
                 }
                 else if (ValueConverter.Str(hdTemp[Fields.Action]) == Actions.FillIDs)
@@ -131,7 +131,7 @@ namespace EasyPay.Model.DAO.MsSql
                                        + "No_Of_Cycle = " + ValueConverter.Int(hdTemp[Fields.Max_Repeat_Cycle]) + ","
                                        + "Update_TimeStamp = Sysdate(), "
                                        + "Updated_By ='' "
-                                    + "Where Rotation_1 = " + ValueConverter.Int(hdTemp[Fields.Rotation_1]);
+                                    + "Where Rotation_1 = " + ValueConverter.Int(hdTemp[Fields.Rotation_1]) + ";";
                         sqlCmd = sqlCmd + "Select Rotation_Key From ta_rotation_rule Where Rotation_1 = " + ValueConverter.Int(hdTemp[Fields.Rotation_1]) + ";";
                         sqlCmd = sqlCmd + StringTable.ResolveString(145152516);
                         sqlCmd = sqlCmd + StringTable.ResolveString(145152640) + ValueConverter.Int(hdTemp[Fields.Max_Repeat_Cycle])
