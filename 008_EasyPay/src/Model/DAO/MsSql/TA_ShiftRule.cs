@@ -29,12 +29,12 @@ namespace EasyPay.Model.DAO.MsSql
                
                 if (ValueConverter.Str(hdTemp[Fields.Action]) == StringTable.ResolveString(145139118))
                 {
-                    string sqlCmd = "call Pro_FillAllShiftRule(" + Users.CompanyID;
+                    string sqlCmd = "call Pro_FillAllShiftRule(" + Users.CompanyID + ")";
                     return mcy.ExecuteDataTable(sqlCmd, out strMessage);
                 }
                 else if (ValueConverter.Str(hdTemp[Fields.Action]) == StringTable.ResolveString(145138515))
                 {
-                    string sqlCmd = "call Pro_SearchShiftRule(" + ValueConverter.Int(hdTemp[Fields.ShiftRule_1]);
+                    string sqlCmd = "call Pro_SearchShiftRule(" + ValueConverter.Int(hdTemp[Fields.ShiftRule_1]) + ")";
                     return mcy.ExecuteDataTable(sqlCmd, out strMessage);
                 }               
             }
