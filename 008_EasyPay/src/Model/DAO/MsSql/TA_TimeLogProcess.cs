@@ -413,8 +413,8 @@ namespace EasyPay.Model.DAO.MsSql
                                         + StringTable.ResolveString(143282692) + ValueConverter.Date(sFields[5]).ToString(AppManager.DbDateFormat)
                                         + StringTable.ResolveString(143287773) + ValueConverter.Date(sFields[1]).ToString(AppManager.DbDateTimeFormat)
                                         + StringTable.ResolveString(143287773) + ValueConverter.Date(sNextFields[1]).ToString(AppManager.DbDateTimeFormat)
-                                        + StringTable.ResolveString(143287773) + sTableName + StringTable.ResolveString(143287773) + sFields[4]
-                                        + StringTable.ResolveString(143287773) + sNextFields[4] + StringTable.ResolveString(143282923) + ValueConverter.Int(sFields[3])
+                                        + StringTable.ResolveString(143287773) + sTableName + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(sFields[4])
+                                        + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(sNextFields[4]) + StringTable.ResolveString(143282923) + ValueConverter.Int(sFields[3])
                                         + StringTable.ResolveString(143288297) + ValueConverter.Int(sNextFields[3]) + StringTable.ResolveString(143141830));
                                     iInc += 2;
                                     continue;
@@ -424,7 +424,7 @@ namespace EasyPay.Model.DAO.MsSql
                             sSql.Append(StringTable.ResolveString(143290352) + Users.CompanyID + StringTable.ResolveString(143288297) + ValueConverter.Int(sFields[0])
                                 + StringTable.ResolveString(143282692) + ValueConverter.Date(sFields[5]).ToString(AppManager.DbDateFormat)
                                 + StringTable.ResolveString(143287773) + ValueConverter.Date(sFields[1]).ToString(AppManager.DbDateTimeFormat)
-                                + StringTable.ResolveString(143287773) + sTableName + StringTable.ResolveString(143287773) + sFields[4]
+                                + StringTable.ResolveString(143287773) + sTableName + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(sFields[4])
                                 + StringTable.ResolveString(143282923) + ValueConverter.Int(sFields[3]) + StringTable.ResolveString(143141830));
                             iInc++;
                         }
@@ -434,7 +434,7 @@ namespace EasyPay.Model.DAO.MsSql
                             sSql.Append(StringTable.ResolveString(143290352) + Users.CompanyID + StringTable.ResolveString(143288297) + ValueConverter.Int(sFields[0])
                                 + StringTable.ResolveString(143282692) + ValueConverter.Date(sFields[5]).ToString(AppManager.DbDateFormat)
                                 + StringTable.ResolveString(143287773) + ValueConverter.Date(sFields[1]).ToString(AppManager.DbDateTimeFormat)
-                                + StringTable.ResolveString(143287773) + sTableName + StringTable.ResolveString(143287773) + sFields[4]
+                                + StringTable.ResolveString(143287773) + sTableName + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(sFields[4])
                                 + StringTable.ResolveString(143282923) + ValueConverter.Int(sFields[3]) + StringTable.ResolveString(143290113));
                             iInc++;
                         }
@@ -744,8 +744,16 @@ namespace EasyPay.Model.DAO.MsSql
                         {
                             if (sSql.Length > 0 || sValues.Length > 0)
                             {
+                                if (sPendingDelete != string.Empty && sDates != string.Empty)
+                                {
+                                    sSql.Append(sPendingDelete.Replace(StringTable.ResolveString(145182538), StringTable.ResolveString(144234329) + sDates.Substring(1) + StringTable.ResolveString(143290113)));
+                                }
                                 iReturn = objMSDataTier.UpdateDB(sInsertHeader + StringTable.ResolveString(143288242) + sSql.ToString()
                                     + (sValues.Length > 0 ? sValuesHeader : string.Empty) + sValues.ToString() + StringTable.ResolveString(143290841), out sError);
+                                if (sError != string.Empty)
+                                {
+                                    return 0;
+                                }
                                 sSql.Length = 0;
                                 sValues.Length = 0;
                                 sCurrentDelete = string.Empty;
@@ -761,6 +769,10 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         iReturn = objMSDataTier.UpdateDB(sInsertHeader + StringTable.ResolveString(143288242) + sSql.ToString()
                             + (sValues.Length > 0 ? sValuesHeader : string.Empty) + sValues.ToString() + StringTable.ResolveString(143290841), out sError);
+                        if (sError != string.Empty)
+                        {
+                            return 0;
+                        }
                         sSql.Length = 0;
                         sValues.Length = 0;
                         sCurrentDelete = string.Empty;
@@ -845,9 +857,9 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         iRowID = ValueConverter.Int(dtData.Rows[iRow][StringTable.ResolveString(143285948)]);
                         iParentID = ValueConverter.Int(dtData.Rows[iRow][StringTable.ResolveString(143267790)]);
-                        sCodeText = ValueConverter.Str(dtData.Rows[iRow][StringTable.ResolveString(143329126)]);
+                        sCodeText = ValueConverter.StrDBSafe(dtData.Rows[iRow][StringTable.ResolveString(143329126)]);
                         sStart = ValueConverter.Date(dtData.Rows[iRow][StringTable.ResolveString(143270067)]).ToString(StringTable.ResolveString(143279694));
-                        sRemark = ValueConverter.Str(dtData.Rows[iRow][StringTable.ResolveString(143329145)]);
+                        sRemark = ValueConverter.StrDBSafe(dtData.Rows[iRow][StringTable.ResolveString(143329145)]);
                         iSequence = ValueConverter.Int(dtData.Rows[iRow][StringTable.ResolveString(143329101)]);
                         sEnd = ValueConverter.Date(dtData.Rows[iRow][StringTable.ResolveString(143329114)]).ToString(StringTable.ResolveString(143279694));
                         sFlag = ValueConverter.Str(dtData.Rows[iRow][StringTable.ResolveString(143177072)]);
@@ -908,11 +920,11 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         DataRow dr = dtLines.Rows[iRow];
                         int iCode = ValueConverter.Int(dr[StringTable.ResolveString(143329126)]);
-                        string sName = ValueConverter.Str(dr[StringTable.ResolveString(145181918)]);
+                        string sName = ValueConverter.StrDBSafe(dr[StringTable.ResolveString(145181918)]);
                         int iSerial = ValueConverter.Int(dr[StringTable.ResolveString(145181873)]);
-                        string sValue1 = ValueConverter.Str(dr[StringTable.ResolveString(145181839)]);
-                        string sValue2 = ValueConverter.Str(dr[StringTable.ResolveString(145181848)]);
-                        string sValue3 = ValueConverter.Str(dr[StringTable.ResolveString(143152723)]);
+                        string sValue1 = ValueConverter.StrDBSafe(dr[StringTable.ResolveString(145181839)]);
+                        string sValue2 = ValueConverter.StrDBSafe(dr[StringTable.ResolveString(145181848)]);
+                        string sValue3 = ValueConverter.StrDBSafe(dr[StringTable.ResolveString(143152723)]);
 
                         if (iRow == 0 || ValueConverter.Int(dtLines.Rows[iRow][StringTable.ResolveString(143329126)]) != ValueConverter.Int(dtLines.Rows[iRow - 1][StringTable.ResolveString(143329126)]))
                         {
