@@ -98,8 +98,8 @@ namespace EasyPay.Model.DAO.MsSql
 				HybridDictionary ht = (HybridDictionary)obj;
                 if (ValueConverter.Str(ht["QueryName"]) == "GetHeads")
 				{
-                    sqlStr = "select HEAD_ID,(HEAD_ID & ' ' & HEAD_DESC) AS HEAD FROM TBL_HEAD_LINE WHERE COMPANY_ID = " + Users.CompanyID + "";
-                    sqlStr = sqlStr + "select SUPER_HEAD_ID,(SUPER_HEAD_ID & ' ' & SUPER_HEAD_DESC) AS SUPER_HEAD_DESC from TBL_SUPER_HEAD_DTL where COMPANY_ID=" + Users.CompanyID + "";
+                    sqlStr = "select HEAD_ID,(CAST(HEAD_ID AS VARCHAR(20)) + ' ' + HEAD_DESC) AS HEAD FROM TBL_HEAD_LINE WHERE COMPANY_ID = " + Users.CompanyID + "";
+                    sqlStr = sqlStr + "select SUPER_HEAD_ID,(CAST(SUPER_HEAD_ID AS VARCHAR(20)) + ' ' + SUPER_HEAD_DESC) AS SUPER_HEAD_DESC from TBL_SUPER_HEAD_DTL where COMPANY_ID=" + Users.CompanyID + "";
                     return mde.ExecuteDataSet(sqlStr, out errMessage);
 				}
                 else if (ValueConverter.Str(ht["QueryName"]) == "GetTdsInvestNew")
@@ -140,7 +140,7 @@ namespace EasyPay.Model.DAO.MsSql
 		{
 			errMessage = string.Empty;
 			string sqlInEmp = string.Empty;
-			sqlInEmp = "select(EMPLYEE_ID & ' ' & EMP_FIRST_NAME & ' ' & EMP_MIDDLE_NAME & ' ' & EMP_LAST_NAME)as EMP_NAME from TBL_PERSONAL_DTL WHERE EMPLYEE_ID=" + Users.LoginEmployeeId + " and COMPANY_ID=" + Users.CompanyID;
+			sqlInEmp = "select(CAST(EMPLYEE_ID AS VARCHAR(20)) + ' ' + ISNULL(EMP_FIRST_NAME,'') + ' ' + ISNULL(EMP_MIDDLE_NAME,'') + ' ' + ISNULL(EMP_LAST_NAME,''))as EMP_NAME from TBL_PERSONAL_DTL WHERE EMPLYEE_ID=" + Users.LoginEmployeeId + " and COMPANY_ID=" + Users.CompanyID;
 			return mde.GetExecuteScalar(sqlInEmp, out errMessage);
 		}
 		
