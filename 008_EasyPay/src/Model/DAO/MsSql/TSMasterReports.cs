@@ -69,11 +69,11 @@ namespace EasyPay.Model.DAO.MsSql
                         // every month and year in TSMonthlyReportData.
                         if (!ValueConverter.IsBlank(hd["TReportMonth"]))
                         {
-                            // Both TReportMonth and TReportYear are compared with the value of
-                            // hd["TReportMonth"]. Changing which key feeds the year changes which
+                            // TReportMonth and TReportYear are compared with the values of
+                            // hd["TReportMonth"] and hd["TReportYear"]. Changing which key feeds the year changes which
                             // rows match.
                             strSql += @" where E.TReportMonth=" + ValueConverter.Int(hd["TReportMonth"]) + @" and 
-                                    E.TReportYear=" + ValueConverter.Int(hd["TReportMonth"]) + "";
+                                    E.TReportYear=" + ValueConverter.Int(hd["TReportYear"]) + "";
                         }
                     }
                     else if (ValueConverter.Bool(hd["AdharNo"]) && !ValueConverter.Bool(hd["emtAll"]))
@@ -87,7 +87,7 @@ namespace EasyPay.Model.DAO.MsSql
                             // With a blank month, this branch returns the same rows as the
                             // unfiltered one.
                             strSql += @" where EM.ADHAR_NO IS NOT NULL AND E.TReportMonth=" + ValueConverter.Int(hd["TReportMonth"]) + @" and 
-                                    E.TReportYear=" + ValueConverter.Int(hd["TReportMonth"]) + "";
+                                    E.TReportYear=" + ValueConverter.Int(hd["TReportYear"]) + "";
                         }
                     }
                     else if (ValueConverter.Str(hd["ctgOpt"]).ToLower() == "gross" && !ValueConverter.IsBlank(hd["TReportMonth"]))
@@ -97,7 +97,7 @@ namespace EasyPay.Model.DAO.MsSql
                         strSql += @" JOIN EM_CODES EC WITH (NOLOCK) ON E.TReportEmpCode=EC.EMPCODE ";
                         strSql += @" where EC.GROSS_SAL > 0 AND 
                                     E.TReportMonth=" + ValueConverter.Int(hd["TReportMonth"]) + @" AND 
-                                    E.TReportYear=" + ValueConverter.Int(hd["TReportMonth"]) + " ";
+                                    E.TReportYear=" + ValueConverter.Int(hd["TReportYear"]) + " ";
                         // Both halves of the UNION are built from the same text. UNION removes
                         // duplicate rows, so the result matches a single SELECT.
                         strSql += @" UNION SELECT DISTINCT E.TReportEmpCode, (ISNULL(EM.title, '')+' '+ISNULL(EM.fname, '')+' '+ISNULL(EM.mname, '')+' '+ISNULL(EM.lname, '')) AS EMPLOYEENAME  
@@ -107,7 +107,7 @@ namespace EasyPay.Model.DAO.MsSql
                         {
                             strSql += @" where EC.GROSS_SAL > 0 AND 
                                     E.TReportMonth=" + ValueConverter.Int(hd["TReportMonth"]) + @" AND 
-                                    E.TReportYear=" + ValueConverter.Int(hd["TReportMonth"]) + " ";
+                                    E.TReportYear=" + ValueConverter.Int(hd["TReportYear"]) + " ";
                         }
 
                     }
@@ -118,7 +118,7 @@ namespace EasyPay.Model.DAO.MsSql
                         strSql += @" JOIN EM_CODES EC WITH (NOLOCK) ON E.TReportEmpCode=EC.EMPCODE ";
                         strSql += @" where EC.OT_AMOUNT > 0 AND 
                                     E.TReportMonth=" + ValueConverter.Int(hd["TReportMonth"]) + @" AND  
-                                    E.TReportYear=" + ValueConverter.Int(hd["TReportMonth"]) + " ";
+                                    E.TReportYear=" + ValueConverter.Int(hd["TReportYear"]) + " ";
                         strSql += @" UNION  SELECT DISTINCT E.TReportEmpCode, (ISNULL(EM.title, '')+' '+ISNULL(EM.fname, '')+' '+ISNULL(EM.mname, '')+' '+ISNULL(EM.lname, '')) AS EMPLOYEENAME  
                                     FROM  TSMonthlyReportData as E WITH (NOLOCK) LEFT JOIN EM WITH (NOLOCK) ON E.TReportEmpCode=EM.emtempcde ";
                         strSql += @" JOIN EM_CODES EC WITH (NOLOCK) ON E.TReportEmpCode=EC.EMPCODE ";
@@ -126,7 +126,7 @@ namespace EasyPay.Model.DAO.MsSql
                         {
                             strSql += @" where EC.OT_AMOUNT > 0 AND 
                                     E.TReportMonth=" + ValueConverter.Int(hd["TReportMonth"]) + @" AND  
-                                    E.TReportYear=" + ValueConverter.Int(hd["TReportMonth"]) + " ";
+                                    E.TReportYear=" + ValueConverter.Int(hd["TReportYear"]) + " ";
                         }
 
                     }
@@ -138,20 +138,20 @@ namespace EasyPay.Model.DAO.MsSql
                         if (!ValueConverter.IsBlank(hd["TReportMonth"]))
                         {
                             strSql += @" where E.TReportMonth=" + ValueConverter.Int(hd["TReportMonth"]) + @" and 
-                                    E.TReportYear=" + ValueConverter.Int(hd["TReportMonth"]) + "";
+                                    E.TReportYear=" + ValueConverter.Int(hd["TReportYear"]) + "";
                         }
                         strSql += @" UNION SELECT DISTINCT E.TReportEmpCode, (ISNULL(EM.title, '')+' '+ISNULL(EM.fname, '')+' '+ISNULL(EM.mname, '')+' '+ISNULL(EM.lname, '')) AS EMPLOYEENAME  
                                     FROM  TSMonthlyReportData as E  WITH (NOLOCK) LEFT JOIN EM WITH (NOLOCK) ON E.TReportEmpCode=EM.emtempcde";
                         if (!ValueConverter.IsBlank(hd["TReportMonth"]))
                         {
                             strSql += @" where E.TReportMonth=" + ValueConverter.Int(hd["TReportMonth"]) + @" and 
-                                    E.TReportYear=" + ValueConverter.Int(hd["TReportMonth"]) + "";
+                                    E.TReportYear=" + ValueConverter.Int(hd["TReportYear"]) + "";
                         }
                     }
                     // This ORDER BY applies to whichever query was built above, including the
-                    // UNION forms. The referenced EM column must therefore stay valid for each
+                    // UNION forms. The referenced column must therefore be in the select list of each
                     // form.
-                    strSql += @" ORDER BY EM.EmpCode ";
+                    strSql += @" ORDER BY TReportEmpCode ";
 
                     // The leading space keeps this second statement from running into the
                     // preceding ORDER BY text.
