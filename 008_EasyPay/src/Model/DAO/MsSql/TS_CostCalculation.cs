@@ -11,6 +11,20 @@ namespace EasyPay.Model.DAO.MsSql
         public TS_CostCalculation()
         { }
 
+        private static string SqlIntList(string value)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (string part in value.Split(','))
+            {
+                if (!ValueConverter.IsBlank(part))
+                {
+                    if (sb.Length > 0) sb.Append(',');
+                    sb.Append(ValueConverter.Int(part));
+                }
+            }
+            return sb.ToString();
+        }
+
 
         DataTable IDao.SelectData(object oDic, out string oRetMsg)
         {
@@ -40,12 +54,12 @@ namespace EasyPay.Model.DAO.MsSql
 
                     if (!ValueConverter.IsBlank(oDic2[StringTable.ResolveString(145711253)]))
                     {
-                        calculationIds = ValueConverter.Str(oDic2[StringTable.ResolveString(145711253)]).TrimEnd(',');
+                        calculationIds = SqlIntList(ValueConverter.Str(oDic2[StringTable.ResolveString(145711253)]).TrimEnd(','));
                     }
 
                     if (!ValueConverter.IsBlank(oDic2[StringTable.ResolveString(145637664)]))
                     {
-                        projectNos = ValueConverter.Str(oDic2[StringTable.ResolveString(145637664)]).TrimEnd(',');
+                        projectNos = SqlIntList(ValueConverter.Str(oDic2[StringTable.ResolveString(145637664)]).TrimEnd(','));
                     }
 
                     strSQL = StringTable.ResolveString(145030457);
@@ -73,7 +87,7 @@ namespace EasyPay.Model.DAO.MsSql
                         !ValueConverter.IsBlank(oDic2[StringTable.ResolveString(143336208)]))
                     {
                         strSQL = strSQL + StringTable.ResolveString(145030059) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143336208)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143336208)]) +
                                  StringTable.ResolveString(145030078);
                     }
 
@@ -90,9 +104,9 @@ namespace EasyPay.Model.DAO.MsSql
                              StringTable.ResolveString(145016118) +
                              ValueConverter.Date(oDic2[StringTable.ResolveString(143931411)]).ToString(StringTable.ResolveString(143288094)) +
                              StringTable.ResolveString(145016094) +
-                             ValueConverter.Str(oDic2[StringTable.ResolveString(145016277)]) +
+                             ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145016277)]) +
                              StringTable.ResolveString(145016228) +
-                             ValueConverter.Str(oDic2[StringTable.ResolveString(145637664)]) +
+                             ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145637664)]) +
                              StringTable.ResolveString(145015907);
                 }
                 else if (ValueConverter.Str(oDic2[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145015815))
@@ -115,11 +129,11 @@ namespace EasyPay.Model.DAO.MsSql
                              StringTable.ResolveString(145016118) +
                              ValueConverter.Date(oDic2[StringTable.ResolveString(143931411)]).ToString(StringTable.ResolveString(143288094)) +
                              StringTable.ResolveString(145017998) +
-                             ValueConverter.Str(oDic2[StringTable.ResolveString(143329470)]) +
+                             ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143329470)]) +
                              StringTable.ResolveString(145017669) +
-                             ValueConverter.Str(oDic2[StringTable.ResolveString(145637664)]) +
+                             ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145637664)]) +
                              StringTable.ResolveString(145017661) +
-                             ValueConverter.Str(oDic2[StringTable.ResolveString(145016277)]) +
+                             ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145016277)]) +
                              StringTable.ResolveString(143290360);
 
                     if (!ValueConverter.Bool(oDic2[StringTable.ResolveString(143571679)]))
@@ -135,9 +149,9 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(oDic2[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145017168))
                 {
                     strSQL = strSQL + StringTable.ResolveString(144265163) +
-                             ValueConverter.Str(oDic2[StringTable.ResolveString(145017128)]) +
+                             ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145017128)]) +
                              StringTable.ResolveString(145017095) +
-                             ValueConverter.Str(oDic2[StringTable.ResolveString(143329470)]) +
+                             ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143329470)]) +
                              StringTable.ResolveString(145017244) +
                              ValueConverter.Date(oDic2[StringTable.ResolveString(143278023)]).ToString(StringTable.ResolveString(143288094)) +
                              StringTable.ResolveString(145016926);
@@ -163,7 +177,7 @@ namespace EasyPay.Model.DAO.MsSql
                         !ValueConverter.IsBlank(oDic2[StringTable.ResolveString(143336208)]))
                     {
                         strSQL = strSQL + StringTable.ResolveString(145019955) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143336208)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143336208)]) +
                                  StringTable.ResolveString(143274813);
                     }
 
@@ -192,7 +206,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(oDic2[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145020103))
                 {
                     strSQL = strSQL + StringTable.ResolveString(145020069) +
-                             ValueConverter.Str(oDic2[StringTable.ResolveString(145637664)]) +
+                             ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145637664)]) +
                              StringTable.ResolveString(145019655);
                 }
                 else
@@ -202,65 +216,65 @@ namespace EasyPay.Model.DAO.MsSql
                         strSQL = StringTable.ResolveString(145019872);
 
                         strSQL = strSQL + StringTable.ResolveString(145019819) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(145637664)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145637664)]) +
                                  StringTable.ResolveString(145019503) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(145711253)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145711253)]) +
                                  StringTable.ResolveString(143290113);
 
                         strSQL = strSQL + StringTable.ResolveString(145019469) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(145637664)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145637664)]) +
                                  StringTable.ResolveString(145019545) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(145711253)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145711253)]) +
                                  StringTable.ResolveString(145019218) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263602)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263602)]) +
                                  StringTable.ResolveString(143286483) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263525)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263525)]) +
                                  StringTable.ResolveString(145019162) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263602)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263602)]) +
                                  StringTable.ResolveString(145019303) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263525)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263525)]) +
                                  StringTable.ResolveString(145019277);
 
                         strSQL += StringTable.ResolveString(145018965);
 
                         strSQL = strSQL + StringTable.ResolveString(145018911) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263525)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263525)]) +
                                  StringTable.ResolveString(145022814) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(145637664)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145637664)]) +
                                  StringTable.ResolveString(145022750);
 
                         strSQL = strSQL + StringTable.ResolveString(145022884) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(145637664)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145637664)]) +
                                  StringTable.ResolveString(145022529) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263525)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263525)]) +
                                  StringTable.ResolveString(145022525);
 
                         strSQL = strSQL + StringTable.ResolveString(145022489) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263525)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263525)]) +
                                  StringTable.ResolveString(145022252) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(145637664)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145637664)]) +
                                  StringTable.ResolveString(145022442);
 
                         strSQL = strSQL + StringTable.ResolveString(145022376) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263525)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263525)]) +
                                  StringTable.ResolveString(145022167) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(145637664)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145637664)]) +
                                  StringTable.ResolveString(145021796);
 
                         strSQL = strSQL + StringTable.ResolveString(145020069) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(145637664)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145637664)]) +
                                  StringTable.ResolveString(145019655);
 
                         string codes = string.Empty;
 
                         if (ValueConverter.Str(oDic2[StringTable.ResolveString(143372675)]) != string.Empty)
                         {
-                            codes = StringTable.ResolveString(143288297) + ValueConverter.Str(oDic2[StringTable.ResolveString(143372675)]);
+                            codes = StringTable.ResolveString(143288297) + ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143372675)]);
                         }
 
                         if (ValueConverter.Str(oDic2[StringTable.ResolveString(145021730)]) != string.Empty)
                         {
-                            codes = codes + StringTable.ResolveString(143288297) + ValueConverter.Str(oDic2[StringTable.ResolveString(145021730)]);
+                            codes = codes + StringTable.ResolveString(143288297) + ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145021730)]);
                         }
 
                         if (codes != string.Empty)
@@ -273,7 +287,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
 
                         strSQL = strSQL + StringTable.ResolveString(145021908) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263525)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263525)]) +
                                  StringTable.ResolveString(145021486);
 
                         strSQL += StringTable.ResolveString(145021679);
@@ -291,7 +305,7 @@ namespace EasyPay.Model.DAO.MsSql
                             !ValueConverter.IsBlank(oDic2[StringTable.ResolveString(145008439)]))
                         {
                             filter = filter + StringTable.ResolveString(145008391) +
-                                     ValueConverter.Str(oDic2[StringTable.ResolveString(145008439)]) +
+                                     ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145008439)]) +
                                      StringTable.ResolveString(143551607);
                         }
 
@@ -299,7 +313,7 @@ namespace EasyPay.Model.DAO.MsSql
                             !ValueConverter.IsBlank(oDic2[StringTable.ResolveString(145008624)]))
                         {
                             filter = filter + StringTable.ResolveString(145008579) +
-                                     ValueConverter.Str(oDic2[StringTable.ResolveString(145008624)]) +
+                                     ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145008624)]) +
                                      StringTable.ResolveString(143551607);
                         }
 
@@ -307,7 +321,7 @@ namespace EasyPay.Model.DAO.MsSql
                             !ValueConverter.IsBlank(oDic2[StringTable.ResolveString(145185681)]))
                         {
                             filter = filter + StringTable.ResolveString(145008575) +
-                                     ValueConverter.Str(oDic2[StringTable.ResolveString(145185681)]) +
+                                     ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(145185681)]) +
                                      StringTable.ResolveString(143551607);
                         }
 
@@ -332,27 +346,27 @@ namespace EasyPay.Model.DAO.MsSql
                     else if (ValueConverter.Str(oDic2[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145006916))
                     {
                         strSQL = StringTable.ResolveString(145006930) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143550904)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143550904)]) +
                                  StringTable.ResolveString(143290113);
 
                         strSQL = strSQL + StringTable.ResolveString(145010227) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143550904)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143550904)]) +
                                  StringTable.ResolveString(142992345) + Users.CompanyID;
 
                         strSQL = strSQL + StringTable.ResolveString(145010424) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143550904)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143550904)]) +
                                  StringTable.ResolveString(142992345) + Users.CompanyID;
 
                         strSQL = strSQL + StringTable.ResolveString(145010304) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143550904)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143550904)]) +
                                  StringTable.ResolveString(142992345) + Users.CompanyID;
 
                         strSQL = strSQL + StringTable.ResolveString(145009987) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143550904)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143550904)]) +
                                  StringTable.ResolveString(142992345) + Users.CompanyID;
 
                         strSQL = strSQL + StringTable.ResolveString(145009934) +
-                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143550904)]) +
+                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143550904)]) +
                                  StringTable.ResolveString(142992345) + Users.CompanyID;
                     }
                 }
@@ -391,20 +405,20 @@ namespace EasyPay.Model.DAO.MsSql
                                 strInsert.Append(StringTable.ResolveString(145009720) + cost_calc_id + StringTable.ResolveString(143290360));
                                 strInsert.Append(StringTable.ResolveString(145009864) + cost_calc_id +
                                                  StringTable.ResolveString(145009499) +
-                                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263602)]) +
+                                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263602)]) +
                                                  StringTable.ResolveString(143286483) +
-                                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263525)]) +
+                                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263525)]) +
                                                  StringTable.ResolveString(145009421) +
-                                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263602)]) +
+                                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263602)]) +
                                                  StringTable.ResolveString(143286483) +
-                                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263525)]) +
+                                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263525)]) +
                                                  StringTable.ResolveString(145019655));
                                 strInsert.Append(StringTable.ResolveString(145009610));
                                 strInsert.Append(StringTable.ResolveString(145009577) + cost_calc_id +
                                                  StringTable.ResolveString(143288297) +
-                                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263602)]) +
+                                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263602)]) +
                                                  StringTable.ResolveString(143288297) +
-                                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263525)]) +
+                                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263525)]) +
                                                  StringTable.ResolveString(143181954) +
                                                  DateTime.Now.ToString(StringTable.ResolveString(143270829)) +
                                                  StringTable.ResolveString(144223865));
@@ -414,13 +428,13 @@ namespace EasyPay.Model.DAO.MsSql
                                 strInsert.Append(StringTable.ResolveString(145009306));
                                 strInsert.Append(StringTable.ResolveString(145009015) + cost_calc_id +
                                                  StringTable.ResolveString(145009499) +
-                                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263602)]) +
+                                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263602)]) +
                                                  StringTable.ResolveString(143286483) +
-                                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263525)]) +
+                                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263525)]) +
                                                  StringTable.ResolveString(145009421) +
-                                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263602)]) +
+                                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263602)]) +
                                                  StringTable.ResolveString(143286483) +
-                                                 ValueConverter.Str(oDic2[StringTable.ResolveString(143263525)]) +
+                                                 ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263525)]) +
                                                  StringTable.ResolveString(145019655));
                                 strInsert.Append(StringTable.ResolveString(145009107));
                             }
@@ -444,21 +458,21 @@ namespace EasyPay.Model.DAO.MsSql
                 string strMsgTemp = string.Empty;
 
                 string strSQLTemp = StringTable.ResolveString(145008712) +
-                                    ValueConverter.Str(oDic2[StringTable.ResolveString(143263602)]) +
+                                    ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263602)]) +
                                     StringTable.ResolveString(145008850) +
-                                    ValueConverter.Str(oDic2[StringTable.ResolveString(143263525)]) +
+                                    ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263525)]) +
                                     StringTable.ResolveString(145008787) +
-                                    ValueConverter.Str(oDic2[StringTable.ResolveString(145637664)]) +
+                                    SqlIntList(ValueConverter.Str(oDic2[StringTable.ResolveString(145637664)])) +
                                     StringTable.ResolveString(145012282) +
-                                    CalculationID.Trim(',') +
+                                    SqlIntList(CalculationID.Trim(',')) +
                                     StringTable.ResolveString(145012448) +
-                                    ValueConverter.Str(oDic2[StringTable.ResolveString(143263602)]) +
+                                    ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263602)]) +
                                     StringTable.ResolveString(143286483) +
-                                    ValueConverter.Str(oDic2[StringTable.ResolveString(143263525)]) +
+                                    ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263525)]) +
                                     StringTable.ResolveString(145009421) +
-                                    ValueConverter.Str(oDic2[StringTable.ResolveString(143263602)]) +
+                                    ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263602)]) +
                                     StringTable.ResolveString(143286483) +
-                                    ValueConverter.Str(oDic2[StringTable.ResolveString(143263525)]) +
+                                    ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143263525)]) +
                                     StringTable.ResolveString(143290360);
 
                 oDic2[StringTable.ResolveString(145012440)] = dTier.ExecuteDataTable(strSQLTemp, out strMsgTemp);
@@ -524,7 +538,7 @@ namespace EasyPay.Model.DAO.MsSql
                             strbuilder = new StringBuilder();
                         }
 
-                        CalculationID = CalculationID + ValueConverter.Str(dt.Rows[i][StringTable.ResolveString(145011594)]) +
+                        CalculationID = CalculationID + ValueConverter.Int(dt.Rows[i][StringTable.ResolveString(145011594)]) +
                                         StringTable.ResolveString(143288297);
                     }
 
@@ -651,7 +665,7 @@ namespace EasyPay.Model.DAO.MsSql
                             strbuilder.Append(StringTable.ResolveString(145013825) +
                                               ValueConverter.Int(oDic2[StringTable.ResolveString(145013763)]) +
                                               StringTable.ResolveString(145013778) +
-                                              charSplit[i] +
+                                              ValueConverter.StrDBSafe(charSplit[i]) +
                                               StringTable.ResolveString(145013611));
                         }
                     }
@@ -729,7 +743,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(oDic2[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143011547))
                 {
                     strSQL = StringTable.ResolveString(143011504) +
-                             ValueConverter.Str(oDic2[StringTable.ResolveString(143011146)]) +
+                             ValueConverter.StrDBSafe(oDic2[StringTable.ResolveString(143011146)]) +
                              StringTable.ResolveString(143288107);
 
                     return dTier.checkloginexist(strSQL, out oRetMsg);
