@@ -45,7 +45,7 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(htbSelect[SQLGenValue.SEL_MODE]) == SQLGenValue.SEL_INDETAIL)
                 {
                     strSQLCommand = @"SELECT top 1 T0.* from TS_Project T0 ";
-                    strSQLCommand += @" and T0.acquisitionid =  " + ValueConverter.Int(htbSelect["studentid"]);
+                    strSQLCommand += @" where T0.acquisitionid =  " + ValueConverter.Int(htbSelect["studentid"]);
                 }
                 else if (ValueConverter.Str(htbSelect[SQLGenValue.SEL_MODE]) == SQLGenValue.CONSTANT_LIST_SEL_BY_KEY)
                 {
@@ -79,12 +79,12 @@ namespace EasyPay.Model.DAO.MsSql
                     if (!ValueConverter.IsBlank(Users.CompanyGroup))
                     {
                         strSQLCommand = strSQLCommand + @", cs.constanttype, cs.constantseq from TS_Project T0 left outer join TS_Constant cs on cs.companyid in
-             ('0'," + Users.CompanyGroup + "'";
+             ('0'," + Users.CompanyGroup + ")";
                     }
                     else
                     {
                         strSQLCommand = strSQLCommand + @", cs.constanttype, cs.constantseq from TS_Project T0 left outer join TS_Constant cs on cs.companyid in
-             ('0'," + Users.CompanyID;
+             ('0'," + Users.CompanyID + ")";
                     }
 
                     if (ValueConverter.Int(htbSelect["companyid"]) > 0)
