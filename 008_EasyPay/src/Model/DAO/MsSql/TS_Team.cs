@@ -143,7 +143,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     //List
 
-                    strSQL += "select id,gid,CONCAT('[',number,']',name) as name,type,pid,tktype as TrackType,coord_kind as TrackPattern,[status],remark,isnull(monthprice,0,0) as FixWorkHour,CONCAT(leaderid,';',leadername) as Leader,modify_d ,createtime,";
+                    strSQL += "select id,gid,CONCAT('[',number,']',name) as name,type,pid,tktype as TrackType,coord_kind as TrackPattern,[status],remark,isnull(monthprice,0) as FixWorkHour,CONCAT(leaderid,';',leadername) as Leader,modify_d ,createtime,";
 
                     strSQL += "isnull((select SUFFIX+'-'+[id] from veasv3_timesheet_task where id=main.pid),'')as pnumber,";
 
@@ -357,7 +357,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     {
 
-                        if (ValueConverter.Int(strIdSplit[i]) > 0)
+                        if (ValueConverter.Int(strIdSplit[i].Split('|')[0]) > 0)
 
                         {
 
