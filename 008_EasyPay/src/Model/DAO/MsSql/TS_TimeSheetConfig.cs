@@ -193,7 +193,7 @@ namespace EasyPay.Model.DAO.MsSql
             else if (ValueConverter.Str(objdic["query"]) == "categs_del")
             {
                 strSQL = "update timesheet_s1_categrule set deleted=1 where num_id=" + ValueConverter.Int(objdic["num_id"]);
-                strSQL = strSQL + " and company_id=" + ValueConverter.Int(objdic["num_id"]);
+                strSQL = strSQL + " and company_id=" + Users.CompanyID;
             }
 
             return myDAL.UpdateDB(strSQL, out p_strErrMsg);
