@@ -76,7 +76,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (searchName == StringTable.ResolveString(143167496))
                 {
-                    strSQL = StringTable.ResolveString(145083808) + ValueConverter.Str(conditions[StringTable.ResolveString(143167515)]) + StringTable.ResolveString(145083444);
+                    strSQL = StringTable.ResolveString(145083808) + ValueConverter.StrDBSafe(conditions[StringTable.ResolveString(143167515)]) + StringTable.ResolveString(145083444);
                 }
                 else if (searchName == StringTable.ResolveString(145083409))
                 {
@@ -311,12 +311,12 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     if (ValueConverter.Int(conditions[StringTable.ResolveString(145077240)]) > 0)
                     {
-                        strSQL = strSQL + StringTable.ResolveString(145077215) + ValueConverter.Str(conditions[StringTable.ResolveString(145076805)]) +
+                        strSQL = strSQL + StringTable.ResolveString(145077215) + ValueConverter.StrDBSafe(conditions[StringTable.ResolveString(145076805)]) +
                             StringTable.ResolveString(143282923) + ValueConverter.Int(conditions[StringTable.ResolveString(145077240)]) + StringTable.ResolveString(143290113);
                     }
                     else
                     {
-                        strSQL = strSQL + StringTable.ResolveString(145076825) + ValueConverter.Str(conditions[StringTable.ResolveString(145076805)]) + StringTable.ResolveString(143273497);
+                        strSQL = strSQL + StringTable.ResolveString(145076825) + ValueConverter.StrDBSafe(conditions[StringTable.ResolveString(145076805)]) + StringTable.ResolveString(143273497);
                     }
                 }
             }
@@ -338,7 +338,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (searchName == StringTable.ResolveString(145076974))
                 {
-                    strSQL = StringTable.ResolveString(145076936) + ValueConverter.Str(conditions[StringTable.ResolveString(145076805)]) +
+                    strSQL = StringTable.ResolveString(145076936) + ValueConverter.StrDBSafe(conditions[StringTable.ResolveString(145076805)]) +
                         StringTable.ResolveString(145076885) + ValueConverter.Int(conditions[StringTable.ResolveString(145077240)]) +
                         StringTable.ResolveString(145076597) + ValueConverter.Int(conditions[StringTable.ResolveString(143333753)]);
                 }
@@ -428,7 +428,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (searchName == StringTable.ResolveString(145077022))
                 {
-                    strSQL = StringTable.ResolveString(145079066) + ValueConverter.Str(conditions[StringTable.ResolveString(145076805)]) + StringTable.ResolveString(143288107);
+                    strSQL = StringTable.ResolveString(145079066) + ValueConverter.StrDBSafe(conditions[StringTable.ResolveString(145076805)]) + StringTable.ResolveString(143288107);
                 }
                 else if (searchName == StringTable.ResolveString(145076522) || searchName == StringTable.ResolveString(145076563))
                 {
