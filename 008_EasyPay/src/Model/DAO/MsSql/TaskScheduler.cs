@@ -49,12 +49,12 @@ namespace EasyPay.Model.DAO.MsSql
 				HybridDictionary ht = (HybridDictionary)obj;
                 if (ValueConverter.Str(ht["QueryName"]) == "SelectScheduleTaskMonth")
 				{
-                    sqlStr = sqlStr + StringTable.ResolveString(145185383) + ValueConverter.Str(ht[StringTable.ResolveString(143264901)]) + StringTable.ResolveString(145185521);
-                    sqlStr = sqlStr + StringTable.ResolveString(145185098) + ValueConverter.Str(ht[StringTable.ResolveString(143264901)]) + StringTable.ResolveString(143288107);
-                    sqlStr = sqlStr + StringTable.ResolveString(145185198) + ValueConverter.Str(ht[StringTable.ResolveString(143264901)]) + StringTable.ResolveString(145184792) + ValueConverter.Str(ht[StringTable.ResolveString(143263644)]) + StringTable.ResolveString(143274813);
-                    sqlStr = sqlStr + StringTable.ResolveString(145184989) + ValueConverter.Str(ht[StringTable.ResolveString(143264901)]) + StringTable.ResolveString(143288107);
-                    sqlStr = sqlStr + StringTable.ResolveString(145172320) + ValueConverter.Str(ht[StringTable.ResolveString(143264901)]) + StringTable.ResolveString(143288107);
-                    sqlStr = sqlStr + StringTable.ResolveString(145172473) + ValueConverter.Str(ht[StringTable.ResolveString(143264901)]) + StringTable.ResolveString(143288107);
+                    sqlStr = sqlStr + StringTable.ResolveString(145185383) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143264901)]) + StringTable.ResolveString(145185521);
+                    sqlStr = sqlStr + StringTable.ResolveString(145185098) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143264901)]) + StringTable.ResolveString(143288107);
+                    sqlStr = sqlStr + StringTable.ResolveString(145185198) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143264901)]) + StringTable.ResolveString(145184792) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143263644)]) + StringTable.ResolveString(143274813);
+                    sqlStr = sqlStr + StringTable.ResolveString(145184989) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143264901)]) + StringTable.ResolveString(143288107);
+                    sqlStr = sqlStr + StringTable.ResolveString(145172320) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143264901)]) + StringTable.ResolveString(143288107);
+                    sqlStr = sqlStr + StringTable.ResolveString(145172473) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143264901)]) + StringTable.ResolveString(143288107);
                     sqlStr = sqlStr + StringTable.ResolveString(145172201);
 				}
 				return mdc.ExecuteDataSet(sqlStr, out errMessage);
@@ -100,9 +100,9 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     sqlInEmp = StringTable.ResolveString(145172139);
                     sqlInEmp = sqlInEmp + StringTable.ResolveString(144206537) + ValueConverter.Int(ht[StringTable.ResolveString(143271832)]) + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143271858)]);
-                    sqlInEmp = sqlInEmp + StringTable.ResolveString(143287773) + ValueConverter.Str(ht[StringTable.ResolveString(143271528)]) + StringTable.ResolveString(143287773) + ValueConverter.Str(ht[StringTable.ResolveString(143271514)]);
+                    sqlInEmp = sqlInEmp + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143271528)]) + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143271514)]);
                     sqlInEmp = sqlInEmp + StringTable.ResolveString(143282923) + ValueConverter.Int(ht[StringTable.ResolveString(143280111)]) + StringTable.ResolveString(143288297) + ValueConverter.Int(ht[StringTable.ResolveString(143271464)]);
-                    sqlInEmp = sqlInEmp + StringTable.ResolveString(143282692) + ValueConverter.Str(ht[StringTable.ResolveString(143271452)]) + StringTable.ResolveString(143333937);
+                    sqlInEmp = sqlInEmp + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143271452)]) + StringTable.ResolveString(143333937);
                 }
             }
             MaxReqId = ValueConverter.Int(mdc.GetExecuteScalar(sqlInEmp, out errMessage));
