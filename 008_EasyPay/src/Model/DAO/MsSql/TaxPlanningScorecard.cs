@@ -48,7 +48,7 @@ namespace EasyPay.Model.DAO.MsSql
 			{
 				HybridDictionary ht = (HybridDictionary)obj;
 
-                sqlStr += StringTable.ResolveString(145171753) + ValueConverter.Str(ht[StringTable.ResolveString(143278071)]) + StringTable.ResolveString(145171851) + ValueConverter.Str(ht[StringTable.ResolveString(143278023)]);
+                sqlStr += StringTable.ResolveString(145171753) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143278071)]) + StringTable.ResolveString(145171851) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143278023)]);
                 sqlStr += StringTable.ResolveString(145171578) + ValueConverter.Int(ht[StringTable.ResolveString(143870933)]) + StringTable.ResolveString(145171506) + ValueConverter.Int(ht[StringTable.ResolveString(143870881)]);
                 sqlStr += StringTable.ResolveString(145171695) + ValueConverter.Int(ht[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(145171243) + ValueConverter.Int(ht[StringTable.ResolveString(143870933)]);
                 sqlStr += StringTable.ResolveString(145171337) + ValueConverter.Int(ht[StringTable.ResolveString(143870881)]) + StringTable.ResolveString(145171067) + Users.CompanyID + StringTable.ResolveString(143290360);
