@@ -28,7 +28,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(h["ACTION"]) == "GET_SYNC_ESTAB_ID")
                 {
-                    sqlCond = "SELECT ESTAB_ID FROM tblCompany WHERE Field3='YES' AND COMPANYID='" + Users.CompanyID;
+                    sqlCond = "SELECT ESTAB_ID FROM tblCompany WHERE Field3='YES' AND COMPANYID='" + Users.CompanyID + "'";
                 }
                 else if (ValueConverter.Str(h["ACTION"]) == "GET_SYNC_DISP")
                 {
@@ -98,7 +98,7 @@ namespace EasyPay.Model.DAO.MsSql
             try
             {
                 iRes = ValueConverter.Int(sqldb.UpdateDB(presql, out error));
-                iRes = 1;
+                iRes = string.IsNullOrEmpty(error) ? 1 : 0;
             }
             catch (Exception ex)
             {
@@ -118,7 +118,7 @@ namespace EasyPay.Model.DAO.MsSql
                     str1 = string.Empty;
                     DataRow dr = dtDisp.Rows[i];
                     str3 = " SELECT * FROM dbo.tbl" + ValueConverter.Str(dr["Nam"]) + "Disp";
-                    str3 = str3 + " WHERE CardPrefix=" + ValueConverter.Str(dr["CardPrefix"]) + " SELECT * FROM dbo.tbl" + ValueConverter.Str(dr["Month"]) + "Disp";
+                    str3 = str3 + " WHERE CardPrefix='" + ValueConverter.Str(dr["CardPrefix"]) + "' SELECT * FROM dbo.tbl" + ValueConverter.Str(dr["Month"]) + "Disp";
                     DataSet ds1;
                     ds1 = sqldb.ExecuteDataSet(str3, out error);
                     DataTable dtDispItem = ds1.Tables[0];
@@ -194,7 +194,7 @@ namespace EasyPay.Model.DAO.MsSql
                             tbpersql = tbpersql + "DELETE FROM tblErpRootEstabCore WHERE PAYID='" + ValueConverter.Str(dr["Nam"]) + "' AND ESTAB_ID=" + Users.CompanyID + " AND NAME='" + ValueConverter.Str(dr["Nam"]) + "' ";
                             tbpersql = tbpersql + " UPDATE " + PayPer + " SET SETUP_MEMBER_UAN=setupem.UAN,SETUP_MEMBER_DOB=setupem.DOB,SETUP_MEMBER_DOJ=setupem.DOJ1,SETUP_MEMBER_DOE=setupem.DOL,SETUP_MEMBER_REMARK_LEFT=setupem.REMARK_LEFT FROM " + PayPer + " AS a INNER JOIN setupem ON a.EMP_NO=setupem.EMP_NO WHERE a.ADMN_RPT_ID BETWEEN " + ValueConverter.Str(dr["TimeStamp"]) + " AND " + ValueConverter.Str(dr["TimeStamp"]) + " AND a.EST_CODE='" + ValueConverter.Str(dr["ESTAB_ID"]) + "' AND a.ESTAB_ID=" + Users.CompanyID;
                             tbpersql = tbpersql + " INSERT INTO " + PayPer + "(ADMN_RPT_ID,EST_CODE) VALUES(" + tAckNo + ",(SELECT TOP 1 ESTAB_ID FROM tblSetting WHERE ESTAB_ID=" + Users.CompanyID + " AND EST_CODE='" + ValueConverter.Str(dr["ESTAB_ID"]) + "' AND ADMN_RPT_ID BETWEEN " + ValueConverter.Str(dr["TimeStamp"]) + " AND " + ValueConverter.Str(dr["TimeStamp"]) + " AND ECR_NO IN (SELECT ECR_NO FROM " + PayPer + ") AND ADMN_RPT_ID<>" + tAckNo + ")";
-                            tbpersql = tbpersql + ");SET @ADMN_RPT_ID=(SELECT MAX(rc) FROM tblErpRootRunSts WHERE CardPrefix='" + ValueConverter.Str(dr["CardPrefix"]) + "' AND rc>=" + tAckNo + ")";
+                            tbpersql = tbpersql + ");DECLARE @ADMN_RPT_ID bigint;SET @ADMN_RPT_ID=(SELECT MAX(rc) FROM tblErpRootRunSts WHERE CardPrefix='" + ValueConverter.Str(dr["CardPrefix"]) + "' AND rc>=" + tAckNo + ")";
                             tbpersql += ";INSERT INTO tblErpRootEstabCore(ESTAB_ID,ADMN_RPT_ID) SELECT ESTAB_ID,@ADMN_RPT_ID FROM tblErpRootEstab WHERE ADMN_RPT_ID=@ADMN_RPT_ID;";
                             tbpersql = tbpersql + " UPDATE " + ValueConverter.Str(dr["CardPrefix"]) + "Run SET FlagSts=1 WHERE ESTAB_ID=" + Users.CompanyID + " AND CardPrefix='" + ValueConverter.Str(dr["CardPrefix"]) + "' AND RunNo BETWEEN " + tAckNo + " AND " + tAckNo + ";";
                             tbpersql = tbpersql + " INSERT INTO " + ValueConverter.Str(dr["CardPrefix"]) + "Run(CardPrefix,rc,ESTAB_ID) SELECT CardPrefix,rc,ESTAB_ID FROM tblErpRootRunSts WHERE CardPrefix='" + ValueConverter.Str(dr["CardPrefix"]) + "' AND rc>=" + tAckNo + " AND rc<=" + tAckNo + " AND ESTAB_ID=" + Users.CompanyID + " AND FlagSts=0;";
@@ -205,7 +205,7 @@ namespace EasyPay.Model.DAO.MsSql
                         {
                             tbpersql = tbpersql + "DELETE FROM tblErpRootEstabCore WHERE PAYID='" + ValueConverter.Str(dr["Nam"]) + "' AND ESTAB_ID=" + Users.CompanyID + " AND NAME='" + ValueConverter.Str(dr["Nam"]) + "' ";
                             tbpersql = tbpersql + " UPDATE " + PayPer + " SET NET_ADMIN_RPT_ID=ADMN_RPT_ID FROM " + PayPer + " AS a INNER JOIN setupem ON a.EMP_NO=setupem.EMP_NO WHERE a.ADMN_RPT_ID BETWEEN " + ValueConverter.Str(dr["TimeStamp"]) + " AND " + ValueConverter.Str(dr["TimeStamp"]) + " AND a.EST_CODE='" + ValueConverter.Str(dr["ESTAB_ID"]) + "' AND a.NET_ADMIN_RPT_ID=0 AND a.ESTAB_ID=" + Users.CompanyID;
-                            tbpersql = tbpersql + " INSERT INTO " + PayPer + "(NET_ADMIN_RPT_ID,EST_CODE) VALUES(" + tAckNo + "," + Users.CompanyID + " AND EST_CODE='" + ValueConverter.Str(dr["ESTAB_ID"]) + "' AND ADMN_RPT_ID BETWEEN " + ValueConverter.Str(dr["TimeStamp"]) + " AND " + ValueConverter.Str(dr["TimeStamp"]) + " AND ECR_NO IN (SELECT ECR_NO FROM " + PayPer + ") AND ADMN_RPT_ID<>" + tAckNo + ";";
+                            tbpersql = tbpersql + " INSERT INTO " + PayPer + "(NET_ADMIN_RPT_ID,EST_CODE) VALUES(" + tAckNo + ",(SELECT TOP 1 ESTAB_ID FROM tblSetting WHERE ESTAB_ID=" + Users.CompanyID + " AND EST_CODE='" + ValueConverter.Str(dr["ESTAB_ID"]) + "' AND ADMN_RPT_ID BETWEEN " + ValueConverter.Str(dr["TimeStamp"]) + " AND " + ValueConverter.Str(dr["TimeStamp"]) + " AND ECR_NO IN (SELECT ECR_NO FROM " + PayPer + ") AND ADMN_RPT_ID<>" + tAckNo + "));";
                         }
                         else
                         {
