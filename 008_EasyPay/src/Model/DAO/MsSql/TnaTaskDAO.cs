@@ -334,6 +334,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                     }
                     has = ValueConverter.Int(_db.UpdateDB(sSQLCmd, out errMsg));
+                    return has;
 
                 }
 
