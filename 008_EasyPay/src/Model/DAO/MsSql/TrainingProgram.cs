@@ -56,7 +56,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                         qry += StringTable.ResolveString(145209874) + ValueConverter.Int(d[StringTable.ResolveString(143226631)]);
                         qry += StringTable.ResolveString(145210049) + Users.CompanyID;
-                        if (Users.UserRoleCode != StringTable.ResolveString(143335546) && Users.UserRoleCode != StringTable.ResolveString(143148312) || Users.UserRoleCode == StringTable.ResolveString(143380346))
+                        if (Users.UserRoleCode != StringTable.ResolveString(143335546) && Users.UserRoleCode != StringTable.ResolveString(143148312) && Users.UserRoleCode != StringTable.ResolveString(143380346))
                         {
                             qry += StringTable.ResolveString(144436205) + Users.UserID + StringTable.ResolveString(145210361);
                         }
@@ -203,8 +203,8 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145197187))
                 {
                     qry = StringTable.ResolveString(145200998) + Users.CompanyID;
-                    qry += StringTable.ResolveString(145200758) + ValueConverter.Str(d[StringTable.ResolveString(143263602)]);
-                    qry += StringTable.ResolveString(145200675) + ValueConverter.Str(d[StringTable.ResolveString(143263525)]);
+                    qry += StringTable.ResolveString(145200758) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(143263602)]);
+                    qry += StringTable.ResolveString(145200675) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(143263525)]);
                     qry += StringTable.ResolveString(145200658);
 
                     return mdu.ExecuteDataTable(qry, out e);
@@ -222,7 +222,7 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145215725))
                 {
                     qry = StringTable.ResolveString(145215686) + ValueConverter.Int(d[StringTable.ResolveString(143155480)]);
-                    qry += StringTable.ResolveString(145219397) + ValueConverter.Str(d[StringTable.ResolveString(145219417)]);
+                    qry += StringTable.ResolveString(145219397) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(145219417)]);
                     qry += StringTable.ResolveString(145219370) + Users.CompanyID;
 
                     return mdu.ExecuteDataTable(qry, out e);
@@ -259,23 +259,23 @@ namespace EasyPay.Model.DAO.MsSql
                     qry = StringTable.ResolveString(145200200) + ValueConverter.Int(d[StringTable.ResolveString(143155480)]);
                     qry += StringTable.ResolveString(144435976) + Users.CompanyID;
                     qry += StringTable.ResolveString(145219134) + ValueConverter.Int(d[StringTable.ResolveString(143155480)]);
-                    qry += StringTable.ResolveString(145218888) + ValueConverter.Str(d[StringTable.ResolveString(145707885)]);
+                    qry += StringTable.ResolveString(145218888) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(145707885)]);
                     qry += StringTable.ResolveString(145200071) + Users.CompanyID;
                     qry += StringTable.ResolveString(145200001) + ValueConverter.Int(d[StringTable.ResolveString(145219071)]);
                     qry += StringTable.ResolveString(145199716) + ValueConverter.Int(d[StringTable.ResolveString(143155480)]);
-                    qry += StringTable.ResolveString(145544674) + ValueConverter.Str(d[StringTable.ResolveString(145707885)]);
+                    qry += StringTable.ResolveString(145544674) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(145707885)]);
                     qry += StringTable.ResolveString(145218368) + ValueConverter.Int(d[StringTable.ResolveString(145219071)]);
                     qry += StringTable.ResolveString(145218468) + Users.CompanyID;
-                    qry += StringTable.ResolveString(145199472) + ValueConverter.Str(d[StringTable.ResolveString(145707885)]);
+                    qry += StringTable.ResolveString(145199472) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(145707885)]);
                     qry += StringTable.ResolveString(145218201) + Users.CompanyID;
                     qry += StringTable.ResolveString(145217873) + ValueConverter.Int(d[StringTable.ResolveString(143155480)]);
                     qry += StringTable.ResolveString(145200001) + ValueConverter.Int(d[StringTable.ResolveString(145219071)]);
-                    qry += StringTable.ResolveString(145199231) + ValueConverter.Str(d[StringTable.ResolveString(145707885)]);
+                    qry += StringTable.ResolveString(145199231) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(145707885)]);
                     qry += StringTable.ResolveString(145218201) + Users.CompanyID;
                     qry += StringTable.ResolveString(145217756) + ValueConverter.Int(d[StringTable.ResolveString(143155480)]);
                     qry += StringTable.ResolveString(145200001) + ValueConverter.Int(d[StringTable.ResolveString(145219071)]);
                     qry += StringTable.ResolveString(145203017) + ValueConverter.Int(d[StringTable.ResolveString(143155480)]);
-                    qry += StringTable.ResolveString(145204813) + ValueConverter.Str(d[StringTable.ResolveString(145707885)]);
+                    qry += StringTable.ResolveString(145204813) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(145707885)]);
                     qry += StringTable.ResolveString(145204768) + ValueConverter.Int(d[StringTable.ResolveString(145219071)]);
                     qry += StringTable.ResolveString(145202751);
                 }
@@ -316,9 +316,9 @@ namespace EasyPay.Model.DAO.MsSql
                     qry += StringTable.ResolveString(143288297) + Users.CompanyID;
                     qry += StringTable.ResolveString(143288297) + ValueConverter.Int(d[StringTable.ResolveString(143375847)]);
                     qry += StringTable.ResolveString(143288297) + ValueConverter.DBStr(d[StringTable.ResolveString(143279323)]);
-                    qry += StringTable.ResolveString(143288297) + ValueConverter.Str(d[StringTable.ResolveString(143278071)]);
-                    qry += StringTable.ResolveString(143288297) + ValueConverter.Str(d[StringTable.ResolveString(143278023)]);
-                    qry += StringTable.ResolveString(143288297) + ValueConverter.Str(d[StringTable.ResolveString(145202165)]);
+                    qry += StringTable.ResolveString(143288297) + ValueConverter.DBStr(d[StringTable.ResolveString(143278071)]);
+                    qry += StringTable.ResolveString(143288297) + ValueConverter.DBStr(d[StringTable.ResolveString(143278023)]);
+                    qry += StringTable.ResolveString(143288297) + ValueConverter.DBStr(d[StringTable.ResolveString(145202165)]);
                     qry += StringTable.ResolveString(143288297) + ValueConverter.Dbl(d[StringTable.ResolveString(144431653)]);
                     qry += StringTable.ResolveString(143288297) + ValueConverter.Dbl(d[StringTable.ResolveString(144431664)]);
                     qry += StringTable.ResolveString(143288297) + ValueConverter.Int(d[StringTable.ResolveString(145209653)]);
@@ -398,10 +398,10 @@ namespace EasyPay.Model.DAO.MsSql
                                 qry += StringTable.ResolveString(144206537) + Users.CompanyID;
                                 qry += StringTable.ResolveString(143288297) + ValueConverter.Int(d[StringTable.ResolveString(143155480)]);
                                 qry += StringTable.ResolveString(143204451) + date.ToString(StringTable.ResolveString(143288094));
-                                qry += StringTable.ResolveString(143219661) + ValueConverter.Str(d[StringTable.ResolveString(144991715)]);
+                                qry += StringTable.ResolveString(143219661) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(144991715)]);
                                 qry += StringTable.ResolveString(144991731) + ValueConverter.Int(d[StringTable.ResolveString(144991681)]);
-                                qry += StringTable.ResolveString(143204451) + ValueConverter.Str(d[StringTable.ResolveString(143382632)]);
-                                qry += StringTable.ResolveString(143287773) + ValueConverter.Str(d[StringTable.ResolveString(144991697)]);
+                                qry += StringTable.ResolveString(143204451) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(143382632)]);
+                                qry += StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(144991697)]);
                                 qry += StringTable.ResolveString(143208239) + firstField;
                                 qry += StringTable.ResolveString(143288297) + secondField;
                                 qry += StringTable.ResolveString(143331851) + ValueConverter.Int(d[StringTable.ResolveString(144991649)]);
@@ -441,11 +441,11 @@ namespace EasyPay.Model.DAO.MsSql
 
                         #region INSERT QRY
                         qry = StringTable.ResolveString(144990994) + ValueConverter.Int(d[StringTable.ResolveString(143155480)]);
-                        qry += StringTable.ResolveString(144991198) + ValueConverter.Str(d[StringTable.ResolveString(144991715)]);
+                        qry += StringTable.ResolveString(144991198) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(144991715)]);
                         qry += StringTable.ResolveString(144991166) + ValueConverter.Int(d[StringTable.ResolveString(144991681)]);
-                        qry += StringTable.ResolveString(144990821) + ValueConverter.Str(d[StringTable.ResolveString(143382632)]);
+                        qry += StringTable.ResolveString(144990821) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(143382632)]);
                         qry += StringTable.ResolveString(144990787) + ValueConverter.Int(d[StringTable.ResolveString(144991649)]);
-                        qry += StringTable.ResolveString(144990815) + ValueConverter.Str(d[StringTable.ResolveString(144991697)]);
+                        qry += StringTable.ResolveString(144990815) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(144991697)]);
                         qry += StringTable.ResolveString(145103280) + firstField;
                         qry += StringTable.ResolveString(145103245) + secondField;
                         qry += StringTable.ResolveString(144990775) + ValueConverter.Int(d[StringTable.ResolveString(143155480)]);
@@ -457,10 +457,10 @@ namespace EasyPay.Model.DAO.MsSql
                         qry += StringTable.ResolveString(144206537) + Users.CompanyID;
                         qry += StringTable.ResolveString(143288297) + ValueConverter.Int(d[StringTable.ResolveString(143155480)]);
                         qry += StringTable.ResolveString(143204451) + ValueConverter.Date(d[StringTable.ResolveString(145198149)]).ToString(StringTable.ResolveString(143288094));
-                        qry += StringTable.ResolveString(143219661) + ValueConverter.Str(d[StringTable.ResolveString(144991715)]);
+                        qry += StringTable.ResolveString(143219661) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(144991715)]);
                         qry += StringTable.ResolveString(144991731) + ValueConverter.Int(d[StringTable.ResolveString(144991681)]);
-                        qry += StringTable.ResolveString(143204451) + ValueConverter.Str(d[StringTable.ResolveString(143382632)]);
-                        qry += StringTable.ResolveString(143287773) + ValueConverter.Str(d[StringTable.ResolveString(144991697)]);
+                        qry += StringTable.ResolveString(143204451) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(143382632)]);
+                        qry += StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(144991697)]);
                         qry += StringTable.ResolveString(143208239) + firstField;
                         qry += StringTable.ResolveString(143288297) + secondField;
                         qry += StringTable.ResolveString(143331851) + ValueConverter.Int(d[StringTable.ResolveString(144991649)]);
@@ -504,9 +504,9 @@ namespace EasyPay.Model.DAO.MsSql
                     qry = StringTable.ResolveString(144990657) + ValueConverter.Int(d[StringTable.ResolveString(145210038)]) + ""
                                                + StringTable.ResolveString(144990654) + ValueConverter.Int(d[StringTable.ResolveString(143375847)]) + ""
                                                + StringTable.ResolveString(144990603) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(143279323)]) + ""
-                                               + StringTable.ResolveString(144990318) + ValueConverter.Str(d[StringTable.ResolveString(143278071)]) + ""
-                                               + StringTable.ResolveString(144990330) + ValueConverter.Str(d[StringTable.ResolveString(143278023)]) + ""
-                                               + StringTable.ResolveString(144990282) + ValueConverter.Str(d[StringTable.ResolveString(145202165)]) + ""
+                                               + StringTable.ResolveString(144990318) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(143278071)]) + ""
+                                               + StringTable.ResolveString(144990330) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(143278023)]) + ""
+                                               + StringTable.ResolveString(144990282) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(145202165)]) + ""
                                                + StringTable.ResolveString(144990249) + ValueConverter.Dbl(d[StringTable.ResolveString(144431653)]) + ""
                                                + StringTable.ResolveString(144990209) + ValueConverter.Dbl(d[StringTable.ResolveString(144431664)]) + ""
                                                + StringTable.ResolveString(144990233) + ValueConverter.Int(d[StringTable.ResolveString(145209653)]) + ""
@@ -686,18 +686,18 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145202216))
                 {
                     qry = StringTable.ResolveString(144992725) + ValueConverter.Int(d[StringTable.ResolveString(143375847)]) + ""
-                                         + StringTable.ResolveString(144992325) + ValueConverter.Str(d[StringTable.ResolveString(143279323)]) + ""
+                                         + StringTable.ResolveString(144992325) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(143279323)]) + ""
                                          + StringTable.ResolveString(144992260) + ValueConverter.Int(d[StringTable.ResolveString(145209797)]) + ""
-                                         + StringTable.ResolveString(144992450) + ValueConverter.Str(d[StringTable.ResolveString(143278071)]) + ""
+                                         + StringTable.ResolveString(144992450) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(143278071)]) + ""
                                          + StringTable.ResolveString(144378887) + Users.CompanyID;
                     return mdu.checkloginexist(qry, out e);
                 }
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144990709))
                 {
                     qry = StringTable.ResolveString(144992725) + ValueConverter.Int(d[StringTable.ResolveString(143375847)]) + ""
-                                         + StringTable.ResolveString(144992325) + ValueConverter.Str(d[StringTable.ResolveString(143279323)]) + ""
+                                         + StringTable.ResolveString(144992325) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(143279323)]) + ""
                                          + StringTable.ResolveString(144992260) + ValueConverter.Int(d[StringTable.ResolveString(145209797)]) + ""
-                                         + StringTable.ResolveString(144992450) + ValueConverter.Str(d[StringTable.ResolveString(143278071)]) + ""
+                                         + StringTable.ResolveString(144992450) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(143278071)]) + ""
                                          + StringTable.ResolveString(143254392) + Users.CompanyID + ""
                                          + StringTable.ResolveString(144992441) + ValueConverter.Int(d[StringTable.ResolveString(143333753)]) + "";
                     return mdu.checkloginexist(qry, out e);
