@@ -197,6 +197,8 @@ namespace EasyPay.Model.DAO.MsSql
                             EmpLevel = StringTable.jj(143294821);
                         else if (StatusPCT == StringTable.jj(143295014))
                             EmpLevel = StringTable.jj(143294839);
+                        else if (StatusPCT == StringTable.jj(143009225))
+                            EmpLevel = StringTable.jj(144977788);
 
                         strUserNotify = strUserNotify + StringTable.jj(144214296) + EmpLevel +
                                         StringTable.jj(143286638) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(144988721)]) +
@@ -279,6 +281,8 @@ namespace EasyPay.Model.DAO.MsSql
                                         on = StringTable.jj(143294821);
                                     else if (ns == StringTable.jj(143295014))
                                         on = StringTable.jj(143294839);
+                                    else if (ns == StringTable.jj(143009225))
+                                        on = StringTable.jj(144977788);
 
                                     int or = ValueConverter.Int(mdz.GetExecuteScalar(StringTable.jj(142719578) + on + StringTable.jj(144975498) + Lv + StringTable.jj(143310428) + Users.CompanyID, out errMsg));
                                     if (or == ValueConverter.Int(getSL[2]))
