@@ -23,7 +23,7 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(hdc["Action"]) == "GetAllMonth")
                 {
                     string sqlGetAllMonth = string.Empty;
-                    string payRollStatus = ValueConverter.Str(objdatatier.GetExecuteScalar(StringTable.ResolveString(144975938) + Users.CompanyID + StringTable.ResolveString(144413908) + Users.CompanyID + StringTable.ResolveString(144975588) + ValueConverter.Str(hdc["PAYROLLYEAR"]), out Error));
+                    string payRollStatus = ValueConverter.Str(objdatatier.GetExecuteScalar(StringTable.ResolveString(144975938) + Users.CompanyID + StringTable.ResolveString(144413908) + Users.CompanyID + StringTable.ResolveString(144975588) + ValueConverter.Int(hdc["PAYROLLYEAR"]), out Error));
                     if (payRollStatus == "1")
                     {
                         sqlGetAllMonth = "select PAYROLLMONTH from prpayrollmonth where COMPANYID = " + Users.CompanyID;
@@ -70,7 +70,7 @@ namespace EasyPay.Model.DAO.MsSql
                 System.Collections.Specialized.HybridDictionary hdc = (System.Collections.Specialized.HybridDictionary)obj;
                 if (ValueConverter.Str(hdc["Action"]) == "GetPayrollStatus")
                 {
-                    string payRollStatus = ValueConverter.Str(objdatatier.GetExecuteScalar(StringTable.ResolveString(144975749) + Users.CompanyID + StringTable.ResolveString(144413908) + Users.CompanyID + StringTable.ResolveString(144975588) + ValueConverter.Str(hdc["PAYROLLYEAR"]), out Error));
+                    string payRollStatus = ValueConverter.Str(objdatatier.GetExecuteScalar(StringTable.ResolveString(144975749) + Users.CompanyID + StringTable.ResolveString(144413908) + Users.CompanyID + StringTable.ResolveString(144975588) + ValueConverter.Int(hdc["PAYROLLYEAR"]), out Error));
                     string statusDescription = string.Empty;
                     if (payRollStatus == "1")
                     {
@@ -107,7 +107,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     sql = "SELECT CommonName,'" + statusDescription + "' "
                     + "FROM hrempsalaryinfo inner join mstlookupdtl on mstlookupdtl.COMPANYID = hrempsalaryinfo.COMPANYID AND LOOKUPID = 20030 AND LOOKUPVALUE = SALARYPAYMENTMODE "
-                    + "WHERE hrempsalaryinfo.COMPANYID = " + Users.CompanyID + " AND hrempsalaryinfo.EMPID = " + ValueConverter.Str(hdc["EmpID"]);
+                    + "WHERE hrempsalaryinfo.COMPANYID = " + Users.CompanyID + " AND hrempsalaryinfo.EMPID = " + ValueConverter.Int(hdc["EmpID"]);
                 }
                 else if (ValueConverter.Str(hdc["Action"]) == "UpdatePaySlipStatus")
                 {
@@ -141,7 +141,7 @@ namespace EasyPay.Model.DAO.MsSql
                 sqlInsert = sqlInsert + StringTable.ResolveString(143282692) + ValueConverter.Str(hdc[StringTable.ResolveString(143387864)]);
                 sqlInsert = sqlInsert + StringTable.ResolveString(143287719);
 
-                string payRollStatus = ValueConverter.Str(objdatatier.GetExecuteScalar(StringTable.ResolveString(144975749) + Users.CompanyID + StringTable.ResolveString(144413908) + Users.CompanyID + StringTable.ResolveString(144975588) + ValueConverter.Str(hdc["PAYROLLYEAR"]), out Error));
+                string payRollStatus = ValueConverter.Str(objdatatier.GetExecuteScalar(StringTable.ResolveString(144975749) + Users.CompanyID + StringTable.ResolveString(144413908) + Users.CompanyID + StringTable.ResolveString(144975588) + ValueConverter.Int(hdc["PAYROLLYEAR"]), out Error));
                 string statusDescription = string.Empty;
                 if (payRollStatus == "1")
                 {
@@ -213,7 +213,7 @@ namespace EasyPay.Model.DAO.MsSql
                 sqlInsert = sqlInsert + StringTable.ResolveString(144988890) + ValueConverter.Str(hdc[StringTable.ResolveString(143387864)]);
                 sqlInsert = sqlInsert + StringTable.ResolveString(144988804) + ValueConverter.Str(hdc[StringTable.ResolveString(144989792)]);
 
-                string payRollStatus = ValueConverter.Str(objdatatier.GetExecuteScalar(StringTable.ResolveString(144975749) + Users.CompanyID + StringTable.ResolveString(144413908) + Users.CompanyID + StringTable.ResolveString(144975588) + ValueConverter.Str(hdc["PAYROLLYEAR"]), out Error));
+                string payRollStatus = ValueConverter.Str(objdatatier.GetExecuteScalar(StringTable.ResolveString(144975749) + Users.CompanyID + StringTable.ResolveString(144413908) + Users.CompanyID + StringTable.ResolveString(144975588) + ValueConverter.Int(hdc["PAYROLLYEAR"]), out Error));
                 string statusDescription = string.Empty;
                 if (payRollStatus == "1")
                 {
