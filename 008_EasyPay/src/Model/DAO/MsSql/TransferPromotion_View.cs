@@ -17,7 +17,7 @@ namespace EasyPay.Model.DAO.MsSql
                 System.Collections.Specialized.HybridDictionary hdc = (System.Collections.Specialized.HybridDictionary)obj;
                 if (ValueConverter.Str(hdc["Action"]) == "GetAllPromotionFrom")
                 {
-                    string sql = "select * from prtrfpromo where COMPANYID = " + Users.CompanyID + " GROUP BY PAYROLLYEAR";
+                    string sql = "select PAYROLLYEAR from prtrfpromo where COMPANYID = " + Users.CompanyID + " GROUP BY PAYROLLYEAR";
                     return objdatatier.ExecuteDataTable(sql, out Error);
                 }
                 else if (ValueConverter.Str(hdc["Action"]) == "GetAllEmpID")
