@@ -34,7 +34,7 @@ namespace EasyPay.Model.DAO.MsSql
                     // The code column is aliased as CODE so the caller gets CODE and NAME pairs,
                     // limited to the logged-in user's company.
                     SQL.Append("SELECT ACTUAL_FUND_TYPE_CODE CODE,NAME FROM ACTUAL_FUND_TYPE WHERE COMPANY_ID=" + Users.CompanyID);    
-                    SQL.Append(" AND ELE_TYPE_CODE='ELCO' ORDER BY ORD NO" + Users.CompanyID);                    
+                    SQL.Append(" AND ELE_TYPE_CODE='ELCO' ORDER BY ORD_NO");                    
                 }
                  return MsSql.ExecuteDataTable(SQL.ToString(), out ErrMsg);
             }
