@@ -57,7 +57,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     // On update, the row being edited is excluded by UDFID so it is not counted as
                     // its own duplicate.
-                    msSQL = "Select * from mst_UDF where CompanyID = " + Users.CompanyID + " and UDFNameShortcut = " + ValueConverter.StrDBSafe(qryParameters[m_Udfshortcut]) + " and UDFName = " + ValueConverter.StrDBSafe(qryParameters[m_Udfodescription]) + " and UDFID != " + ValueConverter.Int(qryParameters[m_Udfid]);
+                    msSQL = "Select * from mst_UDF where CompanyID = " + Users.CompanyID + " and UDFNameShortcut = " + ValueConverter.StrDBSafe(qryParameters[m_Udfshortcut]) + " and UDFName = " + ValueConverter.StrDBSafe(qryParameters[m_Udfodescription]) + " and UDFID != " + ValueConverter.Int(qryParameters[m_Udfid]) + " and IsDeleted = 'N'";
                 }
 
                 // For any mode other than Save or Update, msSQL is still empty when passed on.
