@@ -95,11 +95,15 @@ namespace EasyPay.Model.DAO.MsSql
                                 strSql.Append(" delete from T_UDF_Score where UserID =" + userid + " and UDFID =" + udfid + " and CompanyID = " + Users.CompanyID + " ");
                                 strSql.Append(" insert into T_UDF_Score (CompanyID,UserID,UDFID,UDFScore) values(" + Users.CompanyID + "," + userid + "," + udfid + "," + score + ") ");
 
-                                // Text is flushed once it passes 1000 characters, and retval keeps
-                                // only the result of the latest call.
+                                // Text is flushed once it passes 1000 characters; a call that
+                                // reports a message stops the loop and its result is returned.
                                 if (strSql.Length > 1000)
                                 {
                                     retval = ValueConverter.Int(_MSDataTier.UpdateDB(strSql.ToString(), out a_msg));
+                                    if (!ValueConverter.IsBlank(a_msg))
+                                    {
+                                        return retval;
+                                    }
                                     strSql = new StringBuilder();
                                 }
                             }
