@@ -41,7 +41,7 @@ namespace EasyPay.Model.DAO.MsSql
                         + "FROM exceptional_list "
                         + "WHERE company_id = " + Users.CompanyID + " and trans_type = '52' "
                         + "and table_name = (Select table_name from exceptional_list where CHARINDEX('[Access DB]',table_name)=0 and "
-                        + "except_list_id=" + ValueConverter.Int(hbData["sys_unitid"]);
+                        + "except_list_id=" + ValueConverter.Int(hbData["sys_unitid"]) + ")";
 
                     return
                         dataTier.ExecuteDataTable(strSQL, out strErr);
