@@ -63,7 +63,7 @@ namespace EasyPay.Model.DAO.MsSql
                         odtTable.Columns.Add(Conversion.C.Str(odtPCTable.Rows[intLoop]["PayrollTableID"]), typeof(string));
                     }
 
-                    mySQL = "SELECT PayrollEasyPayID,Description FROM PayrollMain WHERE CompanyID=" + Users.CompanyID +
+                    mySQL = "SELECT PayrollEasyPayID,EmployeeID,Description FROM PayrollMain WHERE CompanyID=" + Users.CompanyID +
                             " AND PayrollMarker=" + Conversion.C.Int(pData["Marker"]) + " ORDER BY PayrollMarker,PayrollEasyPayID";
 
                     DataTable odtEmpTable = vDataTier.ExecuteDataTable(mySQL, out p_strErrMsg);
@@ -103,7 +103,7 @@ namespace EasyPay.Model.DAO.MsSql
                         {
                             string strReferenceID = Conversion.C.Str(odtReferenceTable.Rows[j]["ReferenceID"]);
 
-                            if (strReferenceID != "NULL" && vDivID.Contains(strReferenceID))
+                            if (strReferenceID != "NULL" && ("," + vDivID).Contains("," + strReferenceID + ","))
                             {
                                 sPayrollIDs = sPayrollIDs + Conversion.C.Str(odtReferenceTable.Rows[j]["ReferenceValue"]) + ',';
                             }
@@ -127,7 +127,7 @@ namespace EasyPay.Model.DAO.MsSql
                         {
                             string divreferenceid = Conversion.C.Str(odtDivisionTable.Rows[j]["ReferenceID"]);
 
-                            if (divreferenceid != "NULL" && vDivID.Contains(divreferenceid))
+                            if (divreferenceid != "NULL" && ("," + vDivID).Contains("," + divreferenceid + ","))
                             {
                                 sDivisionIDs = sDivisionIDs + Conversion.C.Str(odtDivisionTable.Rows[j]["DivisionMergeID"]) + ',';
                             }
@@ -151,7 +151,7 @@ namespace EasyPay.Model.DAO.MsSql
                         {
                             string strDepID = Conversion.C.Str(odtDepartTable.Rows[j]["ReferenceID"]);
 
-                            if (strDepID != "NULL" && vDivID.Contains(strDepID))
+                            if (strDepID != "NULL" && ("," + vDivID).Contains("," + strDepID + ","))
                             {
                                 sDepartmentIDs = sDepartmentIDs + Conversion.C.Str(odtDepartTable.Rows[j]["ReferenceValue"]) + ',';
                             }
@@ -168,6 +168,8 @@ namespace EasyPay.Model.DAO.MsSql
 
                         odtTable.Rows.Add(odRow);
                     }
+
+                    return odtTable;
                 }
 
             }
