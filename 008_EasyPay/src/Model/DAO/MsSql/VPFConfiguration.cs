@@ -121,7 +121,9 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (Conversion.C.Str(pData["TransType"]) == "GETRESULTS")
                 {
-                    myQuery = "SELECT TOP(10) * FROM PayrollTypeResults_" + Conversion.C.Int(pData["PayrollTableID"]) + "_Worker";
+                    myQuery = "SELECT TOP(10) * FROM PayrollTypeResults_" + Users.CompanyID +
+                        "_" + Users.LoginEmployeeId +
+                        "_" + Conversion.C.Int(pData["PayrollTableID"]) + "_Worker";
 
                     myQuery = myQuery + " WHERE PayrollEasyPay_PR_1000 = " + Conversion.C.Int(pData["EmployeePayroll"]);
                     
@@ -162,6 +164,10 @@ namespace EasyPay.Model.DAO.MsSql
                     mySQL = Conversion.C.Str(pData["SQLScript"]);
 
                     int retValue = Conversion.C.Int(vDataTier.GetExecuteScalar(mySQL, out p_strErrMsg));
+
+                    pData["RetValue"] = retValue;
+
+                    return retValue;
 
                 }
                 else if (Conversion.C.Str(pData["TransType"]) == "INSERT_PAYROLL_TABLE")
@@ -268,9 +274,10 @@ namespace EasyPay.Model.DAO.MsSql
                                     Users.UserID + "," +
                                     Users.UserID + ",4);");
                         
-                        mySQL.Append("    END TRY    BEGIN CATCH        ROLLBACK    END CATCH;");
-                        mySQL.Append("    SET XACT_ABORT OFF;IF (@@TRANCOUNT > 0) BEGIN        COMMIT TRANSACTION T1 END");
                     }
+
+                    mySQL.Append("    END TRY    BEGIN CATCH        ROLLBACK    END CATCH;");
+                    mySQL.Append("    SET XACT_ABORT OFF;IF (@@TRANCOUNT > 0) BEGIN        COMMIT TRANSACTION T1 END");
 
                     return vDataTier.UpdateDB(mySQL.ToString(), out p_strErrMsg);
                 }
