@@ -25,17 +25,17 @@ namespace EasyPay.Model.DAO.MsSql
                     if (ValueConverter.Str(lobjVal[StringTable.ResolveString(143263518)]) == Constants.Query.GetCategoryByFolderID)
                     {
                         strSql = strSql + " SELECT * FROM WF_CompanyDocumentCategory WHERE "
-                                + " CompanyID=" + Users.CompanyID +
+                                + " CompanyID='" + Users.CompanyID +
                                 "' " + " OR  LOWER(CompanyDocumentCategoryTittle)='" + ValueConverter.StrDBSafe(lobjVal[Constants.Attribute.CompanyDocumentCategoryTittle])
                                 + "'";
                     }
                     else if (ValueConverter.Str(lobjVal[StringTable.ResolveString(143263518)]) == Constants.Query.GetCategoryByTittle)
                     {
                         strSql = strSql + " SELECT * FROM WF_CompanyDocumentCategory WHERE "
-                               + " CompanyID=" + Users.CompanyID + " AND " +
+                               + " CompanyID=" + Users.CompanyID + " AND (" +
                                " CompanyDocumentCategoryTittle='" + ValueConverter.Int(lobjVal[Constants.Attribute.CompanyDocumentCategoryID]) + "' "
                                + " OR  LOWER(CompanyDocumentCategoryTittle)='" + ValueConverter.StrDBSafe(lobjVal[Constants.Attribute.CompanyDocumentCategoryTittle])
-                               + "'";
+                               + "')";
                     }
                     if (ValueConverter.Str(lobjVal[Constants.Attribute.CompanyDocumentCategoryTittle]) == Constants.Operator.UpdateConditon)
                     {
