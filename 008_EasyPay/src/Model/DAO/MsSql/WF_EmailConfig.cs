@@ -108,7 +108,7 @@ namespace EasyPay.Model.DAO.MsSql
                            + ValueConverter.StrDBSafe(lobjVal[StringTable.ResolveString(143292593)]) + StringTable.ResolveString(143334929)
                            + ValueConverter.StrDBSafe(lobjVal[StringTable.ResolveString(143292551)]) + StringTable.ResolveString(143287719);
                 }
-                strSql = strSql + " ;SELECT LAST_INSERT_ID()";
+                strSql = strSql + " ;SELECT SCOPE_IDENTITY()";
                 iRetValue = ValueConverter.Int(_objData.GetExecuteScalar(strSql, out strErrMsg));
             }
             return iRetValue;
