@@ -34,7 +34,7 @@ namespace EasyPay.Model.DAO.MsSql
                 var ht = (HybridDictionary)Args;
                 if (ValueConverter.Str(ht[Enums.ReqMSGTypes.MessageType]) == "1048")
                 {
-                    sSql = StringTable.ResolveString(146495461) + ValueConverter.Str(ht[StringTable.ResolveString(143117084)]);
+                    sSql = StringTable.ResolveString(146495461) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143117084)]);
                     sSql += StringTable.ResolveString(144402757) + Users.CompanyID;
                 }
                 else if (ValueConverter.Str(ht[Enums.ReqMSGTypes.MessageType]) == "1051")
@@ -171,7 +171,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sSql = sSql + StringTable.ResolveString(143213262) + Users.CompanyID + StringTable.ResolveString(143331851) + Users.UserID;
                     sSql = sSql + StringTable.ResolveString(143331851) + ValueConverter.Int(ht[StringTable.ResolveString(143213278)]);
                     sSql = sSql + StringTable.ResolveString(145655066) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143213213)]);
-                    sSql = sSql + StringTable.ResolveString(143334929) + ValueConverter.Str(ht[StringTable.ResolveString(143382632)]);
+                    sSql = sSql + StringTable.ResolveString(143334929) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143382632)]);
                     sSql = sSql + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143212907)]);
                     sSql = sSql + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143212927)]);
                     sSql = sSql + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143212867)]);
@@ -191,14 +191,14 @@ namespace EasyPay.Model.DAO.MsSql
                     sSql = sSql + DBStorage.Seperator + ValueConverter.Int(ht[StringTable.ResolveString(143212740)]);
                     sSql = sSql + DBStorage.Seperator + ValueConverter.Int(ht[StringTable.ResolveString(143212755)]);
                     sSql = sSql + StringTable.ResolveString(143218863) + ValueConverter.Int(ht[StringTable.ResolveString(143212708)]);
-                    sSql = sSql + StringTable.ResolveString(143282692) + ValueConverter.Str(ht[StringTable.ResolveString(143212720)]);
-                    sSql = sSql + StringTable.ResolveString(143287773) + ValueConverter.Str(ht[StringTable.ResolveString(143212677)]);
-                    sSql = sSql + StringTable.ResolveString(143287773) + ValueConverter.Str(ht[StringTable.ResolveString(143212681)]);
+                    sSql = sSql + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143212720)]);
+                    sSql = sSql + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143212677)]);
+                    sSql = sSql + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143212681)]);
                     sSql = sSql + StringTable.ResolveString(143219216) + ValueConverter.Int(ht[StringTable.ResolveString(143212701)]);
                     sSql = sSql + DBStorage.Seperator + ValueConverter.Str(ht[StringTable.ResolveString(143216482)]);
                     sSql = sSql + DBStorage.Seperator + ValueConverter.Str(ht[StringTable.ResolveString(143216507)]);
                     sSql = sSql + DBStorage.Seperator + ValueConverter.Str(ht[StringTable.ResolveString(143216464)]);
-                    sSql = sSql + StringTable.ResolveString(145655066) + ValueConverter.Str(ht[StringTable.ResolveString(143216428)]);
+                    sSql = sSql + StringTable.ResolveString(145655066) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143216428)]);
                     sSql = sSql + StringTable.ResolveString(143282923) + ValueConverter.Int(ht[StringTable.ResolveString(143216432)]);
                     sSql = sSql + StringTable.ResolveString(143218863) + ValueConverter.Str(ht[StringTable.ResolveString(143216384)]);
                     sSql = sSql + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143176213)]);
@@ -216,6 +216,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     if (dtEntities.Rows.Count > 0)
                     {
+                        int entityStart = sSql.Length;
                         sSql += StringTable.ResolveString(143215950);
                         foreach (DataRow dr in dtEntities.Rows)
                         {
@@ -265,7 +266,7 @@ namespace EasyPay.Model.DAO.MsSql
                             sSql = sSql + StringTable.ResolveString(143215922);
                         }
                         else
-                            sSql = string.Empty;
+                            sSql = sSql.Substring(0, entityStart);
                     }
 
                     dtnotipmain.DefaultView.RowFilter = StringTable.ResolveString(144594535);
