@@ -165,7 +165,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
 
                     StrQry = StringTable.ResolveString(146498231) + Users.CompanyID + StringTable.ResolveString(143331851) + ValueConverter.Int(objHybrid[PropertyNames.CompanyID]) +
-                             StringTable.ResolveString(143331858) + ValueConverter.Str(objHybrid[PropertyNames.CompanyName]) + StringTable.ResolveString(146498036) +
+                             StringTable.ResolveString(143331858) + ValueConverter.StrDBSafe(objHybrid[PropertyNames.CompanyName]) + StringTable.ResolveString(146498036) +
                              ValueConverter.Dbl(objHybrid[PropertyNames.MachineType]) + StringTable.ResolveString(143331851) + ValueConverter.Dbl(objHybrid[PropertyNames.DisplayOrder]) +
                              StringTable.ResolveString(143331851) + ValueConverter.Int(objHybrid[PropertyNames.ReportValue]) + StringTable.ResolveString(143290113);
 
@@ -206,7 +206,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(objHybrid[PropertyNames.Conditions]) == StringTable.ResolveString(146497543))
                 {
-                    StrQry = StringTable.ResolveString(146497561) + ValueConverter.Str(objHybrid[PropertyNames.CompanyName]) +
+                    StrQry = StringTable.ResolveString(146497561) + ValueConverter.StrDBSafe(objHybrid[PropertyNames.CompanyName]) +
                              StringTable.ResolveString(146497738) + ValueConverter.Dbl(objHybrid[PropertyNames.MachineType]) +
                              StringTable.ResolveString(146497699) + ValueConverter.Dbl(objHybrid[PropertyNames.DisplayOrder]) +
                              StringTable.ResolveString(146497725) + ValueConverter.Int(objHybrid[PropertyNames.ReportValue]) +
