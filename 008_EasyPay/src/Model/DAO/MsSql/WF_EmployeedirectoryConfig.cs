@@ -81,13 +81,13 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     string Insertqry = "";
                     Insertqry = StringTable.ResolveString(146492317) + Users.CompanyID +
-                                StringTable.ResolveString(143282692) + ValueConverter.Str(objHybrid[PropertyNames.Userseperator]) +
-                                StringTable.ResolveString(143287773) + ValueConverter.Str(objHybrid[PropertyNames.PasswordSeperator]) +
+                                StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(objHybrid[PropertyNames.Userseperator]) +
+                                StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(objHybrid[PropertyNames.PasswordSeperator]) +
                                 StringTable.ResolveString(143282923) + ValueConverter.Int(objHybrid[PropertyNames.Userformat]) +
                                 StringTable.ResolveString(143288297) + ValueConverter.Int(objHybrid[PropertyNames.Passwordformat]) +
-                                StringTable.ResolveString(143282692) + ValueConverter.Str(objHybrid[PropertyNames.Userpositions]) +
-                                StringTable.ResolveString(143287773) + ValueConverter.Str(objHybrid[PropertyNames.Deleteaction]) +
-                                StringTable.ResolveString(143287773) + ValueConverter.Str(objHybrid[StringTable.ResolveString(146491753)]) +
+                                StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(objHybrid[PropertyNames.Userpositions]) +
+                                StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(objHybrid[PropertyNames.Deleteaction]) +
+                                StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(objHybrid[StringTable.ResolveString(146491753)]) +
                                 StringTable.ResolveString(143273497);
                     Insertqry += StringTable.ResolveString(142942207);
                  return ValueConverter.Int(objmstcon.GetExecuteScalar(Insertqry, out Error));
@@ -109,13 +109,13 @@ namespace EasyPay.Model.DAO.MsSql
                     string Updateqry = "";
 
                     Updateqry = StringTable.ResolveString(146491735) + Users.CompanyID +
-                                StringTable.ResolveString(146491886) + ValueConverter.Str(objHybrid[PropertyNames.Userseperator]) +
-                                StringTable.ResolveString(146491851) + ValueConverter.Str(objHybrid[PropertyNames.PasswordSeperator]) +
+                                StringTable.ResolveString(146491886) + ValueConverter.StrDBSafe(objHybrid[PropertyNames.Userseperator]) +
+                                StringTable.ResolveString(146491851) + ValueConverter.StrDBSafe(objHybrid[PropertyNames.PasswordSeperator]) +
                                 StringTable.ResolveString(146491829) + ValueConverter.Int(objHybrid[PropertyNames.Userformat]) +
                                 StringTable.ResolveString(146491779) + ValueConverter.Int(objHybrid[PropertyNames.Passwordformat]) +
-                                StringTable.ResolveString(146491801) + ValueConverter.Str(objHybrid[PropertyNames.Userpositions]) +
-                                StringTable.ResolveString(146491514) + ValueConverter.Str(objHybrid[PropertyNames.Deleteaction]) +
-                                StringTable.ResolveString(146491429) + ValueConverter.Str(objHybrid[StringTable.ResolveString(146491753)]) +
+                                StringTable.ResolveString(146491801) + ValueConverter.StrDBSafe(objHybrid[PropertyNames.Userpositions]) +
+                                StringTable.ResolveString(146491514) + ValueConverter.StrDBSafe(objHybrid[PropertyNames.Deleteaction]) +
+                                StringTable.ResolveString(146491429) + ValueConverter.StrDBSafe(objHybrid[StringTable.ResolveString(146491753)]) +
                                 StringTable.ResolveString(146491454) + ValueConverter.Int(objHybrid[StringTable.ResolveString(143333753)]) +
                                 StringTable.ResolveString(143290841);
 
