@@ -97,7 +97,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 if (ValueConverter.Str(mySrchColl["SearchType"]) == "QnsAnsDetail")
                 {
-                    string strQuery = "SELECT Question,Answer FROM WF_FAQ  Where QId=" + ValueConverter.Int(mySrchColl["QId"]);
+                    string strQuery = "SELECT Question,Answer FROM WF_FAQ  Where QId=" + ValueConverter.Int(mySrchColl["QId"]) + " AND Tenentid = " + Users.CompanyID;
                     return msdt.ExecuteDataTable(strQuery, out errMsg);
                 }
                 if (ValueConverter.Str(mySrchColl["SearchType"]) == "GetAccNo")
