@@ -382,7 +382,7 @@ namespace EasyPay.Model.DAO.MsSql
                     ls_sql = ls_sql + StringTable.jj(146287006) + ls_Branch + StringTable.jj(143159978) + ValueConverter.Int(lcParameters[StringTable.jj(143311421)])
                         + StringTable.jj(146286827) + ls_From + StringTable.jj(146286812) + ls_To + StringTable.jj(146286755);
                     ls_sql = ls_sql + StringTable.jj(146286739) + ValueConverter.Int(lcParameters[StringTable.jj(143331355)]) + StringTable.jj(143290841);
-                    ls_sql = ls_sql + StringTable.jj(146290684) + ls_Branch + StringTable.jj(146290197) + ValueConverter.Str(lcParameters[StringTable.jj(143311421)]) + StringTable.jj(146290378)
+                    ls_sql = ls_sql + StringTable.jj(146290684) + ls_Branch + StringTable.jj(146290197) + ValueConverter.Int(lcParameters[StringTable.jj(143311421)]) + StringTable.jj(146290378)
                         + ValueConverter.Date(lcParameters[StringTable.jj(143327691)]).ToString(StringTable.jj(143263549)) + StringTable.jj(145190307)
                         + ValueConverter.Date(lcParameters[StringTable.jj(143327635)]).ToString(StringTable.jj(146520987)) + StringTable.jj(146290333);
                     ls_sql = ls_sql + StringTable.jj(146289987) + ls_Branch + StringTable.jj(144163923) + ValueConverter.Int(lcParameters[StringTable.jj(143311421)]) + StringTable.jj(143290113);
@@ -1174,7 +1174,7 @@ namespace EasyPay.Model.DAO.MsSql
                         ls_sql = ls_sql + StringTable.jj(143883204) + ValueConverter.Int(lcParameters[StringTable.jj(143389106)]) + StringTable.jj(143331888);
                     }
                     ls_sql = ls_sql + StringTable.jj(146403004) + Users.CompanyGroup + StringTable.jj(146404537) + Users.UserID + StringTable.jj(146404178) + Users.UserID
-                        + StringTable.jj(146404151) + ValueConverter.Str(lcParameters[StringTable.jj(143333753)]) + StringTable.jj(146404308);
+                        + StringTable.jj(146404151) + ValueConverter.Int(lcParameters[StringTable.jj(143333753)]) + StringTable.jj(146404308);
                     return dataTier.ExecuteDataSet(ls_sql, out p_cError);
                 }
                 if (ValueConverter.Str(lcParameters[StringTable.jj(143289925)]) == StringTable.jj(146404234))
