@@ -39,7 +39,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     string cmdText = "select * from  LA_AST_SUPP_ATTRIB  where comp_code=" + Users.CompanyID + " and profile_code in (SELECT DISTINCT ProfileCode FROM USM_PROFUSER WHERE USERID=" + Users.LoginEmployeeId +
                                                                 " AND PROFILECODE IN ( SELECT ID FROM USR_PROFILE WHERE TYPE=0 AND COMPID=" + Users.CompanyID +
-                                                                   "))and cost_catg_code in ( SELECT * FROM UFN_ASSET_STRUCTURE_WITH_CASH_ID(@COST_CATG_CODE) CC WHERE ID IN ( SELECT CATG_CODE FROM  LA_AST_SUPP_ATTRIB AST WHERE AST.COST_CATG_CODE =CC.ID OR AST.COST_CATG_CODE =CC.CASH_ID))";
+                                                                   "))and cost_catg_code in ( SELECT * FROM UFN_ASSET_STRUCTURE_WITH_CASH_ID(" + ValueConverter.Int(whereParamCollection["COST_CATG_CODE"]) + ") CC WHERE ID IN ( SELECT CATG_CODE FROM  LA_AST_SUPP_ATTRIB AST WHERE AST.COST_CATG_CODE =CC.ID OR AST.COST_CATG_CODE =CC.CASH_ID))";
                     return dataTier.ExecuteDataTable(cmdText, out err);
                 }
                 else if (ValueConverter.Str(whereParamCollection["TYPE"]) == "ASIN")
@@ -201,12 +201,12 @@ namespace EasyPay.Model.DAO.MsSql
                     string cmdText = StringTable.jj(146398361) + Users.CompanyID
                                     + StringTable.jj(146397701) + Users.CompanyID
                                     + StringTable.jj(146397624) + Users.CompanyID
-                                    + StringTable.jj(146397196) + ValueConverter.Str(whereParamCollection[StringTable.jj(143333753)])
+                                    + StringTable.jj(146397196) + ValueConverter.Int(whereParamCollection[StringTable.jj(143333753)])
                                     + StringTable.jj(146384670) + Users.CompanyID;
                     cmdText = cmdText + StringTable.jj(146384891) + Users.CompanyID
                                     + StringTable.jj(146384225) + Users.CompanyID
                                     + StringTable.jj(146397624) + Users.CompanyID
-                                    + StringTable.jj(146383890) + ValueConverter.Str(whereParamCollection[StringTable.jj(143333753)])
+                                    + StringTable.jj(146383890) + ValueConverter.Int(whereParamCollection[StringTable.jj(143333753)])
                                     + StringTable.jj(146384670) + Users.CompanyID;
                     return dataTier.ExecuteDataTable(cmdText, out err);
                 }
@@ -240,7 +240,7 @@ namespace EasyPay.Model.DAO.MsSql
                     string condition = StringTable.jj(143288186);
                     if (ValueConverter.Bool(whereParamCollection[StringTable.jj(143385548)]))
                     {
-                        condition = StringTable.jj(143290352) + ValueConverter.Str(whereParamCollection[StringTable.jj(143285492)]) + StringTable.jj(143551607);
+                        condition = StringTable.jj(143290352) + ValueConverter.Int(whereParamCollection[StringTable.jj(143285492)]) + StringTable.jj(143551607);
                     }
                     else if (whereParamCollection.Contains("COMP_CODE"))
                     {
@@ -359,8 +359,8 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     double val1 = ValueConverter.Dbl(whereParamCollection["PERCENTAGE_UPTO"]) * 2;
                     string cmdText = "select * from LA_AST_SUPP_MAIN where supp_code not in("
-                                    + "SELECT ast.SUPP_CODE FROM LA_AST_SUPP_MAIN ast join (select * from LA_AST_MOVEMENT where REV_DATE between '" + ValueConverter.Date(whereParamCollection["TDate"]).ToString("dd-MMM-yyyy")
-                                    + "' and '" + ValueConverter.Date(whereParamCollection["FDATE"]).ToString("dd-MMM-yyyy") + StringTable.jj(146407159) + val1
+                                    + "SELECT ast.SUPP_CODE FROM LA_AST_SUPP_MAIN ast join (select * from LA_AST_MOVEMENT where REV_DATE between '" + ValueConverter.Date(whereParamCollection["FDATE"]).ToString("dd-MMM-yyyy")
+                                    + "' and '" + ValueConverter.Date(whereParamCollection["TDate"]).ToString("dd-MMM-yyyy") + StringTable.jj(146407159) + val1
                                     + " and ast.PUR_COST >= " + val1
                                     + " and ast.cost_catg =" + ValueConverter.Int(whereParamCollection["COST_CATG"])
                                     + StringTable.jj(144704169) + ValueConverter.Int(whereParamCollection[StringTable.jj(143282841)])
