@@ -48,11 +48,11 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(allValues["OperationName"]) == "Customermonthreport")
                 {
-                    sql = "SELECT Year(createdate)year,Userid,Compid,Compname,getmonthname(createdate)month,Count(Distinct ID_Number)cutomerpeople,Count(IDCardNumber)Passport,Sum(Amount)cash,Sum(Discount)FroDiscount FROM customerdetails WHERE companyid in (" + Users.CompanyID + ")";
+                    sql = "SELECT Year(createdate)year,Userid,Compid,Compname,getmonthname(createdate)month,Count(Distinct ID_Number)cutomerpeople,Count(IDCardNumber)Passport,Sum(Amount)cash,Sum(Discount)FroDiscount FROM customerdetails WHERE companyid in (" + Users.CompanyID + ") GROUP BY Year(createdate),Userid,Compid,Compname,getmonthname(createdate)";
                 }
                 else if (ValueConverter.Str(allValues["OperationName"]) == "Customerdayreport")
                 {
-                    sql = "SELECT Year(createdate)year,Userid,Compid,Compname,getmonthname(Createdate)month,day(Createdate) day,Count(DISTINCT ID_Number) cutomerpeople,Count(IDCardNumber)Passport,Sum(Amount)cash,Sum(Discount)FroDiscount FROM customerdetails WHERE  companyid in (" + Users.CompanyID + ")";
+                    sql = "SELECT Year(createdate)year,Userid,Compid,Compname,getmonthname(Createdate)month,day(Createdate) day,Count(DISTINCT ID_Number) cutomerpeople,Count(IDCardNumber)Passport,Sum(Amount)cash,Sum(Discount)FroDiscount FROM customerdetails WHERE  companyid in (" + Users.CompanyID + ") GROUP BY Year(createdate),Userid,Compid,Compname,getmonthname(Createdate),day(Createdate)";
                 }
                 else if (ValueConverter.Str(allValues["OperationName"]) == "GSMMENU")
                 {
