@@ -102,15 +102,15 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 if (Conversion.C.Str(dict["OpCode"]) == StringTable.ResolveString(146389463))
                 {
-                    string t_DetailsQuery = StringTable.ResolveString(146389430) + Conversion.C.Str(dict[StringTable.ResolveString(146392496)]) +
-                        StringTable.ResolveString(143287773) + Conversion.C.Str(dict[StringTable.ResolveString(146389187)]) +
-                        StringTable.ResolveString(143334929) + Conversion.C.Str(dict[StringTable.ResolveString(146389207)]) +
-                        StringTable.ResolveString(142968962) + Conversion.C.Str(dict[StringTable.ResolveString(146389209)]) +
-                        StringTable.ResolveString(142968962) + Conversion.C.Str(dict[StringTable.ResolveString(146389163)]) +
-                        StringTable.ResolveString(142968962) + Conversion.C.Str(dict[StringTable.ResolveString(146389120)]) +
-                        StringTable.ResolveString(142968962) + Conversion.C.Str(dict[StringTable.ResolveString(146389147)]) +
-                        StringTable.ResolveString(142968962) + Conversion.C.Str(dict[StringTable.ResolveString(146376560)]) +
-                        StringTable.ResolveString(142968962) + Conversion.C.Str(dict[StringTable.ResolveString(146376521)]) +
+                    string t_DetailsQuery = StringTable.ResolveString(146389430) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146392496)]) +
+                        StringTable.ResolveString(143287773) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146389187)]) +
+                        StringTable.ResolveString(143334929) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146389207)]) +
+                        StringTable.ResolveString(142968962) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146389209)]) +
+                        StringTable.ResolveString(142968962) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146389163)]) +
+                        StringTable.ResolveString(142968962) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146389120)]) +
+                        StringTable.ResolveString(142968962) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146389147)]) +
+                        StringTable.ResolveString(142968962) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146376560)]) +
+                        StringTable.ResolveString(142968962) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146376521)]) +
                         StringTable.ResolveString(143282923) + Users.CompanyID + StringTable.ResolveString(143290113);
                     return dataTier.UpdateDB(t_DetailsQuery, out retmsg);
                 }
@@ -285,15 +285,15 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 if (Conversion.C.Str(dict["OpCode"]) == StringTable.ResolveString(146380588))
                 {
-                    retmsg = StringTable.ResolveString(146380559) + Conversion.C.Str(dict[StringTable.ResolveString(146389187)]) +
-                        StringTable.ResolveString(146380741) + Conversion.C.Str(dict[StringTable.ResolveString(146389207)]) +
-                        StringTable.ResolveString(146380758) + Conversion.C.Str(dict[StringTable.ResolveString(146389209)]) +
-                        StringTable.ResolveString(146380719) + Conversion.C.Str(dict[StringTable.ResolveString(146389163)]) +
-                        StringTable.ResolveString(146380674) + Conversion.C.Str(dict[StringTable.ResolveString(146389120)]) +
-                        StringTable.ResolveString(146380386) + Conversion.C.Str(dict[StringTable.ResolveString(146389147)]) +
-                        StringTable.ResolveString(146380353) + Conversion.C.Str(dict[StringTable.ResolveString(146376560)]) +
-                        StringTable.ResolveString(146380324) + Conversion.C.Str(dict[StringTable.ResolveString(146376521)]) +
-                        StringTable.ResolveString(146380346) + Conversion.C.Str(dict[StringTable.ResolveString(146392065)]) +
+                    retmsg = StringTable.ResolveString(146380559) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146389187)]) +
+                        StringTable.ResolveString(146380741) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146389207)]) +
+                        StringTable.ResolveString(146380758) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146389209)]) +
+                        StringTable.ResolveString(146380719) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146389163)]) +
+                        StringTable.ResolveString(146380674) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146389120)]) +
+                        StringTable.ResolveString(146380386) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146389147)]) +
+                        StringTable.ResolveString(146380353) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146376560)]) +
+                        StringTable.ResolveString(146380324) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146376521)]) +
+                        StringTable.ResolveString(146380346) + Conversion.C.StrDBSafe(dict[StringTable.ResolveString(146392065)]) +
                         StringTable.ResolveString(143310428) + Users.CompanyID + StringTable.ResolveString(143288242);
                     return dataTier.UpdateDB(retmsg, out retmsg);
                 }
