@@ -133,7 +133,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 "TR001_DocumentPath, TR001_Answer, TR001_Action, TR001_ActionOn, 0 as 'BOX', ROW_NUMBER() OVER(ORDER BY TR001_ID) AS RowNumber FROM TR001_Inbox  " +
                                 "where TR001_ReceiverId = " + ValueConverter.Int(hOutParaHashTable["page"]) +
                                 "and TR001_ToType = " + ValueConverter.Int(hOutParaHashTable["page"]) +
-                                "and TR001_ReceivedOn != null and TR001_Answer = -1 order by TR001_ID Desc OFFSET "+ Users.CompanyID +" ROWS " + 
+                                "and TR001_ReceivedOn is not null and TR001_Answer = -1 order by TR001_ID Desc OFFSET "+ Users.CompanyID +" ROWS " + 
                                 "FETCH NEXT "+ Users.CompanyID +" ROWS ONLY)"+ 
                                 " SELECT TR001_Id, TR001_EntryDate, TR001_Subject, TR001_SenderId, TR001_SentOn, TR001_FromType, TR001_ToType, TR001_ReceiverId, TR001_ReceivedOn, " +
                                 "TR001_DocumentPath, TR001_Answer, TR001_Action, TR001_ActionOn, BOX FROM ReconUploadSummary "+
