@@ -47,6 +47,7 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (Conversion.C.Str(hData["QUERY_TYPE"]) == "GET_MONTH_DETAIL")
                 {
                     strSQL = "EXEC SP_WF_GET_MONTH_DETAIL " + Users.CompanyID + "";
+                    return objSQL.ExecuteDataTable(strSQL, out error);
                 }
                 else if (Conversion.C.Str(hData["QUERY_TYPE"]) == EncodedText.Get(1504579456))
                 {
@@ -79,7 +80,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (Conversion.C.Str(hData["QUERY_TYPE"]) == "GET_CONFIG_DETAIL")
                 {
-                    strSQL = "EXEC SP_WF_MONTH_CONFIG_MPR 'GET_RES_CONFIG_DETAIL', " + Conversion.C.Str(hData["PROCESS_YEAR"]) + "";
+                    strSQL = "EXEC SP_WF_MONTH_CONFIG_MPR 'GET_RES_CONFIG_DETAIL', " + Conversion.C.Int(hData["PROCESS_YEAR"]) + "";
                     if (Users.IsMonthMasterConfigChecker)
                     {
                         strSQL = strSQL + EncodedText.Get(1503669784) + Conversion.C.Str(hData[EncodedText.Get(1503651139)]);
@@ -123,26 +124,26 @@ namespace EasyPay.Model.DAO.MsSql
 
                         strPublishSQL = EncodedText.Get(1503669557) + strMonthList
                                     + EncodedText.Get(1503670424) + Users.CompanyID
-                                    + EncodedText.Get(1503672110) + Conversion.C.Str(hData["PROCESS_YEAR"])
+                                    + EncodedText.Get(1503672110) + Conversion.C.Int(hData["PROCESS_YEAR"])
                                     + QueryConstants.condPlus + "";
                         strPublishSQL = strPublishSQL + EncodedText.Get(1503671545) + strTemplateList
                                     + EncodedText.Get(1503671697) + Users.CompanyID
                                     + EncodedText.Get(1503672995) + Users.UserID
-                                    + EncodedText.Get(1503673052) + Conversion.C.Str(hData["PROCESS_YEAR"]) + "";
+                                    + EncodedText.Get(1503673052) + Conversion.C.Int(hData["PROCESS_YEAR"]) + "";
                         strPublishSQL = strPublishSQL + EncodedText.Get(1503672884) + strTemplateList
                                     + EncodedText.Get(1503673132) + Users.CompanyID
                                     + EncodedText.Get(1503672574) + Users.UserID
-                                    + EncodedText.Get(1503673052) + Conversion.C.Str(hData["PROCESS_YEAR"]) + "";
+                                    + EncodedText.Get(1503673052) + Conversion.C.Int(hData["PROCESS_YEAR"]) + "";
                         strPublishSQL = strPublishSQL + EncodedText.Get(1503672884) + strTemplateList
                                     + EncodedText.Get(1503673132) + Users.CompanyID
                                     + EncodedText.Get(1503672349) + Users.UserID
-                                    + EncodedText.Get(1503673052) + Conversion.C.Str(hData["PROCESS_YEAR"]) + "";
+                                    + EncodedText.Get(1503673052) + Conversion.C.Int(hData["PROCESS_YEAR"]) + "";
                         strPublishSQL = strPublishSQL + EncodedText.Get(1503672761) + Users.UserID
                                     + EncodedText.Get(1503672670) + Users.CompanyID;
                         strPublishSQL = strPublishSQL + EncodedText.Get(1503672884) + strTemplateList
                                     + EncodedText.Get(1503673132) + Users.CompanyID
                                     + EncodedText.Get(1503674094) + Users.UserID
-                                    + EncodedText.Get(1503673052) + Conversion.C.Str(hData["PROCESS_YEAR"]) + "";
+                                    + EncodedText.Get(1503673052) + Conversion.C.Int(hData["PROCESS_YEAR"]) + "";
                     }
                     else if (Users.IsMonthMasterConfigChecker)
                     {
@@ -169,17 +170,17 @@ namespace EasyPay.Model.DAO.MsSql
                         strPublishSQL = strPublishSQL + EncodedText.Get(1503673759) + strMonthList
                                     + EncodedText.Get(1503658635) + Users.CompanyID
                                     + EncodedText.Get(1503658578) + Users.UserID
-                                    + EncodedText.Get(1503673052) + Conversion.C.Str(hData["PROCESS_YEAR"])
+                                    + EncodedText.Get(1503673052) + Conversion.C.Int(hData["PROCESS_YEAR"])
                                     + EncodedText.Get(1503658963);
                         strPublishSQL = strPublishSQL + EncodedText.Get(1503658781) + strMonthList
                                     + EncodedText.Get(1503658039) + Users.CompanyID
                                     + EncodedText.Get(1503658460) + Users.UserID
-                                    + EncodedText.Get(1503673052) + Conversion.C.Str(hData["PROCESS_YEAR"])
+                                    + EncodedText.Get(1503673052) + Conversion.C.Int(hData["PROCESS_YEAR"])
                                     + EncodedText.Get(1503658963);
                         strPublishSQL = strPublishSQL + EncodedText.Get(1503658315) + strMonthList
                                     + EncodedText.Get(1503659619) + Users.CompanyID
                                     + EncodedText.Get(1503659784) + Users.UserID
-                                    + EncodedText.Get(1503673052) + Conversion.C.Str(hData["PROCESS_YEAR"])
+                                    + EncodedText.Get(1503673052) + Conversion.C.Int(hData["PROCESS_YEAR"])
                                     + EncodedText.Get(1503658963);
                     }
                     else
@@ -191,7 +192,7 @@ namespace EasyPay.Model.DAO.MsSql
                         strPublishSQL = strPublishSQL + EncodedText.Get(1503658315) + strMonthList
                                     + EncodedText.Get(1503659176) + Users.CompanyID
                                     + EncodedText.Get(1503659784) + Users.UserID
-                                    + EncodedText.Get(1503673052) + Conversion.C.Str(hData["PROCESS_YEAR"])
+                                    + EncodedText.Get(1503673052) + Conversion.C.Int(hData["PROCESS_YEAR"])
                                     + EncodedText.Get(1503659134);
                     }
 
@@ -298,15 +299,15 @@ namespace EasyPay.Model.DAO.MsSql
                         if (strActionType == EncodedText.Get(1503476361))
                         {
                             strSQL = strSQL + EncodedText.Get(1503661428) + Users.CompanyID
-                                + EncodedText.Get(1503662635) + Conversion.C.Str(hData["PROCESS_YEAR"])
+                                + EncodedText.Get(1503662635) + Conversion.C.Int(hData["PROCESS_YEAR"])
                                 + EncodedText.Get(1503429763) + Users.CompanyID
                                 + EncodedText.Get(1503662680) + Users.UserID
-                                + EncodedText.Get(1503663093) + Conversion.C.Str(hData["PROCESS_YEAR"])
+                                + EncodedText.Get(1503663093) + Conversion.C.Int(hData["PROCESS_YEAR"])
                                 + EncodedText.Get(1503662308) + Users.CompanyID
                                 + EncodedText.Get(1503662680) + Users.UserID
                                 + EncodedText.Get(1503662277);
 
-                            string strCountSQL = EncodedText.Get(1503662141) + Conversion.C.Str(hData["PROCESS_YEAR"])
+                            string strCountSQL = EncodedText.Get(1503662141) + Conversion.C.Int(hData["PROCESS_YEAR"])
                                 + EncodedText.Get(1503429763) + Users.CompanyID
                                 + EncodedText.Get(1503662680) + Users.UserID + "";
                             iRowUpdated = Conversion.C.Int(objSQL.GetExecuteScalar(strCountSQL, out error));
@@ -360,7 +361,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 {
                                     strSQL = strSQL + EncodedText.Get(1503401797) + objParamData[iIndex, 2]
                                         + EncodedText.Get(1503401136) + objParamData[iIndex, 3]
-                                        + EncodedText.Get(1503401119) + Conversion.C.Str(hData["PROCESS_YEAR"])
+                                        + EncodedText.Get(1503401119) + Conversion.C.Int(hData["PROCESS_YEAR"])
                                         + EncodedText.Get(1503421054);
                                 }
                             }
@@ -411,7 +412,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 + EncodedText.Get(1503664841) + Users.CompanyID
                                 + EncodedText.Get(1503664697) + strRowGroup
                                 + EncodedText.Get(1502112446) + Users.CompanyID
-                                + EncodedText.Get(1503664759) + Conversion.C.Str(hData["PROCESS_YEAR"])
+                                + EncodedText.Get(1503664759) + Conversion.C.Int(hData["PROCESS_YEAR"])
                                 + EncodedText.Get(1502372134) + Users.UserID
                                 + EncodedText.Get(1503665070) + Users.UserID
                                 + EncodedText.Get(1503418503) + strRowKey
