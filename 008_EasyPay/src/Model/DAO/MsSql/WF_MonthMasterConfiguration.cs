@@ -88,7 +88,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 else if (Conversion.C.Str(Hash["mode"]) == "SelectAttendanceProcessMaxRecordDate")
                 {
-                        strSelectQuery = "SELECT TOP 1 wfm.MonthMasterId,CONVERT(char(10), convert(nvarchar(1000) , AttFromDate, 103)  ) + ' To '  + CONVERT(char(10), convert(nvarchar(1000) , AttToDate, 103)) as Duration FROM WF_MonthMasterConfiguration  wfm Inner Join DAT_AttendanceProcess dat On dat.LockMonthMasterId = wfm.MonthMasterId Where CompanyID = " + Users.CompanyID;
+                        strSelectQuery = "SELECT TOP 1 wfm.MonthMasterId,CONVERT(char(10), convert(nvarchar(1000) , AttFromDate, 103)  ) + ' To '  + CONVERT(char(10), convert(nvarchar(1000) , AttToDate, 103)) as Duration FROM WF_MonthMasterConfiguration  wfm Inner Join DAT_AttendanceProcess dat On dat.LockMonthMasterId = wfm.MonthMasterId Where wfm.CompanyID = " + Users.CompanyID + " Order By dat.MonthRecId DESC";
                 }
 
                 else if (Conversion.C.Str(Hash["mode"]) == "SelectPayMonth")
@@ -101,10 +101,10 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (Conversion.C.Str(Hash["mode"]) == "SelectPaymentMaxRecordDate")
                 {
                     strSelectQuery = @"
-	                                                select top 1 MonthMasterId,( CONVERT(char(10), convert(nvarchar(1000) , PaymentFromDate  , 103)  ) + ' To '  +  CONVERT(char(10), convert(nvarchar(1000) , PaymentToDate , 103))  )  as PaymentDate	,isnull(CONVERT(char(10), EntryDate  , 103),'') + ' To '  + CONVERT(char(10), convert(nvarchar(1000) , PaymentDate , 103)) as ProcessDate,ISNULL(PayMonth,'') As PayMonth,ISNULL(ConvertedPayDate,'') As ConvertedPayDate
+	                                                select top 1 MonthMasterId,( CONVERT(char(10), convert(nvarchar(1000) , PaymentFromDate  , 103)  ) + ' To '  +  CONVERT(char(10), convert(nvarchar(1000) , PaymentToDate , 103))  )  as PaymentDate	,isnull(CONVERT(char(10), EntryDate  , 103),'') + ' To '  + CONVERT(char(10), convert(nvarchar(1000) , PaymentDate , 103)) as ProcessDate,ISNULL(WF_MonthMasterConfiguration.PayMonth,'') As PayMonth,ISNULL(ConvertedPayDate,'') As ConvertedPayDate
 	                                                from DAT_PaymentPayProcess p	
 	                                                inner join  WF_MonthMasterConfiguration 
-	                                                on WF_MonthMasterConfiguration.MonthMasterId = p.LockMonthMasterId where IsFinalPayment=0 and CompanyId = " + Users.CompanyID + @" order by p.PaymentPayProcessId desc
+	                                                on WF_MonthMasterConfiguration.MonthMasterId = p.LockMonthMasterId where IsFinalPayment=0 and WF_MonthMasterConfiguration.CompanyId = " + Users.CompanyID + @" order by p.PaymentPayProcessId desc
                                     ";
                 }
 
