@@ -151,7 +151,7 @@ namespace EasyPay.Model.DAO.MsSql
                 string strSQL =
                         "UPDATE [InformationBoard] SET [CompanyID]=" + Users.CompanyID + ",[InfoTitle]=" + ValueConverter.StrDBSafe(hbd[clsKey.UPDATE_INDEX.TITLE]) +
                         StringTable.ResolveString(146720273) + ValueConverter.Int(hbd[clsKey.INSERT_INDEX.CREATETIME]) +
-                        StringTable.ResolveString(146460523) + ValueConverter.Str(hbd[clsKey.UPDATE_INDEX.LASTMODIFYNAME]) +
+                        StringTable.ResolveString(146460523) + ValueConverter.StrDBSafe(hbd[clsKey.UPDATE_INDEX.LASTMODIFYNAME]) +
                         StringTable.ResolveString(144209818) + ValueConverter.Int(hbd[clsKey.UPDATE_INDEX.LASTMODIFYTIME]) +
                         StringTable.ResolveString(146460538) + ValueConverter.Int(hbd[clsKey.UPDATE_INDEX.ENDTIME]) +
                         StringTable.ResolveString(146460500) + ValueConverter.Str(hbd[StringTable.ResolveString(146456686)]) +
