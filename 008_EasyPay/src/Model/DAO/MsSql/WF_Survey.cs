@@ -206,6 +206,8 @@ namespace EasyPay.Model.DAO.MsSql
                     }
 
                     mgo.UpdateDB(quesQuery, out e);
+                    if (!string.IsNullOrEmpty(e))
+                        return null;
                     quesQuery = StringTable.ResolveString(146747967) + ValueConverter.Int(h[StringTable.ResolveString(143969307)]) + StringTable.ResolveString(146747707);
                     return mgo.ExecuteDataTable(quesQuery, out e);
                 }
