@@ -26,7 +26,7 @@ namespace EasyPay.Model.DAO.MsSql
                 string strsql = string.Empty;
                 HybridDictionary ht = (HybridDictionary)critBuilder;
                 if (ValueConverter.Str(ht["Caller"]) == "PAY_ELEMENT" || ValueConverter.Str(ht["Caller"]) == "PAY_RULES")
-                    strsql = "SELECT id,DECLARATION_NAME as description FROM WF_TDS_DECLARATION_MASTER  where active_status =1  AND company_id=" + ValueConverter.Int(ht["IncludeCompanyID"]) + " or company_id=" + ValueConverter.Int(ht["IncludeCompanyID"]) + " or company_id=" + ValueConverter.Int(ht["IncludeCompanyID"]) + " or company_id=" + ValueConverter.Int(ht["IncludeCompanyID"]);
+                    strsql = "SELECT id,DECLARATION_NAME as description FROM WF_TDS_DECLARATION_MASTER  where active_status =1  AND (company_id=" + ValueConverter.Int(ht["IncludeCompanyID"]) + " or company_id=" + ValueConverter.Int(ht["IncludeCompanyID"]) + " or company_id=" + ValueConverter.Int(ht["IncludeCompanyID"]) + " or company_id=" + ValueConverter.Int(ht["IncludeCompanyID"]) + ")";
                 else if (ValueConverter.Str(ht["Caller"]) == "PAYSLIP_FLD")
                     strsql = StringTable.ResolveString(146785617) + Users.LoginEmployeeId + StringTable.ResolveString(146785702) + Users.LoginEmployeeId
                         + StringTable.ResolveString(146785380) + ValueConverter.Int(ht[StringTable.ResolveString(144221794)])
@@ -99,19 +99,19 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         strsql = StringTable.ResolveString(146789352) + Users.LoginEmployeeFullName
                             + StringTable.ResolveString(146789369) + Users.LoginEmployeeCode
-                            + StringTable.ResolveString(146789015) + ValueConverter.Str(ht[StringTable.ResolveString(144221810)])
-                            + StringTable.ResolveString(146788818) + ValueConverter.Str(ht[StringTable.ResolveString(146788791)])
+                            + StringTable.ResolveString(146789015) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144221810)])
+                            + StringTable.ResolveString(146788818) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(146788791)])
                             + StringTable.ResolveString(146788747) + ValueConverter.Int(ht[StringTable.ResolveString(146788484)])
                             + StringTable.ResolveString(146788496) + ValueConverter.Str(ht[StringTable.ResolveString(146792321)])
                             + StringTable.ResolveString(146792342) + Users.CompanyID;
                     }
                     else
                     {
-                        strsql = StringTable.ResolveString(146792061) + ValueConverter.Str(ht[StringTable.ResolveString(144221810)])
-                            + StringTable.ResolveString(146791901) + ValueConverter.Str(ht[StringTable.ResolveString(146788791)])
+                        strsql = StringTable.ResolveString(146792061) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144221810)])
+                            + StringTable.ResolveString(146791901) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(146788791)])
                             + StringTable.ResolveString(146791828) + ValueConverter.Int(ht["paysliptableid"])
                             + StringTable.ResolveString(146791210) + Users.CompanyID
-                            + StringTable.ResolveString(146791188) + ValueConverter.Str(ht["EMP_SECTION_VAL"])
+                            + StringTable.ResolveString(146791188) + ValueConverter.StrDBSafe(ht["EMP_SECTION_VAL"])
                             + StringTable.ResolveString(146791361);
                     }
                 }
@@ -183,8 +183,8 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.ResolveString(143288297) + ValueConverter.Int(ht[StringTable.ResolveString(143225666)])
                         + StringTable.ResolveString(143288297) + ValueConverter.Int(ht[StringTable.ResolveString(143330713)])
                         + StringTable.ResolveString(143288297) + ValueConverter.Int(ht[StringTable.ResolveString(143284429)])
-                        + StringTable.ResolveString(143282692) + ValueConverter.Str(ht[StringTable.ResolveString(143330416)])
-                        + StringTable.ResolveString(143287773) + ValueConverter.Str(ht[StringTable.ResolveString(143330388)])
+                        + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143330416)])
+                        + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143330388)])
                         + StringTable.ResolveString(143287719);
                     return mgr.UpdateDB(strsql, out errorMsg);
                 }
@@ -221,8 +221,8 @@ namespace EasyPay.Model.DAO.MsSql
                             string columnValue = string.Empty;
                             if (columnParts[3] != string.Empty)
                             {
-                                columnName = ValueConverter.Str(columnParts[3].Split('|').GetValue(0));
-                                columnValue = ValueConverter.Str(columnParts[3].Split('|').GetValue(1));
+                                columnName = ValueConverter.StrDBSafe(columnParts[3].Split('|').GetValue(0));
+                                columnValue = ValueConverter.StrDBSafe(columnParts[3].Split('|').GetValue(1));
                                 if (columnName != string.Empty)
                                 {
                                     if (columnParts[0].ToLower() == StringTable.ResolveString(146780070) || columnParts[0].ToLower() == StringTable.ResolveString(146780078)
@@ -250,7 +250,7 @@ namespace EasyPay.Model.DAO.MsSql
                                                 + StringTable.ResolveString(143331858) + (ValueConverter.Str(ht[StringTable.ResolveString(146779285)]) == StringTable.ResolveString(145235080) ? columnValue : StringTable.ResolveString(143288186))
                                                 + StringTable.ResolveString(143332080) + (ValueConverter.Str(ht[StringTable.ResolveString(146779285)]) == StringTable.ResolveString(143337682) ? ValueConverter.Str(ht[StringTable.ResolveString(143336208)]) : StringTable.ResolveString(143288085))
                                                 + StringTable.ResolveString(143331858) + (ValueConverter.Str(ht[StringTable.ResolveString(146779285)]) == StringTable.ResolveString(143337682) ? columnValue : StringTable.ResolveString(143288186))
-                                                + StringTable.ResolveString(143287773) + (ValueConverter.IsBlank(ht[columnName + StringTable.ResolveString(143290785)]) ? columnName : ht[columnName + StringTable.ResolveString(143290785)])
+                                                + StringTable.ResolveString(143287773) + (ValueConverter.IsBlank(ht[columnName + StringTable.ResolveString(143290785)]) ? columnName : ValueConverter.StrDBSafe(ht[columnName + StringTable.ResolveString(143290785)]))
                                                 + StringTable.ResolveString(143273497);
                                         }
                                         else
@@ -264,7 +264,7 @@ namespace EasyPay.Model.DAO.MsSql
                                                 + StringTable.ResolveString(143331858) + (ValueConverter.Str(ht[StringTable.ResolveString(146779285)]) == StringTable.ResolveString(145235080) ? columnValue : StringTable.ResolveString(143288186))
                                                 + StringTable.ResolveString(143332080) + (ValueConverter.Str(ht[StringTable.ResolveString(146779285)]) == StringTable.ResolveString(143337682) ? ValueConverter.Str(ht[StringTable.ResolveString(143336208)]) : StringTable.ResolveString(143288085))
                                                 + StringTable.ResolveString(143331858) + (ValueConverter.Str(ht[StringTable.ResolveString(146779285)]) == StringTable.ResolveString(143337682) ? columnValue : StringTable.ResolveString(143288186))
-                                                + StringTable.ResolveString(143287773) + (ValueConverter.IsBlank(ht[columnName + StringTable.ResolveString(143290785)]) ? columnName : ht[columnName + StringTable.ResolveString(143290785)])
+                                                + StringTable.ResolveString(143287773) + (ValueConverter.IsBlank(ht[columnName + StringTable.ResolveString(143290785)]) ? columnName : ValueConverter.StrDBSafe(ht[columnName + StringTable.ResolveString(143290785)]))
                                                 + StringTable.ResolveString(143273497);
                                         }
                                         if (columnParts[0].ToLower() == StringTable.ResolveString(143221915))
@@ -275,7 +275,7 @@ namespace EasyPay.Model.DAO.MsSql
                                         colval1 = colval1 + StringTable.ResolveString(146779239) + sql_value + StringTable.ResolveString(146778964);
                                         colval1 = colval1 + StringTable.ResolveString(145080168) + Users.CompanyID
                                             + StringTable.ResolveString(146779057) + columnName
-                                            + StringTable.ResolveString(143331858) + columnParts[1]
+                                            + StringTable.ResolveString(143331858) + ValueConverter.StrDBSafe(columnParts[1])
                                             + StringTable.ResolveString(143334929) + (ValueConverter.Str(ht[StringTable.ResolveString(146779285)]) == StringTable.ResolveString(145235080) ? columnValue : StringTable.ResolveString(143288186))
                                             + StringTable.ResolveString(143334929) + (ValueConverter.Str(ht[StringTable.ResolveString(146779285)]) == StringTable.ResolveString(143337682) ? columnValue : StringTable.ResolveString(143288186))
                                             + StringTable.ResolveString(143273497);
@@ -287,7 +287,7 @@ namespace EasyPay.Model.DAO.MsSql
                                             + StringTable.ResolveString(146778870) + ValueConverter.Int(ht[StringTable.ResolveString(144221794)])
                                             + StringTable.ResolveString(146778823) + Users.LoginEmployeeId
                                             + StringTable.ResolveString(143331858) + columnName
-                                            + StringTable.ResolveString(143334929) + columnParts[1]
+                                            + StringTable.ResolveString(143334929) + ValueConverter.StrDBSafe(columnParts[1])
                                             + StringTable.ResolveString(143334929) + columnValue
                                             + StringTable.ResolveString(143273497);
                                     }
@@ -374,7 +374,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strsql += StringTable.ResolveString(146781233);
 
                     object pk = mgr.GetExecuteScalar(strsql, out errorMsg);
-                    return (int)pk;
+                    return ValueConverter.Int(pk);
                 }
                 else if (ValueConverter.Str(ht["Caller"]) == StringTable.ResolveString(143292462) && ValueConverter.Str(ht["APPR_FLAG"]) != "False")
                 {
@@ -438,8 +438,8 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     else if (strsql1 == string.Empty)
                     {
-                        strsql = StringTable.ResolveString(146780410) + ValueConverter.Str(ht[StringTable.ResolveString(143139379)])
-                            + StringTable.ResolveString(146780346) + ValueConverter.Str(ht[StringTable.ResolveString(143139355)])
+                        strsql = StringTable.ResolveString(146780410) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143139379)])
+                            + StringTable.ResolveString(146780346) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143139355)])
                             + StringTable.ResolveString(146780313) + ValueConverter.Int(ht[StringTable.ResolveString(143139519)])
                             + StringTable.ResolveString(146784107) + ValueConverter.Int(ht[StringTable.ResolveString(144644581)])
                             + " and ACTIVE_STATUS=1";
