@@ -23,7 +23,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(data[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143182645))
                 {
                     sql = StringTable.ResolveString(146560207) + ValueConverter.Int(data[StringTable.ResolveString(143182592)]) + StringTable.ResolveString(143254392) + Users.CompanyID;
-                    sql = sql + StringTable.ResolveString(146560146) + ValueConverter.Str(data[StringTable.ResolveString(143182592)]).TrimEnd(',') + StringTable.ResolveString(144261807);
+                    sql = sql + StringTable.ResolveString(146560146) + string.Join(",", Array.ConvertAll(ValueConverter.Str(data[StringTable.ResolveString(143182592)]).TrimEnd(',').Split(','), ValueConverter.Int)) + StringTable.ResolveString(144261807);
                     sql = sql + StringTable.ResolveString(146559282) + ValueConverter.Int(data[StringTable.ResolveString(143182592)]) + StringTable.ResolveString(146559034) + Users.CompanyID;
                 }
                 else if (ValueConverter.Str(data[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146559207))
@@ -215,14 +215,14 @@ namespace EasyPay.Model.DAO.MsSql
                         {
                             sql = sql + StringTable.ResolveString(146551964) + ValueConverter.Int(data[StringTable.ResolveString(143333753)])
                                 + StringTable.ResolveString(146554682) + Users.CompanyID
-                                + StringTable.ResolveString(146554874) + ValueConverter.Str(data[StringTable.ResolveString(146554803)])
+                                + StringTable.ResolveString(146554874) + ValueConverter.StrDBSafe(data[StringTable.ResolveString(146554803)])
                                 + StringTable.ResolveString(146554754);
                         }
                         else
                         {
                             sql = sql + StringTable.ResolveString(146554776) + ValueConverter.Int(data[StringTable.ResolveString(143333753)])
                                 + StringTable.ResolveString(146554682) + Users.CompanyID
-                                + StringTable.ResolveString(146554874) + ValueConverter.Str(data[StringTable.ResolveString(146554803)])
+                                + StringTable.ResolveString(146554874) + ValueConverter.StrDBSafe(data[StringTable.ResolveString(146554803)])
                                 + StringTable.ResolveString(146553401);
                         }
                         sql = sql + StringTable.ResolveString(146553367) + Users.CompanyID;
@@ -253,7 +253,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(data[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143550545))
                 {
-                    sql = StringTable.ResolveString(146542014) + ValueConverter.Str(data[StringTable.ResolveString(143550904)]) + StringTable.ResolveString(143290360);
+                    sql = StringTable.ResolveString(146542014) + ValueConverter.StrDBSafe(data[StringTable.ResolveString(143550904)]) + StringTable.ResolveString(143290360);
                     sql = sql + StringTable.ResolveString(146541645) + ValueConverter.Int(data[StringTable.ResolveString(143550504)]) + StringTable.ResolveString(143288242);
                     sql = sql + StringTable.ResolveString(146541755) + Users.CompanyID + StringTable.ResolveString(146541170);
                     sql = sql + StringTable.ResolveString(144582546) + Users.CompanyID;
@@ -596,7 +596,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     else if (ValueConverter.Str(_data[StringTable.ResolveString(143331148)]) == StringTable.ResolveString(143331161))
                     {
-                        string filter = ValueConverter.Str(_data[StringTable.ResolveString(143331161)]);
+                        string filter = ValueConverter.StrDBSafe(_data[StringTable.ResolveString(143331161)]);
                         query = query + StringTable.ResolveString(146598575) + filter
                               + StringTable.ResolveString(142974224) + filter
                               + StringTable.ResolveString(143323989) + filter
@@ -771,7 +771,7 @@ namespace EasyPay.Model.DAO.MsSql
                         string[] levels = (string[])_data[StringTable.ResolveString(145383641)];
                         query += StringTable.ResolveString(146603904);
                         query = query + StringTable.ResolveString(146603640) + Users.CompanyID
-                              + StringTable.ResolveString(143331858) + ValueConverter.Str(_data[StringTable.ResolveString(143556559)])
+                              + StringTable.ResolveString(143331858) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(143556559)])
                               + StringTable.ResolveString(143332080) + ValueConverter.Int(_data[StringTable.ResolveString(144319079)])
                               + StringTable.ResolveString(146603722) + ValueConverter.Int(_data[StringTable.ResolveString(146603680)])
                               + StringTable.ResolveString(146603708);
@@ -807,7 +807,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         query += StringTable.ResolveString(146603904);
                         query = query + StringTable.ResolveString(146603640) + Users.CompanyID
-                              + StringTable.ResolveString(143331858) + ValueConverter.Str(_data[StringTable.ResolveString(143556559)])
+                              + StringTable.ResolveString(143331858) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(143556559)])
                               + StringTable.ResolveString(143332080) + ValueConverter.Int(_data[StringTable.ResolveString(144319079)])
                               + StringTable.ResolveString(146602945) + ValueConverter.Int(_data[StringTable.ResolveString(146603680)])
                               + StringTable.ResolveString(146603708);
@@ -825,7 +825,7 @@ namespace EasyPay.Model.DAO.MsSql
                     else
                     {
                         query = StringTable.ResolveString(146602327) + Users.CompanyID
-                              + StringTable.ResolveString(143331858) + ValueConverter.Str(_data[StringTable.ResolveString(143556559)])
+                              + StringTable.ResolveString(143331858) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(143556559)])
                               + StringTable.ResolveString(143332080) + ValueConverter.Int(_data[StringTable.ResolveString(144319079)])
                               + StringTable.ResolveString(143387862) + ValueConverter.Int(_data[StringTable.ResolveString(146390247)])
                               + StringTable.ResolveString(143331858) + ValueConverter.Str(_data[StringTable.ResolveString(143226319)])
@@ -864,7 +864,7 @@ namespace EasyPay.Model.DAO.MsSql
                             approvers = ValueConverter.Str(_data[StringTable.ResolveString(143547119)]).Split(',');
                             for (int i = 0; i < approvers.Length; i++)
                             {
-                                query = query + StringTable.ResolveString(146588779) + Users.CompanyID + StringTable.ResolveString(146602559) + ValueConverter.Str(approvers[i]) + StringTable.ResolveString(143332002);
+                                query = query + StringTable.ResolveString(146588779) + Users.CompanyID + StringTable.ResolveString(146602559) + ValueConverter.Int(approvers[i]) + StringTable.ResolveString(143332002);
                             }
                         }
                         else if (ValueConverter.Str(_data[StringTable.ResolveString(143226319)]) == StringTable.ResolveString(143268429))
@@ -874,7 +874,7 @@ namespace EasyPay.Model.DAO.MsSql
                             {
                                 if (ValueConverter.Str(approvers[i]) != string.Empty)
                                 {
-                                    query = query + StringTable.ResolveString(146588905) + Users.CompanyID + StringTable.ResolveString(146602559) + ValueConverter.Str(approvers[i]) + StringTable.ResolveString(143332002);
+                                    query = query + StringTable.ResolveString(146588905) + Users.CompanyID + StringTable.ResolveString(146602559) + ValueConverter.Int(approvers[i]) + StringTable.ResolveString(143332002);
                                 }
                             }
                         }
@@ -960,7 +960,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     if (ValueConverter.Str(_data[StringTable.ResolveString(143226319)]) == StringTable.ResolveString(143213628) || ValueConverter.Str(_data[StringTable.ResolveString(143226319)]) == StringTable.ResolveString(143340412))
                     {
-                        query = query + StringTable.ResolveString(146591490) + ValueConverter.Str(_data[StringTable.ResolveString(143556559)])
+                        query = query + StringTable.ResolveString(146591490) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(143556559)])
                               + StringTable.ResolveString(146591693) + ValueConverter.Int(_data[StringTable.ResolveString(144319079)])
                               + StringTable.ResolveString(146591660) + ValueConverter.Int(_data[StringTable.ResolveString(146603680)])
                               + StringTable.ResolveString(146591629) + ValueConverter.Int(_data[StringTable.ResolveString(143333753)])
@@ -970,7 +970,7 @@ namespace EasyPay.Model.DAO.MsSql
                     else
                     {
                         query = query + StringTable.ResolveString(146591337) + ValueConverter.Int(_data[StringTable.ResolveString(143333753)])
-                              + StringTable.ResolveString(146591416) + ValueConverter.Str(_data[StringTable.ResolveString(143556559)])
+                              + StringTable.ResolveString(146591416) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(143556559)])
                               + StringTable.ResolveString(146591693) + ValueConverter.Int(_data[StringTable.ResolveString(144319079)])
                               + StringTable.ResolveString(146591012) + ValueConverter.Int(_data[StringTable.ResolveString(146390247)])
                               + StringTable.ResolveString(146590983) + ValueConverter.Int(_data[StringTable.ResolveString(146603680)])
@@ -1005,7 +1005,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 {
                                     query = query + StringTable.ResolveString(146590213) + Users.CompanyID
                                           + StringTable.ResolveString(143331851) + ValueConverter.Int(_data[StringTable.ResolveString(143333753)])
-                                          + StringTable.ResolveString(143331851) + ValueConverter.Str(approvers[i])
+                                          + StringTable.ResolveString(143331851) + ValueConverter.Int(approvers[i])
                                           + StringTable.ResolveString(143332002);
                                 }
                             }
@@ -1020,7 +1020,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 {
                                     query = query + StringTable.ResolveString(146590213) + Users.CompanyID
                                           + StringTable.ResolveString(143331851) + ValueConverter.Int(_data[StringTable.ResolveString(143333753)])
-                                          + StringTable.ResolveString(143331851) + ValueConverter.Str(approvers[i])
+                                          + StringTable.ResolveString(143331851) + ValueConverter.Int(approvers[i])
                                           + StringTable.ResolveString(143332002);
                                 }
                             }
@@ -1053,7 +1053,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 {
                                     query = query + StringTable.ResolveString(146593311) + Users.CompanyID
                                           + StringTable.ResolveString(143331851) + ValueConverter.Int(_data[StringTable.ResolveString(143333753)])
-                                          + StringTable.ResolveString(143331851) + ValueConverter.Str(approvers[i])
+                                          + StringTable.ResolveString(143331851) + ValueConverter.Int(approvers[i])
                                           + StringTable.ResolveString(143332002);
                                 }
                             }
@@ -1071,7 +1071,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 {
                                     query = query + StringTable.ResolveString(146588905) + Users.CompanyID
                                           + StringTable.ResolveString(143331851) + ValueConverter.Int(_data[StringTable.ResolveString(143333753)])
-                                          + StringTable.ResolveString(143331851) + ValueConverter.Str(approvers[i])
+                                          + StringTable.ResolveString(143331851) + ValueConverter.Int(approvers[i])
                                           + StringTable.ResolveString(143332002);
                                 }
                             }
@@ -1123,10 +1123,10 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         query = query + StringTable.ResolveString(146591819) + ValueConverter.Int(_data[StringTable.ResolveString(146377214)])
                               + StringTable.ResolveString(146377955) + ValueConverter.Int(_data[StringTable.ResolveString(144359101)])
-                              + StringTable.ResolveString(146377924) + ValueConverter.Str(_data[StringTable.ResolveString(142711312)])
-                              + StringTable.ResolveString(146377894) + ValueConverter.Str(_data[StringTable.ResolveString(146377862)])
-                              + StringTable.ResolveString(146591785) + ValueConverter.Str(_data[StringTable.ResolveString(146389698)])
-                              + StringTable.ResolveString(146376859) + ValueConverter.Str(_data[StringTable.ResolveString(146389717)])
+                              + StringTable.ResolveString(146377924) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(142711312)])
+                              + StringTable.ResolveString(146377894) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(146377862)])
+                              + StringTable.ResolveString(146591785) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(146389698)])
+                              + StringTable.ResolveString(146376859) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(146389717)])
                               + StringTable.ResolveString(146591803) + ValueConverter.Int(_data[StringTable.ResolveString(146588381)])
                               + StringTable.ResolveString(146591768) + ValueConverter.Int(_data[StringTable.ResolveString(146591997)])
                               + StringTable.ResolveString(143545537);
@@ -1157,10 +1157,10 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         query = query + StringTable.ResolveString(146591819) + ValueConverter.Int(_data[StringTable.ResolveString(146377214)])
                               + StringTable.ResolveString(146377955) + ValueConverter.Int(_data[StringTable.ResolveString(144359101)])
-                              + StringTable.ResolveString(146377924) + ValueConverter.Str(_data[StringTable.ResolveString(142711312)])
-                              + StringTable.ResolveString(146377894) + ValueConverter.Str(_data[StringTable.ResolveString(146377862)])
-                              + StringTable.ResolveString(146591785) + ValueConverter.Str(_data[StringTable.ResolveString(146389698)])
-                              + StringTable.ResolveString(146376859) + ValueConverter.Str(_data[StringTable.ResolveString(146389717)])
+                              + StringTable.ResolveString(146377924) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(142711312)])
+                              + StringTable.ResolveString(146377894) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(146377862)])
+                              + StringTable.ResolveString(146591785) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(146389698)])
+                              + StringTable.ResolveString(146376859) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(146389717)])
                               + StringTable.ResolveString(146591803) + ValueConverter.Int(_data[StringTable.ResolveString(146588381)])
                               + StringTable.ResolveString(146591768) + ValueConverter.Int(_data[StringTable.ResolveString(146591997)])
                               + StringTable.ResolveString(143545537);
@@ -1169,18 +1169,18 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         query += StringTable.ResolveString(146591949);
                     }
-                    query = query + StringTable.ResolveString(146594197) + ValueConverter.Str(_data[StringTable.ResolveString(143323589)])
+                    query = query + StringTable.ResolveString(146594197) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(143323589)])
                           + StringTable.ResolveString(143307410) + Users.CompanyID;
                     if (ValueConverter.Bool(_data[StringTable.ResolveString(146377214)]))
                     {
                         query = query + StringTable.ResolveString(146593828) + Users.CompanyID
-                              + StringTable.ResolveString(146581280) + ValueConverter.Str(_data[StringTable.ResolveString(143323589)])
+                              + StringTable.ResolveString(146581280) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(143323589)])
                               + StringTable.ResolveString(143282923) + ValueConverter.Int(_data[StringTable.ResolveString(146377214)])
                               + StringTable.ResolveString(143288297) + ValueConverter.Int(_data[StringTable.ResolveString(144359101)])
-                              + StringTable.ResolveString(143282692) + ValueConverter.Str(_data[StringTable.ResolveString(142711312)])
-                              + StringTable.ResolveString(143287773) + ValueConverter.Str(_data[StringTable.ResolveString(146377862)])
-                              + StringTable.ResolveString(143287773) + ValueConverter.Str(_data[StringTable.ResolveString(146389698)])
-                              + StringTable.ResolveString(143287773) + ValueConverter.Str(_data[StringTable.ResolveString(146389717)])
+                              + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(142711312)])
+                              + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(146377862)])
+                              + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(146389698)])
+                              + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(146389717)])
                               + StringTable.ResolveString(143282923) + ValueConverter.Int(_data[StringTable.ResolveString(146588381)])
                               + StringTable.ResolveString(143288297) + ValueConverter.Int(_data[StringTable.ResolveString(146591997)])
                               + StringTable.ResolveString(146581263);
@@ -1188,7 +1188,7 @@ namespace EasyPay.Model.DAO.MsSql
                     else
                     {
                         query = query + StringTable.ResolveString(146581441) + Users.CompanyID
-                              + StringTable.ResolveString(146581192) + ValueConverter.Str(_data[StringTable.ResolveString(143323589)])
+                              + StringTable.ResolveString(146581192) + ValueConverter.StrDBSafe(_data[StringTable.ResolveString(143323589)])
                               + StringTable.ResolveString(146581172);
                     }
                     query += StringTable.ResolveString(146580836);
