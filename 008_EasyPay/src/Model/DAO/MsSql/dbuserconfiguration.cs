@@ -71,7 +71,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSql = "INSERT INTO tuser (CompanyLoginName, LoginPassword) VALUES " +
                              "('" + CF.StrDBSafe(objParam[DBKEYS.User_Code]) + "', " + "'" + CF.StrDBSafe(objParam[DBKEYS.User_Password]) + "')";
 
-                    intResult = (int)objDL.GetExecuteScalar(strSql, out prErrDesc);
+                    intResult = objDL.UpdateDB(strSql, out prErrDesc);
                 }
             }
             return intResult;
