@@ -35,7 +35,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(Criteria[StringTable.jj(143289925)]) == StringTable.jj(144844497))
                 {
-                    query = StringTable.jj(144844461) + ValueConverter.Str(Criteria[StringTable.jj(143278046)]) + StringTable.jj(143290113);
+                    query = StringTable.jj(144844461) + ValueConverter.StrDBSafe(Criteria[StringTable.jj(143278046)]) + StringTable.jj(143290113);
                 }
                 else if (ValueConverter.Str(Criteria[StringTable.jj(143289925)]) == StringTable.jj(144843959))
                 {
@@ -196,7 +196,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         query += StringTable.jj(144846763);
                     }
-                    string reportName = ValueConverter.Str(Criteria[StringTable.jj(143278046)]);
+                    string reportName = ValueConverter.StrDBSafe(Criteria[StringTable.jj(143278046)]);
                     query = query + StringTable.jj(144845870) + reportName
                         + StringTable.jj(144845997) + reportName
                         + StringTable.jj(144845730) + reportName
@@ -212,8 +212,8 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(Criteria[StringTable.jj(143289925)]) == StringTable.jj(144848889))
                 {
-                    query = StringTable.jj(144848848) + ValueConverter.Str(Criteria[StringTable.jj(143278046)]) + StringTable.jj(142992345) + Users.CompanyID;
-                    query = query + StringTable.jj(144848496) + ValueConverter.Str(Criteria[StringTable.jj(143278046)]) + StringTable.jj(142992345) + Users.CompanyID;
+                    query = StringTable.jj(144848848) + ValueConverter.StrDBSafe(Criteria[StringTable.jj(143278046)]) + StringTable.jj(142992345) + Users.CompanyID;
+                    query = query + StringTable.jj(144848496) + ValueConverter.StrDBSafe(Criteria[StringTable.jj(143278046)]) + StringTable.jj(142992345) + Users.CompanyID;
                 }
 
                 return MsDal.ExecuteDataSet(query, out result);
@@ -427,7 +427,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                         else
                         {
-                            filterClause = ValueConverter.Str(Criteria[StringTable.jj(143278046)]);
+                            filterClause = ValueConverter.StrDBSafe(Criteria[StringTable.jj(143278046)]);
                         }
                     }
                     else
@@ -498,7 +498,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sourceQuery = sourceQuery + StringTable.jj(144838693) + columnList11 + StringTable.jj(144841913) + detailCode + StringTable.jj(144841594) + codeList + StringTable.jj(144841223) + filterClause + StringTable.jj(143290360);
                         if (criteriaValue != string.Empty && criteriaValue != StringTable.jj(143288186))
                         {
-                            sourceQuery = sourceQuery + StringTable.jj(145402544) + criteriaValue + StringTable.jj(143290113);
+                            sourceQuery = sourceQuery + StringTable.jj(145402544) + ValueConverter.StrDBSafe(criteriaValue) + StringTable.jj(143290113);
                         }
                         sourceQuery += StringTable.jj(144841068);
                         sourceQuery = sourceQuery + StringTable.jj(144840991) + detailCode + StringTable.jj(144836152);
@@ -513,7 +513,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sourceQuery = sourceQuery + StringTable.jj(144893294) + aggregateColumns + StringTable.jj(144893237) + detailCode + StringTable.jj(144893438) + codeList + StringTable.jj(144893085) + filterClause + StringTable.jj(143290360);
                         if (criteriaValue != string.Empty && criteriaValue != StringTable.jj(143288186))
                         {
-                            sourceQuery = sourceQuery + StringTable.jj(145402544) + criteriaValue + StringTable.jj(143290113);
+                            sourceQuery = sourceQuery + StringTable.jj(145402544) + ValueConverter.StrDBSafe(criteriaValue) + StringTable.jj(143290113);
                         }
                         sourceQuery += StringTable.jj(144892692);
                         sourceQuery = sourceQuery + StringTable.jj(144892801) + detailCode + StringTable.jj(144836152);
@@ -598,7 +598,7 @@ namespace EasyPay.Model.DAO.MsSql
                         totalQuery = totalQuery + StringTable.jj(144658999) + ValueConverter.Int(Criteria[StringTable.jj(144506018)]) + StringTable.jj(143286483) + ValueConverter.Int(Criteria[StringTable.jj(144506034)]);
                         if (criteriaValue != string.Empty)
                         {
-                            totalQuery = totalQuery + StringTable.jj(145402544) + criteriaValue + StringTable.jj(143290113);
+                            totalQuery = totalQuery + StringTable.jj(145402544) + ValueConverter.StrDBSafe(criteriaValue) + StringTable.jj(143290113);
                         }
                         if (ValueConverter.Str(Criteria[StringTable.jj(143278046)]) != string.Empty)
                         {
@@ -622,7 +622,7 @@ namespace EasyPay.Model.DAO.MsSql
                     groupClause = groupClause + StringTable.jj(144898300) + ValueConverter.Int(Criteria[StringTable.jj(144506018)]) + StringTable.jj(143286483) + ValueConverter.Int(Criteria[StringTable.jj(144506034)]);
                     if (criteriaValue != string.Empty && criteriaValue != StringTable.jj(143288186))
                     {
-                        groupClause = groupClause + StringTable.jj(145402544) + criteriaValue + StringTable.jj(143290113);
+                        groupClause = groupClause + StringTable.jj(145402544) + ValueConverter.StrDBSafe(criteriaValue) + StringTable.jj(143290113);
                     }
                     string prefixQuery = ValueConverter.Str(Criteria[StringTable.jj(143278046)]);
                     if (prefixQuery.Trim().StartsWith(StringTable.jj(142719942)))
@@ -666,7 +666,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                         else
                         {
-                            whereClause = whereClause + StringTable.jj(145466763) + ValueConverter.Str(Criteria[StringTable.jj(143278046)]) + StringTable.jj(143290113);
+                            whereClause = whereClause + StringTable.jj(145466763) + ValueConverter.StrDBSafe(Criteria[StringTable.jj(143278046)]) + StringTable.jj(143290113);
                         }
                     }
                     else
