@@ -143,7 +143,12 @@ namespace EasyPay.Model
                                 // the plain update.
                                 this.Hash["#parameter"] = "#updateParameter";
                                 updateInt = dao.UpdateData(Hash, out ExcMessage);
-
+                                if (!ValueConverter.IsEmpty(ExcMessage))
+                                {
+                                    this.Message = ExcMessage;
+                                    ResultType = Enums.Result.Error;
+                                    return;
+                                }
                                 ResultType = Enums.Result.Success;
                                 // The e-mail is sent only when at least one row changed and both
                                 // "@bSubmission" and "@bSendEmail" are true. A failed send turns
@@ -151,7 +156,10 @@ namespace EasyPay.Model
                                 if (updateInt > 0 && ValueConverter.Bool(Hash["@bSubmission"]) && ValueConverter.Bool(Hash["@bSendEmail"]))
                                 {
                                     Hash["@sTmplType"] = "#KYCApproval";
-                                    Hash["#CompanyId"] = "23";
+                                    if (ValueConverter.IsEmpty(Hash["#CompanyId"]))
+                                    {
+                                        Hash["#CompanyId"] = "23";
+                                    }
                                     Hash["#sCode"] = ValueConverter.Str(Hash["#sCode"]);
                                     bool sendEmail = WorkflowRecords.SendEmail(Hash, out ExcMessage);
                                     if (sendEmail == false)
