@@ -98,6 +98,11 @@ namespace EasyPay.Model
                          {
                              this.DataSource = f.InsertData(Hash, out this.ExcMessage);
                              this.ResultType = Enums.Result.Success;
+                             if (!ValueConverter.IsEmpty(ExcMessage))
+                             {
+                                 this.Message = MessageFile.ErrorInSaving;
+                                 this.ResultType = Enums.Result.Error;
+                             }
 
                            HybridDictionary id = (HybridDictionary)this.Hash["APPRAISALTYPE"];
                            string rv = string.Empty;
