@@ -235,9 +235,9 @@ namespace EasyPay.Model
 
                     }
 
-                    // Only a negative result counts as failure. Zero, including an unmatched
-                    // LOVTYP, reports a successful delete.
-                    if (resutl < 0)
+                    // Only a positive result counts as success. Zero, including an unmatched
+                    // LOVTYP, reports failure.
+                    if (resutl <= 0)
                     {
                         this.Message = MessageManager.FAILURE_MSG;
                         this.ResultType = Enums.Result.Error;
