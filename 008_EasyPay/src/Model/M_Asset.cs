@@ -141,7 +141,7 @@ namespace EasyPay.Model
             {
                 this.Hash = (HybridDictionary)aid;
 
-                if (ValueConverter.Str(this.Hash[Keys.DATMODE.ToString()]).Equals(Modes.Views.ToString()))
+                if (ValueConverter.Str(this.Hash[Keys.DATMODE.ToString()]).Equals(Modes.Views.ToString()) && !ValueConverter.Str(this.Hash[Keys.LOVTYP.ToString()]).Equals("SearchForAsset"))
                 {
                     IDao DataObject = null;
 
