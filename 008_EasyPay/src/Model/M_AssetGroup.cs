@@ -152,7 +152,7 @@ namespace EasyPay.Model
             {
                 this.Hash = (HybridDictionary)aid;
 
-                if (ValueConverter.Str(this.Hash[Keys.DATMODE.ToString()]).Equals(Modes.Views.ToString()))
+                if (ValueConverter.Str(this.Hash[Keys.DATMODE.ToString()]).Equals(Modes.Views.ToString()) && !ValueConverter.Str(this.Hash[Keys.LOVTYP.ToString()]).Equals("SearchForAssGrp"))
                 {
                     IDao DataObject = (IDao)ObjectFactory.CreateObject("DaoAssetGrpMast");
 
