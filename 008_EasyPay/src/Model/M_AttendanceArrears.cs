@@ -152,7 +152,7 @@ namespace EasyPay.Model
                             DataSource = dao.SelectData(Hash, out ExcMessage);
                             dt = (DataTable)DataSource;
                         }
-                        if (dt.Rows.Count == dt.Rows.Count)
+                        if (dt.Rows.Count < 1)
                         {
                             DataSource = dao.InsertData(Hash, out ExcMessage);
                             // The value returned by the insert is converted to int and becomes the
