@@ -57,7 +57,7 @@ namespace EasyPay.Model
                         DataSource = dao.InsertData(Hash, out ExcMessage);
 
                         Message = CUD == Enums.CRUDMode.Save ? StringTable.ResolveString(146576763) : StringTable.ResolveString(146576763);
-                        ExcMessage = string.Empty;
+                        ExcMessage = ExcMessage ?? string.Empty;
                         ResultType = Enums.Result.Success;
                     }
 
@@ -91,6 +91,7 @@ namespace EasyPay.Model
                             strFileName += StringTable.ResolveString(143289908);
                         }
                         DataSource = XlReader.ExecuteSheetNamesDataTable(strFileName, out strErrorMessage);
+                        ExcMessage = strErrorMessage;
 
                         ResultType = Enums.Result.Success;
                     }
@@ -145,11 +146,14 @@ namespace EasyPay.Model
                                 strXLFile += StringTable.ResolveString(143289593);
                             }
                             DataSource = XlReader.ExecuteDataTable(Hash[StringTable.ResolveString(146576818)], strXLFile, strWorkSheet, out strErrorMessage);
+                            ExcMessage = strErrorMessage;
 
                             if (Hash.Contains(StringTable.ResolveString(146576662)) && ValueConverter.Bool(Hash[StringTable.ResolveString(146576662)]))
                             {
                                 strXLFile = strXLFile.Replace(StringTable.ResolveString(143289593), StringTable.ResolveString(143289908));
                                 DataTable dt = XlReader.ExecuteDataTable(Hash[StringTable.ResolveString(146576818)], strXLFile, strWorkSheet, out strErrorMessage);
+                                if (!ValueConverter.IsEmpty(strErrorMessage))
+                                    ExcMessage = strErrorMessage;
                                 // Column 0 from the first read is copied into the second read one
                                 // row lower, starting from row 1. For example, first-read row 1
                                 // goes to second-read row 2, and row 5 goes to row 6. The second
