@@ -183,7 +183,7 @@ namespace EasyPay.Model
                             Login_UserId = ValueConverter.Str(dsResult.Tables[1].Rows[0]["LoginUser"]);
                             Login_Password = ValueConverter.Str(dsResult.Tables[1].Rows[0]["LoginPassword"]);
                             Subject = "Request for Approval to post attendance for the Date " + ValueConverter.Str(this.Hash["dtpAttendanceFromDate"]) + " ";
-                            string EmailMsg = "Request for Approval to post attendance for the Date " + ValueConverter.Str(this.Hash["dtpAttendanceFromDate"]) + " entered through IN, OUT Form ." + AppManager.NewLine + "Reason : " + ValueConverter.Str(dsResult.Tables[1].Rows[0]["EmailBody"]) + AppManager.NewLine + "UserName : " + ValueConverter.Str(this.Hash["dtpAttendanceFromDate"]) + " " + AppManager.NewLine + "Password : " + Users.DecryptPassword(dsResult.Tables[1].Rows[0]["LoginPassword1"]);
+                            string EmailMsg = "Request for Approval to post attendance for the Date " + ValueConverter.Str(this.Hash["dtpAttendanceFromDate"]) + " entered through IN, OUT Form ." + AppManager.NewLine + "Reason : " + ValueConverter.Str(dsResult.Tables[1].Rows[0]["EmailBody"]) + AppManager.NewLine + "UserName : " + ValueConverter.Str(this.Hash["dtpAttendanceFromDate"]) + " ";
 
                             DispatchEmail objDispatchEmail;
                             bool success;
