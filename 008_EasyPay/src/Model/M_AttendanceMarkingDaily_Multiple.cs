@@ -90,6 +90,7 @@ namespace EasyPay.Model
                 if (ValueConverter.Str(this.Hash["ModelOperationType"]) == "InitLists")
                 {
                     IDao objEasyPayTrnBulkRunControl = null;
+                    this.ExcMessage = string.Empty;
                     if (ValueConverter.Str(this.Hash["DaoOperationType"]) == "BulkRunControl" || ValueConverter.Str(this.Hash["DaoOperationType"]) == "GetAttendanceDetails")
                     {
                         objEasyPayTrnBulkRunControl = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Constants.AttendanceMarkingDailyStore);
@@ -105,13 +106,15 @@ namespace EasyPay.Model
                     {
                         objEasyPayTrnBulkRunControl = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Constants.AttendanceMarkingDailyStore);
                         this.DataSource = objEasyPayTrnBulkRunControl.SelectDataSet(this.Hash, out this.ExcMessage);
-                        this.ResultType = Enums.Result.Success;
+                        this.ResultType = ValueConverter.IsEmpty(this.ExcMessage) ? Enums.Result.Success : Enums.Result.Error;
+                        if (!ValueConverter.IsEmpty(this.ExcMessage)) this.Message = Constants.ApplicationError;
                     }
                     if (ValueConverter.Str(this.Hash["DaoOperationType"]) == "GetEmployeeData")
                     {
                         objEasyPayTrnBulkRunControl = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Constants.AttendanceMarkingDailyStore);
                         this.DataSource = objEasyPayTrnBulkRunControl.SelectData(this.Hash, out this.ExcMessage);
-                        this.ResultType = Enums.Result.Success;
+                        this.ResultType = ValueConverter.IsEmpty(this.ExcMessage) ? Enums.Result.Success : Enums.Result.Error;
+                        if (!ValueConverter.IsEmpty(this.ExcMessage)) this.Message = Constants.ApplicationError;
                     }
                 }
             }
@@ -153,7 +156,7 @@ namespace EasyPay.Model
                     }
                     catch (Exception ex)
                     {
-                        ntr.Rollback();
+                        if (ntr != null) ntr.Rollback();
 
                         this.Message = Constants.ApplicationError;
                         this.ExcMessage = ex.Message + AppManager.NewLine + (ex.InnerException != null ? ex.InnerException.Message : string.Empty);
