@@ -86,9 +86,8 @@ namespace EasyPay.Model
                         // is routed to the leave insert instead of the present insert.
                         dtAttendanceProcSettings.Columns.Add(new DataColumn(StringTable.Get(143329985), typeof(bool)));
 
-                        // With no settings row the flag stays unset, and Rows[0] is still read
-                        // inside the day loop. An empty settings table therefore throws as soon as
-                        // any employee row matches a working day.
+                        // Rows[0] is read inside the day loop, so with no settings row the method
+                        // returns an error here, before the existing summary is deleted.
                         if (dtAttendanceProcSettings.Rows.Count > 0)
                         {
                             if (ValueConverter.Str(dtAttendanceProcSettings.Rows[0][StringTable.Get(143366534)]).ToLower().Contains(StringTable.Get(143008242)) ||
@@ -96,6 +95,12 @@ namespace EasyPay.Model
                             {
                                 dtAttendanceProcSettings.Rows[0][StringTable.Get(143329985)] = true;
                             }
+                        }
+                        else
+                        {
+                            ResultType = Enums.Result.Error;
+                            Message = StringTable.Get(143364489);
+                            return;
                         }
 
                         // Each program row carries an XML body. The first attribute of the first
@@ -242,6 +247,7 @@ namespace EasyPay.Model
                                         Hash[StringTable.Get(142935523)] = Hash[StringTable.Get(142935523)] + StringTable.Get(143288242) + QueryLeave + StringTable.Get(143288242) + sbLeave.ToString();
                                     }
                                     iDao.InsertData(Hash, out ExcMessage);
+                                    Hash[StringTable.Get(142935523)] = string.Empty;
                                     // The builders are cleared before the error check. On failure
                                     // the method returns and the unsent rows are discarded, not
                                     // retried.
