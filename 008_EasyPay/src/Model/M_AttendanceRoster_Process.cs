@@ -94,13 +94,17 @@ namespace EasyPay.Model
                             objHash.Add("ReferenceGUID", "ProcReportDatewiseStatus");
                             objHash.Add("Nothing", ValueConverter.Int(Hash["Nothing"]));
                             objDT = objDAO.SelectData(objHash, out ExcMessage);
-                            for (i = 0; i <= objDT.Rows.Count - 1; i++)
+                            if (!string.IsNullOrEmpty(ExcMessage))
+                            {
+                                Errors = ExcMessage;
+                            }
+                            for (i = 0; objDT != null && i <= objDT.Rows.Count - 1; i++)
                             {
                                 // Each date is formatted as yyyy-MM-dd and wrapped in single
                                 // quotes. The single-call branch passes the raw From/To strings.
-                                // Errors is reassigned on every row, so only the last row's result
-                                // is checked below.
-                                Errors =  EasyPay.Core.MonthlyData.CalculateWeeklyOffsAndHolidays(ValueConverter.Int(objDT.Rows[i]["MastEmployeeGUID"]),
+                                // Errors accumulates across rows, so every row's result is
+                                // checked below.
+                                Errors +=  EasyPay.Core.MonthlyData.CalculateWeeklyOffsAndHolidays(ValueConverter.Int(objDT.Rows[i]["MastEmployeeGUID"]),
                                     "'" + ValueConverter.Date(objDT.Rows[i]["FDate"]).ToString("yyyy-MM-dd") + "'",
                                     "'" + ValueConverter.Date(objDT.Rows[i]["TDate"]).ToString("yyyy-MM-dd") + "'",
                                     "'" + ValueConverter.Date(objDT.Rows[i][StringTable.ResolveString(143265748)]).ToString("yyyy-MM-dd") + "'",
