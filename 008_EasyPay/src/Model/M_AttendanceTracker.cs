@@ -85,6 +85,7 @@ namespace EasyPay.Model
                         {
                             Message = StringTable.ResolveString(143364489);
                             ResultType = Enums.Result.Error;
+                            return;
                         }
                         else
                         {
@@ -110,8 +111,8 @@ namespace EasyPay.Model
                             }
 
                         }
-                        // This runs after both the success and error branches, so Message is
-                        // always replaced here. ResultType keeps the value set above.
+                        // This runs only after the success branch, so Message is replaced here
+                        // on success. ResultType keeps the value set above.
                         Message = (ValueConverter.Str(Hash[StringTable.ResolveString(143174654)]) == StringTable.ResolveString(143380346)) ? StringTable.ResolveString(146575280) : StringTable.ResolveString(146578743);
 
                     }
