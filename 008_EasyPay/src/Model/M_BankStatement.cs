@@ -198,11 +198,16 @@ namespace EasyPay.Model {
 
                     }
                     else if (ValueConverter.Str(Hash["OperationMode"]) == Core.BANK_STATEMENT_FROM_REPLACE_COLUMN_LIST) {
-                        // The DAO's error text goes into a local only. Message and ResultType are
-                        // not set by this branch.
+                        // The DAO's error text goes into a local. On failure it is passed on as
+                        // ExcMessage, with Message and ResultType set to Error.
                         IDao objDAO = (IDao)ObjectFactory.CreateObject(Core.REPLACE_COLUMN_LIST);
                         string excMsg = string.Empty;
-                        objDAO.InsertData(Hash, out excMsg);                        
+                        objDAO.InsertData(Hash, out excMsg);
+                        if (!ValueConverter.IsEmpty(excMsg)) {
+                            Message = "Failed to Save/Update/Delete Data";
+                            ExcMessage = excMsg;
+                            ResultType = Enums.Result.Error;
+                        }
                     }
 
                 }
