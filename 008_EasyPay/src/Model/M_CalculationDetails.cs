@@ -124,9 +124,13 @@ namespace EasyPay.Model
                     DataRow drCTItem = null;
                     
 
-                    // Only Save and Update select a row. OverWrite, which IModel.Save passes,
-                    // leaves drCTItem null, so the first row access inside the try fails and is
-                    // reported as an Error result.
+                    // OverWrite, which IModel.Save passes, updates the head when its HeadCode is
+                    // already stored and creates it otherwise. Only Save and Update select a row.
+                    if (m_crudMode == Enums.CRUDMode.OverWrite)
+                    {
+                        m_crudMode = CTDataStore.CTItemExists(ValueConverter.Str(Hash[DAOFields.CalculationTable.HeadCode])) ? Enums.CRUDMode.Update : Enums.CRUDMode.Save;
+                    }
+
                     if (m_crudMode == Enums.CRUDMode.Save)
                     {
                         drCTItem = dtCalculation.NewRow();
