@@ -169,13 +169,13 @@ namespace EasyPay.Model
                                 if (i != j)
                                 {
                                     string ss = dRows[j]["ctRule"].ToString();
-                                    ss = ss.Replace("Projection", strReferenceItems);
-                                    ss = ss.Replace("DesProjection", strNoReferenceItems);
-                                    ss = ss.Replace("SalProjection", strReferenceItems + "::" + strNoReferenceItems);
-
-                                    ss = ss.Replace("Projection_", strReferenceItems);
-                                    ss = ss.Replace("DesProjection_", strNoReferenceItems);
                                     ss = ss.Replace("SalProjection_", strReferenceItems + "::" + strNoReferenceItems);
+                                    ss = ss.Replace("DesProjection_", strNoReferenceItems);
+                                    ss = ss.Replace("Projection_", strReferenceItems);
+
+                                    ss = ss.Replace("SalProjection", strReferenceItems + "::" + strNoReferenceItems);
+                                    ss = ss.Replace("DesProjection", strNoReferenceItems);
+                                    ss = ss.Replace("Projection", strReferenceItems);
                             
                                     if (ss.Contains(orgCode))
                                     {
@@ -189,20 +189,20 @@ namespace EasyPay.Model
                         {
                             string origS = dRows[i]["copy"].ToString();
                             string ss = dRows[i]["ctRule"].ToString();
-                            ss = ss.Replace("Projection", strReferenceItems);
-                            ss = ss.Replace("DesProjection", strNoReferenceItems);
-                            ss = ss.Replace("SalProjection", strReferenceItems + "::" + strNoReferenceItems);
-                            
-                            ss = ss.Replace("Projection_", strReferenceItems);
-                            ss = ss.Replace("DesProjection_", strNoReferenceItems);
                             ss = ss.Replace("SalProjection_", strReferenceItems + "::" + strNoReferenceItems);
+                            ss = ss.Replace("DesProjection_", strNoReferenceItems);
+                            ss = ss.Replace("Projection_", strReferenceItems);
+                            
+                            ss = ss.Replace("SalProjection", strReferenceItems + "::" + strNoReferenceItems);
+                            ss = ss.Replace("DesProjection", strNoReferenceItems);
+                            ss = ss.Replace("Projection", strReferenceItems);
 
                             if (origS != string.Empty || origS != null)
                             {
                                 string[] sArray = origS.Split("@".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                                 for (int k = 0; k < sArray.Length; k++)
                                 {
-                                    if (ss.Contains(sArray[k]))
+                                    if (ss.Contains("@" + sArray[k] + "@"))
                                     {
                                         ExcMessage = ExcMessage + "Error In Item : "
                                                      + dRows[i]["ctitemPid"].ToString() + " Self Referencing : "
