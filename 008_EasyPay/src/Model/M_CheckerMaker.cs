@@ -164,6 +164,11 @@ namespace EasyPay.Model
                     {
                         DataSource = Dao_Employee.DeleteData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = "DataLoadingError.";
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                 }
             }
