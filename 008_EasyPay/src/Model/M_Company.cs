@@ -113,6 +113,12 @@ namespace EasyPay.Model
                         if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146624504))
                         {
                             this.DataSource = dao.InsertData(this.Hash, out this.ExcMessage);
+                            if (!ValueConverter.IsEmpty(ExcMessage))
+                            {
+                                ResultType = Enums.Result.Error;
+                                Message = StringTable.ResolveString(143364489);
+                                return;
+                            }
                             this.ResultType = Enums.Result.Success;
                             Message = StringTable.ResolveString(146575280);
                         }
@@ -130,9 +136,15 @@ namespace EasyPay.Model
                                     return;
                                 }
                             this.DataSource = dao.UpdateData(this.Hash, out this.ExcMessage);
-                            // ResultType stays Success whatever the DAO reports. Only the audit
+                            // ResultType is Error when the DAO reports a message. The audit
                             // depends on ExcMessage equalling string.Empty, so a null value also
                             // skips it.
+                            if (!ValueConverter.IsEmpty(ExcMessage))
+                            {
+                                ResultType = Enums.Result.Error;
+                                Message = StringTable.ResolveString(143364489);
+                                return;
+                            }
                             this.ResultType = Enums.Result.Success;
                             Message = StringTable.ResolveString(146578743);
                             if (ExcMessage == string.Empty)
@@ -148,6 +160,12 @@ namespace EasyPay.Model
                             // WriteSchema stores column types with the data, and the final true
                             // also writes related child tables.
                             dt = dao.SelectData(Hash, out ExcMessage);
+                            if (!ValueConverter.IsEmpty(ExcMessage) || dt == null)
+                            {
+                                ResultType = Enums.Result.Error;
+                                Message = StringTable.ResolveString(143364489);
+                                return;
+                            }
                             dt.TableName = StringTable.ResolveString(146571289);
                             dt.WriteXml(ValueConverter.Str(Hash[StringTable.ResolveString(143146822)]), XmlWriteMode.WriteSchema, true);
                             // ExcMessage is cleared after the write, so this branch always reports
