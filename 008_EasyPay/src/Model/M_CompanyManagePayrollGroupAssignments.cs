@@ -58,7 +58,7 @@ namespace EasyPay.Model
                         {
                             // The insert writes a single audit row rather than one per group. Its
                             // condition text is built from PG_NAME and USER_ID in the request.
-                            AuditController.WriteAuditWithFromCondn(StringTable.ResolveString(146623605), ValueConverter.Str(Hash["COMP_ID"]), StringTable.ResolveString(146623560), null, crudMode, AuditController.AuditTypes.Assign_PayRollGroup, string.Empty, "PAY_GROUP_NAME=" + ValueConverter.Str(Hash["PG_NAME"]) + "AND USER_ID=" + ValueConverter.Str(Hash["USER_ID"]));
+                            AuditController.WriteAuditWithFromCondn(StringTable.ResolveString(146623605), ValueConverter.Str(Hash["COMP_ID"]), StringTable.ResolveString(146623560), null, crudMode, AuditController.AuditTypes.Assign_PayRollGroup, string.Empty, "PAY_GROUP_NAME=" + ValueConverter.Str(Hash["PG_NAME"]) + " AND USER_ID=" + ValueConverter.Str(Hash["USER_ID"]));
                         }
                     }
                     if (!ValueConverter.IsEmpty(ExcMessage))
