@@ -246,7 +246,6 @@ namespace EasyPay.Model
                     {
                         ResultType = Enums.Result.Error;
                         Message = Constants.ErrorMessage;
-                        ResultType = Enums.Result.Success;
                     }
                 }
             }
