@@ -149,8 +149,8 @@ namespace EasyPay.Model
                     {
                         transaction = session.BeginTransaction();
                         // DepartmentPid is converted to an integer before it enters the HQL that
-                        // matches on DataVersionPid. Commit writes the delete.
-                        session.Delete("FROM TblDataVersion WHERE DataVersionPid=" + ValueConverter.Int(Hash["DepartmentPid"]) + "");
+                        // matches on DepartmentPid. Commit writes the delete.
+                        session.Delete("FROM TblDepartment WHERE DepartmentPid=" + ValueConverter.Int(Hash["DepartmentPid"]) + "");
                         transaction.Commit();
                         Message = "Record_Message_Delete_Success";
                         ExcMessage = string.Empty;
