@@ -852,6 +852,7 @@ namespace EasyPay.Model
                         // row matches, the profile name stays empty.
                         lDataTable.DefaultView.RowFilter = "EMP_PID=" + lint_Pid;
                         string _strNRProfile = string.Empty;
+                        strRecCellNo = string.Empty;
                         if(lDataTable.DefaultView.Count > 0)
                         {
                             _strNRProfile = ValueConverter.Str(lDataTable.DefaultView[0]["TITLE"]) + ". " + ValueConverter.Str(lDataTable.DefaultView[0]["FIRST_NAME"]) + " " + ValueConverter.Str(lDataTable.DefaultView[0]["MIDDLE_NAME"]) + " " + ValueConverter.Str(lDataTable.DefaultView[0]["LAST_NAME"]);
@@ -962,10 +963,10 @@ namespace EasyPay.Model
                             // REF_KEY joins employee, course and module type with "|"; employee
                             // 42, course 7 and type X give "42|7|X". MODULE_TYPE is read from
                             // Hash, which is the same dictionary as hTable1 in the shown call.
-                            strNoSuc.Append("<LETTER MESSAGE=\"" + ValueConverter.StrDBSafe(strEmailBody) + "\" MODULE_TYPE=\"" + ValueConverter.Str(Hash["MODULE_TYPE"]) +
+                            strNoSuc.Append("<LETTER MESSAGE=\"" + ValueConverter.StrDBSafe(System.Security.SecurityElement.Escape(strEmailBody)) + "\" MODULE_TYPE=\"" + ValueConverter.Str(Hash["MODULE_TYPE"]) +
                                 "\" EMP_PID=\"" + lint_Pid + "\" COURSE_PID=\"" + ValueConverter.Int(hTable1["COURSE_PID"]) + "\" COMPANY_FID=\"" + Users.CompanyID +
                                 "\" REF_KEY=\"" + lint_Pid + "|" + ValueConverter.Int(hTable1["COURSE_PID"]) + "|" + ValueConverter.Str(Hash["MODULE_TYPE"]) +
-                                "\" BODY=\"" + ValueConverter.StrDBSafe(strEmailBody) + "\"></LETTER>");
+                                "\" BODY=\"" + ValueConverter.StrDBSafe(System.Security.SecurityElement.Escape(strEmailBody)) + "\"></LETTER>");
                         }
                         else
                         {
