@@ -261,8 +261,13 @@ namespace EasyPay.Model
 
 
                             // InsertData runs after Commit and after Success has been set. Its
-                            // outcome is written only to ExcMessage.
+                            // outcome is written to ExcMessage, and a non-empty value reports Error.
                             IDao.InsertData(Hash, out this.ExcMessage);
+                            if (!ValueConverter.IsEmpty(this.ExcMessage))
+                            {
+                                this.Message = EasyPayKey.Message.ErrorMessage;
+                                this.ResultType = Enums.Result.Error;
+                            }
 
                         }
                         catch (Exception Ex)
