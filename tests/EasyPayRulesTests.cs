@@ -7,13 +7,16 @@ namespace EasyPay.Tests
     /// <summary>The payroll core's rules that its jobs rest on.</summary>
     public class EasyPayRulesTests
     {
-        [Fact]
-        public void DataImportOfAWorkbookThatCannotBeReadIsAnError()
+        [Theory]
+        [InlineData(Constants.DataImport.GetExecuteDataTable)]
+        [InlineData(Constants.DataImport.GetExcelWorkSheetNames)]
+        [InlineData(Constants.DataImport.GetExecuteSchemaTable)]
+        public void DataImportOfAWorkbookThatCannotBeReadIsAnError(string action)
         {
             IModel model = new M_DataImportUtility();
             var request = new HybridDictionary();
             request["Decide"] = Constants.WSE_TRANSACTIONS;
-            request["Action"] = Constants.DataImport.GetExecuteDataTable;
+            request["Action"] = action;
             request["FilePath"] = "/nonexistent/salary.xlsx";
             request["SheetName"] = "Salary$";
             request["SelectedColumns"] = "EmployeeCode";

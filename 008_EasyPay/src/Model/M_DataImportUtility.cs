@@ -156,10 +156,9 @@ namespace EasyPay.Model
                     {
                         DAL.XLDataTier objXL = new DAL.XLDataTier();
                         string filepath = ValueConverter.Str(Hash["FilePath"]);
-                        // The error text goes into the local excMes, which the closing check does
-                        // not read, so this branch reports Success even when reading the sheet
-                        // names fails.
-                        this.DataSource = objXL.ExecuteSheetNamesDataTable(filepath, out excMes);
+                        // The error text goes into ExcMessage, so the closing check reports Error
+                        // when reading the sheet names fails.
+                        this.DataSource = objXL.ExecuteSheetNamesDataTable(filepath, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["Action"]) == Constants.DataImport.GetColumnName)
@@ -179,7 +178,7 @@ namespace EasyPay.Model
                         string filepath = ValueConverter.Str(Hash["FilePath"]);
                         string sheetname = ValueConverter.Str(Hash["SheetName"]);
                         object selectedColumns = Hash["SelectedColumns"];
-                        // Unlike the sheet-name and schema branches, errors here go into
+                        // As in the sheet-name and schema branches, errors here go into
                         // ExcMessage and so can turn the result into Error.
                         this.DataSource = objXL.ExecuteDataTable(selectedColumns, filepath, sheetname, out ExcMessage);
                         ResultType = Enums.Result.Success;
@@ -190,9 +189,9 @@ namespace EasyPay.Model
                         string filepath = ValueConverter.Str(Hash["FilePath"]);
                         string sheetname = ValueConverter.Str(Hash["SheetName"]);
                         object selectedColumns = Hash["SelectedColumns"];
-                        // Errors land in the local excMes, as in the sheet-name branch, and do not
-                        // affect ResultType.
-                        this.DataSource = objXL.ExecuteSchemaDataTable(selectedColumns, filepath, sheetname, out excMes);
+                        // Errors land in ExcMessage, as in the sheet-name branch, and so can
+                        // turn the result into Error.
+                        this.DataSource = objXL.ExecuteSchemaDataTable(selectedColumns, filepath, sheetname, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if ((ValueConverter.Str(Hash["Action"]) == Constants.USP_PAYROLL_CheckRedFlagLeaveExist) ||
