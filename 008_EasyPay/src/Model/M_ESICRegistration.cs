@@ -152,6 +152,11 @@ namespace EasyPay.Model
                     // Only the All filter is handled here. It returns straight after the read.
                     if ( ValueConverter.Str( Hash[ "filterType" ] ) == Enums.ListFilter.All.ToString() ) {
                         this.DataSource = dao.SelectData( Hash, out this.ExcMessage );
+                        if ( !ValueConverter.IsEmpty( this.ExcMessage ) ) {
+                            this.Message = Messages.ListNotFound;
+                            this.ResultType = Enums.Result.Error;
+                            return;
+                        }
                         this.ResultType = Enums.Result.Success;
                         return;
                     }
