@@ -244,6 +244,13 @@ namespace EasyPay.Model
                             // second delete step. Exceptions from it land in the catch.
                             Hash[ModelConstants.MODELMODE] = ModelMode.UploadDelete;
                             dao.DeleteData(Hash, out errorMessage);
+                            if (errorMessage != string.Empty)
+                            {
+                                this.Message = Resources.HtmlResources.Message_Error_RecordUnsuccessful;
+                                this.ExcMessage = errorMessage;
+                                this.ResultType = Enums.Result.Error;
+                                return;
+                            }
 
                             // do audit here
                             DataTable dt = (System.Data.DataTable)Hash["dtAudit"];
