@@ -85,10 +85,10 @@ namespace EasyPay.Model
                     {
                         objIDao = (DAO.IDao)ObjectFactory.CreateObject(ValueConverter.Str(Hash["DAOBL"]));
                         DataSource = objIDao.SelectObject(Hash, out ExcMessage);
-                        // When STORECODE is set, the loaded DataSource is also handed to that
-                        // DAO's InsertData with ACTION "SAVE" and APPLNLOGS. Its ExcMessage
-                        // replaces the one from the select.
-                        if (!ValueConverter.IsBlank(Hash["STORECODE"]))
+                        // When STORECODE is set and the select reported no error, the loaded
+                        // DataSource is also handed to that DAO's InsertData with ACTION "SAVE"
+                        // and APPLNLOGS. Its ExcMessage replaces the one from the select.
+                        if (ValueConverter.IsEmpty(ExcMessage) && !ValueConverter.IsBlank(Hash["STORECODE"]))
                         {
                             HybridDictionary objHashCache = new HybridDictionary();
                             objHashCache["ACTION"] = "SAVE";
