@@ -66,7 +66,7 @@ namespace EasyPay.Model
 
         private object ViewModelToDomainObject(object c, bool bView)
         {
-            if (c is TblCourse)
+            if (c is TblSkill)
             {
                 TblSkill objSkill = (TblSkill)c;
                 if (bView)
@@ -191,6 +191,12 @@ namespace EasyPay.Model
                         vDAO = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject("M_EmployeeSkill_Comon");
                         this.DataSource = vDAO.InsertData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(this.ExcMessage))
+                        {
+                            this.Message = VMessage.VMExcep;
+                            this.ResultType = Enums.Result.Error;
+                            return;
+                        }
 
 
                         int vPositionpid = ValueConverter.Int(this.Hash[VKey.vkSkillPid]);
@@ -209,6 +215,11 @@ namespace EasyPay.Model
 
                         this.DataSource = vDAO.UpdateData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(this.ExcMessage))
+                        {
+                            this.Message = VMessage.VMExcep;
+                            this.ResultType = Enums.Result.Error;
+                        }
 
                         return;
 
@@ -222,6 +233,11 @@ namespace EasyPay.Model
                         vDAO = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject("M_EmployeeSkill_Comon");
                         this.DataSource = vDAO.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(this.ExcMessage))
+                        {
+                            this.Message = VMessage.VMExcep;
+                            this.ResultType = Enums.Result.Error;
+                        }
 
 
                     }
