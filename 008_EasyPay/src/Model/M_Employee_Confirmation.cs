@@ -86,6 +86,12 @@ namespace EasyPay.Model
                         Hash[PayConstants.ConfigKey] = ConfigKeyConstants.EmployeeModificationConfigKey;
                         Hash[PayConstants.SaveMode] = PayConstants.Confirmation;
                         RowsAffected = objDao.UpdateData(Hash, out ExcMessage);
+                        if (!ValueConverter.IsBlank(ExcMessage))
+                        {
+                            Message = ExcMessage;
+                            ResultType = Enums.Result.Error;
+                            return;
+                        }
                         // Success is set before the e-mail step. A failed e-mail therefore ends as
                         // Error even though the confirmation rows are already saved.
                         ResultType = Enums.Result.Success;
@@ -279,6 +285,10 @@ namespace EasyPay.Model
         void IModel.Delete(object pObjDictionary)
         {
             int RowsAffected = 0;
+            if (pObjDictionary is HybridDictionary)
+            {
+                Hash = (HybridDictionary)pObjDictionary;
+            }
             if ((ValueConverter.Str(Hash[PayConstants.NewOrEdit]) == PayConstants.New))
             {
                 var objDao = (DAO.IDao)ObjectFactory.CreateObject(ObjNames.EmployeeModificationDao);
@@ -306,6 +316,12 @@ namespace EasyPay.Model
                         Hash[PayConstants.SaveMode] = PayConstants.EmpDelConfirmation;
                     }
                     RowsAffected = objDao.DeleteData(Hash, out ExcMessage);
+                    if (!ValueConverter.IsBlank(ExcMessage))
+                    {
+                        Message = ExcMessage;
+                        ResultType = Enums.Result.Error;
+                        return;
+                    }
                     // Success is set before the e-mail step, so a failed e-mail turns the result
                     // into Error after the rows are already deleted.
                     ResultType = Enums.Result.Success;
