@@ -165,10 +165,15 @@ namespace EasyPay.Model
                     else if (Conversion.Str(Hash[OPERATION.OPNAME]) == OPERATIONTYPES.GETEMPLOYERGRATUITYVIEW)
                     {
                         DataSource = vIdao.SelectDataSet(Hash, out ExcMessage);
-                        // A null result returns early and bypasses the ExcMessage check, so
-                        // ResultType and Message keep their prior values.
+                        // A null result returns early. With an ExcMessage it is reported as Error,
+                        // otherwise ResultType and Message keep their prior values.
                         if (DataSource == null)
                         {
+                            if (!Conversion.IsEmpty(ExcMessage))
+                            {
+                                Message = _instance.TransactionFail;
+                                ResultType = Enums.Result.Error;
+                            }
                             return;
                         }
                         DataSet dataSet = (DataSet)DataSource;
