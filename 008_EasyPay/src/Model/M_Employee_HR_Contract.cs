@@ -134,6 +134,12 @@ namespace EasyPay.Model
                     }
 
                     ResultType = Result.Success;
+
+                    if (!ValueConverter.IsEmpty(ExcMessage))
+                    {
+                        Message = MessageResource.Error_Raised;
+                        ResultType = Result.Error;
+                    }
                 }
             }
         }
