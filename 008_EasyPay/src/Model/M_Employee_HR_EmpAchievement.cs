@@ -167,6 +167,12 @@ namespace EasyPay.Model
                         Hash[SystemVariables.Src] = ListAlias.M_OtherEmployee_HR_Achievement;
 
                         result = dao.UpdateData(Hash, out ExcMessage);
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = MessageResource.Error_Raised;
+                            ResultType = Result.Error;
+                            return;
+                        }
                         ResultType = Result.Success;
 
                         // Mail goes out only when UpdateData returned above zero and both the
