@@ -212,7 +212,10 @@ namespace EasyPay.Model
                     }
                     catch (Exception Ex)
                     {
-                        tx.Rollback();
+                        if (tx != null && tx.IsActive)
+                        {
+                            tx.Rollback();
+                        }
                         ResultType = Enums.Result.Error;
                         Message = "Unable to save data.";
                         // The outer and inner exception messages are joined with
@@ -486,7 +489,10 @@ namespace EasyPay.Model
                     }
                     catch (Exception Ex)
                     {
-                        tx.Rollback();
+                        if (tx != null && tx.IsActive)
+                        {
+                            tx.Rollback();
+                        }
                         Message = "Unable to load data.";
                         ExcMessage = Ex.Message + AppManager.NewLine + (Ex.InnerException != null ? Ex.InnerException.Message : string.Empty);                      
                         ResultType = Enums.Result.Error;
@@ -501,6 +507,12 @@ namespace EasyPay.Model
                     {
 
                         DataSource = objIDao.DeleteData(Hash, out ExcMessage);
+                        if (!ValueConverter.IsBlank(ExcMessage))
+                        {
+                            Message = "Unable to delete data.";
+                            ResultType = Enums.Result.Error;
+                            return;
+                        }
                        
                         ResultType = Enums.Result.Success;
                         Hash[StringTable.ResolveString(143325067)] = "Family Details OE20";
