@@ -159,6 +159,12 @@ namespace EasyPay.Model
                             // value, which is gone from Hash after this line.
                             Hash["g_selectqueryformode"] = "add";
                             outputCount = queryIDAO.UpdateData(Hash, out ExcMessage);
+                            if (!ValueConverter.IsBlank(ExcMessage))
+                            {
+                                Message = ExcMessage;
+                                ResultType = Enums.Result.Error;
+                                return;
+                            }
                             ResultType = Enums.Result.Success;
                             // Mail goes out only when rows changed and both flags are true. A
                             // failed send does not undo the update; it only turns the result into
@@ -396,6 +402,12 @@ namespace EasyPay.Model
 
 
                             outputCount = queryIDAO.DeleteData(Hash, out ExcMessage);
+                            if (!ValueConverter.IsBlank(ExcMessage))
+                            {
+                                Message = ExcMessage;
+                                ResultType = Enums.Result.Error;
+                                return;
+                            }
                             ResultType = Enums.Result.Success;
                         }
 
