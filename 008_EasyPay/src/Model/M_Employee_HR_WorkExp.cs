@@ -176,6 +176,12 @@ namespace EasyPay.Model
                             // considered only when the update reports a positive count.
                             Hash["QryType"] = "WFAppUpdate";
                             iOfffset = oIDao.UpdateData(Hash, out ExcMessage);
+                            if (!ValueConverter.IsBlank(ExcMessage))
+                            {
+                                Message = ExcMessage;
+                                ResultType = Enums.Result.Error;
+                                return;
+                            }
                             ResultType = Enums.Result.Success;
                             if (iOfffset > 0)
                             {
@@ -444,6 +450,12 @@ namespace EasyPay.Model
                                 Hash["QryType"] = "WFCompany";
                             }
                             iOfffset = oIDao.DeleteData(Hash, out ExcMessage);
+                            if (!ValueConverter.IsBlank(ExcMessage))
+                            {
+                                Message = ExcMessage;
+                                ResultType = Enums.Result.Error;
+                                return;
+                            }
                             ResultType = Enums.Result.Success;
                         }
 
