@@ -142,8 +142,8 @@ namespace EasyPay.Model
                     //ADO.Net
                     if (Conversion.Str(Hash[OPERATION.OPNAME]) == OPERATIONTYPES.SAVE)
                     {
-                        // ResultType is set to Success with no ExcMessage check in this path, so a
-                        // DAO failure reaches the caller only through ExcMessage.
+                        // ResultType is set to Success here and turned to Error below when the DAO
+                        // returns an ExcMessage.
                         vIdao = (IDao)ObjectFactory.CreateObject(_instance.Get_Employee_HR_Visa);
                         DataSource = vIdao.InsertData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
@@ -153,6 +153,12 @@ namespace EasyPay.Model
                         vIdao = (IDao)ObjectFactory.CreateObject(_instance.Get_Employee_HR_Visa);
                         DataSource = vIdao.UpdateData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                    }
+
+                    if (!Conversion.IsEmpty(ExcMessage))
+                    {
+                        Message = _instance.TransactionFail;
+                        ResultType = Enums.Result.Error;
                     }
                 }
             }
