@@ -80,6 +80,10 @@ namespace EasyPay.Model
             Hash[StringTable.ResolveString(143289925)] = StringTable.ResolveString(144292905);
             lDao.UpdateData(Hash, out this.ExcMessage);
             ResultType = Enums.Result.Success;
+            if (!ValueConverter.IsBlank(this.ExcMessage)) {
+              Message = this.ExcMessage;
+              ResultType = Enums.Result.Error;
+            }
             // E-mail is sent only when the update left no error text and both flags in Hash are
             // true.
             if (ValueConverter.IsBlank(this.ExcMessage) && ValueConverter.Bool(Hash[StringTable.ResolveString(143330774)]) && ValueConverter.Bool(Hash[StringTable.ResolveString(143330694)])) {
