@@ -144,7 +144,7 @@ namespace EasyPay.Model
                         objTransaction = objSession.BeginTransaction();
 
                         // Bank account check start...
-                        if (crudMode == Enums.CRUDMode.Save || crudMode == Enums.CRUDMode.Update)
+                        if (crudMode == Enums.CRUDMode.Save || crudMode == Enums.CRUDMode.Update || crudMode == Enums.CRUDMode.OverWrite)
                         {
                             // The DAO receives the CRUD mode enum itself as DataState, and
                             // CommandName selects which existence check it runs.
