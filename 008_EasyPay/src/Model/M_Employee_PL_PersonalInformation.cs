@@ -78,6 +78,12 @@ namespace EasyPay.Model
                         Hash[StringTable.ResolveString(143226319)] = StringTable.ResolveString(143226286);
                         Hash[StringTable.ResolveString(143289925)] = StringTable.ResolveString(144610018);
                         updatedCount = dao.UpdateData(Hash, out ExcMessage);
+                        if (!ValueConverter.IsBlank(ExcMessage))
+                        {
+                            Message = ExcMessage;
+                            ResultType = Enums.Result.Error;
+                            return;
+                        }
                         // Success is set before the mail step and only changes if a mail is
                         // attempted and fails.
                         ResultType = Enums.Result.Success;
@@ -378,7 +384,15 @@ namespace EasyPay.Model
                             Hash[StringTable.ResolveString(143289925)] = StringTable.ResolveString(144251941);
                         }
                         deletedRows = dao.DeleteData(Hash, out ExcMessage);
-                        ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsBlank(ExcMessage))
+                        {
+                            Message = ExcMessage;
+                            ResultType = Enums.Result.Error;
+                        }
+                        else
+                        {
+                            ResultType = Enums.Result.Success;
+                        }
                     }
 
                     // This is the same mail step as on the save path, gated here on at least one
