@@ -77,7 +77,7 @@ namespace EasyPay.Model
                 esic.TotalesicWages = ValueConverter.Dbl( Hash[ "txtTotalEsicWages" ] );
                 esic.TotalesicEmployer = ValueConverter.Dbl( Hash[ "txtTotalEsicEmployer" ] );
                 esic.TotalesicEmployee = ValueConverter.Dbl( Hash[ "txtTotalEsicEmployee" ] );
-                esic.Esicchallanstation = ValueConverter.Str( Hash[ "txtEsicChallan Station" ] );
+                esic.Esicchallanstation = ValueConverter.Str( Hash[ "txtEsicChallanStation" ] );
                 esic.Esicchallandepositedby = ValueConverter.Str( Hash[ "txtEsicChallanDepositedBy" ] );
                 esic.PaymentmodeFid = ValueConverter.Str( Hash[ "cboPaymentMode" ] );
             }
