@@ -170,6 +170,8 @@ namespace EasyPay.Model
                     }
                     catch (Exception ex)
                     {
+                        if (tx != null && tx.IsActive)
+                            tx.Rollback();
                         ResultType = Enums.Result.Error;
                         Message = StringTable.ResolveString(143279899);
                         ExcMessage = ex.Message + AppManager.NewLine + ((ex.InnerException != null) ? ex.InnerException.Message : string.Empty);
