@@ -114,10 +114,14 @@ namespace EasyPay.Model
                 {
                     if (ValueConverter.Str(Hash["QueryName"]) == "Delete")
                     {
-                        // ExcMessage is not inspected on this path, so ResultType is Success as
-                        // soon as DeleteData returns.
+                        // Any DAO message turns the result into Error and replaces the message.
                         this.DataSource = iDao.DeleteData(Hash, out ExcMessage);
                         this.ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            this.Message = ExcMessage;
+                            this.ResultType = Enums.Result.Error;
+                        }
                     }
                 }
             }
