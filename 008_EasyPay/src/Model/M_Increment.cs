@@ -293,10 +293,10 @@ namespace EasyPay.Model
                                         }
                                         if (_blResult == true)
                                         {
-                                            // This filter replaces the group filter. It tests
-                                            // every policy row returned for the employee against
+                                            // This filter narrows the group filter. It tests
+                                            // the matched group's policy rows against
                                             // the current amount.
-                                            l_dv.RowFilter = "amount >= " + Conversion.ValueConverter.Dbl(l_dtIncrement.Rows[i][Incrementview.ColumnNames.CurrentAmount]) + " and limitamount <= " + Conversion.ValueConverter.Dbl(l_dtIncrement.Rows[i][Incrementview.ColumnNames.CurrentAmount]);
+                                            l_dv.RowFilter = "(" + l_dv.RowFilter + ") and amount >= " + Conversion.ValueConverter.Dbl(l_dtIncrement.Rows[i][Incrementview.ColumnNames.CurrentAmount]) + " and limitamount <= " + Conversion.ValueConverter.Dbl(l_dtIncrement.Rows[i][Incrementview.ColumnNames.CurrentAmount]);
                                             if (l_dv.Count > 0)
                                             {
                                                 // The first policy in range adds its LimitAmount.
