@@ -109,6 +109,7 @@ namespace EasyPay.Model
                         // data are not stored in one transaction.
                         transaction.Commit();
                         DAO.IDao objDAO = (DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146611399));
+                        ExcMessage = string.Empty;
                         // OverWrite mode makes no DAO call here, so DataSource keeps its earlier
                         // value.
                         if (mode == Enums.CRUDMode.Save)
@@ -122,15 +123,22 @@ namespace EasyPay.Model
                         // Update and OverWrite both get the second message. Only Save gets the
                         // first.
                         Message = mode == Enums.CRUDMode.Save ? StringTable.ResolveString(146575280) : StringTable.ResolveString(146575327);
-                        ExcMessage = string.Empty;
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = StringTable.ResolveString(143279899);
+                            ResultType = Enums.Result.Error;
+                        }
                         //TO WRITE AUDIT TRAIL
                         Core.AuditController.WriteAudit(ValueConverter.Int(Hash[StringTable.ResolveString(143777663)]).ToString(), ValueConverter.Str(Hash[StringTable.ResolveString(146611414)]), ValueConverter.Str(Hash[StringTable.ResolveString(146633797)]), null
                            , mode, Core.AuditController.AuditTypes.LWF_Challan);
                     }
                     catch (Exception ex)
                     {
-                        transaction.Rollback();
+                        if (!transaction.WasCommitted)
+                        {
+                            transaction.Rollback();
+                        }
                         ResultType = Enums.Result.Error;
                         Message = StringTable.ResolveString(143279899);
                         // Joins the outer message and the inner one with AppManager.NewLine
@@ -232,7 +240,10 @@ namespace EasyPay.Model
                     }
                     catch (Exception ex)
                     {
-                        transaction.Rollback();
+                        if (!transaction.WasCommitted)
+                        {
+                            transaction.Rollback();
+                        }
                         Message = StringTable.ResolveString(143364489);
                         ExcMessage = ex.Message + AppManager.NewLine + (ex.InnerException != null ? ex.InnerException.Message : string.Empty);
                         ResultType = Enums.Result.Error;
