@@ -61,9 +61,14 @@ namespace EasyPay.Model
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146467358))
                     {
                         DataSource = objDAO.UpdateData(Hash, out ExcMessage);
-                        // ResultType becomes Success whatever UpdateData leaves in ExcMessage, and
-                        // Message is not set here.
+                        // ResultType becomes Success unless UpdateData leaves an error text in
+                        // ExcMessage, in which case Message is set and ResultType becomes Error.
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = StringTable.ResolveString(143364489);
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                 }
             }
@@ -213,12 +218,17 @@ namespace EasyPay.Model
                         DAO.ViewSalaryStore.Clear();
                         return;
                     }
-                    // DeleteData runs only for this request value. ResultType is Success whatever
-                    // ExcMessage holds afterwards.
+                    // DeleteData runs only for this request value. ResultType is Success unless
+                    // ExcMessage holds an error text afterwards.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146470771))
                     {
                         DataSource = objDAO.DeleteData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = StringTable.ResolveString(143364489);
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                 }
             }
