@@ -109,7 +109,10 @@ namespace EasyPay.Model
                     }
                     catch (Exception ex)
                     {
-                        _trans.Rollback();
+                        if (_trans != null)
+                        {
+                            _trans.Rollback();
+                        }
                         ResultType = Enums.Result.Error;
                         Message = StringTable.ResolveString(143279899);
                         ExcMessage = ex.Message + AppManager.NewLine + (ex.InnerException != null ? ex.InnerException.Message : string.Empty);
@@ -280,7 +283,10 @@ namespace EasyPay.Model
                     }
                     catch (Exception ex)
                     {
-                        _trans.Rollback();
+                        if (_trans != null)
+                        {
+                            _trans.Rollback();
+                        }
                         Message = StringTable.ResolveString(143364489);
                         ExcMessage = ex.Message + AppManager.NewLine + (ex.InnerException != null ? ex.InnerException.Message : string.Empty);
                         ResultType = Enums.Result.Error;
