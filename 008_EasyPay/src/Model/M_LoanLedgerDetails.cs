@@ -142,7 +142,8 @@ namespace EasyPay.Model
                     }
                     catch (Exception ex)
                     {
-                        _trans.Rollback();
+                        if (_trans != null)
+                            _trans.Rollback();
                         Message = StringTable.ResolveString(143364489);
                         ExcMessage = ex.Message + AppManager.NewLine + (ex.InnerException != null ? ex.InnerException.Message : string.Empty);
                         ResultType = Enums.Result.Error;
