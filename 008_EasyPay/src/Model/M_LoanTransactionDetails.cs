@@ -137,7 +137,8 @@ namespace EasyPay.Model
                     IDao dao = (IDao)ObjectFactory.CreateObject(ObjKeys.CLASS_COMMON_DAO);
                     // Insert or update is chosen by whether a key is present, not by the requested
                     // mode.
-                    if (ValueConverter.Str(Hash[DBParam.KEY_TRANSACTION_PID]) == String.Empty || Hash[DBParam.KEY_TRANSACTION_PID] == null)
+                    bool inserted = ValueConverter.Str(Hash[DBParam.KEY_TRANSACTION_PID]) == String.Empty || Hash[DBParam.KEY_TRANSACTION_PID] == null;
+                    if (inserted)
                     {
                         rightsID = dao.InsertData(Hash, out strError);
                     }
@@ -150,10 +151,10 @@ namespace EasyPay.Model
                     if (rightsID > 0)
                     {
                         ResultType = Enums.Result.Success;
-                        // On Save, the audit row uses the id returned by the insert; otherwise it
+                        // After an insert, the audit row uses the id returned by the insert; otherwise it
                         // uses the key from the hash. Only this path writes an audit entry on
                         // save.
-                        EasyPay.Core.AuditController.WriteAudit((mode == Enums.CRUDMode.Save) ? rightsID.ToString() : ValueConverter.Str(Hash[DBParam.KEY_TRANSACTION_PID]), ValueConverter.Str(Hash[DBParam.KEY_BEFORE_DATA]), ValueConverter.Str(Hash[DBParam.KEY_AFTER_DATA]), ValueConverter.Str(Hash[DBParam.KEY_REASON]), mode, EasyPay.Core.AuditController.AuditTypes.Loan_Transaction);
+                        EasyPay.Core.AuditController.WriteAudit(inserted ? rightsID.ToString() : ValueConverter.Str(Hash[DBParam.KEY_TRANSACTION_PID]), ValueConverter.Str(Hash[DBParam.KEY_BEFORE_DATA]), ValueConverter.Str(Hash[DBParam.KEY_AFTER_DATA]), ValueConverter.Str(Hash[DBParam.KEY_REASON]), mode, EasyPay.Core.AuditController.AuditTypes.Loan_Transaction);
                         Message = (mode == Enums.CRUDMode.Save) ? AppMsg.RECORD_ADDED_SUCCESS : AppMsg.RECORD_UPDATED_SUCCESS;
                         ExcMessage = String.Empty;
                     }
