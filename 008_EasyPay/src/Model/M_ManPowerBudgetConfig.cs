@@ -213,6 +213,11 @@ namespace EasyPay.Model
                         Message = _promptmsg.Delete;
                         ResultType = Enums.Result.Success;
                     }
+                    if (!ValueConverter.IsEmpty(ExcMessage))
+                    {
+                        Message = ExcMessage;
+                        ResultType = Enums.Result.Error;
+                    }
                 }
             }
         }
