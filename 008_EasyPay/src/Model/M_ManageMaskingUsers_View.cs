@@ -90,10 +90,14 @@ namespace EasyPay.Model
                         ResultType = Enums.Result.Success;
                         return;
                     }
-                    // Load has no error check, so ResultType is Success even when ExcMessage holds
-                    // an error.
+                    // Any error text from SelectData replaces the result with a generic failure.
                     this.DataSource = dao.SelectData(this.Hash, out ExcMessage);
                     ResultType = Enums.Result.Success;
+                    if (!Conversion.C.IsEmpty(ExcMessage))
+                    {
+                        this.Message = "Query Execution Failed";
+                        ResultType = Enums.Result.Error;
+                    }
 
                 }
             }
