@@ -67,9 +67,14 @@ namespace EasyPay.Model
                         }
 
                         DataSource = _daco.InsertData(Hash, out ExcMessage);
-                        // ResultType becomes Success after any insert call that returns.
+                        // ResultType becomes Success unless the insert call set an error message.
                         // ExcMessage stays as the data call left it.
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = AppMessages.err_request;
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                     else if (ValueConverter.Str(Hash[Cms_Mode]) == Enums.CRUDMode.Update.ToString())
                     {
@@ -85,6 +90,11 @@ namespace EasyPay.Model
                         }
                         DataSource = _daco.UpdateData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = AppMessages.err_request;
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                 }
             }
