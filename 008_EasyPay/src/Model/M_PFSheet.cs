@@ -48,6 +48,11 @@ namespace EasyPay.Model
                     {
                         DataSource = Idao.UpdateData(Hash, out ExcMessage);
                         this.ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(this.ExcMessage))
+                        {
+                            this.Message = Notes.DatabaseGenericErrorMsg;
+                            this.ResultType = Enums.Result.Error;
+                        }
                     }
 
                 }
@@ -159,9 +164,8 @@ namespace EasyPay.Model
                     }
                     else if (ValueConverter.Str(Hash[EnumsProcessType.ProcessType.ST()]) == StringTable.ResolveString(144149111))
                     {
-                        string dataSetMessage;
                         Idao = (IDao)ObjectFactory.CreateObject(CommonProperties.Key_M_ESIPFLoad);
-                        DataSet dsResult = Idao.SelectDataSet(Hash, out dataSetMessage);
+                        DataSet dsResult = Idao.SelectDataSet(Hash, out ExcMessage);
                         DataSource = dsResult;
                         this.ResultType = Enums.Result.Success;
                     }
@@ -444,6 +448,11 @@ namespace EasyPay.Model
                     {
                         DataSource = Idao.DeleteData(Hash, out ExcMessage);
                         this.ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(this.ExcMessage))
+                        {
+                            this.Message = Notes.DatabaseGenericErrorMsg;
+                            this.ResultType = Enums.Result.Error;
+                        }
                     }
 
 
