@@ -169,10 +169,17 @@ namespace EasyPay.Model
                                 if (ValueConverter.Str(Hash[Props.__COMMAND_NAME__]) == Commands.LoadFinancialYearForInterestYearWise)
                                 {
                                     // The first cell of the first row is taken as the starting
-                                    // year. The DAO must return a DataTable with at least one row,
-                                    // since an empty table makes Rows[0] throw.
+                                    // year. A missing or empty table is reported as a database error.
                                     this.DataSource = dao.SelectData(Hash, out this.ExcMessage);
-                                    int financialyear = ValueConverter.Int(((DataTable)this.DataSource).Rows[0][0]);
+                                    DataTable yearTable = this.DataSource as DataTable;
+                                    if (yearTable == null || yearTable.Rows.Count == 0)
+                                    {
+                                        this.Message = Messages.DATABASE_ERR;
+                                        this.ResultType = Enums.Result.Error;
+                                    }
+                                    else
+                                    {
+                                    int financialyear = ValueConverter.Int(yearTable.Rows[0][0]);
                                     // Twenty years from the start, end exclusive. A start of 2015
                                     // gives 2015 to 2034.
                                     int nextyear = financialyear + 20;
@@ -194,6 +201,7 @@ namespace EasyPay.Model
                                     // The generated year list replaces the DAO result.
                                     this.DataSource = dataSource;
                                     this.ResultType = Enums.Result.Success;
+                                    }
                                 }
                                 #endregion
 
