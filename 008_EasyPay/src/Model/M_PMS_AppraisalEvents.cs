@@ -125,9 +125,14 @@ namespace EasyPay.Model
                         // The close returns an integer. A negative value is kept as text, and zero
                         // or above clears ExcMessage. For example, -3 becomes "-3" and ends as the
                         // duplicate-period alert, while -1 ends as a database error.
+                        if (ExcMessage == string.Empty)
+                        {
                         int xx = ValueConverter.Int(dao.UpdateData(Hash, out ExcMessage));
                         ExcMessage = xx < 0 ? xx.ToString() : string.Empty;       
 
+                        }
+                        if (ExcMessage == string.Empty)
+                        {
                         #region Send Letters
                         // Expects the select to return a DataSet. Only rows in Tables[0] with
                         // Selected true produce mail rows.
@@ -187,6 +192,7 @@ namespace EasyPay.Model
                             }
                         }
                         #endregion
+                        }
         
                     }
                     else if (ValueConverter.Str(Hash["Mode"]) == "Payment_Appraisee_Single_Create")
