@@ -49,15 +49,14 @@ namespace EasyPay.Model
                     {
                         this.DataSource = mDataAccess.InsertData(Hash, out ExcMessage);
                         // The new template's audit key is the value returned by the insert. The
-                        // reference is built from the criteria pid in the hash, the same as for
-                        // updates.
+                        // reference is built from that same returned key.
                         if (ExcMessage == string.Empty)
                         {
                             //program audittrail
                             Core.AuditController.WriteAudit(
                         ValueConverter.Str(this.DataSource),
                         ValueConverter.Str(Hash[Enums.PageConstant.AppraisalCriteriaSName_Key]),
-                        Enums.PageConstant.RefTable_Header + ValueConverter.Str(Hash[Enums.PageConstant.AppraisalCriteriaSPid_Key]),
+                        Enums.PageConstant.RefTable_Header + ValueConverter.Str(this.DataSource),
                         ValueConverter.Str(Hash[Enums.PageConstant.AppraisalDescription_Key]),
                         action,
                         Core.AuditController.AuditTypes.Appraisal_Template);
