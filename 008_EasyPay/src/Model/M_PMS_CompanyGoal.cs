@@ -393,12 +393,17 @@ namespace EasyPay.Model
                         }
                         else
                         {
-                            // If the existence check itself failed, neither Message nor ResultType
-                            // is set on this path.
+                            // If the existence check itself failed, the general error message is
+                            // set on this path.
                             if (ExcMessage == string.Empty)
                             {
                                 //Cannot remove record
                                 Message = StringTable.ResolveString(146669047);
+                                ResultType = Enums.Result.Error;
+                            }
+                            else
+                            {
+                                Message = StringTable.ResolveString(143364489);
                                 ResultType = Enums.Result.Error;
                             }
                         }
