@@ -125,6 +125,12 @@ namespace EasyPay.Model
                     {
                         DataSource = objDao.UpdateData(Hash, out this.ExcMessage);
 
+                        if (!ValueConverter.IsEmpty(this.ExcMessage))
+                        {
+                            Message = "FailuretoProcessyourRequest";
+                            ResultType = Enums.Result.Error;
+                            return;
+                        }
                         DataSet objDSUpdateToAllocate = null;
                         DataTable dtablePMSData = NewPMSData();
                         // The letter query runs under this TripType. The change stays in Hash, so
@@ -142,7 +148,7 @@ namespace EasyPay.Model
                         {
                             for (int p = 0;p < dtUpdateToAllocate.Rows.Count;p++)
                             {
-                                DataRow drUpdateToAllocate = dtUpdateToAllocate.Rows[0];
+                                DataRow drUpdateToAllocate = dtUpdateToAllocate.Rows[p];
                                 // A letter goes out only for rows that are both saved and
                                 // allocated.
                                 if (ValueConverter.Bool(drUpdateToAllocate["SaveFlag"]) && ValueConverter.Bool(drUpdateToAllocate["AllocatedFlag"]))
@@ -243,6 +249,12 @@ namespace EasyPay.Model
                             DataSet objDSUpdateToAllocate1 = null;
                             if ((ValueConverter.Str(Hash["PMSOrTemplate"]) != "TEMPLATE"))
                             {
+                                if (!ValueConverter.IsEmpty(this.ExcMessage))
+                                {
+                                    Message = "FailuretoProcessyourRequest";
+                                    ResultType = Enums.Result.Error;
+                                    return;
+                                }
                                 DataTable dtablePMSData = NewPMSData();
                                 // This is the same switch as in UPDATEGOALTOALLOCATE. For TEMPLATE
                                 // the TripType is left as it is, so the closing block reports
@@ -256,7 +268,7 @@ namespace EasyPay.Model
                                 {
                                     for (int k = 0;k < dtUpdateToAllocate1.Rows.Count;k++)
                                     {
-                                        DataRow drUpdateToAllocate = dtUpdateToAllocate1.Rows[0];
+                                        DataRow drUpdateToAllocate = dtUpdateToAllocate1.Rows[k];
                                         if (ValueConverter.Bool(drUpdateToAllocate["SaveFlag"]) && ValueConverter.Bool(drUpdateToAllocate["AllocatedFlag"]))
                                         {
                                             DataRow dr = dtablePMSData.NewRow();
@@ -315,6 +327,7 @@ namespace EasyPay.Model
                         {
                             Message = ValueConverter.Str(Hash["FlagMessage"]);
                             ResultType = Enums.Result.Alert;
+                            return;
                         }
                         else
                         {
