@@ -118,9 +118,9 @@ namespace EasyPay.Model
                     {
                         this.DataSource = _IDAO.SelectData(this.Hash, out this.ExcMessage);
                         // A -99 in the first column of the first row is the DAO's alert marker,
-                        // not data. The check reads Rows[0], so this query must return at least
-                        // one row.
-                        if (ValueConverter.Int(((DataTable)this.DataSource).Rows[0].ItemArray[0]) == -99)
+                        // not data. The check reads Rows[0] only when a table with at least one
+                        // row came back.
+                        if (this.DataSource is DataTable && ((DataTable)this.DataSource).Rows.Count > 0 && ValueConverter.Int(((DataTable)this.DataSource).Rows[0].ItemArray[0]) == -99)
                         {
                             this.ResultType = Enums.Result.Alert;
                         }
