@@ -52,19 +52,35 @@ namespace EasyPay.Model
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144123321))
                     {
                         DataSource = objDAO.InsertData(Hash, out ExcMessage);
-                        ResultType = Enums.Result.Success;
-                        // The audit key is the InsertData result converted with
-                        // ValueConverter.Int, stored alongside two text values from Hash.
-                        AuditController.WriteAudit(ValueConverter.Int(DataSource).ToString(), ValueConverter.Str(Hash[StringTable.ResolveString(144122891)]), ValueConverter.Str(Hash[StringTable.ResolveString(144122930)]), null, SaveMode, AuditController.AuditTypes.Manage_Payroll_Group);
+                        if (string.IsNullOrEmpty(ExcMessage))
+                        {
+                            ResultType = Enums.Result.Success;
+                            // The audit key is the InsertData result converted with
+                            // ValueConverter.Int, stored alongside two text values from Hash.
+                            AuditController.WriteAudit(ValueConverter.Int(DataSource).ToString(), ValueConverter.Str(Hash[StringTable.ResolveString(144122891)]), ValueConverter.Str(Hash[StringTable.ResolveString(144122930)]), null, SaveMode, AuditController.AuditTypes.Manage_Payroll_Group);
+                        }
+                        else
+                        {
+                            ResultType = Enums.Result.Error;
+                            Message = StringTable.ResolveString(143364489);
+                        }
                     }
 
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144122170))
                     {
                         DataSource = objDAO.UpdateData(Hash, out ExcMessage);
-                        ResultType = Enums.Result.Success;
-                        // For updates the audit key comes from Hash rather than from the DAO
-                        // result.
-                        AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(144123692)]), ValueConverter.Str(Hash[StringTable.ResolveString(144122891)]), ValueConverter.Str(Hash[StringTable.ResolveString(144122930)]), null, SaveMode, AuditController.AuditTypes.Manage_Payroll_Group);
+                        if (string.IsNullOrEmpty(ExcMessage))
+                        {
+                            ResultType = Enums.Result.Success;
+                            // For updates the audit key comes from Hash rather than from the DAO
+                            // result.
+                            AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(144123692)]), ValueConverter.Str(Hash[StringTable.ResolveString(144122891)]), ValueConverter.Str(Hash[StringTable.ResolveString(144122930)]), null, SaveMode, AuditController.AuditTypes.Manage_Payroll_Group);
+                        }
+                        else
+                        {
+                            ResultType = Enums.Result.Error;
+                            Message = StringTable.ResolveString(143364489);
+                        }
                     }
 
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144123104))
@@ -99,7 +115,7 @@ namespace EasyPay.Model
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144136445) || ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144136331) || ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144123616) || ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144123153) || ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144123707))
                     {
                         this.DataSource = objDAO.SelectData(Hash, out ExcMessage);
-                        ResultType = Enums.Result.Success;
+                        ResultType = string.IsNullOrEmpty(ExcMessage) ? Enums.Result.Success : Enums.Result.Error;
                     }
                 }
             }
