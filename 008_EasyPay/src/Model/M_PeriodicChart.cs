@@ -87,6 +87,11 @@ namespace EasyPay.Model
                             ResultType = Enums.Result.Success;
                         }
                         #endregion
+                    if (!ValueConverter.IsEmpty(ExcMessage))
+                    {
+                        Message = Messages.DATABASE_ERR;
+                        ResultType = Enums.Result.Error;
+                    }
                 }
             }
         }
@@ -440,6 +445,11 @@ namespace EasyPay.Model
                             ResultType = Enums.Result.Success;
                         }
                         #endregion
+                if (!ValueConverter.IsEmpty(ExcMessage))
+                {
+                    Message = Messages.DATABASE_ERR;
+                    ResultType = Enums.Result.Error;
+                }
             }
         }
         #endregion
