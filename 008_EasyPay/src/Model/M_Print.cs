@@ -250,6 +250,8 @@ namespace EasyPay.Model
                                     // strNewFileName.
                                     upconn.ConnectionString = StringTable.jj(146667620) + strExportPath + StringTable.jj(146667600);
                                     upconn.Open();
+                                    try
+                                    {
                                     DataTable dt = ((DataSet)DataSource).Tables[StringTable.jj(142814854)];
                                     string strDate = string.Empty;
                                     string strEmpId = string.Empty;
@@ -446,9 +448,13 @@ namespace EasyPay.Model
                                         #endregion Insert or update data to mdb file
                                     }
 
+                                    }
+                                    finally
+                                    {
                                     // The connection has to be closed before the file is renamed;
                                     // the move would fail while the file is still held open.
                                     upconn.Close();
+                                    }
                                     if (File.Exists(strExportedAttendanceMDBPath))
                                     {
                                         // Replaces the extension text with a fixed part plus the
