@@ -190,7 +190,7 @@ namespace EasyPay.Model
                     if (ValueConverter.Str(Hash[DefineModuleMethods.StoreProcedureName]) == "pr_TblAppraisalquestionnaire_Save")
                     {
                         ISession session = NHibernateHttpModule.CurrentSession;
-                        TblAppraisalquestionnaire domain = new TblAppraisalquestionnaire();
+                        TblAppraisalquestionnairedetails domain = new TblAppraisalquestionnairedetails();
                         try
                         {
                             session.Load(domain, ValueConverter.Int(Hash[DefineModulePropert.AppraisalquestionnairedetailsPid]));
