@@ -361,6 +361,11 @@ namespace EasyPay.Model
                         DataSource = objDao.InsertData(Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
                         this.Message = StringTable.ResolveString(146575280);
+                        if (!ValueConverter.IsEmpty(this.ExcMessage))
+                        {
+                            this.Message = StringTable.ResolveString(143364489);
+                            this.ResultType = Enums.Result.Error;
+                        }
                     }
                 }
             }
