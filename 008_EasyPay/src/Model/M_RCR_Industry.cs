@@ -136,7 +136,10 @@ namespace EasyPay.Model
                     {
                         // The exception is not rethrown. Its message and one level of inner
                         // message go to ExcMessage.
-                        trans.Rollback();
+                        if (trans != null)
+                        {
+                            trans.Rollback();
+                        }
                         ResultType = Enums.Result.Error;
                         Message = Enums.Constant.ERROR_IN_PROCESS;
                         ExcMessage = ex.Message + AppManager.NewLine +
