@@ -189,7 +189,7 @@ namespace EasyPay.Model
                                 sCC = sCC + ValueConverter.Str(dtMasterAddData.Rows[i]["MasterMailCcList"]) + ",";
                             }
 
-                            sCC = sCC.Trim().Replace(",", string.Empty);
+                            sCC = sCC.Trim().TrimEnd(',');
                         }
 
                         // A flag of "A" selects the offer letter and "B" the appointment letter.
