@@ -119,6 +119,12 @@ namespace EasyPay.Model
                         DAO.IDao lGetData = (DAO.IDao)ObjectFactory.CreateObject("DAO_RCR_Search");
                         DataSource = lGetData.GetStringData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = "Error, unable to save data: ";
+                            ResultType = Enums.Result.Error;
+                            return;
+                        }
                     }
 
                 }
