@@ -142,8 +142,8 @@ namespace EasyPay.Model
                         // The value InsertData returns becomes DataSource and is the audit record
                         // key below.
                         DataSource = objDAO.InsertData(Hash, out ExcMessage);
-                        Message = ConstantMessages.ADDEDMSG;
-                        ResultType = Enums.Result.Success;
+                        Message = ValueConverter.IsEmpty(ExcMessage) ? ConstantMessages.ADDEDMSG : ConstantMessages.ERRORSAVEMSG;
+                        ResultType = ValueConverter.IsEmpty(ExcMessage) ? Enums.Result.Success : Enums.Result.Error;
 						// ROLETYPE "2" audits as employee feedback and "4" as trainer feedback.
 						// Other values write no audit. An audit is written only when ExcMessage is
 						// empty. The audit gets the caller's scrudMode, not the CRUDMODE stored in
@@ -160,8 +160,8 @@ namespace EasyPay.Model
                         // The return value is discarded and DataSource is not changed. The audit
                         // below is keyed by TESTPID from the input.
                         objDAO.UpdateData(Hash, out ExcMessage);
-						Message = ConstantMessages.UPDATEMSG;
-						ResultType = Enums.Result.Success;
+						Message = ValueConverter.IsEmpty(ExcMessage) ? ConstantMessages.UPDATEMSG : ConstantMessages.ERRORSAVEMSG;
+						ResultType = ValueConverter.IsEmpty(ExcMessage) ? Enums.Result.Success : Enums.Result.Error;
 						if (ExcMessage == string.Empty && ValueConverter.Str(Hash["ROLETYPE"]) == "2")
 							AuditController.WriteAudit(ValueConverter.Str(Hash["TESTPID"]), ValueConverter.Str(Hash["TITLE"]), ConstantMessages.AUDITSUBJECT + ValueConverter.Str(Hash["DESCRIPTION"]), null, scrudMode, AuditController.AuditTypes.Feedback_From_Employee);
 						else if (ExcMessage == string.Empty && ValueConverter.Str(Hash["ROLETYPE"]) == "4" && ExcMessage == string.Empty)
