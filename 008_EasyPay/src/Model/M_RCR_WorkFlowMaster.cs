@@ -93,6 +93,10 @@ namespace EasyPay.Model
 								return;
 							}
 						}
+
+						session.SaveOrUpdate(objTable);
+						tx.Commit();
+						this.ResultType = Enums.Result.Success;
 					}
 					catch (Exception exp)
 					{
