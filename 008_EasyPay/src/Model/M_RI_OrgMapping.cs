@@ -98,6 +98,7 @@ namespace EasyPay.Model
                         DAL.XLDataTier objXL = new DAL.XLDataTier();
                         string _filePath = ValueConverter.Str(Hash["Filepath"]);
                         DataSource = objXL.ExecuteSheetNamesDataTable(_filePath, out _xlError);
+                        ExcMessage = _xlError;
                         ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.ImportDataExcel)
@@ -106,6 +107,7 @@ namespace EasyPay.Model
                         string _filePath = ValueConverter.Str(Hash["Filepath"]);
                         string _sheetName = ValueConverter.Str(Hash["SheetName"]);
                         DataSource = objXL.ExecuteDataTable(null, _filePath, _sheetName, out _xlError);
+                        ExcMessage = _xlError;
                         ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllDataSet || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllDataSet1 || ValueConverter.Str(Hash["SelectionMethod"]) == Constants.Methods.SelectAllDataSet2)
