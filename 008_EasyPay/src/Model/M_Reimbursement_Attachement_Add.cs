@@ -174,20 +174,34 @@ namespace EasyPay.Model
                 else if (ValueConverter.Str(Hash[AppDictionaryNames.classname]) == AppDictionaryNames.classnAttachementDAO)
                 {
                     // The DAO path opens no transaction of its own. Errors come back only as text
-                    // in ExcMessage, and ResultType is set to Success whatever that text holds.
+                    // in ExcMessage, and any such text sets ResultType to Error.
                     IDao Dao = (IDao)ObjectFactory.CreateObject(AppDictionaryNames.daoAttachment);
 
                     if (ValueConverter.Str(Hash[AppDictionaryNames.FunctionName]) == AppDictionaryNames.fun_Update)
                     {
                         DataSource = Dao.UpdateData(Hash, out ExcMessage);
-                        ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = AppMessages.E_BeforeOps + AppMessages.E_Save;
+                            ResultType = Enums.Result.Error;
+                        }
+                        else
+                            ResultType = Enums.Result.Success;
                     }
 
                     if (ValueConverter.Str(Hash[AppDictionaryNames.FunctionName]) == AppDictionaryNames.fun_Save)
                     {
                         DataSource = Dao.InsertData(Hash, out ExcMessage);
-                        Message = AppMessages.S_Save_success;
-                        ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = AppMessages.E_BeforeOps + AppMessages.E_Save;
+                            ResultType = Enums.Result.Error;
+                        }
+                        else
+                        {
+                            Message = AppMessages.S_Save_success;
+                            ResultType = Enums.Result.Success;
+                        }
                     }
                 }
             }
