@@ -82,6 +82,11 @@ namespace EasyPay.Model
                                 ValueConverter.Str(Hash[AppDictionaryNames.Reimb_Bill_FullDesc]), CReq, AuditController.AuditTypes.Reimbursements_Bill);
 
                         }
+                        else
+                        {
+                            Message = AppMessages.E_Get;
+                            ResultType = Enums.Result.Error;
+                        }
                     }
 
                     else if (ValueConverter.Str(Hash[AppDictionaryNames.FunctionName]) == AppDictionaryNames.fun_Update)
@@ -89,12 +94,20 @@ namespace EasyPay.Model
                         DataSource = Dao.UpdateData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
 
-                        // On update the audit record key is BillPid from the request. Unlike the
-                        // insert path, this entry is written whatever ExcMessage holds.
+                        // On update the audit record key is BillPid from the request. As on the
+                        // insert path, this entry is written only when the update returned no error text.
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = AppMessages.E_Get;
+                            ResultType = Enums.Result.Error;
+                        }
+                        else
+                        {
                         AuditController.WriteAudit(ValueConverter.Int(Hash[AppDictionaryNames.Reimb_Bill_BillPid]).ToString(), ValueConverter.Str(Hash[AppDictionaryNames.Reimb_Bill_EmployeeFID]),
                            AppDictionaryNames.SecOp_Add_AuditMessage_Start + ValueConverter.Str(Hash[AppDictionaryNames.Reimb_Bill_CreatedBy]) +
                            AppDictionaryNames.SecOp_Add_AuditMessage_End + ValueConverter.Str(Hash[AppDictionaryNames.Reimb_Bill_Reason]),
                            ValueConverter.Str(Hash[AppDictionaryNames.Reimb_Bill_FullDesc]), CReq, AuditController.AuditTypes.Reimbursements_Bill);
+                        }
 
                     }
                 }
