@@ -81,6 +81,14 @@ namespace EasyPay.Model
                         Message = AppMessages.S_Save_success;
                         ResultType = Enums.Result.Success;
                     }
+
+                    // Error text from the DAO turns the result into Error.
+                    if (!ValueConverter.IsEmpty(ExcMessage))
+                    {
+                        Message = AppMessages.E_Get;
+                        ResultType = Enums.Result.Error;
+                        return;
+                    }
                 }
 
             }
