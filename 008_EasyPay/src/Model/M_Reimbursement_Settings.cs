@@ -68,6 +68,11 @@ namespace EasyPay.Model
                         
                         DataSource = Dao.InsertData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = AppMessages.E_BeforeOps + AppMessages.E_Save;
+                            ResultType = Enums.Result.Error;
+                        }
                     }
 
                 
