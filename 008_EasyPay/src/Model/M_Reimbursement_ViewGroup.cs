@@ -78,6 +78,12 @@ namespace EasyPay.Model
                        }
                        // Reached only when the check returned false.
                        DataSource = Dao.InsertData(Hash, out ExcMessage);
+                       if (!ValueConverter.IsEmpty(ExcMessage))
+                       {
+                           Message = AppMessages.E_BeforeOps + AppMessages.E_Save;
+                           ResultType = Enums.Result.Error;
+                           return;
+                       }
                        Message = AppMessages.S_Save_success ;
                        ResultType = Enums.Result.Success;
                        
@@ -97,6 +103,12 @@ namespace EasyPay.Model
                             return;
                         }
                         DataSource = Dao.UpdateData(Hash, out ExcMessage);
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = AppMessages.E_BeforeOps + AppMessages.E_Save;
+                            ResultType = Enums.Result.Error;
+                            return;
+                        }
                         Message = AppMessages.S_Edit_success;
                         ResultType = Enums.Result.Success;
                        
@@ -190,8 +202,14 @@ namespace EasyPay.Model
                     IDao Dao = (IDao)ObjectFactory.CreateObject(AppDictionaryNames.daoReimErp);
                     if (ValueConverter.Str(Hash[AppDictionaryNames.FunctionName]) == AppDictionaryNames.fun_Delete)
                     {
-                        // ResultType is set to Success whatever text the DAO leaves in ExcMessage.
+                        // ResultType is set to Error when the DAO leaves text in ExcMessage.
                         DataSource = Dao.DeleteData(Hash, out ExcMessage);
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = AppMessages.E_Get;
+                            ResultType = Enums.Result.Error;
+                            return;
+                        }
                         ResultType = Enums.Result.Success;
 
                     }
