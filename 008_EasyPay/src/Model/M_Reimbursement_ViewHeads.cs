@@ -64,6 +64,12 @@ namespace EasyPay.Model
                     {
                         IDao Dao = (IDao)ObjectFactory.CreateObject(AppDictionaryNames.daoReimDepErps);
                         DataSource = Dao.InsertData(Hash, out ExcMessage);
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = AppMessages.E_BeforeOps + AppMessages.E_Save;
+                            ResultType = Enums.Result.Error;
+                            return;
+                        }
                         Message = AppMessages.S_Save_success;
                         ResultType = Enums.Result.Success;
 
