@@ -189,9 +189,9 @@ namespace EasyPay.Model
                         if (ds.Tables["dtOvrClmDetails"].Rows.Count > 0)
                             hd["dtOvrClmDetails"] = ValueConverter.Dbl(ds.Tables["dtOvrClmDetails"].Rows[0][0]);
                         int nTemp = 0;
-                        // Remaining = PL opening + CO opening + SUM(REPRVL_AUS) over the non-PL
-                        // rows. Example: 1000 + 200 + 500 = 1700.
-                        hd["nRemainingSAC"] = ValueConverter.Dbl(hd["nPLOpening"]) + ValueConverter.Dbl(hd["nCOOpening"]) + ValueConverter.Dbl(dtOthers.Compute("SUM(REPRVL_AUS)", string.Empty));
+                        // Remaining = PL opening + CO opening + SUM(REPRVL_AUS) over the rows that
+                        // are neither PL nor CO. Example: 1000 + 200 + 500 = 1700.
+                        hd["nRemainingSAC"] = ValueConverter.Dbl(hd["nPLOpening"]) + ValueConverter.Dbl(hd["nCOOpening"]) + ValueConverter.Dbl(dtOthers.Compute("SUM(REPRVL_AUS)", "REPRVL_SAC_TYPE <> 'CO'"));
                         hd["nFinalRemaining"] = ValueConverter.Dbl(hd["nRemainingSAC"]);
                         // Final reimbursable = remaining minus the override claim amount, floored
                         // at 0. For example, 1700 − 500 = 1200, while 1700 − 2000 gives 0.
