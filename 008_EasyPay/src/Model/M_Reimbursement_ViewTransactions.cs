@@ -193,7 +193,8 @@ namespace EasyPay.Model
                             // than by position.
                             objDSet.Tables[0].TableName = "Report";
 
-                            objDSet.Tables[1].TableName = "ReimbursementYear";
+                            if (objDSet.Tables.Count > 1)
+                                objDSet.Tables[1].TableName = "ReimbursementYear";
 
                             ResultType = Enums.Result.Success;
                         }
