@@ -140,12 +140,20 @@ namespace EasyPay.Model
                         // The update keeps the existing id from ALREADIED and stores it in
                         // SalaryData.ReimbursementYearID before writing the audit entry.
                         DataSource = objIDao.UpdateData(Hash, out ExcMessage);
-                        ResultType = Enums.Result.Success;
-                        SalaryData.ReimbursementYearID = ValueConverter.Int(Hash["ALREADIED"]);
-                        AuditController.WriteAuditWithFromCondn(ValueConverter.Int(Hash["ALREADIED"]).ToString(), 
-                            "Reimbursement Year", "Name : " + ValueConverter.Str(Hash["YEARNAME"]), null, actionMode,
-                            EasyPay.Core.AuditController.AuditTypes.Reimbursements_Year, string.Empty, "Salary Year Type : "
+                        if (ExcMessage == string.Empty)
+                        {
+                            ResultType = Enums.Result.Success;
+                            SalaryData.ReimbursementYearID = ValueConverter.Int(Hash["ALREADIED"]);
+                            AuditController.WriteAuditWithFromCondn(ValueConverter.Int(Hash["ALREADIED"]).ToString(), 
+                                "Reimbursement Year", "Name : " + ValueConverter.Str(Hash["YEARNAME"]), null, actionMode,
+                                EasyPay.Core.AuditController.AuditTypes.Reimbursements_Year, string.Empty, "Salary Year Type : "
                                 + ValueConverter.Str(Hash["SALARYHEADFID"]) + " And CompanyId : " + Users.CompanyID);
+                        }
+                        else
+                        {
+                            Message = Constants.ERROR_MESSAGE;
+                            ResultType = Enums.Result.Error;
+                        }
                     }
 
                     // Processing starts only when ExcMessage is exactly the empty string; a null
