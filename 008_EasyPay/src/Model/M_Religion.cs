@@ -69,8 +69,13 @@ namespace EasyPay.Model
                         }
 
                         DataSource = dao.InsertData(Hash, out ExcMessage);
-                        // Success is set whatever ExcMessage the DAO returned, because this method
-                        // does no error check after the write.
+                        // Success is set only when the DAO returned no ExcMessage after the write.
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            this.Message = Constants.CHECK_FOR_ERROR;
+                            this.ResultType = Enums.Result.Error;
+                            return;
+                        }
                         ResultType = Enums.Result.Success;
                     }
                     if (ValueConverter.Str(Hash[Constants.SELECTOR]) == Constants.UPDATE)
@@ -85,6 +90,12 @@ namespace EasyPay.Model
                         }
 
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            this.Message = Constants.CHECK_FOR_ERROR;
+                            this.ResultType = Enums.Result.Error;
+                            return;
+                        }
                         ResultType = Enums.Result.Success;
                     }
                 }
