@@ -179,7 +179,7 @@ namespace EasyPay.Model
                         }
 
                         DataSource = dao.InsertData(Hash, out ExcMessage);
-                        this.ResultType = Enums.Result.Success;
+                        this.ResultType = ValueConverter.IsEmpty(ExcMessage) ? Enums.Result.Success : Enums.Result.Error;
                     }
                     // This is a separate if, not an else, so the selector tests below still run.
                     // Only one selector value can match.
@@ -196,7 +196,7 @@ namespace EasyPay.Model
                         }
 
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
-                        this.ResultType = Enums.Result.Success;
+                        this.ResultType = ValueConverter.IsEmpty(ExcMessage) ? Enums.Result.Success : Enums.Result.Error;
                     }
                     // Division heads are saved through the division head DAO. Audit entries follow
                     // only when ExcMessage is exactly empty, so a null value skips them.
@@ -222,7 +222,7 @@ namespace EasyPay.Model
                                 // The audit key joins head code, employee name and department name
                                 // with no separator.
                                 AuditController.WriteAuditWithFromCondn(ValueConverter.Str(Hash[Constants.Department_Division_Head.DIVISIONHEADCODE]) + ValueConverter.Str(empName[ii]) + ValueConverter.Str(Hash[Constants.Department_Division_Head.NAME]), Constants.SAVE_DIVISION_HEAD,
-                                ValueConverter.Str(Hash[Constants.CreatedBy]), empName[ii], e, AuditController.AuditTypes.Department_Head, string.Empty, Constants.DIVISION_HEAD_LOG_MESSAGE + ValueConverter.Str(Hash[Constants.Department_Division_Head.DIVISIONHEADCODE]));
+                                ValueConverter.Str(Hash[Constants.CreatedBy]), empName[ii], e, AuditController.AuditTypes.Division_Head, string.Empty, Constants.DIVISION_HEAD_LOG_MESSAGE + ValueConverter.Str(Hash[Constants.Department_Division_Head.DIVISIONHEADCODE]));
 
                             }
 
@@ -247,7 +247,7 @@ namespace EasyPay.Model
                             {
 
                                 AuditController.WriteAuditWithFromCondn(ValueConverter.Str(Hash[Constants.Department_Division_Head.DIVISIONHEADCODE]) + ValueConverter.Str(empName[ii]) + ValueConverter.Str(Hash[Constants.Department_Division_Head.NAME]), Constants.SAVE_DIVISION_HEAD,
-                                 ValueConverter.Str(Hash[Constants.CreatedBy]), empName[ii], e, AuditController.AuditTypes.Division_Head, string.Empty, Constants.DIVISION_HEAD_LOG_MESSAGE + ValueConverter.Str(Hash[Constants.Department_Division_Head.DIVISIONHEADCODE]));
+                                 ValueConverter.Str(Hash[Constants.CreatedBy]), empName[ii], e, AuditController.AuditTypes.Department_Head, string.Empty, Constants.DIVISION_HEAD_LOG_MESSAGE + ValueConverter.Str(Hash[Constants.Department_Division_Head.DIVISIONHEADCODE]));
 
                             }
                         }
@@ -373,8 +373,8 @@ namespace EasyPay.Model
                     IDao dao = (IDao)ObjectFactory.CreateObject(Constants.MODEL_DEPARTMENTS);
 
                     DataSource = dao.DeleteData(Hash, out ExcMessage);
-                    // ResultType is Success whatever text the DAO put in ExcMessage.
-                    this.ResultType = Enums.Result.Success;
+                    // ResultType is Error when the DAO put any text in ExcMessage.
+                    this.ResultType = ValueConverter.IsEmpty(ExcMessage) ? Enums.Result.Success : Enums.Result.Error;
                 }
                 if (ValueConverter.Str(Hash[Constants.OPERATION]) == Constants.DELETE_OPERATION)
                 {
