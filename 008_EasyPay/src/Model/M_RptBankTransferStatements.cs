@@ -79,17 +79,20 @@ namespace EasyPay.Model
                         Hash[StringTable.ResolveString(143289925)] = StringTable.ResolveString(144915024);
 
                         EasyPay.Model.DAO.IDao _object_ = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907414));
-                        // Each DAO call overwrites ExcMessage, so only the last call's message
-                        // survives.
+                        // Each DAO call overwrites ExcMessage, so every call's message is also
+                        // collected in loadError.
                         Hash[StringTable.ResolveString(143325523)] = _object_.SelectData(Hash, out ExcMessage);
+                        string loadError = ExcMessage;
 
                         Hash[StringTable.ResolveString(143289925)] = StringTable.ResolveString(146606600);
                         _object_ = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143294529));
                         Hash[StringTable.ResolveString(143325494)] = (DataTable)_object_.SelectObject(Hash, out ExcMessage);
+                        loadError += ExcMessage;
 
                         // FormatOutput reads from Hash, so it must run after both results are
                         // stored there.
                         DataSource = BankStatementUtility.FormatOutput(Hash, out ExcMessage);
+                        loadError += ExcMessage;
 
                         // The entry is removed first so that a zero Count or a false return from
                         // BCLManipulateData leaves no earlier backup in the session.
@@ -105,9 +108,9 @@ namespace EasyPay.Model
                             }
                         }
 
-                        // Clearing ExcMessage here means the error check below never applies to
-                        // this branch.
-                        Message = StringTable.ResolveString(146631094); ExcMessage = string.Empty; ResultType = Enums.Result.Success;
+                        // ExcMessage collects the messages of all three calls here, so the error
+                        // check below also applies to this branch.
+                        Message = StringTable.ResolveString(146631094); ExcMessage = loadError; ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143377364))
                     {
