@@ -101,7 +101,7 @@ namespace EasyPay.Model
                     {
 
                         // Update also requires that no record exists. When one does, this branch
-                        // sets no message and no result.
+                        // yields the same Alert as insert.
                         if (!ValueConverter.Bool(_object_.CheckRecordExist(Hash, out ExcMessage)))
                         {
                             DataSource = _object_.UpdateData(Hash, out ExcMessage);
@@ -118,6 +118,10 @@ namespace EasyPay.Model
                                 Message = StringTable.ResolveString(143364489);
                                 ResultType = Enums.Result.Error;
                             }
+                        }
+                        else
+                        {
+                            Message = StringTable.ResolveString(145907031); ResultType = Enums.Result.Alert;
                         }
                     }
                     else
