@@ -192,6 +192,11 @@ namespace EasyPay.Model
                         // values.
                         Dao.UpdateData(Hash, out ExcMessage);
                         SalaryData.ClearCache();
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = StringTable.ResolveString(143364489);
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                 }
             }
