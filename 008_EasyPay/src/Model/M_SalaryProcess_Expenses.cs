@@ -52,6 +52,13 @@ namespace EasyPay.Model
                     // A null dataset leaves BACPIDTable as an empty table, so ReadData still
                     // receives a table and never null.
                     DataSet BACPIDDs = p.SelectDataSet(h, out excMsg);
+                    if (!ValueConverter.IsEmpty(excMsg))
+                    {
+                        this.ResultType = Enums.Result.Error;
+                        this.Message = StringTable.ResolveString(143279899);
+                        this.ExcMessage = excMsg;
+                        return;
+                    }
                     DataTable BACPIDTable = new DataTable();
                     DataTable ExpenseHeadTable = null;
                     if (BACPIDDs != null)
@@ -67,7 +74,7 @@ namespace EasyPay.Model
                     this.Hash[StringTable.ResolveString(143177181)] = SalaryProcessExpensesGrid.ReadData(ExpenseHeadTable, BACPIDTable);
 
                     // The whole Hash goes to UpdateData, including the merged grid. This call
-                    // overwrites excMsg, so only its message decides success or failure.
+                    // overwrites excMsg, so its message decides success or failure.
                     p.UpdateData(Hash, out excMsg);
                     if (ValueConverter.IsEmpty(excMsg))
                     {
