@@ -60,7 +60,7 @@ namespace EasyPay.Model
                     if (ValueConverter.Str(Hash["Control"]) == "Attendance")
                     {
                         SalaryProcessImportDataStore.CreateDataStore(Hash);
-                        SalaryProcessImportDataStore.GetDataStore(ValueConverter.Str(Hash["Source"]));
+                        gridTable = (DataTable)SalaryProcessImportDataStore.GetDataStore(ValueConverter.Str(Hash["Source"]));
                     }
                     else
                     {
@@ -97,7 +97,7 @@ namespace EasyPay.Model
                         for (int row = 0; row < gridTable.Rows.Count; row++)
                         {
                             string employeeId = ValueConverter.Str(gridTable.Rows[row]["EmployeeID"]);
-                            string filter = "EmployeeID='" + dt.Columns[0].ColumnName + "'='" + employeeId + "'";
+                            string filter = "[" + dt.Columns[0].ColumnName + "]='" + employeeId + "'";
                             dt.DefaultView.RowFilter = filter;
                             if (dt.DefaultView.Count != 0)
                             {
@@ -108,7 +108,7 @@ namespace EasyPay.Model
                                     string trimmedName = string.Empty;
                                     columnName = dt.Columns[col].ColumnName;
                                     trimmedName = dt.Columns[col].ColumnName.Trim();
-                                    if (columnList.Contains("]" + trimmedName + "]"))
+                                    if (columnList.Contains("]" + trimmedName.ToLower() + "]"))
                                     {
                                         if (dt.DefaultView.Count == 0)
                                         {
@@ -160,7 +160,7 @@ namespace EasyPay.Model
                         for (int row = 0; row < gridTable.Rows.Count; row++)
                         {
                             string employeeId = ValueConverter.Str(gridTable.Rows[row]["EmployeeID"]);
-                            string filter = "EmployeeID='" + dt.Columns[0].ColumnName + "'='" + employeeId + "'";
+                            string filter = "[" + dt.Columns[0].ColumnName + "]='" + employeeId + "'";
                             try
                             {
                                 dt.DefaultView.RowFilter = filter;
@@ -235,7 +235,7 @@ namespace EasyPay.Model
                         for (int row = 0; row < gridTable.Rows.Count; row++)
                         {
                             string employeeId = ValueConverter.Str(gridTable.Rows[row]["EmployeeID"]);
-                            string filter = "EmployeeID='" + dt.Columns[0].ColumnName + "'='" + employeeId + "'";
+                            string filter = "[" + dt.Columns[0].ColumnName + "]='" + employeeId + "'";
                             dt.DefaultView.RowFilter = filter;
                             if (dt.DefaultView.Count != 0)
                             {
