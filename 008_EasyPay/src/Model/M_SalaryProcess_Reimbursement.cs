@@ -58,6 +58,13 @@ namespace EasyPay.Model
                     HybridDictionary Hash1 = new HybridDictionary();
                     Hash1[ModelConstants.DATABASE_MODE] = ModelConstants.SELECT_REIMBURSEMENT_CONFIG_FOR_DISPLAY;
                     DataSet theDataSet = theDAO.SelectDataSet(Hash1, out ErrMsg);
+                    if (!ValueConverter.IsEmpty(ErrMsg))
+                    {
+                        this.ResultType = Enums.Result.Error;
+                        this.Message = Resources.Resource.SystemError;
+                        this.ExcMessage = ErrMsg;
+                        return;
+                    }
                     DataTable theConfigTable = new DataTable();
                     DataTable theReimbursementTable = null;
                     // When the query returns no data set, ReadData receives an empty config table.
