@@ -35,7 +35,7 @@ namespace EasyPay.Model
 
         private object BusinessProcessObject(object c, bool IsUpdate)
         {
-            if (c is TblCourse)
+            if (c is TblSkill)
             {
                 TblSkill rc = (TblSkill)c;
                 if (IsUpdate)
@@ -155,7 +155,7 @@ namespace EasyPay.Model
                             ResultType = Enums.Result.Alert;
                             return;
                         }
-                        this.DataSource = dao.SelectData(Hash, out ExcMessage);
+                        this.DataSource = dao.UpdateData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                         if (ExcMessage == string.Empty)
                         {
