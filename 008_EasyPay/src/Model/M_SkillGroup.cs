@@ -167,6 +167,11 @@ namespace EasyPay.Model
                         }
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = AppConstant.ERROR_WHILE_PROCESSING_TRANSACTION;
+                            ResultType = Enums.Result.Error;
+                        }
                         // The update is audited only when the DAO reported no error. The key is
                         // Skillgroupid from Hash.
                         if (ExcMessage == string.Empty)
