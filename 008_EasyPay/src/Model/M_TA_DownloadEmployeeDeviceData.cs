@@ -36,14 +36,14 @@ namespace EasyPay.Model
             {
                 Hash = (HybridDictionary)c;
                 
-                // No selector entry is checked here. ExcMessage is never inspected, so a DAO error
-                // still leaves ResultType as Success.
+                // No selector entry is checked here. A DAO error in ExcMessage sets ResultType
+                // to Error.
                 IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893663));
                 
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145120756))
                 {
                     DataSource = managerStry.SelectData(Hash, out ExcMessage);
-                    ResultType = EasyPay.Enums.Result.Success;
+                    ResultType = ValueConverter.IsEmpty(ExcMessage) ? EasyPay.Enums.Result.Success : EasyPay.Enums.Result.Error;
                 }
             }
         }
