@@ -87,10 +87,12 @@ namespace EasyPay.Model
                                     ResultType = EasyPay.Enums.Result.Success;
                                 }
                             }
-                            // Message is chosen from this entry after the branches above, so it
-                            // replaces whatever they set. ResultType stays as they set it,
-                            // including Error.
-                            Message = ValueConverter.Str(Hash[StringTable.ResolveString(143174654)]) == StringTable.ResolveString(143380346) ? StringTable.ResolveString(146575280) : StringTable.ResolveString(146578743);
+                            // On success, Message is chosen from this entry after the branches
+                            // above. On error, the error message set above is kept.
+                            if (ValueConverter.IsEmpty(ExcMessage))
+                            {
+                                Message = ValueConverter.Str(Hash[StringTable.ResolveString(143174654)]) == StringTable.ResolveString(143380346) ? StringTable.ResolveString(146575280) : StringTable.ResolveString(146578743);
+                            }
                         }
                     }
                 }
