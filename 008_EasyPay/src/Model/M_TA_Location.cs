@@ -70,6 +70,7 @@ namespace EasyPay.Model
                             {
                                 Message = StringTable.ResolveString(143364489);
                                 ResultType = EasyPay.Enums.Result.Error;
+                                return;
                             }
                             else
                             {
@@ -88,7 +89,7 @@ namespace EasyPay.Model
                                 }
                             }
                             // This runs after the branches above and replaces their Message.
-                            // ResultType keeps Error if it was set.
+                            // It is reached only when the save succeeded.
                             Message = ValueConverter.Str(Hash[StringTable.ResolveString(143174654)]) == StringTable.ResolveString(143380346) ? StringTable.ResolveString(146575280) : StringTable.ResolveString(146578743);
                         }
                     }
