@@ -334,7 +334,7 @@ namespace EasyPay.Model
                             HybridDictionary fetchTable = new HybridDictionary();
                             fetchTable["Mode"] = "Fetch_Normal";
                             fetchTable["Fld_200_EmpID"] = ValueConverter.Int(this.Hash["Fld_200_EmpID"]);
-                            fetchTable["MonthNumber"] = fetchTable["Fld_200_EmpID"];
+                            fetchTable["MonthNumber"] = fromDate.Month;
 
 
                             // The tables are named by position, so the query must return at least
