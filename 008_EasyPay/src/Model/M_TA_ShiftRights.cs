@@ -59,7 +59,13 @@ namespace EasyPay.Model
 
                         // Success is set first so that a non-empty ExcMessage from the DAO can
                         // downgrade it to Error just below.
-                        this.ResultType = Enums.Result.Success;
+                        if (peMode == Enums.CRUDMode.Save || peMode == Enums.CRUDMode.Update)
+                            this.ResultType = Enums.Result.Success;
+                        else
+                        {
+                            this.Message = "File Data not Saved / Upload to Server.";
+                            this.ResultType = Enums.Result.Error;
+                        }
                     }
 
                     if (!ValueConverter.IsEmpty(this.ExcMessage))
