@@ -87,7 +87,7 @@ namespace EasyPay.Model
                 // check or audit.
                 if (ValueConverter.Str(Hash[ModelKeys.Command]) == Action.Save)
                 {
-                    TblTanregistration FormObject = (TblTanregistration)GetForm(new TblTanregistration(), true);
+                    TblTdsdeclaration FormObject = (TblTdsdeclaration)GetForm(new TblTdsdeclaration(), true);
                     ISession session = NHibernateHttpModule.CurrentSession;
                     ITransaction trans = null;
                     try
@@ -100,7 +100,7 @@ namespace EasyPay.Model
                         }
                         else if (_Action == CRUDMode.Update)
                         {
-                            session.Update(FormObject, FormObject.TanregistrationPid);
+                            session.Update(FormObject, FormObject.TdsdeclarationPid);
                         }
                         if (_Action == CRUDMode.OverWrite)
                         {
