@@ -63,6 +63,11 @@ namespace EasyPay.Model
                         dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145883190));
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = StringTable.ResolveString(143364489);
+                            ResultType = Enums.Result.Error;
+                        }
                         // Audits are written only when ExcMessage is exactly empty. A null value
                         // also skips them.
                         if (ExcMessage == string.Empty)
@@ -144,7 +149,7 @@ namespace EasyPay.Model
                     dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145883190));
                     DataSource = dao.UpdateData(Hash, out ExcMessage);
                     Message = StringTable.ResolveString(146625608);
-                    ExcMessage = string.Empty;
+                    ExcMessage = ExcMessage ?? string.Empty;
                     ResultType = Enums.Result.Success;
 
                     if (ExcMessage != string.Empty)
