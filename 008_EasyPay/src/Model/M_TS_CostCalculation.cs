@@ -140,7 +140,7 @@ namespace EasyPay.Model
                     if (ValueConverter.IsBlank(ExcMessage))
                     {
                       Message = EasyPay.LocalDB.Lang.LAN_CARBON_TIMESHEET_REJECTMAIL_SUCCESS;
-                      ExcMessage = EasyPay.LocalDB.Lang.LAN_CARBON_TIMESHEET_REJECTMAIL_SUCCESS;
+                      ExcMessage = String.Empty;
                       ResultType = Enums.Result.Success;
                     }
                     else
@@ -304,7 +304,7 @@ namespace EasyPay.Model
 
       string depCode = string.Empty;
       string lmCode = string.Empty;
-      System.Data.DataTable dtLineManager = dataSet.Tables[0];
+      System.Data.DataTable dtLineManager = dataSet != null ? dataSet.Tables[0] : new System.Data.DataTable();
 
       // Only the first returned row supplies the department and line manager codes. With no row
       // both stay empty and are still passed to the rate query.
@@ -606,13 +606,15 @@ namespace EasyPay.Model
                 double chargeCost = ValueConverter.Dbl(Math.Round(ValueConverter.Dec(workedMinutes) * (ValueConverter.Dec(chargeRate) / 60m), 2, MidpointRounding.AwayFromZero));
 
                 // Assigned-hours days fill the assigned columns and add only to the assigned
-                // minutes. Other days add to worked minutes, charge cost and actual cost.
+                // minutes and assigned cost. Other days add to worked minutes, charge cost and
+                // actual cost.
                 if (assignedHrsRules)
                 {
                   drDetail[StringTable.ResolveString(145011995)] = workedHour;
                   drDetail[StringTable.ResolveString(145011539)] = chargeCost;
                   drDetail[StringTable.ResolveString(145011709)] = rateCost;
                   totalAssignedMinutes += workedMinutes;
+                  totalAssignedCost += chargeCost;
                 }
                 else
                 {
