@@ -94,7 +94,8 @@ namespace EasyPay.Model
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145054230))
                     {
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
-
+                        if (ValueConverter.IsEmpty(ExcMessage))
+                        {
                         if (ValueConverter.Str(Hash[StringTable.ResolveString(145052411)]) == StringTable.ResolveString(145052366))
                         {
                             //Status
@@ -121,6 +122,7 @@ namespace EasyPay.Model
                             ValueConverter.Str(Hash[StringTable.ResolveString(144734884)]),
                             ValueConverter.Str(Hash[StringTable.ResolveString(144734868)]), null, mode,
                             EasyPay.Core.AuditController.AuditTypes.Project_Category);
+                        }
                         }
                         // Insert and update resolve different success messages.
                         Message = StringTable.ResolveString(146574870);
@@ -191,6 +193,8 @@ namespace EasyPay.Model
                         // The delete also uses the kind value to pick the audit type, and anything
                         // other than status or priority falls to category.
                         DataSource = dao.DeleteData(Hash, out ExcMessage);
+                        if (ExcMessage == String.Empty)
+                        {
                         if (ValueConverter.Str(Hash[StringTable.ResolveString(145052411)]) == StringTable.ResolveString(145052366)) //Status
                         {
                             EasyPay.Core.AuditController.WriteAudit(
@@ -214,6 +218,7 @@ namespace EasyPay.Model
                             ValueConverter.Str(Hash[StringTable.ResolveString(144734884)]),
                             ValueConverter.Str(Hash[StringTable.ResolveString(144734868)]), null, Enums.CRUDMode.Delete,
                             EasyPay.Core.AuditController.AuditTypes.Project_Category);
+                        }
                         }
                     }
                     // The result is decided from ExcMessage after the delete branch. An exact
