@@ -190,21 +190,24 @@ namespace EasyPay.Model
                     if (ValueConverter.Str(Hash["Mode"]) == "Delete")
                     {
                         DataSource = dao.DeleteData(Hash, out ExcMessage);
-                        // This audit entry is written before ExcMessage is checked. It always uses
+                        // This audit entry is written only when ExcMessage is empty. It always uses
                         // CRUDMode.Delete and the BeforeData snapshot, whatever mode the caller
                         // passed.
-                        if (ValueConverter.Str(Hash["SearchCriteria"]) == "Activity")
-                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Activitywise_Billing_Rate);
-                        else if (ValueConverter.Str(Hash["SearchCriteria"]) == "Billing Category")
-                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Billing_Categorywise_Billing_Rate);
-                        else if (ValueConverter.Str(Hash["SearchCriteria"]) == "Project Role")
-                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Project_Rolewise_Billing_Rate);
-                        else if (ValueConverter.Str(Hash["SearchCriteria"]) == "Project User")
-                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Project_Userwise_Billing_Rate);
-                        else if (ValueConverter.Str(Hash["SearchCriteria"]) == "User")
-                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.User_Billing_Rate);
-                        else if (ValueConverter.Str(Hash["SearchCriteria"]) == "User CTC  Billing Rate")
-                            EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.User_CTC_Billing_Rate);
+                        if (ExcMessage == string.Empty)
+                        {
+                            if (ValueConverter.Str(Hash["SearchCriteria"]) == "Activity")
+                                EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Activitywise_Billing_Rate);
+                            else if (ValueConverter.Str(Hash["SearchCriteria"]) == "Billing Category")
+                                EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Billing_Categorywise_Billing_Rate);
+                            else if (ValueConverter.Str(Hash["SearchCriteria"]) == "Project Role")
+                                EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Project_Rolewise_Billing_Rate);
+                            else if (ValueConverter.Str(Hash["SearchCriteria"]) == "Project User")
+                                EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.Project_Userwise_Billing_Rate);
+                            else if (ValueConverter.Str(Hash["SearchCriteria"]) == "User")
+                                EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.User_Billing_Rate);
+                            else if (ValueConverter.Str(Hash["SearchCriteria"]) == "User CTC  Billing Rate")
+                                EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash["BeforeData"]), ValueConverter.Str(Hash["LoginID"]), ValueConverter.Str(Hash["IpInformation"]), null, Enums.CRUDMode.Delete, EasyPay.Core.AuditController.AuditTypes.User_CTC_Billing_Rate);
+                        }
                     }
 
                     // Reached for any Mode, so the reported outcome comes from whatever ExcMessage
