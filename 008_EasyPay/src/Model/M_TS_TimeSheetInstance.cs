@@ -100,7 +100,7 @@ namespace EasyPay.Model
                             ResultType = Enums.Result.Error;
                         }
                     }
-                    else if (ValueConverter.Str(Hash["Mode"]) == "UpdateTimeSheetWorkFlow" || ValueConverter.Str(Hash["Mode"]) == "UpdateScheduleWorkFlow")
+                    else if (ValueConverter.Str(Hash["Mode"]) == "UpdateTimeSheetWorkFlow")
                     {
                         // The workflow update runs only when CheckRecordExist returns false. When
                         // it returns true, nothing is written and an Alert is raised.
