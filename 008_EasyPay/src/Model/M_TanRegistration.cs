@@ -238,7 +238,7 @@ namespace EasyPay.Model
                     DAO.IDao objFormUpDao;
                     objFormUpDao = (DAO.IDao)ObjectFactory.CreateObject("Dao_TanRegistration");
                     DataSource = objFormUpDao.InsertData(this.Hash, out ExcMessage);
-                    this.ResultType = Result.Success;
+                    this.ResultType = ValueConverter.IsEmpty(ExcMessage) ? Result.Success : Result.Error;
 
                 }
                 else if (ValueConverter.Str(Hash[ModelKeys.CommandType]) == Action.UploadTanReg2)
@@ -246,8 +246,8 @@ namespace EasyPay.Model
                     DAO.IDao objFormUpDao2;
                     objFormUpDao2 = (DAO.IDao)ObjectFactory.CreateObject("Dao_TanRegistration");
                     DataSource = objFormUpDao2.InsertData(this.Hash, out ExcMessage);
-                    this.ResultType = Result.Success;
-                    this.Message = "Record Updated Successfully!";
+                    this.ResultType = ValueConverter.IsEmpty(ExcMessage) ? Result.Success : Result.Error;
+                    this.Message = ValueConverter.IsEmpty(ExcMessage) ? "Record Updated Successfully!" : ErrorMessages.RequestError;
                 }
 
 
