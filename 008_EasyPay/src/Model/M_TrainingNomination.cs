@@ -137,8 +137,14 @@ namespace EasyPay.Model
                         Hash[Constants.ACTION] = Constants.ACTION_CREATE;
 
                         returnValue = dao.InsertData(Hash, out ExcMessage);
-                        // Success is set whatever InsertData returned. Message keeps its earlier
-                        // value unless the mail step below runs.
+                        if (returnValue <= 0 && !ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = Constants.ERROR_OCCURRED;
+                            ResultType = Enums.Result.Error;
+                            return;
+                        }
+                        // Success is set unless InsertData reported an error. Message keeps its
+                        // earlier value unless the mail step below runs.
                         ResultType = Enums.Result.Success;
 
                         // The mail goes out only when the insert returned a positive value and
