@@ -167,9 +167,8 @@ namespace EasyPay.Model
                     {
                         transaction = session.BeginTransaction();
                         // Deletes, in one transaction, every TblTypeofexit whose TypeofexitPid
-                        // equals the hash value after ValueConverter.Int. Writes use the same key
-                        // as a string.
-                        session.Delete("from TblTypeofexit where TypeofexitPid = " + ValueConverter.Int(Hash["TypeofexitPid"]));
+                        // equals the hash value as a string, the same key that the writes use.
+                        session.Delete("from TblTypeofexit where TypeofexitPid = ?", ValueConverter.Str(Hash["TypeofexitPid"]), NHibernateUtil.String);
                         transaction.Commit();
                         Message = "Type Of Exit Sucessfully Deleted!!!";
                         ExcMessage = string.Empty;
