@@ -287,7 +287,7 @@ namespace EasyPay.Model
                                         parentid = ValueConverter.Int(drs[0]["PARENTID"]);
                                     }
                                     dr["TREENAME"] = treelevel.Trim('>', ' ');
-                                    dr["HASCHILD"] = ValueConverter.Int(dtbALLDocumentManager.Select("PARENTID = " + ValueConverter.Int(dr["ID"])).Length == 1);
+                                    dr["HASCHILD"] = ValueConverter.Int(dtbALLDocumentManager.Select("PARENTID = " + ValueConverter.Int(dr["ID"])).Length >= 1);
 
                                     // Folders always report a child and take their view group from
                                     // their modify group.
