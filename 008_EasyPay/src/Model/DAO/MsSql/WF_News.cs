@@ -25,7 +25,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(criteria[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146677194))
                 {
                     string sql = StringTable.ResolveString(146677159) + Users.CompanyID;
-                    sql = sql + StringTable.ResolveString(146676968) + ValueConverter.Str(criteria[StringTable.ResolveString(146676943)]) + StringTable.ResolveString(143288107);
+                    sql = sql + StringTable.ResolveString(146676968) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(146676943)]) + StringTable.ResolveString(143288107);
                     if (!ValueConverter.Bool(criteria[StringTable.ResolveString(146472475)]))
                     {
                         sql += StringTable.ResolveString(146472693) + DateTime.Now.ToString(StringTable.ResolveString(143270829)) + StringTable.ResolveString(146472656);
@@ -69,7 +69,7 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(criteria[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146676872))
                 {
                     string sql = StringTable.ResolveString(146676583) + Users.CompanyID;
-                    sql = sql + StringTable.ResolveString(146676302) + ValueConverter.Str(criteria[StringTable.ResolveString(143336208)]) + StringTable.ResolveString(146676273);
+                    sql = sql + StringTable.ResolveString(146676302) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143336208)]) + StringTable.ResolveString(146676273);
 
                     sql = sql + StringTable.ResolveString(146471255)
                         + Users.CompanyID + StringTable.ResolveString(143286099) + Users.LoginEmployeeId;
@@ -79,7 +79,7 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(criteria[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146676475))
                 {
                     string sql = StringTable.ResolveString(146676436) + ValueConverter.Int(criteria[StringTable.ResolveString(143285492)]);
-                    sql = sql + StringTable.ResolveString(146676157) + ValueConverter.Str(criteria[StringTable.ResolveString(143336208)]) + StringTable.ResolveString(146675812);
+                    sql = sql + StringTable.ResolveString(146676157) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143336208)]) + StringTable.ResolveString(146675812);
 
                     sql = sql + StringTable.ResolveString(146471255)
                         + Users.CompanyID + StringTable.ResolveString(143286099) + Users.LoginEmployeeId;
@@ -98,10 +98,10 @@ namespace EasyPay.Model.DAO.MsSql
                     }
 
                     sql = StringTable.ResolveString(146675720) + csiId;
-                    sql = sql + StringTable.ResolveString(146471634) + ValueConverter.Str(criteria[StringTable.ResolveString(143336208)]) + StringTable.ResolveString(146728959);
+                    sql = sql + StringTable.ResolveString(146471634) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143336208)]) + StringTable.ResolveString(146728959);
                     sql = sql + StringTable.ResolveString(146728832) + csiId;
-                    sql = sql + StringTable.ResolveString(146728315) + ValueConverter.Str(criteria[StringTable.ResolveString(143448437)])
-                        + StringTable.ResolveString(146728196) + ValueConverter.Str(criteria[StringTable.ResolveString(143336208)]) + StringTable.ResolveString(146728202);
+                    sql = sql + StringTable.ResolveString(146728315) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143448437)])
+                        + StringTable.ResolveString(146728196) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143336208)]) + StringTable.ResolveString(146728202);
 
                     if (ValueConverter.Bool(criteria[StringTable.ResolveString(143661204)]))
                     {
@@ -111,12 +111,12 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         sql += StringTable.ResolveString(146728414);
                         sql = sql + StringTable.ResolveString(146727982) + Users.CompanyID + StringTable.ResolveString(146727958)
-                            + ValueConverter.Str(criteria[StringTable.ResolveString(143336208)]) + StringTable.ResolveString(146728128);
+                            + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143336208)]) + StringTable.ResolveString(146728128);
                         sql = sql + StringTable.ResolveString(146728112) + Users.CompanyID + StringTable.ResolveString(146727909) + Users.LoginEmployeeId;
                         sql += StringTable.ResolveString(146727883);
                         sql += StringTable.ResolveString(146727838);
                         sql = sql + StringTable.ResolveString(146727637) + Users.CompanyID + StringTable.ResolveString(146727612)
-                            + ValueConverter.Str(criteria[StringTable.ResolveString(143336208)]) + StringTable.ResolveString(146728128);
+                            + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143336208)]) + StringTable.ResolveString(146728128);
                         sql = sql + StringTable.ResolveString(146728112) + Users.CompanyID + StringTable.ResolveString(146727909) + Users.LoginEmployeeId;
                         sql += StringTable.ResolveString(146727883);
                         sql = sql + StringTable.ResolveString(146727276) + DateTime.Now.ToString(StringTable.ResolveString(143270829))
@@ -135,21 +135,21 @@ namespace EasyPay.Model.DAO.MsSql
                         {
                             sql += QueryConstants.condPlus;
                         }
-                        sql = sql + StringTable.ResolveString(146729969) + ValueConverter.Str(criteria[StringTable.ResolveString(143336208)])
+                        sql = sql + StringTable.ResolveString(146729969) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143336208)])
                             + StringTable.ResolveString(143142616) + Users.CompanyID
-                            + StringTable.ResolveString(146729473) + ValueConverter.Str(criteria[StringTable.ResolveString(143336208)])
+                            + StringTable.ResolveString(146729473) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143336208)])
                             + StringTable.ResolveString(143142616) + Users.CompanyID
                             + StringTable.ResolveString(146729311) + Users.CompanyID
                             + StringTable.ResolveString(146729061) + Users.CompanyID
-                            + StringTable.ResolveString(146729139) + ValueConverter.Str(criteria[StringTable.ResolveString(143336208)])
+                            + StringTable.ResolveString(146729139) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143336208)])
                             + StringTable.ResolveString(146732853);
-                        sql = sql + StringTable.ResolveString(146733017) + ValueConverter.Str(criteria[StringTable.ResolveString(143336208)])
+                        sql = sql + StringTable.ResolveString(146733017) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143336208)])
                             + StringTable.ResolveString(143142616) + Users.CompanyID
-                            + StringTable.ResolveString(146732574) + ValueConverter.Str(criteria[StringTable.ResolveString(143336208)])
+                            + StringTable.ResolveString(146732574) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143336208)])
                             + StringTable.ResolveString(143142616) + Users.CompanyID
                             + StringTable.ResolveString(146732342) + Users.CompanyID
                             + StringTable.ResolveString(146732158) + Users.CompanyID
-                            + StringTable.ResolveString(146729139) + ValueConverter.Str(criteria[StringTable.ResolveString(143336208)])
+                            + StringTable.ResolveString(146729139) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143336208)])
                             + StringTable.ResolveString(146732853);
                     }
                     return objdataccess.ExecuteDataSet(sql, out errorMessage);
@@ -205,7 +205,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     string sql = StringTable.ResolveString(144233950) + condition + StringTable.ResolveString(146731713);
                     sql = sql + StringTable.ResolveString(146727637) + Users.CompanyID + StringTable.ResolveString(146731326) + addnehc
-                        + StringTable.ResolveString(142982966) + ValueConverter.Str(criteria[StringTable.ResolveString(143336208)]) + StringTable.ResolveString(146728128);
+                        + StringTable.ResolveString(142982966) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(143336208)]) + StringTable.ResolveString(146728128);
 
                     if (criteria.Contains(StringTable.ResolveString(143661204)) && ValueConverter.Bool(criteria[StringTable.ResolveString(143661204)]))
                     {
@@ -245,18 +245,18 @@ namespace EasyPay.Model.DAO.MsSql
                 string sql = string.Concat(
                         StringTable.ResolveString(146734577), Users.CompanyID,
                         StringTable.ResolveString(143894508),
-                        ValueConverter.Str(criteria[StringTable.ResolveString(146734311)]), StringTable.ResolveString(143332080),
+                        ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(146734311)]), StringTable.ResolveString(143332080),
                         ValueConverter.Int(criteria[StringTable.ResolveString(146734321)]), StringTable.ResolveString(143331851),
                         ValueConverter.Int(criteria[StringTable.ResolveString(146456995)]), StringTable.ResolveString(143331858),
-                        ValueConverter.Str(criteria[StringTable.ResolveString(146457014)]), StringTable.ResolveString(143332080),
+                        ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(146457014)]), StringTable.ResolveString(143332080),
                         ValueConverter.Int(criteria[StringTable.ResolveString(146734284)]), StringTable.ResolveString(143331851),
                         ValueConverter.Int(criteria[StringTable.ResolveString(146456990)]), StringTable.ResolveString(143288297),
-                        ValueConverter.Str(criteria[StringTable.ResolveString(146456686)]), StringTable.ResolveString(143288297),
-                        ValueConverter.Str(criteria[StringTable.ResolveString(146456698)]), StringTable.ResolveString(143288297),
+                        ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(146456686)]), StringTable.ResolveString(143288297),
+                        ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(146456698)]), StringTable.ResolveString(143288297),
                         ValueConverter.Int(criteria[StringTable.ResolveString(146456660)]), StringTable.ResolveString(143288297),
                         ValueConverter.Int(criteria[StringTable.ResolveString(145388829)]), StringTable.ResolveString(143288297),
-                        ValueConverter.Str(criteria[StringTable.ResolveString(146456623)]), StringTable.ResolveString(143282692),
-                        ValueConverter.Str(criteria[StringTable.ResolveString(146734302)]), StringTable.ResolveString(143273497)
+                        ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(146456623)]), StringTable.ResolveString(143282692),
+                        ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(146734302)]), StringTable.ResolveString(143273497)
                         );
                 return objdataccess.UpdateDB(sql, out errorMessage);
             }
@@ -274,18 +274,18 @@ namespace EasyPay.Model.DAO.MsSql
                 string sql = string.Concat(
                     StringTable.ResolveString(146734261), Users.CompanyID,
                     StringTable.ResolveString(146734239),
-                    ValueConverter.Str(criteria[StringTable.ResolveString(146734311)]), StringTable.ResolveString(146456763),
+                    ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(146734311)]), StringTable.ResolveString(146456763),
                     ValueConverter.Int(criteria[StringTable.ResolveString(146734321)]), StringTable.ResolveString(146456730),
                     ValueConverter.Int(criteria[StringTable.ResolveString(146456995)]), StringTable.ResolveString(146460523),
-                    ValueConverter.Str(criteria[StringTable.ResolveString(146457014)]), StringTable.ResolveString(144209818),
+                    ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(146457014)]), StringTable.ResolveString(144209818),
                     ValueConverter.Int(criteria[StringTable.ResolveString(146734284)]), StringTable.ResolveString(146460538),
                     ValueConverter.Int(criteria[StringTable.ResolveString(146456990)]), StringTable.ResolveString(146460500),
-                    ValueConverter.Str(criteria[StringTable.ResolveString(146456686)]), StringTable.ResolveString(146460450),
-                    ValueConverter.Str(criteria[StringTable.ResolveString(146456698)]), StringTable.ResolveString(146460478),
+                    ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(146456686)]), StringTable.ResolveString(146460450),
+                    ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(146456698)]), StringTable.ResolveString(146460478),
                     ValueConverter.Int(criteria[StringTable.ResolveString(146456660)]), StringTable.ResolveString(146460435),
                     ValueConverter.Int(criteria[StringTable.ResolveString(145388829)]), StringTable.ResolveString(146460640),
-                    ValueConverter.Str(criteria[StringTable.ResolveString(146456623)]), StringTable.ResolveString(146733930),
-                    ValueConverter.Str(criteria[StringTable.ResolveString(146734302)]), StringTable.ResolveString(146733892),
+                    ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(146456623)]), StringTable.ResolveString(146733930),
+                    ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(146734302)]), StringTable.ResolveString(146733892),
                     ValueConverter.Int(criteria[StringTable.ResolveString(146459207)])
                     );
                 return objdataccess.UpdateDB(sql, out errorMessage);
