@@ -97,6 +97,13 @@ namespace EasyPay.Model
                         }
                         Hash[PayConstants.SaveMode] = PayConstants.Save;
                         objDao.UpdateData(Hash, out Msg);
+                        if (!ValueConverter.IsEmpty(Msg))
+                        {
+                            Message = PayConstants.ExMessageName;
+                            ExcMessage = Msg;
+                            ResultType = Enums.Result.Error;
+                            return;
+                        }
                         // When CheckPayment is true, all recalculation and auditing is skipped and
                         // success is reported directly.
                         if (!ValueConverter.Bool(Hash[PayConstants.CheckPayment]))
@@ -119,6 +126,13 @@ namespace EasyPay.Model
                                 // Monthly data for the returned employees is deleted before the
                                 // yearly attendance rows are read and rebuilt.
                                 objDao.DeleteData(Hash, out Msg);
+                                if (!ValueConverter.IsEmpty(Msg))
+                                {
+                                    Message = PayConstants.ExMessageName;
+                                    ExcMessage = Msg;
+                                    ResultType = Enums.Result.Error;
+                                    return;
+                                }
                                 Hash[PayConstants.SaveMode] = PayConstants.YearlyAttendance;
                                 DataTable dtYearlyRecord = objDao.SelectData(Hash, out Msg);
                                 string fileName = string.Empty;
@@ -297,6 +311,13 @@ namespace EasyPay.Model
                                     AuditController.WriteAuditWithFromCondn(ValueConverter.Str(Hash[PayConstants.TblEmployee]), PayConstants.AuditExitParamsList, PayConstants.AuditordValue, null, Enums.CRUDMode.Update, AuditController.AuditTypes.Employee_Exit, string.Empty, PayConstants.ConfAudit + ValueConverter.Str(Hash[PayConstants.TblEmployee]));
                                 }
                                 Msg = MonthlyData.ResetPresentMonthlyData(ValueConverter.Int(Hash[PayConstants.TblEmployee]));
+                                if (!ValueConverter.IsEmpty(Msg))
+                                {
+                                    ResultType = Enums.Result.Error;
+                                    Message = PayConstants.PayrollFailureMessage;
+                                    ExcMessage = Msg;
+                                    return;
+                                }
                                 if (ValueConverter.Bool(Hash[StringTable.ResolveString(146613984)]))
                                 {
                                     string strmsg = string.Empty;
