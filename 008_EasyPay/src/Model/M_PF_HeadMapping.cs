@@ -176,9 +176,8 @@ namespace EasyPay.Model
                                     {
                                         this.Message = Messages.DATABASE_ERR;
                                         this.ResultType = Enums.Result.Error;
+                                        return;
                                     }
-                                    else
-                                    {
                                     int financialyear = ValueConverter.Int(yearTable.Rows[0][0]);
                                     // Twenty years from the start, end exclusive. A start of 2015
                                     // gives 2015 to 2034.
@@ -201,7 +200,6 @@ namespace EasyPay.Model
                                     // The generated year list replaces the DAO result.
                                     this.DataSource = dataSource;
                                     this.ResultType = Enums.Result.Success;
-                                    }
                                 }
                                 #endregion
 

@@ -100,14 +100,12 @@ namespace EasyPay.Model
                         {
                             Message = AppMessages.E_Get;
                             ResultType = Enums.Result.Error;
+                            return;
                         }
-                        else
-                        {
                         AuditController.WriteAudit(ValueConverter.Int(Hash[AppDictionaryNames.Reimb_Bill_BillPid]).ToString(), ValueConverter.Str(Hash[AppDictionaryNames.Reimb_Bill_EmployeeFID]),
                            AppDictionaryNames.SecOp_Add_AuditMessage_Start + ValueConverter.Str(Hash[AppDictionaryNames.Reimb_Bill_CreatedBy]) +
                            AppDictionaryNames.SecOp_Add_AuditMessage_End + ValueConverter.Str(Hash[AppDictionaryNames.Reimb_Bill_Reason]),
                            ValueConverter.Str(Hash[AppDictionaryNames.Reimb_Bill_FullDesc]), CReq, AuditController.AuditTypes.Reimbursements_Bill);
-                        }
 
                     }
                 }

@@ -48,10 +48,10 @@ namespace EasyPay.Model.DAO.MsSql
 
                 string strSQL = StringTable.ResolveString(146720087) + Users.CompanyID + StringTable.ResolveString(146720194) + ValueConverter.Int(hbd[clsKey.INSERT_INDEX.ORGANIZATIONID]) + StringTable.ResolveString(146719829) + ValueConverter.Int(hbd[clsKey.INSERT_INDEX.YEARID]);
                 strSQL += StringTable.ResolveString(146377741) + ValueConverter.Int(hbd[clsKey.INSERT_INDEX.ONLINETIME]) + StringTable.ResolveString(146377955) + ValueConverter.Int(hbd[clsKey.INSERT_INDEX.OFFLINETIME]);
-                strSQL += StringTable.ResolveString(146377924) + ValueConverter.Str(hbd[StringTable.ResolveString(143330416)]).Replace("'", "''") + StringTable.ResolveString(146377894) + ValueConverter.Str(hbd[StringTable.ResolveString(143330388)]).Replace("'", "''");
+                strSQL += StringTable.ResolveString(146377924) + ValueConverter.StrDBSafe(hbd[StringTable.ResolveString(143330416)]) + StringTable.ResolveString(146377894) + ValueConverter.StrDBSafe(hbd[StringTable.ResolveString(143330388)]);
                 strSQL += StringTable.ResolveString(146719756) + ValueConverter.Int(hbd[clsKey.INSERT_INDEX.ORGANIZATIONID]) + StringTable.ResolveString(143288297) + ValueConverter.Int(hbd[clsKey.INSERT_INDEX.YEARID]);
                 strSQL += StringTable.ResolveString(143288297) + ValueConverter.Int(hbd[clsKey.INSERT_INDEX.ONLINETIME]) + StringTable.ResolveString(143288297) + ValueConverter.Int(hbd[clsKey.INSERT_INDEX.OFFLINETIME]);
-                strSQL += StringTable.ResolveString(143282692) + ValueConverter.Str(hbd[StringTable.ResolveString(143330416)]).Replace("'", "''") + StringTable.ResolveString(143287773) + ValueConverter.Str(hbd[StringTable.ResolveString(143330388)]).Replace("'", "''") + StringTable.ResolveString(146719723);
+                strSQL += StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(hbd[StringTable.ResolveString(143330416)]) + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(hbd[StringTable.ResolveString(143330388)]) + StringTable.ResolveString(146719723);
 
                 return db.UpdateDB(strSQL, out pstrErr);
             }
