@@ -130,6 +130,7 @@ namespace EasyPay.Model
                             this.Message = MessagesEnumerator.MyMessages.EmployeEligibity_InductedFail + ExcMessage;
                             this.ExcMessage = MessagesEnumerator.MyMessages.EmployeEligibity_InductedFail + ExcMessage;
                             this.ResultType = Enums.Result.Error;
+                            return;
                         }
                         else
                         {
@@ -186,6 +187,7 @@ namespace EasyPay.Model
                                 this.Message = MessagesEnumerator.MyMessages.EmployeEligibity_InductedFail + ExcMessage;
                                 this.ExcMessage = MessagesEnumerator.MyMessages.EmployeEligibity_InductedFail + ExcMessage;
                                 this.ResultType = Enums.Result.Error;
+                                return;
                             }
                             else
                             {
