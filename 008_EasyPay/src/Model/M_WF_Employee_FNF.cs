@@ -102,6 +102,12 @@ namespace EasyPay.Model
                                 Hash[StringTable.ResolveString(143289925)] = StringTable.ResolveString(146498170);
                                 iInsert = iDAO.InsertData(Hash, out ExcMessage);
                                 ResultType = Enums.Result.Success;
+                                if (ValueConverter.IsEmpty(ExcMessage) == false)
+                                {
+                                    Message = ExcMessage;
+                                    ResultType = Enums.Result.Error;
+                                    return;
+                                }
                                 // Stored back so that SendEmail receives the new record's id in
                                 // the hash.
                                 Hash[StringTable.ResolveString(143228680)] = iInsert;
@@ -114,6 +120,12 @@ namespace EasyPay.Model
                                 Hash[StringTable.ResolveString(143289925)] = StringTable.ResolveString(146497576);
                                 iInsert = iDAO.UpdateData(Hash, out ExcMessage);
                                 ResultType = Enums.Result.Success;
+                                if (ValueConverter.IsEmpty(ExcMessage) == false)
+                                {
+                                    Message = ExcMessage;
+                                    ResultType = Enums.Result.Error;
+                                    return;
+                                }
                             }
                             // An email is sent only when the write returned a positive value and
                             // both flags are true. Without an email the method ends with Success
@@ -152,6 +164,11 @@ namespace EasyPay.Model
                             DataSource = iDao.InsertData(Hash, out ExcMessage);
                             Message = StringTable.ResolveString(146575280);
                             ResultType = Enums.Result.Success;
+                            if (ValueConverter.IsEmpty(ExcMessage) == false)
+                            {
+                                Message = ExcMessage;
+                                ResultType = Enums.Result.Error;
+                            }
                         }
                         else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146497543))
                         {
@@ -159,6 +176,11 @@ namespace EasyPay.Model
                             DataSource = iDao.UpdateData(Hash, out ExcMessage);
                             Message = StringTable.ResolveString(146659863);
                             ResultType = Enums.Result.Success;
+                            if (ValueConverter.IsEmpty(ExcMessage) == false)
+                            {
+                                Message = ExcMessage;
+                                ResultType = Enums.Result.Error;
+                            }
                         }
                         else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146501494))
                         {
@@ -166,6 +188,11 @@ namespace EasyPay.Model
                             DataSource = iDao.UpdateData(Hash, out ExcMessage);
                             Message = StringTable.ResolveString(146659863);
                             ResultType = Enums.Result.Success;
+                            if (ValueConverter.IsEmpty(ExcMessage) == false)
+                            {
+                                Message = ExcMessage;
+                                ResultType = Enums.Result.Error;
+                            }
                         }
                     }
                 } 
