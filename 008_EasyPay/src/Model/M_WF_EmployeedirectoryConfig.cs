@@ -94,6 +94,7 @@ namespace EasyPay.Model
                         {
                             UtilityRights.CheckApplicability(oDataTable, Users.DtEmployee.Rows[0]);
                         }
+                        DataSource = oDataTable;
                         ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143842181))
