@@ -99,6 +99,11 @@ namespace EasyPay.Model
                             // For Audit Trial
                             AuditController.WriteAuditWithFromCondn(varCallType.ToString(), "Documents", ValueConverter.Str(Hash[FieldIndexTable.DocumentTitle]), null, saveMode, AuditController.AuditTypes.FAQ_Manager, "", string.Concat(", HelpDescription : ", ValueConverter.Str(Hash[FieldIndexTable.HelpDescription])));
                         }
+                        else
+                        {
+                            Message = MessagesEnumerator.MyMessages.Err_DBFatalError;
+                            ResultType = Enums.Result.Error;
+                        }
                     }
 
                     else if (ValueConverter.Str(Hash[FieldIndexTable.ScreenMode]) == Enums.ScreenMode.Update_Mode)
