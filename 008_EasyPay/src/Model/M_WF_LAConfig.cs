@@ -625,7 +625,7 @@ namespace EasyPay.Model
                                     DataTable dtWorkFlow = (DataTable)Hash[StringTable.ResolveString(143334118)];
                                     BasePage.SendMobileNotification(dtWorkFlow);
                                 }
-                                else
+                                else if (ResultType != Enums.Result.Error)
                                     ResultType = Enums.Result.Success;
                             }
                             else
@@ -880,7 +880,7 @@ namespace EasyPay.Model
                                 dr[StringTable.ResolveString(145941559)] = ValueConverter.Int(dtCentre.DefaultView[i][StringTable.ResolveString(145941559)]);
                                 dr[StringTable.ResolveString(145899560)] = ValueConverter.Int(dtCentre.DefaultView[i][StringTable.ResolveString(145899560)]);
                                 dr[StringTable.ResolveString(145941506)] = ValueConverter.Int(dtCentre.DefaultView[i][StringTable.ResolveString(145941489)]);
-                                dr[StringTable.ResolveString(145941446)] = ValueConverter.Int(dtCentre.DefaultView[i][StringTable.ResolveString(145941533)]);
+                                dr[StringTable.ResolveString(145941533)] = ValueConverter.Int(dtCentre.DefaultView[i][StringTable.ResolveString(145941446)]);
                                 dr[StringTable.ResolveString(143439157)] = ValueConverter.Int(dtCentre.DefaultView[i][StringTable.ResolveString(143439157)]);
                                 dr[StringTable.ResolveString(143332840)] = 0;
                                 dr[StringTable.ResolveString(143172548)] = ValueConverter.Bool(dtCentre.DefaultView[i][StringTable.ResolveString(143172548)]);
@@ -962,7 +962,7 @@ namespace EasyPay.Model
                                 // holidays, rounded to Users.LeaveRoundoffDigits. For example, 12
                                 // - 3.5 - 1 gives 7.5. With no matching balance row the column
                                 // keeps its initial 0.
-                                if (dtBalance.DefaultView.Count > 0)
+                                if (dtBalance.DefaultView.Count > 7)
                                 {
                                     dr[StringTable.ResolveString(143332840)] = ValueConverter.Str(Math.Round(ValueConverter.Dbl(dtBalance.DefaultView[7][StringTable.ResolveString(143008923)]) - dTo - dNoofHo, Users.LeaveRoundoffDigits));
                                 }
