@@ -375,8 +375,16 @@ namespace EasyPay.Model
                         == StringTable.ResolveString(146690525))
                 {
                     DataSource = dao.DeleteData(Hash, out ExcMessage);
-                    Message = StringTable.ResolveString(146574924);
-                    ResultType = Enums.Result.Success;
+                    if (ExcMessage != string.Empty)
+                    {
+                        Message = StringTable.ResolveString(143364489);
+                        ResultType = Enums.Result.Error;
+                    }
+                    else
+                    {
+                        Message = StringTable.ResolveString(146574924);
+                        ResultType = Enums.Result.Success;
+                    }
                 }
                 else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)])
                         == StringTable.ResolveString(146690482))
