@@ -288,12 +288,20 @@ namespace EasyPay.Model
                                                 if (ValueConverter.Str(Hash["COMMAND_TYPE"]) == "UPDATE_RECEIPT_STATUS")
                                                 {
                                                     DataSource = dao.UpdateData(Hash, out ExcMessage);
-                                                    // ExcMessage is cleared after the update, so this
-                                                    // branch always reports the saved or updated message
-                                                    // and Success, whatever the DAO returned.
-                                                    Message = aCRUDMode == Enums.CRUDMode.Save ? MessageState.SavedOk : MessageState.UpdatedOk;
-                                                    ExcMessage = string.Empty;
-                                                    ResultType = Enums.Result.Success;
+                                                    // The saved or updated message and Success are
+                                                    // reported only when the DAO returned no error;
+                                                    // otherwise the error text is kept and Error is set.
+                                                    if (ValueConverter.IsEmpty(ExcMessage))
+                                                    {
+                                                        Message = aCRUDMode == Enums.CRUDMode.Save ? MessageState.SavedOk : MessageState.UpdatedOk;
+                                                        ExcMessage = string.Empty;
+                                                        ResultType = Enums.Result.Success;
+                                                    }
+                                                    else
+                                                    {
+                                                        Message = ExcMessage;
+                                                        ResultType = Enums.Result.Error;
+                                                    }
 
                                                 }
                                                 else
