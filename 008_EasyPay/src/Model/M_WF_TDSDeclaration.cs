@@ -279,14 +279,14 @@ namespace EasyPay.Model
                                 Hash["SelectType"] = "GetActiveSubSectionMain";
                                 //Workflow Updation
 
-                                if (dtEMP.DefaultView != null && dtEMP.DefaultView.Count > 0 && ValueConverter.Bool(dtEMP.DefaultView[0]["UndependableUnderlyingRule"]))
+                                if (updatedRows > 0 && dtEMP.DefaultView != null && dtEMP.DefaultView.Count > 0 && ValueConverter.Bool(dtEMP.DefaultView[0]["UndependableUnderlyingRule"]))
                                 {
                                     //Resubmit Case
                                     Hash["SelectType"] = "PostDecData";
-                                    // As in the "D" branch, the InsertData result is passed as
-                                    // TDSDeclHeaderID. Posting runs only when the first filtered
-                                    // row has UndependableUnderlyingRule set.
-                                    Hash["TDSDeclHeaderID"] = updatedRows;
+                                    // The ID of the existing header row is passed as
+                                    // TDSDeclHeaderID. Posting runs only when the insert succeeded
+                                    // and the first filtered row has UndependableUnderlyingRule set.
+                                    Hash["TDSDeclHeaderID"] = ValueConverter.Int(dtTDSDeclHeader.Rows[0]["TDSDeclHeaderID"]);
                                     Hash["WorkflowStatus"] = string.Empty;
                                     DataTable dt = ObjSelectDeclaration.SelectData(Hash, out ExcMessage);
 
@@ -524,7 +524,7 @@ namespace EasyPay.Model
                                 // These names are different in DB and in UI (HTML)
                                 //TDSDeclData.PANNo to TDSDeclData.PAN
                                 //TDSDeclData.AadharNo to TDSDeclData.Aadhar
-                                strVal = strVal.Replace("pannno".ToLower(), "PAN".ToLower());
+                                strVal = strVal.Replace("panno".ToLower(), "PAN".ToLower());
                                 strVal = strVal.Replace("aadharno".ToLower(), "Aadhar".ToLower());
                                 strColumn = strVal;
                                 strVal = StringTable.ResolveString(145942707) + strVal.ToLower();
@@ -663,7 +663,7 @@ namespace EasyPay.Model
                                 // These names are different in DB and in UI (HTML)
                                 //TDSDeclData.PANNo to TDSDeclData.PAN
                                 //TDSDeclData.AadharNo to TDSDeclData.Aadhar
-                                strVal = strVal.Replace("pannno".ToLower(), "PAN".ToLower());
+                                strVal = strVal.Replace("panno".ToLower(), "PAN".ToLower());
                                 strVal = strVal.Replace("aadharno".ToLower(), "Aadhar".ToLower());
                                 strVal = StringTable.ResolveString(145942707) + strVal.ToLower();
 
