@@ -61,6 +61,13 @@ namespace EasyPay.Model
                         if (ValueConverter.Str(this.Hash[Constants.EventType]) == Constants.EventSubmit)
                         {
                             autoID = oIBase.InsertData(this.Hash, out this.ExcMessage);
+                            if (!ValueConverter.IsEmpty(this.ExcMessage))
+                            {
+                                this.ResultType = Enums.Result.Error;
+                                this.Message = Constants.DB_ERROR;
+                                this.ExcMessage = Constants.DB_ERROR;
+                                return;
+                            }
 
                             // Config Validations
 
