@@ -75,6 +75,12 @@ namespace EasyPay.Model
                         // the new request's ID.
                         this.DataSource = oIBase.InsertData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(this.ExcMessage))
+                        {
+                            this.Message = Constants.DB_ERROR;
+                            this.ResultType = Enums.Result.Error;
+                            return;
+                        }
 
                         // Mail is sent only when the insert reported no error and both
                         // EmailNotification and EnableEmail are true.
@@ -141,6 +147,12 @@ namespace EasyPay.Model
                         // holds the returned ID.
                         this.DataSource = oIBase.InsertData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(this.ExcMessage))
+                        {
+                            this.Message = Constants.DB_ERROR;
+                            this.ResultType = Enums.Result.Error;
+                            return;
+                        }
 
                         if (ValueConverter.IsBlank(this.ExcMessage) && ValueConverter.Bool(Hash[Constants.EmailNotification]) && ValueConverter.Bool(Hash[Constants.EnableEmail]))                    //Send Email - If No Error
                         {
@@ -313,11 +325,19 @@ namespace EasyPay.Model
                 if (ValueConverter.Str(this.Hash[Constants.EventType]) == Constants.DeleteWeb)
                 {
 
-                    // DataSource holds DeleteData's return value. Success is set without looking
-                    // at ExcMessage, which is passed through as is.
+                    // DataSource holds DeleteData's return value. ExcMessage is passed through
+                    // as is.
                     this.DataSource = oIBase.DeleteData(this.Hash, out this.ExcMessage);
-                    this.Message = Constants.DELETE_SUCCESS;
-                    this.ResultType = Enums.Result.Success;
+                    if (!ValueConverter.IsEmpty(this.ExcMessage))
+                    {
+                        this.Message = Constants.DB_ERROR;
+                        this.ResultType = Enums.Result.Error;
+                    }
+                    else
+                    {
+                        this.Message = Constants.DELETE_SUCCESS;
+                        this.ResultType = Enums.Result.Success;
+                    }
                 }
                 else if (ValueConverter.Str(this.Hash[Constants.EventType]) == Constants.MgrDeleteWeb || ValueConverter.Str(this.Hash[Constants.EventType]) == Constants.MgrCancelWeb)
                 {
