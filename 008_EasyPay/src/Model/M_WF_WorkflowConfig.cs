@@ -76,18 +76,26 @@ namespace EasyPay.Model
                             Core.AuditController.WriteAudit(ValueConverter.Str(DataSource), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), (string)null, mode, Core.AuditController.AuditTypes.Training_Configuration);
                         }
 
-                        // Message and ResultType are set whether or not ExcMessage is empty. Only
-                        // the audit entry depends on it.
+                        // Message and ResultType report an error when ExcMessage is not empty.
                         Message = StringTable.ResolveString(146575280);
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = StringTable.ResolveString(143364489);
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145602949))
                     {
-                        // This insert writes no audit entry, and ExcMessage does not affect the
-                        // result.
+                        // This insert writes no audit entry.
                         DataSource = dao.InsertData(Hash, out ExcMessage);
                         Message = StringTable.ResolveString(146575280);
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = StringTable.ResolveString(143364489);
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146588332))
                     {
@@ -111,6 +119,11 @@ namespace EasyPay.Model
 
                         Message = StringTable.ResolveString(146575327);
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = StringTable.ResolveString(143364489);
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146592592))
                     {
@@ -150,23 +163,36 @@ namespace EasyPay.Model
 
                         Message = StringTable.ResolveString(146575327);
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = StringTable.ResolveString(143364489);
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146580801))
                     {
-                        // This update writes no audit entry, and ExcMessage does not affect the
-                        // result.
+                        // This update writes no audit entry.
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
                         Message = StringTable.ResolveString(146575327);
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = StringTable.ResolveString(143364489);
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146592194))
                     {
-                        // Message and ResultType are set before ExcMessage is checked, so this
-                        // branch reports Success whatever the update returned. Only the audit
+                        // This branch reports Error when ExcMessage is not empty. The audit
                         // depends on an empty ExcMessage.
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
                         Message = StringTable.ResolveString(146575327);
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = StringTable.ResolveString(143364489);
+                            ResultType = Enums.Result.Error;
+                        }
                         if (ExcMessage == string.Empty)
                         {
                             // This branch picks the audit type from the key at 144254102, not from
@@ -209,11 +235,15 @@ namespace EasyPay.Model
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146595600))
                     {
-                        // This update writes no audit entry, and ExcMessage does not affect the
-                        // result.
+                        // This update writes no audit entry.
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
                         Message = StringTable.ResolveString(146575327);
                         ResultType = Enums.Result.Success;
+                        if (!ValueConverter.IsEmpty(ExcMessage))
+                        {
+                            Message = StringTable.ResolveString(143364489);
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145945149))
                     {
@@ -243,11 +273,16 @@ namespace EasyPay.Model
                             int records = 0;
                             records = dao.InsertData(Hash, out ExcMessage);
                             DataSource = records;
-                            // This is set to Success even when records is 0. Message is only set
-                            // on the mail path, so without a mail it keeps whatever it held
-                            // before.
+                            // This is set to Success even when records is 0, unless InsertData
+                            // reported an error in ExcMessage. The mail path may replace Message.
+                            Message = StringTable.ResolveString(146575280);
                             ResultType = Enums.Result.Success;
-                            if (records > 0 && ValueConverter.Bool(Hash[StringTable.ResolveString(143330774)]) && ValueConverter.Bool(Hash[StringTable.ResolveString(143330694)]))
+                            if (!ValueConverter.IsEmpty(ExcMessage))
+                            {
+                                Message = StringTable.ResolveString(143364489);
+                                ResultType = Enums.Result.Error;
+                            }
+                            else if (records > 0 && ValueConverter.Bool(Hash[StringTable.ResolveString(143330774)]) && ValueConverter.Bool(Hash[StringTable.ResolveString(143330694)]))
                             {
                                 // The mail only goes out after rows were inserted. If it fails,
                                 // the result becomes Error, but the inserted rows stay, and
