@@ -39,6 +39,7 @@ namespace EasyPay.Model
             if (c is HybridDictionary)
             {
                 int count = 0;
+                bool resultSet = false;
                 Hash = (HybridDictionary)c;
                 if (ValueConverter.Str(Hash[DPKeys.ACTION]) == CoreKeys.STR_ZERO)
                 {
@@ -81,6 +82,7 @@ namespace EasyPay.Model
                                 Message = AppMessages.REC_EXIST;
                             }
                             ResultType = Enums.Result.Alert;
+                            resultSet = true;
                         }
                         else
                         {
@@ -101,6 +103,7 @@ namespace EasyPay.Model
                                 // SendEmail overwrites ExcMessage. A mail failure does not undo
                                 // the insert and only changes the reported result.
                                 bool res = WorkflowRecords.SendEmail(Hash, out ExcMessage);
+                                resultSet = true;
                                 if (!res)
                                 {
                                     Message = CoreKeys.EMAIL_EXCEPTION + ExcMessage;
@@ -129,12 +132,12 @@ namespace EasyPay.Model
                     {
                         count = Dao.UpdateData(Hash, out ExcMessage);
                     }
-                    if (ExcMessage == string.Empty)
+                    if (!resultSet && ExcMessage == string.Empty)
                     {
                         Message = AppMessages.RECORD_WITHDRAWN;
                         ResultType = Enums.Result.Success;
                     }
-                    else
+                    else if (!resultSet)
                     {
                         Message = AppMessages.MODEL_EXCEPTION;
                         ResultType = Enums.Result.Error;
