@@ -174,9 +174,9 @@ namespace EasyPay.Model
                         IDao _dao = (IDao)ObjectFactory.CreateObject(DataConstants.OBJ_DAO_EMPLOYEE_VEHICLE_PASSPORT);
                         string mesg = string.Empty;
                         int ret=0;
-                        // Only Update mode writes on this path. Save and OverWrite leave ret at 0,
-                        // so the Error branch reports the still-empty mesg.
-                        if (crudmode == Enums.CRUDMode.Update)
+                        // Only Update and OverWrite write on this path. Save leaves ret at 0, so
+                        // the Error branch reports the still-empty mesg.
+                        if (crudmode == Enums.CRUDMode.Update || crudmode == Enums.CRUDMode.OverWrite)
                         {
                             ret = _dao.UpdateData(Hash, out mesg);
                         }
@@ -289,12 +289,15 @@ namespace EasyPay.Model
         }
 
         /// <summary>
-        /// Works on the Hash stored by an earlier Save or Load on this instance; c is not read.
+        /// Works on c when it is a HybridDictionary, otherwise on the Hash stored by an earlier
+        /// Save or Load on this instance.
         /// Only DATA_METHOD_SAVE requests with the workflow-config action do anything.
         /// </summary>
         void IModel.Delete(object c)
         {
             int ret = 0;
+            if (c is HybridDictionary)
+                Hash = (HybridDictionary)c;
             if (Conversion.ValueConverter.Str(Hash[DataConstants.DAO_METHOD]) == DataConstants.DATA_METHOD_SAVE)
             {
                 IDao _dao = (IDao)ObjectFactory.CreateObject(DataConstants.OBJ_DAO_EMPLOYEE_VEHICLE_PASSPORT);
