@@ -62,6 +62,10 @@ namespace EasyPay.Model
           IDao dao;
           dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146617891));
           int b = 0; string c = string.Empty;
+          // OverWrite updates the image when the request carries its id and inserts it otherwise.
+          if (pMode == Enums.CRUDMode.OverWrite) {
+            pMode = ValueConverter.Int(Hash[StringTable.ResolveString(146617930)]) > 0 ? Enums.CRUDMode.Update : Enums.CRUDMode.Save;
+          }
           // Only Save and Update reach the DAO. Any other mode leaves b at 0 and falls into the
           // error branch.
           if (pMode == Enums.CRUDMode.Save) {

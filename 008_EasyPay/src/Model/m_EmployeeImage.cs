@@ -66,9 +66,14 @@ namespace EasyPay.Model
 				int ret=0;
 				IDao _dao = (IDao)ObjectFactory.CreateObject(DataConstants.OBJ_DAO_EMPLOYEEIMAGE);
 				string mesg = string.Empty;
+				if(crudmode == EasyPay.Enums.CRUDMode.OverWrite)
+				{
+					crudmode = Conversion.ValueConverter.Int(Hash[OBJ_EmployeeDataConstants.OBJ_EMP_IMG_DataConstants.OBJ_EMPLOYEEIMAGE_EMPLOYEEIMAGE_PID]) > 0
+						? EasyPay.Enums.CRUDMode.Update : EasyPay.Enums.CRUDMode.Save;
+				}
 
-				// The int casts compare the enum values. OverWrite matches neither branch, so ret
-				// stays 0 and the Error branch reports the empty mesg.
+				// The int casts compare the enum values. OverWrite is resolved above to Update when
+				// the request carries an image PID and to Save otherwise.
 				if((int) crudmode == (int) EasyPay.Enums.CRUDMode.Save)
 				{
 					ret = _dao.InsertData(Hash, out mesg);
