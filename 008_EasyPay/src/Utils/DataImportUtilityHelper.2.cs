@@ -401,9 +401,9 @@ namespace EasyPay.Utils
                                     if ((action == StringTable.jj(145514906) && IDs.Rows.Count > 0))
                                     {
                                         IDs.DefaultView.RowFilter = StringTable.jj(145961336) + emp_code_In + StringTable.jj(143288107);
-                                        // When the code has no ID row, flt keeps the value from
-                                        // the previous row it was set on, or 0 at the start. The
-                                        // detail filter then uses that carried-over ID.
+                                        // When the code has no ID row, flt is reset to 0, so the
+                                        // detail filter never uses another row's ID.
+                                        flt = 0;
                                         if (IDs.DefaultView.Count > 0)
                                             flt = ValueConverter.Int(IDs.DefaultView[0][StringTable.jj(143284824)]);
                                         // The detail filter combines the numeric ID with the
@@ -883,8 +883,9 @@ namespace EasyPay.Utils
                                 hshAstRtnloadByEmpCondition[StringTable.jj(144234780)] = ValueConverter.Str(data.Rows[row][StringTable.jj(142712572)]);
                                 controller.Load(hshAstRtnloadByEmpCondition);
                                 astRtn = (DataTable)controller.DataModel.DataSource;
-                                // bal is set only when return rows exist. With no return rows bal
-                                // stays 0, so any positive quantity fails, even when issues exist.
+                                // bal starts at the issued total. With no return rows it stays
+                                // at that total.
+                                bal = astIssTot;
                                 if (astRtn.Rows.Count > 0)
                                 {
                                     // The balance is the total issued minus the first return row's
