@@ -123,7 +123,7 @@ namespace EasyPay.Utils
                             daate = ValueConverter.Str(dtExcel.Rows[i]["Disbursement_Date*"]);
                         }
 
-                        strDate = ValueConverter.FormatDate(strSubCode);
+                        strDate = ValueConverter.FormatDate(daate);
                         strEXsts = strEXsts + "'" + strCurrStatusText.Replace("'", "''") + strEmpCode.Replace("'", "''") + ValueConverter.Date(strDate).ToString("dd/MMM/yyyy").Replace("'", "''") + "'";
                         strEXsts = strEXsts + ",";
                             
@@ -233,7 +233,7 @@ namespace EasyPay.Utils
                                     // For monthly values, the row is flagged when no stored row
                                     // matches both its reference number and the company code. A
                                     // flagged row counts toward the not-in-database total.
-                                    dtDefValues.DefaultView.RowFilter = ("RefferenceNumber" + " = '" + ValueConverter.Str(dtExcel.Rows[intRow][intPosition]) + "' AND LocationCode = '" + ValueConverter.Int(rhsAttributes[ApplicationHashtableKeys.HSH_COMPANY_CODE]));
+                                    dtDefValues.DefaultView.RowFilter = ("RefferenceNumber" + " = '" + ValueConverter.Str(dtExcel.Rows[intRow][intPosition]) + "' AND LocationCode = '" + ValueConverter.Int(rhsAttributes[ApplicationHashtableKeys.HSH_COMPANY_CODE]) + "'");
                                     if (dtDefValues.DefaultView.Count <= 0)
                                     {
                                         dtExcel.Rows[intRow][dtColumnExcel] = LegendColor.DATANOTINDATABASE;
@@ -314,7 +314,8 @@ namespace EasyPay.Utils
                                         }
                                         catch (Exception)
                                         {
-
+                                            intStatus = false;
+                                            AddErrorRowIndex(ref strGridRowIndex, intRow);
                                         }
                                     }
                                 }
@@ -351,6 +352,8 @@ namespace EasyPay.Utils
                                         }
                                         catch (Exception)
                                         {
+                                            intStatus = false;
+                                            AddErrorRowIndex(ref strGridRowIndex, intRow);
                                         }
                                     }
                                 }
