@@ -162,7 +162,7 @@ namespace EasyPay.Utils
         /// Runs reference checks that depend on the table code and writes messages into a text
         /// column added on demand. Returns the last message set, not every message, and an empty
         /// string when nothing failed; a thrown exception returns whatever message had been set by
-        /// then.
+        /// then, or the exception's message when none had been set.
         /// </summary>
         private String ValidateReferenceData(ref DataTable dimportedData, RadGrid radGrid, HybridDictionary fields)
         {
@@ -472,7 +472,7 @@ namespace EasyPay.Utils
             catch (Exception ex)
             {
                 ex.ToString();
-                return validationResults;
+                return ValueConverter.IsBlank(validationResults) ? ex.Message : validationResults;
             }
         }
 
