@@ -122,7 +122,7 @@ namespace EasyPay.Utils
                             {
                                 var temmon =
                                     itrainingdataset.Select(StringTable.jj(145950531) +
-                                                            employeecode + "'");
+                                                            EscapeSqlText(employeecode) + "'");
                                 if (temmon.Length > 0)
                                 {
                                     duration = ValueConverter.Int(temmon[0]["dayorhours"]);
@@ -266,6 +266,8 @@ namespace EasyPay.Utils
                         insertQuery = string.Empty;
                         for (var i = 0; i < dtDataToImport.Rows.Count; i++)
                         {
+                            trainingplanid = 0;
+                            trainingduration = 0;
                             trainingplancode = ValueConverter.Str(dtDataToImport.Rows[i]["trainingplancode"]);
                             trainingcode = ValueConverter.Str(dtDataToImport.Rows[i]["trainingcode"]);
                             trainingplantype = ValueConverter.Str(dtDataToImport.Rows[i][StringTable.jj(143023013)]);
@@ -279,9 +281,9 @@ namespace EasyPay.Utils
                             trainingdetails = ValueConverter.Str(dtDataToImport.Rows[i][StringTable.jj(143387864)]);
                             if (dtTrainingPlanTypeGrid.Rows.Count > 0)
                             {
-                                var planDetail = dtTrainingPlanTypeGrid.Select(StringTable.jj(145961776) + trainingplancode +
-                                                                               StringTable.jj(145961748) + trainingcode +
-                                                                               StringTable.jj(145961967) + trainingplantype +
+                                var planDetail = dtTrainingPlanTypeGrid.Select(StringTable.jj(145961776) + EscapeSqlText(trainingplancode) +
+                                                                               StringTable.jj(145961748) + EscapeSqlText(trainingcode) +
+                                                                               StringTable.jj(145961967) + EscapeSqlText(trainingplantype) +
                                                                                StringTable.jj(145961942) +
                                                                                fromdate.ToString(StringTable.jj(143263555)) + "'");
                                 if (planDetail.Length > 0)
@@ -292,7 +294,7 @@ namespace EasyPay.Utils
                             if (dtTrainingMaximumDuration.Rows.Count > 0)
                             {
                                 var detail = dtTrainingMaximumDuration.Select(StringTable.jj(145964517) +
-                                                                              trainingtype +
+                                                                              EscapeSqlText(trainingtype) +
                                                                               "'");
                                 if (detail.Length > 0)
                                 {
@@ -401,6 +403,10 @@ namespace EasyPay.Utils
 
                     for (var i = 0; i < dtDataToImport.Rows.Count; i++)
                     {
+                        IDPMS = 0;
+                        IDPMSStep = 0;
+                        Rating = 0;
+                        Weightage = 0;
                         if (dtDataToImport.Columns.Contains("ReportCode"))
                             strReportType = ValueConverter.Str((dtDataToImport.Rows[i])["ReportCode"]);
 
@@ -419,27 +425,27 @@ namespace EasyPay.Utils
                         if (dtDataToImport.Columns.Contains("HeadOfDepartmentX"))
                             strHeadOfDepartmentX = ValueConverter.Str((dtDataToImport.Rows[i])["HeadOfDepartmentX"]);
 
-                        dtPMSGraphIDs.DefaultView.RowFilter = "ReportType='" + strReportType + "'";
+                        dtPMSGraphIDs.DefaultView.RowFilter = "ReportType='" + EscapeSqlText(strReportType) + "'";
                         if (dtPMSGraphIDs.DefaultView.Count > 0)
                         {
                             IDPMS = ValueConverter.Int(dtPMSGraphIDs.DefaultView[0][StringTable.jj(143284824)]);
                         }
 
-                        dtPMSCapabilityDefinitionIDs.DefaultView.RowFilter = "GradesHOD = '" + strHeadOfDepartmentX + "'";
+                        dtPMSCapabilityDefinitionIDs.DefaultView.RowFilter = "GradesHOD = '" + EscapeSqlText(strHeadOfDepartmentX) + "'";
                         if (dtPMSCapabilityDefinitionIDs.DefaultView.Count > 0)
                         {
                             Rating = ValueConverter.Int(dtPMSCapabilityDefinitionIDs.DefaultView[0]["Value"]);
                         }
 
-                        dtNetRatingIDs.DefaultView.RowFilter = StringTable.jj(145948672) + strEmployeeID + "'";
+                        dtNetRatingIDs.DefaultView.RowFilter = StringTable.jj(145948672) + EscapeSqlText(strEmployeeID) + "'";
                         if (dtNetRatingIDs.DefaultView.Count > 0)
                         {
                             Weightage = ValueConverter.Int(dtNetRatingIDs.DefaultView[0][StringTable.jj(142711449)]);
                         }
 
                         dtPMSStepIDs.DefaultView.RowFilter = "IDPMS = " + IDPMS + StringTable.jj(145948702) +
-                                                             strHeadOfDepartmentX + StringTable.jj(145964006) +
-                                                             strCapability + "'";
+                                                             EscapeSqlText(strHeadOfDepartmentX) + StringTable.jj(145964006) +
+                                                             EscapeSqlText(strCapability) + "'";
 
                         if (dtPMSStepIDs.DefaultView.Count > 0)
                         {
@@ -578,6 +584,7 @@ namespace EasyPay.Utils
                     var visitedCodes = string.Empty;
                     var isEra = false;
                     var selectedValue = string.Empty;
+                    var emittedPayments = 0;
                     for (var rowIndex = startRow; rowIndex <= endRecord; rowIndex++)
                     {
                         var isDuplicate = false;
@@ -769,7 +776,7 @@ namespace EasyPay.Utils
                                 insertQuery += daoObject.GetStringData(validationParameters, out queryText);
                                 if (ValueConverter.Str(validationParameters[HashTableKeys.IMPORTTABLENAME]) == TableName.EMPLOYEEPAYMENTINFORMATION)
                                 {
-                                    for (var j = 0; j < bankPayments.Count; j++)
+                                    for (var j = emittedPayments; j < bankPayments.Count; j++)
                                     {
                                         var pendingPayment = bankPayments[j];
                                         if (pendingPayment != null)
@@ -778,6 +785,7 @@ namespace EasyPay.Utils
                                                           pendingPayment.SqlQuery + StringTable.jj(143288242) + insertQuery;
                                         }
                                     }
+                                    emittedPayments = bankPayments.Count;
                                 }
                             }
                         }
