@@ -571,8 +571,8 @@ namespace EasyPay.Utils
                                 b.Add(ImportFields.IssuedToCode, ValueConverter.Str(dtContent.Rows[i]["Emp Code/Branch Code/BA name"]));
                                 controller.Load(b);
                                 rcd = (DataTable)controller.DataModel.DataSource;
-                                // With no returned-record row the limit stays 0, so any positive
-                                // imported quantity is flagged.
+                                // With no returned-record row the limit is the summed issued Qty.
+                                qtyAlreadyReturned = qtyattheTimeOfIssue;
                                 if (rcd.Rows.Count > 0)
                                 {
                                     // The value compared against the imported quantity is the
