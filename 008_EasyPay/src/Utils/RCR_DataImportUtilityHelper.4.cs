@@ -236,6 +236,13 @@ namespace EasyPay.Utils
 									}
 									catch (Exception)
 									{
+										if (p_ExcelTable.Columns.Contains(BatchInputColumnName.FromDateStatus))
+										{
+											p_ExcelTable.Rows[l_RowCount][BatchInputColumnName.FromDateStatus] = LegendColor.MASTERENTRYNOTFOUND;
+										}
+										l_TranningCalenderValidations = false;
+										l_ErrorRecordscount++;
+										AppendErrorPage(ref p_ErrorRecordIds, l_RowCount);
 									}
 								}
 							}
