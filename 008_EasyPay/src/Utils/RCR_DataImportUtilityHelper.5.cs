@@ -143,7 +143,7 @@ namespace EasyPay.Utils
                         // date formatted by the shared pattern give 'E01HL<date>',. Any single
                         // quote in the mnemonic becomes a backtick so it cannot close the quoted
                         // literal early.
-                        RNM1 = RNM1 + "'" + MNEM.Replace("'", "`") + LoanTitle + ValueConverter.Date(LoanDate).ToString(StringTable.Get(143280049)) + "'";
+                        RNM1 = RNM1 + "'" + MNEM.Replace("'", "`") + LoanTitle.Replace("'", "`") + ValueConverter.Date(LoanDate).ToString(StringTable.Get(143280049)) + "'";
                         RNM1 = RNM1 + ",";
                     }
                     ///// Payroll Reimbrusement
@@ -167,7 +167,7 @@ namespace EasyPay.Utils
                         // number in place of the loan title. For an opening-balance row BillDate
                         // is never read from that row, so it keeps whatever value an earlier row
                         // set, or stays empty.
-                        RNM = RNM + "'" + MNEM.Replace("'", "`") + BillNo + ValueConverter.Date(BillDateNew).ToString(StringTable.Get(143280049)) + "'";
+                        RNM = RNM + "'" + MNEM.Replace("'", "`") + BillNo.Replace("'", "`") + ValueConverter.Date(BillDateNew).ToString(StringTable.Get(143280049)) + "'";
                         RNM = RNM + ",";
                     }
                     // Empty mnemonics and the placeholder value are left out of the search list,
@@ -292,7 +292,7 @@ namespace EasyPay.Utils
                                 {
                                     status = ValueConverter.Str(InputTable.Rows[rowcount]["LegendName"]);
 
-                                    dataTable.DefaultView.RowFilter = StringTable.Get(145961581) + ValueConverter.Str(InputTable.Rows[rowcount][StringTable.Get(143330664)]) + " AND LoanTITLE='" + ValueConverter.Str(InputTable.Rows[rowcount][StringTable.Get(142716870)]) + "' AND LoanDATE='" + ValueConverter.Str(InputTable.Rows[rowcount][StringTable.Get(143251504)]) + "'";
+                                    dataTable.DefaultView.RowFilter = StringTable.Get(145961581) + ValueConverter.Str(InputTable.Rows[rowcount][StringTable.Get(143330664)]) + "' AND LoanTITLE='" + ValueConverter.Str(InputTable.Rows[rowcount][StringTable.Get(142716870)]) + "' AND LoanDATE='" + ValueConverter.Str(InputTable.Rows[rowcount][StringTable.Get(143251504)]) + "'";
 
                                     // DataView.Find searches on the view's Sort key, which was set
                                     // to columnNameID before this loop, and returns the index of
@@ -370,6 +370,8 @@ namespace EasyPay.Utils
                                         }
                                         catch (Exception)
                                         {
+                                            booFlag = false;
+                                            RowsColors(ref Error, rowcount);
                                         }
                                     }
                                 }
@@ -409,6 +411,8 @@ namespace EasyPay.Utils
                                         }
                                         catch (Exception)
                                         {
+                                            booFlag = false;
+                                            RowsColors(ref Error, rowcount);
                                         }
                                     }
                                 }
