@@ -85,7 +85,7 @@ namespace EasyPay.Utils
                                     rentAgreementFieldInfo = (ImportFieldDefinition)a_objFieldDefination[gridColumName];
                                     // Only rent agreement cells that are not blank are looked up.
                                     // Blank cells are never marked.
-                                    if (rentAgreementFieldInfo.FieldCode == TDSMasterStoreField.TDSRENTAGREEMENT && ValueConverter.Str(dt.Rows[tempRow][gridColIndex]) != string.Empty)
+                                    if (rentAgreementFieldInfo.FieldCode == TDSMasterStoreField.TDSRENTAGREEMENT && ValueConverter.Str(dt.Rows[tempRow][rentAgreementFieldInfo.FieldName]) != string.Empty)
                                     {
                                         string legendColumn = rentAgreementFieldInfo.FieldName + Constants.SHOWDATE_Column;
                                         // FunCommon returns the column index of the field. The
