@@ -141,7 +141,7 @@ namespace EasyPay.Utils
                         string
                             ed1 = string.Empty;
 
-                        insert = "insert into maptrainingdetails(CompanyCode,M01TRAININGPROGRAMCODE,EEM01EMPLOYEECODE,M07CONTRACTORCODE,VENDORCODE,M06TRAINERCODE,TRAININGUNIT,STARTDATE,ENDDATE,EXPIRYDATE,MAXIMUMDAYSLATE,MARGINOFERRORALLOWED,MINSCHDPASSINGPRCNT,MINSTUDENTATT,RWATTENDANCE,RWSCHDPA,TrainingLV)values";
+                        string trainingInsert = "insert into maptrainingdetails(CompanyCode,M01TRAININGPROGRAMCODE,EEM01EMPLOYEECODE,M07CONTRACTORCODE,VENDORCODE,M06TRAINERCODE,TRAININGUNIT,STARTDATE,ENDDATE,EXPIRYDATE,MAXIMUMDAYSLATE,MARGINOFERRORALLOWED,MINSCHDPASSINGPRCNT,MINSTUDENTATT,RWATTENDANCE,RWSCHDPA,TrainingLV)values";
 
                         for (int LoopCounter = 0; LoopCounter < importData.Rows.Count; LoopCounter++)
                         {
@@ -185,7 +185,7 @@ namespace EasyPay.Utils
 
                             if (ValueConverter.IsBlank(EmployeeCode))
                             {
-                                EmployeeCode = DBNull.Value.ToString();
+                                EmployeeCode = "null";
                             }
                             else
                             {
@@ -195,7 +195,7 @@ namespace EasyPay.Utils
 
                             if (ValueConverter.IsBlank(ContractorCode))
                             {
-                                ContractorCode = DBNull.Value.ToString();
+                                ContractorCode = "null";
                             }
                             else
                             {
@@ -205,7 +205,7 @@ namespace EasyPay.Utils
 
                             if (ValueConverter.IsBlank(VendorCode))
                             {
-                                VendorCode = DBNull.Value.ToString();
+                                VendorCode = "null";
                             }
                             else
                             {
@@ -215,7 +215,7 @@ namespace EasyPay.Utils
 
                             if (ValueConverter.IsBlank(TrainerCode))
                             {
-                                TrainerCode = DBNull.Value.ToString();
+                                TrainerCode = "null";
                             }
                             else
                             {
@@ -225,7 +225,7 @@ namespace EasyPay.Utils
 
                             if (ValueConverter.IsBlank(TrainingUnit))
                             {
-                                TrainingUnit = DBNull.Value.ToString();
+                                TrainingUnit = "null";
                             }
                             else
                             {
@@ -241,7 +241,7 @@ namespace EasyPay.Utils
                             else
                             {
 
-                                sqlDate = DBNull.Value.ToString();
+                                sqlDate = "null";
                             }
 
                             if (EndDate > DateTime.MinValue)
@@ -252,7 +252,7 @@ namespace EasyPay.Utils
                             else
                             {
 
-                                ed = DBNull.Value.ToString();
+                                ed = "null";
                             }
 
                             if (ExpiryDate > DateTime.MinValue)
@@ -262,10 +262,10 @@ namespace EasyPay.Utils
                             }
                             else
                             {
-                                ed1 = DBNull.Value.ToString();
+                                ed1 = "null";
                             }
 
-                            insert += " (" + "'" + Users.CompanyID + @"'||'" + "TP" + @"'," + EmployeeCode + @"," + ContractorCode + @"," + VendorCode.ToString() + @"," + TrainerCode + @"," + TrainingUnit + @",'" + EscapeSqlLiteral(TrainingName) + @"'," + sqlDate.ToString() + @"," + ed + @"," + ed1 + @"," + MaximumDaysLate + @"," + MarginOfErrorAllowed + @"," + MinStudentAtt + @"," + MinCompletion + @"," + MinSchdPassingPrcnt + @"," + RWAttendance + @"," + RWSchdPA + @"," + TrainingLV + @");";
+                            insert += trainingInsert + " (" + "'" + Users.CompanyID + @"'||'" + "TP" + @"','" + EscapeSqlLiteral(TrainingName) + @"'," + EmployeeCode + @"," + ContractorCode + @"," + VendorCode.ToString() + @"," + TrainerCode + @"," + TrainingUnit + @"," + sqlDate.ToString() + @"," + ed + @"," + ed1 + @"," + MaximumDaysLate + @"," + MarginOfErrorAllowed + @"," + MinSchdPassingPrcnt + @"," + MinStudentAtt + @"," + RWAttendance + @"," + RWSchdPA + @"," + TrainingLV + @");";
 
                             insert += SqlConstants.TRAININGFOLLOWUPINSERT;
                             insert += SqlConstants.TRAININGFOLLOWUPVALUES + EmployeeCode + SqlConstants.TRAININGFOLLOWUPCOMPANY + Users.CompanyID + SqlConstants.TRAININGFOLLOWUPCOMPANYEND + Users.CompanyID;
@@ -404,14 +404,14 @@ namespace EasyPay.Utils
                             else
                             {
 
-                                day = DBNull.Value.ToString();
+                                day = "null";
                             }
                             if (isGazettedHoliday)
                             {
 
                                 isHoliday = 1;
-                                dblFrom = DBNull.Value.ToString();
-                                dblTo1 = DBNull.Value.ToString();
+                                dblFrom = "null";
+                                dblTo1 = "null";
                             }
                             else
                             {
@@ -425,7 +425,7 @@ namespace EasyPay.Utils
                                 else
                                 {
 
-                                    dblFrom = DBNull.Value.ToString();
+                                    dblFrom = "null";
                                 }
 
 
@@ -437,12 +437,12 @@ namespace EasyPay.Utils
                                 else
                                 {
 
-                                    dblTo1 = DBNull.Value.ToString();
+                                    dblTo1 = "null";
                                 }
                             }
 
                             insert += "insert into mapcalendardatedetails(CompanyCode,Id,DatesOfCalendar,Day,MonthName,IsHoliday, HolidayDescription,GazettedHoliday,BLOCKYEAR,CALENDARYEAR)values";
-                            insert += " (" + "'" + Users.CompanyID + @"'," + n_number + @"," + day + @"," + monthId + @",'" + EscapeSqlLiteral(dayName) + @"','" + EscapeSqlLiteral(HolidayDesc) + @"'," + isHoliday + @"," + dblFrom + @"," + dblTo1 + @");";
+                            insert += " (" + "'" + Users.CompanyID + @"'," + n_number + @"," + day + @",'" + EscapeSqlLiteral(dayName) + @"'," + monthId + @"," + isHoliday + @",'" + EscapeSqlLiteral(HolidayDesc) + @"'," + ValueConverter.Int(isGazettedHoliday) + @"," + dblFrom + @"," + dblTo1 + @");";
                         }
 
                     }
@@ -585,6 +585,7 @@ namespace EasyPay.Utils
                     bool duplicateRowFlag;
                     bool isEra = false;
                     string paymentMode = string.Empty;
+                    int addedBanks = 0;
 
                     // Insert/Update Query
                     for (int i = start; i <= totalRows; i++)
@@ -792,8 +793,8 @@ namespace EasyPay.Utils
                                 if (over.Contains(@"#$#"))
                                 {
 
-                                    insert += over.Split('#')[0];
-                                    trainningSQuery += over.Split('#')[1];
+                                    insert += over.Split(new string[] { @"#$#" }, StringSplitOptions.None)[0];
+                                    trainningSQuery += over.Split(new string[] { @"#$#" }, StringSplitOptions.None)[1];
                                 }
                                 else
                                 {
@@ -812,7 +813,7 @@ namespace EasyPay.Utils
                                 {
 
                                     BankPaymentInfo currentBank = null;
-                                    for (int w = 0; w < brankInfo.Count; w++)
+                                    for (int w = addedBanks; w < brankInfo.Count; w++)
                                     {
                                         currentBank = brankInfo[w];
                                         if (currentBank != null)
@@ -822,6 +823,7 @@ namespace EasyPay.Utils
 
                                         }
                                     }
+                                    addedBanks = brankInfo.Count;
                                 }
                             }
 
@@ -1003,6 +1005,7 @@ namespace EasyPay.Utils
 
                             return true;
                         }
+                        return false;
                     }
                     return true;
                 }
