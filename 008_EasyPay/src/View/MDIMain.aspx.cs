@@ -657,7 +657,7 @@ namespace EasyPay.View
                                         bool isDue = false;
                                         DateTime reminderStart = ValueConverter.Date(dataRow[StringTable.ResolveString(143553559)]);
                                         DateTime lastReminder = ValueConverter.Date(dataRow[StringTable.ResolveString(145785800)]);
-                                        DateTime referenceDate = new DateTime(2013, 2, 20);
+                                        DateTime referenceDate = DateTime.Now;
 
                                         if (frequency == StringTable.ResolveString(145785761))
                                         {
