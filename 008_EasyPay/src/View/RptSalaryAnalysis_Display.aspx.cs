@@ -72,6 +72,7 @@ namespace EasyPay.View
         protected override void OnInit(System.EventArgs e)
         {
             DataTable dt = null;
+            base.OnInit(e);
             
             // The grid is built during init so that the dynamically added control exists before
             // postback data and events are processed.
@@ -80,7 +81,6 @@ namespace EasyPay.View
                 if (SessionValue.GetSessionValue("REPORT_RS030401") is DataTable)
                 {
                     dt = (DataTable)SessionValue.GetSessionValue("REPORT_RS030401");
-                    base.OnInit(e);
                     gridData = dgData_Load(gridData, dt);
                     this.GridPlaceHolder.Controls.Add(gridData);
                 }
@@ -92,7 +92,6 @@ namespace EasyPay.View
                 if (SessionValue.GetSessionValue(GUID) is DataTable)
                 {
                     DataTable Table = (DataTable)SessionValue.GetSessionValue(GUID);
-                    base.OnInit(e);
                     gridData = dgData_Load(gridData, Table);
                     this.GridPlaceHolder.Controls.Add(gridData);
                 }
@@ -102,7 +101,6 @@ namespace EasyPay.View
                 if (SessionValue.GetSessionValue("REPORT_RS030101") is DataTable)
                 {
                     DataTable Table = (DataTable)SessionValue.GetSessionValue("REPORT_RS030101");
-                    base.OnInit(e);
                     gridData = dgData_Load(gridData, Table);
                     this.GridPlaceHolder.Controls.Add(gridData);
                 }
@@ -120,6 +118,10 @@ namespace EasyPay.View
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            if (gridData == null)
+            {
+                return;
+            }
             // The grid is its own AJAX target, so paging refreshes only the grid.
             RadAjaxManager.AjaxSettings.AddAjaxSetting(gridData, gridData);
             // The posted page index is restored before binding; otherwise the grid would return to
@@ -309,8 +311,11 @@ namespace EasyPay.View
             }
 
             // The export runs on a postback, so the grid is bound again to keep showing its data.
-            Prepare_Data(gridData);
-            gridData.Rebind();
+            if (gridData != null)
+            {
+                Prepare_Data(gridData);
+                gridData.Rebind();
+            }
         }
 
         private SheetView Prepare_SheetView(FpSpread spreadData, LineBorder borderStyle, DataTable dt)
@@ -450,9 +455,9 @@ namespace EasyPay.View
                                 }
                                 else if (additionInfo != null)
                                 {
-                                    // The first token must be a key of the additional-info
-                                    // dictionary, or the indexer throws KeyNotFoundException.
-                                    sheetView.Cells[tableRowIndex, i].Value = ValueConverter.Str(additionInfo[ValueConverter.Str(columnSet[0])]);
+                                    // When the first token is not a key of the additional-info
+                                    // dictionary, the code itself is shown.
+                                    sheetView.Cells[tableRowIndex, i].Value = additionInfo.ContainsKey(ValueConverter.Str(columnSet[0])) ? ValueConverter.Str(additionInfo[ValueConverter.Str(columnSet[0])]) : ValueConverter.Str(columnSet[0]);
                                 }
                                 
                             }
