@@ -226,7 +226,7 @@ namespace Conversion
                 fs.Close();
                 objectWriter.Close();
             }
-            catch  { }
+            catch  { throw; }
         }
 
         /// <summary>
@@ -412,11 +412,10 @@ namespace Conversion
                 System.Text.Encoding encoding = System.Text.Encoding.UTF8;
                 return encoding.GetString(ms.ToArray());
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                // Errors come back as the exception message in place of plaintext, so callers
-                // cannot tell a failure from a result.
-                return exception.Message;
+                // Errors are passed on to the caller rather than returned as plaintext.
+                throw;
             }
         }
 
