@@ -153,13 +153,17 @@ namespace WebUpdater
             }
             catch (Exception ex)
             {
-                // Kept files are put back even when a later step threw, so they do not stay only
-                // in TempStorage.
+                // Kept files and saved write-permission items are put back even when a later step
+                // threw, so they do not stay only in TempStorage.
                 try
                 {
                     RestoreNonReplacableFiles();
                 }
                 catch { }
+                if (AppManager.FilePermissionsUpdateMode == AppManager.UpdatePermissionMode.Move)
+                {
+                    RestoreFilesWithWritePermission();
+                }
                 ProcessFailed = true;
                 Common.ShowError(ex);
             }
@@ -320,7 +324,8 @@ namespace WebUpdater
             catch (Exception ex)
             {
                 // Failures here do not abort the update. They are collected and shown with the
-                // success message.
+                // success message, and TempStorage is kept so unrestored items remain.
+                RestoreNRFilesSuccessful = false;
                 SuccessWithError = true;
                 SuccessWithErrorMsg += ex.Message + "\n" + (ex.InnerException != null ? ex.InnerException.Message : "");
             }
@@ -354,7 +359,7 @@ namespace WebUpdater
 
                     foreach (DirectoryInfo sourceSubDir in diSourceSubDir.GetDirectories())
                     {
-                        FileIO.CopyDirectory(sourceSubDir, dir);
+                        FileIO.CopyDirectory(sourceSubDir, new DirectoryInfo(dir.FullName + "\\" + sourceSubDir.Name));
                     }
                     foreach (FileInfo sourceFile in diSourceSubDir.GetFiles())
                     {
