@@ -136,33 +136,33 @@ namespace SuperGrid
                 specs = specs + "'" + this.ClientID + "'," + "'" + dd.GridId + "'," + "'" + mydg.ClientID + "'," +
                                 mydg.ShowFooter.ToString().ToLower() + "," + mydg.AllowPaging.ToString().ToLower() + "," +
                                 dd.ShowRowHeader.ToString().ToLower() + "," + dd.RowHeaderSelectable.ToString().ToLower() +
-                                ",'" + dd.RowHeaderCheckEvent + "',";
-                specs = specs + "'" + dd.RowHeaderCss + "'," + dd.GridHeight.ToString() + "," + dd.GridWidth.ToString() + "," +
+                                ",'" + JsEsc(dd.RowHeaderCheckEvent) + "',";
+                specs = specs + "'" + JsEsc(dd.RowHeaderCss) + "'," + dd.GridHeight.ToString() + "," + dd.GridWidth.ToString() + "," +
                               dd.AutoWidth.ToString().ToLower().ToLower() + "," + dd.RowHeight + ",";
                 specs = specs + mydg.PageSize + ",";
                     specs = specs + mydg.CurrentPageIndex + "," +
                     mydg.PageCount + ",";
                 specs = specs + dd.Resizable.ToString().ToLower() + ",";
-                specs = specs + "'" + dd.NoRecordsMessage + "',";
-                specs = specs + "'" + dd.NoRecordsMessageCss + "',";
-                specs = specs + "'" + dd.SelectType + "',";
-                specs = specs + "'" + dd.RowHoverCss + "',";
-                specs = specs + "'" + dd.CellHoverCss + "',";
-                specs = specs + "'" + dd.RowSelectCss + "',";
-                specs = specs + "'" + dd.CellSelectCss + "',";
-                specs = specs + "'" + dd.CellClickEvent + "',";
-                specs = specs + "'" + dd.CellDoubleClickEvent + "',";
-                specs = specs + "'" + dd.CellMouseOver + "',";
-                specs = specs + "'" + dd.CellMouseOut + "',";
+                specs = specs + "'" + JsEsc(dd.NoRecordsMessage) + "',";
+                specs = specs + "'" + JsEsc(dd.NoRecordsMessageCss) + "',";
+                specs = specs + "'" + JsEsc(dd.SelectType) + "',";
+                specs = specs + "'" + JsEsc(dd.RowHoverCss) + "',";
+                specs = specs + "'" + JsEsc(dd.CellHoverCss) + "',";
+                specs = specs + "'" + JsEsc(dd.RowSelectCss) + "',";
+                specs = specs + "'" + JsEsc(dd.CellSelectCss) + "',";
+                specs = specs + "'" + JsEsc(dd.CellClickEvent) + "',";
+                specs = specs + "'" + JsEsc(dd.CellDoubleClickEvent) + "',";
+                specs = specs + "'" + JsEsc(dd.CellMouseOver) + "',";
+                specs = specs + "'" + JsEsc(dd.CellMouseOut) + "',";
                 specs = specs + "'" + dd.EditMode.ToString() + "',";
-                specs = specs + "'" + dd.CellEndEditEvent + "',";
-                specs = specs + "'" + dd.BeforeCellEndEditEvent + "',";
-                specs = specs + "'" + dd.BeginCellEditEvent + "',";
-                specs = specs + "'" + dd.BeforeCellEditEvent + "',";
-                specs = specs + "'" + dd.OnSaveDataEvent + "',";
-                specs = specs + "'" + dd.OnAddDataEvent + "',";
-                specs = specs + "'" + dd.OnDeleteDataEvent + "',";
-                specs = specs + "'" + dd.OnError + "',";
+                specs = specs + "'" + JsEsc(dd.CellEndEditEvent) + "',";
+                specs = specs + "'" + JsEsc(dd.BeforeCellEndEditEvent) + "',";
+                specs = specs + "'" + JsEsc(dd.BeginCellEditEvent) + "',";
+                specs = specs + "'" + JsEsc(dd.BeforeCellEditEvent) + "',";
+                specs = specs + "'" + JsEsc(dd.OnSaveDataEvent) + "',";
+                specs = specs + "'" + JsEsc(dd.OnAddDataEvent) + "',";
+                specs = specs + "'" + JsEsc(dd.OnDeleteDataEvent) + "',";
+                specs = specs + "'" + JsEsc(dd.OnError) + "',";
                 specs = specs + "'" + dd.SaveMode.ToString() + "',";
                 specs = specs + dd.FirstRecordIsTemplate.ToString().ToLower() + ",";
                 specs = specs + dd.ToolBar_Enabled.ToString().ToLower() + ",";
@@ -175,12 +175,12 @@ namespace SuperGrid
                 specs = specs + dd.ToolBar_InsertButton.ToString().ToLower() + ",";
                 specs = specs + dd.ToolBar_DeleteButton.ToString().ToLower() + ",";
                 specs = specs + dd.ToolBar_SaveButton.ToString().ToLower() + ",";
-                specs = specs + "'" + dd.AddedRowCss + "',";
-                specs = specs + "'" + dd.DeleteRowCss + "',";
+                specs = specs + "'" + JsEsc(dd.AddedRowCss) + "',";
+                specs = specs + "'" + JsEsc(dd.DeleteRowCss) + "',";
                 specs = specs + dd.EnableSorting.ToString().ToLower() + ",";
-                specs = specs + "'" + dd.Title + "',";
-                specs = specs + "'" + dd.BeforeSaveData + "',";
-                specs = specs + "'" + dd.GridLoaded + "'";
+                specs = specs + "'" + JsEsc(dd.Title) + "',";
+                specs = specs + "'" + JsEsc(dd.BeforeSaveData) + "',";
+                specs = specs + "'" + JsEsc(dd.GridLoaded) + "'";
                 init = init + " new SuperGrid(" + specs + ");";
 
             }
@@ -367,6 +367,11 @@ namespace SuperGrid
 
 
 
+        }
+
+        private static string JsEsc(object o)
+        {
+            return Convert.ToString(o).Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n");
         }
 
         public static string[,] Redim(string[,] array)
