@@ -75,6 +75,22 @@ namespace EasyPay.Tests
         }
 
         [Fact]
+        public void GridTextWithAnApostropheStaysInsideItsScriptString()
+        {
+            var page = new Page { EnableEventValidation = false };
+            var extender = new GridExtender { ID = "ge" };
+            page.Controls.Add(new DataGrid { ID = "dg1" });
+            page.Controls.Add(extender);
+            extender.Grids.Add(new GridProps { GridId = "dg1", EnableExtender = true, Title = "Employee's list" });
+            extender.IterateGrids();
+            var text = new System.IO.StringWriter();
+            extender.RenderControl(new HtmlTextWriter(text));
+
+            string code = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(text.ToString(), "Code=\"([^\"]*)\"").Groups[1].Value);
+            Assert.Contains("'Employee\\'s list'", code);
+        }
+
+        [Fact]
         public void PageScriptsGoAheadOfTheHeaderInListOrder()
         {
             if (AppDomain.CurrentDomain.GetData(".appPath") == null) AppDomain.CurrentDomain.SetData(".appPath", "/srv/easypay/");

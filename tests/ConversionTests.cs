@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Conversion;
 using Xunit;
 
@@ -42,6 +43,14 @@ namespace EasyPay.Tests
             Assert.Equal(key, ValueConverter.Encrypt("MultiDatabase"));
             Assert.NotEqual(key, ValueConverter.Encrypt("MultiDatabasf"));
             Assert.Equal("MultiDatabase", ValueConverter.Decrypt(key));
+        }
+
+        [Fact]
+        public void AFailedDecryptOrWriteReachesTheCaller()
+        {
+            // A query value that was never encrypted, and a file in a folder that does not exist.
+            Assert.ThrowsAny<Exception>(() => ValueConverter.QSDecrypt("EmpID=5"));
+            Assert.ThrowsAny<Exception>(() => ValueConverter.Serialize(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "grid.dat"), "a"));
         }
     }
 }
