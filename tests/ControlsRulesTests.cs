@@ -1,6 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
@@ -83,10 +86,10 @@ namespace EasyPay.Tests
             page.Controls.Add(extender);
             extender.Grids.Add(new GridProps { GridId = "dg1", EnableExtender = true, Title = "Employee's list" });
             extender.IterateGrids();
-            var text = new System.IO.StringWriter();
+            var text = new StringWriter();
             extender.RenderControl(new HtmlTextWriter(text));
 
-            string code = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(text.ToString(), "Code=\"([^\"]*)\"").Groups[1].Value);
+            string code = WebUtility.HtmlDecode(Regex.Match(text.ToString(), "Code=\"([^\"]*)\"").Groups[1].Value);
             Assert.Contains("'Employee\\'s list'", code);
         }
 
