@@ -19,20 +19,20 @@ internal sealed class DynamicImportFieldDefinitions {
 	/// </summary>
 	public DynamicImportFieldDefinitions(string importType) {
 		this.FieldList = new OrderedDictionary();
-		this.queryParameters[(object) StringTable.ResolveString(143289925)] = StringTable.ResolveString(142710959);
-		this.queryParameters[(object) StringTable.ResolveString(142710975)] = importType;
+		this.queryParameters[StringTable.ResolveString(143289925)] = StringTable.ResolveString(142710959);
+		this.queryParameters[StringTable.ResolveString(142710975)] = importType;
 
 		string errorMessage = string.Empty;
 
 		this.definitionTable = this.dao.SelectData(this.queryParameters, out errorMessage);
 
-		EasyPay.Model.DAO.DataImportTableDefinitionStore.addfield((IOrderedDictionary) this.FieldList, StringTable.ResolveString(143384045), StringTable.ResolveString(143383824), true, typeof(string), false);
-		EasyPay.Model.DAO.DataImportTableDefinitionStore.addfield((IOrderedDictionary) this.FieldList, StringTable.ResolveString(143306992), StringTable.ResolveString(143384063), true, typeof(string), false);
+		EasyPay.Model.DAO.DataImportTableDefinitionStore.addfield(this.FieldList, StringTable.ResolveString(143384045), StringTable.ResolveString(143383824), true, typeof(string), false);
+		EasyPay.Model.DAO.DataImportTableDefinitionStore.addfield(this.FieldList, StringTable.ResolveString(143306992), StringTable.ResolveString(143384063), true, typeof(string), false);
 
 		// Rows are added after the fixed pair, in the order the query returns them. Only these
 		// calls pass true as the final flag.
 		for (int i = 0; i < this.definitionTable.Rows.Count; i++) {
-			EasyPay.Model.DAO.DataImportTableDefinitionStore.addfield((IOrderedDictionary) this.FieldList, ValueConverter.Str(this.definitionTable.Rows[i][StringTable.ResolveString(143371270)]), ValueConverter.Str(this.definitionTable.Rows[i][StringTable.ResolveString(143371312)]), false, typeof(string), true);
+			EasyPay.Model.DAO.DataImportTableDefinitionStore.addfield(this.FieldList, ValueConverter.Str(this.definitionTable.Rows[i][StringTable.ResolveString(143371270)]), ValueConverter.Str(this.definitionTable.Rows[i][StringTable.ResolveString(143371312)]), false, typeof(string), true);
 		}
 	}
 }
