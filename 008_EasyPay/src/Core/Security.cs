@@ -1047,7 +1047,7 @@ namespace EasyPay.Core
 
                         {
 
-                            filter = (string)dictionary[ValueConverter.Int(dtBeans.Rows[j]["Employee_ID"])];
+                            filter = dictionary[ValueConverter.Int(dtBeans.Rows[j]["Employee_ID"])];
 
                         }
 
