@@ -23,7 +23,7 @@ namespace DAL
 
         ~MSDataTier()
         {
-            if (sqlconn.State != 0 || sqlconn.State != ConnectionState.Broken)
+            if (sqlconn.State != ConnectionState.Closed || sqlconn.State != ConnectionState.Broken)
             {
                 sqlconn.Close();
             }
@@ -238,7 +238,7 @@ namespace DAL
                 transaction.Rollback();
                 if (transaction.Connection != null)
                 {
-                    if (transaction.Connection.State != 0 || transaction.Connection.State != ConnectionState.Broken)
+                    if (transaction.Connection.State != ConnectionState.Closed || transaction.Connection.State != ConnectionState.Broken)
                     {
                         transaction.Connection.Close();
                     }
@@ -280,7 +280,7 @@ namespace DAL
                 transaction.Rollback();
                 if (transaction.Connection != null)
                 {
-                    if (transaction.Connection.State != 0 || transaction.Connection.State != ConnectionState.Broken)
+                    if (transaction.Connection.State != ConnectionState.Closed || transaction.Connection.State != ConnectionState.Broken)
                     {
                         transaction.Connection.Close();
                     }
@@ -328,7 +328,7 @@ namespace DAL
                 transaction.Rollback();
                 if (transaction.Connection != null)
                 {
-                    if (transaction.Connection.State != 0 || transaction.Connection.State != ConnectionState.Broken)
+                    if (transaction.Connection.State != ConnectionState.Closed || transaction.Connection.State != ConnectionState.Broken)
                     {
                         transaction.Connection.Close();
                     }
@@ -380,7 +380,7 @@ namespace DAL
                 transaction.Rollback();
                 if (transaction.Connection != null)
                 {
-                    if (transaction.Connection.State != 0 || transaction.Connection.State != ConnectionState.Broken)
+                    if (transaction.Connection.State != ConnectionState.Closed || transaction.Connection.State != ConnectionState.Broken)
                     {
                         transaction.Connection.Close();
                     }
@@ -943,7 +943,7 @@ namespace DAL
         }
         public void closeconnection()
         {
-            if (sqlconn.State != 0 || sqlconn.State != ConnectionState.Broken)
+            if (sqlconn.State != ConnectionState.Closed || sqlconn.State != ConnectionState.Broken)
             {
                 sqlconn.Close();
             }
