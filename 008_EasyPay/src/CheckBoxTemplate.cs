@@ -9,41 +9,37 @@ using System.Web.UI.WebControls;
 /// </summary>
 sealed class CheckBoxTemplate : ITemplate
 {
-    string caption;
     string recordID;
     string recordName;
+    string currentTable;
     bool checkboxIslit;
 
-    /// <summary>
-    /// Arguments are stored crosswise: currentTable goes to recordName, recordID to caption, and
-    /// recordName to recordID. InstantiateIn uses these field names.
-    /// </summary>
     public CheckBoxTemplate(string currentTable, string recordID, string recordName, bool checkboxIslit)
     {
-        this.recordName = currentTable;
-        this.caption = recordID;
-        this.recordID = recordName;
+        this.currentTable = currentTable;
+        this.recordID = recordID;
+        this.recordName = recordName;
         this.checkboxIslit = checkboxIslit;
     }
 
     public void InstantiateIn(System.Web.UI.Control container)
     {
         CheckBox cb = new CheckBox();
-        // The ID joins recordName and caption, so each pair must be unique within one naming
+        // The ID joins currentTable and recordID, so each pair must be unique within one naming
         // container.
-        cb.ID = StringTable.ResolveString(145876061) + recordName + StringTable.ResolveString(143292615) + caption;
+        cb.ID = StringTable.ResolveString(145876061) + currentTable + StringTable.ResolveString(143292615) + recordID;
 
         cb.DataBinding += new EventHandler(OnDataBinding);
-        cb.Text = recordID;
+        cb.Text = recordName;
         cb.Checked = checkboxIslit;
-        cb.CssClass = recordName;
+        cb.CssClass = currentTable;
 
-        cb.Attributes.Add(StringTable.ResolveString(143287946), StringTable.ResolveString(145876006) + recordName + StringTable.ResolveString(143334929)
-            + caption
+        cb.Attributes.Add(StringTable.ResolveString(143287946), StringTable.ResolveString(145876006) + currentTable + StringTable.ResolveString(143334929)
+            + recordID
             + StringTable.ResolveString(145876024)
         );
 
-        cb.Attributes.Add(StringTable.ResolveString(145875977), caption);
+        cb.Attributes.Add(StringTable.ResolveString(145875977), recordID);
         container.Controls.Add(cb);
     }
 
