@@ -10,7 +10,7 @@ internal sealed class CustomImportDefinition
 {
     public OrderedDictionary FieldDefinitions;
     private DataTable dt;
-    EasyPay .Model.DAO.IDao SC = (EasyPay .Model.DAO.IDao )ObjectFactory.CreateObject(StringTable.jj(142712548));
+    EasyPay .Model.DAO.IDao dao = (EasyPay .Model.DAO.IDao )ObjectFactory.CreateObject(StringTable.jj(142712548));
     private HybridDictionary selectParameters = new HybridDictionary();
     public CustomImportDefinition(string condition)
     {
@@ -20,7 +20,7 @@ internal sealed class CustomImportDefinition
         selectParameters[StringTable.jj(143289925)] = StringTable.jj(142710959);
         selectParameters[StringTable.jj(142710975)] = condition;
         string sOut = string.Empty;
-        dt = SC.SelectData(selectParameters, out sOut);
+        dt = dao.SelectData(selectParameters, out sOut);
         EasyPay.Model.DAO.DataImportTableDefinitionStore.addfield(FieldDefinitions, StringTable.jj(143384313), StringTable.jj(143384291), true, typeof(string), false);
         EasyPay.Model.DAO.DataImportTableDefinitionStore.addfield(FieldDefinitions, StringTable.jj(143307163), StringTable.jj(143384276), true, typeof(string), false);
 

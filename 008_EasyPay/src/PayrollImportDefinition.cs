@@ -8,7 +8,7 @@ using EasyPay;
 internal sealed class PayrollImportDefinition
 {
     public OrderedDictionary FieldDefinitions;
-    EasyPay .Model.DAO.IDao SC = (EasyPay .Model.DAO.IDao )ObjectFactory.CreateObject(StringTable.jj(142712088));
+    EasyPay .Model.DAO.IDao dao = (EasyPay .Model.DAO.IDao )ObjectFactory.CreateObject(StringTable.jj(142712088));
     public PayrollImportDefinition()
     {
         FieldDefinitions = new OrderedDictionary();

@@ -12,7 +12,7 @@ internal sealed class ReimbursementBillImportDefinition
     /// <summary>
     /// Created here but never read by this class, so each instance makes one unused factory call.
     /// </summary>
-    EasyPay.Model.DAO.IDao SC = (EasyPay .Model.DAO.IDao )ObjectFactory.CreateObject(StringTable.jj(142712548));
+    EasyPay.Model.DAO.IDao dao = (EasyPay .Model.DAO.IDao )ObjectFactory.CreateObject(StringTable.jj(142712548));
     public ReimbursementBillImportDefinition()
     {
         FieldDefinitions = new OrderedDictionary();

@@ -8,7 +8,7 @@ using EasyPay;
 internal sealed class TdsDeclarationImportDefinition
 {
     public OrderedDictionary FieldDefinitions;
-    EasyPay .Model.DAO.IDao SC = (EasyPay .Model.DAO.IDao )ObjectFactory.CreateObject(StringTable.jj(142712548));
+    EasyPay .Model.DAO.IDao dao = (EasyPay .Model.DAO.IDao )ObjectFactory.CreateObject(StringTable.jj(142712548));
     public TdsDeclarationImportDefinition()
     {
         FieldDefinitions = new OrderedDictionary();

@@ -10,7 +10,7 @@ internal sealed class TemplateImportDefinition
 {
     public OrderedDictionary FieldDefinitions;
     private DataTable dt;
-    EasyPay .Model.DAO.IDao SC = (EasyPay .Model.DAO.IDao )ObjectFactory.CreateObject(StringTable.jj(142712548));
+    EasyPay .Model.DAO.IDao dao = (EasyPay .Model.DAO.IDao )ObjectFactory.CreateObject(StringTable.jj(142712548));
     private HybridDictionary selectParameters = new HybridDictionary();
     public TemplateImportDefinition(string condition)
     {
@@ -24,7 +24,7 @@ internal sealed class TemplateImportDefinition
         // sOut is filled by SelectData and never read afterwards.
         string sOut = string.Empty;
         // If the query returns no rows, dt is empty and the layout holds only the fixed columns.
-        dt = SC.SelectData(selectParameters, out sOut);
+        dt = dao.SelectData(selectParameters, out sOut);
       
         EasyPay.Model.DAO.DataImportTableDefinitionStore.addfield(FieldDefinitions, StringTable.jj(143384173), StringTable.jj(143384467), true, typeof(string), false);
         EasyPay.Model.DAO.DataImportTableDefinitionStore.addfield(FieldDefinitions, StringTable.jj(143307197), StringTable.jj(143384188), true, typeof(string), false);
