@@ -46,7 +46,7 @@ namespace EasyPay.Core
                 {
                     DateTime objDate;
                     TimeSpan ts;
-                    double ssd;
+                    double elapsedDays;
                     if (objDT != null && objDT.Rows.Count > 0)
                     {
                         objDate = ValueConverter.Date(DateTime.Now);
@@ -57,29 +57,29 @@ namespace EasyPay.Core
                         DateTime objRYYMD = ValueConverter.Date(objDate.ToString(DBField.strDateFmt_YMd));
                         DateTime objIYYMD = ValueConverter.Date(ValueConverter.Str(hasLineInfo[DBField.strCourse_Date]).Trim('\''));
                         ts = objRYYMD - ValueConverter.Date(objIYYMD.ToString(DBField.strDateFmt_YMd));
-                        ssd = ts.TotalDays;
-                        if (ssd > ValueConverter.Flt(hasLineInfo[DBField.strIssueDayLimit]))
+                        elapsedDays = ts.TotalDays;
+                        if (elapsedDays > ValueConverter.Flt(hasLineInfo[DBField.strIssueDayLimit]))
                         {
                             hasLineInfo[DBField.strMessageInfo] = DBField.strOutTime_Msg01 + ValueConverter.Flt(hasLineInfo[DBField.strIssueDayLimit]) + DBField.strHour_Limit_Msg;
                             return false;
                         }
                     }
-                    DataTable objDat = (DataTable)hasLineInfo[DBField.strCourseTable];
-                    if (objDat != null && objDat.Rows.Count > 0)
+                    DataTable objDTCourse = (DataTable)hasLineInfo[DBField.strCourseTable];
+                    if (objDTCourse != null && objDTCourse.Rows.Count > 0)
                     {
                         // Every session row is checked, and the first one older than the limit
                         // stops the validation.
-                        for (int i = 0; i < objDat.Rows.Count; i++)
+                        for (int i = 0; i < objDTCourse.Rows.Count; i++)
                         {
                             // As in the later loop, blank session dates are skipped here.
-                            if (ValueConverter.IsBlank(objDat.Rows[i][DBField.strImplDate]))
+                            if (ValueConverter.IsBlank(objDTCourse.Rows[i][DBField.strImplDate]))
                             {
                                 continue;
                             }
-                            objDate = ValueConverter.Date(objDat.Rows[i][DBField.strImplDate]);
+                            objDate = ValueConverter.Date(objDTCourse.Rows[i][DBField.strImplDate]);
                             ts = ValueConverter.Date(DateTime.Now.ToString(DBField.strDateFmt_YMd)) - ValueConverter.Date(objDate.ToString(DBField.strDateFmt_YMd));
-                            ssd = ts.TotalDays;
-                            if (ssd > ValueConverter.Flt(hasLineInfo[DBField.strIssueDayLimit]))
+                            elapsedDays = ts.TotalDays;
+                            if (elapsedDays > ValueConverter.Flt(hasLineInfo[DBField.strIssueDayLimit]))
                             {
                                 hasLineInfo[DBField.strMessageInfo] = DBField.strOutTime_Msg01 + ValueConverter.Flt(hasLineInfo[DBField.strIssueDayLimit]) + DBField.strMessage_Date_Check07;
                                 return false;
@@ -91,17 +91,17 @@ namespace EasyPay.Core
             if (ValueConverter.Bool(hasLineInfo[DBField.strIsHaveDateChk]))
             {
                 string strDateCond = string.Empty;
-                DataTable objDate = (DataTable)hasLineInfo[DBField.strCourseTable];
-                if (objDate != null && objDate.Rows.Count > 0)
+                DataTable objDTCourse = (DataTable)hasLineInfo[DBField.strCourseTable];
+                if (objDTCourse != null && objDTCourse.Rows.Count > 0)
                 {
-                    for (int i = 0; i < objDate.Rows.Count; i++)
+                    for (int i = 0; i < objDTCourse.Rows.Count; i++)
                     {
-                        if (ValueConverter.IsBlank(objDate.Rows[i][DBField.strImplDate]) == false)
+                        if (ValueConverter.IsBlank(objDTCourse.Rows[i][DBField.strImplDate]) == false)
                         {
                             // Builds a quoted, comma-joined list of session dates for the stored
                             // procedure, leaving out blank rows. The trailing comma is trimmed
                             // afterwards.
-                            strDateCond += DBField.strSqlQuote + ValueConverter.Date(objDate.Rows[i][DBField.strImplDate]).ToString(DBField.strDateFmt_YMd) + DBField.strScomma;
+                            strDateCond += DBField.strSqlQuote + ValueConverter.Date(objDTCourse.Rows[i][DBField.strImplDate]).ToString(DBField.strDateFmt_YMd) + DBField.strScomma;
                         }
                     }
                     strDateCond = strDateCond.Trim(','); 
@@ -125,13 +125,13 @@ namespace EasyPay.Core
                     }
 
                     string strWithDate = string.Empty;
-                    for (int i = 0; i < objDate.Rows.Count; i++)
+                    for (int i = 0; i < objDTCourse.Rows.Count; i++)
                     {
-                        if (ValueConverter.IsBlank(objDate.Rows[i][DBField.strImplDate]) == false)
+                        if (ValueConverter.IsBlank(objDTCourse.Rows[i][DBField.strImplDate]) == false)
                         {
                             // Blank rows are skipped, so strDateCond always holds this row's
                             // date.
-                            strDateCond = DBField.strSqlQuote + ValueConverter.Date(objDate.Rows[i][DBField.strImplDate]).ToString(DBField.strDateFmt_YMd) + DBField.strSqlQuote;
+                            strDateCond = DBField.strSqlQuote + ValueConverter.Date(objDTCourse.Rows[i][DBField.strImplDate]).ToString(DBField.strDateFmt_YMd) + DBField.strSqlQuote;
                         }
                         else
                         {
@@ -143,7 +143,7 @@ namespace EasyPay.Core
                         DataRow[] objDateRow = objDTOpenMemo.Select(DBField.strSqlStartDate + strDateCond + DBField.strSqlCondition + strDateCond + DBField.strSqlEndDate);
                         if (objDateRow.Length == 0)
                         {
-                            strWithDate += ValueConverter.Date(objDate.Rows[i][DBField.strImplDate]).ToString(DBField.strDateFmt_YYYMd) +  DBField.strDateList_Split;
+                            strWithDate += ValueConverter.Date(objDTCourse.Rows[i][DBField.strImplDate]).ToString(DBField.strDateFmt_YYYMd) +  DBField.strDateList_Split;
                         }
                     }
                     if (ValueConverter.IsBlank(strWithDate) == false)
