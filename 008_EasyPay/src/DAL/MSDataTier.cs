@@ -407,28 +407,28 @@ namespace DAL
             string temp = string.Empty;
             s = string.Empty;
             int count = 0;
-            SqlDataReader midsql = ExecuteDataReader(strsql, out s);
+            SqlDataReader reader = ExecuteDataReader(strsql, out s);
 
             try
             {
-                if (midsql.HasRows)
+                if (reader.HasRows)
                 {
-                    while (midsql.Read())
+                    while (reader.Read())
                     {
                         count++;
                         if (newline)
                         {
                             if (numbering)
-                                temp += "(" + count + ") " + midsql[0].ToString() + "\r";
+                                temp += "(" + count + ") " + reader[0].ToString() + "\r";
                             else
-                                temp += midsql[0].ToString() + "\r";
+                                temp += reader[0].ToString() + "\r";
                         }
                         else
                         {
                             if (numbering)
-                                temp += "(" + count + ") " + midsql[0].ToString() + separator;
+                                temp += "(" + count + ") " + reader[0].ToString() + separator;
                             else
-                                temp += midsql[0].ToString() + separator;
+                                temp += reader[0].ToString() + separator;
                         }
                     }
                 }
@@ -781,11 +781,11 @@ namespace DAL
         public bool checkloginexist(string strsql, out string s)
         {
             s = string.Empty;
-            SqlDataReader midsql = ExecuteDataReader(strsql, out s);
+            SqlDataReader reader = ExecuteDataReader(strsql, out s);
 
             try
             {
-                if (midsql.HasRows)
+                if (reader.HasRows)
                 {
                     closeconnection();
                     return true;
