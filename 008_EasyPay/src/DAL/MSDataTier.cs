@@ -808,8 +808,8 @@ namespace DAL
         }
         public string getuniqueid(string strsql, string prefix)
         {
-            string id = string.Empty;
-            DataTable dt = ExecuteDataTable(strsql, out id);
+            string error = string.Empty;
+            DataTable dt = ExecuteDataTable(strsql, out error);
 
             int max = 0;
             for (int i = 0; i < dt.Rows.Count; i++)
