@@ -87,14 +87,14 @@ internal sealed class ConfiguredFieldDefinitions
 	private HybridDictionary parameters = new HybridDictionary();
 
 	/// <summary>
-	/// str is passed as a query parameter to choose which configured fields are loaded.
+	/// condition is passed as a query parameter to choose which configured fields are loaded.
 	/// </summary>
-	public ConfiguredFieldDefinitions(string str)
+	public ConfiguredFieldDefinitions(string condition)
 	{
 		this.FieldDefinitions = new OrderedDictionary();
-		// The first parameter selects the query that is run and the second carries str.
+		// The first parameter selects the query that is run and the second carries condition.
 		this.parameters[StringTable.jj(143289925)] = StringTable.jj(142710959);
-		this.parameters[StringTable.jj(142710975)] = str;
+		this.parameters[StringTable.jj(142710975)] = condition;
 		string msg = string.Empty;
 		// The message from the query is not checked. fieldTable must be non-null, because the loop
 		// below reads its Rows.
