@@ -116,7 +116,7 @@ namespace EasyPayMobile.Services
                 IModel account = new M_Login(); 
                 account.Load(hshParams);
                 lw.LogWrite("after login sql");
-                if ((Enums.Result)account.ResultType == Enums.Result.Success)
+                if (account.ResultType == Enums.Result.Success)
                 {
                     lw.LogWrite("login success");
                     datasource = account.DataSource;

@@ -102,7 +102,7 @@ namespace EasyPayMobile.Services
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         slip = new PaySlips();
-                        DataRow row = (DataRow)dt.Rows[i];
+                        DataRow row = dt.Rows[i];
                         slip.PaySlipsID = Conversion.C.Int(row["paydetails_pid"]);
                         slip.MonthVal = Conversion.C.Str(row["monthval"]);
                         slip.MonthValName = Conversion.C.Str(row["monthvalname"]);
@@ -204,7 +204,7 @@ namespace EasyPayMobile.Services
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         slip = new PaySlips();
-                        DataRow row = (DataRow)dt.Rows[i];
+                        DataRow row = dt.Rows[i];
                         slip.PaySlipsID = Conversion.C.Int(row["paydetails_pid"]);
                         slip.MonthVal = Conversion.C.Str(row["monthval"]);
                         slip.MonthValName = Conversion.C.Str(row["monthvalname"]);
