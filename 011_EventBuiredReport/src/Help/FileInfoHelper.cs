@@ -30,8 +30,7 @@ namespace EventBuiredReport.Help {
       if (!Directory.Exists(dirPath)) {
         // A path that is neither a directory nor an existing file throws FileNotFoundException
         // here.
-        long length2 = new FileInfo(dirPath).Length;
-        return length2;
+        return new FileInfo(dirPath).Length;
       }
 
       long len = 0;
