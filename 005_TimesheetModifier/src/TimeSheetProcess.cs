@@ -223,7 +223,6 @@ namespace TimesheetModifier
                 string txt = File.ReadAllText(StrPath);
                 string normalised = this.Normalise(txt, "&", "&amp;", "XXXXXXXX");
                 File.WriteAllText(StrPath, normalised);
-                operation operation = new operation();
                 XmlDocument xmlDocument = new XmlDocument();
                 xmlDocument.XmlResolver = null;
                 xmlDocument.Load(StrPath);
