@@ -24,8 +24,8 @@ namespace SuperGrid
         {
             Page.RequiresControlState(this);
 
-            String cs1 = Page.ClientScript.GetWebResourceUrl(GetType(), "SuperGridExtender.SuperGrid.js");
-            Page.ClientScript.RegisterClientScriptInclude("SuperGridExtender.SuperGrid.js", cs1);
+            String url = Page.ClientScript.GetWebResourceUrl(GetType(), "SuperGridExtender.SuperGrid.js");
+            Page.ClientScript.RegisterClientScriptInclude("SuperGridExtender.SuperGrid.js", url);
             Page.ClientScript.RegisterOnSubmitStatement(GetType(), "sg_sub", "SG_Submit();");
 
             
