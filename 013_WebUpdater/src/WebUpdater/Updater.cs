@@ -906,11 +906,11 @@ namespace WebUpdater
                 RegisterDll();
                 ExecuteScripts();
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 // ProcessFailed suppresses the success message.
                 ProcessFailed = true;
-                Common.ShowError(e1);
+                Common.ShowError(ex);
             }
         }
 
@@ -1206,10 +1206,10 @@ namespace WebUpdater
                 regserver.Close();
             }
 
-            catch (Exception e3)
+            catch (Exception ex)
             {
                 SuccessWithError = true;
-                SuccessWithErrorMsg += e3.Message + "\n" + (e3.InnerException != null ? e3.InnerException.Message : "");
+                SuccessWithErrorMsg += ex.Message + "\n" + (ex.InnerException != null ? ex.InnerException.Message : "");
             }
         }
 
@@ -1233,10 +1233,10 @@ namespace WebUpdater
                 batFile.Close();
             }
 
-            catch (Exception e3)
+            catch (Exception ex)
             {
                 SuccessWithError = true;
-                SuccessWithErrorMsg += e3.Message + "\n" + (e3.InnerException != null ? e3.InnerException.Message : "");
+                SuccessWithErrorMsg += ex.Message + "\n" + (ex.InnerException != null ? ex.InnerException.Message : "");
             }
         }
 
