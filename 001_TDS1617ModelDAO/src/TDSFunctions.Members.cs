@@ -7,12 +7,14 @@ namespace TDS1617.Model.DAO
     /// <summary>
     /// The members that the pieces of TDSFunctions call and that no piece holds under the name
     /// they use. Most stand in another piece under another name with the same parameters and the
-    /// same job, and the name the callers use hands over to it: Process (TDSFunctions.2) calls the
-    /// computation sheet of .4 and the income and 80C blocks of .5 by names of its own, in the
-    /// order of those pieces; the summary lines of the sheet (.4) call the component rules of .8
-    /// in their order, as the 2017-18 sheet (002's FillData) lists the same lines; the month, row
-    /// and lookup readers of .6 to .9 are the readers of TDSFunctions.cs. The totals of one
-    /// employee, which Process resets and reads and the sheet and the 80C block set, are fields.
+    /// same job, and the name the callers use hands over to it: Process (TDSFunctions.Process) calls
+    /// the computation sheet of .ComputationSheet and the income and 80C blocks of
+    /// .IncomeAndDeductionRows by names of its own, in the order of those pieces; the summary lines
+    /// of the sheet (.ComputationSheet) call the component rules of .ComponentRules in their order,
+    /// as the 2017-18 sheet (002's FillData) lists the same lines; the month, row and lookup readers
+    /// of .SalaryHeads, .Allowances, .ComponentRules and .Section80Deductions are the readers of
+    /// TDSFunctions.cs. The totals of one employee, which Process resets and reads and the sheet and
+    /// the 80C block set, are fields.
     /// </summary>
     public partial class TDSFunctions
     {
@@ -33,8 +35,8 @@ namespace TDS1617.Model.DAO
         private static void SetTotalAllowance(double value) { ExtraAmount1 = value; }
         private static double GetTotalExemptAllowance() { return ExtraAmount2; }
         private static void SetTotalExemptAllowance(double value) { ExtraAmount2 = value; }
-        // The three other incomes of .5, the 80C block's running deductions and the gross total
-        // income (Process's total income) that the 80C rules test.
+        // The three other incomes of .IncomeAndDeductionRows, the 80C block's running deductions
+        // and the gross total income (Process's total income) that the 80C rules test.
         private static void SetIncomeFromPreviousEmployer(double value) { OtherIncome1 = value; }
         private static void SetIncomeFromOtherSources(double value) { OtherIncome2 = value; }
         private static void SetIncomeFromHouseProperty(double value) { OtherIncome3 = value; }
@@ -42,8 +44,9 @@ namespace TDS1617.Model.DAO
         private static void SetTotalIncomeOnDeductions(double value) { TotalDeductions = value; }
         private static double GetGrossTotalIncome() { return TotalIncome; }
 
-        // Process (TDSFunctions.2): the sheet, the three other incomes, the 80C block, the slab
-        // tax, the surcharge after marginal relief, the amounts already paid and the progress key.
+        // Process (TDSFunctions.Process): the sheet, the three other incomes, the 80C block, the
+        // slab tax, the surcharge after marginal relief, the amounts already paid and the progress
+        // key.
         private static void SetEmployeeMonthValues(DataSet ds, DataTable dtSalary, DataTable dtHeads, DataTable dtReport, DataTable dtMonthly, int employeeId, HybridDictionary hsh, bool flag, DataRow drMonthly, DataRow drReport, ref double serialNo) { BuildComputationSheet(ds, dtSalary, dtHeads, dtReport, dtMonthly, employeeId, hsh, flag, drMonthly, drReport, ref serialNo); }
         private static void ChallanOneMissingAmount(DataSet ds, DataTable dt1, DataTable dt2, DataTable dtReport, DataTable dtMonthly, int employeeId, HybridDictionary hsh, bool flag, DataRow dr1, DataRow dr2, ref double serialNo) { CalculateIncomeFromOtherSourcesSecondItem(ds, dt1, dt2, dtReport, dtMonthly, employeeId, hsh, flag, dr1, dr2, ref serialNo); }
         private static void ChallanOneMissingAmountFormat1(DataSet ds, DataTable dt1, DataTable dt2, DataTable dtReport, DataTable dtMonthly, int employeeId, HybridDictionary hsh, bool flag, DataRow dr1, DataRow dr2, ref double serialNo) { CalculateIncomeFromHouseProperty(ds, dt1, dt2, dtReport, dtMonthly, employeeId, hsh, flag, dr1, dr2, ref serialNo); }
@@ -56,12 +59,13 @@ namespace TDS1617.Model.DAO
         private static double GetOtherIncomeTaxPaid(DataSet ds, HybridDictionary hsh, DataTable dtMonthly) { return GetEmployerMonthlyAmount(ds, hsh, dtMonthly); }
         private static string GetNextProcID(string processType) { return GetModuleCompID(processType); }
 
-        // CertificateProcess (TDSFunctions_2): the progress key and a month line of the breakdown.
+        // CertificateProcess (TDSFunctions.CertificateProcess): the progress key and a month line
+        // of the breakdown.
         private static string DefaultCertificateStatus(string dataType) { return GetModuleCompID(dataType); }
         private static void AddValueToComputeColumn(DataView dv, DataTable dt, string name, int serialNo, string id) { AddReportRow(dv, dt, name, serialNo, id); }
 
-        // The summary lines of the sheet (.4) are the component rules of .8, line by line; the
-        // 2017-18 sheet reaches them through these names.
+        // The summary lines of the sheet (.ComputationSheet) are the component rules of
+        // .ComponentRules, line by line; the 2017-18 sheet reaches them through these names.
         protected static void Contribution(DataSet ds, DataRow dr, HybridDictionary hsh, DataTable dtMonthly) { SalaryFromPreviousEmployer(ds, dr, hsh, dtMonthly); }
         protected static void Depositlinked(DataSet ds, DataRow dr, HybridDictionary hsh, DataTable dtMonthly) { AllowanceNotAppliacbleInKerala(ds, dr, hsh, dtMonthly); }
         protected static void AnyOtherDeduction(DataSet ds, DataRow dr, HybridDictionary hsh, DataTable dtMonthly) { ArrearsOfSalary(ds, dr, hsh, dtMonthly); }
@@ -93,7 +97,8 @@ namespace TDS1617.Model.DAO
             drResult[RST.NETSALARY_TAXABLESALARY] = total - exempt;
         }
 
-        // The readers of the head and deduction rules (.6 to .9).
+        // The readers of the head and deduction rules (.SalaryHeads, .Allowances, .ComponentRules
+        // and .Section80Deductions).
         private static object GetValue(DataTable dt, string column) { return GetVirtualIncomeValue(dt, column); }
         private static object GetEmployeeValue(DataTable dt, string column) { return GetVirtualIncomeValue(dt, column); }
         private static object GetHasBoolInfo(DataTable dt, string column) { return GetVirtualIncomeValue(dt, column); }

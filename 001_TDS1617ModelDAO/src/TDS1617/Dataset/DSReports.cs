@@ -6,9 +6,9 @@ using TDS1617.Model.DAO;
 namespace TDS1617.Dataset
 {
     /// <summary>
-    /// The report tables of the 2016-17 return and certificate: Process (TDSFunctions.2) fills
-    /// ReportData, PDBPData, ChallanData, Header and EmployeeHeader, and CertificateProcess
-    /// (TDSFunctions_2) the certificate tables. The pieces reach every table and column by name
+    /// The report tables of the 2016-17 return and certificate: Process (TDSFunctions.Process)
+    /// fills ReportData, PDBPData, ChallanData, Header and EmployeeHeader, and CertificateProcess
+    /// (TDSFunctions.CertificateProcess) the certificate tables. The pieces reach every table and column by name
     /// only, so this is a plain DataSet of named tables; the columns are the ones the pieces and the
     /// rules they hand the rows to read and write (the names behind a.j are its numbers' digits).
     /// Amounts, ids and counters are numbers, so Compute can sum them; captions and codes are text.
@@ -19,8 +19,9 @@ namespace TDS1617.Dataset
         {
             DataSetName = "DSReports";
             // The computation sheet: Process's statement lines, the head and summary rows of
-            // BuildComputationSheet, the income and deduction rows of TDSFunctions.5 and the
-            // result columns the head and deduction rules set on them.
+            // BuildComputationSheet, the income and deduction rows of
+            // TDSFunctions.IncomeAndDeductionRows and the result columns the head and deduction rules
+            // set on them.
             Add("ReportData",
                 Names("Heading CTO") + Cols(TDSColumns.TDS_WageComponent, TDSColumns.TDS_RuleDescription, TDSColumns.TDS_StructureExemptionDescription, a.j(1272661392), a.j(1272661344), a.j(1272661142)),
                 Names("TotalAmount OtherThanSalary EmployeeID FromDate ToDate CompanyID SerialNo MaximumAllowed AmountAllowed AmountLeastToDeduct SummaryID ActualDeduct AmtExempted TotalAnnualAmount Perquisites NetSalaryExempted NetTaxableSalary")

@@ -1,6 +1,7 @@
 // The constant tables that the pieces of TDSFunctions read (StringConstants and CommonLiterals in
-// TDSFunctions.6, TDSColumns, HeadNames and TDSHeadNames in .5, RST, CFG, YN and BBHC_RENT in .8,
-// SalDB in .9), written from their callers. Their texts are not part of this source: each
+// TDSFunctions.SalaryHeads, TDSColumns, HeadNames and TDSHeadNames in .IncomeAndDeductionRows, RST,
+// CFG, YN and BBHC_RENT in .ComponentRules, SalDB in .Section80Deductions), written from their
+// callers. Their texts are not part of this source: each
 // constant holds its own name, so a value written and read under one constant meets. Where the
 // callers show the text, it is given: a DateTime format, the " = " that joins a column and a
 // value in a filter, and the January month column, which the other pieces read as "JAN".
