@@ -20,7 +20,7 @@ namespace TDS1718.Utils
 namespace TDS1718.Model.DAO
 {
     /// <summary>
-    /// The reads of the employee's tables that the 2017-18 head rules (TDSFunctions.2.cs) call:
+    /// The reads of the employee's tables that the 2017-18 head rules (TDSFunctions.SalaryHeads.cs) call:
     /// the names they pass are column names (PersonalDetail: CityCategory, RentableDaysCategory;
     /// ExemptIncome and HouseRentPaid: ActualRentPaid, AddRentPaid, Gratuity, ... per TaidN), and
     /// month rows carry Month 1 to 12 for April to March, as the pay details do.

@@ -8,7 +8,7 @@ namespace TDS1718.Model.DAO
 {
     /// <summary>
     /// The 2017-18 rules are the 2016-17 TDSFunctions with this year's own head rules
-    /// (TDSFunctions.2.cs), as the 2019-20 TDSFunctions is: the computation sheet of this year
+    /// (TDSFunctions.SalaryHeads.cs), as the 2019-20 TDSFunctions is: the computation sheet of this year
     /// (FillData) calls the 2016-17 allowance rules, ReportDesign, AnyOtherPerquisite and
     /// ProfessionTax by their names, and its chapter lines are the summary lines of the 2016-17
     /// sheet, which lists the same lines in the same order under other names.
