@@ -132,8 +132,7 @@ namespace TDS1617.Model.DAO
             // The exempt part is the smaller of the gross total and the actual amount, and the
             // taxable part is what is left. For example, gross 50000 with actual 30000 gives 30000
             // exempt and 20000 taxable.
-            double[] numArray3 = new double[] { grossTotal, actualAmount };
-            total = CommonFunctions.GetMinimum(numArray3);
+            total = CommonFunctions.GetMinimum(new double[] { grossTotal, actualAmount });
             drResult[RST.NETSALARY_GRADIVITY] = grossTotal;
             drResult[RST.NETSALARY_GROSSTOTAL] = grossTotal;
             drResult[RST.NETSALARY_TAXEXEMPTED] = total;
@@ -248,10 +247,8 @@ namespace TDS1617.Model.DAO
                         // These per-month filters are built by plain concatenation of constants,
                         // employee number and calendar month. They stay set on both shared default
                         // views after the method returns.
-                        object[] objArray2 = new object[] { RST.MONTHEMPNODATE, Conversion.C.Int(table.Rows[i][RST.SALARYHIKE_EMPNO]), RST.MONTHMONTHYEAR, calendarMonth };
-                        salaryView.RowFilter = string.Concat(objArray2);
-                        object[] objArray3 = new object[] { RST.MONTHEMPNODATE, Conversion.C.Int(table.Rows[i][RST.SALARYHIKE_EMPNO]), RST.MONTHMONTHYEARTAX, calendarMonth };
-                        taxView.RowFilter = string.Concat(objArray3);
+                        salaryView.RowFilter = string.Concat(new object[] { RST.MONTHEMPNODATE, Conversion.C.Int(table.Rows[i][RST.SALARYHIKE_EMPNO]), RST.MONTHMONTHYEAR, calendarMonth });
+                        taxView.RowFilter = string.Concat(new object[] { RST.MONTHEMPNODATE, Conversion.C.Int(table.Rows[i][RST.SALARYHIKE_EMPNO]), RST.MONTHMONTHYEARTAX, calendarMonth });
                         // Months after the last processed month get rent-based limits. When
                         // arrears processing is off, the walk for this row stops at the first such
                         // month.
@@ -281,8 +278,7 @@ namespace TDS1617.Model.DAO
                             // the rent limit itself.
                             if (Conversion.C.Dbl(table.Rows[i][RST.SALARYHIKE_EXEMPTEDRENT]) > 0.0)
                             {
-                                double[] dValues = new double[] { CommonFunctions.CheckNegative(Conversion.C.Dbl(table.Rows[i][RST.SALARYHIKE_EXEMPTEDRENT]) - monthRent), Conversion.C.Dbl(table.Rows[i][RST.SALARYHIKE_RENTLIMIT]) };
-                                monthLimit = CommonFunctions.GetMinimum(dValues);
+                                monthLimit = CommonFunctions.GetMinimum(new double[] { CommonFunctions.CheckNegative(Conversion.C.Dbl(table.Rows[i][RST.SALARYHIKE_EXEMPTEDRENT]) - monthRent), Conversion.C.Dbl(table.Rows[i][RST.SALARYHIKE_RENTLIMIT]) });
                             }
                             else
                             {
@@ -348,8 +344,7 @@ namespace TDS1617.Model.DAO
             // and rent. The gross is the summed arrears plus the hike allowance.
             exempt = (hikeActualAmount + totalProfTax) + totalRent;
             gross = totalArrears + hikeAllowance;
-            double[] numArray4 = new double[] { gross, exempt };
-            exempt = CommonFunctions.GetMinimum(numArray4);
+            exempt = CommonFunctions.GetMinimum(new double[] { gross, exempt });
             drResult[RST.NETSALARY_GRADIVITY] = gross;
             drResult[RST.NETSALARY_GROSSTOTAL] = gross;
             drResult[RST.NETSALARY_TAXEXEMPTED] = exempt;
@@ -375,8 +370,7 @@ namespace TDS1617.Model.DAO
             double salaryLessAmount = GetNumeric(dsSalaryData.Tables[RST.SALARYCOMPONENT], RST.SALARYCOMPONENT_ARREARESALARYLESS, Conversion.C.Str(htConfigurations[CFG.EMP_NO]));
             exempt = actualAmount;
             gross = arrearsSalary + salaryLessAmount;
-            double[] dValues = new double[] { gross, exempt };
-            exempt = CommonFunctions.GetMinimum(dValues);
+            exempt = CommonFunctions.GetMinimum(new double[] { gross, exempt });
             drResult[RST.NETSALARY_GRADIVITY] = gross;
             drResult[RST.NETSALARY_GROSSTOTAL] = gross;
             drResult[RST.NETSALARY_TAXEXEMPTED] = exempt;
@@ -396,8 +390,7 @@ namespace TDS1617.Model.DAO
             double exemptedAmount = GetNumeric(dsSalaryData.Tables[RST.SALARYCOMPONENT], RST.GRATUITY_ITACTAMTEXEMPTED, Conversion.C.Str(htConfigurations[CFG.EMP_NO]));
             exempt = exemptedAmount;
             gross = amount;
-            double[] dValues = new double[] { gross, exempt };
-            exempt = CommonFunctions.GetMinimum(dValues);
+            exempt = CommonFunctions.GetMinimum(new double[] { gross, exempt });
             drResult[RST.NETSALARY_GRADIVITY] = gross;
             drResult[RST.NETSALARY_GROSSTOTAL] = gross;
             drResult[RST.NETSALARY_TAXEXEMPTED] = exempt;
@@ -413,8 +406,7 @@ namespace TDS1617.Model.DAO
             double exemptedAmount = GetNumeric(dsSalaryData.Tables[RST.SALARYCOMPONENT], RST.GRATUITY_GRATUITYTAXEXEMPTED, Conversion.C.Str(htConfigurations[CFG.EMP_NO]));
             exempt = exemptedAmount;
             gross = amount;
-            double[] dValues = new double[] { gross, exempt };
-            exempt = CommonFunctions.GetMinimum(dValues);
+            exempt = CommonFunctions.GetMinimum(new double[] { gross, exempt });
             drResult[RST.NETSALARY_GRADIVITY] = gross;
             drResult[RST.NETSALARY_GROSSTOTAL] = gross;
             drResult[RST.NETSALARY_TAXEXEMPTED] = exempt;
@@ -430,8 +422,7 @@ namespace TDS1617.Model.DAO
             double exemptedAmount = GetNumeric(dsSalaryData.Tables[RST.SALARYCOMPONENT], RST.ENCASHMENTLEAVE_TAXEXEMPTED, Conversion.C.Str(htConfigurations[CFG.EMP_NO]));
             exempt = exemptedAmount;
             gross = amount;
-            double[] dValues = new double[] { gross, exempt };
-            exempt = CommonFunctions.GetMinimum(dValues);
+            exempt = CommonFunctions.GetMinimum(new double[] { gross, exempt });
             drResult[RST.NETSALARY_GRADIVITY] = gross;
             drResult[RST.NETSALARY_GROSSTOTAL] = gross;
             drResult[RST.NETSALARY_TAXEXEMPTED] = exempt;
@@ -451,8 +442,7 @@ namespace TDS1617.Model.DAO
             double exemptedAmount = GetNumeric(dsSalaryData.Tables[RST.SALARYCOMPONENT], prefix + RST.SUFFIX_EXEMPTED, Conversion.C.Str(htConfigurations[CFG.EMP_NO]));
             exempt = exemptedAmount;
             gross = amount;
-            double[] dValues = new double[] { gross, exempt };
-            exempt = CommonFunctions.GetMinimum(dValues);
+            exempt = CommonFunctions.GetMinimum(new double[] { gross, exempt });
             drResult[RST.NETSALARY_GRADIVITY] = gross;
             drResult[RST.NETSALARY_GROSSTOTAL] = gross;
             drResult[RST.NETSALARY_TAXEXEMPTED] = exempt;
@@ -469,8 +459,7 @@ namespace TDS1617.Model.DAO
             // become the exempt figure, since it is smaller than 0.
             exempt = 0.0;
             gross = amount;
-            double[] dValues = new double[] { gross, exempt };
-            exempt = CommonFunctions.GetMinimum(dValues);
+            exempt = CommonFunctions.GetMinimum(new double[] { gross, exempt });
             drResult[RST.NETSALARY_GRADIVITY] = gross;
             drResult[RST.NETSALARY_GROSSTOTAL] = gross;
             drResult[RST.NETSALARY_TAXEXEMPTED] = exempt;
@@ -517,9 +506,7 @@ namespace TDS1617.Model.DAO
             // Own-property interest is counted as a loss capped at 200000. Both 250000 and -250000
             // become -200000.
             ownPropertyInterest = Math.Abs(ownPropertyInterest);
-            double num2 = -1.0;
-            double[] dValues = new double[] { 200000.0, ownPropertyInterest };
-            ownPropertyInterest = num2 * CommonFunctions.GetMinimum(dValues);
+            ownPropertyInterest = -1.0 * CommonFunctions.GetMinimum(new double[] { 200000.0, ownPropertyInterest });
             double otherPropertyIncome = GetNumeric(dsSalaryData.Tables[RST.SALARYCOMPONENT], RST.INCOMEHOUSEPROPERTYOTHERS, Conversion.C.Str(hsh[CFG.EMP_NO]));
             // Income from other property is always treated as a loss, whatever its sign. Vacant
             // property income keeps its own sign.
@@ -576,8 +563,7 @@ namespace TDS1617.Model.DAO
             // This lookup's result is discarded and nothing uses it.
             Conversion.C.Str(GetInfo(dsSalaryData.Tables[RST.SALARYCOMPONENT], columnName, Conversion.C.Str(hsh[CFG.EMP_NO])));
             // The amount is capped at 20000 and floored at 0.
-            double[] dValues = new double[] { declared, 20000.0 };
-            deduction = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(dValues));
+            deduction = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(new double[] { declared, 20000.0 }));
             drResult[RST.NETSALARY_GRADIVITY] = deduction;
             drResult[RST.NETSALARY_GROSSTOTAL] = deduction;
             drResult[RST.NETSALARY_TAXEXEMPTED] = 0;
@@ -626,14 +612,12 @@ namespace TDS1617.Model.DAO
             // at least one row.
             bool isSeniorCitizen = ChkSeniorCitizen(Conversion.C.Date(dsSalaryData.Tables[RST.ASSESSMENTYEAR].Rows[0][RST.DATEOFBIRTH]));
             // The senior citizen premium is capped at 5000 before it joins the mediclaim amount.
-            double[] numArray2 = new double[] { seniorPremium, 5000.0 };
-            seniorPremium = CommonFunctions.GetMinimum(numArray2);
+            seniorPremium = CommonFunctions.GetMinimum(new double[] { seniorPremium, 5000.0 });
             // When both the premium and the parent disease amount are present, they are combined
             // under one 30000 cap and the premium is zeroed, so it is not counted twice.
             if ((premium > 0.0) && (parentAmount > 0.0))
             {
-                double[] numArray3 = new double[] { premium + parentAmount, 30000.0 };
-                parentAmount = CommonFunctions.GetMinimum(numArray3);
+                parentAmount = CommonFunctions.GetMinimum(new double[] { premium + parentAmount, 30000.0 });
                 premium = 0.0;
             }
             // Senior citizens get a 30000 cap on mediclaim and a 55000 combined cap. Others get
@@ -641,25 +625,18 @@ namespace TDS1617.Model.DAO
             // gets 25000 + 25000 = 50000.
             if (isSeniorCitizen)
             {
-                double[] numArray4 = new double[] { mediclaim + seniorPremium, 30000.0 };
-                mediclaim = CommonFunctions.GetMinimum(numArray4);
-                double[] numArray5 = new double[] { premium, 25000.0 };
-                premium = CommonFunctions.GetMinimum(numArray5);
-                double[] numArray6 = new double[] { mediclaim + premium, 55000.0 };
-                combined = CommonFunctions.GetMinimum(numArray6);
+                mediclaim = CommonFunctions.GetMinimum(new double[] { mediclaim + seniorPremium, 30000.0 });
+                premium = CommonFunctions.GetMinimum(new double[] { premium, 25000.0 });
+                combined = CommonFunctions.GetMinimum(new double[] { mediclaim + premium, 55000.0 });
             }
             else
             {
-                double[] numArray7 = new double[] { mediclaim + seniorPremium, 25000.0 };
-                mediclaim = CommonFunctions.GetMinimum(numArray7);
-                double[] numArray8 = new double[] { premium, 25000.0 };
-                premium = CommonFunctions.GetMinimum(numArray8);
-                double[] numArray9 = new double[] { mediclaim + premium, 50000.0 };
-                combined = CommonFunctions.GetMinimum(numArray9);
+                mediclaim = CommonFunctions.GetMinimum(new double[] { mediclaim + seniorPremium, 25000.0 });
+                premium = CommonFunctions.GetMinimum(new double[] { premium, 25000.0 });
+                combined = CommonFunctions.GetMinimum(new double[] { mediclaim + premium, 50000.0 });
             }
             // The parent amount gets its own 30000 cap and is added outside the combined cap.
-            double[] numArray10 = new double[] { parentAmount, 30000.0 };
-            parentDeduction = CommonFunctions.GetMinimum(numArray10);
+            parentDeduction = CommonFunctions.GetMinimum(new double[] { parentAmount, 30000.0 });
             deduction = combined + parentDeduction;
             drResult[RST.NETSALARY_GRADIVITY] = deduction;
             drResult[RST.NETSALARY_GROSSTOTAL] = deduction;
@@ -713,18 +690,15 @@ namespace TDS1617.Model.DAO
             {
                 if (hasCondition)
                 {
-                    double[] numArray2 = new double[] { treatmentExpense - amountReceived, limits[0] };
-                    deduction = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(numArray2));
+                    deduction = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(new double[] { treatmentExpense - amountReceived, limits[0] }));
                 }
                 else if (isAged60)
                 {
-                    double[] numArray3 = new double[] { treatmentExpense - amountReceived, limits[2] };
-                    deduction = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(numArray3));
+                    deduction = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(new double[] { treatmentExpense - amountReceived, limits[2] }));
                 }
                 else
                 {
-                    double[] numArray4 = new double[] { treatmentExpense - amountReceived, limits[1] };
-                    deduction = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(numArray4));
+                    deduction = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(new double[] { treatmentExpense - amountReceived, limits[1] }));
                 }
             }
             drResult[RST.NETSALARY_GRADIVITY] = deduction;
