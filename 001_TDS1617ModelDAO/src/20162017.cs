@@ -27,12 +27,12 @@ namespace TDS1617.Model.DAO {
             defaultView.RowFilter = "ParameterSrNo= " + Conversion.C.Int(hsh["EmployerPraramaterSrNo"]);
             DataRow row = GetFirstRow(defaultView);
             defaultView.RowFilter = string.Empty;
-            double num3 = Conversion.C.Dbl(Lookup(dsSalaryData.Tables[1], "ParameterSrNo", Conversion.C.Str(hsh["Deduction80CCDempContri"])));
-            num3 += (row == null) ? 0.0 : Conversion.C.Dbl(row["Amount"]);
+            double contribution = Conversion.C.Dbl(Lookup(dsSalaryData.Tables[1], "ParameterSrNo", Conversion.C.Str(hsh["Deduction80CCDempContri"])));
+            contribution += (row == null) ? 0.0 : Conversion.C.Dbl(row["Amount"]);
             // Sums types E and D but leaves out ParameterType D, and CheckNegative keeps a net
             // negative total from turning into a negative cap.
-            double num = CommonFunctions.CheckNegative(Conversion.C.Dbl(dtMonthlyData.Compute("SUM(Amount)", "ParameterType <> 'D' and EarningOrDeductionType in('E','D')")));
-            employerContri = CommonFunctions.GetMinimum(new double[] { num3, num });
+            double earnings = CommonFunctions.CheckNegative(Conversion.C.Dbl(dtMonthlyData.Compute("SUM(Amount)", "ParameterType <> 'D' and EarningOrDeductionType in('E','D')")));
+            employerContri = CommonFunctions.GetMinimum(new double[] { contribution, earnings });
             drResult["MaximumAllowed"] = employerContri;
             drResult["AmountAllowed"] = employerContri;
             drResult["AmountLeastToDeduct"] = 0;
@@ -70,59 +70,59 @@ namespace TDS1617.Model.DAO {
             // over. Only the flat-rate branch below sets it again.
             IncreaseSurchargeEligibility(false);
             bool isfemale = IsFemale(dsEmpDetails);
-            double supersen80 = 0.0;
+            double exemptionLimit = 0.0;
             if (seniorCitizen) {
-                supersen80 = 300000.0;
+                exemptionLimit = 300000.0;
                 if (superSeniorCitizen) {
-                    supersen80 = 500000.0;
+                    exemptionLimit = 500000.0;
                 }
             }
             else {
                 if (isfemale) {
-                    supersen80 = 250000.0;
+                    exemptionLimit = 250000.0;
                 }
                 else {
-                    supersen80 = 250000.0;
+                    exemptionLimit = 250000.0;
                 }
             }
-            if ((grossGTI <= 500000.0) && (supersen80 < 500000.0)) {
-                supersen80 += 20000.0;
+            if ((grossGTI <= 500000.0) && (exemptionLimit < 500000.0)) {
+                exemptionLimit += 20000.0;
             }
-            double num3 = 0.0;
-            double num4 = 0.0;
-            double num5 = 0.0;
-            double surcharge = 0.0;
+            double tenPercentSlab = 0.0;
+            double twentyPercentSlab = 0.0;
+            double thirtyPercentSlab = 0.0;
+            double slabTax = 0.0;
             if (grossGTI > 1000000.0) {
                 // Above 1000000 the tax is the first slab part plus a fixed 100000 for the 500000
                 // to 1000000 band plus 30% of the rest. Example: 1200000 with exemption 250000
                 // gives 25000+100000+60000 = 185000.
-                num3 = CommonFunctions.CheckNegative((double) (((500000.0 - supersen80) * 10.0) / 100.0));
-                num4 = 100000.0;
-                num5 = CommonFunctions.CheckNegative((double) (((grossGTI - 1000000.0) * 30.0) / 100.0));
+                tenPercentSlab = CommonFunctions.CheckNegative((double) (((500000.0 - exemptionLimit) * 10.0) / 100.0));
+                twentyPercentSlab = 100000.0;
+                thirtyPercentSlab = CommonFunctions.CheckNegative((double) (((grossGTI - 1000000.0) * 30.0) / 100.0));
             }
             else if (grossGTI > 500000.0) {
-                num3 = CommonFunctions.CheckNegative((double) (((500000.0 - supersen80) * 10.0) / 100.0));
-                num4 = CommonFunctions.CheckNegative((double) (((grossGTI - 500000.0) * 20.0) / 100.0));
+                tenPercentSlab = CommonFunctions.CheckNegative((double) (((500000.0 - exemptionLimit) * 10.0) / 100.0));
+                twentyPercentSlab = CommonFunctions.CheckNegative((double) (((grossGTI - 500000.0) * 20.0) / 100.0));
             }
             else {
                 // CheckNegative makes income below the exemption give zero tax rather than a
                 // negative amount.
-                num3 = CommonFunctions.CheckNegative((double) (((grossGTI - supersen80) * 10.0) / 100.0));
+                tenPercentSlab = CommonFunctions.CheckNegative((double) (((grossGTI - exemptionLimit) * 10.0) / 100.0));
             }
-            surcharge = (num3 + num4) + num5;
-            bool check = Conversion.C.Bool(LookupVariable(ds.Tables[4], "SrNoUNVariablesStore"));
+            slabTax = (tenPercentSlab + twentyPercentSlab) + thirtyPercentSlab;
+            bool flatRateSwitch = Conversion.C.Bool(LookupVariable(ds.Tables[4], "SrNoUNVariablesStore"));
             // When the stored switch is on and the PAN fails the format check, tax becomes a flat
             // 20% of income if that is more than slab tax plus 3% cess. The 20% is only used when
             // slab tax is above zero, and in that case the flag is raised.
-            if (check && (!checkpan(dsEmpDetails.Rows[0]["PanNo"].ToString()))) {
-                double num7 = surcharge + Math.Round((double) (((surcharge * 3.0) / 100.0) + 0.0), 0, MidpointRounding.AwayFromZero);
-                double num8 = grossGTI * 20.0 / 100.0;
-                if ((num8 > num7) && (surcharge > 0.0)) {
+            if (flatRateSwitch && (!checkpan(dsEmpDetails.Rows[0]["PanNo"].ToString()))) {
+                double slabTaxWithCess = slabTax + Math.Round((double) (((slabTax * 3.0) / 100.0) + 0.0), 0, MidpointRounding.AwayFromZero);
+                double flatTax = grossGTI * 20.0 / 100.0;
+                if ((flatTax > slabTaxWithCess) && (slabTax > 0.0)) {
                     IncreaseSurchargeEligibility(true);
-                    return num8;
+                    return flatTax;
                 }
             }
-            return surcharge;
+            return slabTax;
         }
 
         /// <summary>
@@ -131,39 +131,39 @@ namespace TDS1617.Model.DAO {
         /// the threshold and never negative.
         /// </summary>
         private static double checkTaxRelief(DataTable dsEmpDetails, double grossGTI, double finalLiability) {
-            double num = 0.0;
+            double surcharge = 0.0;
             if (grossGTI <= 10000000.0) {
                 return 0.0;
             }
-            // Each age check feeds the variable whose name is the other check, so the 2800000 base
-            // goes with ChkSuperSeniorCitizen and the 2820000 base with ChkSeniorCitizen.
-            bool seniorCitizen = ChkSuperSeniorCitizen(Conversion.C.Date(dsEmpDetails.Rows[0]["DaB"]));
-            bool superSeniorCitizen = ChkSeniorCitizen(Conversion.C.Date(dsEmpDetails.Rows[0]["DaB"]));
+            // The 2800000 base goes with ChkSuperSeniorCitizen and the 2820000 base with
+            // ChkSeniorCitizen.
+            bool superSeniorCitizen = ChkSuperSeniorCitizen(Conversion.C.Date(dsEmpDetails.Rows[0]["DaB"]));
+            bool seniorCitizen = ChkSeniorCitizen(Conversion.C.Date(dsEmpDetails.Rows[0]["DaB"]));
             bool isfemale = IsFemale(dsEmpDetails);
-            double num4 = 0.0;
-            double num5 = 0.0;
-            num = Math.Round((double) (((finalLiability * 12.0) / 100.0) + 0.0));
-            num5 = finalLiability + num;
-            if (seniorCitizen) {
-                num4 = 2800000.0;
+            double reliefBase = 0.0;
+            double liabilityWithSurcharge = 0.0;
+            surcharge = Math.Round((double) (((finalLiability * 12.0) / 100.0) + 0.0));
+            liabilityWithSurcharge = finalLiability + surcharge;
+            if (superSeniorCitizen) {
+                reliefBase = 2800000.0;
             }
             else {
-                if (superSeniorCitizen) {
-                    num4 = 2820000.0;
+                if (seniorCitizen) {
+                    reliefBase = 2820000.0;
                 }
                 else {
                     if (isfemale) {
-                        num4 = 2825000.0;
+                        reliefBase = 2825000.0;
                     }
                     else {
-                        num4 = 2825000.0;
+                        reliefBase = 2825000.0;
                     }
                 }
             }
             // Example: income 10100000, liability 2900000, non-senior. Surcharged tax is 3248000
             // and the cap is 2825000+100000 = 2925000, so relief = 2925000-2900000 = 25000.
-            double num2 = num4 + (grossGTI - 10000000.0);
-            return CommonFunctions.CheckNegative((double) (CommonFunctions.GetMinimum(new double[] { num5, num2 }) - finalLiability));
+            double reliefCap = reliefBase + (grossGTI - 10000000.0);
+            return CommonFunctions.CheckNegative((double) (CommonFunctions.GetMinimum(new double[] { liabilityWithSurcharge, reliefCap }) - finalLiability));
         }
 
         private static double CalculateEducationCess(DataTable dsEmpDetails, double grossGTI, double lTax, double Surcharge) {
