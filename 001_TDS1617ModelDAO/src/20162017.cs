@@ -19,8 +19,7 @@ namespace TDS1617.Model.DAO {
         /// </summary>
         public static void Deduction80CCDEmployer(DataSet dsSalaryData, DataRow drResult, HybridDictionary hsh, DataTable dtMonthlyData, double deduction80C, double GTI) {
             double employerContri;
-            DataTable monthlyData = dtMonthlyData;
-            DataView defaultView = monthlyData.DefaultView;
+            DataView defaultView = dtMonthlyData.DefaultView;
             // The default view is shared with every other user of the table, so the filter is
             // cleared straight after the row is read or later Compute and view reads would see
             // only this parameter.
@@ -48,8 +47,7 @@ namespace TDS1617.Model.DAO {
         public static void Deduction80GGC(DataSet dsSalaryData, DataRow drResult, HybridDictionary hsh, DataTable dtMonthlyData, double deduction80C, double GTI) {
             double employerContri;
             employerContri = Conversion.C.Dbl(Lookup(dsSalaryData.Tables[1], "ParameterSrNo", Conversion.C.Str(hsh["Deduction80GGCSrNo"])));
-            double maximumAllowed = employerContri;
-            drResult["MaximumAllowed"] = maximumAllowed;
+            drResult["MaximumAllowed"] = employerContri;
             drResult["AmountAllowed"] = employerContri;
             drResult["AmountLeastToDeduct"] = 0;
             drResult["SummaryID"] = 0;
@@ -96,18 +94,18 @@ namespace TDS1617.Model.DAO {
                 // Above 1000000 the tax is the first slab part plus a fixed 100000 for the 500000
                 // to 1000000 band plus 30% of the rest. Example: 1200000 with exemption 250000
                 // gives 25000+100000+60000 = 185000.
-                tenPercentSlab = CommonFunctions.CheckNegative((double) (((500000.0 - exemptionLimit) * 10.0) / 100.0));
+                tenPercentSlab = CommonFunctions.CheckNegative(((500000.0 - exemptionLimit) * 10.0) / 100.0);
                 twentyPercentSlab = 100000.0;
-                thirtyPercentSlab = CommonFunctions.CheckNegative((double) (((grossGTI - 1000000.0) * 30.0) / 100.0));
+                thirtyPercentSlab = CommonFunctions.CheckNegative(((grossGTI - 1000000.0) * 30.0) / 100.0);
             }
             else if (grossGTI > 500000.0) {
-                tenPercentSlab = CommonFunctions.CheckNegative((double) (((500000.0 - exemptionLimit) * 10.0) / 100.0));
-                twentyPercentSlab = CommonFunctions.CheckNegative((double) (((grossGTI - 500000.0) * 20.0) / 100.0));
+                tenPercentSlab = CommonFunctions.CheckNegative(((500000.0 - exemptionLimit) * 10.0) / 100.0);
+                twentyPercentSlab = CommonFunctions.CheckNegative(((grossGTI - 500000.0) * 20.0) / 100.0);
             }
             else {
                 // CheckNegative makes income below the exemption give zero tax rather than a
                 // negative amount.
-                tenPercentSlab = CommonFunctions.CheckNegative((double) (((grossGTI - exemptionLimit) * 10.0) / 100.0));
+                tenPercentSlab = CommonFunctions.CheckNegative(((grossGTI - exemptionLimit) * 10.0) / 100.0);
             }
             slabTax = (tenPercentSlab + twentyPercentSlab) + thirtyPercentSlab;
             bool flatRateSwitch = Conversion.C.Bool(LookupVariable(ds.Tables[4], "SrNoUNVariablesStore"));
@@ -115,7 +113,7 @@ namespace TDS1617.Model.DAO {
             // 20% of income if that is more than slab tax plus 3% cess. The 20% is only used when
             // slab tax is above zero, and in that case the flag is raised.
             if (flatRateSwitch && (!checkpan(dsEmpDetails.Rows[0]["PanNo"].ToString()))) {
-                double slabTaxWithCess = slabTax + Math.Round((double) (((slabTax * 3.0) / 100.0) + 0.0), 0, MidpointRounding.AwayFromZero);
+                double slabTaxWithCess = slabTax + Math.Round(((slabTax * 3.0) / 100.0) + 0.0, 0, MidpointRounding.AwayFromZero);
                 double flatTax = grossGTI * 20.0 / 100.0;
                 if ((flatTax > slabTaxWithCess) && (slabTax > 0.0)) {
                     IncreaseSurchargeEligibility(true);
@@ -142,7 +140,7 @@ namespace TDS1617.Model.DAO {
             bool isfemale = IsFemale(dsEmpDetails);
             double reliefBase = 0.0;
             double liabilityWithSurcharge = 0.0;
-            surcharge = Math.Round((double) (((finalLiability * 12.0) / 100.0) + 0.0));
+            surcharge = Math.Round(((finalLiability * 12.0) / 100.0) + 0.0);
             liabilityWithSurcharge = finalLiability + surcharge;
             if (superSeniorCitizen) {
                 reliefBase = 2800000.0;
@@ -163,7 +161,7 @@ namespace TDS1617.Model.DAO {
             // Example: income 10100000, liability 2900000, non-senior. Surcharged tax is 3248000
             // and the cap is 2825000+100000 = 2925000, so relief = 2925000-2900000 = 25000.
             double reliefCap = reliefBase + (grossGTI - 10000000.0);
-            return CommonFunctions.CheckNegative((double) (CommonFunctions.GetMinimum(new double[] { liabilityWithSurcharge, reliefCap }) - finalLiability));
+            return CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(new double[] { liabilityWithSurcharge, reliefCap }) - finalLiability);
         }
 
         private static double CalculateEducationCess(DataTable dsEmpDetails, double grossGTI, double lTax, double Surcharge) {
@@ -172,7 +170,7 @@ namespace TDS1617.Model.DAO {
             }
             // Cess is 3% of tax plus surcharge, rounded half away from zero to whole rupees.
             // Example: 13000+0 gives 390.
-            return Math.Round((double) ((((lTax + Surcharge) * 3.0) / 100.0) + 0.0), 0, MidpointRounding.AwayFromZero);
+            return Math.Round((((lTax + Surcharge) * 3.0) / 100.0) + 0.0, 0, MidpointRounding.AwayFromZero);
         }
 
         private static double LookupDeductionAmount(DataSet dsSalaryData, HybridDictionary hsh, DataTable dtMonthlyData) {
