@@ -391,11 +391,11 @@ namespace  TDS1617.Model.DAO
             
             // Leap days are approximated as one per four calendar years, taken away before
             // dividing by 365. For example, 60 years gives 15 days removed.
-            int intTotalLeaps = (int)(dteEnd.Year - DOB.Year) / 4;
+            int intTotalLeaps = (dteEnd.Year - DOB.Year) / 4;
             // The Floor call does not change the value, because intTotalLeaps is already an
             // integer.
             intTotalLeaps = Conversion.C.Int(Math.Floor(Conversion.C.Dbl(intTotalLeaps)));
-            int retireyears = (int)(total - intTotalLeaps) / 365;
+            int retireyears = (total - intTotalLeaps) / 365;
             
             // Someone 60 or older on 31 March counts as a senior citizen.
             if (retireyears >= 60)
@@ -415,9 +415,9 @@ namespace  TDS1617.Model.DAO
             
             int total = dteEnd.Subtract(DOB).Days + 1;
             
-            int intTotalLeaps = (int)(dteEnd.Year - DOB.Year) / 4;
+            int intTotalLeaps = (dteEnd.Year - DOB.Year) / 4;
             intTotalLeaps = Conversion.C.Int(Math.Floor(Conversion.C.Dbl(intTotalLeaps)));
-            int retireyears = (int)(total - intTotalLeaps) / 365;
+            int retireyears = (total - intTotalLeaps) / 365;
             // The same age calculation as ChkSeniorCitizen, with a threshold of 80.
             if (retireyears >= 80)
             { return true; }
@@ -662,8 +662,7 @@ namespace  TDS1617.Model.DAO
                     // trailing comma trim below removes only commas at the very end.
                     sql += "SELECT '" + Conversion.C.Str(dtSettings.Rows[i]["TDST_SUBSYSTEM"]) + "' AS TDST_DETAILS,'" + dtSettings.Rows[i]["TDST_ITEM_ID"] + "'";
                 }
-               string zi = sql; char[] zc = { ',' };
-               sql = zi.TrimEnd(zc);
+                sql = sql.TrimEnd(',');
             }
             // The table and the SQL are cached even when the query returned null, so an empty
             // settings table stays cached for the session.
