@@ -21,25 +21,25 @@ namespace TDS1617.Model.DAO
         // One employee's totals; Process zeroes them before each employee. Per thread, as each
         // request computes its own employees.
         [ThreadStatic]
-        private static double GrossIncome, GrossIncomeOnSalary, OtherIncome1, OtherIncome2, OtherIncome3, TotalIncome, TotalIncomeOnSalary,
+        private static double GrossIncome, GrossIncomeOnSalary, PreviousEmployerIncome, OtherSourcesIncome, HousePropertyIncome, TotalIncome, TotalIncomeOnSalary,
             TotalDeductions, TaxableIncome, TaxableIncomeOnSalary, IncomeTax, IncomeTaxOnSalary, Surcharge, SurchargeOnSalary,
             EducationCess, EducationCessOnSalary, TotalTax, TotalTaxOnSalary, OtherPetrolAmountPaid, OtherMotorAmountPaid,
-            OtherIncomeAmountPaid, ExtraAmount1, ExtraAmount2;
+            OtherIncomeAmountPaid, TotalAllowance, TotalExemptAllowance;
 
         // The sheet's income under the head salaries (before and after the allowance totals) is
         // Process's gross income; the allowance totals of its head loop are the two extra amounts.
         private static void SetTaxableIncome(double value) { GrossIncome = value; }
         private static double GetTaxableIncome() { return GrossIncome; }
         private static void SetTaxableIncomeAfterAllowance(double value) { GrossIncomeOnSalary = value; }
-        private static double GetTotalAllowance() { return ExtraAmount1; }
-        private static void SetTotalAllowance(double value) { ExtraAmount1 = value; }
-        private static double GetTotalExemptAllowance() { return ExtraAmount2; }
-        private static void SetTotalExemptAllowance(double value) { ExtraAmount2 = value; }
+        private static double GetTotalAllowance() { return TotalAllowance; }
+        private static void SetTotalAllowance(double value) { TotalAllowance = value; }
+        private static double GetTotalExemptAllowance() { return TotalExemptAllowance; }
+        private static void SetTotalExemptAllowance(double value) { TotalExemptAllowance = value; }
         // The three other incomes of .IncomeAndDeductionRows, the 80C block's running deductions
         // and the gross total income (Process's total income) that the 80C rules test.
-        private static void SetIncomeFromPreviousEmployer(double value) { OtherIncome1 = value; }
-        private static void SetIncomeFromOtherSources(double value) { OtherIncome2 = value; }
-        private static void SetIncomeFromHouseProperty(double value) { OtherIncome3 = value; }
+        private static void SetIncomeFromPreviousEmployer(double value) { PreviousEmployerIncome = value; }
+        private static void SetIncomeFromOtherSources(double value) { OtherSourcesIncome = value; }
+        private static void SetIncomeFromHouseProperty(double value) { HousePropertyIncome = value; }
         private static double GetTotalIncomeOnDeductions() { return TotalDeductions; }
         private static void SetTotalIncomeOnDeductions(double value) { TotalDeductions = value; }
         private static double GetGrossTotalIncome() { return TotalIncome; }

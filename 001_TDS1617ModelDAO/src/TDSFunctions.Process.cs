@@ -101,9 +101,9 @@ namespace TDS1617.Model.DAO
                 // figures leak into the next.
                 GrossIncome = 0;
                 GrossIncomeOnSalary = 0;
-                OtherIncome1 = 0;
-                OtherIncome2 = 0;
-                OtherIncome3 = 0;
+                PreviousEmployerIncome = 0;
+                OtherSourcesIncome = 0;
+                HousePropertyIncome = 0;
                 TotalIncome = 0;
                 TotalIncomeOnSalary = 0;
                 TotalDeductions = 0;
@@ -120,8 +120,8 @@ namespace TDS1617.Model.DAO
                 OtherPetrolAmountPaid = 0;
                 OtherMotorAmountPaid = 0;
                 OtherIncomeAmountPaid = 0;
-                ExtraAmount1 = 0;
-                ExtraAmount2 = 0;
+                TotalAllowance = 0;
+                TotalExemptAllowance = 0;
 
                 int EmployeeID = Conversion.C.Int(strEmployeeIDsArray[i]);
 
@@ -323,11 +323,11 @@ namespace TDS1617.Model.DAO
                             dtRowChallan = dtReportData.NewRow();
                             dtRowChallan["Heading"] = "F. Tax and Cess Paid / Deducted";
                             dtRowChallan["CTO"] = "TDS on";
-                            // Within this method GrossIncome and OtherIncome1 to 3 are only ever
+                            // Within this method GrossIncome and the three other incomes are only ever
                             // zeroed, so their values here come from the helper calls above. This
                             // line must stay after those calls.
-                            TotalIncome = TDS1617.Mst.CommonFunctions.CheckNegative(GrossIncome + OtherIncome1 + OtherIncome2 + OtherIncome3);
-                            TotalIncomeOnSalary = TDS1617.Mst.CommonFunctions.CheckNegative(GrossIncomeOnSalary + OtherIncome1 + OtherIncome2 + OtherIncome3);
+                            TotalIncome = TDS1617.Mst.CommonFunctions.CheckNegative(GrossIncome + PreviousEmployerIncome + OtherSourcesIncome + HousePropertyIncome);
+                            TotalIncomeOnSalary = TDS1617.Mst.CommonFunctions.CheckNegative(GrossIncomeOnSalary + PreviousEmployerIncome + OtherSourcesIncome + HousePropertyIncome);
                             dtRowChallan["TotalAmount"] = TotalIncome;
                             dtRowChallan["EmployeeID"] = EmployeeID;
                             dtRowChallan["FromDate"] = Conversion.C.Int(Hash["FromDate"]);
