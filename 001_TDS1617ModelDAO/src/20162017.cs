@@ -471,28 +471,28 @@ namespace TDS1617.Model.DAO {
             ds.Relations.Add(dataRelation);
 
             //ITPan
-            DataColumn dataColumn = ds.Tables["TDSData_Manipulategrid"].ParentRelations["TDS_Employee_Manipulategrid"].ParentTable.Columns["ITPanNo"];
-            ds.Tables["TDSData_Manipulategrid"].Columns.Add(dataColumn.ColumnName, dataColumn.DataType, "Parent.ITPanNo");
+            DataColumn itPanColumn = ds.Tables["TDSData_Manipulategrid"].ParentRelations["TDS_Employee_Manipulategrid"].ParentTable.Columns["ITPanNo"];
+            ds.Tables["TDSData_Manipulategrid"].Columns.Add(itPanColumn.ColumnName, itPanColumn.DataType, "Parent.ITPanNo");
 
             //Sex
-            DataColumn column2 = ds.Tables["TDSData_Manipulategrid"].ParentRelations["TDS_Employee_Manipulategrid"].ParentTable.Columns["GenderFemaleOrMale"];
-            ds.Tables["TDSData_Manipulategrid"].Columns.Add(column2.ColumnName, column2.DataType, "Parent.GenderFemaleOrMale");
+            DataColumn genderColumn = ds.Tables["TDSData_Manipulategrid"].ParentRelations["TDS_Employee_Manipulategrid"].ParentTable.Columns["GenderFemaleOrMale"];
+            ds.Tables["TDSData_Manipulategrid"].Columns.Add(genderColumn.ColumnName, genderColumn.DataType, "Parent.GenderFemaleOrMale");
 
             //SeniorCitizen
-            DataColumn column3 = ds.Tables["TDSData_Manipulategrid"].ParentRelations["TDS_Employee_Manipulategrid"].ParentTable.Columns["SwitchSeniorCitizen"];
-            ds.Tables["TDSData_Manipulategrid"].Columns.Add(column3.ColumnName, column3.DataType, "Parent.SwitchSeniorCitizen");
+            DataColumn seniorCitizenColumn = ds.Tables["TDSData_Manipulategrid"].ParentRelations["TDS_Employee_Manipulategrid"].ParentTable.Columns["SwitchSeniorCitizen"];
+            ds.Tables["TDSData_Manipulategrid"].Columns.Add(seniorCitizenColumn.ColumnName, seniorCitizenColumn.DataType, "Parent.SwitchSeniorCitizen");
 
             //PanNo
-            DataColumn column4 = ds.Tables["TDSData_Manipulategrid"].ParentRelations["TDS_Employee_Manipulategrid"].ParentTable.Columns["PanNo"];
-            ds.Tables["TDSData_Manipulategrid"].Columns.Add(column4.ColumnName, column4.DataType, "Parent.PanNo");
+            DataColumn panColumn = ds.Tables["TDSData_Manipulategrid"].ParentRelations["TDS_Employee_Manipulategrid"].ParentTable.Columns["PanNo"];
+            ds.Tables["TDSData_Manipulategrid"].Columns.Add(panColumn.ColumnName, panColumn.DataType, "Parent.PanNo");
 
             //DaB
-            DataColumn column5 = ds.Tables["TDSData_Manipulategrid"].ParentRelations["TDS_Employee_Manipulategrid"].ParentTable.Columns["DaB"];
-            ds.Tables["TDSData_Manipulategrid"].Columns.Add(column5.ColumnName, column5.DataType, "Parent.DaB");
+            DataColumn dobColumn = ds.Tables["TDSData_Manipulategrid"].ParentRelations["TDS_Employee_Manipulategrid"].ParentTable.Columns["DaB"];
+            ds.Tables["TDSData_Manipulategrid"].Columns.Add(dobColumn.ColumnName, dobColumn.DataType, "Parent.DaB");
 
             //EmployeeREFID
-            DataColumn column6 = ds.Tables["TDSData_Manipulategrid"].ParentRelations["TDS_Employee_Manipulategrid"].ParentTable.Columns["EmployeeREFID"];
-            ds.Tables["TDSData_Manipulategrid"].Columns.Add(column6.ColumnName, column6.DataType, "Parent.EmployeeREFID");
+            DataColumn employeeRefIdColumn = ds.Tables["TDSData_Manipulategrid"].ParentRelations["TDS_Employee_Manipulategrid"].ParentTable.Columns["EmployeeREFID"];
+            ds.Tables["TDSData_Manipulategrid"].Columns.Add(employeeRefIdColumn.ColumnName, employeeRefIdColumn.DataType, "Parent.EmployeeREFID");
 
             // ToTable copies the computed values as plain columns, so dt stays valid when the
             // relation goes away.
@@ -521,8 +521,8 @@ namespace TDS1617.Model.DAO {
                 }
 
                 //For Searching...
-                DataView dt3DefaultView = dt1.DefaultView;
-                dt3DefaultView.Sort = "EmployeeSrNo";
+                DataView dt1DefaultView = dt1.DefaultView;
+                dt1DefaultView.Sort = "EmployeeSrNo";
 
                 DataView dtEmpDefaultView = dtTdsInformation.DefaultView;
                 dtEmpDefaultView.Sort = "EmployeeSrNo";
@@ -531,7 +531,7 @@ namespace TDS1617.Model.DAO {
                     int varEmpIndex = Conversion.C.Int(dt.Rows[iCount]["EmployeeSrNo"]);
                     bool isValidPan = TDSFunctions.checkpan(dt.Rows[iCount]["PanNo"].ToString());
 
-                    DataRowView[] drFilteredEmployeeDetails = dt3DefaultView.FindRows(varEmpIndex);
+                    DataRowView[] drFilteredEmployeeDetails = dt1DefaultView.FindRows(varEmpIndex);
 
                     //Genearte Columns for Salary Parameters for the Individual Employees
                     DataTable dtFilteredEmployeeDetails = new DataTable();
