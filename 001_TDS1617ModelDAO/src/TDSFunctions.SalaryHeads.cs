@@ -565,19 +565,19 @@ namespace TDS1617.Model.DAO
             HybridDictionary hsh,
             DataRow drMonthlyData)
         {
-            var tableName = Conversion.C.Str(GetValue(dsSalaryData.Tables[StringConstants.INCOME_DETAILS],
+            var hraType = Conversion.C.Str(GetValue(dsSalaryData.Tables[StringConstants.INCOME_DETAILS],
                 StringConstants.HRA)).ToUpper();
-            var actColumn = string.Empty;
+            var cityType = string.Empty;
             var basic = 0.0;
             string colHeading = string.Empty;
-            DataRow drOctToDec = null;
-            DataRow drJanToMarch = null;
-            DataRow drCurrentMonth = null;
+            DataRow drHead2 = null;
+            DataRow drHead35 = null;
+            DataRow drHead10 = null;
             var sum = 0.0;
 
-            drOctToDec = null;
-            drJanToMarch = null;
-            drCurrentMonth = null;
+            drHead2 = null;
+            drHead35 = null;
+            drHead10 = null;
 
             // Scans backwards from the newest row and stops at the first row of a different
             // employee, so only the current employee's rows that were appended last are seen. This
@@ -596,28 +596,28 @@ namespace TDS1617.Model.DAO
                 // wins the reference, yet every match is still added to sum.
                 if (Conversion.C.Str(drMonthlyData.Table.Rows[i][StringConstants.CODE]) == StringConstants.HEAD2)
                 {
-                    drOctToDec = drMonthlyData.Table.Rows[i];
-                    sum = sum + Conversion.C.Dbl(drOctToDec[StringConstants.TOTAL]);
+                    drHead2 = drMonthlyData.Table.Rows[i];
+                    sum = sum + Conversion.C.Dbl(drHead2[StringConstants.TOTAL]);
                 }
 
                 if (Conversion.C.Str(drMonthlyData.Table.Rows[i][StringConstants.CODE]) == StringConstants.HEAD35)
                 {
-                    drJanToMarch = drMonthlyData.Table.Rows[i];
-                    sum = sum + Conversion.C.Dbl(drJanToMarch[StringConstants.TOTAL]);
+                    drHead35 = drMonthlyData.Table.Rows[i];
+                    sum = sum + Conversion.C.Dbl(drHead35[StringConstants.TOTAL]);
                 }
 
                 if (Conversion.C.Str(drMonthlyData.Table.Rows[i][StringConstants.CODE]) == StringConstants.HEAD10)
                 {
-                    drCurrentMonth = drMonthlyData.Table.Rows[i];
-                    sum = sum + Conversion.C.Dbl(drCurrentMonth[StringConstants.TOTAL]);
+                    drHead10 = drMonthlyData.Table.Rows[i];
+                    sum = sum + Conversion.C.Dbl(drHead10[StringConstants.TOTAL]);
                 }
             }
             var totalHRA = 0.0;
             var hraExcemption = 0.0;
             var noHRAExcemption = 0.0;
-            var year = 0;
+            var calendarMonth = 0;
             var hraMonth = 0;
-            var monthlyData = new string[12];
+            var monthlyCities = new string[12];
             var hraList = new double[12];
             var hraAmount = 0.0;
             var totalHraExemption = 0.0;
@@ -628,9 +628,9 @@ namespace TDS1617.Model.DAO
             // With no HRA type, or the HBA type, the exemption is worked once on yearly totals
             // instead of month by month. The METRO city, or a blank one, takes 50%, and others
             // take 40%.
-            if (tableName == StringConstants.HBA || string.IsNullOrEmpty(tableName))
+            if (hraType == StringConstants.HBA || string.IsNullOrEmpty(hraType))
             {
-                actColumn = Conversion.C.Str(GetValue(dsSalaryData.Tables[StringConstants.INCOME_DETAILS],
+                cityType = Conversion.C.Str(GetValue(dsSalaryData.Tables[StringConstants.INCOME_DETAILS],
                     StringConstants.DESCRIPTION)).ToUpper();
                 totalHRA = Conversion.C.Dbl(GetGross12Months(dsSalaryData.Tables[StringConstants.ALLOWANCE_DETAILS],
                     StringConstants.R_HRA, Conversion.C.Str(hsh[StringConstants.FINANCE_YEAR])));
@@ -638,7 +638,7 @@ namespace TDS1617.Model.DAO
                 // and base 600000 give 60000, and a negative result is clamped to 0.
                 hraExcemption = CommonFunctions.CheckNegative(totalHRA - ((sum * 10) / 100));
 
-                if (actColumn == StringConstants.METRO || actColumn == string.Empty)
+                if (cityType == StringConstants.METRO || cityType == string.Empty)
                 {
                     noHRAExcemption = (sum * 50) / 100;
                 }
@@ -653,52 +653,52 @@ namespace TDS1617.Model.DAO
                 return;
             }
 
-            // Fills monthlyData with the city per month (index 0 = April) and hraList with HRA per
-            // month in the same order. Both must be filled before the monthly loop reads them.
+            // Fills monthlyCities with the city per month (index 0 = April) and hraList with HRA
+            // per month in the same order. Both must be filled before the monthly loop reads them.
             GetMonthlydata(dsSalaryData.Tables[StringConstants.ADDRESS_DETAILS],
-                StringConstants.HRA_METROCITY, monthlyData);
+                StringConstants.HRA_METROCITY, monthlyCities);
 
             GetMonthlyHraAmount(dsSalaryData.Tables[StringConstants.HRA_MONTHLY_DETAILS],
                 StringConstants.R_HRA, Conversion.C.Str(hsh[StringConstants.FINANCE_YEAR]), hraList);
 
             // Walks the financial year April to March: i runs 4..15 and wraps to month 1..3 above
-            // 12. hraMonth re-bases it so April is 0 and March is 11, e.g. i=13 gives year=1
-            // (January) and hraMonth=9, which indexes monthlyData and hraList.
+            // 12. hraMonth re-bases it so April is 0 and March is 11, e.g. i=13 gives calendarMonth=1
+            // (January) and hraMonth=9, which indexes monthlyCities and hraList.
             for (var i = 4; i <= 15; i++)
             {
                 hraAmount = 0;
                 if (i > 12)
                 {
-                    year = i - 12;
+                    calendarMonth = i - 12;
                 }
                 else
                 {
-                    year = i;
+                    calendarMonth = i;
                 }
-                if (year >= 4)
+                if (calendarMonth >= 4)
                 {
-                    hraMonth = year - 4;
+                    hraMonth = calendarMonth - 4;
                 }
                 else
                 {
-                    hraMonth = year + 8;
+                    hraMonth = calendarMonth + 8;
                 }
 
                 // The year 2000 is only a carrier for formatting the month name; the result is the
                 // upper-case three-letter month used as the column name, e.g. month 7 gives "JUL".
                 colHeading =
-                    new DateTime(2000, year, 1).ToString(CommonLiterals.MMMM).Substring(0, 3).ToUpper();
-                if (drOctToDec != null)
+                    new DateTime(2000, calendarMonth, 1).ToString(CommonLiterals.MMMM).Substring(0, 3).ToUpper();
+                if (drHead2 != null)
                 {
-                    hraAmount = hraAmount + Conversion.C.Dbl(drOctToDec[colHeading]);
+                    hraAmount = hraAmount + Conversion.C.Dbl(drHead2[colHeading]);
                 }
-                if (drJanToMarch != null)
+                if (drHead35 != null)
                 {
-                    hraAmount = hraAmount + Conversion.C.Dbl(drJanToMarch[colHeading]);
+                    hraAmount = hraAmount + Conversion.C.Dbl(drHead35[colHeading]);
                 }
-                if (drCurrentMonth != null)
+                if (drHead10 != null)
                 {
-                    hraAmount = hraAmount + Conversion.C.Dbl(drCurrentMonth[colHeading]);
+                    hraAmount = hraAmount + Conversion.C.Dbl(drHead10[colHeading]);
                 }
 
                 // Per-month exemption is the least of three figures: HRA received minus 10% of
@@ -706,7 +706,7 @@ namespace TDS1617.Model.DAO
                 // this head's own amount for the month. For example, HRA 12000, summed heads 50000
                 // and a head of 15000 outside the listed city give min(7000, 25000, 15000) = 7000.
                 hraExcemption = CommonFunctions.CheckNegative(Conversion.C.Dbl(hraList[hraMonth]) - ((hraAmount * 10) / 100));
-                if (Conversion.C.Str(monthlyData[hraMonth]).ToUpper() == StringConstants.KOLKATA)
+                if (Conversion.C.Str(monthlyCities[hraMonth]).ToUpper() == StringConstants.KOLKATA)
                 {
                     noHRAExcemption = (hraAmount * 40) / 100;
                 }
