@@ -233,7 +233,7 @@ namespace TDS1617.Model.DAO
             // Either flag gives the higher monthly rate of 3200; otherwise the rate is 1600.
             bool blnLocatedInHighlyActive = Conversion.C.Bool(GetValue(dsSalaryData.Tables["STSupSalaryDeductionsDtl"], "LappIH"));
             bool blnLocatedInArmedForce = Conversion.C.Bool(GetValue(dsSalaryData.Tables["STSupSalaryDeductionsDtl"], "LarmedForceH"));
-            double dblSitu108Amount = Conversion.C.Dbl(drHeadList["SalaryAmount"]);
+            double dblSalaryAmount = Conversion.C.Dbl(drHeadList["SalaryAmount"]);
 
             if (blnLocatedInHighlyActive || blnLocatedInArmedForce)
             {
@@ -255,9 +255,9 @@ namespace TDS1617.Model.DAO
             // When the head carries its own SalaryAmount, the rate-based result is replaced. The
             // new value is the smaller of the twelve-month total received and SalaryAmount plus
             // the sick-leave amount.
-            if (dblSitu108Amount > 0)
+            if (dblSalaryAmount > 0)
             {
-                double dmSpeed70Y = 0;
+                double dblTwelveMonthTotal = 0;
                 string strMonth = string.Empty;
                 int intMonth = 0;
 
@@ -277,10 +277,10 @@ namespace TDS1617.Model.DAO
 
                     DateTime date = new DateTime(2000, intMonth, 1);
                     strMonth = date.ToString("MMM").Substring(0, 3).ToUpper();
-                    dmSpeed70Y += Conversion.C.Dbl(drMonthlyData[strMonth]);
+                    dblTwelveMonthTotal += Conversion.C.Dbl(drMonthlyData[strMonth]);
                 }
 
-                drResult["AmtExempted"] = CommonFunctions.GetMinimum(new double[] { dmSpeed70Y, (dblSitu108Amount + dblExemptedAmount)});
+                drResult["AmtExempted"] = CommonFunctions.GetMinimum(new double[] { dblTwelveMonthTotal, (dblSalaryAmount + dblExemptedAmount)});
 
                 #endregion                
             }

@@ -115,16 +115,16 @@ namespace TDS1617.Model.DAO
             // The shared view's filter is cleared at once, so that later lookups on dtMonthlyData
             // start from the full table.
             dv.RowFilter = string.Empty;
-            double numOtherDed_Business = Conversion.C.Dbl(GetPayItemAmount(dsSalaryData.Tables[SalDB.Sal_Deduction80C], SalDB.Ded80CCD1BInvestment, Conversion.C.Str(hsh[Constants.EmpID]))) + (dr != null ? Conversion.C.Dbl(dr[Fields.Deduction80CAmt]) : 0);
+            double ded80CCD1B = Conversion.C.Dbl(GetPayItemAmount(dsSalaryData.Tables[SalDB.Sal_Deduction80C], SalDB.Ded80CCD1BInvestment, Conversion.C.Str(hsh[Constants.EmpID]))) + (dr != null ? Conversion.C.Dbl(dr[Fields.Deduction80CAmt]) : 0);
             // Example: a declared 40000 plus a monthly 15000 gives 55000, which is capped to
             // 50000.
-            numOtherDed_Business = CommonFunctions.GetMinimum(new double[] { numOtherDed_Business, 50000 });
+            ded80CCD1B = CommonFunctions.GetMinimum(new double[] { ded80CCD1B, 50000 });
 
-            drResult[Fields.Deduction80CAmt] = numOtherDed_Business;
-            drResult[Fields.Total80CDed] = numOtherDed_Business;
+            drResult[Fields.Deduction80CAmt] = ded80CCD1B;
+            drResult[Fields.Total80CDed] = ded80CCD1B;
             drResult[Fields.Deduction80CRemarks] = 0;
             drResult[Fields.DeductionMaxAmt] = 0;
-            drResult[Fields.Deduction80CAdjAmt] = numOtherDed_Business;
+            drResult[Fields.Deduction80CAdjAmt] = ded80CCD1B;
             drResult[Fields.DeductionMaxAmt] = 0;
         }
 
@@ -564,25 +564,25 @@ namespace TDS1617.Model.DAO
 
             dr = GetSingleRow(dv);
             dv.RowFilter = string.Empty;
-            double numOtherDed_b = Conversion.C.Dbl(GetPayItemAmount(dsSalaryData.Tables[SalDB.Sal_Deduction80C], SalDB.Ded80CCDAmt, Conversion.C.Str(hsh[Constants.EmpID]))) + (dr != null ? Conversion.C.Dbl(dr[Fields.Deduction80CAmt]) : 0);
+            double ded80CCD = Conversion.C.Dbl(GetPayItemAmount(dsSalaryData.Tables[SalDB.Sal_Deduction80C], SalDB.Ded80CCDAmt, Conversion.C.Str(hsh[Constants.EmpID]))) + (dr != null ? Conversion.C.Dbl(dr[Fields.Deduction80CAmt]) : 0);
             // compSalary sums MonthSalary over rows whose parameter starts with SALARY.
             // CheckNegative is applied to that sum before it is used as a cap.
             double compSalary = CommonFunctions.CheckNegative(Conversion.C.Dbl(dtMonthlyData.Compute(SalDB.MonthSalary, SalDB.Parameter + " like 'SALARY%'")));
 
             // The salary cap is applied before the ceiling, so the result is the smallest of the
             // three values.
-            numOtherDed_b = CommonFunctions.GetMinimum(new double[] { numOtherDed_b, compSalary });
+            ded80CCD = CommonFunctions.GetMinimum(new double[] { ded80CCD, compSalary });
 
             // Example: a declared 20000 plus a monthly 5000 gives 25000. With salary 18000 this
             // becomes 18000. With deduction80C 100000 and deduction80CCC 40000, the room left is
             // 10000, so the result is 10000.
-            numOtherDed_b = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(new double[] { numOtherDed_b, 150000 - deduction80C - deduction80CCC }));
+            ded80CCD = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(new double[] { ded80CCD, 150000 - deduction80C - deduction80CCC }));
 
-            drResult[Fields.Deduction80CAmt] = numOtherDed_b;
-            drResult[Fields.Total80CDed] = numOtherDed_b;
+            drResult[Fields.Deduction80CAmt] = ded80CCD;
+            drResult[Fields.Total80CDed] = ded80CCD;
             drResult[Fields.Deduction80CRemarks] = 0;
             drResult[Fields.DeductionMaxAmt] = 0;
-            drResult[Fields.Deduction80CAdjAmt] = numOtherDed_b;
+            drResult[Fields.Deduction80CAdjAmt] = ded80CCD;
             drResult[Fields.DeductionMaxAmt] = 0;
 
 
@@ -613,13 +613,13 @@ namespace TDS1617.Model.DAO
 
                 // Example: a declared 60000 halves to 30000, which is capped to 25000. A declared
                 // 40000 gives 20000.
-                double numOtherDed_c = num80CCG_amt / 2;
-                numOtherDed_c = CommonFunctions.GetMinimum(new double[] { numOtherDed_c, 25000 });
-                drResult[Fields.Deduction80CAmt] = numOtherDed_c;
-                drResult[Fields.Total80CDed] = numOtherDed_c;
+                double ded80CCG = num80CCG_amt / 2;
+                ded80CCG = CommonFunctions.GetMinimum(new double[] { ded80CCG, 25000 });
+                drResult[Fields.Deduction80CAmt] = ded80CCG;
+                drResult[Fields.Total80CDed] = ded80CCG;
                 drResult[Fields.Deduction80CRemarks] = 0;
                 drResult[Fields.DeductionMaxAmt] = 0;
-                drResult[Fields.Deduction80CAdjAmt] = numOtherDed_c;
+                drResult[Fields.Deduction80CAdjAmt] = ded80CCG;
                 drResult[Fields.DeductionMaxAmt] = 0;
             }
         }
@@ -637,12 +637,12 @@ namespace TDS1617.Model.DAO
         public static void Deduction80TTA(System.Data.DataSet dsSalaryData, System.Data.DataRow drResult, System.Collections.Specialized.HybridDictionary hsh, System.Data.DataTable dtMonthlyData, double deduction80C, double GTI)
         {
             double num80tta_amt = Conversion.C.Dbl(GetPayItemAmount(dsSalaryData.Tables[SalDB.Sal_Deduction80C], SalDB.Ded80TTAAmt, Conversion.C.Str(hsh[Constants.EmpID])));
-            double numOtherDed_d = CommonFunctions.GetMinimum(new double[] { num80tta_amt, 10000 });
-            drResult[Fields.Deduction80CAmt] = numOtherDed_d;
-            drResult[Fields.Total80CDed] = numOtherDed_d;
+            double ded80TTA = CommonFunctions.GetMinimum(new double[] { num80tta_amt, 10000 });
+            drResult[Fields.Deduction80CAmt] = ded80TTA;
+            drResult[Fields.Total80CDed] = ded80TTA;
             drResult[Fields.Deduction80CRemarks] = 0;
             drResult[Fields.DeductionMaxAmt] = 0;
-            drResult[Fields.Deduction80CAdjAmt] = numOtherDed_d;
+            drResult[Fields.Deduction80CAdjAmt] = ded80TTA;
             drResult[Fields.DeductionMaxAmt] = 0;
         }
 
@@ -657,13 +657,13 @@ namespace TDS1617.Model.DAO
         /// </summary>
         public static void Deduction80EE(System.Data.DataSet dsSalaryData, System.Data.DataRow drResult, System.Collections.Specialized.HybridDictionary hsh, System.Data.DataTable dtMonthlyData, double deduction80C, double GTI)
         {
-            double numOtherDed_e = 0;
+            double ded80EE = 0;
 
-            drResult[Fields.Deduction80CAmt] = numOtherDed_e;
-            drResult[Fields.Total80CDed] = numOtherDed_e;
+            drResult[Fields.Deduction80CAmt] = ded80EE;
+            drResult[Fields.Total80CDed] = ded80EE;
             drResult[Fields.Deduction80CRemarks] = 0;
             drResult[Fields.DeductionMaxAmt] = 0;
-            drResult[Fields.Deduction80CAdjAmt] = numOtherDed_e;
+            drResult[Fields.Deduction80CAdjAmt] = ded80EE;
             drResult[Fields.DeductionMaxAmt] = 0;
         }
 
