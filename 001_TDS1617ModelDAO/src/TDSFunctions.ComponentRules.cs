@@ -212,7 +212,7 @@ namespace TDS1617.Model.DAO
                     }
                     else if (Conversion.C.Int(effectiveMonth) > Conversion.C.Int(AppManager.AccountingYear.Substring(5, 4) + "03"))
                     {
-                        startMonth = 0x10;
+                        startMonth = 16;
                     }
                     else
                     {
