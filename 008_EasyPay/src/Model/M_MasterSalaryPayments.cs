@@ -50,7 +50,7 @@ namespace EasyPay.Model
             {
                 Hash = (HybridDictionary)c;
 
-                IDao _daco = (IDao)ObjectFactory.CreateObject("IM_MasterSalaryPayments");
+                IDao dao = (IDao)ObjectFactory.CreateObject("IM_MasterSalaryPayments");
 
                 if (ValueConverter.Str(Hash[Cms_Function]) == "1")
                 {
@@ -62,7 +62,7 @@ namespace EasyPay.Model
 
                     // A duplicate stops the save before any write or audit, and reports an Alert
                     // rather than an Error.
-                    if (_daco.CheckRecordExist(Hash, out Message))
+                    if (dao.CheckRecordExist(Hash, out Message))
                     {
                         Message = "Already Exist";
                         ExcMessage = "Already Exist";
@@ -73,7 +73,7 @@ namespace EasyPay.Model
 
                     if (cMode == Enums.CRUDMode.Save)
                     {
-                        result = _daco.InsertData(Hash, out Message);
+                        result = dao.InsertData(Hash, out Message);
                         // DataSource holds the insert result. A positive value is used as the new
                         // record's key in the audit entry.
                         DataSource = result;
@@ -87,7 +87,7 @@ namespace EasyPay.Model
                     }
                     else if (cMode == Enums.CRUDMode.Update)
                     {
-                        result = _daco.UpdateData(Hash, out Message);
+                        result = dao.UpdateData(Hash, out Message);
                         if (result > 0)
                         {
                             // On update, the audited key comes from the request's PKID, not from
@@ -123,22 +123,22 @@ namespace EasyPay.Model
 
                 if (ValueConverter.Str(Hash[Cms_Function]) == "1")
                 {
-                    IDao _daco;
+                    IDao dao;
 
                     // Select and FillGrid both call SelectData with the same request; only the
                     // mode test differs.
                     if (ValueConverter.Str(Hash[Cms_Mode]) == Enums.CRUDMode.Select.ToString())
                     {
-                        _daco = (IDao)ObjectFactory.CreateObject("IM_MasterSalaryPayments");
-                        DataSource = _daco.SelectData(Hash, out ExcMessage);
+                        dao = (IDao)ObjectFactory.CreateObject("IM_MasterSalaryPayments");
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
 
                     }
 
                     if (ValueConverter.Str(Hash[Cms_Mode]) == Enums.CRUDMode.FillGrid.ToString())
                     {
-                        _daco = (IDao)ObjectFactory.CreateObject("IM_MasterSalaryPayments");
-                        DataSource = _daco.SelectData(Hash, out ExcMessage);
+                        dao = (IDao)ObjectFactory.CreateObject("IM_MasterSalaryPayments");
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
 
@@ -164,13 +164,13 @@ namespace EasyPay.Model
 
                 if (ValueConverter.Str(Hash[Cms_Function]) == "1")
                 {
-                    IDao _daco = (IDao)ObjectFactory.CreateObject("IM_MasterSalaryPayments");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("IM_MasterSalaryPayments");
 
                     // Only Delete mode acts. Its audit entry carries just the key, with an empty
                     // name and account code.
                     if (ValueConverter.Str(Hash[Cms_Mode]) == Enums.CRUDMode.Delete.ToString())
                     {
-                        DataSource = _daco.DeleteData(Hash, out ExcMessage);
+                        DataSource = dao.DeleteData(Hash, out ExcMessage);
 
                         // A non-empty message gives an Alert instead of an Error, and no audit is
                         // written.

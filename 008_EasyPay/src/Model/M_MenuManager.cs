@@ -75,12 +75,12 @@ namespace EasyPay.Model
 
                 if (ValueConverter.Str(Hash[Cms_Function]) == "1")
                 {
-                    IDao _daco = (IDao)ObjectFactory.CreateObject("IM_MenuManager");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("IM_MenuManager");
 
                     if (ValueConverter.Str(Hash[Cms_Mode]) == Enums.CRUDMode.Save.ToString())
                     {
 
-                        _daco.InsertData(Hash, out ExcMessage);
+                        dao.InsertData(Hash, out ExcMessage);
 
                         ResultType = Enums.Result.Success;
                         Message = AppMessages.m_SaveSuccess;
@@ -104,10 +104,10 @@ namespace EasyPay.Model
 
                 if (ValueConverter.Str(Hash[Cms_Function]) == "1")
                 {
-                    IDao _daco = (IDao)ObjectFactory.CreateObject("IM_MenuManager");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("IM_MenuManager");
                     if (ValueConverter.Str(Hash[Cms_Mode]) == Enums.CRUDMode.Select.ToString())
                     {
-                        DataSource = _daco.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
 

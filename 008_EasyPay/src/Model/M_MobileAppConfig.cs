@@ -50,7 +50,7 @@ namespace EasyPay.Model
 
                 if (ValueConverter.Str(Hash[Cms_Function]) == "1")
                 {
-                    IDao _daco = (IDao)ObjectFactory.CreateObject("IM_MobileAppConfig");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("IM_MobileAppConfig");
 
                     if (ValueConverter.Str(Hash[Cms_Mode]) == Enums.CRUDMode.Save.ToString())
                     {
@@ -58,7 +58,7 @@ namespace EasyPay.Model
 
                         // A duplicate returns with an Alert before the insert, so DataSource keeps
                         // any value it held before.
-                        if (_daco.CheckRecordExist(Hash, out ExcMessage))
+                        if (dao.CheckRecordExist(Hash, out ExcMessage))
                         {
                             Message = "Already exist";
                             ExcMessage = "Already exist";
@@ -66,7 +66,7 @@ namespace EasyPay.Model
                             return;
                         }
 
-                        DataSource = _daco.InsertData(Hash, out ExcMessage);
+                        DataSource = dao.InsertData(Hash, out ExcMessage);
                         // ResultType becomes Success unless the insert call set an error message.
                         // ExcMessage stays as the data call left it.
                         ResultType = Enums.Result.Success;
@@ -81,14 +81,14 @@ namespace EasyPay.Model
                         Hash[Cms_Mode] = Enums.CRUDMode.Update;
                         // Update runs the same duplicate check, now with the Update mode in the
                         // request.
-                        if (_daco.CheckRecordExist(Hash, out ExcMessage))
+                        if (dao.CheckRecordExist(Hash, out ExcMessage))
                         {
                             Message = "Already exist";
                             ExcMessage = "Already exist";
                             ResultType = Enums.Result.Alert;
                             return;
                         }
-                        DataSource = _daco.UpdateData(Hash, out ExcMessage);
+                        DataSource = dao.UpdateData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                         if (!ValueConverter.IsEmpty(ExcMessage))
                         {
@@ -109,16 +109,16 @@ namespace EasyPay.Model
                 if (ValueConverter.Str(Hash[Cms_Function]) == "1")
                 {
 
-                    IDao _daco = (IDao)ObjectFactory.CreateObject("IM_MobileAppConfig");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("IM_MobileAppConfig");
 
                     if (ValueConverter.Str(Hash[Cms_Mode]) == Enums.CRUDMode.Select.ToString())
                     {
-                        DataSource = _daco.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[Cms_Mode]) == Enums.CRUDMode.FillGrid.ToString())
                     {
-                        DataSource = _daco.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     if (!ValueConverter.IsEmpty(ExcMessage))
@@ -141,9 +141,9 @@ namespace EasyPay.Model
                     // The Delete mode is stored first. Here a true result from CheckRecordExist
                     // means the record is referenced, and the delete is refused with an Alert.
                     Hash[Cms_Mode] = Enums.CRUDMode.Delete;
-                    IDao _daco = (IDao)ObjectFactory.CreateObject("IM_MobileAppConfig");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("IM_MobileAppConfig");
 
-                    if (_daco.CheckRecordExist(Hash, out ExcMessage))
+                    if (dao.CheckRecordExist(Hash, out ExcMessage))
                     {
                         Message = "Already used in mainform so you can't delete";
                         ExcMessage = "Already used in mainform so you can't delete";
@@ -155,7 +155,7 @@ namespace EasyPay.Model
                     int result = 0;
 
 
-                    result = _daco.DeleteData(Hash, out ExcMessage);
+                    result = dao.DeleteData(Hash, out ExcMessage);
 
                     // Only a negative result counts as failure. A result of zero still reports
                     // success.

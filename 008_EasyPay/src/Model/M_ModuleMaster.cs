@@ -49,11 +49,11 @@ namespace EasyPay.Model
 
                 if (ValueConverter.Str(Hash[Cms_Function]) == "1")
                 {
-                    IDao _daco = (IDao)ObjectFactory.CreateObject("IM_ModuleMaster");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("IM_ModuleMaster");
 
                     if (ValueConverter.Str(Hash[Cms_Mode]) == Enums.CRUDMode.Update.ToString() || ValueConverter.Str(Hash[Cms_Mode]) == Enums.CRUDMode.UpdateModule.ToString())
                     {
-                        DataSource = _daco.UpdateData(Hash, out ExcMessage);
+                        DataSource = dao.UpdateData(Hash, out ExcMessage);
                         Message = AppMessages.m_Update;
                         ResultType = Enums.Result.Success;
                     }
@@ -76,13 +76,13 @@ namespace EasyPay.Model
                 if (ValueConverter.Str(Hash[Cms_Function]) == "1")
                 {
 
-                    IDao _daco = (IDao)ObjectFactory.CreateObject("IM_ModuleMaster");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("IM_ModuleMaster");
 
                     // Only the Loadmodules mode loads data. Select and FillGrid requests leave the
                     // result fields unchanged.
                     if (ValueConverter.Str(Hash[Cms_Mode]) == Enums.CRUDMode.Loadmodules.ToString())
                     {
-                        DataSource = _daco.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     if (!ValueConverter.IsEmpty(ExcMessage))
