@@ -39,12 +39,12 @@ namespace EasyPay.Model
                 this.Hash = (System.Collections.Specialized.HybridDictionary)c;
                 if (ValueConverter.Str(this.Hash["UserAccess"]) == "All")
                 {
-                    IDao ingDao = (IDao)ObjectFactory.CreateObject("M_TS_PeriodLocked");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("M_TS_PeriodLocked");
                     if (ValueConverter.Str(this.Hash["SelectMode"]) == "INSERT")
                     {
                         // Any row returned for this hash blocks the insert. Only the first row's
                         // DateFrom is quoted in the alert.
-                        DataTable entDAO = ingDao.SelectData(this.Hash, out this.ExcMessage);
+                        DataTable entDAO = dao.SelectData(this.Hash, out this.ExcMessage);
                         if (entDAO.Rows.Count > 0)
                         {
                             this.Message = "This date range is already exists." + ValueConverter.Date(entDAO.Rows[0]["DateFrom"]).ToString("MM/dd/yyyy");
@@ -52,7 +52,7 @@ namespace EasyPay.Model
                         }
                         else
                         {
-                            this.DataSource = ingDao.InsertData(this.Hash, out this.ExcMessage);
+                            this.DataSource = dao.InsertData(this.Hash, out this.ExcMessage);
                             this.Message = "Successfully saved...";
                             this.ResultType = Enums.Result.Success;
                         }
@@ -63,7 +63,7 @@ namespace EasyPay.Model
                         // stays false, so no returned row, or a row matching none of the cases
                         // below, lets the update through.
                         bool boolean = false;
-                        DataTable entDAO = ingDao.SelectData(this.Hash, out this.ExcMessage);
+                        DataTable entDAO = dao.SelectData(this.Hash, out this.ExcMessage);
                         if (entDAO.Rows.Count > 0)
                         {
                             // Only the first returned row is checked, and the checks depend on
@@ -115,14 +115,14 @@ namespace EasyPay.Model
                         }
                         if (!boolean)
                         {
-                            this.DataSource = ingDao.UpdateData(this.Hash, out this.ExcMessage);
+                            this.DataSource = dao.UpdateData(this.Hash, out this.ExcMessage);
                             this.Message = "Successfully updated...";
                             this.ResultType = Enums.Result.Success;
                         }
                     }
                     else if (ValueConverter.Str(this.Hash["SelectMode"]) == "CLOSE")
                     {
-                        this.DataSource = ingDao.UpdateData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.UpdateData(this.Hash, out this.ExcMessage);
                         this.Message = "Successfully updated...";
                         this.ResultType = Enums.Result.Success;
                     }
@@ -144,17 +144,17 @@ namespace EasyPay.Model
                 this.Hash = (System.Collections.Specialized.HybridDictionary)c;
                 if (ValueConverter.Str(this.Hash["UserAccess"]) == "All")
                 {
-                    IDao ingDao = (IDao)ObjectFactory.CreateObject("M_TS_PeriodLocked");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("M_TS_PeriodLocked");
                     // Listing and paging make the same call. The whole hash, SelectMode included,
                     // goes to the DAO unchanged.
                     if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_LISTING")
                     {
-                        this.DataSource = ingDao.SelectData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_PAGING")
                     {
-                        this.DataSource = ingDao.SelectData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
                     }
                     // Unlike saving, a load failure shows only the generic "SQL Error...." text.
@@ -176,10 +176,10 @@ namespace EasyPay.Model
                 this.Hash = (System.Collections.Specialized.HybridDictionary)c;
                 if (ValueConverter.Str(this.Hash["UserAccess"]) == "All")
                 {
-                    IDao ingDao = (IDao)ObjectFactory.CreateObject("M_TS_PeriodLocked");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("M_TS_PeriodLocked");
                     if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_DELETE")
                     {
-                        this.DataSource = ingDao.DeleteData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.DeleteData(this.Hash, out this.ExcMessage);
                         if (this.ExcMessage == string.Empty)
                         {
                             this.Message = "Successfully Deleted...";

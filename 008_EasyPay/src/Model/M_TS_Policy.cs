@@ -41,10 +41,10 @@ namespace EasyPay.Model
                 this.Hash = (System.Collections.Specialized.HybridDictionary)c;
                 if (ValueConverter.Str(this.Hash["UserAccess"]) == "All")
                 {
-                    IDao ingDao = (IDao)ObjectFactory.CreateObject("M_TS_Policy");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("M_TS_Policy");
                     if (ValueConverter.Str(this.Hash["SelectMode"]) == "TS_Policy.INSERT")
                     {
-                        this.DataSource = ingDao.InsertData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.InsertData(this.Hash, out this.ExcMessage);
                         // The value returned by the insert is audited as the record id. No audit
                         // entry is written when the DAO reports an error.
                         if (this.ExcMessage == string.Empty)
@@ -56,22 +56,22 @@ namespace EasyPay.Model
                     }
                     else if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_AllUser")
                     {
-                        this.DataSource = ingDao.SelectData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_AllEmployee")
                     {
-                        this.DataSource = ingDao.SelectData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_Select" || ValueConverter.Str(this.Hash["SelectMode"]) == "PolicyCheckIfExists")
                     {
-                        this.DataSource = ingDao.SelectData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_Update")
                     {
-                        this.DataSource = ingDao.UpdateData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.UpdateData(this.Hash, out this.ExcMessage);
                         // Updates are audited under the "pId" key. "A_TS_UpdateDetails" below
                         // writes no audit entry.
                         if (this.ExcMessage == string.Empty)
@@ -81,7 +81,7 @@ namespace EasyPay.Model
                     }
                     else if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_UpdateDetails")
                     {
-                        this.DataSource = ingDao.UpdateData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.UpdateData(this.Hash, out this.ExcMessage);
                         this.Message = "Successfully updated...";
                         this.ResultType = Enums.Result.Success;
                     }
@@ -101,28 +101,28 @@ namespace EasyPay.Model
                 this.Hash = (System.Collections.Specialized.HybridDictionary)c;
                 if (ValueConverter.Str(this.Hash["UserAccess"]) == "All")
                 {
-                    IDao ingDao = (IDao)ObjectFactory.CreateObject("M_TS_Policy");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("M_TS_Policy");
                     // This list only limits which modes reach the DAO. All of them make the same
                     // select call. An unlisted SelectMode leaves DataSource unchanged and reports
                     // nothing.
                     if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_PAGING" || ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_COUNT" || (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_RECORD" || ValueConverter.Str(this.Hash["SelectMode"]) == "TS_TimeLog_Paging_sql_a") || (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_RECORDTotal" || ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_LogResume") || (ValueConverter.Str(this.Hash["SelectMode"]) == "TS_LogResume_listing_sqla" || ValueConverter.Str(this.Hash["SelectMode"]) == "TS_LogScheduled" || (ValueConverter.Str(this.Hash["SelectMode"]) == "TS_Policy_Paging" || ValueConverter.Str(this.Hash["SelectMode"]) == "TS_Policy_Count")))
                     {
-                        this.DataSource = ingDao.SelectData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_AllUser")
                     {
-                        this.DataSource = ingDao.SelectData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_AllEmployee")
                     {
-                        this.DataSource = ingDao.SelectData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_Select")
                     {
-                        this.DataSource = ingDao.SelectData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(this.Hash["SelectMode"]) == "TS_GetEmpDoneLogs")
@@ -156,10 +156,10 @@ namespace EasyPay.Model
                 this.Hash = (System.Collections.Specialized.HybridDictionary)c;
                 if (ValueConverter.Str(this.Hash["UserAccess"]) == "All")
                 {
-                    IDao ingDao = (IDao)ObjectFactory.CreateObject("M_TS_Policy");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("M_TS_Policy");
                     if (ValueConverter.Str(this.Hash["SelectMode"]) == "TS_Policy.DELETE")
                     {
-                        this.DataSource = ingDao.DeleteData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.DeleteData(this.Hash, out this.ExcMessage);
                         if (this.ExcMessage == string.Empty)
                         {
                             AuditController.WriteAudit(ValueConverter.Str(this.Hash["pRecId"]), string.Empty, string.Empty, null, Enums.CRUDMode.Delete, AuditController.AuditTypes.Time_Sheet_Policy);
@@ -174,7 +174,7 @@ namespace EasyPay.Model
                     }
                     else if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_DELETE")
                     {
-                        this.DataSource = ingDao.DeleteData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.DeleteData(this.Hash, out this.ExcMessage);
                         if (this.ExcMessage == string.Empty)
                         {
                             this.Message = "Successfully Deleted...";

@@ -36,14 +36,14 @@ namespace EasyPay.Model
                 this.Hash = (System.Collections.Specialized.HybridDictionary)c;
                 if (ValueConverter.Str(this.Hash["UserAccess"]) == "All")
                 {
-                    IDao ingDao = (IDao)ObjectFactory.CreateObject("M_TS_Project");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("M_TS_Project");
                     if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_INSERT")
                     {
                         // A true result from CheckRecordExist blocks the insert with an alert. Any
                         // error text from the check is overwritten by the insert's own out value.
-                        if (!ValueConverter.Bool(ingDao.CheckRecordExist(this.Hash, out this.ExcMessage)))
+                        if (!ValueConverter.Bool(dao.CheckRecordExist(this.Hash, out this.ExcMessage)))
                         {
-                            this.DataSource = ingDao.InsertData(this.Hash, out this.ExcMessage);
+                            this.DataSource = dao.InsertData(this.Hash, out this.ExcMessage);
                             if (this.ExcMessage == string.Empty)
                                 AuditController.WriteAudit(ValueConverter.Str(this.DataSource), ValueConverter.Str(this.Hash["EmpName"]), ValueConverter.Str(this.Hash["EmpID"]), null, mode, AuditController.AuditTypes.Manage_Project);
                             // Failures show the generic "SQL Error...." text, never the DAO
@@ -67,7 +67,7 @@ namespace EasyPay.Model
                     }
                     else if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_PROJ_USER_Insert")
                     {
-                        this.DataSource = ingDao.InsertData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.InsertData(this.Hash, out this.ExcMessage);
                         if (this.ExcMessage == string.Empty)
                         {
                             // "IsProject" must be the exact string "True". That case is audited as
@@ -88,7 +88,7 @@ namespace EasyPay.Model
                     }
                     else if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_UPDATE" || ValueConverter.Str(this.Hash["SelectMode"]) == "A_PROJ_USER_Update")
                     {
-                        this.DataSource = ingDao.UpdateData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.UpdateData(this.Hash, out this.ExcMessage);
                         // Both update modes share one DAO call, but only "A_TS_UPDATE" is audited.
                         if (this.ExcMessage == string.Empty && ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_UPDATE")
                             AuditController.WriteAudit(ValueConverter.Str(this.Hash["pId"]), ValueConverter.Str(this.Hash["EmpName"]), ValueConverter.Str(this.Hash["EmpID"]), null, mode, AuditController.AuditTypes.Manage_Project);
@@ -114,17 +114,17 @@ namespace EasyPay.Model
                 this.Hash = (System.Collections.Specialized.HybridDictionary)c;
                 if (ValueConverter.Str(this.Hash["UserAccess"]) == "All")
                 {
-                    IDao ingDao = (IDao)ObjectFactory.CreateObject("M_TS_Project");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("M_TS_Project");
                     if (ValueConverter.Str(this.Hash["SelectMode"]) == "PROJECT_ALL" || ValueConverter.Str(this.Hash["SelectMode"]) == "A_PROJ_USER_All" || (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_AllSelect" || ValueConverter.Str(this.Hash["SelectMode"]) == "A_PROJ_COUNT_All") || (ValueConverter.Str(this.Hash["SelectMode"]) == "A_PROJ_USER_COUNT_All" || ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_PAGING") || (ValueConverter.Str(this.Hash["SelectMode"]) == "A_PROJ_PAGING" || ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_PAGING_BOTH"))
                     {
-                        this.DataSource = ingDao.SelectData(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_AllSelect_Users")
                     {
                         // This mode uses SelectDataSet, so DataSource holds its result rather than
                         // the DataTable that SelectData gives. Callers must cast it to match.
-                        this.DataSource = ingDao.SelectDataSet(this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectDataSet(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Success;
                     }
                     if (ValueConverter.IsEmpty(this.ExcMessage))
@@ -142,15 +142,15 @@ namespace EasyPay.Model
                 this.Hash = (System.Collections.Specialized.HybridDictionary)c;
                 if (ValueConverter.Str(this.Hash["UserAccess"]) == "All")
                 {
-                    IDao ingDao = (IDao)ObjectFactory.CreateObject("M_TS_Project");
+                    IDao dao = (IDao)ObjectFactory.CreateObject("M_TS_Project");
                     if (ValueConverter.Str(this.Hash["SelectMode"]) == "A_TS_DELETE")
                     {
                         // A true result from CheckRecordExist blocks the delete with the "already
                         // assigned" alert. The project's delete is audited under "pId" with empty
                         // name and id.
-                        if (!ValueConverter.Bool(ingDao.CheckRecordExist(this.Hash, out this.ExcMessage)))
+                        if (!ValueConverter.Bool(dao.CheckRecordExist(this.Hash, out this.ExcMessage)))
                         {
-                            this.DataSource = ingDao.DeleteData(this.Hash, out this.ExcMessage);
+                            this.DataSource = dao.DeleteData(this.Hash, out this.ExcMessage);
                             if (this.ExcMessage == string.Empty)
                                 AuditController.WriteAudit(ValueConverter.Str(this.Hash["pId"]), string.Empty, string.Empty, null, Enums.CRUDMode.Delete, AuditController.AuditTypes.Manage_Project);
                             if (this.ExcMessage == string.Empty)
@@ -174,9 +174,9 @@ namespace EasyPay.Model
                     {
                         // Removing an assignment is likewise blocked when CheckRecordExist returns
                         // true, with the task tagging alert instead.
-                        if (!ValueConverter.Bool(ingDao.CheckRecordExist(this.Hash, out this.ExcMessage)))
+                        if (!ValueConverter.Bool(dao.CheckRecordExist(this.Hash, out this.ExcMessage)))
                         {
-                            this.DataSource = ingDao.DeleteData(this.Hash, out this.ExcMessage);
+                            this.DataSource = dao.DeleteData(this.Hash, out this.ExcMessage);
                             if (this.ExcMessage == string.Empty)
                             {
                                 // The audit type follows the same "IsProject" rule as the insert,
