@@ -44,15 +44,15 @@ namespace EasyPay.Model
                 // value returns without touching the result fields.
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673) )
                 {
-                    IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143383713));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143383713));
                     
                     // Four action values are handled here. Two insert and two update, and each
                     // writes only after CheckRecordExist returns false.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145115483))
                     {
-                        if (!managerStry.CheckRecordExist(Hash, out ExcMessage))
+                        if (!dao.CheckRecordExist(Hash, out ExcMessage))
                         {
-                            DataSource = managerStry.InsertData(Hash, out ExcMessage);
+                            DataSource = dao.InsertData(Hash, out ExcMessage);
                             Message = StringTable.ResolveString(146574911);
                             ResultType = EasyPay.Enums.Result.Success;
                         }
@@ -70,9 +70,9 @@ namespace EasyPay.Model
 
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145115572))
                     {
-                        if (!managerStry.CheckRecordExist(Hash, out ExcMessage))
+                        if (!dao.CheckRecordExist(Hash, out ExcMessage))
                         {
-                            DataSource = managerStry.UpdateData(Hash, out ExcMessage);
+                            DataSource = dao.UpdateData(Hash, out ExcMessage);
                             Message = StringTable.ResolveString(146574870);
                             ResultType = EasyPay.Enums.Result.Success;
                         }
@@ -87,9 +87,9 @@ namespace EasyPay.Model
 
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145115544))
                     {
-                        if (!managerStry.CheckRecordExist(Hash, out ExcMessage))
+                        if (!dao.CheckRecordExist(Hash, out ExcMessage))
                         {
-                            DataSource = managerStry.InsertData(Hash, out ExcMessage);
+                            DataSource = dao.InsertData(Hash, out ExcMessage);
                             Message = StringTable.ResolveString(146574911);
                             ResultType = EasyPay.Enums.Result.Success;
                         }
@@ -106,9 +106,9 @@ namespace EasyPay.Model
 
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145115154))
                     {
-                        if (!managerStry.CheckRecordExist(Hash, out ExcMessage))
+                        if (!dao.CheckRecordExist(Hash, out ExcMessage))
                         {
-                            DataSource = managerStry.UpdateData(Hash, out ExcMessage);
+                            DataSource = dao.UpdateData(Hash, out ExcMessage);
                             Message = StringTable.ResolveString(146574870);
                             ResultType = EasyPay.Enums.Result.Success;
                         }
@@ -144,13 +144,13 @@ namespace EasyPay.Model
                 
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143383713));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143383713));
                     
                     // Four action values share one SelectData call. Any other action leaves
                     // DataSource unchanged.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145115992) || ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145116133) || ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145116122) || ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145115690))
                     {
-                        DataSource = managerStry.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                     }
 
@@ -176,13 +176,13 @@ namespace EasyPay.Model
 
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143383713));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143383713));
 
                     // For this action the delete runs only when CheckRecordExist returns false. A
                     // true result blocks it with an alert.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145115843))
                     {
-                        if (managerStry.CheckRecordExist(Hash, out ExcMessage))
+                        if (dao.CheckRecordExist(Hash, out ExcMessage))
                         {
                             Message = StringTable.ResolveString(146577163);
                             ExcMessage = StringTable.ResolveString(146577163);
@@ -191,7 +191,7 @@ namespace EasyPay.Model
                         }
                         else
                         {
-                            DataSource = managerStry.DeleteData(Hash, out ExcMessage);
+                            DataSource = dao.DeleteData(Hash, out ExcMessage);
                             // Success requires ExcMessage to equal string.Empty exactly. Any other
                             // value, including null, is reported as the error text.
                             if (ExcMessage == string.Empty)
@@ -212,9 +212,9 @@ namespace EasyPay.Model
                     // most one delete runs per call.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145115779))
                     {
-                        if (!managerStry.CheckRecordExist(Hash, out ExcMessage))
+                        if (!dao.CheckRecordExist(Hash, out ExcMessage))
                         {
-                            DataSource = managerStry.DeleteData(Hash, out ExcMessage);
+                            DataSource = dao.DeleteData(Hash, out ExcMessage);
                         }
                         else
                         {

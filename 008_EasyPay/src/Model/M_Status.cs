@@ -59,7 +59,7 @@ namespace EasyPay.Model
                     // The mode is stored in the dictionary before CheckRecordExist so the check
                     // receives it along with the fields.
                     Hash[StringTable.ResolveString(143011686)] = mode;                   
-                    IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143385523));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143385523));
                     // The entity is bound from Hash, so Hash must already be assigned above.
                     TblStatus Status = (TblStatus)BindControl(new TblStatus(), true);
                     
@@ -74,7 +74,7 @@ namespace EasyPay.Model
                         // OverWrite skips the duplicate check and goes straight to SaveOrUpdate.
                         if (mode == EasyPay.Enums.CRUDMode.Save || mode == EasyPay.Enums.CRUDMode.Update)
                         {
-                            if (managerStry.CheckRecordExist(Hash, out ExcMessage) == true)
+                            if (dao.CheckRecordExist(Hash, out ExcMessage) == true)
                             {
                                 Message = StringTable.ResolveString(145894048);
                                 ExcMessage = StringTable.ResolveString(145894048);
@@ -143,11 +143,11 @@ namespace EasyPay.Model
                 // entity by id.
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143385523));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143385523));
                     
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145118593))
                     {
-                        DataSource = managerStry.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                     }
 

@@ -38,7 +38,7 @@ namespace EasyPay.Model
                 
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673) )
                 {
-                    IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893705));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893705));
                     
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145117949))
                     {
@@ -46,7 +46,7 @@ namespace EasyPay.Model
                         // restored before InsertData. On a duplicate it is not restored, so the
                         // caller's dictionary keeps the switched value.
                         Hash[StringTable.ResolveString(143289925)] = StringTable.ResolveString(145120611);
-                        if (managerStry.CheckRecordExist(Hash, out ExcMessage))
+                        if (dao.CheckRecordExist(Hash, out ExcMessage))
                         {
                             // Only Message is set on a duplicate. If the check also filled
                             // ExcMessage, the error check below turns this Alert into Error.
@@ -56,7 +56,7 @@ namespace EasyPay.Model
                         else
                         {
                             Hash[StringTable.ResolveString(143289925)] = StringTable.ResolveString(145117949);
-                            DataSource = managerStry.InsertData(Hash, out ExcMessage);
+                            DataSource = dao.InsertData(Hash, out ExcMessage);
                             ResultType = EasyPay.Enums.Result.Success;
                         }
                     }
@@ -65,17 +65,17 @@ namespace EasyPay.Model
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145117659))
                     {
                         // The other three actions write without any duplicate check.
-                        DataSource = managerStry.InsertData(Hash, out ExcMessage);
+                        DataSource = dao.InsertData(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145117406))
                     {
-                        DataSource = managerStry.UpdateData(Hash, out ExcMessage);
+                        DataSource = dao.UpdateData(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145121234))
                     {
-                        DataSource = managerStry.UpdateData(Hash, out ExcMessage);
+                        DataSource = dao.UpdateData(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                     }
 
@@ -101,35 +101,35 @@ namespace EasyPay.Model
                 
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893705));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893705));
                     
                     // One action returns SelectDataSet and the rest return SelectData, so callers
                     // must treat DataSource according to the action they sent.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145118429))
                     {
-                        DataSource = managerStry.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                     }
                     
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145118052))
                     {
-                        DataSource = managerStry.SelectDataSet(Hash, out ExcMessage);
+                        DataSource = dao.SelectDataSet(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145118009))
                     {
-                        DataSource = managerStry.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145118164))
                     {
-                        DataSource = managerStry.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                     }
                     
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143029052))
                     {
-                        DataSource = managerStry.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                     }
 
@@ -153,17 +153,17 @@ namespace EasyPay.Model
 
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893705));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893705));
                     // Neither delete action checks for use elsewhere. Success is set without a
                     // Message, and only a DAO error changes the result.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145120818))
                     {
-                        DataSource = managerStry.DeleteData(Hash, out ExcMessage);
+                        DataSource = dao.DeleteData(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145120963))
                     {
-                        DataSource = managerStry.DeleteData(Hash, out ExcMessage);
+                        DataSource = dao.DeleteData(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                     }
                     if (!ValueConverter.IsEmpty(ExcMessage))

@@ -38,11 +38,11 @@ namespace EasyPay.Model
                 
                 // No selector entry is checked here. A DAO error in ExcMessage sets ResultType
                 // to Error.
-                IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893663));
+                IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893663));
                 
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145120756))
                 {
-                    DataSource = managerStry.SelectData(Hash, out ExcMessage);
+                    DataSource = dao.SelectData(Hash, out ExcMessage);
                     ResultType = ValueConverter.IsEmpty(ExcMessage) ? EasyPay.Enums.Result.Success : EasyPay.Enums.Result.Error;
                 }
             }

@@ -36,7 +36,7 @@ namespace EasyPay.Model
                 Hash = (HybridDictionary)c;
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893883));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893883));
                     // The mode is stored before CheckRecordExist so the DAO can see which
                     // operation is being checked.
                     Hash[StringTable.ResolveString(143011686)] = mode;
@@ -45,7 +45,7 @@ namespace EasyPay.Model
                     // write, and the result fields keep their earlier values.
                     if (mode == EasyPay.Enums.CRUDMode.Save || mode == EasyPay.Enums.CRUDMode.Update)
                     {
-                        if (managerStry.CheckRecordExist(Hash, out ExcMessage))
+                        if (dao.CheckRecordExist(Hash, out ExcMessage))
                         {
                             Message = StringTable.ResolveString(145893845);
                             ExcMessage = StringTable.ResolveString(145893845);
@@ -59,11 +59,11 @@ namespace EasyPay.Model
                             {
                                 // Insert returns the new id, which is used for the audit. On
                                 // Update the audit id is read from the dictionary instead.
-                                id = managerStry.InsertData(Hash, out ExcMessage);
+                                id = dao.InsertData(Hash, out ExcMessage);
                             }
                             else if (mode == EasyPay.Enums.CRUDMode.Update)
                             {
-                                id = managerStry.UpdateData(Hash, out ExcMessage);
+                                id = dao.UpdateData(Hash, out ExcMessage);
                             }
 
                             if (!ValueConverter.IsEmpty(ExcMessage))
@@ -109,17 +109,17 @@ namespace EasyPay.Model
                 Hash = (HybridDictionary)c;
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893883));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893883));
                     // Three actions share one SelectData call.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145120290) || ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145119836) || ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145656875))
                     {
-                        DataSource = managerStry.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145119580))
                     {
-                        managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893883));
-                        int i = ValueConverter.Int(managerStry.SelectObject(Hash, out ExcMessage));
+                        dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893883));
+                        int i = ValueConverter.Int(dao.SelectObject(Hash, out ExcMessage));
                         // DataSource is true when the existing count has reached
                         // Users.HardwareLimit. For example, with a limit of 5, a count of 5 gives
                         // true and a count of 4 gives false.
@@ -150,12 +150,12 @@ namespace EasyPay.Model
             if (c is HybridDictionary)
             {
                 Hash = (HybridDictionary)c;
-                IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893883));
+                IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893883));
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
 
                     // A true result from CheckRecordExist blocks the delete with an alert.
-                    if (managerStry.CheckRecordExist(Hash, out ExcMessage))
+                    if (dao.CheckRecordExist(Hash, out ExcMessage))
                     {
                         Message = StringTable.ResolveString(145893819);
                         ExcMessage = StringTable.ResolveString(145893819);
@@ -165,7 +165,7 @@ namespace EasyPay.Model
                     else
                     {
                         int i = 0;
-                        i = managerStry.DeleteData(Hash, out ExcMessage);
+                        i = dao.DeleteData(Hash, out ExcMessage);
                         // Only a negative return counts as failure. Zero rows deleted still
                         // reports Success and writes an audit entry, and ExcMessage is not
                         // inspected.

@@ -36,7 +36,7 @@ namespace EasyPay.Model
                 Hash = (HybridDictionary)c;
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {                   
-                    IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146633887));   
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146633887));   
                     // The mode is stored before CheckRecordExist so the check receives it along
                     // with the fields.
                     Hash[StringTable.ResolveString(143011686)] = mode;
@@ -45,7 +45,7 @@ namespace EasyPay.Model
                     // their earlier values.
                     if (mode == EasyPay.Enums.CRUDMode.Save || mode == EasyPay.Enums.CRUDMode.Update)
                     {
-                        if (managerStry.CheckRecordExist(Hash, out ExcMessage))
+                        if (dao.CheckRecordExist(Hash, out ExcMessage))
                         {
                             Message = StringTable.ResolveString(145893845);
                             ExcMessage = StringTable.ResolveString(145893845);
@@ -59,11 +59,11 @@ namespace EasyPay.Model
                             {
                                 // The inserted id is audited on Save. On Update the audit id comes
                                 // from the dictionary.
-                                id = managerStry.InsertData(Hash, out ExcMessage);
+                                id = dao.InsertData(Hash, out ExcMessage);
                             }
                             else if (mode == EasyPay.Enums.CRUDMode.Update)
                             {
-                                id = managerStry.UpdateData(Hash, out ExcMessage);
+                                id = dao.UpdateData(Hash, out ExcMessage);
                             }
                             
                             if (!ValueConverter.IsEmpty(ExcMessage))
@@ -107,18 +107,18 @@ namespace EasyPay.Model
                 Hash = (HybridDictionary)c;
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146633887));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146633887));
 
                     // Three actions all use SelectData, split across two branches that behave the
                     // same way.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145656875) || ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145731009))
                     {
-                        DataSource = managerStry.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144318915))
                     {
-                        DataSource = managerStry.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                     }
 
@@ -139,13 +139,13 @@ namespace EasyPay.Model
             if (c is HybridDictionary)
             {
                 Hash = (HybridDictionary)c;
-                IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146633887)); 
+                IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146633887)); 
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {                
                     int i = 0;
                     // Location delete has no existence check. Only a negative return is an error,
                     // and zero rows deleted is reported as Success and audited.
-                    i = managerStry.DeleteData(Hash, out ExcMessage);
+                    i = dao.DeleteData(Hash, out ExcMessage);
                     if (i < 0)
                     {
                         Message = StringTable.ResolveString(143364489);

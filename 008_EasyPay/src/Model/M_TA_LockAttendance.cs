@@ -36,12 +36,12 @@ namespace EasyPay.Model
                 Hash = (HybridDictionary)c;
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {                   
-                    IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893455));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893455));
                   
                     // This is the only handled action, and it inserts without a duplicate check.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145108522))
                     {
-                        DataSource = managerStry.InsertData(Hash, out ExcMessage);
+                        DataSource = dao.InsertData(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                         // Success and its message are set before the result is inspected. Both are
                         // replaced below when ExcMessage is non-empty.
@@ -74,13 +74,13 @@ namespace EasyPay.Model
                 Hash = (HybridDictionary)c;
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    IDao managerStry = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893455));
+                    IDao dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145893455));
                     
                     // Only one action is handled. A DAO error replaces Success with a fixed error
                     // text.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145108882))
                     {
-                        DataSource = managerStry.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = EasyPay.Enums.Result.Success;
                         if (!ValueConverter.IsEmpty(ExcMessage))
                         {
