@@ -78,15 +78,15 @@ namespace EasyPay.Model
                         // before the second call, which must see the original value.
                         Hash[StringTable.ResolveString(143289925)] = StringTable.ResolveString(144915024);
 
-                        EasyPay.Model.DAO.IDao _object_ = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907414));
+                        EasyPay.Model.DAO.IDao dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907414));
                         // Each DAO call overwrites ExcMessage, so every call's message is also
                         // collected in loadError.
-                        Hash[StringTable.ResolveString(143325523)] = _object_.SelectData(Hash, out ExcMessage);
+                        Hash[StringTable.ResolveString(143325523)] = dao.SelectData(Hash, out ExcMessage);
                         string loadError = ExcMessage;
 
                         Hash[StringTable.ResolveString(143289925)] = StringTable.ResolveString(146606600);
-                        _object_ = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143294529));
-                        Hash[StringTable.ResolveString(143325494)] = (DataTable)_object_.SelectObject(Hash, out ExcMessage);
+                        dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143294529));
+                        Hash[StringTable.ResolveString(143325494)] = (DataTable)dao.SelectObject(Hash, out ExcMessage);
                         loadError += ExcMessage;
 
                         // FormatOutput reads from Hash, so it must run after both results are
@@ -114,15 +114,15 @@ namespace EasyPay.Model
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143377364))
                     {
-                        EasyPay.Model.DAO.IDao _object_ = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907414));
-                        DataSource = _object_.SelectDataSet(Hash, out ExcMessage);
+                        EasyPay.Model.DAO.IDao dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907414));
+                        DataSource = dao.SelectDataSet(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
 
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144914727))
                     {
-                        EasyPay.Model.DAO.IDao _object_ = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907414));
-                        DataSource = _object_.SelectData(Hash, out ExcMessage);
+                        EasyPay.Model.DAO.IDao dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907414));
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
 
                         ResultType = Enums.Result.Success;
                     }

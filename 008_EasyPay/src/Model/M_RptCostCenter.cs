@@ -70,8 +70,8 @@ namespace EasyPay.Model
 
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144903062))
                     {
-                        EasyPay.Model.DAO.IDao _object_ = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907382));
-                        Counter = _object_.UpdateData(Hash, out updateMessage);
+                        EasyPay.Model.DAO.IDao dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907382));
+                        Counter = dao.UpdateData(Hash, out updateMessage);
 
                         // A positive count is success. Zero or negative is an error, and the DAO's
                         // message is copied into ExcMessage.
@@ -111,12 +111,12 @@ namespace EasyPay.Model
                 {
                     // The DAO is created before any selector is compared, even when no branch
                     // matches.
-                    EasyPay.Model.DAO.IDao _object_ = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907382));
+                    EasyPay.Model.DAO.IDao dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907382));
 
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143377364))
                     {
 
-                        DataSource = _object_.SelectDataSet(Hash, out ExcMessage);
+                        DataSource = dao.SelectDataSet(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
 
                     }
@@ -125,25 +125,25 @@ namespace EasyPay.Model
 
                         // These read selectors differ only in their key; each makes the same
                         // SelectData call on the same DAO.
-                        DataSource = _object_.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143858205))
                     {
 
-                        DataSource = _object_.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144914494))
                     {
 
-                        DataSource = _object_.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144901835))
                     {
 
-                        DataSource = _object_.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
 

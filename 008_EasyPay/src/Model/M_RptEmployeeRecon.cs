@@ -63,21 +63,21 @@ namespace EasyPay.Model
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
                     // Same DAO key and selectors as M_RptLoans.
-                    EasyPay.Model.DAO.IDao _object_ = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907330));
+                    EasyPay.Model.DAO.IDao dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907330));
 
                     // Both selectors make the same SelectData call. An unmatched selector leaves
                     // DataSource and ResultType unchanged.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143684537))
                     {
 
-                        DataSource = _object_.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
 
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143001786))
                     {
 
-                        DataSource = _object_.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
 

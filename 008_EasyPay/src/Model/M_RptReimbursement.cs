@@ -63,7 +63,7 @@ namespace EasyPay.Model
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
                     // One DAO serves every selector below and is created before any comparison.
-                    EasyPay.Model.DAO.IDao _object_ = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907347));
+                    EasyPay.Model.DAO.IDao dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907347));
 
                     // Either of these two selectors gets a SelectData result. The next selector
                     // gets SelectDataSet instead, so callers must expect either shape in
@@ -71,20 +71,20 @@ namespace EasyPay.Model
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145569417) || ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144905703))
                     {
 
-                        DataSource = _object_.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
 
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144905378))
                     {
 
-                        DataSource = _object_.SelectDataSet(Hash, out ExcMessage);
+                        DataSource = dao.SelectDataSet(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144905269))
                     {
 
-                        DataSource = _object_.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
 

@@ -63,18 +63,18 @@ namespace EasyPay.Model
 
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    EasyPay.Model.DAO.IDao _object_ = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907048));
+                    EasyPay.Model.DAO.IDao dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907048));
 
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144904875))
                     {
 
                         // Insert only when CheckRecordExist reports no record. An existing record
                         // yields an Alert and no insert.
-                        if (!ValueConverter.Bool(_object_.CheckRecordExist(Hash, out ExcMessage)))
+                        if (!ValueConverter.Bool(dao.CheckRecordExist(Hash, out ExcMessage)))
                         {
                             // InsertData overwrites any ExcMessage from the existence check, and
                             // its return value becomes DataSource.
-                            DataSource = _object_.InsertData(Hash, out ExcMessage);
+                            DataSource = dao.InsertData(Hash, out ExcMessage);
 
 
 
@@ -102,9 +102,9 @@ namespace EasyPay.Model
 
                         // Update also requires that no record exists. When one does, this branch
                         // yields the same Alert as insert.
-                        if (!ValueConverter.Bool(_object_.CheckRecordExist(Hash, out ExcMessage)))
+                        if (!ValueConverter.Bool(dao.CheckRecordExist(Hash, out ExcMessage)))
                         {
-                            DataSource = _object_.UpdateData(Hash, out ExcMessage);
+                            DataSource = dao.UpdateData(Hash, out ExcMessage);
 
 
 
@@ -143,20 +143,20 @@ namespace EasyPay.Model
 
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    EasyPay.Model.DAO.IDao _object_ = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907048));
+                    EasyPay.Model.DAO.IDao dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907048));
 
                     // This selector gets SelectDataSet; the next two get SelectData.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144959394))
                     {
 
-                        DataSource = _object_.SelectDataSet(Hash, out ExcMessage);
+                        DataSource = dao.SelectDataSet(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
 
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144904467) || ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144904257))
                     {
 
-                        DataSource = _object_.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
 
@@ -178,13 +178,13 @@ namespace EasyPay.Model
 
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    EasyPay.Model.DAO.IDao _object_ = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907048));
+                    EasyPay.Model.DAO.IDao dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907048));
                     // Only this selector deletes. Any other leaves DataSource, Message and
                     // ResultType unchanged.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144958674))
                     {
 
-                        DataSource = _object_.DeleteData(Hash, out ExcMessage);
+                        DataSource = dao.DeleteData(Hash, out ExcMessage);
 
 
 

@@ -62,13 +62,13 @@ namespace EasyPay.Model
 
                 if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
-                    EasyPay.Model.DAO.IDao _object_ = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907180));
+                    EasyPay.Model.DAO.IDao dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145907180));
 
                     // Both selectors put the DAO result into DataSource directly.
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143205448) || ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145458581))
                     {
 
-                        DataSource = _object_.SelectData(Hash, out ExcMessage);
+                        DataSource = dao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143870725))
@@ -76,7 +76,7 @@ namespace EasyPay.Model
                         // This direct cast throws InvalidCastException if SelectData returns
                         // anything other than a DataTable or null. GetDataTable2Display reshapes
                         // the table before it becomes DataSource.
-                        DataTable dt_ = (DataTable)_object_.SelectData(Hash, out ExcMessage);
+                        DataTable dt_ = (DataTable)dao.SelectData(Hash, out ExcMessage);
                         DataSource = LeaveLedgerStore.GetDataTable2Display(dt_);
                         ResultType = Enums.Result.Success;
 
