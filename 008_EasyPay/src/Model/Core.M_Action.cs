@@ -139,9 +139,9 @@ namespace EasyPay.Model
 			if (data is HybridDictionary) {
 				this.Hash = (HybridDictionary) data;
 				if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673)) {
-					EasyPay.Model.DAO.IDao iADO = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(143323589));
+					EasyPay.Model.DAO.IDao iDao = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(143323589));
 					if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143007963)) {
-						DataSource = iADO.SelectData(Hash, out ExcMessage);
+						DataSource = iDao.SelectData(Hash, out ExcMessage);
 						ResultType = Enums.Result.Success;
 					}
 					// Any non-empty ExcMessage turns the result into Error. This holds whether the
@@ -267,13 +267,13 @@ namespace EasyPay.Model
 			if (data is HybridDictionary) {
 				this.Hash = (HybridDictionary) data;
 				if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673)) {
-					EasyPay.Model.DAO.IDao iADO = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(146574881));
+					EasyPay.Model.DAO.IDao iDao = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(146574881));
 					if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143011109)) {
-						DataSource = iADO.InsertData(Hash, out ExcMessage);
+						DataSource = iDao.InsertData(Hash, out ExcMessage);
 						Message = StringTable.ResolveString(146574911);
 						ResultType = Enums.Result.Success;
 					} else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143010661)){
-						DataSource = iADO.UpdateData(Hash, out ExcMessage);
+						DataSource = iDao.UpdateData(Hash, out ExcMessage);
 						Message = StringTable.ResolveString(146574870);
 						ResultType = Enums.Result.Success;
 					}
@@ -294,12 +294,12 @@ namespace EasyPay.Model
 			if (data is HybridDictionary) {
 				this.Hash = (HybridDictionary) data;
 				if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673)) {
-					EasyPay.Model.DAO.IDao iADO = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(146574881) );
+					EasyPay.Model.DAO.IDao iDao = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(146574881) );
 					if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143011785)) {
-						DataSource = iADO.SelectData(Hash, out ExcMessage);
+						DataSource = iDao.SelectData(Hash, out ExcMessage);
 						ResultType = Enums.Result.Success;
 					}else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143011430)) {
-						DataSource = iADO.SelectData(Hash, out ExcMessage);
+						DataSource = iDao.SelectData(Hash, out ExcMessage);
 						ResultType = Enums.Result.Success;
 					}
 					if (!ValueConverter.IsEmpty(ExcMessage)) {
@@ -317,9 +317,9 @@ namespace EasyPay.Model
 			if (data is HybridDictionary) {
 				this.Hash = (HybridDictionary) data;
 				if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673)) {
-					EasyPay.Model.DAO.IDao iADO = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(146574881) );
+					EasyPay.Model.DAO.IDao iDao = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(146574881) );
 					if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143011333)) {
-						DataSource = iADO.DeleteData(Hash, out ExcMessage);
+						DataSource = iDao.DeleteData(Hash, out ExcMessage);
 						// Compared with string.Empty exactly, so a null ExcMessage counts as an
 						// error.
 						if (ExcMessage == string.Empty) {
@@ -457,9 +457,9 @@ namespace EasyPay.Model
 			if (data is HybridDictionary) {
 				this.Hash = (HybridDictionary) data;
 				if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673)) {
-					EasyPay.Model.DAO.IDao iADO = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(143164510));
+					EasyPay.Model.DAO.IDao iDao = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(143164510));
 					if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143010288)) {
-						DataSource = iADO.SelectData(Hash, out ExcMessage);
+						DataSource = iDao.SelectData(Hash, out ExcMessage);
 						ResultType = Enums.Result.Success;
 					}
 					if (!ValueConverter.IsEmpty(ExcMessage)) {
@@ -573,9 +573,9 @@ namespace EasyPay.Model
 			if (data is HybridDictionary) {
 				this.Hash = (HybridDictionary) data;
 				if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673)) {
-					EasyPay.Model.DAO.IDao iADO = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(146574604));
+					EasyPay.Model.DAO.IDao iDao = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(146574604));
 					if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143012976)) {
-						DataSource = iADO.InsertData(Hash, out ExcMessage);
+						DataSource = iDao.InsertData(Hash, out ExcMessage);
 						// Exact comparison, so a null ExcMessage counts as an error. The DAO's
 						// text stays in ExcMessage while Message gets the generic error.
 						if (ExcMessage == string.Empty) {
@@ -597,17 +597,17 @@ namespace EasyPay.Model
 			if (data is HybridDictionary) {
 				this.Hash = (HybridDictionary) data;
 				if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673)) {
-					EasyPay.Model.DAO.IDao iADO = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(146574604));
+					EasyPay.Model.DAO.IDao iDao = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(146574604));
 					// Every selector value, matched or not, ends in the same SelectData call, so
 					// the selector only reaches the DAO inside Hash.
 					if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143010033)) {
-						DataSource = iADO.SelectData(Hash, out ExcMessage);
+						DataSource = iDao.SelectData(Hash, out ExcMessage);
 						ResultType = Enums.Result.Success;
 					} else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143009955) || ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143013766)) {
-						DataSource = iADO.SelectData(Hash, out ExcMessage);
+						DataSource = iDao.SelectData(Hash, out ExcMessage);
 						ResultType = Enums.Result.Success;
 					} else {
-						DataSource = iADO.SelectData(Hash, out ExcMessage);
+						DataSource = iDao.SelectData(Hash, out ExcMessage);
 						ResultType = Enums.Result.Success;
 					}
 					if (!ValueConverter.IsEmpty(ExcMessage)) {
@@ -625,9 +625,9 @@ namespace EasyPay.Model
 			if (data is HybridDictionary) {
 				this.Hash = (HybridDictionary) data;
 				if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673)) {
-					EasyPay.Model.DAO.IDao iADO = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(146574604) );
+					EasyPay.Model.DAO.IDao iDao = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(146574604) );
 					if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143013085)) {
-						DataSource = iADO.DeleteData(Hash, out ExcMessage);
+						DataSource = iDao.DeleteData(Hash, out ExcMessage);
 						if (ExcMessage == string.Empty) {
 							// Audited only after a successful delete, using three values taken
 							// from the hash.
@@ -677,18 +677,18 @@ namespace EasyPay.Model
 			if (data is HybridDictionary) {
 				this.Hash = (HybridDictionary) data;
 				if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673)) {
-					EasyPay.Model.DAO.IDao iADO = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(146574840));
+					EasyPay.Model.DAO.IDao iDao = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(146574840));
 					if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143012783)) {
 						// This selector returns a DataSet through SelectDataSet while the others
 						// return SelectData's result, so the type of DataSource depends on the
 						// selector.
-						DataSource = iADO.SelectDataSet(Hash, out ExcMessage);
+						DataSource = iDao.SelectDataSet(Hash, out ExcMessage);
 						ResultType = Enums.Result.Success;
 					}else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143012767)) {
-						DataSource = iADO.SelectData(Hash, out ExcMessage);
+						DataSource = iDao.SelectData(Hash, out ExcMessage);
 						ResultType = Enums.Result.Success;
 					}else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143012409)) {
-						DataSource = iADO.SelectData(Hash, out ExcMessage);
+						DataSource = iDao.SelectData(Hash, out ExcMessage);
 						ResultType = Enums.Result.Success;
 					}
 					// Checked after whichever branch ran; with no matching selector, only a
@@ -763,10 +763,10 @@ namespace EasyPay.Model
 					// UpdateData writes its error into this local, which is then copied to
 					// ExcMessage in both outcomes.
 					string strExistMessage=string.Empty;
-					EasyPay.Model.DAO.IDao iADO = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(143184264));
+					EasyPay.Model.DAO.IDao iDao = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(143184264));
 					// Two selector values both run UpdateData; mode is not read here.
 					if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146410323) || ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144404339)) {
-						iADO.UpdateData(Hash, out strExistMessage);
+						iDao.UpdateData(Hash, out strExistMessage);
 						if (strExistMessage == string.Empty) {
 							// Success reuses the same message the other models show for a created
 							// record.
@@ -790,10 +790,10 @@ namespace EasyPay.Model
 			if (data is HybridDictionary) {
 				this.Hash = (HybridDictionary) data;
 				if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673)) {
-					EasyPay.Model.DAO.IDao iADO = iADO = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(146574806));
+					EasyPay.Model.DAO.IDao iDao = iDao = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(146574806));
 					if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143012552)) {
 						System.Data.DataTable dtable;
-						dtable = iADO.SelectData(Hash, out ExcMessage);
+						dtable = iDao.SelectData(Hash, out ExcMessage);
 						// Rows.Find needs a primary key on the table, so this must stay ahead of
 						// the Find calls below.
 						dtable.PrimaryKey = new System.Data.DataColumn[] { dtable.Columns[StringTable.ResolveString(143283881)] };
@@ -838,7 +838,7 @@ namespace EasyPay.Model
 						ResultType = Enums.Result.Success;
 					}
 					else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143011848)) {
-						DataSource = iADO.SelectData(Hash, out ExcMessage);
+						DataSource = iDao.SelectData(Hash, out ExcMessage);
 						ResultType = Enums.Result.Success;
 					}
 					// Checked after the table processing above, so an error from SelectData still
@@ -857,10 +857,10 @@ namespace EasyPay.Model
 		void IModel.Delete(object data) {
 			if (data is HybridDictionary) {
 				this.Hash = (HybridDictionary) data;
-				EasyPay.Model.DAO.IDao iADO = iADO = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(143184264) );
+				EasyPay.Model.DAO.IDao iDao = iDao = (EasyPay.Model.DAO.IDao) ObjectFactory.CreateObject(StringTable.ResolveString(143184264) );
 				if (ValueConverter.Str(Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673)) {
 					if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143014848)) {
-						iADO.DeleteData(Hash, out ExcMessage);
+						iDao.DeleteData(Hash, out ExcMessage);
 					}
 					// Runs whether or not DeleteData was called, so the result rests on whatever
 					// ExcMessage holds; a null value counts as an error.
