@@ -35,21 +35,21 @@ namespace EasyPay.Model
                  this.SaveData(h, Enums.CRUDMode.Update);
              }
 
-             object SA(object h, bool im)
+             object AssignValueFormToObject(object h, bool newRecord)
              {
                  if (h is TblEmployeeappraisal)
                  {
-                     TblEmployeeappraisal nfms = (TblEmployeeappraisal)h;
-                     if (im)
+                     TblEmployeeappraisal entity = (TblEmployeeappraisal)h;
+                     if (newRecord)
                      {
-                         nfms.EmployeeappraisalPid = ValueConverter.Int(Hash["Employeeappraisal_Pid"]);
+                         entity.EmployeeappraisalPid = ValueConverter.Int(Hash["Employeeappraisal_Pid"]);
                      }
-                     nfms.CompanyFid = Users.CompanyID;
-                     nfms.AppraisaleventFid.AppraisaleventPid = ValueConverter.Int(Hash["AppraisalEventPID"]);
-                     nfms.EmployeeFid.EmployeePid = ValueConverter.Int(Hash["EmployeePID"]);
-                     nfms.AppraisalquestionnaireFid = ValueConverter.Int(Hash["AppraisalquestionnaireFID"]);
-                     nfms.AppraisarEmployeeFid = ValueConverter.Int(Hash["AppraisarEmployeeFID"]);
-                     nfms.AppraisalratingFid.AppraisalratingPid = ValueConverter.Int(Hash["AppraisalratingFID"]);
+                     entity.CompanyFid = Users.CompanyID;
+                     entity.AppraisaleventFid.AppraisaleventPid = ValueConverter.Int(Hash["AppraisalEventPID"]);
+                     entity.EmployeeFid.EmployeePid = ValueConverter.Int(Hash["EmployeePID"]);
+                     entity.AppraisalquestionnaireFid = ValueConverter.Int(Hash["AppraisalquestionnaireFID"]);
+                     entity.AppraisarEmployeeFid = ValueConverter.Int(Hash["AppraisarEmployeeFID"]);
+                     entity.AppraisalratingFid.AppraisalratingPid = ValueConverter.Int(Hash["AppraisalratingFID"]);
                   
                  }
                  return h;
@@ -64,19 +64,19 @@ namespace EasyPay.Model
                      if (ValueConverter.Str(Hash["MODE"]) == "DIRECTDB")
                      {
 
-                         TblEmployeeappraisal nfms = (TblEmployeeappraisal)this.SA(new TblEmployeeappraisal(),true);
+                         TblEmployeeappraisal entity = (TblEmployeeappraisal)this.AssignValueFormToObject(new TblEmployeeappraisal(),true);
                          ISession session = NHibernateHttpModule.CurrentSession;
                          ITransaction tx = null;
                          try
                          {
                              tx = session.BeginTransaction();
                              if (mode == Enums.CRUDMode.Save)
-                                 session.Save(nfms);
+                                 session.Save(entity);
                              else if (mode == Enums.CRUDMode.Update)
-                                 session.Update(nfms, nfms.EmployeeappraisalPid);
+                                 session.Update(entity, entity.EmployeeappraisalPid);
 
                              if (mode == Enums.CRUDMode.OverWrite)
-                                 session.SaveOrUpdate(nfms);
+                                 session.SaveOrUpdate(entity);
 
                              tx.Commit();
                              Message = mode == Enums.CRUDMode.Save ? MessageFile.SaveSuccess : MessageFile.UpdateSuccess; ;
@@ -194,13 +194,13 @@ namespace EasyPay.Model
                          {
                              ISession session = NHibernateHttpModule.CurrentSession;
 
-                             TblEmployeeappraisal nfms = new TblEmployeeappraisal();
+                             TblEmployeeappraisal entity = new TblEmployeeappraisal();
                              try
                              {
 
-                                 session.Load(nfms, ValueConverter.Int(Hash["Employeeappraisal_Pid"]));
-                                 this.DataSource = nfms;
-                                 session.Evict(nfms);
+                                 session.Load(entity, ValueConverter.Int(Hash["Employeeappraisal_Pid"]));
+                                 this.DataSource = entity;
+                                 session.Evict(entity);
 
                                  this.ResultType = Enums.Result.Success;
                              }

@@ -33,21 +33,21 @@ namespace EasyPay.Model
                  this.SaveData(h, Enums.CRUDMode.Update);
              }
 
-             object SA(object h, bool im)
+             object AssignValueFormToObject(object h, bool newRecord)
              {
                  if (h is TblAppraisalevent)
                  {
-                     TblAppraisalevent nfms = (TblAppraisalevent)h;
-                     if (im)
+                     TblAppraisalevent entity = (TblAppraisalevent)h;
+                     if (newRecord)
                      {
-                         nfms.AppraisaleventPid = ValueConverter.Int(Hash["AppraisalEventPID"]);
+                         entity.AppraisaleventPid = ValueConverter.Int(Hash["AppraisalEventPID"]);
                      }
-                     nfms.CompanyFid = Users.CompanyID;
-                     nfms.Appraisaleventremarks = ValueConverter.Str(Hash["AEventRemarks"]);
+                     entity.CompanyFid = Users.CompanyID;
+                     entity.Appraisaleventremarks = ValueConverter.Str(Hash["AEventRemarks"]);
                      
-                     nfms.Appraisalperiodfrom = ValueConverter.Str(Hash["AEventPeriodFrom"]);
-                     nfms.Appraisalperiodto = ValueConverter.Str(Hash["AEventPeriodTo"]);
-                     nfms.Dateofappraisalevent = ValueConverter.Date(Hash["AEventDate"]);
+                     entity.Appraisalperiodfrom = ValueConverter.Str(Hash["AEventPeriodFrom"]);
+                     entity.Appraisalperiodto = ValueConverter.Str(Hash["AEventPeriodTo"]);
+                     entity.Dateofappraisalevent = ValueConverter.Date(Hash["AEventDate"]);
                  }
                  return h;
              }
@@ -61,19 +61,19 @@ namespace EasyPay.Model
                      if (ValueConverter.Str(Hash["MODE"]) == "DIRECTDB")
                      {
 
-                         TblAppraisalevent nfms = (TblAppraisalevent)this.SA(new TblAppraisalevent(), true);
+                         TblAppraisalevent entity = (TblAppraisalevent)this.AssignValueFormToObject(new TblAppraisalevent(), true);
                          ISession session = NHibernateHttpModule.CurrentSession;
                          ITransaction tx = null;
                          try
                          {
                              tx = session.BeginTransaction();
                              if (mode == Enums.CRUDMode.Save)
-                                 session.Save(nfms);
+                                 session.Save(entity);
                              else if (mode == Enums.CRUDMode.Update)
-                                 session.Update(nfms, nfms.AppraisaleventPid);
+                                 session.Update(entity, entity.AppraisaleventPid);
 
                              if (mode == Enums.CRUDMode.OverWrite)
-                                 session.SaveOrUpdate(nfms);
+                                 session.SaveOrUpdate(entity);
 
                              tx.Commit();
                              Message = mode == Enums.CRUDMode.Save ? MessageFile.SaveSuccess : MessageFile.UpdateSuccess; ;
@@ -124,13 +124,13 @@ namespace EasyPay.Model
                          {
                              ISession session = NHibernateHttpModule.CurrentSession;
 
-                             TblAppraisalevent nfms = new TblAppraisalevent();
+                             TblAppraisalevent entity = new TblAppraisalevent();
                              try
                              {
 
-                                 session.Load(nfms, ValueConverter.Int(Hash["AppraisalEventPID"]));
-                                 this.DataSource = nfms;
-                                 session.Evict(nfms);
+                                 session.Load(entity, ValueConverter.Int(Hash["AppraisalEventPID"]));
+                                 this.DataSource = entity;
+                                 session.Evict(entity);
 
                                  this.ResultType = Enums.Result.Success;
                              }

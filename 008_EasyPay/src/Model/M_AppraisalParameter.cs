@@ -33,20 +33,20 @@ namespace EasyPay.Model
                  this.SaveData(h, Enums.CRUDMode.Update);
              }
 
-             object SA(object h, bool im)
+             object AssignValueFormToObject(object h, bool newRecord)
              {
                  if (h is TblAppraisalparameter)
                  {
-                     TblAppraisalparameter nfms = (TblAppraisalparameter)h;
-                     if (im)
+                     TblAppraisalparameter entity = (TblAppraisalparameter)h;
+                     if (newRecord)
                      {
-                         nfms.AppraisalparameterPid = ValueConverter.Int(Hash["APPRAISALPARAMETERPID"]);
+                         entity.AppraisalparameterPid = ValueConverter.Int(Hash["APPRAISALPARAMETERPID"]);
                      }
-                     nfms.Parameter = ValueConverter.Str(Hash["APPPARAMETER"]);
-                     nfms.Parameterdescription = ValueConverter.Str(Hash["APPPARAMETERDESC"]);
-                     nfms.Paramterweightage = ValueConverter.Dbl(Hash["APPPARAMWEIGHTAGE"]);
-                     nfms.DesignationFid = ValueConverter.Int(Hash["DESIGNATIONCODE"]);
-                     nfms.CompanyFid = Users.CompanyID;
+                     entity.Parameter = ValueConverter.Str(Hash["APPPARAMETER"]);
+                     entity.Parameterdescription = ValueConverter.Str(Hash["APPPARAMETERDESC"]);
+                     entity.Paramterweightage = ValueConverter.Dbl(Hash["APPPARAMWEIGHTAGE"]);
+                     entity.DesignationFid = ValueConverter.Int(Hash["DESIGNATIONCODE"]);
+                     entity.CompanyFid = Users.CompanyID;
                      
                  }
                  return h;
@@ -61,19 +61,19 @@ namespace EasyPay.Model
                      if (ValueConverter.Str(Hash["MODE"]) == "DIRECTDB")
                      {
 
-                         TblAppraisalparameter nfms = (TblAppraisalparameter)this.SA(new TblAppraisalparameter(), true);
+                         TblAppraisalparameter entity = (TblAppraisalparameter)this.AssignValueFormToObject(new TblAppraisalparameter(), true);
                          ISession session = NHibernateHttpModule.CurrentSession;
                          ITransaction tx = null;
                          try
                          {
                              tx = session.BeginTransaction();
                              if (mode == Enums.CRUDMode.Save)
-                                 session.Save(nfms);
+                                 session.Save(entity);
                              else if (mode == Enums.CRUDMode.Update)
-                                 session.Update(nfms, nfms.AppraisalparameterPid);
+                                 session.Update(entity, entity.AppraisalparameterPid);
 
                              if (mode == Enums.CRUDMode.OverWrite)
-                                 session.SaveOrUpdate(nfms);
+                                 session.SaveOrUpdate(entity);
 
                              tx.Commit();
                              Message = mode == Enums.CRUDMode.Save ? MessageFile.SaveSuccess : MessageFile.UpdateSuccess; ;
@@ -131,13 +131,13 @@ namespace EasyPay.Model
                          {
                              ISession session = NHibernateHttpModule.CurrentSession;
 
-                             TblAppraisalparameter nfms = new TblAppraisalparameter();
+                             TblAppraisalparameter entity = new TblAppraisalparameter();
                              try
                              {
 
-                                 session.Load(nfms, ValueConverter.Int(Hash["APPRAISALPARAMETERPID"]));
-                                 this.DataSource = nfms;
-                                 session.Evict(nfms);
+                                 session.Load(entity, ValueConverter.Int(Hash["APPRAISALPARAMETERPID"]));
+                                 this.DataSource = entity;
+                                 session.Evict(entity);
 
                                  this.ResultType = Enums.Result.Success;
                              }

@@ -33,19 +33,19 @@ namespace EasyPay.Model
                  this.SaveData(h, Enums.CRUDMode.Update);
              }
 
-             object SA(object h, bool im)
+             object AssignValueFormToObject(object h, bool newRecord)
              {
                  if (h is TblAppraisalquestionnaire)
                  {
-                     TblAppraisalquestionnaire nfms = (TblAppraisalquestionnaire)h;
-                     if (im)
+                     TblAppraisalquestionnaire entity = (TblAppraisalquestionnaire)h;
+                     if (newRecord)
                      {
-                         nfms.AppraisalquestionnairePid = ValueConverter.Int(Hash["AppQuesttionnaire_Pid"]);
+                         entity.AppraisalquestionnairePid = ValueConverter.Int(Hash["AppQuesttionnaire_Pid"]);
                      }
-                     nfms.CompanyFid = Users.CompanyID;
-                     nfms.Appraisalquestionnairename = ValueConverter.Str(Hash["APPQUESTIONNAIRENAME"]);
-                     nfms.Appraisalquestionnairedescription = ValueConverter.Str(Hash["APPQUESTIONNAIREDESC"]);
-                     nfms.Appraisaltype = ValueConverter.Str(Hash["APPRAISALTYPE"]);
+                     entity.CompanyFid = Users.CompanyID;
+                     entity.Appraisalquestionnairename = ValueConverter.Str(Hash["APPQUESTIONNAIRENAME"]);
+                     entity.Appraisalquestionnairedescription = ValueConverter.Str(Hash["APPQUESTIONNAIREDESC"]);
+                     entity.Appraisaltype = ValueConverter.Str(Hash["APPRAISALTYPE"]);
                  }
                  return h;
              }
@@ -59,19 +59,19 @@ namespace EasyPay.Model
                      if (ValueConverter.Str(Hash["MODE"]) == "DIRECTDB")
                      {
 
-                         TblAppraisalquestionnaire nfms = (TblAppraisalquestionnaire)this.SA(new TblAppraisalquestionnaire(), true);
+                         TblAppraisalquestionnaire entity = (TblAppraisalquestionnaire)this.AssignValueFormToObject(new TblAppraisalquestionnaire(), true);
                          ISession session = NHibernateHttpModule.CurrentSession;
                          ITransaction tx = null;
                          try
                          {
                              tx = session.BeginTransaction();
                              if (mode == Enums.CRUDMode.Save)
-                                 session.Save(nfms);
+                                 session.Save(entity);
                              else if (mode == Enums.CRUDMode.Update)
-                                 session.Update(nfms, nfms.AppraisalquestionnairePid);
+                                 session.Update(entity, entity.AppraisalquestionnairePid);
 
                              if (mode == Enums.CRUDMode.OverWrite)
-                                 session.SaveOrUpdate(nfms);
+                                 session.SaveOrUpdate(entity);
 
                              tx.Commit();
                              Message = mode == Enums.CRUDMode.Save ? MessageFile.SaveSuccess : MessageFile.UpdateSuccess; ;
@@ -122,13 +122,13 @@ namespace EasyPay.Model
                          {
                              ISession session = NHibernateHttpModule.CurrentSession;
 
-                             TblAppraisalquestionnaire nfms = new TblAppraisalquestionnaire();
+                             TblAppraisalquestionnaire entity = new TblAppraisalquestionnaire();
                              try
                              {
 
-                                 session.Load(nfms, ValueConverter.Int(Hash["AppQuesttionnaire_Pid"]));
-                                 this.DataSource = nfms;
-                                 session.Evict(nfms);
+                                 session.Load(entity, ValueConverter.Int(Hash["AppQuesttionnaire_Pid"]));
+                                 this.DataSource = entity;
+                                 session.Evict(entity);
 
                                  this.ResultType = Enums.Result.Success;
                              }
