@@ -37,22 +37,22 @@ namespace EasyPay.Model
             }
             else if (c is TblEntitydefinition)
             {
-                TblEntitydefinition o2 = (TblEntitydefinition)c;
+                TblEntitydefinition o = (TblEntitydefinition)c;
                 if (createFresh)
                 {
-                    o2.EntitydefinitionPid = ValueConverter.Int(Hash[StringTable.ResolveString(142973864)]);
+                    o.EntitydefinitionPid = ValueConverter.Int(Hash[StringTable.ResolveString(142973864)]);
                 }
-                o2.Entitydefinitionname = ValueConverter.Str(Hash[StringTable.ResolveString(143341191)]);
-                o2.Entitydefinitioncode = ValueConverter.Str(Hash[StringTable.ResolveString(143262103)]);
-                o2.Entitydefinitionisactivated = ValueConverter.Bool(Hash[StringTable.ResolveString(144381948)]);
-                o2.Entityattachedtoemployee = ValueConverter.Bool(Hash[StringTable.ResolveString(146619028)]);
-                o2.Entitydefinitionissystem = ValueConverter.Bool(Hash[StringTable.ResolveString(146618735)]);
-                o2.Entitydefinitioncannotbeedited = ValueConverter.Bool(Hash[StringTable.ResolveString(146618700)]);
-                o2.Transferinfostored = ValueConverter.Bool(Hash[StringTable.ResolveString(146618667)]);
-                o2.Entitysortorder = ValueConverter.Int(Hash[StringTable.ResolveString(143268559)]);
-                o2.Entitycompulsorytoemployee = ValueConverter.Bool(Hash[StringTable.ResolveString(146618626)]);
-                o2.CompanyFid = Users.CompanyID;
-                o2.EntityUserDefinedTitle = ValueConverter.Str(Hash[StringTable.ResolveString(146618855)]);
+                o.Entitydefinitionname = ValueConverter.Str(Hash[StringTable.ResolveString(143341191)]);
+                o.Entitydefinitioncode = ValueConverter.Str(Hash[StringTable.ResolveString(143262103)]);
+                o.Entitydefinitionisactivated = ValueConverter.Bool(Hash[StringTable.ResolveString(144381948)]);
+                o.Entityattachedtoemployee = ValueConverter.Bool(Hash[StringTable.ResolveString(146619028)]);
+                o.Entitydefinitionissystem = ValueConverter.Bool(Hash[StringTable.ResolveString(146618735)]);
+                o.Entitydefinitioncannotbeedited = ValueConverter.Bool(Hash[StringTable.ResolveString(146618700)]);
+                o.Transferinfostored = ValueConverter.Bool(Hash[StringTable.ResolveString(146618667)]);
+                o.Entitysortorder = ValueConverter.Int(Hash[StringTable.ResolveString(143268559)]);
+                o.Entitycompulsorytoemployee = ValueConverter.Bool(Hash[StringTable.ResolveString(146618626)]);
+                o.CompanyFid = Users.CompanyID;
+                o.EntityUserDefinedTitle = ValueConverter.Str(Hash[StringTable.ResolveString(146618855)]);
             }
             return c;
         }
@@ -66,16 +66,16 @@ namespace EasyPay.Model
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144506711))
                     {
                         Hash[StringTable.ResolveString(143011686)] = mode;
-                        IDao crudObject5 = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(144222172));
-                        TblEntitymaster objT3 = (TblEntitymaster)CreateToDomainObject(new TblEntitymaster(), createFresh: true);
-                        ISession objSession3 = NHibernateHttpModule.CurrentSession;
-                        ITransaction objTransaction3 = null;
+                        IDao crudObject = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(144222172));
+                        TblEntitymaster entity = (TblEntitymaster)CreateToDomainObject(new TblEntitymaster(), createFresh: true);
+                        ISession objSession = NHibernateHttpModule.CurrentSession;
+                        ITransaction objTransaction = null;
                         try
                         {
-                            objTransaction3 = objSession3.BeginTransaction();
+                            objTransaction = objSession.BeginTransaction();
                             if (mode == Enums.CRUDMode.Save || mode == Enums.CRUDMode.Update)
                             {
-                                bool existFlag = crudObject5.CheckRecordExist(Hash, out ExcMessage);
+                                bool existFlag = crudObject.CheckRecordExist(Hash, out ExcMessage);
                                 if (existFlag)
                                 {
                                     Message = StringTable.ResolveString(146618878);
@@ -86,44 +86,44 @@ namespace EasyPay.Model
                             }
                             if (mode == Enums.CRUDMode.Save)
                             {
-                                objSession3.Save(objT3);
+                                objSession.Save(entity);
                             }
                             else if (mode == Enums.CRUDMode.Update)
                             {
-                                objSession3.Update(objT3, objT3.EntitymasterPid);
+                                objSession.Update(entity, entity.EntitymasterPid);
                             }
                             if (mode == Enums.CRUDMode.OverWrite)
                             {
-                                objSession3.SaveOrUpdate(objT3);
+                                objSession.SaveOrUpdate(entity);
                             }
-                            objTransaction3.Commit();
+                            objTransaction.Commit();
                             Message = ((mode == Enums.CRUDMode.Save) ? StringTable.ResolveString(146575280) : StringTable.ResolveString(146575327));
                             ExcMessage = string.Empty;
                             ResultType = Enums.Result.Success;
-                            AuditController.WriteAudit(objT3.EntitymasterPid.ToString(), objT3.Entitymasterrecordcode, objT3.Entitymasterrecordname, null, mode, AuditController.AuditTypes.Attached_UDF_field_Master);
+                            AuditController.WriteAudit(entity.EntitymasterPid.ToString(), entity.Entitymasterrecordcode, entity.Entitymasterrecordname, null, mode, AuditController.AuditTypes.Attached_UDF_field_Master);
                         }
-                        catch (Exception objException3)
+                        catch (Exception objException)
                         {
-                            objTransaction3.Rollback();
+                            objTransaction.Rollback();
                             ResultType = Enums.Result.Error;
                             Message = StringTable.ResolveString(143279899);
-                            ExcMessage = objException3.Message + AppManager.NewLine + ((objException3.InnerException != null) ? objException3.InnerException.Message : string.Empty);
+                            ExcMessage = objException.Message + AppManager.NewLine + ((objException.InnerException != null) ? objException.InnerException.Message : string.Empty);
                         }
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144229038))
                     {
                         Hash[StringTable.ResolveString(143011686)] = mode;
-                        IDao crudObject4 = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(144222172));
-                        TblEntitydefinition objT2 = (TblEntitydefinition)CreateToDomainObject(new TblEntitydefinition(), createFresh: true);
-                        ISession objSession2 = NHibernateHttpModule.CurrentSession;
-                        ITransaction objTransaction2 = null;
+                        IDao crudObject = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(144222172));
+                        TblEntitydefinition entity = (TblEntitydefinition)CreateToDomainObject(new TblEntitydefinition(), createFresh: true);
+                        ISession objSession = NHibernateHttpModule.CurrentSession;
+                        ITransaction objTransaction = null;
                         try
                         {
-                            objTransaction2 = objSession2.BeginTransaction();
+                            objTransaction = objSession.BeginTransaction();
                             if (mode == Enums.CRUDMode.Save || mode == Enums.CRUDMode.Update)
                             {
-                                bool existFlag2 = crudObject4.CheckRecordExist(Hash, out ExcMessage);
-                                if (existFlag2)
+                                bool existFlag = crudObject.CheckRecordExist(Hash, out ExcMessage);
+                                if (existFlag)
                                 {
                                     Message = StringTable.ResolveString(146618786);
                                     ExcMessage = StringTable.ResolveString(146618786);
@@ -133,29 +133,29 @@ namespace EasyPay.Model
                             }
                             if (mode == Enums.CRUDMode.Save)
                             {
-                                objSession2.Save(objT2);
-                                DataSource = objT2.EntitydefinitionPid;
+                                objSession.Save(entity);
+                                DataSource = entity.EntitydefinitionPid;
                             }
                             else if (mode == Enums.CRUDMode.Update)
                             {
-                                objSession2.Update(objT2, objT2.EntitydefinitionPid);
+                                objSession.Update(entity, entity.EntitydefinitionPid);
                             }
                             if (mode == Enums.CRUDMode.OverWrite)
                             {
-                                objSession2.SaveOrUpdate(objT2);
+                                objSession.SaveOrUpdate(entity);
                             }
-                            objTransaction2.Commit();
+                            objTransaction.Commit();
                             Message = ((mode == Enums.CRUDMode.Save) ? StringTable.ResolveString(146575280) : StringTable.ResolveString(146575327));
                             ExcMessage = string.Empty;
                             ResultType = Enums.Result.Success;
-                            AuditController.WriteAudit(objT2.EntitydefinitionPid.ToString(), objT2.Entitydefinitioncode, objT2.Entitydefinitionname, null, mode, AuditController.AuditTypes.UDF_Master_Type);
+                            AuditController.WriteAudit(entity.EntitydefinitionPid.ToString(), entity.Entitydefinitioncode, entity.Entitydefinitionname, null, mode, AuditController.AuditTypes.UDF_Master_Type);
                         }
-                        catch (Exception objException2)
+                        catch (Exception objException)
                         {
-                            objTransaction2.Rollback();
+                            objTransaction.Rollback();
                             ResultType = Enums.Result.Error;
                             Message = StringTable.ResolveString(143364489);
-                            ExcMessage = objException2.Message + AppManager.NewLine + ((objException2.InnerException != null) ? objException2.InnerException.Message : string.Empty);
+                            ExcMessage = objException.Message + AppManager.NewLine + ((objException.InnerException != null) ? objException.InnerException.Message : string.Empty);
                         }
                     }
                 }
@@ -198,13 +198,13 @@ namespace EasyPay.Model
                 {
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144502997))
                     {
-                        ISession objSession4 = NHibernateHttpModule.CurrentSession;
-                        TblEntitymaster objT4 = new TblEntitymaster();
+                        ISession objSession = NHibernateHttpModule.CurrentSession;
+                        TblEntitymaster entity = new TblEntitymaster();
                         try
                         {
-                            objSession4.Load(objT4, ValueConverter.Int(Hash[StringTable.ResolveString(143295523)]));
-                            DataSource = objT4;
-                            objSession4.Evict(objT4);
+                            objSession.Load(entity, ValueConverter.Int(Hash[StringTable.ResolveString(143295523)]));
+                            DataSource = entity;
+                            objSession.Evict(entity);
                             ResultType = Enums.Result.Success;
                         }
                         catch (Exception exc)
@@ -216,19 +216,19 @@ namespace EasyPay.Model
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146619293))
                     {
-                        ISession objSession3 = NHibernateHttpModule.CurrentSession;
-                        TblEntitydefinition objT3 = new TblEntitydefinition();
+                        ISession objSession = NHibernateHttpModule.CurrentSession;
+                        TblEntitydefinition entity = new TblEntitydefinition();
                         try
                         {
-                            objSession3.Load(objT3, ValueConverter.Int(Hash[StringTable.ResolveString(142973864)]));
-                            DataSource = objT3;
-                            objSession3.Evict(objT3);
+                            objSession.Load(entity, ValueConverter.Int(Hash[StringTable.ResolveString(142973864)]));
+                            DataSource = entity;
+                            objSession.Evict(entity);
                             ResultType = Enums.Result.Success;
                         }
-                        catch (Exception exc2)
+                        catch (Exception exc)
                         {
                             Message = StringTable.ResolveString(143364489);
-                            ExcMessage = exc2.Message + AppManager.NewLine + ((exc2.InnerException != null) ? exc2.InnerException.Message : string.Empty);
+                            ExcMessage = exc.Message + AppManager.NewLine + ((exc.InnerException != null) ? exc.InnerException.Message : string.Empty);
                             ResultType = Enums.Result.Error;
                         }
                     }
@@ -244,22 +244,22 @@ namespace EasyPay.Model
                 {
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144506711))
                     {
-                        ISession objSession2 = NHibernateHttpModule.CurrentSession;
-                        ITransaction objTransaction2 = null;
+                        ISession objSession = NHibernateHttpModule.CurrentSession;
+                        ITransaction objTransaction = null;
                         try
                         {
-                            objTransaction2 = objSession2.BeginTransaction();
-                            objSession2.Delete(StringTable.ResolveString(146618779) + ValueConverter.Int(Hash[StringTable.ResolveString(143295523)]));
-                            objTransaction2.Commit();
+                            objTransaction = objSession.BeginTransaction();
+                            objSession.Delete(StringTable.ResolveString(146618779) + ValueConverter.Int(Hash[StringTable.ResolveString(143295523)]));
+                            objTransaction.Commit();
                             Message = StringTable.ResolveString(146574924);
                             ExcMessage = string.Empty;
                             ResultType = Enums.Result.Success;
                         }
-                        catch (Exception objException2)
+                        catch (Exception objException)
                         {
-                            objTransaction2.Rollback();
+                            objTransaction.Rollback();
                             Message = StringTable.ResolveString(143364489);
-                            ExcMessage = objException2.Message + AppManager.NewLine + ((objException2.InnerException != null) ? objException2.InnerException.Message : string.Empty);
+                            ExcMessage = objException.Message + AppManager.NewLine + ((objException.InnerException != null) ? objException.InnerException.Message : string.Empty);
                             ResultType = Enums.Result.Error;
                         }
                     }
