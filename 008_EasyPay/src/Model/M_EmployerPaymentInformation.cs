@@ -95,20 +95,20 @@ namespace EasyPay.Model
                 {
                     if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144503489))
                     {
-                        IDao crudObject4 = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(144503489));
-                        DataSource = crudObject4.SelectData(Hash, out ExcMessage);
+                        IDao crudObject = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(144503489));
+                        DataSource = crudObject.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144634545))
                     {
-                        IDao crudObject3 = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
-                        DataSource = crudObject3.SelectData(Hash, out ExcMessage);
+                        IDao crudObject = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143377364));
+                        DataSource = crudObject.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144503264))
                     {
-                        IDao crudObject2 = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(144503489));
-                        DataSource = crudObject2.SelectData(Hash, out ExcMessage);
+                        IDao crudObject = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(144503489));
+                        DataSource = crudObject.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     if (!ValueConverter.IsEmpty(ExcMessage))
