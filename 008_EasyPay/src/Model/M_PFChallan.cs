@@ -274,10 +274,10 @@ namespace EasyPay.Model
                             currentSession.Evict(entity);
                             base.ResultType = Enums.Result.Success;
                         }
-                        catch (Exception exception2)
+                        catch (Exception exception)
                         {
                             base.Message = StringTable.ResolveString(143364489);
-                            base.ExcMessage = exception2.Message + AppManager.NewLine + ((exception2.InnerException != null) ? exception2.InnerException.Message : string.Empty);
+                            base.ExcMessage = exception.Message + AppManager.NewLine + ((exception.InnerException != null) ? exception.InnerException.Message : string.Empty);
                             base.ResultType = Enums.Result.Error;
                         }
                     }

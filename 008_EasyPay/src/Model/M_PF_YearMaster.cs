@@ -190,11 +190,11 @@ namespace EasyPay.Model
                             // gone through.
                             AuditController.WriteAudit(ValueConverter.Str(bag[StringTable.ResolveString(144338565)]), string.Empty, string.Empty, null, Enums.CRUDMode.Delete, AuditController.AuditTypes.Bank_Branch);
                         }
-                        catch (Exception exception2)
+                        catch (Exception exception)
                         {
                             transaction.Rollback();
                             base.Message = StringTable.ResolveString(143364489);
-                            base.ExcMessage = exception2.Message + AppManager.NewLine + ((exception2.InnerException != null) ? exception2.InnerException.Message : string.Empty);
+                            base.ExcMessage = exception.Message + AppManager.NewLine + ((exception.InnerException != null) ? exception.InnerException.Message : string.Empty);
                             base.ResultType = Enums.Result.Error;
                         }
                     }
@@ -268,21 +268,21 @@ namespace EasyPay.Model
                 }
                 else if ((ValueConverter.Str(bag[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(144423479)) && (ValueConverter.Str(bag[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144338287)))
                 {
-                    NHibernate.ISession session2 = NHibernateHttpModule.CurrentSession;
+                    NHibernate.ISession currentSession = NHibernateHttpModule.CurrentSession;
                     EasyPayDomain.TblBankbranch branch = new EasyPayDomain.TblBankbranch();
                     try
                     {
                         // Same pattern for a branch, keyed by the branch id instead of the bank
                         // id.
-                        session2.Load(branch, ValueConverter.Int(bag[StringTable.ResolveString(144338565)]));
+                        currentSession.Load(branch, ValueConverter.Int(bag[StringTable.ResolveString(144338565)]));
                         base.DataSource = branch;
-                        session2.Evict(branch);
+                        currentSession.Evict(branch);
                         base.ResultType = Enums.Result.Success;
                     }
-                    catch (Exception exception2)
+                    catch (Exception exception)
                     {
                         base.Message = StringTable.ResolveString(143364489);
-                        base.ExcMessage = exception2.Message + AppManager.NewLine + ((exception2.InnerException != null) ? exception2.InnerException.Message : string.Empty);
+                        base.ExcMessage = exception.Message + AppManager.NewLine + ((exception.InnerException != null) ? exception.InnerException.Message : string.Empty);
                         base.ResultType = Enums.Result.Error;
                     }
                 }
