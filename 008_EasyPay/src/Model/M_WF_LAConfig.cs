@@ -106,14 +106,14 @@ namespace EasyPay.Model
                         {
                             // The level audit keeps the raw id text, a resolved prefix joined to
                             // another entry, and a comma-trimmed list.
-                            string str1 = ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]);
-                            string str2 = StringTable.ResolveString(146665619) + ValueConverter.Str(Hash[StringTable.ResolveString(143385592)]);
-                            string str3 = ValueConverter.Str(Hash[StringTable.ResolveString(144734868)]);
+                            string entityId = ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]);
+                            string entityCode = StringTable.ResolveString(146665619) + ValueConverter.Str(Hash[StringTable.ResolveString(143385592)]);
+                            string entityDescription = ValueConverter.Str(Hash[StringTable.ResolveString(144734868)]);
                             // Trim strips commas only at the ends. For example ",3,5," becomes
                             // "3,5" and the inner comma stays.
                             Char[] ch = { ',' };
 
-                            AuditController.WriteAudit(str1, str2, str3.Trim(ch), ValueConverter.Str(Hash[StringTable.ResolveString(143384806)]), e, AuditController.AuditTypes.Leave_Application_Configuration_level);
+                            AuditController.WriteAudit(entityId, entityCode, entityDescription.Trim(ch), ValueConverter.Str(Hash[StringTable.ResolveString(143384806)]), e, AuditController.AuditTypes.Leave_Application_Configuration_level);
                         }
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146377087))
