@@ -67,10 +67,10 @@ namespace EasyPay.Model
                             // keyed by that entry and USER_ID. For example, "12,15" with USER_ID 7
                             // gives the conditions ASSN_ID=12 AND USER_ID=7 and ASSN_ID=15 AND
                             // USER_ID=7. An empty string still splits into one empty entry.
-                            string[] strArray2 = ValueConverter.Str(Hash["EMP_LIST"]).Split(',');
-                            for (int i = 0; i < strArray2.Length; i++)
+                            string[] ids = ValueConverter.Str(Hash["EMP_LIST"]).Split(',');
+                            for (int i = 0; i < ids.Length; i++)
                             {
-                                AuditController.WriteAuditWithFromCondn(StringTable.ResolveString(146623836), StringTable.ResolveString(146623795), StringTable.ResolveString(146623759), ValueConverter.Str(Hash[StringTable.ResolveString(143282841)]), crudMode, AuditController.AuditTypes.Assign_Employee_To_MSS_User, string.Empty, string.Concat(new object[] { "ASSN_ID=", strArray2[i], " AND USER_ID=", ValueConverter.Int(Hash["USER_ID"]) }));
+                                AuditController.WriteAuditWithFromCondn(StringTable.ResolveString(146623836), StringTable.ResolveString(146623795), StringTable.ResolveString(146623759), ValueConverter.Str(Hash[StringTable.ResolveString(143282841)]), crudMode, AuditController.AuditTypes.Assign_Employee_To_MSS_User, string.Empty, string.Concat(new object[] { "ASSN_ID=", ids[i], " AND USER_ID=", ValueConverter.Int(Hash["USER_ID"]) }));
                             }
                         }
                     }
@@ -122,12 +122,12 @@ namespace EasyPay.Model
                         // The delete audit list is read from its own key, not EMP_LIST. Entries
                         // equal to Constants.rblSelectedValue are skipped, but empty entries are
                         // still audited.
-                        string[] strArray2 = ValueConverter.Str(Hash[StringTable.ResolveString(144407722)]).Split(',');
-                        for (int i = 0; i < strArray2.Length; i++)
+                        string[] ids = ValueConverter.Str(Hash[StringTable.ResolveString(144407722)]).Split(',');
+                        for (int i = 0; i < ids.Length; i++)
                         {
-                            if (strArray2[i] != Constants.rblSelectedValue)
+                            if (ids[i] != Constants.rblSelectedValue)
                             {
-                                AuditController.WriteAudit(strArray2[i], string.Empty, string.Empty, null, Enums.CRUDMode.Delete, AuditController.AuditTypes.Assign_Employee_To_MSS_User);
+                                AuditController.WriteAudit(ids[i], string.Empty, string.Empty, null, Enums.CRUDMode.Delete, AuditController.AuditTypes.Assign_Employee_To_MSS_User);
                             }
                         }
                     }

@@ -108,12 +108,12 @@ namespace EasyPay.Model
                         ExcMessage = string.Empty;
                         // Entries equal to Constants.rblSelectedValue are skipped, and so are
                         // empty ones. For example, "4,9," audits only 4 and 9.
-                        string[] strArray2 = ValueConverter.Str(Hash[StringTable.ResolveString(144406829)]).Split(',');
-                        for (int i = 0; i < strArray2.Length; i++)
+                        string[] ids = ValueConverter.Str(Hash[StringTable.ResolveString(144406829)]).Split(',');
+                        for (int i = 0; i < ids.Length; i++)
                         {
-                            if (!(strArray2[i] == Constants.rblSelectedValue || strArray2[i] == string.Empty))
+                            if (!(ids[i] == Constants.rblSelectedValue || ids[i] == string.Empty))
                             {
-                                AuditController.WriteAudit(strArray2[i], string.Empty, string.Empty, null, Enums.CRUDMode.Delete, AuditController.AuditTypes.Assign_PayRollGroup);
+                                AuditController.WriteAudit(ids[i], string.Empty, string.Empty, null, Enums.CRUDMode.Delete, AuditController.AuditTypes.Assign_PayRollGroup);
                             }
                         }
                     }
