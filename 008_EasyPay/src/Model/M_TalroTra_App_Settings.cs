@@ -61,10 +61,9 @@ namespace EasyPay.Model
                             ScrName = string.Concat(ScrName, db.Rows[i]["CONFIG_NAME"], ",");
                             StrUpd = string.Concat(StrUpd, "Value:", db.Rows[i]["CONFIG_VALUE"], ", ");
                         }
-                        string sfs = ScrName; string sdx = StrUpd;
-                        char[] dfdf = { ',' };
-                        ScrName = sfs.TrimEnd(dfdf);
-                        StrUpd =sdx.TrimEnd(dfdf);
+                        char[] comma = { ',' };
+                        ScrName = ScrName.TrimEnd(comma);
+                        StrUpd =StrUpd.TrimEnd(comma);
                         StrUpd +="are modified";
                         // UpdateData writes its error text into Message, which the next lines
                         // overwrite. The check at the end sees only the ExcMessage from the read
