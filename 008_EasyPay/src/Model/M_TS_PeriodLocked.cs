@@ -44,10 +44,10 @@ namespace EasyPay.Model
                     {
                         // Any row returned for this hash blocks the insert. Only the first row's
                         // DateFrom is quoted in the alert.
-                        DataTable entDAO = dao.SelectData(this.Hash, out this.ExcMessage);
-                        if (entDAO.Rows.Count > 0)
+                        DataTable existingPeriods = dao.SelectData(this.Hash, out this.ExcMessage);
+                        if (existingPeriods.Rows.Count > 0)
                         {
-                            this.Message = "This date range is already exists." + ValueConverter.Date(entDAO.Rows[0]["DateFrom"]).ToString("MM/dd/yyyy");
+                            this.Message = "This date range is already exists." + ValueConverter.Date(existingPeriods.Rows[0]["DateFrom"]).ToString("MM/dd/yyyy");
                             this.ResultType = Enums.Result.Alert;
                         }
                         else
@@ -63,52 +63,52 @@ namespace EasyPay.Model
                         // stays false, so no returned row, or a row matching none of the cases
                         // below, lets the update through.
                         bool boolean = false;
-                        DataTable entDAO = dao.SelectData(this.Hash, out this.ExcMessage);
-                        if (entDAO.Rows.Count > 0)
+                        DataTable existingPeriods = dao.SelectData(this.Hash, out this.ExcMessage);
+                        if (existingPeriods.Rows.Count > 0)
                         {
                             // Only the first returned row is checked, and the checks depend on
                             // which of its bounds are filled. If both DateFrom and DateTo are
                             // empty, none of the cases match and the update proceeds.
-                            if (ValueConverter.Str(entDAO.Rows[0]["DateFrom"]) != string.Empty && ValueConverter.Str(entDAO.Rows[0]["DateTo"]) != string.Empty)
+                            if (ValueConverter.Str(existingPeriods.Rows[0]["DateFrom"]) != string.Empty && ValueConverter.Str(existingPeriods.Rows[0]["DateTo"]) != string.Empty)
                             {
                                 // Rec_Id has its single quotes trimmed and is compared as a date.
                                 // Example: take an existing row from day 5 to day 20. A Rec_Id on
                                 // day 5 or earlier is refused, as is a Rec_Id on day 20 or later,
                                 // or a DateTo on day 20 or later. A Rec_Id on day 8 with a DateTo
                                 // on day 15 passes.
-                                if (ValueConverter.Date(this.Hash["Rec_Id"].ToString().Trim('\'')) <= ValueConverter.Date(entDAO.Rows[0]["DateFrom"]))
+                                if (ValueConverter.Date(this.Hash["Rec_Id"].ToString().Trim('\'')) <= ValueConverter.Date(existingPeriods.Rows[0]["DateFrom"]))
                                 {
-                                    this.Message = "This date range is conflicting to more than (1) existing date. " + ValueConverter.Date(entDAO.Rows[0]["DateFrom"]).ToString("MM/dd/yyyy");
+                                    this.Message = "This date range is conflicting to more than (1) existing date. " + ValueConverter.Date(existingPeriods.Rows[0]["DateFrom"]).ToString("MM/dd/yyyy");
                                     this.ResultType = Enums.Result.Alert;
                                     boolean = true;
                                 }
-                                else if (ValueConverter.Date(this.Hash["Rec_Id"].ToString().Trim('\'')) >= ValueConverter.Date(entDAO.Rows[0]["DateTo"]))
+                                else if (ValueConverter.Date(this.Hash["Rec_Id"].ToString().Trim('\'')) >= ValueConverter.Date(existingPeriods.Rows[0]["DateTo"]))
                                 {
-                                    this.Message = "This date range is conflicting to more than (1) existing date. " + ValueConverter.Date(entDAO.Rows[0]["DateTo"]).ToString("MM/dd/yyyy");
+                                    this.Message = "This date range is conflicting to more than (1) existing date. " + ValueConverter.Date(existingPeriods.Rows[0]["DateTo"]).ToString("MM/dd/yyyy");
                                     this.ResultType = Enums.Result.Alert;
                                     boolean = true;
                                 }
-                                else if (ValueConverter.Date(this.Hash["DateTo"].ToString().Trim('\'')) >= ValueConverter.Date(entDAO.Rows[0]["DateTo"]))
+                                else if (ValueConverter.Date(this.Hash["DateTo"].ToString().Trim('\'')) >= ValueConverter.Date(existingPeriods.Rows[0]["DateTo"]))
                                 {
-                                    this.Message = "This date range is conflicting to more than (1) existing date. " + ValueConverter.Date(entDAO.Rows[0]["DateTo"]).ToString("MM/dd/yyyy");
+                                    this.Message = "This date range is conflicting to more than (1) existing date. " + ValueConverter.Date(existingPeriods.Rows[0]["DateTo"]).ToString("MM/dd/yyyy");
                                     this.ResultType = Enums.Result.Alert;
                                     boolean = true;
                                 }
                             }
-                            else if (ValueConverter.Str(entDAO.Rows[0]["DateFrom"]) == string.Empty && ValueConverter.Str(entDAO.Rows[0]["DateTo"]) != string.Empty)
+                            else if (ValueConverter.Str(existingPeriods.Rows[0]["DateFrom"]) == string.Empty && ValueConverter.Str(existingPeriods.Rows[0]["DateTo"]) != string.Empty)
                             {
                                 // With only DateTo stored, just the incoming DateTo is checked
                                 // against it.
-                                if (ValueConverter.Date(this.Hash["DateTo"].ToString().Trim('\'')) >= ValueConverter.Date(entDAO.Rows[0]["DateTo"]))
+                                if (ValueConverter.Date(this.Hash["DateTo"].ToString().Trim('\'')) >= ValueConverter.Date(existingPeriods.Rows[0]["DateTo"]))
                                 {
-                                    this.Message = "This date range is conflicting to more than (1) existing date. " + ValueConverter.Date(entDAO.Rows[0]["DateTo"]).ToString("MM/dd/yyyy");
+                                    this.Message = "This date range is conflicting to more than (1) existing date. " + ValueConverter.Date(existingPeriods.Rows[0]["DateTo"]).ToString("MM/dd/yyyy");
                                     this.ResultType = Enums.Result.Alert;
                                     boolean = true;
                                 }
                             }
-                            else if (ValueConverter.Str(entDAO.Rows[0]["DateFrom"]) != string.Empty && ValueConverter.Str(entDAO.Rows[0]["DateTo"]) == string.Empty && ValueConverter.Date(this.Hash["Rec_Id"].ToString().Trim('\'')) <= ValueConverter.Date(entDAO.Rows[0]["DateFrom"]))
+                            else if (ValueConverter.Str(existingPeriods.Rows[0]["DateFrom"]) != string.Empty && ValueConverter.Str(existingPeriods.Rows[0]["DateTo"]) == string.Empty && ValueConverter.Date(this.Hash["Rec_Id"].ToString().Trim('\'')) <= ValueConverter.Date(existingPeriods.Rows[0]["DateFrom"]))
                             {
-                                this.Message = "This date range is conflicting to more than (1) existing date. " + ValueConverter.Date(entDAO.Rows[0]["DateFrom"]).ToString("MM/dd/yyyy");
+                                this.Message = "This date range is conflicting to more than (1) existing date. " + ValueConverter.Date(existingPeriods.Rows[0]["DateFrom"]).ToString("MM/dd/yyyy");
                                 this.ResultType = Enums.Result.Alert;
                                 boolean = true;
                             }
