@@ -127,8 +127,8 @@ namespace EasyPay.Model
                         // duplicate-period alert, while -1 ends as a database error.
                         if (ExcMessage == string.Empty)
                         {
-                        int xx = ValueConverter.Int(dao.UpdateData(Hash, out ExcMessage));
-                        ExcMessage = xx < 0 ? xx.ToString() : string.Empty;       
+                        int result = ValueConverter.Int(dao.UpdateData(Hash, out ExcMessage));
+                        ExcMessage = result < 0 ? result.ToString() : string.Empty;       
 
                         }
                         if (ExcMessage == string.Empty)
