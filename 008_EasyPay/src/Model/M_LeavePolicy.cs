@@ -58,8 +58,8 @@ namespace EasyPay.Model
                         Hash["#crudMode"] = mod;
                         if ((mod == Enums.CRUDMode.Save) || (mod == Enums.CRUDMode.Update))
                         {
-                            Boolean cek = dao.CheckRecordExist(Hash, out ExcMessage);
-                            if (cek == true)
+                            Boolean recordExists = dao.CheckRecordExist(Hash, out ExcMessage);
+                            if (recordExists == true)
                             {
                                 this.Message = "Policy month is already existing for this company";
                                 this.ExcMessage = "Policy month is already existing for this company";
@@ -101,8 +101,8 @@ namespace EasyPay.Model
                         Hash["#crudMode"] = mod;
                         if ((mod == Enums.CRUDMode.Save) || (mod == Enums.CRUDMode.Update))
                         {
-                            Boolean cek = dao.CheckRecordExist(Hash, out ExcMessage);
-                            if (cek == true)
+                            Boolean recordExists = dao.CheckRecordExist(Hash, out ExcMessage);
+                            if (recordExists == true)
                             {
                                 this.Message = "Policy code already exists";
                                 this.ExcMessage = "Policy code already exists";
