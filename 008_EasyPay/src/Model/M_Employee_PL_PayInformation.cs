@@ -290,12 +290,12 @@ namespace EasyPay.Model
                                         // return a single summed row.
                                         double total = ValueConverter.Dbl(dB.Rows[0]["SumOfTransferRatio"]);
 
-                                        double trnsrtnSlct = ValueConverter.Dbl(Hash["TransferRatio"]);
+                                        double transferRatio = ValueConverter.Dbl(Hash["TransferRatio"]);
                                         // The new ratio is added to the employee's existing total.
                                         // For example, an existing 60 plus a new 30 gives 90,
                                         // which is saved. An existing 60 plus a new 50 gives 110,
                                         // which is rejected with "transferratiogreaterthan".
-                                        double nTotal = total + trnsrtnSlct;
+                                        double nTotal = total + transferRatio;
 
                                         if (nTotal <= 100)
                                         {
