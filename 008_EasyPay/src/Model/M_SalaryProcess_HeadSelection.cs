@@ -71,18 +71,18 @@ namespace EasyPay.Model
                 if (ValueConverter.Str(this.Hash[StringTable.ResolveString(143273004)]) == StringTable.ResolveString(143281673))
                 {
 
-                    DAO.IDao p1 = (DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145905917));
+                    DAO.IDao dao = (DAO.IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145905917));
                     if (ValueConverter.Str(this.Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144760879))
                     {
-                        p1.InsertData(this.Hash, out excMsg);
+                        dao.InsertData(this.Hash, out excMsg);
                     }
                     else if (ValueConverter.Str(this.Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144764349))
                     {
-                        p1.UpdateData(this.Hash, out excMsg);
+                        dao.UpdateData(this.Hash, out excMsg);
                     }
                     else if (ValueConverter.Str(this.Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144760966) || ValueConverter.Str(this.Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144764500) || ValueConverter.Str(this.Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144764284))
                     {
-                        p1.UpdateData(this.Hash, out excMsg);
+                        dao.UpdateData(this.Hash, out excMsg);
                         // The audit is written only after UpdateData returned an empty message, so
                         // a failed save leaves no audit entry. A null message also skips it.
                         if (ValueConverter.Str(this.Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144764284) && excMsg == string.Empty)
