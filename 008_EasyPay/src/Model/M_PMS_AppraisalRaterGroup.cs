@@ -262,9 +262,9 @@ namespace EasyPay.Model
                         // Letter deletes go to the letter design DAO, not the rater group DAO.
                         // They are audited as PMS_Letter_Design, keyed by
                         // ASGN_As_Payroll_PayrollMaster_FID.
-                        IDao aIDao2 = (IDao)ObjectFactory.CreateObject("PMS_AppraisalLetterDesign_DAO");
+                        IDao letterDao = (IDao)ObjectFactory.CreateObject("PMS_AppraisalLetterDesign_DAO");
 
-                        DataSource = aIDao2.DeleteData(Hash, out ExcMessage);         //**** Delete
+                        DataSource = letterDao.DeleteData(Hash, out ExcMessage);         //**** Delete
 
                         if (ExcMessage == string.Empty)
                         {
