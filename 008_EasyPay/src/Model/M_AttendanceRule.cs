@@ -61,7 +61,7 @@ namespace EasyPay.Model
                     // The mode is stored in the dictionary before any DAO call, so the DAO
                     // receives it with the other fields.
                     Hash["CRUD"] = PCRUD;
-                    if ((int)PCRUD == (int)Enums.CRUDMode.Save || PCRUD == Enums.CRUDMode.Update)
+                    if (PCRUD == Enums.CRUDMode.Save || PCRUD == Enums.CRUDMode.Update)
                     {
                         // An existing match returns early with Alert. No write and no audit
                         // happen.
@@ -73,7 +73,7 @@ namespace EasyPay.Model
                             return;
                         }
                     }
-                    if ((int)PCRUD == (int)Enums.CRUDMode.Save)
+                    if (PCRUD == Enums.CRUDMode.Save)
                     {
                         GUID = ValueConverter.Int(objDAO.InsertData(Hash, out err));
                     }
@@ -94,7 +94,7 @@ namespace EasyPay.Model
                             GUID = ValueConverter.Int(Hash["HideReferenceGUID"]);
                         }
                         // Message uses one resource for Save and another for Update.
-                        Message = ValueConverter.Bool(((int)PCRUD == (int)Enums.CRUDMode.Save)) == true ? StringTable.ResolveString(146575280) : StringTable.ResolveString(146575327);
+                        Message = ValueConverter.Bool((PCRUD == Enums.CRUDMode.Save)) == true ? StringTable.ResolveString(146575280) : StringTable.ResolveString(146575327);
                         ExcMessage = string.Empty;
                         if (PCRUD == Enums.CRUDMode.Update)
                         {

@@ -58,7 +58,7 @@ namespace EasyPay.Model
                 {
                     IDao objDAO = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(146633934));
                     Hash["CRUD"] = PCRUD;
-                    if ((int)PCRUD == (int)Enums.CRUDMode.Save || PCRUD == Enums.CRUDMode.Update)
+                    if (PCRUD == Enums.CRUDMode.Save || PCRUD == Enums.CRUDMode.Update)
                     {
                         // A duplicate returns early with Alert, with the same resolved text in
                         // Message and ExcMessage. Nothing is written or audited.
@@ -71,7 +71,7 @@ namespace EasyPay.Model
                         }
                         // The DAO's return value becomes the audit key for Save.
                         int GUID = 0;
-                        if ((int)PCRUD == (int)Enums.CRUDMode.Save)
+                        if (PCRUD == Enums.CRUDMode.Save)
                         {
                             GUID = objDAO.InsertData(Hash, out ExcMessage);
                         }
@@ -89,7 +89,7 @@ namespace EasyPay.Model
                         }
                         else
                         {
-                            if ((int)PCRUD == (int)Enums.CRUDMode.Save)
+                            if (PCRUD == Enums.CRUDMode.Save)
                             {
 
                                 int MAudGUID = ValueConverter.Int(GUID);

@@ -60,7 +60,7 @@ namespace EasyPay.Model
                         // Save maps to session.Save, and Update maps to session.Update with the
                         // ActivityPid key. OverWrite is tested separately and maps to
                         // SaveOrUpdate.
-                        if ((int)e == (int)Enums.CRUDMode.Save)
+                        if (e == Enums.CRUDMode.Save)
                         {
                             session.Save(objCompany);
                         }
@@ -79,7 +79,7 @@ namespace EasyPay.Model
 
                         // Only Save mode gets the Save prompt. Update and OverWrite both report
                         // the Update prompt.
-                        Message = (int)e == (int)Enums.CRUDMode.Save ? _promptmsg.Save : _promptmsg.Update;
+                        Message = e == Enums.CRUDMode.Save ? _promptmsg.Save : _promptmsg.Update;
                         ExcMessage = string.Empty;
                         ResultType = Enums.Result.Success;
                     }

@@ -91,7 +91,7 @@ namespace EasyPay.Model
                     {
                         transaction = CurrentSession.BeginTransaction();
                         //Duplicate check for save or update
-                        if ((int)lMode == (int)Enums.CRUDMode.Save | lMode == Enums.CRUDMode.Update)
+                        if (lMode == Enums.CRUDMode.Save | lMode == Enums.CRUDMode.Update)
                         {
                             // True means a duplicate exists, so nothing is written and the result
                             // is Alert.
@@ -104,13 +104,13 @@ namespace EasyPay.Model
                             }
                         }
 
-                        switch ((int)lMode)
+                        switch (lMode)
                         {
-                            case (int)Enums.CRUDMode.Save:
+                            case Enums.CRUDMode.Save:
                                 //Save using ISession
                                 CurrentSession.Save(lDbObject);
                                 break;
-                            case (int)Enums.CRUDMode.Update:
+                            case Enums.CRUDMode.Update:
                                 //update using ISession
                                 CurrentSession.Update(lDbObject, lDbObject.SkillPid);
                                 break;
@@ -123,7 +123,7 @@ namespace EasyPay.Model
                         transaction.Commit();
                         // Only Save mode reports SaveMessage. Update and OverWrite report
                         // UpdateMessage.
-                        Message = (int)lMode == (int)Enums.CRUDMode.Save ? ModelMessage.SaveMessage : ModelMessage.UpdateMessage;
+                        Message = lMode == Enums.CRUDMode.Save ? ModelMessage.SaveMessage : ModelMessage.UpdateMessage;
                         ExcMessage = string.Empty;
                         ResultType = Enums.Result.Success;
                     }

@@ -98,7 +98,7 @@ namespace EasyPay.Model
                                 return;
                             }
                         }
-                        if ((int)mode == (int)Enums.CRUDMode.Save)
+                        if (mode == Enums.CRUDMode.Save)
                         {
                             session.Save(DomainObject);//Insert
                         }
@@ -117,7 +117,7 @@ namespace EasyPay.Model
                         trans.Commit();
                         // Only Save mode reports "recordSaved"; Update and OverWrite both report
                         // "recordUpdated".
-                        Message = (int) mode == (int)Enums.CRUDMode.Save ? "recordSaved" : "recordUpdated";
+                        Message = mode == Enums.CRUDMode.Save ? "recordSaved" : "recordUpdated";
                         ExcMessage = String.Empty;
                         ResultType = Enums.Result.Success;
                     }

@@ -50,7 +50,7 @@ namespace EasyPay.Model
                     {
                         int rows = 0;
                         // Only Create inserts. Both Save (OverWrite) and Update go to UpdateData.
-                        if ((int)mode == (int)Enums.CRUDMode.Save)
+                        if (mode == Enums.CRUDMode.Save)
                         {
                             rows = idao.InsertData(Hash, out ExcMessage);
                         }

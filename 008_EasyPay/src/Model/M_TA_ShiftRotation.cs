@@ -75,9 +75,9 @@ namespace EasyPay.Model
                         // On Save the key comes from InsertData. In other modes it is the RotIdx
                         // already in the hash. For example, Update with RotIdx "12" gives
                         // DataSource 12.
-                        this.DataSource = (int)peMode == (int)Enums.CRUDMode.Save ? blnResult : ValueConverter.Int(Hash["RotIdx"]);
+                        this.DataSource = peMode == Enums.CRUDMode.Save ? blnResult : ValueConverter.Int(Hash["RotIdx"]);
 
-                        this.Message = (int)peMode == (int)Enums.CRUDMode.Save ? "Successfully Saved" : "Successfully Updated";
+                        this.Message = peMode == Enums.CRUDMode.Save ? "Successfully Saved" : "Successfully Updated";
 
                         // The audit entry is keyed by DataSource, so it is the new key on Save and
                         // RotIdx otherwise.
@@ -106,7 +106,7 @@ namespace EasyPay.Model
                         // Phases always go through UpdateData, whatever the mode. No duplicate
                         // check is made for them.
                         blnResult = poDao.UpdateData(Hash, out this.ExcMessage);
-                        this.Message = (int)peMode == (int)Enums.CRUDMode.Save ? "Successfully Saved" : "Successfully Updated";
+                        this.Message = peMode == Enums.CRUDMode.Save ? "Successfully Saved" : "Successfully Updated";
 
                         // Hash["PhaseIdx"] must be present. HybridDictionary returns null for a
                         // missing key, and calling ToString on null throws NullReferenceException,

@@ -48,7 +48,7 @@ namespace EasyPay.Model
                     Hash["ActMode"] = peMode;
                     // Processing runs only for Save and Update modes. OverWrite sets ActMode in
                     // the hash and stops there.
-                    if ((int)peMode == (int)Enums.CRUDMode.Save || peMode == Enums.CRUDMode.Update)
+                    if (peMode == Enums.CRUDMode.Save || peMode == Enums.CRUDMode.Update)
                     {
                         if (ValueConverter.Str(Hash["ActType"]) == "ProcTimeLg")
                         {

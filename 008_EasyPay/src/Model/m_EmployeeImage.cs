@@ -72,9 +72,9 @@ namespace EasyPay.Model
 						? EasyPay.Enums.CRUDMode.Update : EasyPay.Enums.CRUDMode.Save;
 				}
 
-				// The int casts compare the enum values. OverWrite is resolved above to Update when
-				// the request carries an image PID and to Save otherwise.
-				if((int) crudmode == (int) EasyPay.Enums.CRUDMode.Save)
+				// OverWrite is resolved above to Update when the request carries an image PID and to
+				// Save otherwise.
+				if(crudmode == EasyPay.Enums.CRUDMode.Save)
 				{
 					ret = _dao.InsertData(Hash, out mesg);
 				}
@@ -89,11 +89,11 @@ namespace EasyPay.Model
 					this.DataSource		= ret;
 					this.ResultType  = Enums.Result.Success;
 
-                    this.Message = (int)crudmode == (int)EasyPay.Enums.CRUDMode.Save ? DataConstants.DATA_MSG_SAVE_SUCCESS : DataConstants.DATA_MSG_UPDATE_SUCCESS;
+                    this.Message = crudmode == EasyPay.Enums.CRUDMode.Save ? DataConstants.DATA_MSG_SAVE_SUCCESS : DataConstants.DATA_MSG_UPDATE_SUCCESS;
          
                     this.ExcMessage		= string.Empty;
                     this.ResultType		= Enums.Result.Success;
-                    if ((int)crudmode == (int)EasyPay.Enums.CRUDMode.Save)
+                    if (crudmode == EasyPay.Enums.CRUDMode.Save)
                     {
                         EasyPay.Core.AuditController.WriteAuditWithFromCondn(Conversion.ValueConverter.Str(this.DataSource), OBJ_EmployeeDataConstants.OBJ_EMP_DataConstants.OBJ_EMPLOYEE, VariableConstants.EMP_MENU_ID, null,
                              crudmode, Audit.AuditTypes.Employee_Upload_Image, "", VariableConstants.AUDIT_ENTITY + Conversion.ValueConverter.Str(Hash[OBJ_EmployeeDataConstants.OBJ_EMP_DataConstants.OBJ_EMPLOYEE_EMPLOYEE_PID]));

@@ -119,7 +119,7 @@ namespace EasyPay.Model
                             tran.Commit();
                             // Save reports the save-success text, and both Update and OverWrite
                             // report the update-success text.
-                            this.Message = (int)crudmode == (int)EasyPay.Enums.CRUDMode.Save ? DataConstants.DATA_MSG_SAVE_SUCCESS : DataConstants.DATA_MSG_UPDATE_SUCCESS;
+                            this.Message = crudmode == EasyPay.Enums.CRUDMode.Save ? DataConstants.DATA_MSG_SAVE_SUCCESS : DataConstants.DATA_MSG_UPDATE_SUCCESS;
                             this.ExcMessage = string.Empty;
                             this.ResultType = Enums.Result.Success;
                         }
