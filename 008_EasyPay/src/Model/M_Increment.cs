@@ -77,9 +77,8 @@ namespace EasyPay.Model
                             l_session.SaveOrUpdate(l_increAppraisal);
 
                         l_transaction.Commit();
-                        // The mode whose numeric value is 0 reports a save message; every other
-                        // mode reports an update message.
-                        Message = (int)p_objectDbMode == 0 ? Messages.SaveSuccessfull : Messages.UpdateSuccessfull;
+                        // Save reports a save message; every other mode reports an update message.
+                        Message = p_objectDbMode == Enums.CRUDMode.Save ? Messages.SaveSuccessfull : Messages.UpdateSuccessfull;
                         ExcMessage = string.Empty;
                         ResultType = Enums.Result.Success;
                     }
