@@ -300,7 +300,7 @@ namespace EasyPay.Model
                     ResultType = Enums.Result.Success;
                     // Reached only after a non-negative DeleteData. KraFid and description are
                     // empty and weight is null for deletes.
-                    AuditController.WriteAudit(ValueConverter.Str(Hash["RespPid"]), string.Empty, string.Empty, (string)null, Enums.CRUDMode.Delete, AuditController.AuditTypes.JDBased_Goal);
+                    AuditController.WriteAudit(ValueConverter.Str(Hash["RespPid"]), string.Empty, string.Empty, null, Enums.CRUDMode.Delete, AuditController.AuditTypes.JDBased_Goal);
 
                 }
             }

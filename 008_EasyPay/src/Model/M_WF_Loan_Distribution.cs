@@ -458,7 +458,7 @@ namespace EasyPay.Model
                         ResultType = Enums.Result.Success;
                         // The audit entry is written only after a successful delete. It records
                         // the Hash value with the Goal_Sheet_Configuration_Letter audit type.
-                        EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143906235)]), string.Empty, string.Empty, (string)null, Enums.CRUDMode.Delete,
+                        EasyPay.Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143906235)]), string.Empty, string.Empty, null, Enums.CRUDMode.Delete,
                                                                        AuditController.AuditTypes.Goal_Sheet_Configuration_Letter);
                     }
                     else

@@ -61,19 +61,19 @@ namespace EasyPay.Model
                             // On insert the audited record id is the value InsertData returned,
                             // not a field of Hash. The update branches take it from the key at
                             // 143333753 instead.
-                            Core.AuditController.WriteAudit(ValueConverter.Str(DataSource), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), (string)null, mode, Core.AuditController.AuditTypes.Goal_Sheet_Configuration);
+                            Core.AuditController.WriteAudit(ValueConverter.Str(DataSource), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), null, mode, Core.AuditController.AuditTypes.Goal_Sheet_Configuration);
                         }
                         else if (ExcMessage == string.Empty && ValueConverter.Str(Hash[StringTable.ResolveString(143226319)]) == StringTable.ResolveString(146545287))
                         {
-                            Core.AuditController.WriteAudit(ValueConverter.Str(DataSource), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), (string)null, mode, Core.AuditController.AuditTypes.Employee_Profile_Configuration);
+                            Core.AuditController.WriteAudit(ValueConverter.Str(DataSource), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), null, mode, Core.AuditController.AuditTypes.Employee_Profile_Configuration);
                         }
                         else if (ExcMessage == string.Empty && ValueConverter.Str(Hash[StringTable.ResolveString(143226319)]) == StringTable.ResolveString(143268429))
                         {
-                            Core.AuditController.WriteAudit(ValueConverter.Str(DataSource), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), (string)null, mode, Core.AuditController.AuditTypes.Employee_Exit_Configuration);
+                            Core.AuditController.WriteAudit(ValueConverter.Str(DataSource), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), null, mode, Core.AuditController.AuditTypes.Employee_Exit_Configuration);
                         }
                         else if (ExcMessage == string.Empty && ValueConverter.Str(Hash[StringTable.ResolveString(143226319)]) == StringTable.ResolveString(143213628))
                         {
-                            Core.AuditController.WriteAudit(ValueConverter.Str(DataSource), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), (string)null, mode, Core.AuditController.AuditTypes.Training_Configuration);
+                            Core.AuditController.WriteAudit(ValueConverter.Str(DataSource), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), null, mode, Core.AuditController.AuditTypes.Training_Configuration);
                         }
 
                         // Message and ResultType report an error when ExcMessage is not empty.
@@ -102,19 +102,19 @@ namespace EasyPay.Model
                         DataSource = dao.UpdateData(Hash, out ExcMessage);
                         if (ExcMessage == string.Empty && ValueConverter.Str(Hash[StringTable.ResolveString(143226319)]) == StringTable.ResolveString(143340412))
                         {
-                            Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), (string)null, mode, Core.AuditController.AuditTypes.Goal_Sheet_Configuration);
+                            Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), null, mode, Core.AuditController.AuditTypes.Goal_Sheet_Configuration);
                         }
                         else if (ExcMessage == string.Empty && ValueConverter.Str(Hash[StringTable.ResolveString(143226319)]) == StringTable.ResolveString(146545287))
                         {
-                            Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), (string)null, mode, Core.AuditController.AuditTypes.Employee_Profile_Configuration);
+                            Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), null, mode, Core.AuditController.AuditTypes.Employee_Profile_Configuration);
                         }
                         else if (ExcMessage == string.Empty && ValueConverter.Str(Hash[StringTable.ResolveString(143226319)]) == StringTable.ResolveString(143268429))
                         {
-                            Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), (string)null, mode, Core.AuditController.AuditTypes.Employee_Exit_Configuration);
+                            Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), null, mode, Core.AuditController.AuditTypes.Employee_Exit_Configuration);
                         }
                         else if (ExcMessage == string.Empty && ValueConverter.Str(Hash[StringTable.ResolveString(143226319)]) == StringTable.ResolveString(143213628))
                         {
-                            Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), (string)null, mode, Core.AuditController.AuditTypes.Training_Configuration);
+                            Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), null, mode, Core.AuditController.AuditTypes.Training_Configuration);
                         }
 
                         Message = StringTable.ResolveString(146575327);
@@ -480,19 +480,19 @@ namespace EasyPay.Model
                     // same four audit types.
                     if (ExcMessage == string.Empty && ValueConverter.Str(Hash[StringTable.ResolveString(143226319)]) == StringTable.ResolveString(146562803))
                     {
-                        Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), (string)null, Enums.CRUDMode.Delete, Core.AuditController.AuditTypes.Goal_Sheet_Configuration);
+                        Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), null, Enums.CRUDMode.Delete, Core.AuditController.AuditTypes.Goal_Sheet_Configuration);
                     }
                     else if (ExcMessage == string.Empty && ValueConverter.Str(Hash[StringTable.ResolveString(143226319)]) == StringTable.ResolveString(146562901))
                     {
-                        Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), (string)null, Enums.CRUDMode.Delete, Core.AuditController.AuditTypes.Employee_Profile_Configuration);
+                        Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), null, Enums.CRUDMode.Delete, Core.AuditController.AuditTypes.Employee_Profile_Configuration);
                     }
                     else if (ExcMessage == string.Empty && ValueConverter.Str(Hash[StringTable.ResolveString(143226319)]) == StringTable.ResolveString(146563035))
                     {
-                        Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), (string)null, Enums.CRUDMode.Delete, Core.AuditController.AuditTypes.Employee_Exit_Configuration);
+                        Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), null, Enums.CRUDMode.Delete, Core.AuditController.AuditTypes.Employee_Exit_Configuration);
                     }
                     else if (ExcMessage == string.Empty && ValueConverter.Str(Hash[StringTable.ResolveString(143226319)]) == StringTable.ResolveString(146562575))
                     {
-                        Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), (string)null, Enums.CRUDMode.Delete, Core.AuditController.AuditTypes.Training_Configuration);
+                        Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143333753)]), ValueConverter.Str(Hash[StringTable.ResolveString(143556559)]), ValueConverter.Str(Hash[StringTable.ResolveString(143278037)]), null, Enums.CRUDMode.Delete, Core.AuditController.AuditTypes.Training_Configuration);
                     }
 
                     Message = StringTable.ResolveString(146574924);
@@ -601,7 +601,7 @@ namespace EasyPay.Model
                     {
                         Message = StringTable.ResolveString(146575083);
                         ResultType = Enums.Result.Success;
-                        Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143906235)]), string.Empty, string.Empty, (string)null, Enums.CRUDMode.Delete, Core.AuditController.AuditTypes.Goal_Sheet_Configuration_Letter);
+                        Core.AuditController.WriteAudit(ValueConverter.Str(Hash[StringTable.ResolveString(143906235)]), string.Empty, string.Empty, null, Enums.CRUDMode.Delete, Core.AuditController.AuditTypes.Goal_Sheet_Configuration_Letter);
                     }
                     else
                     {
