@@ -75,7 +75,7 @@ namespace EasyPay.Model
                     DAO.IDao IdaoObj = (DAO.IDao)ObjectFactory.CreateObject("DAO.DaoUnits");
 
                     TblUnit Units = (TblUnit)DynamicSetValue(new TblUnit(), true);
-                    ISession ss = (ISession)NHibernateHttpModule.CurrentSession;
+                    ISession ss = NHibernateHttpModule.CurrentSession;
                     ITransaction ts = null;
                     try
                     {
@@ -161,7 +161,7 @@ namespace EasyPay.Model
                 else if (ValueConverter.Str(Hash[Constants.ACTION]) == Constants.ADD
                         && ValueConverter.Str(Hash[Constants.SELECTTYPE]) == StringTable.ResolveString(146415958))
                 {
-                    ISession ss = (ISession)NHibernateHttpModule.CurrentSession;
+                    ISession ss = NHibernateHttpModule.CurrentSession;
                     TblUnit Unit = new TblUnit();
                     try
                     {

@@ -94,7 +94,7 @@ namespace EasyPay.Model
 
                     TblUdf udf = (TblUdf)DynamicSetValue(new TblUdf(), true);
 
-                    ISession ss = (ISession)NHibernateHttpModule.CurrentSession;
+                    ISession ss = NHibernateHttpModule.CurrentSession;
                     ITransaction ts = null;
                     try
                     {
@@ -209,7 +209,7 @@ namespace EasyPay.Model
                 else if (ValueConverter.Str(Hash[Constants.ACTION]) == Constants.ADD
                     && ValueConverter.Str(Hash[Constants.SELECTTYPE]) == StringTable.ResolveString(145887489))
                 {
-                    ISession ss = (ISession)NHibernateHttpModule.CurrentSession;
+                    ISession ss = NHibernateHttpModule.CurrentSession;
                     TblUdf udf = new TblUdf();
                     try
                     {
@@ -251,7 +251,7 @@ namespace EasyPay.Model
                 Hash = (HybridDictionary)c;
                 if (ValueConverter.Str(Hash[Constants.ACTION]) == Constants.ADD)
                 {
-                    ISession ss = (ISession)NHibernateHttpModule.CurrentSession;
+                    ISession ss = NHibernateHttpModule.CurrentSession;
                     ITransaction ts = null;
                     try
                     {
@@ -352,7 +352,7 @@ namespace EasyPay.Model
                     // Store rows are written without a CheckRecordExist call and without an audit
                     // entry.
                     TblUdfstore udf = (TblUdfstore)DynamicSetValue(new TblUdfstore(), true);
-                    ISession ss = (ISession)NHibernateHttpModule.CurrentSession;
+                    ISession ss = NHibernateHttpModule.CurrentSession;
                     ITransaction ts = null;
                     try
                     {
@@ -448,7 +448,7 @@ namespace EasyPay.Model
                 Hash = (HybridDictionary)c;
                 if (ValueConverter.Str(Hash[Constants.ACTION]) == Constants.ADD)
                 {
-                    ISession ss = (ISession)NHibernateHttpModule.CurrentSession;
+                    ISession ss = NHibernateHttpModule.CurrentSession;
                     ITransaction ts = null;
                     try
                     {
@@ -565,7 +565,7 @@ namespace EasyPay.Model
                 if (ValueConverter.Str(Hash[Constants.ACTION]) == Constants.ADD)
                 {
                     TblUdfstore udf = (TblUdfstore)DynamicSetValue(new TblUdfstore(), true);
-                    ISession ss = (ISession)NHibernateHttpModule.CurrentSession;
+                    ISession ss = NHibernateHttpModule.CurrentSession;
                     ITransaction ts = null;
                     try
                     {
@@ -676,7 +676,7 @@ namespace EasyPay.Model
                 else if (ValueConverter.Str(Hash[Constants.ACTION]) == Constants.ADD
                     && ValueConverter.Str(Hash[Constants.SELECTTYPE]) == StringTable.ResolveString(143307364))
                 {
-                    ISession ss = (ISession)NHibernateHttpModule.CurrentSession;
+                    ISession ss = NHibernateHttpModule.CurrentSession;
                     // This branch loads a TblEmployeeappraisal keyed by Constants.PID1, not a
                     // store row, and evicts it like the other loads.
                     EasyPayDomain.TblEmployeeappraisal udf = new EasyPayDomain.TblEmployeeappraisal();
@@ -711,7 +711,7 @@ namespace EasyPay.Model
                 Hash = (HybridDictionary)c;
                 if (ValueConverter.Str(Hash[Constants.ACTION]) == Constants.ADD)
                 {
-                    ISession ss = (ISession)NHibernateHttpModule.CurrentSession;
+                    ISession ss = NHibernateHttpModule.CurrentSession;
                     ITransaction ts = null;
                     try
                     {
