@@ -73,7 +73,7 @@ namespace EasyPay.Model
                         }
                         output = dao.InsertData(this.Hash, out this.ExcMessage);
                         DataSource = output;
-                        this.Message = (mode == Enums.CRUDMode.Save) ? (string)SavedSucessfully : (string)UpdatedSucessfully;
+                        this.Message = (mode == Enums.CRUDMode.Save) ? SavedSucessfully : UpdatedSucessfully;
 
                         // This is true only for Create, because the message was chosen from the
                         // mode just above.
