@@ -57,7 +57,7 @@ namespace EasyPay.Model
                         {
                             // DataSource receives the new id only when the insert returns a
                             // positive value. Otherwise DataSource stays as it was.
-                            retID = (int)Dao.InsertData(this.Hash, out errString);
+                            retID = Dao.InsertData(this.Hash, out errString);
                             if (retID > 0)
                             {
                                 this.DataSource = retID;
@@ -66,13 +66,13 @@ namespace EasyPay.Model
 
                         else if (ValueConverter.Str(Hash[StringTable.ResolveString(143174654)]) == StringTable.ResolveString(145673976))
                         {
-                            retID = (int)Dao.UpdateData(this.Hash, out errString);
+                            retID = Dao.UpdateData(this.Hash, out errString);
                         }
                     }
 
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144721826))
                     {
-                        retID = (int)Dao.UpdateData(this.Hash, out errString);
+                        retID = Dao.UpdateData(this.Hash, out errString);
 
                         // The hash must carry a two-dimensional string array under this key. One
                         // audit entry is written per row, with column 1 read as a number.
@@ -88,7 +88,7 @@ namespace EasyPay.Model
                     {
                         // The audit entry is written whether or not the insert succeeded. The
                         // auto-payment data source is rebuilt only for a positive id.
-                        retID = (int)Dao.InsertData(this.Hash, out errString);
+                        retID = Dao.InsertData(this.Hash, out errString);
                         Core.AuditController.WriteAudit(ValueConverter.Str(Guid.NewGuid()), ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]), StringTable.ResolveString(143326979) + ValueConverter.Str(Hash[StringTable.ResolveString(142874561)]) + StringTable.ResolveString(143327209), null, crudMode, Core.AuditController.AuditTypes.Salary_Disbursement);
                         if (retID > 0)
                         {
@@ -102,7 +102,7 @@ namespace EasyPay.Model
                         // and 143263059. It sends one DisburseSalary call per group. Rows of a
                         // group must be adjacent; if the same pair shows up again later, it is
                         // disbursed a second time as a separate group.
-                        DataTable Dtable = (DataTable)Dao.SelectData(Hash, out errString);
+                        DataTable Dtable = Dao.SelectData(Hash, out errString);
                         HybridDictionary HashNew = new HybridDictionary();
                         HashNew[StringTable.ResolveString(143289925)] = StringTable.ResolveString(143147803);
                         HashNew[StringTable.ResolveString(143273004)] = StringTable.ResolveString(143281673);
@@ -284,7 +284,7 @@ namespace EasyPay.Model
                         {
                             Hash[StringTable.ResolveString(143147990)] = SalaryPaymentStore.GetDataStoreForManualPayment();
                         }
-                        this.DataSource = (DataTable)Dao.SelectData(this.Hash, out ExcMessage);
+                        this.DataSource = Dao.SelectData(this.Hash, out ExcMessage);
                     }
                     else if (ValueConverter.Str(Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145906362))
                     {

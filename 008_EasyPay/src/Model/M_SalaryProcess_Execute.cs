@@ -61,7 +61,7 @@ namespace EasyPay.Model
                         if (SalaryData.SalType == StringTable.ResolveString(143162871))
                         {
                             IDao Dao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(145905762));
-                            DataTable BasedMonths = (DataTable)Dao.SelectData(Hash, out ExcMessage);
+                            DataTable BasedMonths = Dao.SelectData(Hash, out ExcMessage);
                             for (int i = 0; i < BasedMonths.Rows.Count; i++)
                             {
                                 DataRow Dr = BasedMonths.Rows[i];

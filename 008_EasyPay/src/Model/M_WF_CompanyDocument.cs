@@ -216,7 +216,7 @@ namespace EasyPay.Model
                         // DataSource is cleared first, so a null DataSet leaves it null while
                         // ResultType still becomes Success.
                         DataSource = null;
-                        DataSet dataSetALL = (DataSet)objDAO.SelectDataSet(Hash, out ExcMessage);
+                        DataSet dataSetALL = objDAO.SelectDataSet(Hash, out ExcMessage);
 
                         if (dataSetALL != null)
                         {
