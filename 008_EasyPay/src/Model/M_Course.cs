@@ -99,11 +99,11 @@ namespace EasyPay.Model
 
                         }
                         if(enmSaveMode == Enums.CRUDMode.Save)
-                            Session.Save((object) objDomain);
+                            Session.Save(objDomain);
                         else if(enmSaveMode == Enums.CRUDMode.Update)
-                            Session.Update((object) objDomain, (int) objDomain.CoursePid);
+                            Session.Update(objDomain, objDomain.CoursePid);
                         else if(enmSaveMode == Enums.CRUDMode.OverWrite)
-                            Session.SaveOrUpdate((object) objDomain);
+                            Session.SaveOrUpdate(objDomain);
                         Trans.Commit();
                         // OverWrite and Update both report "Update successfully"; only Save
                         // reports a save.
