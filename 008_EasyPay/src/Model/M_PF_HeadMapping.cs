@@ -50,8 +50,7 @@ namespace EasyPay.Model
         /// </summary>
         private object ModelValidations(object c, bool isCreatable)
         {
-            object retVal = c;
-            return retVal;
+            return c;
         }
         /// <summary>
         /// Validation & Operation common code

@@ -30,8 +30,7 @@ namespace EasyPay.Model
 
 		private object Available(object c, bool e)
 		{
-			object o = c;
-			return o;
+			return c;
 		}
 
 		private void Save(object c,Enums.CRUDMode e)

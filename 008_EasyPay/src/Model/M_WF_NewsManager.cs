@@ -47,8 +47,7 @@ namespace EasyPay.Model
 
         private object InsertUpdateData(Object c, bool isIns)
         {
-            Object Result = c;
-            return Result;
+            return c;
         }
 
 

@@ -40,8 +40,7 @@ namespace EasyPay.Model
 
         private object InsertUpdateData(Object c, bool isIns)
         {
-            Object Result = c;
-            return Result;
+            return c;
         }
 
 
