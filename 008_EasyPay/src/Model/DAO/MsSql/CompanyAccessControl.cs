@@ -13,7 +13,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class CompanyAccessControl : BaseDao, IDao
     {
-        private MSDataTier lob = new MSDataTier();
+        private MSDataTier dataTier = new MSDataTier();
 
         public CompanyAccessControl()
         {
@@ -58,7 +58,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     queryString = queryString + " ORDER BY tbl_acceess_rights.ACCESS_RIGHT_ID";
                 }
-                return lob.ExecuteDataTable(queryString, out retmsg);
+                return dataTier.ExecuteDataTable(queryString, out retmsg);
             }
             return null;
         }
@@ -119,7 +119,7 @@ namespace EasyPay.Model.DAO.MsSql
                         s.Append("INSERT INTO tbl_access_role_control (ACCESS_ID, ACCESS_RIGHT, ACCESS_RIGHT_ID) VALUES ((SELECT MAX(ACCESS_ID) FROM tbl_access_role WHERE CUSTOMER_ID = " + ValueConverter.StrDBSafe(row.Value) + "),0," + ValueConverter.Int(row.Key) + ");");
                         if (s.Length > 1000)
                         {
-                            lob.UpdateDB(s.ToString(), out retmsg);
+                            dataTier.UpdateDB(s.ToString(), out retmsg);
                             s = new StringBuilder();
                         }
                     }
@@ -132,7 +132,7 @@ namespace EasyPay.Model.DAO.MsSql
                         s.Append("INSERT INTO tbl_staff_role_control (STAFF_ID, ACCESS_RIGHT,ACCESS_RIGHT_ID) VALUES (" + ValueConverter.StrDBSafe(row.Value) + ",0," + ValueConverter.Int(row.Key) + ");");
                         if (s.Length > 1000)
                         {
-                            lob.UpdateDB(s.ToString(), out retmsg);
+                            dataTier.UpdateDB(s.ToString(), out retmsg);
                             s = new StringBuilder();
                         }
                     }
@@ -143,7 +143,7 @@ namespace EasyPay.Model.DAO.MsSql
                         queryString = "DELETE FROM tbl_access_role WHERE ACCESS_ID = 0";
                     }
                 }
-                return lob.UpdateDB(queryString, out retmsg);
+                return dataTier.UpdateDB(queryString, out retmsg);
             }
             return 0;
         }

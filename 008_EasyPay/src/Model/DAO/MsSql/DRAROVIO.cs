@@ -19,7 +19,7 @@ namespace EasyPay.Model.DAO.MsSql
 	public class DRAROVIO : BaseDao , IDao
 	{
        
-		DAL.MSDataTier oaf = new DAL.MSDataTier();		
+		DAL.MSDataTier dataTier = new DAL.MSDataTier();		
 		public DRAROVIO()
 		{
 
@@ -50,7 +50,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     strSql = @"SELECT * FROM [Mst_Salary_PaymentDate] WHERE Company_ID=" + Users.CompanyID + @" and Employee_No='" + Convert.Str(aHyb[OtherCommon.EmpNo]).Replace("'", "''") + @"'";
                 }
-				return oaf.ExecuteDataTable(strSql,out strError);
+				return dataTier.ExecuteDataTable(strSql,out strError);
 			}
 			return null;
 		}		
@@ -67,7 +67,7 @@ namespace EasyPay.Model.DAO.MsSql
 					// SQL returns NULL here when the company has no SalarySetData rows.
 					strString = @"SELECT max(PayID) FROM [SalarySetData] where Company_ID="+Users.CompanyID+@"";
 				}			
-				return oaf.GetExecuteScalar(strString,out strError);
+				return dataTier.GetExecuteScalar(strString,out strError);
 			}
 			return null;
 		}
@@ -118,7 +118,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSql = strSql + " and DRAROVIO_RefNumber >= " + SalaryData.DRAROVIO_RefNumber + " and Company_ID=" + Users.CompanyID + Where + " and DRAROVIO_RefNumber > 0 order by DRAROVIO_RefNumber";
                     strSql = strSql + "; SELECT max(DRAROVIO_Refnumber) as DRAROVIO_Refnumber FROM [SalaryData] where DRAROVIO_RefNumber >= " + SalaryData.DRAROVIO_RefNumber + " and Company_ID=" + Users.CompanyID;
 				}				
-				return oaf.ExecuteDataSet(strSql,out strError);
+				return dataTier.ExecuteDataSet(strSql,out strError);
 			}
 			return null;
 		}

@@ -19,7 +19,7 @@ namespace EasyPay.Model.DAO.MsSql
     public class DRAROVIORefNO : BaseDao , IDao
     {
 
-        DAL.MSDataTier oag = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
         public DRAROVIORefNO()
         {
 
@@ -43,7 +43,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSql = "SELECT * FROM SalarySetData WHERE Company_ID=" + Users.CompanyID + " and PayID=" + Convert.Int(aHyb[OtherCommon.DRAROVIO_Refnumber]) + "";
                 }
 
-                DataSet ds = oag.ExecuteDataSet(strSql, out strError);
+                DataSet ds = dataTier.ExecuteDataSet(strSql, out strError);
 
                 if (ds != null )
                 {
@@ -66,7 +66,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     strSql = @"SELECT * FROM [SalarySetData] WHERE Company_ID=" + Users.CompanyID + " ";
                 }
-                return oag.ExecuteDataTable(strSql, out strError);
+                return dataTier.ExecuteDataTable(strSql, out strError);
             }
             return null;
         }
@@ -97,7 +97,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSql = strSql + @"'" + Convert.Str(aHyb[OtherCommon.Remarks]).Replace("'", "''") + @"')";
                 }
                 
-                return oag.UpdateDB(strSql, out strError);
+                return dataTier.UpdateDB(strSql, out strError);
             }
             return 0;
         }
@@ -124,7 +124,7 @@ namespace EasyPay.Model.DAO.MsSql
 							Remarks = '" + Convert.Str(aHyb[OtherCommon.Remarks]).Replace("'", "''") + @"'
 							WHERE PayID = " + Convert.Int(aHyb[OtherCommon.DRAROVIO_Refnumber]) + @" and Company_ID=" + Users.CompanyID + @";";
                 }
-                return oag.UpdateDB(strSql, out strError);
+                return dataTier.UpdateDB(strSql, out strError);
             }
             return 0;
         }
@@ -161,7 +161,7 @@ namespace EasyPay.Model.DAO.MsSql
 						strString = "SELECT count(1) FROM [SalarySetData] where PayID=" + Convert.Int(aHyb[OtherCommon.DRAROVIO_Refnumber]) + " and Company_ID=" + Users.CompanyID;
 					}
 				}
-                return oag.GetExecuteScalar(strString, out strError);
+                return dataTier.GetExecuteScalar(strString, out strError);
             }
             return 0;
         }
@@ -180,7 +180,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (Convert.Str(aHyb[CommandString.Action]) == "SalDel")
                 {
                     strSql = @"DELETE From [SalarySetData] WHERE Company_ID=" + Users.CompanyID + @" and PayID=" + Convert.Int(aHyb[OtherCommon.DRAROVIO_Refnumber]) + @"";
-                    return oag.UpdateDB(strSql, out strError);
+                    return dataTier.UpdateDB(strSql, out strError);
                 }
             }
             return 0;

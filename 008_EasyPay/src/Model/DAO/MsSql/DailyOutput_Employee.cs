@@ -10,7 +10,7 @@ namespace EasyPay.Model.DAO.MsSql
     public class DailyOutput_Employee : BaseDao,IDao
     {
         
-        DAL.MSDataTier msm = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
         public DailyOutput_Employee()
         {
 
@@ -26,17 +26,17 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     string selectstr = @"select TableName,Type from ctlMainMenu where CompID="+Users.CompanyID ;
 
-                    return msm.ExecuteDataTable(selectstr, out msg);
+                    return dataTier.ExecuteDataTable(selectstr, out msg);
                 }
                 else if (ValueConverter.Str(col["connstring"]) == StringTable.jj(144415041))
                 {
                     string selectionStr = StringTable.jj(144204574) + ValueConverter.Int(col[StringTable.jj(144414974)]) + StringTable.jj(143310428) + Users.CompanyID;
-                    return msm.ExecuteDataTable(selectionStr, out msg);
+                    return dataTier.ExecuteDataTable(selectionStr, out msg);
                 }
                 else if (ValueConverter.Str(col["connstring"]) == StringTable.jj(144204507))
                 {
                     string selectionStr = StringTable.jj(144204474) + ValueConverter.Int(col[StringTable.jj(144414974)]) + StringTable.jj(144204229) + Users.CompanyID;
-                    return msm.ExecuteDataTable(selectionStr, out msg);
+                    return dataTier.ExecuteDataTable(selectionStr, out msg);
                 }
                 else if (ValueConverter.Str(col["connstring"]) == StringTable.jj(143084122))
                 {
@@ -53,7 +53,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     rightsFilter = StringTable.jj(144204166) + (rightsFilter.Trim() != string.Empty ? StringTable.jj(143290681) + rightsFilter + StringTable.jj(143290360) : StringTable.jj(144204181)) + (rightsExtra.Trim() != string.Empty ? rightsExtra : string.Empty) + StringTable.jj(143290113);
                     string selectionStr = StringTable.jj(144204185) + ValueConverter.Str(col[StringTable.jj(144207765)]).Replace("'", "''") + StringTable.jj(144204550) + ValueConverter.Int(col[StringTable.jj(144414974)]) + StringTable.jj(144207770) + Users.CompanyID + rightsFilter;
-                    return msm.ExecuteDataTable(selectionStr, out msg);
+                    return dataTier.ExecuteDataTable(selectionStr, out msg);
                 }
             }
             return null;
@@ -70,14 +70,14 @@ namespace EasyPay.Model.DAO.MsSql
                     string selectionStr = StringTable.jj(144207161) + Users.CompanyID + StringTable.jj(144206929);
                     selectionStr = selectionStr + StringTable.jj(143105259) + ValueConverter.Int(col[StringTable.jj(143282841)]);
                     selectionStr = selectionStr + StringTable.jj(144206891) + ValueConverter.Int(col[StringTable.jj(143282841)]) + StringTable.jj(144207052) + ValueConverter.Str(col[StringTable.jj(143278071)]).Replace("'", "''") + StringTable.jj(143286483) + ValueConverter.Str(col[StringTable.jj(143278023)]).Replace("'", "''") + StringTable.jj(144207010);
-                    return msm.ExecuteDataSet(selectionStr, out msg);
+                    return dataTier.ExecuteDataSet(selectionStr, out msg);
                 }
                 else if (ValueConverter.Str(col["connstring"]) == StringTable.jj(144206980))
                 {
 
                     string selectionStr = StringTable.jj(144206997) + ValueConverter.Int(col[StringTable.jj(144414974)]) + StringTable.jj(144206929);
                     selectionStr = selectionStr + StringTable.jj(144206615) + ValueConverter.Int(col[StringTable.jj(144206806)]);
-                    return msm.ExecuteDataSet(selectionStr, out msg);
+                    return dataTier.ExecuteDataSet(selectionStr, out msg);
                 }
              
             }
@@ -96,7 +96,7 @@ namespace EasyPay.Model.DAO.MsSql
                         UpdateStr = StringTable.jj(144206432) + ValueConverter.Int(col[StringTable.jj(144206806)]);
                         UpdateStr = UpdateStr + StringTable.jj(144206374) + ValueConverter.Str(col[StringTable.jj(144206532)]).Replace("'", "''") + StringTable.jj(143290113);
                         UpdateStr = UpdateStr + StringTable.jj(144206537) + ValueConverter.Int(col[StringTable.jj(143282841)]) + StringTable.jj(143288297) + ValueConverter.Str(col[StringTable.jj(144207765)]).Replace("'", "''") + StringTable.jj(143288297) + Users.CompanyID + StringTable.jj(143288297) + ValueConverter.Int(col[StringTable.jj(144414974)]) + StringTable.jj(143288297) + ValueConverter.Str(col[StringTable.jj(144206558)]).Replace("'", "''") + StringTable.jj(143290113);
-                        numRowAffected = msm.UpdateDB(UpdateStr, out msg);
+                        numRowAffected = dataTier.UpdateDB(UpdateStr, out msg);
                 }
             }
             return numRowAffected;
@@ -110,7 +110,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(col["connstring"]) == StringTable.jj(144206499))
                 {
                     string DeleteStr = StringTable.jj(144206432) + ValueConverter.Int(col[StringTable.jj(144206806)]);
-                    return msm.UpdateDB(DeleteStr, out msg);
+                    return dataTier.UpdateDB(DeleteStr, out msg);
                 }
             }
             return 0;

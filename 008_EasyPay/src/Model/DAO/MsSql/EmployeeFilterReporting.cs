@@ -15,7 +15,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class EmployeeFilterReporting : BaseDao, IDao
     {
-        private DAL.MSDataTier lqt = new DAL.MSDataTier();
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
         #region Constructor
         public EmployeeFilterReporting()
         {
@@ -103,7 +103,7 @@ namespace EasyPay.Model.DAO.MsSql
                         {
                             qry = qry + StringTable.ResolveString(143002820) + ValueConverter.Str(param["ckSalary"]) + "";
                         }
-                        return lqt.ExecuteDataTable(qry, out e);
+                        return dataTier.ExecuteDataTable(qry, out e);
                     }
                     else if (ValueConverter.Str(param["tpe"]) == "Ranking")
                     {
@@ -195,12 +195,12 @@ namespace EasyPay.Model.DAO.MsSql
                                 qry = qry + StringTable.ResolveString(143002820) + ValueConverter.Str(param["ckSalary"]) + "";
                             }
                         }
-                        return lqt.GetCsvResult(qry, false, false, ",", out e);
+                        return dataTier.GetCsvResult(qry, false, false, ",", out e);
                     }
                 }
                 else if (ValueConverter.Str(param["Tipe"]) == "6")
                 {
-                    return lqt.GetCsvResult(ValueConverter.Str(param[StringTable.ResolveString(143334080)]), false, false, ",", out e);
+                    return dataTier.GetCsvResult(ValueConverter.Str(param[StringTable.ResolveString(143334080)]), false, false, ",", out e);
                 }
             }
             return null;
@@ -221,7 +221,7 @@ namespace EasyPay.Model.DAO.MsSql
                         StringTable.ResolveString(144649127) + Users.CompanyID +
                         StringTable.ResolveString(144648802) + Users.CompanyID +
                         StringTable.ResolveString(144648725) + Users.CompanyID;
-                    return lqt.ExecuteDataSet(qry, out e);
+                    return dataTier.ExecuteDataSet(qry, out e);
                 }
             }
             return null;

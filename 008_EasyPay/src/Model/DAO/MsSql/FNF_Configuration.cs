@@ -27,7 +27,7 @@ namespace EasyPay.Model.DAO.MsSql
         private const string sUPDATE_FNF_CONFIG_QRY_2 = "sUPDATE_FNF_CONFIG_QRY_2";
         private const string sUPDATE_FNF_CONFIG_QRY_3 = "sUPDATE_FNF_CONFIG_QRY_3";
         private const string sUPDATE_FNF_CONFIG_QRY_4 = "sUPDATE_FNF_CONFIG_QRY_4";
-        DAL.MSDataTier lsf = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         public FNF_Configuration()
         {
@@ -48,19 +48,19 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(pHList[sCStr_BATCH_TASK]) == sSELECT_FNF_CONFIG)
                 {
                     string textQuery = sSELECT_COMP_FNF_CONFIG + Users.CompanyID;
-                    return lsf.ExecuteDataTable(textQuery, out sErr);
+                    return dataTier.ExecuteDataTable(textQuery, out sErr);
 
                 }
                 else if (ValueConverter.Str(pHList[sCStr_BATCH_TASK]) == sSELECT_CLOS_MONTH)
                 {
                     string textQuery = sSELECT_CLOS_MONTH_QRY + Users.CompanyID;
-                    return lsf.ExecuteDataTable(textQuery, out sErr);
+                    return dataTier.ExecuteDataTable(textQuery, out sErr);
                 }
                 else if (ValueConverter.Str(pHList[sCStr_BATCH_TASK]) == sSELECT_CURR_CLOS_MONTH)
 
                 {
                     string textQuery = sSELECT_CURR_CLOS_MONTH_QRY + Users.CompanyID + sSELECT_CURR_CLOS_MONTH_QRY_WC + ValueConverter.Int(pHList[sCStr_COMPANY_CLOSING_MONTH]);
-                    return lsf.ExecuteDataTable(textQuery, out sErr);
+                    return dataTier.ExecuteDataTable(textQuery, out sErr);
                 }
             }
             return null;
@@ -89,7 +89,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     textQuery += "'" + ValueConverter.Int(pHList["FNF_CONFIG_APPLY_VOUCHER_NO"]) + "','" + ValueConverter.Int(pHList[StringTable.ResolveString(144516371)]) + StringTable.ResolveString(143331858) + ValueConverter.StrDBSafe(pHList["FNF_CONFIG_VOUCHERNO_PREFIX"]) + "',";
                     textQuery += "'" + ValueConverter.Int(pHList["FNF_CONFIG_START_NUM"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_END_NUM"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_ACCR_LVE_CALC_YEAR"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_ACCR_LVE_CALC_MNTH"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_LVE_APPLY_NXT_FY"]) + "'," + "'" + Users.CompanyID + StringTable.ResolveString(143331888);
-                    return lsf.UpdateDB(textQuery, out sErr);
+                    return dataTier.UpdateDB(textQuery, out sErr);
 
                 }
             }
@@ -133,7 +133,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     textQuery1 += "'" + ValueConverter.Int(pHList["FNF_CONFIG_APPLY_VOUCHER_NO"]) + "','" + ValueConverter.Int(pHList[StringTable.ResolveString(144516371)]) + StringTable.ResolveString(143331858) + ValueConverter.StrDBSafe(pHList["FNF_CONFIG_VOUCHERNO_PREFIX"]) + "',";
                     textQuery1 += "'" + ValueConverter.Int(pHList["FNF_CONFIG_START_NUM"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_END_NUM"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_ACCR_LVE_CALC_YEAR"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_ACCR_LVE_CALC_MNTH"]) + "','" + ValueConverter.Int(pHList["FNF_CONFIG_LVE_APPLY_NXT_FY"]) + "'," + "'" + Users.CompanyID + StringTable.ResolveString(144515762);
-                    return lsf.UpdateDB(textQuery1, out sErr);
+                    return dataTier.UpdateDB(textQuery1, out sErr);
                 }
             }
 
@@ -158,7 +158,7 @@ namespace EasyPay.Model.DAO.MsSql
             HybridDictionary pHList = (HybridDictionary)p;
 
             string textQuery = string.Empty;
-            return lsf.UpdateDB(textQuery, out sErr);
+            return dataTier.UpdateDB(textQuery, out sErr);
 
         }
 

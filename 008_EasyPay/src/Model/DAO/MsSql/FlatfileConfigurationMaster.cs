@@ -6,7 +6,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class FlatfileConfigurationMaster : BaseDao, IDao
     {
-        DAL.MSDataTier lsc = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         public FlatfileConfigurationMaster()
         {
@@ -31,28 +31,28 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(hstbl["case"]) == "FullWorkingCopy")
                 {
                     strSql = @"SELECT * FROM ft_cfg WHERE 1=1  AND cmp_cd =" + Users.CompanyID + "";
-                    return lsc.ExecuteDataTable(strSql, out error);
+                    return dataTier.ExecuteDataTable(strSql, out error);
                 }
                 else if (ValueConverter.Str(hstbl["case"]) == "FinalWorkingCopy")
                 {
                     strSql = @"SELECT * FROM ft_cfg WHERE 1=1  AND ft_cfg_row_st ='" + ValueConverter.Int(hstbl["action_type"]) + "' AND cmp_cd =" + Users.CompanyID + "";
-                    return lsc.ExecuteDataTable(strSql, out error);
+                    return dataTier.ExecuteDataTable(strSql, out error);
                 }
 
                 else if (ValueConverter.Str(hstbl["case"]) == "FullFormat")
                 {
                     strSql = @"select * FROM ft_cfg_det where reference_no=" + ValueConverter.Int(hstbl["action_type"]) + "";
-                    return lsc.ExecuteDataTable(strSql, out error);
+                    return dataTier.ExecuteDataTable(strSql, out error);
                 }
                 else if (ValueConverter.Str(hstbl["case"]) == "BlankRecord")
                 {
                     strSql = @"select * FROM ft_cfg_det where reference_no=" + ValueConverter.Int(hstbl["p_id"]) + "";
-                    return lsc.ExecuteDataTable(strSql, out error);
+                    return dataTier.ExecuteDataTable(strSql, out error);
                 }
                 else if (ValueConverter.Str(hstbl["case"]) == "SubFullFormat")
                 {
                     strSql = @"select * FROM ft_cfg_det_blk_list where ft_cfg_det_fk=" + ValueConverter.Int(hstbl["detail_id"]) + "";
-                    return lsc.ExecuteDataTable(strSql, out error);
+                    return dataTier.ExecuteDataTable(strSql, out error);
                 }
             }
             return null;
@@ -68,11 +68,11 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(hstbl["case"]) == "DelFlatHead")
                 {
                     strSql = @"DELETE FROM ft_cfg WHERE ft_cfg_id=" + ValueConverter.Int(hstbl["action_type"]) + "";
-                    result = lsc.UpdateDB(strSql, out error);
+                    result = dataTier.UpdateDB(strSql, out error);
                 }else if (ValueConverter.Str(hstbl["case"]) == "DelFlatDet")
                 {
                     strSql = @"DELETE FROM ft_cfg_det where ft_cfg_det_id=" + ValueConverter.Int(hstbl["det_id"]) + "";
-                    result = lsc.UpdateDB(strSql, out error);
+                    result = dataTier.UpdateDB(strSql, out error);
                 }
                 return result;
             }
@@ -93,7 +93,7 @@ namespace EasyPay.Model.DAO.MsSql
                              "('" + SqlText(hstbl["reg_eff_dt"]) + @"','" + SqlText(hstbl["ft_cd"]) + @"','" + SqlText(hstbl["ft_nm"]) + @"'," +
                              "" + ValueConverter.Int(hstbl["act_typ"]) + @"," + Users.CompanyID + @",'" + SqlText(hstbl["user_id"]) + @"')";
                     strSql += " ";
-                    result = lsc.UpdateDB(strSql, out error);
+                    result = dataTier.UpdateDB(strSql, out error);
                 }
                 else if (ValueConverter.Str(hstbl["case"]) == "AddFlatDetail")
                 {
@@ -105,7 +105,7 @@ namespace EasyPay.Model.DAO.MsSql
                           strSql += @"," + ValueConverter.Int(hstbl["TemplateCdTab"]) + @",'" + SqlText(System.Web.HttpContext.Current.Session[SystemVariables.LoginID]) + @"')";
                     strSql += " ";
 
-                    result = ValueConverter.Int(lsc.GetExecuteScalar(strSql, out error));
+                    result = ValueConverter.Int(dataTier.GetExecuteScalar(strSql, out error));
 
                 }
 
@@ -129,7 +129,7 @@ namespace EasyPay.Model.DAO.MsSql
                             @"rec_st=" + ValueConverter.Int(hstbl["act_typ"]) + "," +
                              @"created_by='" + SqlText(hstbl["user_id"]) + @"' where ft_cfg_id=" + ValueConverter.Int(hstbl["ft_eff_dts"]) + "";
 
-                    result = lsc.UpdateDB(strSql, out error);
+                    result = dataTier.UpdateDB(strSql, out error);
                 }
                 else if (ValueConverter.Str(hstbl["case"]) == "UpdFlatDetail")
                 {
@@ -138,7 +138,7 @@ namespace EasyPay.Model.DAO.MsSql
                              @"rcd_cnt=" + ValueConverter.Int(hstbl["lblftdtRcdCnt"]) + ",reference_no=" + ValueConverter.Int(hstbl["TemplateCdTab"]) +
                              ",created_by='" + SqlText(System.Web.HttpContext.Current.Session[SystemVariables.LoginID]) + "'" +
                              " where ft_cfg_det_id=" + ValueConverter.Int(hstbl["det_id"]) + "";
-                    result = lsc.UpdateDB(strSql, out error);
+                    result = dataTier.UpdateDB(strSql, out error);
 
                 }
                 return result;
@@ -160,7 +160,7 @@ namespace EasyPay.Model.DAO.MsSql
                  "('" + SqlText(hstbl["reg_eff_dt"]) + @"','" + SqlText(hstbl["ft_cd"]) + @"','" + SqlText(hstbl["ft_nm"]) + @"'," +
                  "" + ValueConverter.Int(hstbl["act_typ"]) + @"," + Users.CompanyID + @",'" + SqlText(hstbl["user_id"]) + @"')";
                     strSql += " ";
-                    result = lsc.GetExecuteScalar(strSql, out error);
+                    result = dataTier.GetExecuteScalar(strSql, out error);
                 }
 
                 return result;
@@ -189,7 +189,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     strQry = QueryConstants.SQLCheckMasterDelete("ft_cfg", ValueConverter.Int(hstbl["ft_eff_dts"]));
                 }
-                return lsc.checkloginexist(strQry, out error);
+                return dataTier.checkloginexist(strQry, out error);
             }
             return false;
 

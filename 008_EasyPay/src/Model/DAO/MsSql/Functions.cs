@@ -15,7 +15,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class Functions : BaseDao, IDao
     {
-        private DAL.MSDataTier lsg = new DAL.MSDataTier();
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         public Functions()
         {
@@ -47,7 +47,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSelect = StringTable.jj(144517790) + Users.CompanyID + StringTable.jj(143545537);
                 }
 
-                return lsg.ExecuteDataTable(strSelect, out strException);
+                return dataTier.ExecuteDataTable(strSelect, out strException);
             }
             return null;
         }

@@ -7,7 +7,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class Holiday : BaseDao, IDao
     {
-        MSDataTier lsn = new MSDataTier();
+        MSDataTier dataTier = new MSDataTier();
 		public Holiday()
 		{
 		}
@@ -25,19 +25,19 @@ namespace EasyPay.Model.DAO.MsSql
 					string value, query;
 					value = ValueConverter.Str(cr[StringTable.ResolveString(143307384)]);
 					query = StringTable.ResolveString(143843563) + Users.CompanyID + StringTable.ResolveString(143843495) + ValueConverter.StrDBSafe(value) + StringTable.ResolveString(143843474);
-					return lsn.ExecuteDataTable(query, out e);
+					return dataTier.ExecuteDataTable(query, out e);
 				}
 				else if (ValueConverter.Str(cr[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143847292))
 				{
 					string query;
 					query = StringTable.ResolveString(142936867) + Users.CompanyID + StringTable.ResolveString(143847240);
-					return lsn.ExecuteDataTable(query, out e);
+					return dataTier.ExecuteDataTable(query, out e);
 				}
 				else if (ValueConverter.Str(cr[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143847208))
 				{
 					string query;
 					query = StringTable.ResolveString(143847226) + Users.CompanyID + StringTable.ResolveString(143847344) + ValueConverter.Str(cr[StringTable.ResolveString(143847304)]);
-					return lsn.ExecuteDataTable(query, out e);
+					return dataTier.ExecuteDataTable(query, out e);
 				}
 				else if (ValueConverter.Str(cr[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143847320))
 				{
@@ -47,7 +47,7 @@ namespace EasyPay.Model.DAO.MsSql
 					{
 						query = query + StringTable.ResolveString(143846929) + ValueConverter.StrDBSafe(cr[StringTable.ResolveString(143846919)]) + StringTable.ResolveString(143290113);
 					}
-					return lsn.ExecuteDataTable(query, out e);
+					return dataTier.ExecuteDataTable(query, out e);
 				}
 				else if (ValueConverter.Str(cr[StringTable.ResolveString(143263518)]) == StringTable.ResolveString(143847157))
 				{
@@ -61,13 +61,13 @@ namespace EasyPay.Model.DAO.MsSql
 							query = query + StringTable.ResolveString(144375754);
 						}
 					}
-					return lsn.ExecuteDataTable(query, out e);
+					return dataTier.ExecuteDataTable(query, out e);
 				}
 				else if (ValueConverter.Str(cr[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143846783))
 				{
 					string query;
 					query = StringTable.ResolveString(143846729) + Users.CompanyID + StringTable.ResolveString(143846893);
-					return lsn.ExecuteDataTable(query, out e);
+					return dataTier.ExecuteDataTable(query, out e);
 				}
 				else if (ValueConverter.Str(cr[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143846858))
 				{
@@ -81,7 +81,7 @@ namespace EasyPay.Model.DAO.MsSql
 						query = query + StringTable.ResolveString(143846516) + filter;
 					}
 					query = query + StringTable.ResolveString(143846435);
-					return lsn.ExecuteDataTable(query, out e);
+					return dataTier.ExecuteDataTable(query, out e);
 				}
 			}
 			return null;
@@ -123,7 +123,7 @@ namespace EasyPay.Model.DAO.MsSql
 					}
 					query = query + StringTable.ResolveString(142894234);
 				}
-				result = ValueConverter.Int(lsn.GetExecuteScalar(query, out e));
+				result = ValueConverter.Int(dataTier.GetExecuteScalar(query, out e));
 				return result;
 			}
 			return 0;
@@ -138,7 +138,7 @@ namespace EasyPay.Model.DAO.MsSql
 			{
 				HybridDictionary values = (HybridDictionary)c;
 				query = StringTable.ResolveString(143846201) + Users.CompanyID + StringTable.ResolveString(143846371) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846589)]) + StringTable.ResolveString(143846398) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846543)]) + StringTable.ResolveString(143846353) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846191)]) + StringTable.ResolveString(143846316) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846554)]) + StringTable.ResolveString(144209818) + ValueConverter.DBInt(values[StringTable.ResolveString(143847292)]) + StringTable.ResolveString(143846331) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143847304)]) + StringTable.ResolveString(143290841);
-				result = lsn.UpdateDB(query, out e);
+				result = dataTier.UpdateDB(query, out e);
 				return result;
 			}
 			return 0;
@@ -154,7 +154,7 @@ namespace EasyPay.Model.DAO.MsSql
 				if (ValueConverter.Str(values[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143847320))
 				{
 					query = StringTable.ResolveString(143846301) + Users.CompanyID + StringTable.ResolveString(143846951) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(143286483) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(143845964) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846919)]) + StringTable.ResolveString(143290113);
-					return lsn.UpdateDB(query, out e);
+					return dataTier.UpdateDB(query, out e);
 				}
 			}
 			return 0;
@@ -174,7 +174,7 @@ namespace EasyPay.Model.DAO.MsSql
 					{
 						query = query + StringTable.ResolveString(143846118) + ValueConverter.Int(values[StringTable.ResolveString(143847304)]);
 					}
-					return lsn.checkloginexist(query, out e);
+					return dataTier.checkloginexist(query, out e);
 				}
 			}
 			return false;

@@ -8,7 +8,7 @@ namespace EasyPay.Model.DAO.MsSql
     public class Kyc : BaseDao, IDao
     {
 
-        private DAL.MSDataTier lsv = new DAL.MSDataTier();
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         public Kyc()
         {
@@ -37,7 +37,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                         string lStrBatch = StringTable.ResolveString(143832306) + ValueConverter.Int(LDictParam[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(143290113);
 
-                        LDictParam[StringTable.ResolveString(144300916)] = lsv.ExecuteDataTable(lStrBatch, out r_StrError);
+                        LDictParam[StringTable.ResolveString(144300916)] = dataTier.ExecuteDataTable(lStrBatch, out r_StrError);
 
                     }
                 }
@@ -78,7 +78,7 @@ namespace EasyPay.Model.DAO.MsSql
                     lStrQuery = StringTable.ResolveString(143819733) + ValueConverter.StrDBSafe(LDictParam[StringTable.ResolveString(143298415)]) + StringTable.ResolveString(143819101) + ValueConverter.Int(LDictParam[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(144589264) + Users.CompanyID + StringTable.ResolveString(143290113);
 
                 }
-                return lsv.ExecuteDataTable(lStrQuery, out r_StrError);
+                return dataTier.ExecuteDataTable(lStrQuery, out r_StrError);
             }
             return null;
         }
@@ -152,7 +152,7 @@ namespace EasyPay.Model.DAO.MsSql
                     lStrQuery = lStrQuery + StringTable.ResolveString(143878184) + ValueConverter.Str(LDictParam[StringTable.ResolveString(143273009)]) + StringTable.ResolveString(143882023);
                 }
 
-                return lsv.ExecuteDataSet(lStrQuery, out r_StrError);
+                return dataTier.ExecuteDataSet(lStrQuery, out r_StrError);
             }
             return null;
         }
@@ -176,7 +176,7 @@ namespace EasyPay.Model.DAO.MsSql
                         StrQuery = StrQuery + StringTable.ResolveString(143881713) + ValueConverter.Int(LDictParam[StringTable.ResolveString(143207247)]);
                     }
                     StrQuery = StrQuery + StringTable.ResolveString(143881646) + ValueConverter.Int(LDictParam[StringTable.ResolveString(143333753)]);
-                    DataTable LDtbKyc = lsv.ExecuteDataTable(StrQuery, out r_StrError);
+                    DataTable LDtbKyc = dataTier.ExecuteDataTable(StrQuery, out r_StrError);
                     LDictParam[StringTable.ResolveString(143881393)] = LDtbKyc;
                     if (ValueConverter.IsBlank(r_StrError))
                     {
@@ -186,7 +186,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else
                 {
-                    lInt = lsv.UpdateDB(StrQuery, out r_StrError);
+                    lInt = dataTier.UpdateDB(StrQuery, out r_StrError);
                     return lInt;
                 }
 
@@ -206,7 +206,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(LDictParam[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143011547))
                 {
                     lStrSql = StringTable.ResolveString(143011504) + ValueConverter.StrDBSafe(LDictParam[StringTable.ResolveString(143011146)]) + StringTable.ResolveString(143288107);
-                    return lsv.checkloginexist(lStrSql, out r_StrError);
+                    return dataTier.checkloginexist(lStrSql, out r_StrError);
                 }
                 else if (ValueConverter.Str(LDictParam[StringTable.ResolveString(144585308)]) == StringTable.ResolveString(144589781))
                 {
@@ -217,7 +217,7 @@ namespace EasyPay.Model.DAO.MsSql
                         lStrSql = lStrSql + StringTable.ResolveString(143881362) + ValueConverter.Int(LDictParam[StringTable.ResolveString(143215126)]) + StringTable.ResolveString(143288242);
 
                     }
-                    return lsv.checkloginexist(lStrSql, out r_StrError);
+                    return dataTier.checkloginexist(lStrSql, out r_StrError);
                 }
             }
             return false;
@@ -244,11 +244,11 @@ namespace EasyPay.Model.DAO.MsSql
 
                         int lIntAccCode;
                         lStrQuery = lStrQuery + StringTable.ResolveString(143881030) + ValueConverter.Int(LDictParam[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(143282692) + ValueConverter.Str(LDictParam[StringTable.ResolveString(143139401)]) + StringTable.ResolveString(143880991);
-                        lIntAccCode = ValueConverter.Int(lsv.GetExecuteScalar(lStrQuery, out r_StrError));
+                        lIntAccCode = ValueConverter.Int(dataTier.GetExecuteScalar(lStrQuery, out r_StrError));
 
                         lStrQuery = ReportConstants.GetCompanyIDSql(LDictParam);
                         lStrQuery = lStrQuery + StringTable.ResolveString(143881159);
-                        lsv.ParamaterizedUpdateDB(lStrQuery, out r_StrError,
+                        dataTier.ParamaterizedUpdateDB(lStrQuery, out r_StrError,
                         StringTable.ResolveString(144690750), lIntAccCode, StringTable.ResolveString(144690700), (byte[])LDictParam[StringTable.ResolveString(143139537)]);
 
                         if (lIntAccCode > 0)
@@ -315,7 +315,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
             }
 
-            lInt = ValueConverter.Int(lsv.GetExecuteScalar(lStrQuery, out r_StrError));
+            lInt = ValueConverter.Int(dataTier.GetExecuteScalar(lStrQuery, out r_StrError));
 
             return lInt;
 
@@ -349,10 +349,10 @@ namespace EasyPay.Model.DAO.MsSql
                                       + Users.CompanyID
                                        ;
 
-                            ValueConverter.Int(lsv.GetExecuteScalar(lStrQuery, out r_StrError));
+                            ValueConverter.Int(dataTier.GetExecuteScalar(lStrQuery, out r_StrError));
 
                             lStrQuery = StringTable.ResolveString(143880355);
-                            lsv.ParamaterizedUpdateDB(lStrQuery, out r_StrError, StringTable.ResolveString(143884123), ValueConverter.DBInt(Users.CompanyID), StringTable.ResolveString(144690750), lIntAccCode, StringTable.ResolveString(144690700), (byte[])LDictParam[StringTable.ResolveString(143139537)]);
+                            dataTier.ParamaterizedUpdateDB(lStrQuery, out r_StrError, StringTable.ResolveString(143884123), ValueConverter.DBInt(Users.CompanyID), StringTable.ResolveString(144690750), lIntAccCode, StringTable.ResolveString(144690700), (byte[])LDictParam[StringTable.ResolveString(143139537)]);
 
                         }
                         else
@@ -360,9 +360,9 @@ namespace EasyPay.Model.DAO.MsSql
                             lStrQuery = StringTable.ResolveString(143884072) + ValueConverter.Int(LDictParam[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(143282692) + ValueConverter.Str(LDictParam[StringTable.ResolveString(143139401)])
                             + StringTable.ResolveString(143282923) + Users.CompanyID + StringTable.ResolveString(143884225);
 
-                            lIntAccCode = ValueConverter.Int(lsv.GetExecuteScalar(lStrQuery, out r_StrError));
+                            lIntAccCode = ValueConverter.Int(dataTier.GetExecuteScalar(lStrQuery, out r_StrError));
                             lStrQuery = StringTable.ResolveString(143880355);
-                            lsv.ParamaterizedUpdateDB(lStrQuery, out r_StrError, StringTable.ResolveString(143884123), ValueConverter.DBInt(Users.CompanyID), StringTable.ResolveString(144690750), lIntAccCode, StringTable.ResolveString(144690700), (byte[])LDictParam[StringTable.ResolveString(143139537)]);
+                            dataTier.ParamaterizedUpdateDB(lStrQuery, out r_StrError, StringTable.ResolveString(143884123), ValueConverter.DBInt(Users.CompanyID), StringTable.ResolveString(144690750), lIntAccCode, StringTable.ResolveString(144690700), (byte[])LDictParam[StringTable.ResolveString(143139537)]);
                         }
 
                         if (lIntAccCode > 0)
@@ -385,7 +385,7 @@ namespace EasyPay.Model.DAO.MsSql
                           + StringTable.ResolveString(143142616)
                            + Users.CompanyID;
 
-                            DataTable LDtbKyc = lsv.ExecuteDataTable(lStrQuery, out r_StrError);
+                            DataTable LDtbKyc = dataTier.ExecuteDataTable(lStrQuery, out r_StrError);
                             LDictParam[StringTable.ResolveString(143881393)] = LDtbKyc;
                             if (ValueConverter.IsBlank(r_StrError))
                             {
@@ -414,7 +414,7 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.ResolveString(143883270)
                             + ValueConverter.Int(LDictParam[StringTable.ResolveString(143333753)]);
 
-                        DataTable LDtbKyc = lsv.ExecuteDataTable(lStrQuery, out r_StrError);
+                        DataTable LDtbKyc = dataTier.ExecuteDataTable(lStrQuery, out r_StrError);
                         LDictParam[StringTable.ResolveString(143881393)] = LDtbKyc;
                         if (ValueConverter.IsBlank(r_StrError))
                         {
@@ -453,11 +453,11 @@ namespace EasyPay.Model.DAO.MsSql
 
             if (ValueConverter.Bool(LDictParams[StringTable.ResolveString(143207294)]))
             {
-                lInt = lsv.ParamaterizedUpdateDB(lStrQuery, out r_StrError, StringTable.ResolveString(144690700), (byte[])LDictParams[StringTable.ResolveString(143139537)]);
+                lInt = dataTier.ParamaterizedUpdateDB(lStrQuery, out r_StrError, StringTable.ResolveString(144690700), (byte[])LDictParams[StringTable.ResolveString(143139537)]);
             }
             else
             {
-                lInt = lsv.UpdateDB(lStrQuery, out r_StrError);
+                lInt = dataTier.UpdateDB(lStrQuery, out r_StrError);
             }
             return lInt;
         }

@@ -8,7 +8,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class LeaveTransactionIndividual : BaseDao, IDao
     {
-        private MSDataTier lta = new MSDataTier();
+        private MSDataTier dataTier = new MSDataTier();
 
         public LeaveTransactionIndividual()
         {
@@ -106,7 +106,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     strB.Append(StringTable.ResolveString(143903870) + ValueConverter.Int(hDictionary["transactionId"]));
                 }
-                return lta.ExecuteDataTable(strB.ToString(), out eStr);
+                return dataTier.ExecuteDataTable(strB.ToString(), out eStr);
             }
             return null;
         }
@@ -127,7 +127,7 @@ namespace EasyPay.Model.DAO.MsSql
                 "LEAVE_TYPE_NAME_OTHER = '" + SqlText(ValueConverter.Str(uParaC["typeName"])) + "', " +
                 "STATUS = '" + SqlText(ValueConverter.Str(uParaC["status"])) + StringTable.ResolveString(143903523) + ValueConverter.Int(uParaC["transactionId"]);
 
-                return lta.UpdateDB(strTmp, out eStr);
+                return dataTier.UpdateDB(strTmp, out eStr);
             }
             return 0;
         }
@@ -151,7 +151,7 @@ namespace EasyPay.Model.DAO.MsSql
             SqlText(ValueConverter.Str(iParaC["typeName"])) + "', '" +
             SqlText(ValueConverter.Str(iParaC["status"])) + StringTable.ResolveString(143335205);
             strTmp = strTmp + StringTable.ResolveString(142894234);
-            return ValueConverter.Int(lta.GetExecuteScalar(strTmp, out eStr));
+            return ValueConverter.Int(dataTier.GetExecuteScalar(strTmp, out eStr));
 
         }
 

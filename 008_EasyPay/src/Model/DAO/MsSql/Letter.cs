@@ -16,7 +16,7 @@ namespace EasyPay.Model.DAO.MsSql
 
     public class Letter : BaseDao, IDao
     {
-        DAL.MSDataTier ltb = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         public Letter()
         {
@@ -40,35 +40,35 @@ namespace EasyPay.Model.DAO.MsSql
                         Str_SQL = " select * from Letter_data where Company_id= " + Users.CompanyID;
                     }
 
-                    return ltb.ExecuteDataTable(Str_SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(Str_SQL, out errMsg);
                 }
 
                 else if (ValueConverter.Str(hashTable["report_type"]) == "LETTERDOC")
                 {
                     string Str_SQL = " select * from Letter_data where Company_id= " + Users.CompanyID;
-                    return ltb.ExecuteDataTable(Str_SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(Str_SQL, out errMsg);
                 }
 
                 else if (ValueConverter.Str(hashTable["report_type"]) == "LETTERPRINT")
                 {
                     string Str_SQL = " select Letter_id, Letter_code,Letter_desc from Letter_data Where Company_id= " + Users.CompanyID;
-                    return ltb.ExecuteDataTable(Str_SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(Str_SQL, out errMsg);
                 }
                 else if (ValueConverter.Str(hashTable["report_type"]) == "LETTERPRINT_EMP")
                 {
                     string Str_SQL = StringTable.ResolveString(143902908) + hashTable[StringTable.ResolveString(143906672)] + StringTable.ResolveString(143015930) + Users.CompanyID;
-                    return ltb.ExecuteDataTable(Str_SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(Str_SQL, out errMsg);
                 }
 
                 else if (ValueConverter.Str(hashTable["report_type"]) == "LETTERLOG")
                 {
                     string Str_SQL = StringTable.ResolveString(143906627) + Users.CompanyID;
-                    return ltb.ExecuteDataTable(Str_SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(Str_SQL, out errMsg);
                 }
                 else if (ValueConverter.Str(hashTable["report_type"]) == StringTable.ResolveString(143372675))
                 {
                     string Str_SQL = StringTable.ResolveString(143906627) + Users.CompanyID + StringTable.ResolveString(143906696);
-                    return ltb.ExecuteDataTable(Str_SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(Str_SQL, out errMsg);
                 }
                 else if (ValueConverter.Str(hashTable["report_type"]) == "LETTERMST")
                 {
@@ -116,7 +116,7 @@ namespace EasyPay.Model.DAO.MsSql
                     + " AND LETTER_DATA.USER_ID = q.USER_ID"
                     + " AND EMP_LETTER_DATA.EMP_LETTER_ID =" + ValueConverter.Int(hashTable["EMP_LETTER_ID"]) + "";
 
-                    return ltb.ExecuteDataTable(Str_SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(Str_SQL, out errMsg);
                 }
                 else if (ValueConverter.Str(hashTable["report_type"]) == StringTable.ResolveString(143159267))
                 {
@@ -131,7 +131,7 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.ResolveString(143906045) + ValueConverter.Int(hashTable[StringTable.ResolveString(143311421)])
                             + StringTable.ResolveString(143905983) + Users.CompanyID;
                     }
-                    return ltb.ExecuteDataTable(Str_SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(Str_SQL, out errMsg);
                 }
                 else if (ValueConverter.Str(hashTable["report_type"]) == StringTable.ResolveString(143905660))
                 {
@@ -144,14 +144,14 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.ResolveString(143905434) + ValueConverter.Int(hashTable[StringTable.ResolveString(143311421)])
                         + StringTable.ResolveString(143905227) + ValueConverter.StrDBSafe(hashTable[StringTable.ResolveString(143159056)])
                         + StringTable.ResolveString(144223865);
-                    return ltb.ExecuteDataTable(Str_SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(Str_SQL, out errMsg);
                 }
                 else if (ValueConverter.Str(hashTable["report_type"]) == StringTable.ResolveString(143371300))
                 {
                     string Str_SQL = StringTable.ResolveString(143904852) + Users.CompanyID
                         + StringTable.ResolveString(143904927) + Users.CompanyID
                         + StringTable.ResolveString(143288242);
-                    return ltb.ExecuteDataTable(Str_SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(Str_SQL, out errMsg);
                 }
                 else if (ValueConverter.Str(hashTable["report_type"]) == StringTable.ResolveString(143908651))
                 {
@@ -160,19 +160,19 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.ResolveString(143908368) + ValueConverter.Str(hashTable[StringTable.ResolveString(143282841)])
                         + StringTable.ResolveString(143290113);
                     Str_SQL += StringTable.ResolveString(143908572);
-                    return ltb.ExecuteDataTable(Str_SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(Str_SQL, out errMsg);
                 }
                 else if (ValueConverter.Str(hashTable["report_type"]) == StringTable.ResolveString(143908491))
                 {
                     string Str_SQL = StringTable.ResolveString(143908198) + Users.CompanyID + StringTable.ResolveString(143908117);
-                    return ltb.ExecuteDataTable(Str_SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(Str_SQL, out errMsg);
                 }
                 else if (ValueConverter.Str(hashTable["report_type"]) == StringTable.ResolveString(143361304))
                 {
                     string Str_SQL = StringTable.ResolveString(143908318) + ValueConverter.Int(hashTable[StringTable.ResolveString(143311421)])
                         + StringTable.ResolveString(143907253) + ValueConverter.Int(hashTable[StringTable.ResolveString(143155480)])
                         + StringTable.ResolveString(143907222) + Users.CompanyID;
-                    return ltb.ExecuteDataTable(Str_SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(Str_SQL, out errMsg);
                 }
             }
             return null;
@@ -253,7 +253,7 @@ namespace EasyPay.Model.DAO.MsSql
                                         if (ValueConverter.Bool(dicInput["_chkSend"]) == true)
                                         {
                                             string Str_SQL = " SELECT COUNT(*) FROM EMP_LETTER_DATA where LETTER_ID  = " + ValueConverter.Int(strLetterId[i]) + " and EMP_ID =" + ValueConverter.Int(strEmpArr[intNoOfEmp]) + " and COMPANY_ID =" + Users.CompanyID + "";
-                                            Int64 Result = ValueConverter.Int(ltb.GetExecuteScalar(Str_SQL, out errMsg));
+                                            Int64 Result = ValueConverter.Int(dataTier.GetExecuteScalar(Str_SQL, out errMsg));
                                             if (Result > 0)
                                             {
                                                 continue;
@@ -282,7 +282,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                 }
                 if (sbReturn.Length != 0)
-                    return ltb.UpdateDB(sbReturn.ToString(), out errMsg);
+                    return dataTier.UpdateDB(sbReturn.ToString(), out errMsg);
             }
             return 0;
         }
@@ -298,7 +298,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     string updQry = @" UPDATE LETTER_DATA SET PREVIEW_TEMPLATE=" + ValueConverter.StrDBSafe(dicInput["TemplateDBTable"]) + "    "
                     + " WHERE LETTER_DATA.LETTER_ID = " + ValueConverter.Int(dicInput["LetterId"]) + "";
-                    return ltb.UpdateDB(updQry, out errMsg);
+                    return dataTier.UpdateDB(updQry, out errMsg);
                 }
 
                 return 0;
@@ -353,7 +353,7 @@ namespace EasyPay.Model.DAO.MsSql
                      + " AND letter_id<> " + ValueConverter.Int(dicInput["Letter_Id"]);
                   
                 }
-                return ltb.checkloginexist(strQuery, out errMsg);
+                return dataTier.checkloginexist(strQuery, out errMsg);
 
             }
             return false; 
@@ -374,7 +374,7 @@ namespace EasyPay.Model.DAO.MsSql
                 strQuery = @"Delete from Emp_Letter_data where letter_id= "+ ValueConverter.Int(dicInput["letter_id"])+" and Company_id="+ Users.CompanyID + "";
      
             }
-             return ltb.UpdateDB(strQuery, out errMsg);
+             return dataTier.UpdateDB(strQuery, out errMsg);
         }
 
         DataSet IDao.SelectDataSet(object p, out string errMsg)
@@ -589,7 +589,7 @@ namespace EasyPay.Model.DAO.MsSql
                 strSql = strSql.TrimEnd(new char[] { ' ', 'U', 'N', 'I', 'O', 'N' });
             }
             
-            return ltb.ExecuteDataSet(strSql, out errMsg);
+            return dataTier.ExecuteDataSet(strSql, out errMsg);
         }
 
         string IDao.GetStringData(object p, out string errMsg)

@@ -14,9 +14,9 @@ namespace EasyPay.Model.DAO.MsSql
     {
         /// <summary>
         /// Every command in this class runs through this one instance. SelectDataSet reports its
-        /// errors through drop.Err instead of its own resultMsg.
+        /// errors through dataTier.Err instead of its own resultMsg.
         /// </summary>
-        MSDataTier drop = new MSDataTier();
+        MSDataTier dataTier = new MSDataTier();
 
         #region IDao Members
 
@@ -122,7 +122,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
 
                 // Runs whatever text the matched mode built. resultMsg is set by this call.
-                return drop.ExecuteDataTable(strDTL, out resultMsg);
+                return dataTier.ExecuteDataTable(strDTL, out resultMsg);
             }
             else
             {
@@ -132,7 +132,7 @@ namespace EasyPay.Model.DAO.MsSql
 
 
         /// <summary>
-        /// resultMsg is always left empty here, and the outcome is reported through drop.Err.
+        /// resultMsg is always left empty here, and the outcome is reported through dataTier.Err.
         /// </summary>
         DataSet IDao.SelectDataSet(object obj, out string resultMsg)
         {
@@ -162,7 +162,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strDTL = string.Concat(strDTL, StringTable.ResolveString(144017116), ValueConverter.Int(data["Ref_EmpStaff_Code"]));
                 }
             }
-            return drop.ExecuteDataSet(strDTL, out drop.Err);
+            return dataTier.ExecuteDataSet(strDTL, out dataTier.Err);
         }
 
         /// <summary>
@@ -189,7 +189,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strDTL += string.Concat(StringTable.ResolveString(143282692), EscapeSqlText(ValueConverter.Str(data[StringTable.ResolveString(143139401)])), StringTable.ResolveString(144016389));
                     // The insert must run first because its scalar result, the new row code, is
                     // the key for the attachment write below.
-                    newCode = ValueConverter.Int(drop.GetExecuteScalar(strDTL, out resultMsg));
+                    newCode = ValueConverter.Int(dataTier.GetExecuteScalar(strDTL, out resultMsg));
                     // Only the value under this key decides whether bytes are written. The bytes
                     // themselves are read from a different key.
                     if (!ValueConverter.IsBlank(data[StringTable.ResolveString(143139401)]))
@@ -198,7 +198,7 @@ namespace EasyPay.Model.DAO.MsSql
                         // The file bytes go through a parameterized command instead of the SQL
                         // text. The cast throws InvalidCastException if that entry holds anything
                         // other than a byte array or null.
-                        return drop.ParamaterizedUpdateDB(strDTL, out resultMsg, new object[] { StringTable.ResolveString(144016255), newCode, StringTable.ResolveString(144016218), (byte[])data[StringTable.ResolveString(143139537)] });
+                        return dataTier.ParamaterizedUpdateDB(strDTL, out resultMsg, new object[] { StringTable.ResolveString(144016255), newCode, StringTable.ResolveString(144016218), (byte[])data[StringTable.ResolveString(143139537)] });
                     }
                     else
                     {
@@ -206,7 +206,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     
                 }
-                return drop.UpdateDB(strDTL, out resultMsg);
+                return dataTier.UpdateDB(strDTL, out resultMsg);
             }
             else
             {
@@ -241,16 +241,16 @@ namespace EasyPay.Model.DAO.MsSql
                     strDTL = string.Concat(strDTL, StringTable.ResolveString(144015908), ValueConverter.Int(data["Code"]), StringTable.ResolveString(143142616), Users.CompanyID);
                     // The result and message of this text update are replaced by the next
                     // command's when an attachment is present.
-                    drop.UpdateDB(strDTL, out resultMsg);
+                    dataTier.UpdateDB(strDTL, out resultMsg);
                     if (!ValueConverter.IsBlank(data[StringTable.ResolveString(143139401)]))
                     {
                         strDTL = StringTable.ResolveString(144016410);
                         // Bytes are written for the existing Code after the text update, using the
                         // same parameter names as InsertData.
-                        return drop.ParamaterizedUpdateDB(strDTL, out resultMsg, new object[] { StringTable.ResolveString(144016255), ValueConverter.Int(data["Code"]), StringTable.ResolveString(144016218), (byte[])data[StringTable.ResolveString(143139537)] });
+                        return dataTier.ParamaterizedUpdateDB(strDTL, out resultMsg, new object[] { StringTable.ResolveString(144016255), ValueConverter.Int(data["Code"]), StringTable.ResolveString(144016218), (byte[])data[StringTable.ResolveString(143139537)] });
                     }
                 }
-                return drop.UpdateDB(strDTL, out resultMsg);
+                return dataTier.UpdateDB(strDTL, out resultMsg);
             }
             else
             {
@@ -274,17 +274,17 @@ namespace EasyPay.Model.DAO.MsSql
             if (ValueConverter.Str(data["mode"]) == StringTable.ResolveString(144015880))
             {
                 strDTL = string.Concat(StringTable.ResolveString(144016104), Users.CompanyID, StringTable.ResolveString(144016042), ValueConverter.Int(data["Code"]));
-                return drop.UpdateDB(strDTL, out resultMsg);
+                return dataTier.UpdateDB(strDTL, out resultMsg);
             }
             else if (ValueConverter.Str(data["mode"]) == StringTable.ResolveString(144016017))
             {
                 strDTL = string.Concat(StringTable.ResolveString(144015734), Users.CompanyID, StringTable.ResolveString(144015658), ValueConverter.Int(data["Code"]));
-                return drop.UpdateDB(strDTL, out resultMsg);
+                return dataTier.UpdateDB(strDTL, out resultMsg);
             }
             else if (ValueConverter.Str(data["mode"]) == StringTable.ResolveString(144015627))
             {
                 strDTL = string.Concat(StringTable.ResolveString(144015848), Users.CompanyID, StringTable.ResolveString(144015787), ValueConverter.Int(data["Code"]));
-                return drop.UpdateDB(strDTL, out resultMsg);
+                return dataTier.UpdateDB(strDTL, out resultMsg);
             }
             else if (ValueConverter.Str(data["mode"]) == StringTable.ResolveString(144015767))
             {
@@ -295,7 +295,7 @@ namespace EasyPay.Model.DAO.MsSql
                 strDTL += StringTable.ResolveString(142878806);
                 strDTL = string.Concat(strDTL, StringTable.ResolveString(144019311), ValueConverter.Int(data["Code"]), StringTable.ResolveString(143310428), Users.CompanyID);
                 strDTL += StringTable.ResolveString(144019200);
-                return ValueConverter.Int(drop.GetExecuteScalar(strDTL, out resultMsg));
+                return ValueConverter.Int(dataTier.GetExecuteScalar(strDTL, out resultMsg));
             }
             return 0;
         }
@@ -318,7 +318,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strDTL = string.Concat(StringTable.ResolveString(144019429), ValueConverter.Int(data["Code"]), StringTable.ResolveString(143254392), Users.CompanyID);
                     strDTL += string.Concat(StringTable.ResolveString(144019346), ValueConverter.Int(data["Code"]), StringTable.ResolveString(143254392), Users.CompanyID);
                     strDTL += string.Concat(StringTable.ResolveString(144018986), ValueConverter.Int(data["Code"]), StringTable.ResolveString(143254392), Users.CompanyID);
-                    return drop.checkloginexist(strDTL, out resultMsg);
+                    return dataTier.checkloginexist(strDTL, out resultMsg);
                 }
             }
             return false;

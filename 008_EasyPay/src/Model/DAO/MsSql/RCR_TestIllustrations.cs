@@ -6,7 +6,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class RCR_TestIllustrations : BaseDao, IDao
     {
-        DAL.MSDataTier bao = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
         public RCR_TestIllustrations()
         {
         }
@@ -24,7 +24,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQL = StringTable.ResolveString(145551622) + ValueConverter.DBInt(hashParam[StringTable.ResolveString(145551818)]) + StringTable.ResolveString(143288242);
                 }
 
-                return bao.ExecuteDataTable(strSQL, out message);
+                return dataTier.ExecuteDataTable(strSQL, out message);
             }
             return null;
         }
@@ -41,7 +41,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(hashParam[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145551780)) 
                 {
                     strSQL = StringTable.ResolveString(145551807) + ValueConverter.DBInt(hashParam[StringTable.ResolveString(145551439)]);
-                    iRecPosted = bao.UpdateDB(strSQL, out message);
+                    iRecPosted = dataTier.UpdateDB(strSQL, out message);
                 }
 
                 return iRecPosted;
@@ -63,7 +63,7 @@ namespace EasyPay.Model.DAO.MsSql
                     if (hashParam[StringTable.ResolveString(145657870)] is byte[])
                     {
                         strSQL = StringTable.ResolveString(145551421);
-                        iRecPosted = bao.ParamaterizedUpdateDB(strSQL, out message, StringTable.ResolveString(145555287), ValueConverter.DBInt(hashParam[StringTable.ResolveString(145551818)])
+                        iRecPosted = dataTier.ParamaterizedUpdateDB(strSQL, out message, StringTable.ResolveString(145555287), ValueConverter.DBInt(hashParam[StringTable.ResolveString(145551818)])
                                                                                      , StringTable.ResolveString(145555235), (byte[])hashParam[StringTable.ResolveString(145657870)]
                                                                                      , StringTable.ResolveString(143339269), ValueConverter.Str(hashParam[StringTable.ResolveString(143341148)])
                                                                                      , StringTable.ResolveString(145555254), ValueConverter.Int(hashParam[StringTable.ResolveString(145555212)])
@@ -72,7 +72,7 @@ namespace EasyPay.Model.DAO.MsSql
                     else
                     {
                         strSQL = StringTable.ResolveString(145555426);
-                        iRecPosted = bao.ParamaterizedUpdateDB(strSQL
+                        iRecPosted = dataTier.ParamaterizedUpdateDB(strSQL
                                                                     , out message
                                                                     , StringTable.ResolveString(145555287), ValueConverter.DBInt(hashParam[StringTable.ResolveString(145551818)])
                                                                     , StringTable.ResolveString(143339269), ValueConverter.Str(hashParam[StringTable.ResolveString(143341148)])
@@ -100,7 +100,7 @@ namespace EasyPay.Model.DAO.MsSql
                     if (hashParam[StringTable.ResolveString(145657870)] is byte[])
                     {
                         strSQL = StringTable.ResolveString(145554950);
-                        iRecPosted = bao.ParamaterizedUpdateDB(strSQL, out message, StringTable.ResolveString(145555287), ValueConverter.Int(hashParam[StringTable.ResolveString(145551818)])
+                        iRecPosted = dataTier.ParamaterizedUpdateDB(strSQL, out message, StringTable.ResolveString(145555287), ValueConverter.Int(hashParam[StringTable.ResolveString(145551818)])
                                                                                      , StringTable.ResolveString(145555235), (byte[])hashParam[StringTable.ResolveString(145657870)]
                                                                                      , StringTable.ResolveString(145657917), ValueConverter.Str(hashParam[StringTable.ResolveString(143341148)])
                                                                                      , StringTable.ResolveString(145554727), ValueConverter.Int(hashParam[StringTable.ResolveString(145555212)])
@@ -111,7 +111,7 @@ namespace EasyPay.Model.DAO.MsSql
                     else
                     {
                         strSQL = StringTable.ResolveString(145554700);
-                        iRecPosted = bao.ParamaterizedUpdateDB(strSQL
+                        iRecPosted = dataTier.ParamaterizedUpdateDB(strSQL
                                                                     , out message
                                                                     , StringTable.ResolveString(145555287), ValueConverter.Int(hashParam[StringTable.ResolveString(145551818)])
                                                                     , StringTable.ResolveString(145657917), ValueConverter.Str(hashParam[StringTable.ResolveString(143341148)])
@@ -144,7 +144,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQLCount = StringTable.ResolveString(145549803) + ValueConverter.DBInt(hashParam[StringTable.ResolveString(145548012)]) + StringTable.ResolveString(145549703) + ValueConverter.StrDBSafe(hashParam[StringTable.ResolveString(143382632)]) + StringTable.ResolveString(143288107);
                 }
 
-                return bao.checkloginexist(strSQLCount, out message);
+                return dataTier.checkloginexist(strSQLCount, out message);
             }
             return false;
         }

@@ -7,7 +7,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class RCR_TestQuestions : BaseDao, IDao
     {
-        DAL.MSDataTier bao = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
         public RCR_TestQuestions()
         {
         }
@@ -45,7 +45,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQL = StringTable.ResolveString(145554170);
                 }
 
-                return bao.ExecuteDataTable(strSQL, out message);
+                return dataTier.ExecuteDataTable(strSQL, out message);
             }
 
             return null;
@@ -169,7 +169,7 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.ResolveString(145547010) + ValueConverter.Int(hashParam[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(143310428) + Users.CompanyID;
                 }
 
-                return bao.ExecuteDataSet(strSQL, out message);
+                return dataTier.ExecuteDataSet(strSQL, out message);
             }
             return null;
         }
@@ -189,7 +189,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQL += StringTable.ResolveString(145546961);
                 }
 
-                return bao.UpdateDB(strSQL, out message);
+                return dataTier.UpdateDB(strSQL, out message);
             }
             return 0;
         }
@@ -231,7 +231,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQL += StringTable.ResolveString(145546052) + ValueConverter.Int(hashParam[StringTable.ResolveString(145553010)]) + StringTable.ResolveString(145546181) + ValueConverter.Int(hashParam[StringTable.ResolveString(145553010)]);
                     strSQL += StringTable.ResolveString(145546204);
 
-                    return ValueConverter.Int(bao.GetExecuteScalar(strSQL, out message));
+                    return ValueConverter.Int(dataTier.GetExecuteScalar(strSQL, out message));
                 }
             }
             return 0;
@@ -313,7 +313,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }//end of for(int k=0;k<arrFiles.Length;k++)
                 }
 
-                return bao.UpdateDB(strSQL.Trim(new char[] { ';' }), out message);
+                return dataTier.UpdateDB(strSQL.Trim(new char[] { ';' }), out message);
             }
             return 0;
         }
@@ -343,7 +343,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQLCount += StringTable.ResolveString(145545405) + ValueConverter.DBInt(hashParam[StringTable.ResolveString(143969307)]);
                 }
 
-                return bao.checkloginexist(strSQLCount, out message);
+                return dataTier.checkloginexist(strSQLCount, out message);
             }
             return false;
         }

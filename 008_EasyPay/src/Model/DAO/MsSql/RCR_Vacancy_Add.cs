@@ -9,7 +9,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
 	public class RCR_Vacancy_Add : BaseDao , IDao
 	{
-		DAL.MSDataTier lzj = new DAL.MSDataTier();
+		DAL.MSDataTier dataTier = new DAL.MSDataTier();
 		public RCR_Vacancy_Add()
 		{
 			
@@ -45,7 +45,7 @@ namespace EasyPay.Model.DAO.MsSql
                     else
                         sqlStr = StringTable.ResolveString(145536387) + ValueConverter.Int(dctValue[StringTable.ResolveString(145711253)]);
 
-                    return lzj.ExecuteDataTable(sqlStr, out errorMessage);
+                    return dataTier.ExecuteDataTable(sqlStr, out errorMessage);
                 }
 
                 else if (ValueConverter.Str(dctValue["SPType"]) == "getRCR_Vacancy_LeadCount")
@@ -53,14 +53,14 @@ namespace EasyPay.Model.DAO.MsSql
 
                     string StrSQL = StringTable.ResolveString(145536048) + Users.CompanyID ;
 
-                    return lzj.ExecuteDataTable(StrSQL, out errorMessage);
+                    return dataTier.ExecuteDataTable(StrSQL, out errorMessage);
                 }
                 else if (ValueConverter.Str(dctValue["SPType"]) == "getjoblocation_State")
                 {
 
                     string StrSQL = StringTable.ResolveString(145536235) + Users.CompanyID;
 
-                    return lzj.ExecuteDataTable(StrSQL, out errorMessage);
+                    return dataTier.ExecuteDataTable(StrSQL, out errorMessage);
 
                 }
                 else if (ValueConverter.Str(dctValue["SPType"]) == "getjobinformation")
@@ -68,7 +68,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     string StrSQL = StringTable.ResolveString(145536131) + ValueConverter.Int ( dctValue[StringTable.ResolveString(145712356)] ) ;
 
-                    return lzj.ExecuteDataTable(StrSQL, out errorMessage);
+                    return dataTier.ExecuteDataTable(StrSQL, out errorMessage);
 
                 }
                 else if (ValueConverter.Str(dctValue["SPType"]) == StringTable.ResolveString(145535867))
@@ -83,7 +83,7 @@ namespace EasyPay.Model.DAO.MsSql
                                       + StringTable.ResolveString(143290113);
                     }
 
-                    return lzj.ExecuteDataTable(StrSQL, out errorMessage);
+                    return dataTier.ExecuteDataTable(StrSQL, out errorMessage);
 
                 }
                 else if (ValueConverter.Str(dctValue["SPType"]) == StringTable.ResolveString(145656875))
@@ -91,7 +91,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     string StrSQL = StringTable.ResolveString(145535610) + ValueConverter.Int(dctValue[StringTable.ResolveString(145711253)]) + StringTable.ResolveString(143254392) + Users.CompanyID;
 
-                    return lzj.ExecuteDataTable(StrSQL, out errorMessage);
+                    return dataTier.ExecuteDataTable(StrSQL, out errorMessage);
 
                 }
                 else if (ValueConverter.Str(dctValue["SPType"]) == StringTable.ResolveString(145535539))
@@ -99,7 +99,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     string StrSQL = StringTable.ResolveString(145535497) + ValueConverter.Int(dctValue[StringTable.ResolveString(145712356)]);
 
-                    return lzj.ExecuteDataTable(StrSQL, out errorMessage);
+                    return dataTier.ExecuteDataTable(StrSQL, out errorMessage);
 
                 }
             }
@@ -124,7 +124,7 @@ namespace EasyPay.Model.DAO.MsSql
                            + StringTable.ResolveString(145535431) + ValueConverter.DBInt(dctValue[StringTable.ResolveString(145503296)])
                            + StringTable.ResolveString(143142616) + Users.CompanyID;
 
-                    if (lzj.checkloginexist(sqlStr, out lzj.Err) == true)
+                    if (dataTier.checkloginexist(sqlStr, out dataTier.Err) == true)
                     { return -99; }
 
                     sqlStr = StringTable.ResolveString(145535454) + ValueConverter.StrDBSafe(dctValue["JobPosition"])
@@ -177,7 +177,7 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.ResolveString(143290113);
                     }
 
-                    return lzj.UpdateDB(sqlStr, out errorMessage);
+                    return dataTier.UpdateDB(sqlStr, out errorMessage);
 
                 }
             }
@@ -200,7 +200,7 @@ namespace EasyPay.Model.DAO.MsSql
                            + StringTable.ResolveString(145538634) + ValueConverter.Int(dctValue[StringTable.ResolveString(145711253)])
                            + StringTable.ResolveString(143142616) + Users.CompanyID;
 
-                    if (lzj.checkloginexist(sqlStr, out lzj.Err) == true)
+                    if (dataTier.checkloginexist(sqlStr, out dataTier.Err) == true)
                     { return -99; }
 
                     string approvalPart;
@@ -266,7 +266,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sqlStr = sqlStr + StringTable.ResolveString(145538260) + System.DateTime.Now.ToString(StringTable.ResolveString(143270829)) + StringTable.ResolveString(145537887);
                     }
                     
-                    ret = lzj.UpdateDB(sqlStr, out errorMessage);
+                    ret = dataTier.UpdateDB(sqlStr, out errorMessage);
 
                     return ret;
 

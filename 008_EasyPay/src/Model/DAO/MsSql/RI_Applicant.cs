@@ -10,7 +10,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class RI_Applicant : BaseDao, EasyPay.Model.DAO.IDao
     {
-        DAL.MSDataTier man = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
         public RI_Applicant()
         {
         }
@@ -28,7 +28,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     sqlstr = StringTable.ResolveString(144890538) + Users.CompanyID;
                     sqlstr += StringTable.ResolveString(144890152) + ValueConverter.Int(entcomp_dic[StringTable.ResolveString(144890120)]);
-                    return man.ExecuteDataTable(sqlstr, out error);
+                    return dataTier.ExecuteDataTable(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144890136))
                 {
@@ -55,7 +55,7 @@ namespace EasyPay.Model.DAO.MsSql
                             sqlstr += StringTable.ResolveString(144877155);
                         }
                     }
-                    return man.ExecuteDataTable(sqlstr, out error);
+                    return dataTier.ExecuteDataTable(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144877146))
                 {
@@ -99,62 +99,62 @@ namespace EasyPay.Model.DAO.MsSql
                             sqlstr += StringTable.ResolveString(144876526) + ValueConverter.Int(entcomp_dic[StringTable.ResolveString(143385523)]) + StringTable.ResolveString(143288242);
                         }
                     }
-                    return man.ExecuteDataTable(sqlstr, out error);
+                    return dataTier.ExecuteDataTable(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144876425))
                 {
                     sqlstr = StringTable.ResolveString(144876141) + StringTable.ResolveString(144321114).Replace(StringTable.ResolveString(144320793), StringTable.ResolveString(144876094)).Replace(StringTable.ResolveString(144876260), StringTable.ResolveString(144876280)) + StringTable.ResolveString(144876200) + Users.CompanyID;
-                    return man.ExecuteDataTable(sqlstr, out error);
+                    return dataTier.ExecuteDataTable(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144875786))
                 {
                     sqlstr = StringTable.ResolveString(144876021) + ValueConverter.Int(entcomp_dic[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(143310428) + Users.CompanyID;
-                    return man.ExecuteDataTable(sqlstr, out error);
+                    return dataTier.ExecuteDataTable(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144875913))
                 {
                     sqlstr = StringTable.ResolveString(144875620) + Users.CompanyID;
-                    return man.ExecuteDataTable(sqlstr, out error);
+                    return dataTier.ExecuteDataTable(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144875580))
                 {
                     sqlstr = StringTable.ResolveString(144875528) + System.DateTime.Now.Date.ToString(StringTable.ResolveString(143271232)) + StringTable.ResolveString(144879377) + Users.CompanyID + StringTable.ResolveString(144879338) + ValueConverter.Int(entcomp_dic[StringTable.ResolveString(144879311)]);
-                    return man.ExecuteDataTable(sqlstr, out error);
+                    return dataTier.ExecuteDataTable(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144879321))
                 {
                     sqlstr = StringTable.ResolveString(144879280) + ValueConverter.Int(entcomp_dic[StringTable.ResolveString(144644350)]) + StringTable.ResolveString(143142616) + Users.CompanyID;
-                    return man.ExecuteDataTable(sqlstr, out error);
+                    return dataTier.ExecuteDataTable(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144878892))
                 {
                     sqlstr = StringTable.ResolveString(144878848) + ValueConverter.StrDBSafe(entcomp_dic[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(144878644) + Users.CompanyID;
-                    return man.ExecuteDataTable(sqlstr, out error);
+                    return dataTier.ExecuteDataTable(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144068397))
                 {
                     sqlstr = StringTable.ResolveString(144878840);
-                    return man.ExecuteDataTable(sqlstr, out error);
+                    return dataTier.ExecuteDataTable(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144077170))
                 {
                     sqlstr = StringTable.ResolveString(144878779) + Users.CompanyID;
-                    return man.ExecuteDataTable(sqlstr, out error);
+                    return dataTier.ExecuteDataTable(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144878454))
                 {
                     sqlstr = StringTable.ResolveString(144878410) + Users.CompanyID + StringTable.ResolveString(144878249) + ValueConverter.Str(entcomp_dic[StringTable.ResolveString(145665129)]) + StringTable.ResolveString(143290113);
-                    return man.ExecuteDataTable(sqlstr, out error);
+                    return dataTier.ExecuteDataTable(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144878223))
                 {
                     sqlstr = StringTable.ResolveString(144877923) + ValueConverter.Int(entcomp_dic[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(144878049) + Users.CompanyID;
-                    return man.ExecuteDataTable(sqlstr, out error);
+                    return dataTier.ExecuteDataTable(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144878034))
                 {
                     sqlstr = StringTable.ResolveString(144877996) + Users.CompanyID;
-                    return man.ExecuteDataTable(sqlstr, out error);
+                    return dataTier.ExecuteDataTable(sqlstr, out error);
                 }
             }
             return null;
@@ -181,7 +181,7 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.ResolveString(144880657) + Users.CompanyID
                         + StringTable.ResolveString(144880802) + Users.CompanyID
                         + StringTable.ResolveString(143288242);
-                    System.Data.DataSet applicantds = man.ExecuteDataSet(sqlstr, out error);
+                    System.Data.DataSet applicantds = dataTier.ExecuteDataSet(sqlstr, out error);
 
                     applicantds.Tables[0].TableName = StringTable.ResolveString(143375720);
                     applicantds.Tables[1].TableName = StringTable.ResolveString(143375737);
@@ -201,23 +201,23 @@ namespace EasyPay.Model.DAO.MsSql
                     sqlstr += StringTable.ResolveString(144880522) + Users.CompanyID;
                     sqlstr += StringTable.ResolveString(144880217) + Users.CompanyID;
                     sqlstr += StringTable.ResolveString(144880365) + StringTable.ResolveString(144321114).Replace(StringTable.ResolveString(144320793), StringTable.ResolveString(144880299)).Replace(StringTable.ResolveString(144876260), StringTable.ResolveString(144880258)) + StringTable.ResolveString(144879983) + ValueConverter.Int(entcomp_dic[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(144880074) + Users.CompanyID;
-                    return man.ExecuteDataSet(sqlstr, out error);
+                    return dataTier.ExecuteDataSet(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144880028))
                 {
                     sqlstr = StringTable.ResolveString(144879725);
-                    return man.ExecuteDataSet(sqlstr, out error);
+                    return dataTier.ExecuteDataSet(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144882953))
                 {
                     sqlstr = ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143282900)]);
-                    return man.ExecuteDataSet(sqlstr, out error);
+                    return dataTier.ExecuteDataSet(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(entcomp_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144390579))
                 {
                     sqlstr = StringTable.ResolveString(144875620) + Users.CompanyID;
                     sqlstr += StringTable.ResolveString(144882975) + Users.CompanyID;
-                    return man.ExecuteDataSet(sqlstr, out error);
+                    return dataTier.ExecuteDataSet(sqlstr, out error);
                 }
             }
             return null;
@@ -278,7 +278,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sqlstr += StringTable.ResolveString(144882629);
 
                     sqlstr = sqlstr.Trim().Trim(',') + StringTable.ResolveString(144229230) + Users.CompanyID;
-                    return man.UpdateDB(sqlstr, out error);
+                    return dataTier.UpdateDB(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(erm_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144882654))
                 {
@@ -294,7 +294,7 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.ResolveString(144882153) + ValueConverter.Int(erm_dic[StringTable.ResolveString(143375620)])
                             + StringTable.ResolveString(144882083) + ValueConverter.Int(erm_dic[StringTable.ResolveString(143375637)])
                             + StringTable.ResolveString(144881760) + Users.CompanyID;
-                        updt = ValueConverter.Int(man.GetExecuteScalar(sqlstr, out error));
+                        updt = ValueConverter.Int(dataTier.GetExecuteScalar(sqlstr, out error));
                         if (updt > 0)
                         {
                             error = StringTable.ResolveString(144881704);
@@ -326,7 +326,7 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.ResolveString(143288297) + Users.CompanyID
                         + StringTable.ResolveString(143290360);
                     sqlstr += StringTable.ResolveString(143333946);
-                    return man.UpdateDB(sqlstr, out error);
+                    return dataTier.UpdateDB(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(erm_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144869307))
                 {
@@ -341,8 +341,8 @@ namespace EasyPay.Model.DAO.MsSql
                     string sqlCnt = StringTable.ResolveString(144868693) + ValueConverter.Int(erm_dic[StringTable.ResolveString(143228838)])
                         + StringTable.ResolveString(144868837) + ValueConverter.Date(erm_dic[StringTable.ResolveString(143212810)]).ToString(StringTable.ResolveString(143288094))
                         + StringTable.ResolveString(143015930) + Users.CompanyID;
-                    erm_dic[StringTable.ResolveString(144868777)] = ValueConverter.Int(man.GetExecuteScalar(sqlCnt, out error));
-                    return man.UpdateDB(sqlstr, out error);
+                    erm_dic[StringTable.ResolveString(144868777)] = ValueConverter.Int(dataTier.GetExecuteScalar(sqlCnt, out error));
+                    return dataTier.UpdateDB(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(erm_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144868740))
                 {
@@ -365,14 +365,14 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.ResolveString(144868508) + ValueConverter.Int(applicantIds[i])
                             + StringTable.ResolveString(143310428) + Users.CompanyID
                             + StringTable.ResolveString(143387411);
-                        result = man.UpdateDB(sqlstr, out error);
+                        result = dataTier.UpdateDB(sqlstr, out error);
                     }
                     return result;
                 }
                 else if (ValueConverter.Str(erm_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144868178))
                 {
                     sqlstr = ValueConverter.Str(erm_dic[StringTable.ResolveString(143282900)]);
-                    return man.UpdateDB(sqlstr, out error);
+                    return dataTier.UpdateDB(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(erm_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144868150))
                 {
@@ -409,7 +409,7 @@ namespace EasyPay.Model.DAO.MsSql
                             StringTable.ResolveString(144867511), kvp.Value,
                             StringTable.ResolveString(144867463), Users.CompanyID
                         };
-                        man.ParamaterizedUpdateDB(strUpdateQry, out error, parameters);
+                        dataTier.ParamaterizedUpdateDB(strUpdateQry, out error, parameters);
                     }
                     foreach (KeyValuePair<string, string> kvp in upedcand)
                     {
@@ -425,11 +425,11 @@ namespace EasyPay.Model.DAO.MsSql
                     sqlstr += StringTable.ResolveString(144871312) + ValueConverter.Int(erm_dic[StringTable.ResolveString(143228838)])
                         + StringTable.ResolveString(143543744) + Users.CompanyID
                         + StringTable.ResolveString(144871137);
-                    return man.UpdateDB(sqlstr, out error);
+                    return dataTier.UpdateDB(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(erm_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144871124))
                 {
-                    System.Data.DataTable table = man.ExecuteDataTable(StringTable.ResolveString(144871074), out error);
+                    System.Data.DataTable table = dataTier.ExecuteDataTable(StringTable.ResolveString(144871074), out error);
                     string[] applicantIds = ValueConverter.Str(erm_dic[StringTable.ResolveString(143333753)]).Trim(',').Split(',');
                     string[] passwords = ValueConverter.Str(erm_dic[StringTable.ResolveString(143372394)]).Trim(',').Split(',');
                     string password = string.Empty;
@@ -543,7 +543,7 @@ namespace EasyPay.Model.DAO.MsSql
                             sb.Append(StringTable.ResolveString(144928457) + ValueConverter.Int(applicantIds[i]) + StringTable.ResolveString(144928101) + Users.CompanyID);
                             if (!ValueConverter.IsBlank(sb))
                             {
-                                man.UpdateDB(sb.ToString(), out error);
+                                dataTier.UpdateDB(sb.ToString(), out error);
                             }
                         }
                     }
@@ -562,14 +562,14 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(erm_dic[StringTable.ResolveString(144927984)])
                         + StringTable.ResolveString(143282923) + Users.CompanyID
                         + StringTable.ResolveString(143290113);
-                    return man.UpdateDB(sqlstr, out error);
+                    return dataTier.UpdateDB(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(erm_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144927527))
                 {
                     sqlstr = StringTable.ResolveString(144927348) + ValueConverter.Int(erm_dic[StringTable.ResolveString(144927253)])
                         + StringTable.ResolveString(144927471) + ValueConverter.Int(erm_dic[StringTable.ResolveString(144927415)])
                         + StringTable.ResolveString(143142616) + Users.CompanyID;
-                    return man.UpdateDB(sqlstr, out error);
+                    return dataTier.UpdateDB(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(erm_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144927362))
                 {
@@ -624,7 +624,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sqlstr += StringTable.ResolveString(144929456) + ValueConverter.Int(erm_dic[StringTable.ResolveString(144929434)])
                         + StringTable.ResolveString(144292394) + ValueConverter.Int(erm_dic[StringTable.ResolveString(143215126)])
                         + StringTable.ResolveString(143142616) + Users.CompanyID;
-                    return man.UpdateDB(sqlstr, out error);
+                    return dataTier.UpdateDB(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(erm_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144929131))
                 {
@@ -637,7 +637,7 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.ResolveString(143142616) + Users.CompanyID);
                     }
                     sqlstr = sqlstring.ToString();
-                    return man.UpdateDB(sqlstr, out error);
+                    return dataTier.UpdateDB(sqlstr, out error);
                 }
             }
             return updt;
@@ -682,12 +682,12 @@ namespace EasyPay.Model.DAO.MsSql
             string auto_suf_length = ValueConverter.Str(EasyPay.Core.AutoGenerateEmployeeCode.SuffixLength);
             string auto_pre_length = ValueConverter.Str(EasyPay.Core.AutoGenerateEmployeeCode.PrefixLength);
             sel_fixed_empcode = StringTable.ResolveString(144929039) + ValueConverter.Int(entcomp_dic[StringTable.ResolveString(144868483)]) + StringTable.ResolveString(144929155) + Users.CompanyID + StringTable.ResolveString(144928890);
-            string fixed_empcode = ValueConverter.Str(man.GetExecuteScalar(sel_fixed_empcode, out error));
+            string fixed_empcode = ValueConverter.Str(dataTier.GetExecuteScalar(sel_fixed_empcode, out error));
 
             if (Users.AutoEmployeeCodePrefix.Contains(StringTable.ResolveString(143289684)) || Users.AutoEmployeeCodePrefix.Contains(StringTable.ResolveString(144929080)) || Users.AutoEmployeeCodeSuffix.Contains(StringTable.ResolveString(143289684)) || Users.AutoEmployeeCodeSuffix.Contains(StringTable.ResolveString(144929080)))
             {
                 sel_fixed_empcode = StringTable.ResolveString(144932663) + ValueConverter.Int(entcomp_dic[StringTable.ResolveString(144868483)]) + StringTable.ResolveString(144929155) + Users.CompanyID + StringTable.ResolveString(144932776);
-                System.Data.DataTable pre_suf_empcode_set = man.ExecuteDataTable(sel_fixed_empcode, out error);
+                System.Data.DataTable pre_suf_empcode_set = dataTier.ExecuteDataTable(sel_fixed_empcode, out error);
 
                 prefix_empcode = ValueConverter.Str(Users.AutoEmployeeCodePrefix);
                 suffix_empcode = ValueConverter.Str(Users.AutoEmployeeCodeSuffix);
@@ -782,7 +782,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
             }
 
-            autogenerate_empcodeid = ValueConverter.Str(man.GetExecuteScalar(sel_fixed_empcode, out error));
+            autogenerate_empcodeid = ValueConverter.Str(dataTier.GetExecuteScalar(sel_fixed_empcode, out error));
             return autogenerate_empcodeid;
         }
 
@@ -797,12 +797,12 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(erm_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144931485))
                 {
                     sqlstr = StringTable.ResolveString(144931188) + ValueConverter.Int(erm_dic[StringTable.ResolveString(144356047)]) + StringTable.ResolveString(143310428) + Users.CompanyID;
-                    return man.UpdateDB(sqlstr, out error);
+                    return dataTier.UpdateDB(sqlstr, out error);
                 }
                 else if (ValueConverter.Str(erm_dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144931087))
                 {
                     sqlstr = StringTable.ResolveString(144931301) + ValueConverter.Int(erm_dic[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(144931248) + Users.CompanyID;
-                    return man.UpdateDB(sqlstr, out error);
+                    return dataTier.UpdateDB(sqlstr, out error);
                 }
             }
             return updt;
@@ -818,7 +818,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     string sqlstr;
                     sqlstr = StringTable.ResolveString(144930940) + ValueConverter.Int(entcomp_dic[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(144931248) + Users.CompanyID;
-                    return man.checkloginexist(sqlstr, out error);
+                    return dataTier.checkloginexist(sqlstr, out error);
                 }
             }
             return false;

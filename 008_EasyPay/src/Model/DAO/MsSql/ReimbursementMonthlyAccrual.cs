@@ -7,7 +7,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class ReimbursementMonthlyAccrual : BaseDao, IDao
     {
-		private DAL.MSDataTier mad = new DAL.MSDataTier();		
+		private DAL.MSDataTier dataTier = new DAL.MSDataTier();		
 		#region IDao 成员
 		System.Data.DataTable IDao.SelectData(object c, out string e)
 		{
@@ -20,13 +20,13 @@ namespace EasyPay.Model.DAO.MsSql
 				if (ValueConverter.Str(dict["Action"]) == "GetMaxYear")
                 {
                     string strsql = "SELECT MAX(Year) Year FROM REIMBURSEMENT.ReimbursementMonthly_Year where Com_ID = " + Users.CompanyID;
-					return mad.ExecuteDataTable(strsql, out e);
+					return dataTier.ExecuteDataTable(strsql, out e);
 				}
 				
 				if (ValueConverter.Str(dict["Action"]) == "GetMinYear")
                 {
                     string strsql = "SELECT MIN(Year) Year FROM REIMBURSEMENT.ReimbursementMonthly_Year where Com_ID = " + Users.CompanyID;
-					return mad.ExecuteDataTable(strsql, out e);
+					return dataTier.ExecuteDataTable(strsql, out e);
 				}
 
 				if (ValueConverter.Str(dict["Action"]) == "YearSeted")
@@ -37,7 +37,7 @@ namespace EasyPay.Model.DAO.MsSql
 						" WHERE Year = '" + SqlText(ValueConverter.Str(dict["yearvalue"])) + "' AND ReimbursementMonthly_Year.Status <> -9 AND ReimbursementMonthly_Year.Com_ID = " + Users.CompanyID +
 						" AND Staff.Com_ID = " + Users.CompanyID;
 
-					return mad.ExecuteDataTable(strsql, out e);
+					return dataTier.ExecuteDataTable(strsql, out e);
 				}
 			}
 

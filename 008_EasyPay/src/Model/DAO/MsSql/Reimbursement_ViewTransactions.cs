@@ -20,7 +20,7 @@ namespace EasyPay.Model.DAO.MsSql
     /// </summary>
     public class Reimbursement_ViewTransactions : BaseDao, IDao
     {
-        MSDataTier mab = new MSDataTier();
+        MSDataTier dataTier = new MSDataTier();
 
         public Reimbursement_ViewTransactions()
         {
@@ -89,7 +89,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQL = strSQL + " AND TransType = " + ValueConverter.Int(hashtable["TransType"]) + " AND PaySeq = " + ValueConverter.Int(hashtable["PaySeq"]) + " And TransMonth = " + ValueConverter.Int(hashtable["Month"]) + "";
                     strSQL = strSQL + " AND TransType =0";
                 }
-                return mab.ExecuteDataTable(strSQL, out errMsg);
+                return dataTier.ExecuteDataTable(strSQL, out errMsg);
             }
             return null;
         }
@@ -124,7 +124,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     strSQL = strSQL + " " + strLeftJoinDepartmentSQL + " " + strDepartmentConditionSQL;
                 }
-                return mab.ExecuteDataSet(strSQL, out errMsg);
+                return dataTier.ExecuteDataSet(strSQL, out errMsg);
             }
             return null;
         }
@@ -140,7 +140,7 @@ namespace EasyPay.Model.DAO.MsSql
                 strSQL = "DELETE FROM CompTran WHERE TranId = " + ValueConverter.Int(hashtable["TranId"]);
             }
             // Returns the value UpdateDB gives back, with any error text in errMsg.
-            return mab.UpdateDB(strSQL, out errMsg);
+            return dataTier.UpdateDB(strSQL, out errMsg);
         }
     }
 }

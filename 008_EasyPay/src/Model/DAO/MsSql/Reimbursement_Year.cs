@@ -9,7 +9,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class Reimbursement_Year : BaseDao, IDao
     {
-		private DAL.MSDataTier mac = new DAL.MSDataTier();
+		private DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
 		#region IDao 成员
 		/// <summary>
@@ -31,28 +31,28 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     sql = "SELECT * FROM Reimbursement_Year WHERE Year = " + ValueConverter.Int(dict["Year"]) + " AND Com_ID = " + Users.CompanyID + " AND Status <> -9";
 
-                    return mac.ExecuteDataTable(sql, out e);
+                    return dataTier.ExecuteDataTable(sql, out e);
 				}
 
                 if (ValueConverter.Str(dict["Action"]) == "GetMaxYear")
                 {
                     sql = "SELECT MAX(Year) Year FROM Reimbursement_Year where Status <> -9 And Com_ID = " + Users.CompanyID;
 
-					return mac.ExecuteDataTable(sql, out e);
+					return dataTier.ExecuteDataTable(sql, out e);
 				}
 
 				if (ValueConverter.Str(dict["Action"]) == "YearEdit")
 				{
                     sql = "Select * from Reimbursement_Year  Where Year = " + ValueConverter.Int(dict["Year"]) + " And Staff_ID in (Select Staff_ID from Staff where Com_ID = " + Users.CompanyID + ") And Status <> -9 And Com_ID = " + Users.CompanyID + " ORDER BY Sort,ID";
 
-					return mac.ExecuteDataTable(sql, out e);
+					return dataTier.ExecuteDataTable(sql, out e);
 				}
 
 				if (ValueConverter.Str(dict["Action"]) == "YearCheck")
 				{
                     sql = "Select * from Reimbursement_Year  Where Status <> -9 And ID = " + ValueConverter.Int(dict["ID"]) + " And Staff_ID in (Select Staff_ID from Staff where Status <> -9 And Com_ID = " + Users.CompanyID + ") And Year in (Select Year from Reimbursement_Year where Com_ID = " + Users.CompanyID + ") And Status <> -9 And Com_ID = " + Users.CompanyID + " ORDER BY Sort,ID";
 
-					return mac.ExecuteDataTable(sql, out e);
+					return dataTier.ExecuteDataTable(sql, out e);
 				}
 
 
@@ -80,7 +80,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sql = ValueConverter.Str(dict["DopValue"]);
                         sql = sql.TrimStart(';');
                         sql = sql.TrimEnd(';');
-                        return mac.UpdateDB(sql, out e);
+                        return dataTier.UpdateDB(sql, out e);
 					}
 				}
 				return 0;
@@ -103,7 +103,7 @@ namespace EasyPay.Model.DAO.MsSql
 				if (ValueConverter.Str(dict["Action"]) == "yearSave")
                 {
                     string sql = "Exec REIMBURSEMENT.Proc_InsertReimbursement_Year " + Users.CompanyID + " ," + ValueConverter.Int(dict["Year"]) + ",'" + SqlText(ValueConverter.Str(dict["Y_Pension"])) + "','" + SqlText(ValueConverter.Str(dict["Y_Temporary_Days"])) + "','" + SqlText(ValueConverter.Str(dict["Sort"])) + "'," + ValueConverter.Int(dict["Y_SalSick"]) + " ," + ValueConverter.Int(dict["Y_SalPersonEvent"]) + " ," + ValueConverter.Int(dict["Y_LaborFestival"]) + " ," + ValueConverter.Int(dict["Totorders"]) + " ,1";
-					return mac.GetExecuteScalar(sql, out e);
+					return dataTier.GetExecuteScalar(sql, out e);
                 }
             }
 			return 0;
@@ -123,7 +123,7 @@ namespace EasyPay.Model.DAO.MsSql
 			{				
 				string sql = "UPDATE Reimbursement_Year SET Update_ID = " + Users.CompanyID + " ,Y_Pension = '" + SqlText(ValueConverter.Str(dict["Y_Pension"])) + "' ,Y_Temporary_Days = '" + SqlText(ValueConverter.Str(dict["Y_Temporary_Days"])) + "' ,Sort = '" + SqlText(ValueConverter.Str(dict["Sort"])) + "' ,Y_SalSick = " + ValueConverter.Int(dict["Y_SalSick"]) + " ,Y_SalPersonEvent = " + ValueConverter.Int(dict["Y_SalPersonEvent"]) + " ,Y_LaborFestival = " + ValueConverter.Int(dict["Y_LaborFestival"]) + " ,Totorders = " + ValueConverter.Int(dict["Totorders"]) + " ,Update_Date = GETDATE() WHERE ID = " + ValueConverter.Int(dict["ID"]) + " AND Status <> -9";
 
-				return mac.UpdateDB(sql, out e);
+				return dataTier.UpdateDB(sql, out e);
 			}
 			return 0;
 		}
@@ -171,7 +171,7 @@ namespace EasyPay.Model.DAO.MsSql
 					sql = sql + " Select * from Reimbursement_Year where Year < " + ValueConverter.Int(dict["Year"]) + " AND Com_ID = " + Users.CompanyID + " AND Status <> -9 ORDER BY Year DESC";
 				}
 
-				return mac.ExecuteDataSet(sql, out e);
+				return dataTier.ExecuteDataSet(sql, out e);
 			}
 			return null;
 		}
@@ -243,7 +243,7 @@ namespace EasyPay.Model.DAO.MsSql
 				{
 					strsql = "SELECT * FROM Reimbursement_Year WHERE Status <> -9 AND Com_ID= " + Users.CompanyID + " AND Sort= " + ValueConverter.StrDBSafe(dict["Sort"]) + " AND ID <> " + ValueConverter.Int(dict["ID"]) + " AND Year = " + ValueConverter.Int(dict["Year"]);
 				}
-				return mac.checkloginexist(strsql, out e);
+				return dataTier.checkloginexist(strsql, out e);
 			}
 			return false;
 

@@ -10,7 +10,7 @@ namespace EasyPay.Model.DAO.MsSql
         /// <summary>
         /// Every query from this instance goes through this one data tier object.
         /// </summary>
-        private DAL.MSDataTier mag = new DAL.MSDataTier();
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         #region IDao Members
         /// <summary>
@@ -403,7 +403,7 @@ namespace EasyPay.Model.DAO.MsSql
                         // That type's query runs without an order clause.
                         sql = strCondt + query + (elementType == StringTable.jj(143280519) ? string.Empty : " order by Abbr ");
                     }
-                    return mag.ExecuteDataTable(sql, out err);
+                    return dataTier.ExecuteDataTable(sql, out err);
                 }
             }
             return null;

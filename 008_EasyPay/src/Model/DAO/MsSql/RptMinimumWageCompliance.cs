@@ -12,7 +12,7 @@ namespace EasyPay.Model.DAO.MsSql
     /// </summary>
     public class RptMinimumWageCompliance : BaseDao, IDao
     {
-        DAL.MSDataTier nvd = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         /// <summary>
         /// Returns a table only in "selectform" mode. Every other mode, and input that is not a
@@ -29,28 +29,28 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     // Limits the pay locations to the signed-in user's company.
                     string hi = "SELECT sys.Tb_pay_loc.* FROM sys.Tb_pay_loc WHERE CompID = " + Users.CompanyID + " ";
-                        return nvd.ExecuteDataTable(hi, out e);
+                        return dataTier.ExecuteDataTable(hi, out e);
                 }
                 else if (Conversion.C.Str(w["@mode"]) == "filldata")
                 {
                     string getdept = " Select  DeptID FROM sys.tb_department WHERE BranchID = " + Conversion.C.Int(w["@simY"]) + " and CompID = " + Users.CompanyID + "";
-                    string alf = Conversion.C.Str(nvd.GetExecuteScalar(getdept, out e));
+                    string alf = Conversion.C.Str(dataTier.GetExecuteScalar(getdept, out e));
 
                     // The same @simY value is read as a branch ID in the department lookup above
                     // and as a location ID here.
                     string getbranch = " Select  BranchID FROM sys.tb_branch WHERE Location_ID = " + Conversion.C.Int(w["@simY"]) + " and CompID = " + Users.CompanyID + "";
-                    string brf = Conversion.C.Str(nvd.GetExecuteScalar(getbranch, out e));
+                    string brf = Conversion.C.Str(dataTier.GetExecuteScalar(getbranch, out e));
 
                     // Only active employees (Inactive = 0) of the current company are selected.
                     string qw = "SELECT  * FROM tb_employee WHERE CompID = " + Users.CompanyID + " and DeptID in (" + alf + ") and BranchID in (" + brf + ") and Inactive = 0 ";
 
-                    DataTable loc = nvd.ExecuteDataTable(qw, out e);
+                    DataTable loc = dataTier.ExecuteDataTable(qw, out e);
                     int empid = 0;
                     for (int i = 0; i < loc.Rows.Count; i++)
                     {
                         empid = Conversion.C.Int(loc.Rows[i]["EmployeeID"]);
                         string yu = "SELECT sys.Tb_pay_loc.POE_Expiry FROM sys.Tb_pay_loc INNER JOIN tb_employee On tb_employee.LocationID = sys.Tb_pay_loc.LocationID WHERE tb_employee.EmployeeID =  " + empid + " and tb_employee.CompID = " + Users.CompanyID + "";
-                        nvd.ExecuteDataTable(yu, out e);
+                        dataTier.ExecuteDataTable(yu, out e);
                     }
                 }
              }
@@ -69,7 +69,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     query += " " + "INSERT INTO tb_employeesatisfactory(EmployeeID, PayrollID, CoC, DateofCoC, CoC_Date_Expiry, CoC_CTC, CompID) VALUES(" + Conversion.C.Int(w["@Employeeid"]) + ",'" + Users.CompanyID + "','" + EscapeSql(Conversion.C.Str(w["@coc"])) + "','" + Conversion.C.Date(w["@date_of_coc"]) + "','" + Conversion.C.Date(w["@coc_date_fr"]) + "','" + Conversion.C.Date(w["@coc_date_to"]) + "'," + Users.CompanyID + ") SELECT @@IDENTITY";
                 }
-                val = Conversion.C.Int(nvd.GetExecuteScalar(query, out e));
+                val = Conversion.C.Int(dataTier.GetExecuteScalar(query, out e));
 
 
                 string rec = Conversion.C.Str(val);
@@ -100,7 +100,7 @@ namespace EasyPay.Model.DAO.MsSql
                 string desc = "Employee No.: " + Conversion.C.Str(w["@coc"]);
                 string fld = "Effectivity from: " + Conversion.C.Date(w["@date_of_coc"]).ToString("dd/MMM/yyyy") + ", To: " + Conversion.C.Date(w["@coc_date_fr"]).ToString("dd/MMM/yyyy") + ", until: " + Conversion.C.Date(w["@coc_date_to"]).ToString("dd/MMM/yyyy");
                 AuditController.WriteAudit(rec, desc, fld, Conversion.C.Str(w["@Employeeid"]), Enums.CRUDMode.Update, AuditController.AuditTypes.Employee_COC_Details);
-                val = nvd.UpdateDB(query, out e);
+                val = dataTier.UpdateDB(query, out e);
                 return val;
             }
             return 0;
@@ -125,7 +125,7 @@ namespace EasyPay.Model.DAO.MsSql
                     // Only the key and employee ID are logged, because the deleted row's values
                     // are never read.
                     AuditController.WriteAudit(Conversion.C.Str(w["@pk"]), string.Empty, string.Empty, Conversion.C.Str(w["@Employeeid"]), Enums.CRUDMode.Delete, AuditController.AuditTypes.Employee_COC_Details);
-                    return nvd.UpdateDB(query, out e);
+                    return dataTier.UpdateDB(query, out e);
                 }
             }
             return 0;

@@ -6,7 +6,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class RptReimbursement : BaseDao, IDao
     {
-        DAL.MSDataTier max = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
        
         public RptReimbursement()
         {
@@ -68,7 +68,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sqlCmd = "SELECT Location_ID,Loc_CName FROM Location_Set WHERE Company_ID=" + Users.CompanyID;
                 }
 
-                return max.ExecuteDataTable(sqlCmd, out err);
+                return dataTier.ExecuteDataTable(sqlCmd, out err);
             }
             return null;
         }
@@ -90,7 +90,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 // As in SelectData, any COMMAND other than LOAD_BALANCE reaches ExecuteDataSet
                 // with an empty command string.
-                return max.ExecuteDataSet(sqlCmd, out err);
+                return dataTier.ExecuteDataSet(sqlCmd, out err);
             }
             return null;
         }

@@ -9,7 +9,7 @@ namespace EasyPay.Model.DAO.MsSql
     /// </summary>
     public class RptSelectYear : BaseDao, IDao
     {
-        MSDataTier mbb = new MSDataTier();
+        MSDataTier dataTier = new MSDataTier();
         public RptSelectYear() { }
         DataTable IDao.SelectData(object dao, out string errMsg)
         {
@@ -22,14 +22,14 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(htp[StringTable.jj(143289925)]) == StringTable.jj(143205448))
                 {
                     string cmd = StringTable.jj(144956780) + Users.CompanyID;
-                    return mbb.ExecuteDataTable(cmd, out errMsg);
+                    return dataTier.ExecuteDataTable(cmd, out errMsg);
                 }
                 else if (ValueConverter.Str(htp[StringTable.jj(143289925)]) == StringTable.jj(145458581))
                 {
                     // The request value goes through ValueConverter.Int, so only a number is
                     // concatenated into this query text.
                     string cmd = StringTable.jj(143868225) + Users.CompanyID + StringTable.jj(144956886) + ValueConverter.Int(htp[StringTable.jj(144956859)]) + StringTable.jj(144956826);
-                    return mbb.ExecuteDataTable(cmd, out errMsg);
+                    return dataTier.ExecuteDataTable(cmd, out errMsg);
                 }
             }
             return null;

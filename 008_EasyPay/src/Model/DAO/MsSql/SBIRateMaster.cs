@@ -8,7 +8,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class SBIRateMaster : BaseDao, IDao
     {
-        DAL.MSDataTier mbv = new MSDataTier();
+        DAL.MSDataTier dataTier = new MSDataTier();
 
         #region IDaos Members
 
@@ -34,7 +34,7 @@ namespace EasyPay.Model.DAO.MsSql
                     SelectSqlQuery = StringTable.ResolveString(144816157);
                 }
 
-                return mbv.ExecuteDataTable(SelectSqlQuery, out sMessage);
+                return dataTier.ExecuteDataTable(SelectSqlQuery, out sMessage);
             }
             return null;
         }
@@ -54,12 +54,12 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     sqlQuery = StringTable.ResolveString(144816287) + ValueConverter.StrDBSafe(hybrid["payeffectfrom_code"]) + StringTable.ResolveString(143288107);
 
-                    results = ValueConverter.Str(mbv.GetExecuteScalar(sqlQuery, out sMessage));
+                    results = ValueConverter.Str(dataTier.GetExecuteScalar(sqlQuery, out sMessage));
 
                     if (string.Empty.Equals(results))
                     {
                         sqlQuery = StringTable.ResolveString(144803632) + ValueConverter.StrDBSafe(hybrid["payeffectfrom_code"]) + StringTable.ResolveString(143334929) + ValueConverter.StrDBSafe(hybrid["effective_to"]) + StringTable.ResolveString(143273497);
-                        iResult = mbv.UpdateDB(sqlQuery, out sMessage);
+                        iResult = dataTier.UpdateDB(sqlQuery, out sMessage);
                     }
                     else
                     {
@@ -70,7 +70,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     sqlQuery = StringTable.ResolveString(144803727) + ValueConverter.StrDBSafe(hybrid["paytype_name"]) + StringTable.ResolveString(144803402) + ValueConverter.StrDBSafe(hybrid[StringTable.ResolveString(143686267)]) + StringTable.ResolveString(143288107);
 
-                    results = mbv.GetExecuteScalar(sqlQuery, out sMessage);
+                    results = dataTier.GetExecuteScalar(sqlQuery, out sMessage);
 
                     if ((ValueConverter.Int(results) <= 0))
                     {
@@ -78,7 +78,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                         sqlQuery = sqlQuery + StringTable.ResolveString(142894234);
 
-                        iResult = ValueConverter.Int(mbv.GetExecuteScalar(sqlQuery, out sMessage));
+                        iResult = ValueConverter.Int(dataTier.GetExecuteScalar(sqlQuery, out sMessage));
                     }
                     else
                     {
@@ -103,18 +103,18 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(hybrid[MessageTypes.Type]) == MessageTypes.UPDATE)
                 {
                     sqlQuery = StringTable.ResolveString(144803516) + ValueConverter.StrDBSafe(hybrid["effective_to"]) + StringTable.ResolveString(144803189) + ValueConverter.StrDBSafe(hybrid["payeffectfrom_code"]) + StringTable.ResolveString(143274813);
-                    iResult = mbv.UpdateDB(sqlQuery, out sMessage);
+                    iResult = dataTier.UpdateDB(sqlQuery, out sMessage);
                 }
                 else if (ValueConverter.Str(hybrid[MessageTypes.Type]) == StringTable.ResolveString(144803118))
                 {
                     sqlQuery = StringTable.ResolveString(144803727) + ValueConverter.StrDBSafe(hybrid["paytype_name"]) + StringTable.ResolveString(144803402) + ValueConverter.StrDBSafe(hybrid[StringTable.ResolveString(143686267)]) + StringTable.ResolveString(143288107);
 
-                    resultCount = ValueConverter.Int(mbv.GetExecuteScalar(sqlQuery, out sMessage));
+                    resultCount = ValueConverter.Int(dataTier.GetExecuteScalar(sqlQuery, out sMessage));
 
                     if ((resultCount > 0))
                     {
                         sqlQuery = StringTable.ResolveString(144803130) + System.Math.Round(ValueConverter.Dbl(hybrid["Amount"]), 2) + StringTable.ResolveString(144803309) + resultCount;
-                        iResult = mbv.UpdateDB(sqlQuery, out sMessage);
+                        iResult = dataTier.UpdateDB(sqlQuery, out sMessage);
                     }
                 }
             }
@@ -139,7 +139,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     sSqlQuery = StringTable.ResolveString(144802939) + ValueConverter.StrDBSafe(hybrid["paytype_name"]) + StringTable.ResolveString(143274813);
                 }
-                iResult = mbv.UpdateDB(sSqlQuery, out sMessage);
+                iResult = dataTier.UpdateDB(sSqlQuery, out sMessage);
             }
             return iResult;
         }
@@ -160,7 +160,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     SelectSqlQuery = StringTable.ResolveString(144802878) + ValueConverter.StrDBSafe(hybrid["paytype_name"]) + StringTable.ResolveString(143274813);
 
-                    selectData = ValueConverter.Int(mbv.GetExecuteScalar(SelectSqlQuery, out sMessage));
+                    selectData = ValueConverter.Int(dataTier.GetExecuteScalar(SelectSqlQuery, out sMessage));
                     if (selectData > 0)
                     {
                         bResult = false;

@@ -9,7 +9,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class SalaryPayment : BaseDao, IDao
     {
-        private DAL.MSDataTier mbg = new DAL.MSDataTier();
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
         #region IDao Members
 
         public SalaryPayment()
@@ -112,7 +112,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sql.Append(StringTable.ResolveString(144730252) + Users.CompanyID + StringTable.ResolveString(143290841));
                     sql.Append(StringTable.ResolveString(144734167) + p + StringTable.ResolveString(144733408) + ValueConverter.Int(ht[StringTable.ResolveString(143261808)]) + StringTable.ResolveString(143286483) + ValueConverter.Int(ht[StringTable.ResolveString(143261760)]) + StringTable.ResolveString(144867264) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(144940628)]) + StringTable.ResolveString(144730279) + Users.CompanyID + QueryConstants.condPlus + StringTable.ResolveString(144733339));
                 }
-                return mbg.ExecuteDataTable(sql.ToString(), out errStr);
+                return dataTier.ExecuteDataTable(sql.ToString(), out errStr);
             }
             return null;
         }
@@ -129,7 +129,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sql.Append(StringTable.ResolveString(144732938) + Users.CompanyID + StringTable.ResolveString(143000270) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(142874561)]) + StringTable.ResolveString(144732713) + Users.CompanyID + StringTable.ResolveString(143165550) + ValueConverter.Int(ht[StringTable.ResolveString(144729457)]) + StringTable.ResolveString(144732892));
                     sql.Append(StringTable.ResolveString(144732817) + Users.CompanyID);
                     sql.Append(StringTable.ResolveString(144732427) + Users.CompanyID);
-                    return mbg.ExecuteDataSet(sql.ToString(), out errStr);
+                    return dataTier.ExecuteDataSet(sql.ToString(), out errStr);
                 }
             }
             return null;
@@ -182,7 +182,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                     }
                     sql.Append(StringTable.ResolveString(144735975));
-                    return mbg.UpdateDB(sql.ToString(), out errStr);
+                    return dataTier.UpdateDB(sql.ToString(), out errStr);
                 }
 
                 else if (ValueConverter.Str(ht[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144735583))
@@ -219,7 +219,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         sql.Append(StringTable.ResolveString(144735396) + idStrs[i] + StringTable.ResolveString(144735027) + idStrs[i] + StringTable.ResolveString(143290841));
                     }
-                    return mbg.UpdateDB(sql.ToString(), out errStr);
+                    return dataTier.UpdateDB(sql.ToString(), out errStr);
                 }
                 else if (ValueConverter.Str(ht[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144735214))
                 {
@@ -248,7 +248,7 @@ namespace EasyPay.Model.DAO.MsSql
                     parameters[StringTable.ResolveString(144591068)] = sql.ToString();
                     HybridDictionary outputs = new HybridDictionary();
                     outputs[StringTable.ResolveString(144591010)] = string.Empty;
-                    outputs = mbg.output(parameters, outputs, StringTable.ResolveString(144591031), out mbg.Err);
+                    outputs = dataTier.output(parameters, outputs, StringTable.ResolveString(144591031), out dataTier.Err);
                     int id = ValueConverter.Int(outputs[StringTable.ResolveString(144591010)]);
                     return id;
                 }
@@ -264,7 +264,7 @@ namespace EasyPay.Model.DAO.MsSql
             if (ValueConverter.Str(ht[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144734832))
             {
                 sql = StringTable.ResolveString(144734815) + ValueConverter.Int(ht[StringTable.ResolveString(144734915)]) + StringTable.ResolveString(143290841);
-                double count = ValueConverter.Dbl(mbg.GetExecuteScalar(sql, out errStr));
+                double count = ValueConverter.Dbl(dataTier.GetExecuteScalar(sql, out errStr));
                 ht[StringTable.ResolveString(144734884)] = StringTable.ResolveString(144734900);
                 ht[StringTable.ResolveString(144734868)] = StringTable.ResolveString(144734564) + count;
                 sql = StringTable.ResolveString(144734588) + ValueConverter.Int(ht[StringTable.ResolveString(144734915)]) + StringTable.ResolveString(143141830);
@@ -282,7 +282,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sql = sql + StringTable.ResolveString(144734282) + ValueConverter.Int(idStrs[i]) + StringTable.ResolveString(143290841);
                 }
             }
-            return mbg.UpdateDB(sql, out errStr);
+            return dataTier.UpdateDB(sql, out errStr);
         }
 
         int IDao.UpdateData(object dic, out string errStr)
@@ -324,7 +324,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sql.Append(StringTable.ResolveString(144721797) + ValueConverter.Int(ht[StringTable.ResolveString(144730645)]) + StringTable.ResolveString(144721434) + ValueConverter.Int(ht[StringTable.ResolveString(144730645)]) + StringTable.ResolveString(143290841));
                 }
             }
-            return mbg.UpdateDB(sql.ToString(), out errStr);
+            return dataTier.UpdateDB(sql.ToString(), out errStr);
         }
     }
         #endregion

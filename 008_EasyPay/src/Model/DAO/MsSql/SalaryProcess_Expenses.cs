@@ -8,7 +8,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class SalaryProcess_Expenses : BaseDao, IDao
     {
-        private DAL.MSDataTier mbk = new DAL.MSDataTier();
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
         public SalaryProcess_Expenses() { }
 
         private static string EscapeSql(string value)
@@ -29,7 +29,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sql += " UNION ALL ";
                     sql += " SELECT * FROM tblHeadMaster WHERE CompanyID=" + Users.CompanyID + " AND AllowDeduct IN('D')";
                     sql += " ORDER BY Type DESC, DisplayOrder";
-                    return mbk.ExecuteDataTable(sql, out e);
+                    return dataTier.ExecuteDataTable(sql, out e);
                 }
             }
             return null;
@@ -78,7 +78,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         sql = sql.Substring(0, sql.Length - 1);
                     }
-                    return mbk.UpdateDB(sql, out e);
+                    return dataTier.UpdateDB(sql, out e);
                 }
                 else if (ValueConverter.Str(h["DAODataProc"]) == "NonPayrollHeadDelete")
                 {
@@ -87,12 +87,12 @@ namespace EasyPay.Model.DAO.MsSql
                     sql += " AND BaseMonthID = " + SalaryData.BaseMonthID;
                     sql += " AND DisplayMonthID = " + SalaryData.DisplayMonthID;
                     sql += " AND EmpNo = '" + EscapeSql(Convert.ToString(SalaryData.EmpQuery)) + "'";
-                    return mbk.UpdateDB(sql, out e);
+                    return dataTier.UpdateDB(sql, out e);
                 } 
                 else if (ValueConverter.Str(h["DAODataProc"]) == "NonPayrollHeadSave")
                 {
                     sql = ((StringBuilder)h["DAODataString"]).ToString();
-                    return mbk.UpdateDB(sql, out e);
+                    return dataTier.UpdateDB(sql, out e);
                 }
             }
             return 0;
@@ -116,7 +116,7 @@ namespace EasyPay.Model.DAO.MsSql
                     + " INNER JOIN tblExpenses X ON T.EmpNo = X.EmployeeId AND X.CompanyID = " + Users.CompanyID
                     + " WHERE T.CompanyID = " + Users.CompanyID;
 
-                    DataSet ds = mbk.ExecuteDataSet(sql, out e);
+                    DataSet ds = dataTier.ExecuteDataSet(sql, out e);
                     if (ds.Tables[0] != null)
                     {
                         ds.Tables[0].TableName = "tblHeadMaster";
@@ -174,7 +174,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sql += vWorkingMonth;
                     sql += ";";
 
-                    DataSet ds = mbk.ExecuteDataSet(sql, out e);
+                    DataSet ds = dataTier.ExecuteDataSet(sql, out e);
                     if (ds.Tables[0] != null)
                     {
                         ds.Tables[0].TableName = "VW_SalaryTransaction";

@@ -13,7 +13,7 @@ namespace EasyPay.Model.DAO.MsSql
     /// </summary>
     public class SalaryProcess_HeadSelection : BaseDao,IDao
     {
-        MSDataTier mbl = new MSDataTier();
+        MSDataTier dataTier = new MSDataTier();
 
         public SalaryProcess_HeadSelection()
 		{
@@ -59,7 +59,7 @@ namespace EasyPay.Model.DAO.MsSql
                         // Rows come back in run order, so the grid shows the heads as the salary
                         // run applies them.
                         strQuery.Append(" ORDER BY tms_m_salaryprocess_heads_selection.sequence");
-                        return mbl.ExecuteDataTable(strQuery.ToString(), out errorMessage);
+                        return dataTier.ExecuteDataTable(strQuery.ToString(), out errorMessage);
                     }
                     else if (ValueConverter.Str(hDesigationMaster["viewMode"]) == "salaryProcess")
                     {
@@ -69,7 +69,7 @@ namespace EasyPay.Model.DAO.MsSql
                         strQu += " tms_m_salaryprocess_heads_selection.sequence FROM tms_m_salaryprocess_heads_selection,tms_m_salaryhead";
                         strQu += "  WHERE tms_m_salaryhead.Id=tms_m_salaryprocess_heads_selection.headId AND  tms_m_salaryprocess_heads_selection.companyId=" +Users.CompanyID+ "";
                         strQu += " ORDER BY tms_m_salaryprocess_heads_selection.sequence";
-                        return mbl.ExecuteDataTable(strQu, out errorMessage);
+                        return dataTier.ExecuteDataTable(strQu, out errorMessage);
                     }
                     else if (ValueConverter.Str(hDesigationMaster["viewMode"]) == "salaryProcessDetails")
                     {
@@ -123,7 +123,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                 }
                 // An unmatched operation or viewMode reaches this call with empty query text.
-                return mbl.ExecuteDataTable(strQuery.ToString(), out errorMessage);
+                return dataTier.ExecuteDataTable(strQuery.ToString(), out errorMessage);
             }
             // Input that is not a HybridDictionary yields null, not an empty table.
             return null;
@@ -154,7 +154,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     }
                 }
-                return mbl.UpdateDB(query.ToString(), out errorMessage);
+                return dataTier.UpdateDB(query.ToString(), out errorMessage);
 			}
 			return 0;
 		}
@@ -224,7 +224,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strQuery += ValueConverter.Int(hPenMaster["headId"]);
                 }
 				// An unmatched operation reaches UpdateDB with empty query text.
-				return mbl.UpdateDB(strQuery, out errorMessage);
+				return dataTier.UpdateDB(strQuery, out errorMessage);
 			}
 			return 0;
 		}
@@ -241,7 +241,7 @@ namespace EasyPay.Model.DAO.MsSql
                     // Removes a single selection row by its id.
                     strQuery.Append("delete from tms_m_salaryprocess_heads_selection where id=" + ValueConverter.Int(hPenMaster["id"]) + "");
                 }
-				return mbl.UpdateDB(strQuery.ToString(), out errorMessage);
+				return dataTier.UpdateDB(strQuery.ToString(), out errorMessage);
 			}
 			return 0;
 		}

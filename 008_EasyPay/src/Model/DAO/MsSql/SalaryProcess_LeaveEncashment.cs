@@ -8,7 +8,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class SalaryProcess_LeaveEncashment : BaseDao, IDao
     {
-        private DAL.MSDataTier mbm = new DAL.MSDataTier();
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         #region IDao Members
         DataTable IDao.SelectData(object objData, out string strError)
@@ -23,7 +23,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     sbSql.Append("SELECT * FROM EmployeeLookup WHERE " + "CompanyId=" + Users.CompanyID + " ORDER BY 2 ");
 
-                    return this.mbm.ExecuteDataTable(sbSql.ToString(), out strError);
+                    return this.dataTier.ExecuteDataTable(sbSql.ToString(), out strError);
                 }
             }
             return null;
@@ -170,7 +170,7 @@ namespace EasyPay.Model.DAO.MsSql
                         // data save on regular intervals
                         if ((sbSql.ToString() != string.Empty) && (i % 25 == 0) && (i > 0))
                         {
-                            this.mbm.UpdateDB(sbSql.ToString(), out strError);
+                            this.dataTier.UpdateDB(sbSql.ToString(), out strError);
                             if (strError != string.Empty)
                             {
                                 return 0;
@@ -188,7 +188,7 @@ namespace EasyPay.Model.DAO.MsSql
                     // data save at the end
                     if ((sbSql.ToString() != string.Empty) && (sbSql.ToString() != strAppendUpdateQuery) && (drs.Length > 0))
                     {
-                        this.mbm.UpdateDB(sbSql.ToString(), out strError);
+                        this.dataTier.UpdateDB(sbSql.ToString(), out strError);
                     }
                     for (int i = 0; i < drs.Length; i++) // Rows
                     {
@@ -200,13 +200,13 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(mData[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144766199))
                 {
                     sbSql = (StringBuilder)mData[StringTable.ResolveString(143282900)];
-                    return this.mbm.UpdateDB(sbSql.ToString(), out strError);
+                    return this.dataTier.UpdateDB(sbSql.ToString(), out strError);
                 }
 
                 if (ValueConverter.Str(mData[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144706176))
                 {
                     sbSql.Append(" update SalaryProcessLog set LogTime='" + SalaryData.CalculationDate + "', " + " LastSalaryPaymentID=" + SalaryData.SalaryPaymentID + ", BaseMonthAtProcess=" + SalaryData.BaseMonthID + ", ForMonthAtProcess=" + SalaryData.DisplayMonthID + ", DisabledEmployeeIdStr='" + SalaryData.EmpQuery + StringTable.ResolveString(144705593));
-                    return this.mbm.UpdateDB(sbSql.ToString(), out strError);
+                    return this.dataTier.UpdateDB(sbSql.ToString(), out strError);
                 }
             }
 
@@ -227,7 +227,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(mData[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144765932))
                 {
                     sbSql.Append("select * from " + Users.CompanyID + StringTable.ResolveString(144765458) + Users.CompanyID + StringTable.ResolveString(144765620));
-                    ds = this.mbm.ExecuteDataSet(sbSql.ToString(), out strError);
+                    ds = this.dataTier.ExecuteDataSet(sbSql.ToString(), out strError);
                     if (ds.Tables[0] != null)
                     {
                         ds.Tables[0].TableName = StringTable.ResolveString(144765263);
@@ -245,7 +245,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sbSql.Append(StringTable.ResolveString(144765242) + Users.CompanyID + StringTable.ResolveString(144765458) + Users.CompanyID + StringTable.ResolveString(144764980));
                     sbSql.Append(StringTable.ResolveString(144765171) + Users.CompanyID + " ORDER BY 2 ");
                     sbSql.Append(StringTable.ResolveString(144768826));
-                    ds = this.mbm.ExecuteDataSet(sbSql.ToString(), out strError);
+                    ds = this.dataTier.ExecuteDataSet(sbSql.ToString(), out strError);
                     if (ds.Tables[0] != null)
                     {
                         ds.Tables[0].TableName = StringTable.ResolveString(144765263);
@@ -272,7 +272,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         if (ValueConverter.Bool(mData[StringTable.ResolveString(144768909)]))
                         {
-                            int iPaymentID = ValueConverter.Int(this.mbm.GetExecuteScalar("Select Isnull(Max(EmployeeSalaryPaymentId),0) from " + Users.CompanyID + "_EmployeeSalaryPayment", out strError));
+                            int iPaymentID = ValueConverter.Int(this.dataTier.GetExecuteScalar("Select Isnull(Max(EmployeeSalaryPaymentId),0) from " + Users.CompanyID + "_EmployeeSalaryPayment", out strError));
                             SalaryData.SalaryPaymentID = ValueConverter.Str(iPaymentID);
                             sbSql.Append(" INNER JOIN " + Users.CompanyID + StringTable.ResolveString(144768644));
                         }
@@ -305,7 +305,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sbSql.Append(StringTable.ResolveString(144767906) + Users.CompanyID);
                     sbSql.Append(StringTable.ResolveString(144767539) + strIncludeEmpById + StringTable.ResolveString(144711074) + Users.CompanyID + StringTable.ResolveString(144527709) + strOrderBy + StringTable.ResolveString(144767028) + Users.CompanyID + strMonthFlowCondition + StringTable.ResolveString(143290841));
 
-                    ds = this.mbm.ExecuteDataSet(sbSql.ToString(), out strError);
+                    ds = this.dataTier.ExecuteDataSet(sbSql.ToString(), out strError);
                     if (ds.Tables[0] != null)
                         ds.Tables[0].TableName = StringTable.ResolveString(144765263);
                     if (ds.Tables.Count > 1)
@@ -331,7 +331,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sbSql.Append(StringTable.ResolveString(144754069) + Users.CompanyID + StringTable.ResolveString(144753785) + Users.CompanyID + StringTable.ResolveString(144753753) + SalaryData.DisplayMonthID + StringTable.ResolveString(144753665) + SalaryData.EmpQuery + StringTable.ResolveString(143290113));
                     sbSql.Append(StringTable.ResolveString(144753911) + Users.CompanyID);
 
-                    ds = this.mbm.ExecuteDataSet(sbSql.ToString(), out strError);
+                    ds = this.dataTier.ExecuteDataSet(sbSql.ToString(), out strError);
                     if (ds.Tables[0] != null)
                         ds.Tables[0].TableName = StringTable.ResolveString(143380370);
                     if ((ds.Tables.Count > 1) && (ds.Tables[1] != null))
@@ -356,7 +356,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sbSql.Append(StringTable.ResolveString(144757839));
                     sbSql.Append(StringTable.ResolveString(144757647));
 
-                    return this.mbm.ExecuteDataSet(sbSql.ToString(), out strError);
+                    return this.dataTier.ExecuteDataSet(sbSql.ToString(), out strError);
                 }
             }
             return null;

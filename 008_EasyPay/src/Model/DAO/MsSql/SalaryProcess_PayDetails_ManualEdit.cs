@@ -12,7 +12,7 @@ namespace EasyPay.Model.DAO.MsSql
     /// </summary>
     public class SalaryProcess_PayDetails_ManualEdit : BaseDao, IDao
     {
-        DAL.MSDataTier mbo = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
         public SalaryProcess_PayDetails_ManualEdit()
         {
 
@@ -36,7 +36,7 @@ namespace EasyPay.Model.DAO.MsSql
                     // table for the current company. That table's name is built from criteria
                     // values joined by underscores.
                     qry = qry + " And  SalaryMonth=" + ValueConverter.Int(hd[DAOConstants.DynamicID]) + " and SalaryYear = " + ValueConverter.Int(hd[DAOConstants.DynamicID]) + " and IsShowApproveTrans = 1 and EmpCode in (select EMPCODE from " + ValueConverter.Int(hd[DAOConstants.DynamicID]) + "_" + ValueConverter.Int(hd[DAOConstants.DynamicID]) + "_" + ValueConverter.Int(hd[DAOConstants.TertiaryID]) + "_FE_EarlyLvRecords where COMPANYNO = " + Users.CompanyID + " ) group by SalaryHead";
-                    return mbo.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
             }
             return null;
@@ -60,7 +60,7 @@ namespace EasyPay.Model.DAO.MsSql
                     // own duplicate.
                     qry = " COMPANYNO = " + Users.CompanyID + " AND SALARYNO=" + ValueConverter.Int(c[DAOConstants.DIRECTORATE]) + " AND STOREID <> " + ValueConverter.Int(c[DAOConstants.STOREID]);
                 }
-                return mbo.checkloginexist(qry, out error);
+                return dataTier.checkloginexist(qry, out error);
             }
             return false;
         }

@@ -9,7 +9,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class SalaryRecovery : BaseDao, IDao
     {
-        DAL.MSDataTier mbt = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         public SalaryRecovery()
         { }
@@ -48,7 +48,7 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.ResolveString(144775734) + Users.CompanyID
                         + StringTable.ResolveString(144775925));
                 }
-                return mbt.ExecuteDataTable(sbQuery.ToString(), out strMessage);
+                return dataTier.ExecuteDataTable(sbQuery.ToString(), out strMessage);
             }
 
             return null;
@@ -74,7 +74,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
             }
 
-            return mbt.ExecuteDataSet(sbQuery.ToString(), out strMessage);
+            return dataTier.ExecuteDataSet(sbQuery.ToString(), out strMessage);
         }
 
         int IDao.InsertData(object dicParam, out string strMessage)
@@ -93,7 +93,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sbQuery.Append("UPDATE TZ_CBASEDATE SET BASE_GUBUN1 = '" + Users.CompanyID + "',BASE_DATE = '" + EscapeSql(sArr[i, 0]) + "'  WHERE CLOSE_GUBUN = '" + EscapeSql(sArr[i, 1]) + "'; ");
                     }
                 }
-                return mbt.UpdateDB(sbQuery.ToString(), out strMessage);
+                return dataTier.UpdateDB(sbQuery.ToString(), out strMessage);
             }
 
             return 0;
@@ -130,14 +130,14 @@ namespace EasyPay.Model.DAO.MsSql
 
                         if (sSql1.Length > 5000)
                         {
-                            iReturn = mbt.UpdateDB(sSql1.ToString(), out strMessage);
+                            iReturn = dataTier.UpdateDB(sSql1.ToString(), out strMessage);
                             sSql1 = new StringBuilder();
                         }
                     }
 
                     if (sSql1.Length > 0)
                     {
-                        iReturn = mbt.UpdateDB(sSql1.ToString(), out strMessage);
+                        iReturn = dataTier.UpdateDB(sSql1.ToString(), out strMessage);
                         sSql1 = new StringBuilder();
                     }
                     return iReturn;
@@ -172,7 +172,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                         if (sSql1.Length > 5000)
                         {
-                            iReturn = mbt.UpdateDB(sSql1.ToString(), out strMessage);
+                            iReturn = dataTier.UpdateDB(sSql1.ToString(), out strMessage);
                             sSql1 = new StringBuilder();
                         }
                         iCount++;
@@ -193,14 +193,14 @@ namespace EasyPay.Model.DAO.MsSql
 
                     if (sSql1.Length > 0)
                     {
-                        iReturn = mbt.UpdateDB(sSql1.ToString(), out strMessage);
+                        iReturn = dataTier.UpdateDB(sSql1.ToString(), out strMessage);
                         sSql1 = new StringBuilder();
                     }
 
                     return iReturn;
                 }
 
-                return mbt.UpdateDB(sSql, out strMessage);
+                return dataTier.UpdateDB(sSql, out strMessage);
             }
 
             return 0;
@@ -219,7 +219,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     sbQuery.Append(StringTable.ResolveString(144764132) + ValueConverter.Int(hDic["P_SABUN"]));
                 }
-                return mbt.UpdateDB(sbQuery.ToString(), out strMessage);
+                return dataTier.UpdateDB(sbQuery.ToString(), out strMessage);
             }
 
             return 0;

@@ -7,7 +7,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class SalaryStructure_Dates : BaseDao, IDao
     {
-        DAL.MSDataTier mbv = new MSDataTier();
+        DAL.MSDataTier dataTier = new MSDataTier();
 
         public SalaryStructure_Dates()
         { }
@@ -32,7 +32,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     string sqlQuery = StringTable.ResolveString(144811556) + sCondition + StringTable.ResolveString(143142616) + Users.CompanyID + StringTable.ResolveString(144481946);
 
-                    return mbv.ExecuteDataTable(sqlQuery, out sMessage);
+                    return dataTier.ExecuteDataTable(sqlQuery, out sMessage);
                 }
             }
             return null;
@@ -56,7 +56,7 @@ namespace EasyPay.Model.DAO.MsSql
                         strCondition = StringTable.ResolveString(143173879) + ValueConverter.Int(hybrid[MessageTypes.INTERNALUNIT_ID]) + StringTable.ResolveString(144827087);
                     sqlQuery += StringTable.ResolveString(144811421) + strCondition + StringTable.ResolveString(143142616) + Users.CompanyID + StringTable.ResolveString(144833181);
 
-                    return mbv.ExecuteDataSet(sqlQuery, out sMessage);
+                    return dataTier.ExecuteDataSet(sqlQuery, out sMessage);
                 }
 
             }
@@ -73,7 +73,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 strQuery = StringTable.ResolveString(144810819) + ValueConverter.Int(hybrid[MessageTypes.DEPARTMENT_ID]) + StringTable.ResolveString(144810777) + ValueConverter.Int(hybrid[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(144811002) + ValueConverter.StrDBSafe(hybrid[MessageTypes.DATE]) + StringTable.ResolveString(144810943) + ValueConverter.Int(hybrid[StringTable.ResolveString(144810910)]);
 
-                if (mbv.checkloginexist(strQuery, out sMessage))
+                if (dataTier.checkloginexist(strQuery, out sMessage))
                     return 199;
                 else
                 {
@@ -82,7 +82,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 strQuery = strQuery + StringTable.ResolveString(144810310) + ValueConverter.StrDBSafe(hybrid[MessageTypes.DATE]) + StringTable.ResolveString(144810298) + ValueConverter.StrDBSafe(hybrid[StringTable.ResolveString(143323523)]) + StringTable.ResolveString(144810263) + ValueConverter.Int(hybrid[StringTable.ResolveString(144810910)]);
 
-                return mbv.UpdateDB(strQuery, out sMessage);
+                return dataTier.UpdateDB(strQuery, out sMessage);
             }
             return 0;
         }
@@ -109,7 +109,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                         strQuery = strQuery + StringTable.ResolveString(144813679) + ValueConverter.Int(hybrid[MessageTypes.KEY_ID]);
                     }
-                    return mbv.UpdateDB(strQuery, out sMessage);
+                    return dataTier.UpdateDB(strQuery, out sMessage);
                 }
             }
             return 0;
@@ -127,7 +127,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     string strQuery = StringTable.ResolveString(144810819) + ValueConverter.Int(hybrid[MessageTypes.DEPARTMENT_ID]) + StringTable.ResolveString(144810777) + ValueConverter.Int(hybrid[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(144811002) + ValueConverter.StrDBSafe(hybrid[MessageTypes.DATE]);
 
-                    if (mbv.checkloginexist(strQuery, out sMessage))
+                    if (dataTier.checkloginexist(strQuery, out sMessage))
                         return 199;
 
                     string strDate = StringTable.ResolveString(144813628);
@@ -162,7 +162,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     strDate += StringTable.ResolveString(144812984);
 
-                    return mbv.GetExecuteScalar(strDate, out sMessage);
+                    return dataTier.GetExecuteScalar(strDate, out sMessage);
                 }
             }
             return null;

@@ -24,7 +24,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class Salary_Comparison : BaseDao, IDao
     {
-        DAL.MSDataTier mbf = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
         #region SelectData
         DataTable IDao.SelectData(object obj, out string disErrMsg)
         {
@@ -37,7 +37,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(p_obj[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143001786))
                 {
                     SQL = StringTable.ResolveString(144948701) + Users.CompanyID + StringTable.ResolveString(143005520);
-                    return mbf.ExecuteDataTable(SQL, out disErrMsg);
+                    return dataTier.ExecuteDataTable(SQL, out disErrMsg);
                 }
                 else if (ValueConverter.Str(p_obj[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144951326))
                 {
@@ -48,19 +48,19 @@ namespace EasyPay.Model.DAO.MsSql
 
                     SQL = SQL + StringTable.ResolveString(144947913) + Users.CompanyID + StringTable.ResolveString(143290841);
 
-                    return mbf.ExecuteDataTable(SQL, out disErrMsg);
+                    return dataTier.ExecuteDataTable(SQL, out disErrMsg);
                 }
                 else if (ValueConverter.Str(p_obj[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144904467))
                 {
                     SQL = SQL + StringTable.ResolveString(144858573) +
                       ValueConverter.Int(p_obj[StringTable.ResolveString(143181333)]) + StringTable.ResolveString(143142616) + Users.CompanyID + StringTable.ResolveString(143290841);
-                    return mbf.ExecuteDataTable(SQL, out disErrMsg);
+                    return dataTier.ExecuteDataTable(SQL, out disErrMsg);
                 }
                 else if (ValueConverter.Str(p_obj[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144947571))
                 {
                     SQL = SQL + StringTable.ResolveString(144858573) +
                       ValueConverter.Int(p_obj[StringTable.ResolveString(144954479)]) + StringTable.ResolveString(143142616) + Users.CompanyID + StringTable.ResolveString(143290841);
-                    return mbf.ExecuteDataTable(SQL, out disErrMsg);
+                    return dataTier.ExecuteDataTable(SQL, out disErrMsg);
                 }
                 else if (ValueConverter.Str(p_obj[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144947533))
                 {
@@ -72,7 +72,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
 
                     SQL = StringTable.ResolveString(144081738) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144947493)]) + StringTable.ResolveString(143274813) + cond + StringTable.ResolveString(143142616) + Users.CompanyID + StringTable.ResolveString(143290841);
-                    return mbf.ExecuteDataTable(SQL, out disErrMsg);
+                    return dataTier.ExecuteDataTable(SQL, out disErrMsg);
                 }
 
                 else if (ValueConverter.Str(p_obj[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143188326))
@@ -451,13 +451,13 @@ namespace EasyPay.Model.DAO.MsSql
                         SQL += StringTable.ResolveString(144884038);
                     }
 
-                    return mbf.ExecuteDataTable(SQL, out disErrMsg);
+                    return dataTier.ExecuteDataTable(SQL, out disErrMsg);
                 }
 
                 else if (ValueConverter.Str(p_obj[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143169373))
                 {
                     string lblmessage = ValueConverter.Str(p_obj[StringTable.ResolveString(143282900)]);
-                    return mbf.ExecuteDataTable(lblmessage, out disErrMsg);
+                    return dataTier.ExecuteDataTable(lblmessage, out disErrMsg);
                 }
                 else if (ValueConverter.Str(p_obj[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144954834))
                 {
@@ -465,7 +465,7 @@ namespace EasyPay.Model.DAO.MsSql
                     condus = StringTable.ResolveString(144954805) + ValueConverter.Int(p_obj[StringTable.ResolveString(144954479)]) + StringTable.ResolveString(143310428) + Users.CompanyID;
 
 
-                    return mbf.ExecuteDataTable(condus, out disErrMsg);
+                    return dataTier.ExecuteDataTable(condus, out disErrMsg);
 
                 }
 
@@ -502,14 +502,14 @@ namespace EasyPay.Model.DAO.MsSql
                     if (p_obj.Contains(StringTable.ResolveString(144904727))) SQL = SQL + StringTable.ResolveString(144936251) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144904727)]) + StringTable.ResolveString(143274813);
 
                     SQL = SQL + StringTable.ResolveString(144858984) + ValueConverter.Int(p_obj[StringTable.ResolveString(143181333)]) + StringTable.ResolveString(143290841);
-                    return mbf.UpdateDB(SQL, out disErrMsg);
+                    return dataTier.UpdateDB(SQL, out disErrMsg);
                 }
                 else if (ValueConverter.Str(p_obj[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144936221) || ValueConverter.Str(p_obj[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144936428))
                 {
                     SQL = StringTable.ResolveString(144936398) + Users.CompanyID + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144947493)])
                         + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144081442)]) + StringTable.ResolveString(143287773)
                         + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(143181338)]) + StringTable.ResolveString(143287719);
-                    return mbf.UpdateDB(SQL, out disErrMsg);
+                    return dataTier.UpdateDB(SQL, out disErrMsg);
                 }
             }
 
@@ -527,7 +527,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(p_obj[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144936041))
                 {
                     SQL = StringTable.ResolveString(144936010) + ValueConverter.StrDBSafe(p_obj[StringTable.ResolveString(144081442)]) + StringTable.ResolveString(144935998) + ValueConverter.Int(p_obj[StringTable.ResolveString(144954479)]);
-                    return mbf.UpdateDB(SQL, out disErrMsg);
+                    return dataTier.UpdateDB(SQL, out disErrMsg);
                 }
             }
             return 0;
@@ -544,7 +544,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(p_obj[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144935965))
                 {
                     SQL = StringTable.ResolveString(144936185) + ValueConverter.Int(p_obj[StringTable.ResolveString(143181333)]) + StringTable.ResolveString(143290841);
-                    return mbf.UpdateDB(SQL, out disErrMsg);
+                    return dataTier.UpdateDB(SQL, out disErrMsg);
                 }
             }
             return 0;
@@ -587,7 +587,7 @@ namespace EasyPay.Model.DAO.MsSql
                     SQL = SQL + StringTable.ResolveString(144938629) + ValueConverter.Int(p_obj[StringTable.ResolveString(143181333)]);
                     SQL = SQL + StringTable.ResolveString(144938365) + Users.CompanyID + StringTable.ResolveString(144852025);
                     SQL = SQL + StringTable.ResolveString(144938414) + Users.CompanyID + StringTable.ResolveString(144851730) + Users.CompanyID + StringTable.ResolveString(144851556);
-                    return mbf.ExecuteDataSet(SQL, out disErrMsg);
+                    return dataTier.ExecuteDataSet(SQL, out disErrMsg);
                 }
                 else if (ValueConverter.Str(p_obj[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143169373))
                 {
@@ -595,7 +595,7 @@ namespace EasyPay.Model.DAO.MsSql
                     + StringTable.ResolveString(144843452) + ValueConverter.Int(p_obj[StringTable.ResolveString(144506018)])
                     + StringTable.ResolveString(144843408) + ValueConverter.Int(p_obj[StringTable.ResolveString(144506034)]) + StringTable.ResolveString(143290841);
                     SQL = SQL + StringTable.ResolveString(144938234);
-                    return mbf.ExecuteDataSet(SQL, out disErrMsg);
+                    return dataTier.ExecuteDataSet(SQL, out disErrMsg);
                 }
             }
             return null;

@@ -7,7 +7,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class TA_DownloadEmployeeDeviceData : BaseDao, IDao
     {
-        private DAL.MSDataTier dacq = new DAL.MSDataTier();
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
         public TA_DownloadEmployeeDeviceData()
         {
         }
@@ -24,7 +24,7 @@ namespace EasyPay.Model.DAO.MsSql
                     string strConn = string.Empty;
 
                     strConn = "SELECT * FROM HR_PROD.EasyPAY.dbo.View_TA_DwEmpDevice_Except_DBU where Comp_id='" + ValueConverter.Str(hdc["pComp_id"]).Replace("'", "''") + "'";
-                    return dacq.ExecuteDataTable(strConn, out strMessage);
+                    return dataTier.ExecuteDataTable(strConn, out strMessage);
 
                 }
 

@@ -13,7 +13,7 @@ namespace EasyPay.Model.DAO.MsSql
         {
         }
         #region Common Methods
-        DAL.MSDataTier mcu = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
         #endregion
 
 
@@ -33,7 +33,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     strsql = "select * from " + ValueConverter.Str("locations") + " where LocationID in (" + ValueConverter.Int(ht["locationid"]) + ")" + ReportConstants.GetCompanyIDSql(ht) + "";
                     strsql += " ";
-                    return this.mcu.ExecuteDataSet(strsql, out errorMessage);
+                    return this.dataTier.ExecuteDataSet(strsql, out errorMessage);
 
 
                 }
@@ -46,7 +46,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strsql = strsql + ValueConverter.Date(ht[StringTable.ResolveString(143263602)]).ToString(StringTable.ResolveString(143288094)) + StringTable.ResolveString(143105869);
                     strsql = strsql + ValueConverter.Date(ht[StringTable.ResolveString(143263525)]).ToString(StringTable.ResolveString(143288094)) + StringTable.ResolveString(143388122);
                     strsql = strsql + StringTable.ResolveString(145110942) + Users.CompanyID;
-                    return this.mcu.ExecuteDataSet(strsql, out errorMessage);
+                    return this.dataTier.ExecuteDataSet(strsql, out errorMessage);
                 }
 
 
@@ -58,7 +58,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strsql = strsql + ValueConverter.Date(ht[StringTable.ResolveString(143263602)]).ToString(StringTable.ResolveString(143288094)) + StringTable.ResolveString(143105869);
                     strsql = strsql + ValueConverter.Date(ht[StringTable.ResolveString(143263525)]).ToString(StringTable.ResolveString(143288094)) + StringTable.ResolveString(143388122);
                     strsql = strsql + StringTable.ResolveString(145109322) + ValueConverter.StrDBSafe(ht["locationid"]) + StringTable.ResolveString(142890277);
-                    return this.mcu.ExecuteDataSet(strsql, out errorMessage);
+                    return this.dataTier.ExecuteDataSet(strsql, out errorMessage);
 
 
                 }
@@ -79,13 +79,13 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     strsql = "Select * from " + ValueConverter.Str("TA_Shift") + " where Companyid=" + Users.CompanyID + "";
 
-                    return this.mcu.ExecuteDataTable(strsql, out errorMessage);
+                    return this.dataTier.ExecuteDataTable(strsql, out errorMessage);
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == "GetShiftName")
                 {
                     strsql = "select * from " + ValueConverter.Str("TA_Shift") + " where sftid='" + ValueConverter.StrDBSafe(ht["locationid"]) + "' and Companyid=" + Users.CompanyID + "";
 
-                    return this.mcu.ExecuteDataTable(strsql, out errorMessage);
+                    return this.dataTier.ExecuteDataTable(strsql, out errorMessage);
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145112844))
                 {
@@ -94,7 +94,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strsql += StringTable.ResolveString(145113056);
                     strsql += StringTable.ResolveString(145112666);
                     strsql += StringTable.ResolveString(145112401);
-                    return this.mcu.ExecuteDataTable(strsql, out errorMessage);
+                    return this.dataTier.ExecuteDataTable(strsql, out errorMessage);
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145112362))
                 {
@@ -106,47 +106,47 @@ namespace EasyPay.Model.DAO.MsSql
                     strsql = strsql + StringTable.ResolveString(145111388) + ValueConverter.StrDBSafe(ht["locationid"]) + StringTable.ResolveString(145111372);
                     strsql = strsql + StringTable.ResolveString(145111145) + ValueConverter.StrDBSafe(ht["locationid"]) + StringTable.ResolveString(145111372);
                     strsql += StringTable.ResolveString(145111230);
-                    return this.mcu.ExecuteDataTable(strsql, out errorMessage);
+                    return this.dataTier.ExecuteDataTable(strsql, out errorMessage);
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145098598))
                 {
                     strsql = StringTable.ResolveString(145098614) + ValueConverter.Int(ht["LocationID"]) + StringTable.ResolveString(143310428) + Users.CompanyID;
-                    return this.mcu.ExecuteDataTable(strsql, out errorMessage);
+                    return this.dataTier.ExecuteDataTable(strsql, out errorMessage);
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145098535))
                 {
                     strsql = StringTable.ResolveString(145098557) + ValueConverter.Int(ht["LocationID"]) + StringTable.ResolveString(145098742) + Users.CompanyID;
-                    return this.mcu.ExecuteDataTable(strsql, out errorMessage);
+                    return this.dataTier.ExecuteDataTable(strsql, out errorMessage);
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145098663))
                 {
                     strsql = StringTable.ResolveString(145098672) + ValueConverter.Int(ht[StringTable.ResolveString(145098355)]) + StringTable.ResolveString(145098742) + Users.CompanyID;
-                    return this.mcu.ExecuteDataTable(strsql, out errorMessage);
+                    return this.dataTier.ExecuteDataTable(strsql, out errorMessage);
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145098306))
                 {
                     strsql = StringTable.ResolveString(145098334) + ValueConverter.Int(ht[StringTable.ResolveString(145098256)]) + StringTable.ResolveString(145098466) + Users.CompanyID;
-                    return this.mcu.ExecuteDataTable(strsql, out errorMessage);
+                    return this.dataTier.ExecuteDataTable(strsql, out errorMessage);
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145098455))
                 {
                     strsql = StringTable.ResolveString(145098409) + ValueConverter.Int(ht[StringTable.ResolveString(145098256)]) + StringTable.ResolveString(145098089) + Users.CompanyID;
-                    return this.mcu.ExecuteDataTable(strsql, out errorMessage);
+                    return this.dataTier.ExecuteDataTable(strsql, out errorMessage);
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(143908989))
                 {
                     strsql = StringTable.ResolveString(145098072);
-                    return this.mcu.ExecuteDataTable(strsql, out errorMessage);
+                    return this.dataTier.ExecuteDataTable(strsql, out errorMessage);
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145097985))
                 {
                     strsql = StringTable.ResolveString(145098010) + ValueConverter.Int(ht[StringTable.ResolveString(145098144)]);
-                    return this.mcu.ExecuteDataTable(strsql, out errorMessage);
+                    return this.dataTier.ExecuteDataTable(strsql, out errorMessage);
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145098168))
                 {
                     strsql = StringTable.ResolveString(145098129) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143064134) + Users.CompanyID;
-                    return this.mcu.ExecuteDataTable(strsql, out errorMessage);
+                    return this.dataTier.ExecuteDataTable(strsql, out errorMessage);
                 }
                 #endregion
             }
@@ -169,7 +169,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                         DataTable dt;
                         strsql = StringTable.ResolveString(145097980) + strvalue + StringTable.ResolveString(145097518) + Users.CompanyID;
-                        dt = mcu.ExecuteDataTable(strsql, out errorMessage);
+                        dt = dataTier.ExecuteDataTable(strsql, out errorMessage);
                         ht["shiftcode"] = string.Empty;
                         if (dt != null && dt.Rows.Count > 0)
                         {
@@ -190,7 +190,7 @@ namespace EasyPay.Model.DAO.MsSql
                         strsql = "select top(1) shiftcode from dbo.TA_Shift ";
                         strsql = strsql + " where Status=0 and companyid=" + Users.CompanyID + " and shiftcode='" + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143262103)]) + "' and sftid<>" + ValueConverter.Int(ht["LocationID"]) + "";
                     }
-                    return mcu.checkloginexist(strsql, out errorMessage);
+                    return dataTier.checkloginexist(strsql, out errorMessage);
 
                 }
                 #endregion
@@ -285,7 +285,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                         strsql = strsql + StringTable.ResolveString(142719942) + ValueConverter.Int(ht["LocationID"]);
                     }
-                    return ValueConverter.Int(this.mcu.GetExecuteScalar(strsql, out errorMessage));
+                    return ValueConverter.Int(this.dataTier.GetExecuteScalar(strsql, out errorMessage));
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145099727))
                 {
@@ -543,7 +543,7 @@ namespace EasyPay.Model.DAO.MsSql
                         strsql = strsql + StringTable.ResolveString(145103315) + ValueConverter.Int(ht[StringTable.ResolveString(145098355)]);
                     }
 
-                    return this.mcu.UpdateDB(strsql, out errorMessage);
+                    return this.dataTier.UpdateDB(strsql, out errorMessage);
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145155896))
                 {
@@ -553,7 +553,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strsql = strsql + StringTable.ResolveString(145155970) + ValueConverter.Str(ht[StringTable.ResolveString(145155691)]);
                     strsql = strsql + StringTable.ResolveString(145155654) + ValueConverter.Int(ht[StringTable.ResolveString(145098355)]);
                     strsql += StringTable.ResolveString(145155624);
-                    return ValueConverter.Int(this.mcu.GetExecuteScalar(strsql, out errorMessage));
+                    return ValueConverter.Int(this.dataTier.GetExecuteScalar(strsql, out errorMessage));
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145155586))
                 {
@@ -616,7 +616,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     strsql += StringTable.ResolveString(143333946);
                     strsql += StringTable.ResolveString(145154264);
-                    dt = this.mcu.ExecuteDataTable(strsql, out errorMessage);
+                    dt = this.dataTier.ExecuteDataTable(strsql, out errorMessage);
                     ht[StringTable.ResolveString(145540459)] = dt;
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -644,7 +644,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strsql = strsql + StringTable.ResolveString(145157921) + ValueConverter.Flt(ht[StringTable.ResolveString(145156019)]);
                     strsql = strsql + StringTable.ResolveString(145157895) + ValueConverter.Int(ht[StringTable.ResolveString(145098256)]);
                     strsql = strsql + StringTable.ResolveString(142719942) + ValueConverter.Int(ht[StringTable.ResolveString(145098256)]);
-                    return ValueConverter.Int(this.mcu.GetExecuteScalar(strsql, out errorMessage));
+                    return ValueConverter.Int(this.dataTier.GetExecuteScalar(strsql, out errorMessage));
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145155586))
                 {
@@ -653,7 +653,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strsql = strsql + StringTable.ResolveString(145158020) + ValueConverter.Flt(ht[StringTable.ResolveString(142705314)]);
                     strsql = strsql + StringTable.ResolveString(145158042) + ValueConverter.Flt(ht[StringTable.ResolveString(145155456)]);
                     strsql = strsql + StringTable.ResolveString(145157752) + ValueConverter.Int(ht[StringTable.ResolveString(145154192)]);
-                    return this.mcu.UpdateDB(strsql, out errorMessage);
+                    return this.dataTier.UpdateDB(strsql, out errorMessage);
                 }
                 if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145157722))
                 {
@@ -706,7 +706,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     if (columns != string.Empty)
                     {
-                        return this.mcu.UpdateDB(header + strsql, out errorMessage);
+                        return this.dataTier.UpdateDB(header + strsql, out errorMessage);
                     }
                 }
                 else if (ValueConverter.Str(ht["SelectedMethod"]) == StringTable.ResolveString(145157219))
@@ -717,7 +717,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strsql += StringTable.ResolveString(145156851);
                     strsql = strsql + StringTable.ResolveString(145156774) + ValueConverter.Int(ht["LocationID"]);
                     strsql = strsql + StringTable.ResolveString(145158588) + ValueConverter.Int(ht["LocationID"]);
-                    return this.mcu.UpdateDB(strsql, out errorMessage);
+                    return this.dataTier.UpdateDB(strsql, out errorMessage);
                 }
                 #endregion
             }
@@ -746,7 +746,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strsql = strsql + "where Sftid=" + ValueConverter.Int(ht["LocationID1"]) + "";
                 }
 
-                return this.mcu.UpdateDB(strsql, out errorMessage);
+                return this.dataTier.UpdateDB(strsql, out errorMessage);
                 #endregion
             }
             return 0;

@@ -6,7 +6,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class TA_ShiftRotation : BaseDao, IDao
     {
-        DAL.MSDataTier mcx = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         #region Constructor
 
@@ -31,22 +31,22 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(hdTemp[Fields.Action]) == Actions.FillAll)
                 {
                     string sqlCmd = "Call Pro_FillAllRotation(" + Users.CompanyID + ")";
-                    return mcx.ExecuteDataTable(sqlCmd, out strMessage);
+                    return dataTier.ExecuteDataTable(sqlCmd, out strMessage);
                 }
                 else if (ValueConverter.Str(hdTemp[Fields.Action]) == Actions.FillOne)
                 {
                     string sqlCmd = "Call Pro_FillOneRotation(" + ValueConverter.Int(hdTemp[Fields.Rotation_1]) + "," + Users.CompanyID + ")";
-                    return mcx.ExecuteDataTable(sqlCmd, out strMessage);
+                    return dataTier.ExecuteDataTable(sqlCmd, out strMessage);
                 }
                 else if (ValueConverter.Str(hdTemp[Fields.Action]) == Actions.Search)
                 {
                     string sqlCmd = "Call Pro_SearchRotation(" + ValueConverter.Int(hdTemp[Fields.Rotation_Key]) + "," + Users.CompanyID + ")";
-                    return mcx.ExecuteDataTable(sqlCmd, out strMessage);
+                    return dataTier.ExecuteDataTable(sqlCmd, out strMessage);
                 }
                 else if (ValueConverter.Str(hdTemp[Fields.Action]) == Actions.FillOneByName)
                 {
                     string sqlCmd = "Call Pro_FillOneRotationByName(" + ValueConverter.Int(hdTemp[Fields.Rotation_1]) + "," + Users.CompanyID + ")";
-                    return mcx.ExecuteDataTable(sqlCmd, out strMessage);
+                    return dataTier.ExecuteDataTable(sqlCmd, out strMessage);
                 }
                 else if (ValueConverter.Str(hdTemp[Fields.Action]) == Actions.FillIDs)
                 {
@@ -54,7 +54,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sqlCmd = sqlCmd + " select * from ta_rotation ";
                     sqlCmd = sqlCmd + " where CompanyID = " + Users.CompanyID;
                     sqlCmd = sqlCmd + " order by Rotation_1; Select * from ta_rotation_rule Where CompanyID = " + Users.CompanyID;
-                    return mcx.ExecuteDataTable(sqlCmd, out strMessage);
+                    return dataTier.ExecuteDataTable(sqlCmd, out strMessage);
                 }
             }
 
@@ -84,7 +84,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 + SqlText(ValueConverter.Str(hdTemp[Fields.Name])) + "' "
                                 + " And Rotation_1 <> " + ValueConverter.Int(hdTemp[Fields.Rotation_1]);
                     }                    
-                    return mcx.checkloginexist(sqlCmd, out strMessage);    
+                    return dataTier.checkloginexist(sqlCmd, out strMessage);    
                 }
             }
             return false;
@@ -139,7 +139,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sqlCmd = sqlCmd + StringTable.ResolveString(145152375);
                         sqlCmd = sqlCmd + StringTable.ResolveString(145139692);
                     }
-                    return ValueConverter.Int(mcx.GetExecuteScalar(sqlCmd, out strMessage));
+                    return ValueConverter.Int(dataTier.GetExecuteScalar(sqlCmd, out strMessage));
                 }
             }
             return 0;
@@ -160,7 +160,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 + "Update_TimeStamp = Sysdate(),"
                                 + "Updated_By = " + ValueConverter.Int(hdTemp[StringTable.ResolveString(145139412)]) + ""
                                 + " Where Rotation_Key = " + ValueConverter.Int(hdTemp[Fields.Rotation_Key]);
-                    return mcx.UpdateDB(sqlCmd, out strMessage);
+                    return dataTier.UpdateDB(sqlCmd, out strMessage);
                 }
             }
             return 0;
@@ -176,7 +176,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     sqlCmd = sqlCmd + "Delete From ta_rotation Where Rotation_1 = " + ValueConverter.Int(hdTemp[Fields.Rotation_1]);
                 }
-                return mcx.UpdateDB(sqlCmd, out strMessage);
+                return dataTier.UpdateDB(sqlCmd, out strMessage);
             }
             return 0;
         }
@@ -204,7 +204,7 @@ namespace EasyPay.Model.DAO.MsSql
                                + " and '" + SqlText(ValueConverter.Str(hdTemp[Fields.SD])) + "' "
                                + " Between STARTDATE AND ENDDATE ); ";
                     sqlCmd = sqlCmd + StringTable.ResolveString(145151292) + Users.CompanyID + StringTable.ResolveString(145138972);
-                    return mcx.ExecuteDataSet(sqlCmd, out strMessage);
+                    return dataTier.ExecuteDataSet(sqlCmd, out strMessage);
                 }
             }
             return null;

@@ -6,7 +6,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class TA_ShiftRule : BaseDao, IDao
     {
-        DAL.MSDataTier mcy = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
         #region Constructor
         public TA_ShiftRule()
         { }
@@ -30,12 +30,12 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(hdTemp[Fields.Action]) == StringTable.ResolveString(145139118))
                 {
                     string sqlCmd = "call Pro_FillAllShiftRule(" + Users.CompanyID + ")";
-                    return mcy.ExecuteDataTable(sqlCmd, out strMessage);
+                    return dataTier.ExecuteDataTable(sqlCmd, out strMessage);
                 }
                 else if (ValueConverter.Str(hdTemp[Fields.Action]) == StringTable.ResolveString(145138515))
                 {
                     string sqlCmd = "call Pro_SearchShiftRule(" + ValueConverter.Int(hdTemp[Fields.ShiftRule_1]) + ")";
-                    return mcy.ExecuteDataTable(sqlCmd, out strMessage);
+                    return dataTier.ExecuteDataTable(sqlCmd, out strMessage);
                 }               
             }
 
@@ -64,7 +64,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 + "Update_TimeStamp = Sysdate(),"
                                 + "Updated_By = '" + ValueConverter.Int(hdTemp[Fields.Updated_By]) + "'"
                                 + " Where ShiftRule_1 = " + ValueConverter.Int(hdTemp[Fields.ShiftRule_1]);
-                    return mcy.UpdateDB(sqlCmd, out strMessage);
+                    return dataTier.UpdateDB(sqlCmd, out strMessage);
                 }
             }
             return 0;
@@ -89,7 +89,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 + "'" + SqlText(ValueConverter.Str(hdTemp[Fields.Short_Name])) + "','"
                                 + SqlText(ValueConverter.Str(hdTemp[Fields.ColorCode])) + "',"
                                 + ValueConverter.Int(hdTemp[Fields.Updated_By]) + ");";
-                    return mcy.UpdateDB(sqlCmd, out strMessage);
+                    return dataTier.UpdateDB(sqlCmd, out strMessage);
                 }
             }
             return 0;

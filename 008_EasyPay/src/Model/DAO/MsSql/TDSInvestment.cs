@@ -14,7 +14,7 @@ namespace EasyPay.Model.DAO.MsSql
 	{		
 		#region Objects
 
-		private  DAL.MSDataTier mde =new DAL.MSDataTier();
+		private  DAL.MSDataTier dataTier =new DAL.MSDataTier();
 
 		#endregion
 
@@ -39,22 +39,22 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(ht["QueryName"]) == "GetHead")
 				{
                     sqlStr = "SELECT * FROM TBL_HEAD_LINE WHERE HEAD_ID =" + ValueConverter.Int(ht["HEAD_ID"]) + " AND COMPANY_ID=" + ValueConverter.Int(ht["KEY_FIELD"]) + "";
-                    return mde.ExecuteDataTable(sqlStr, out errMessage);
+                    return dataTier.ExecuteDataTable(sqlStr, out errMessage);
 				}
                 else if (ValueConverter.Str(ht["QueryName"]) == "GetUnprocessedEmp")
 				{
                     sqlStr = "select EMPLOYEE_ID FROM TBL_EMPLOYEE_MASTER WHERE UN_PROCESSED=" + ValueConverter.Int(ht["UN_PROCESSED"]) + " AND KPO_EMPLOYEE=" + ValueConverter.Int(ht["KPO_EMPLOYEE"]) + "";
-                    return mde.ExecuteDataTable(sqlStr, out errMessage);
+                    return dataTier.ExecuteDataTable(sqlStr, out errMessage);
 				}
                 else if (ValueConverter.Str(ht["QueryName"]) == "GetEmployee")
 				{
                     sqlStr = "select EMPLOYEE_ID  FROM TBL_EMPLOYEE_MASTER WHERE COMPANY_ID=" + Users.CompanyID;
-                    return mde.ExecuteDataTable(sqlStr, out errMessage);
+                    return dataTier.ExecuteDataTable(sqlStr, out errMessage);
 				}
                 else if (ValueConverter.Str(ht["QueryName"]) == "GetPrevlentInvestment")
 				{
                     sqlStr = StringTable.ResolveString(145176027) + ValueConverter.Int(ht[StringTable.ResolveString(145175771)]) + StringTable.ResolveString(145175734) + Users.CompanyID;
-                    return mde.ExecuteDataTable(sqlStr, out errMessage);
+                    return dataTier.ExecuteDataTable(sqlStr, out errMessage);
 				}
                 else if (ValueConverter.Str(ht["QueryName"]) == "GetGrandTotalRebate")
 				{
@@ -65,7 +65,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sqlStr = sqlStr + StringTable.ResolveString(143282692) + ValueConverter.Str(ht[StringTable.ResolveString(145175245)]) + StringTable.ResolveString(143287773) + ValueConverter.Str(ht[StringTable.ResolveString(143387864)]);
                     sqlStr = sqlStr + StringTable.ResolveString(143287773) + ValueConverter.Str(ht[StringTable.ResolveString(145175214)]) + StringTable.ResolveString(145175170);
                     sqlStr = sqlStr + GetDataStore();
-                    return mde.ExecuteDataTable(sqlStr, out errMessage);
+                    return dataTier.ExecuteDataTable(sqlStr, out errMessage);
 				}
                 else if (ValueConverter.Str(ht["QueryName"]) == "GetOtherInvestment")
 				{
@@ -75,13 +75,13 @@ namespace EasyPay.Model.DAO.MsSql
                     sqlStr = sqlStr + StringTable.ResolveString(145174562) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(145175214)]);
                     sqlStr = sqlStr + StringTable.ResolveString(145174543) + ValueConverter.Int(ht[StringTable.ResolveString(145174903)]) + StringTable.ResolveString(145174763) + ValueConverter.Int(ht[StringTable.ResolveString(145174903)]);
                     sqlStr = sqlStr + GetDataStore();
-                    return mde.ExecuteDataTable(sqlStr, out errMessage);
+                    return dataTier.ExecuteDataTable(sqlStr, out errMessage);
 				}
                 else if (ValueConverter.Str(ht["QueryName"]) == "GetOtherNull")
 				{
                     sqlStr = StringTable.ResolveString(145174691) + ValueConverter.Str(ht[StringTable.ResolveString(143276770)]) + StringTable.ResolveString(145178225) + ValueConverter.Str(ht[StringTable.ResolveString(145178170)]);
                     sqlStr = sqlStr + StringTable.ResolveString(145178121) + Users.CompanyID + StringTable.ResolveString(145178088) + ValueConverter.Str(ht[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(145177988);
-                    return mde.ExecuteDataTable(sqlStr, out errMessage);
+                    return dataTier.ExecuteDataTable(sqlStr, out errMessage);
 				}	
 				    
             }
@@ -100,13 +100,13 @@ namespace EasyPay.Model.DAO.MsSql
 				{
                     sqlStr = "select HEAD_ID,(CAST(HEAD_ID AS VARCHAR(20)) + ' ' + HEAD_DESC) AS HEAD FROM TBL_HEAD_LINE WHERE COMPANY_ID = " + Users.CompanyID + "";
                     sqlStr = sqlStr + "select SUPER_HEAD_ID,(CAST(SUPER_HEAD_ID AS VARCHAR(20)) + ' ' + SUPER_HEAD_DESC) AS SUPER_HEAD_DESC from TBL_SUPER_HEAD_DTL where COMPANY_ID=" + Users.CompanyID + "";
-                    return mde.ExecuteDataSet(sqlStr, out errMessage);
+                    return dataTier.ExecuteDataSet(sqlStr, out errMessage);
 				}
                 else if (ValueConverter.Str(ht["QueryName"]) == "GetTdsInvestNew")
 				{
                     sqlStr = StringTable.ResolveString(145177511) + Users.CompanyID + StringTable.ResolveString(145177142) + Users.LoginEmployeeId;
                     sqlStr = sqlStr + StringTable.ResolveString(145177242) + Users.CompanyID + StringTable.ResolveString(145176793);
-                    return mde.ExecuteDataSet(sqlStr, out errMessage);
+                    return dataTier.ExecuteDataSet(sqlStr, out errMessage);
 				}
 			}			
 			return null;
@@ -141,7 +141,7 @@ namespace EasyPay.Model.DAO.MsSql
 			errMessage = string.Empty;
 			string sqlInEmp = string.Empty;
 			sqlInEmp = "select(CAST(EMPLYEE_ID AS VARCHAR(20)) + ' ' + ISNULL(EMP_FIRST_NAME,'') + ' ' + ISNULL(EMP_MIDDLE_NAME,'') + ' ' + ISNULL(EMP_LAST_NAME,''))as EMP_NAME from TBL_PERSONAL_DTL WHERE EMPLYEE_ID=" + Users.LoginEmployeeId + " and COMPANY_ID=" + Users.CompanyID;
-			return mde.GetExecuteScalar(sqlInEmp, out errMessage);
+			return dataTier.GetExecuteScalar(sqlInEmp, out errMessage);
 		}
 		
 		#endregion

@@ -16,7 +16,7 @@ namespace EasyPay.Model.DAO.MsSql
         /// Each DAO instance owns one data tier, and every method in this class runs its command
         /// text through it.
         /// </summary>
-        private DAL.MSDataTier mep = new DAL.MSDataTier();
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         /// <summary>
         /// Doubles each single quote, which is how SQL Server writes a quote inside a quoted
@@ -362,7 +362,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     commandtext = StringTable.ResolveString(144282313);
                 }
-                return this.mep.ExecuteDataTable(commandtext, out error);
+                return this.dataTier.ExecuteDataTable(commandtext, out error);
             }
             // Any other argument type returns null with error left empty, and no query runs.
             return null;
@@ -408,7 +408,7 @@ namespace EasyPay.Model.DAO.MsSql
                     commandtext = commandtext + StringTable.ResolveString(145050972);
                     commandtext = commandtext + StringTable.ResolveString(145050656);
                 }
-                return this.mep.ExecuteDataSet(commandtext, out error);
+                return this.dataTier.ExecuteDataSet(commandtext, out error);
             }
             // As in SelectData, a non-dictionary argument returns null without a query.
             return null;
@@ -522,7 +522,7 @@ namespace EasyPay.Model.DAO.MsSql
             // This suffix is added on every call, and the whole text runs as one scalar query. The
             // scalar, passed through ValueConverter.Int, is the method's result.
             commandtext = commandtext + StringTable.ResolveString(145049718);
-            num = ValueConverter.Int(this.mep.GetExecuteScalar(commandtext, out error));
+            num = ValueConverter.Int(this.dataTier.GetExecuteScalar(commandtext, out error));
             return num;
         }
 
@@ -564,7 +564,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
             }
             // The count from UpdateDB is returned unchanged.
-            num = this.mep.UpdateDB(commandtext, out error);
+            num = this.dataTier.UpdateDB(commandtext, out error);
             return num;
         }
 
@@ -593,7 +593,7 @@ namespace EasyPay.Model.DAO.MsSql
                     commandtext = StringTable.ResolveString(145053330) + ValueConverter.Int(dictionary[StringTable.ResolveString(143333753)]);
                 }
             }
-            return this.mep.UpdateDB(commandtext, out error);
+            return this.dataTier.UpdateDB(commandtext, out error);
         }
 
         bool IDao.CheckRecordExist(object roparamaters, out string error)
@@ -610,22 +610,22 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(dictionary[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143012680))
                 {
                     sql = StringTable.ResolveString(143012642) + EscapeSql(ValueConverter.Str(dictionary[StringTable.ResolveString(143012818)])) + StringTable.ResolveString(143288107);
-                    return this.mep.checkloginexist(sql, out error);
+                    return this.dataTier.checkloginexist(sql, out error);
                 }
                 if (ValueConverter.Str(dictionary[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145050164))
                 {
                     sql = StringTable.ResolveString(145053019) + EscapeSql(ValueConverter.Str(dictionary[StringTable.ResolveString(143012818)])) + StringTable.ResolveString(143288107);
-                    return this.mep.checkloginexist(sql, out error);
+                    return this.dataTier.checkloginexist(sql, out error);
                 }
                 if (ValueConverter.Str(dictionary[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145049903))
                 {
                     sql = StringTable.ResolveString(145053131) + EscapeSql(ValueConverter.Str(dictionary[StringTable.ResolveString(143012818)])) + StringTable.ResolveString(143288107);
-                    return this.mep.checkloginexist(sql, out error);
+                    return this.dataTier.checkloginexist(sql, out error);
                 }
                 if (ValueConverter.Str(dictionary[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145053275))
                 {
                     sql = StringTable.ResolveString(145052913) + ValueConverter.Int(dictionary[StringTable.ResolveString(143333753)]);
-                    return this.mep.checkloginexist(sql, out error);
+                    return this.dataTier.checkloginexist(sql, out error);
                 }
                 if (ValueConverter.Str(dictionary[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145053438))
                 {
@@ -639,7 +639,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         sql = StringTable.ResolveString(145052269) + ValueConverter.Int(dictionary[StringTable.ResolveString(143333753)]);
                     }
-                    return this.mep.checkloginexist(sql, out error);
+                    return this.dataTier.checkloginexist(sql, out error);
                 }
             }
             // A non-dictionary argument or an unrecognised mode returns false without a query, the

@@ -12,7 +12,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class TS_RechargeRate : BaseDao, IDao
     {
-        DAL.MSDataTier mes = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
         
         public TS_RechargeRate()
         { 
@@ -133,7 +133,7 @@ namespace EasyPay.Model.DAO.MsSql
                             query = StringTable.ResolveString(145032783) + ValueConverter.Int(qryObjs[StringTable.ResolveString(143282841)]) +
                                     StringTable.ResolveString(145032462);
                             string lookupQuery = StringTable.ResolveString(145032682) + ValueConverter.Int(qryObjs[StringTable.ResolveString(143282841)]);
-                            qryObjs[StringTable.ResolveString(145032996)] = mes.GetExecuteScalar(lookupQuery, out resultMessage);
+                            qryObjs[StringTable.ResolveString(145032996)] = dataTier.GetExecuteScalar(lookupQuery, out resultMessage);
                         }
                     }
                     else if (ValueConverter.Str(qryObjs[StringTable.ResolveString(143307671)]) == StringTable.ResolveString(145059016))
@@ -214,7 +214,7 @@ namespace EasyPay.Model.DAO.MsSql
 
 
 
-                return mes.ExecuteDataTable(query, out resultMessage);
+                return dataTier.ExecuteDataTable(query, out resultMessage);
             }
             return null;
         }
@@ -274,7 +274,7 @@ namespace EasyPay.Model.DAO.MsSql
                         query += StringTable.ResolveString(145039109);
                     }
                 }
-                return mes.ExecuteDataSet(query, out resultMessage);
+                return dataTier.ExecuteDataSet(query, out resultMessage);
             }
             return null;
         }
@@ -407,7 +407,7 @@ namespace EasyPay.Model.DAO.MsSql
 
             }
 
-            tmpValue = ValueConverter.Int(mes.GetExecuteScalar(query, out resultMessage));
+            tmpValue = ValueConverter.Int(dataTier.GetExecuteScalar(query, out resultMessage));
             return tmpValue;
 
         }
@@ -475,7 +475,7 @@ namespace EasyPay.Model.DAO.MsSql
 
             }
 
-            tmpValue = mes.UpdateDB(query, out resultMessage);
+            tmpValue = dataTier.UpdateDB(query, out resultMessage);
             return tmpValue;
         }
 
@@ -514,7 +514,7 @@ namespace EasyPay.Model.DAO.MsSql
             }
 
 
-            return mes.UpdateDB(query, out resultMessage);
+            return dataTier.UpdateDB(query, out resultMessage);
 
 
         }
@@ -533,7 +533,7 @@ namespace EasyPay.Model.DAO.MsSql
                             EscapeSqlValue(ValueConverter.Str(qryObjs[StringTable.ResolveString(143011146)])) + StringTable.ResolveString(143288107);
 
 
-                    return mes.checkloginexist(query, out resultMessage);
+                    return dataTier.checkloginexist(query, out resultMessage);
                 }
             }
             return false;

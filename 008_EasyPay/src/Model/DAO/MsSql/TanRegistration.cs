@@ -13,7 +13,7 @@ namespace EasyPay.Model.DAO.MsSql
     public class TanRegistration : BaseDao, IDao
     {
         #region Objects
-       private  DAL.MSDataTier mdb = new DAL.MSDataTier();
+       private  DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         #endregion
 
@@ -33,33 +33,33 @@ namespace EasyPay.Model.DAO.MsSql
                 if ((ValueConverter.Str(iht["QueryName"]) == "GetTanRegistrationDetails"))
 			    {
 					string strSQl1 = "SELECT * FROM TBL_REGISTRATION where COMPANY_ID=" + Users.CompanyID;
-				    return mdb.ExecuteDataTable(strSQl1, out errMessage); 
+				    return dataTier.ExecuteDataTable(strSQl1, out errMessage); 
 				}
                 else if ((ValueConverter.Str(iht["QueryName"]) == "GetTanRegistrationCountry"))
 			    {
 					string strSQl2 = "SELECT * FROM TBL_COUNTRY_MASTER where COMPANY_ID=" + Users.CompanyID;
-				    return mdb.ExecuteDataTable(strSQl2, out errMessage); 
+				    return dataTier.ExecuteDataTable(strSQl2, out errMessage); 
 				}
                 else if ((ValueConverter.Str(iht["QueryName"]) == "GetTanRegistrationState"))
 			    {
 					string strSQl3 = "SELECT * FROM TBL_STATE_MASTER where COUNTRY_ID=1 AND COMPANY_ID=" + Users.CompanyID + " ORDER BY STATE_DESCRIPTION";
-				    return mdb.ExecuteDataTable(strSQl3, out errMessage); 
+				    return dataTier.ExecuteDataTable(strSQl3, out errMessage); 
 				}
                 else if ((ValueConverter.Str(iht["QueryName"]) == "GetCityMaster"))
 			    {
 					string strSql1 = "SELECT * FROM TBL_CITY_MASTER where COMPANY_ID=" + Users.CompanyID;
-				    return mdb.ExecuteDataTable(strSql1, out errMessage); 
+				    return dataTier.ExecuteDataTable(strSql1, out errMessage); 
 				}
                 else if ((ValueConverter.Str(iht["QueryName"]) == StringTable.ResolveString(145184328)))
 			    {
 			    	string strSql2 = StringTable.ResolveString(145184301) + iht[StringTable.ResolveString(145184211)] + StringTable.ResolveString(145184161) + iht[StringTable.ResolveString(143686267)] + StringTable.ResolveString(145184132) + Users.CompanyID;
 			    	strSql2 = strSql2 + StringTable.ResolveString(145184154) + iht[StringTable.ResolveString(145183793)] + StringTable.ResolveString(145183749);
-				    return mdb.ExecuteDataTable(strSql2, out errMessage); 
+				    return dataTier.ExecuteDataTable(strSql2, out errMessage); 
 				}
                 else if ((ValueConverter.Str(iht["QueryName"]) == "SelectNewKeyNo1"))
 			    {
 					string strSql3 = "SELECT * FROM TBL_REGISTRATION where COMPANY_ID=" + Users.CompanyID;
-				    return mdb.ExecuteDataTable(strSql3, out errMessage); 
+				    return dataTier.ExecuteDataTable(strSql3, out errMessage); 
 				}
                 else if ((ValueConverter.Str(iht["QueryName"]) == StringTable.ResolveString(145183953)))
 			    {
@@ -68,17 +68,17 @@ namespace EasyPay.Model.DAO.MsSql
 			    	strSql4 = strSql4 + StringTable.ResolveString(145183309) + iht[StringTable.ResolveString(143686267)] + StringTable.ResolveString(143259089) + Users.CompanyID + StringTable.ResolveString(145183749);
 			    	strSql4 = strSql4 + StringTable.ResolveString(145183265) + iht[StringTable.ResolveString(145183793)] + StringTable.ResolveString(145183457) + iht[StringTable.ResolveString(145184211)];
 			    	strSql4 = strSql4 + StringTable.ResolveString(145183437) + iht[StringTable.ResolveString(143686267)] + StringTable.ResolveString(143310428) + Users.CompanyID + StringTable.ResolveString(145183749);
-				    return mdb.ExecuteDataTable(strSql4, out errMessage); 
+				    return dataTier.ExecuteDataTable(strSql4, out errMessage); 
 				}
                 else if ((ValueConverter.Str(iht["QueryName"]) == StringTable.ResolveString(145183398)))
 			    {
 					string strSql5 = "SELECT * FROM TBL_COUNTRY_MASTER where COMPANY_ID=" + Users.CompanyID;
-				    return mdb.ExecuteDataTable(strSql5, out errMessage); 
+				    return dataTier.ExecuteDataTable(strSql5, out errMessage); 
 				}
                 else if ((ValueConverter.Str(iht["QueryName"]) == StringTable.ResolveString(145183412)))
 			    {
 					string strSql6 = StringTable.ResolveString(145183366) + Users.CompanyID + StringTable.ResolveString(145182746) + ValueConverter.Int(iht["CITY_REGISTER_COUNT"]);
-				    return mdb.ExecuteDataTable(strSql6, out errMessage); 
+				    return dataTier.ExecuteDataTable(strSql6, out errMessage); 
 				}
             }
             return null;
@@ -104,7 +104,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sql = "SELECT COUNT(FINANCIAL_YEAR)FROM TBL_REGISTRATION WHERE QUARTER_YEAR=" + ValueConverter.Int(iht["Quarter"]) + " AND COMPANY_ID=" + Users.CompanyID;
                     sql = sql + " select count(FINANCIAL_YEAR) FROM TBL_REGISTRATION WHERE QUARTER_YEAR=" + ValueConverter.Int(iht["Quarter"]) + " AND COMPANY_ID=" + Users.CompanyID;
 				}
-               return mdb.checkloginexist(sql,out errMessage);
+               return dataTier.checkloginexist(sql,out errMessage);
                 
             }
 
@@ -146,7 +146,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sqlQuery = sqlQuery + StringTable.ResolveString(143288297) + ValueConverter.Int(ht[StringTable.ResolveString(145186197)]) + StringTable.ResolveString(143288297) + ValueConverter.Int(ht[StringTable.ResolveString(145185840)]) + StringTable.ResolveString(143290360);
                     sqlQuery = sqlQuery + StringTable.ResolveString(143333946);
                 }
-                return mdb.UpdateDB(sqlQuery, out errMessage);
+                return dataTier.UpdateDB(sqlQuery, out errMessage);
             }
             return 0;
         }
@@ -161,7 +161,7 @@ namespace EasyPay.Model.DAO.MsSql
             {
                 sqlQuery = "DELETE FROM TBL_REGISTRATION WHERE REGISTRATION_ID=" + ValueConverter.Int(ht["KEY_FIELD"]) + "and COMPANY_ID=" + ValueConverter.Int(ht["COMPANY_ID"]) + " ";
             }
-            return mdb.UpdateDB(sqlQuery, out errMessage);
+            return dataTier.UpdateDB(sqlQuery, out errMessage);
         }
         #endregion
     }

@@ -13,7 +13,7 @@ namespace EasyPay.Model.DAO.MsSql
 	{		
 		#region Objects
 
-		private  DAL.MSDataTier mdc =new DAL.MSDataTier();
+		private  DAL.MSDataTier dataTier =new DAL.MSDataTier();
 
 		#endregion
 
@@ -35,7 +35,7 @@ namespace EasyPay.Model.DAO.MsSql
 			if (obj is HybridDictionary)
 			{
 				HybridDictionary ht = (HybridDictionary)obj;
-                return mdc.ExecuteDataTable(sqlStr, out errMessage); 
+                return dataTier.ExecuteDataTable(sqlStr, out errMessage); 
             }
             return null;
         }
@@ -57,7 +57,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sqlStr = sqlStr + StringTable.ResolveString(145172473) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143264901)]) + StringTable.ResolveString(143288107);
                     sqlStr = sqlStr + StringTable.ResolveString(145172201);
 				}
-				return mdc.ExecuteDataSet(sqlStr, out errMessage);
+				return dataTier.ExecuteDataSet(sqlStr, out errMessage);
 			}			
 		    return null;
 		}
@@ -105,7 +105,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sqlInEmp = sqlInEmp + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143271452)]) + StringTable.ResolveString(143333937);
                 }
             }
-            MaxReqId = ValueConverter.Int(mdc.GetExecuteScalar(sqlInEmp, out errMessage));
+            MaxReqId = ValueConverter.Int(dataTier.GetExecuteScalar(sqlInEmp, out errMessage));
             return MaxReqId;
 		}
 		
@@ -118,7 +118,7 @@ namespace EasyPay.Model.DAO.MsSql
 			if (obj is HybridDictionary)
 			{
 			}
-			intRec = mdc.UpdateDB(sqlQuery, out errMessage);
+			intRec = dataTier.UpdateDB(sqlQuery, out errMessage);
 			return intRec;
 		}
 		

@@ -13,7 +13,7 @@ namespace EasyPay.Model.DAO.MsSql
 	{		
 		#region Objects
 
-		private  DAL.MSDataTier mdd =new DAL.MSDataTier();
+		private  DAL.MSDataTier dataTier =new DAL.MSDataTier();
 		#endregion
 
 		#region Constructor
@@ -34,7 +34,7 @@ namespace EasyPay.Model.DAO.MsSql
 			if (obj is HybridDictionary)
 			{
 				HybridDictionary ht = (HybridDictionary)obj;
-				return mdd.ExecuteDataTable(sqlStr, out errMessage);
+				return dataTier.ExecuteDataTable(sqlStr, out errMessage);
 			}
 			return null;
 		}
@@ -56,7 +56,7 @@ namespace EasyPay.Model.DAO.MsSql
                 sqlStr += StringTable.ResolveString(145170914) + Users.CompanyID + StringTable.ResolveString(145170477) + ValueConverter.Int(ht[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(143288242);
                 sqlStr += StringTable.ResolveString(145170615) + ValueConverter.Int(ht[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(145173665);
                 sqlStr += StringTable.ResolveString(145172756) + ValueConverter.Int(ht[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(143288242);
-				return mdd.ExecuteDataSet(sqlStr, out errMessage);
+				return dataTier.ExecuteDataSet(sqlStr, out errMessage);
 			}
 			return null;
 		}
@@ -80,7 +80,7 @@ namespace EasyPay.Model.DAO.MsSql
 			int intRec = 0;
 			if (obj is HybridDictionary)
 			{
-				intRec = mdd.UpdateDB(sqlQuery, out errMessage);
+				intRec = dataTier.UpdateDB(sqlQuery, out errMessage);
 				return intRec;
 			}
 			return 0;
@@ -93,7 +93,7 @@ namespace EasyPay.Model.DAO.MsSql
 			HybridDictionary ht =(HybridDictionary)obj;
 			string sqlQuery = string.Empty;
 			
-			return mdd.UpdateDB(sqlQuery, out errMessage);
+			return dataTier.UpdateDB(sqlQuery, out errMessage);
 		}
 		
 		//Check Duplicate

@@ -15,7 +15,7 @@ namespace EasyPay.Model.DAO.MsSql
         private const string conf_Year = "conf_Year";
         private const string fld_Action = "fld_Action";
         private const string fld_Filter = "fld_Filter";
-        MSDataTier mdo = new MSDataTier();
+        MSDataTier dataTier = new MSDataTier();
 
         private static string SqlText(string value)
         {
@@ -33,7 +33,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(dic[fld_Action]) == "SelectTrainingFeedbackForTrainee")
                 {
                     sql = " EXEC [proc_Tra_TrainingFeedbackSelectData] " + ValueConverter.Int(dic[conf_TraineeID]) + ", '" + SqlText(ValueConverter.Str(dic[conf_TrainingDate])) + "', " + Users.CompanyID;
-                    return mdo.ExecuteDataTable(sql, out error);
+                    return dataTier.ExecuteDataTable(sql, out error);
                 }
             }
             return null;
@@ -84,7 +84,7 @@ namespace EasyPay.Model.DAO.MsSql
                         "' AND YEAR(TrainingFeedback.TrainingDate) = " + ValueConverter.Int(dic[conf_Year]) +
                         " ORDER BY TrainingFeedback.TrainingDate";
                 }
-                return mdo.ExecuteDataSet(sql, out error);
+                return dataTier.ExecuteDataSet(sql, out error);
             }
             return null;
         }
@@ -113,7 +113,7 @@ namespace EasyPay.Model.DAO.MsSql
             error = string.Empty;
             string sql = string.Empty;
             int iResult = 0;
-            iResult = mdo.UpdateDB(sql,out error);
+            iResult = dataTier.UpdateDB(sql,out error);
             return iResult;
         }
     }

@@ -9,7 +9,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class TrainingProgram : BaseDao, IDao
     {        
-        private DAL.MSDataTier mdu = new DAL.MSDataTier();
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
         public TrainingProgram()
         {
         }
@@ -63,38 +63,38 @@ namespace EasyPay.Model.DAO.MsSql
                         qry += StringTable.ResolveString(145210272);
                     }
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
 
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145210038))
                 {
                     qry = StringTable.ResolveString(145209989) + Users.CompanyID;
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143375847))
                 {
                     qry = StringTable.ResolveString(145209726) + Users.CompanyID;
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145209653))
                 {
                     qry = StringTable.ResolveString(145209604) + Users.CompanyID;
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145209797))
                 {
                     qry = StringTable.ResolveString(145209811) + Users.CompanyID;
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145209569))
                 {
                     qry = StringTable.ResolveString(145209597) + Users.CompanyID;
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
 
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145514906))
@@ -102,7 +102,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry = StringTable.ResolveString(145209535) + ValueConverter.Int(d[StringTable.ResolveString(143333753)]);
                     qry += StringTable.ResolveString(145197008) + Users.CompanyID;
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145196934))
                 {
@@ -110,7 +110,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry += StringTable.ResolveString(145196675) + Users.CompanyID;
                     qry += StringTable.ResolveString(145196383);
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
 
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145196295))
@@ -119,7 +119,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry += StringTable.ResolveString(145196046) + Users.CompanyID;
                     qry += StringTable.ResolveString(145196383);
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145196195))
                 {
@@ -127,7 +127,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry += StringTable.ResolveString(143310428) + Users.CompanyID;
                     qry += StringTable.ResolveString(145195523);
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
 
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145195287))
@@ -135,7 +135,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry = StringTable.ResolveString(145196221) + ValueConverter.Int(d[StringTable.ResolveString(143333753)]);
                     qry += StringTable.ResolveString(145195504) + Users.CompanyID;
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
 
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145195231))
@@ -143,7 +143,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry = StringTable.ResolveString(145195176) + ValueConverter.Int(d[StringTable.ResolveString(143333753)]);
                     qry += StringTable.ResolveString(145198891) + Users.CompanyID;
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
 
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145199051))
@@ -152,14 +152,14 @@ namespace EasyPay.Model.DAO.MsSql
                     qry += StringTable.ResolveString(145198839) + Users.CompanyID;
                     qry += StringTable.ResolveString(143768180);
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
 
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145099675))
                 {
                     qry = StringTable.ResolveString(145198778) + Users.CompanyID;
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
 
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145198407))
@@ -168,7 +168,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry += StringTable.ResolveString(143254392) + Users.CompanyID;
                     qry += StringTable.ResolveString(145198575);
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
 
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145198530))
@@ -177,7 +177,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry += StringTable.ResolveString(145198179) + ValueConverter.Date(d[StringTable.ResolveString(145198149)]).ToString(StringTable.ResolveString(143288094));
                     qry += StringTable.ResolveString(144402757) + Users.CompanyID;
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
 
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145198166))
@@ -189,7 +189,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry += StringTable.ResolveString(145197636) + Users.CompanyID;
                     qry += StringTable.ResolveString(145197077);
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
 
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144388345))
@@ -197,7 +197,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry = StringTable.ResolveString(145197264) + ValueConverter.Int(d[StringTable.ResolveString(143226631)]);
                     qry += StringTable.ResolveString(143254392) + Users.CompanyID;
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
 
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145197187))
@@ -207,7 +207,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry += StringTable.ResolveString(145200675) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(143263525)]);
                     qry += StringTable.ResolveString(145200658);
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
 
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144436266))
@@ -216,7 +216,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry += StringTable.ResolveString(143310428) + Users.CompanyID;
                     qry += StringTable.ResolveString(143672671);
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
 
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145215725))
@@ -225,7 +225,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry += StringTable.ResolveString(145219397) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(145219417)]);
                     qry += StringTable.ResolveString(145219370) + Users.CompanyID;
 
-                    return mdu.ExecuteDataTable(qry, out e);
+                    return dataTier.ExecuteDataTable(qry, out e);
                 }
             }
             return null;
@@ -287,7 +287,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry += StringTable.ResolveString(145202281) + ValueConverter.Int(d[StringTable.ResolveString(143152271)]);
                 }
             }
-            return mdu.ExecuteDataSet(qry, out e);
+            return dataTier.ExecuteDataSet(qry, out e);
         }
 
         /// <summary>
@@ -350,7 +350,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                     qry += StringTable.ResolveString(144992163);
 
-                    retValue = ValueConverter.Int(mdu.GetExecuteScalar(qry, out e));
+                    retValue = ValueConverter.Int(dataTier.GetExecuteScalar(qry, out e));
                     return retValue;
                     #endregion
                 }
@@ -389,7 +389,7 @@ namespace EasyPay.Model.DAO.MsSql
                             qry = StringTable.ResolveString(144991817) + ValueConverter.Date(date).ToString(StringTable.ResolveString(143288094));
                             qry += StringTable.ResolveString(144991981) + ValueConverter.Int(d[StringTable.ResolveString(143155480)]);
                             qry += StringTable.ResolveString(143310428) + Users.CompanyID;
-                            retValue = ValueConverter.Int(mdu.GetExecuteScalar(qry, out e));
+                            retValue = ValueConverter.Int(dataTier.GetExecuteScalar(qry, out e));
 
                             if (retValue == 0)
                             {
@@ -406,13 +406,13 @@ namespace EasyPay.Model.DAO.MsSql
                                 qry += StringTable.ResolveString(143288297) + secondField;
                                 qry += StringTable.ResolveString(143331851) + ValueConverter.Int(d[StringTable.ResolveString(144991649)]);
                                 qry += StringTable.ResolveString(144991671);
-                                retValue = ValueConverter.Int(mdu.GetExecuteScalar(qry, out e));
+                                retValue = ValueConverter.Int(dataTier.GetExecuteScalar(qry, out e));
                                 #endregion
 
                                 if (d[StringTable.ResolveString(144991627)] != null)
                                 {
                                     string updateQry = StringTable.ResolveString(144991335);
-                                    mdu.ParamaterizedUpdateDB(updateQry, out e, new object[] { StringTable.ResolveString(144991461), retValue, StringTable.ResolveString(144991478), (byte[])d[StringTable.ResolveString(144991627)] });
+                                    dataTier.ParamaterizedUpdateDB(updateQry, out e, new object[] { StringTable.ResolveString(144991461), retValue, StringTable.ResolveString(144991478), (byte[])d[StringTable.ResolveString(144991627)] });
                                 }
                             }
                             else
@@ -436,7 +436,7 @@ namespace EasyPay.Model.DAO.MsSql
                         {
                             updateQry = StringTable.ResolveString(144991367) + ValueConverter.Date(d[StringTable.ResolveString(145198149)]).ToString(StringTable.ResolveString(143288094));
                             updateQry += StringTable.ResolveString(144402757) + Users.CompanyID;
-                            mdu.ParamaterizedUpdateDB(updateQry, out e, new object[] { StringTable.ResolveString(144990978), ValueConverter.Int(d[StringTable.ResolveString(143155480)]), StringTable.ResolveString(144991478), (byte[])d[StringTable.ResolveString(144991627)] });
+                            dataTier.ParamaterizedUpdateDB(updateQry, out e, new object[] { StringTable.ResolveString(144990978), ValueConverter.Int(d[StringTable.ResolveString(143155480)]), StringTable.ResolveString(144991478), (byte[])d[StringTable.ResolveString(144991627)] });
                         }
 
                         #region INSERT QRY
@@ -466,13 +466,13 @@ namespace EasyPay.Model.DAO.MsSql
                         qry += StringTable.ResolveString(143331851) + ValueConverter.Int(d[StringTable.ResolveString(144991649)]);
                         qry += StringTable.ResolveString(144990485);
 
-                        retValue = ValueConverter.Int(mdu.GetExecuteScalar(qry, out e));
+                        retValue = ValueConverter.Int(dataTier.GetExecuteScalar(qry, out e));
                         #endregion
 
                         if (retValue > 0 && d[StringTable.ResolveString(144991627)] != null)
                         {
                             updateQry = StringTable.ResolveString(144991335);
-                            mdu.ParamaterizedUpdateDB(updateQry, out e, new object[] { StringTable.ResolveString(144991461), retValue, StringTable.ResolveString(144991478), (byte[])d[StringTable.ResolveString(144991627)] });
+                            dataTier.ParamaterizedUpdateDB(updateQry, out e, new object[] { StringTable.ResolveString(144991461), retValue, StringTable.ResolveString(144991478), (byte[])d[StringTable.ResolveString(144991627)] });
                         }
                     }
 
@@ -634,7 +634,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry = ValueConverter.Str(d[StringTable.ResolveString(143282900)]);
                 }
 
-                retValue = mdu.UpdateDB(qry, out e);
+                retValue = dataTier.UpdateDB(qry, out e);
                 return retValue;
             }
             return 0;
@@ -660,7 +660,7 @@ namespace EasyPay.Model.DAO.MsSql
             {
                 sQry = StringTable.ResolveString(144992570) + ValueConverter.Int(d[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(143254392) + Users.CompanyID;
             }
-            return mdu.UpdateDB(sQry, out e);
+            return dataTier.UpdateDB(sQry, out e);
         }
 
         /// <summary>
@@ -681,7 +681,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     qry = StringTable.ResolveString(144088382) + Users.CompanyID + ""
                                          + StringTable.ResolveString(144409902) + ValueConverter.Int(d[StringTable.ResolveString(143333753)]) + "";
-                    return mdu.checkloginexist(qry, out e);
+                    return dataTier.checkloginexist(qry, out e);
                 }
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145202216))
                 {
@@ -690,7 +690,7 @@ namespace EasyPay.Model.DAO.MsSql
                                          + StringTable.ResolveString(144992260) + ValueConverter.Int(d[StringTable.ResolveString(145209797)]) + ""
                                          + StringTable.ResolveString(144992450) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(143278071)]) + ""
                                          + StringTable.ResolveString(144378887) + Users.CompanyID;
-                    return mdu.checkloginexist(qry, out e);
+                    return dataTier.checkloginexist(qry, out e);
                 }
                 else if (ValueConverter.Str(d[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144990709))
                 {
@@ -700,7 +700,7 @@ namespace EasyPay.Model.DAO.MsSql
                                          + StringTable.ResolveString(144992450) + ValueConverter.StrDBSafe(d[StringTable.ResolveString(143278071)]) + ""
                                          + StringTable.ResolveString(143254392) + Users.CompanyID + ""
                                          + StringTable.ResolveString(144992441) + ValueConverter.Int(d[StringTable.ResolveString(143333753)]) + "";
-                    return mdu.checkloginexist(qry, out e);
+                    return dataTier.checkloginexist(qry, out e);
                 }
             }
             return false;

@@ -10,7 +10,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class TransferPromotion : BaseDao, IDao
     {
-        DAL.MSDataTier mdz = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
         public TransferPromotion()
         { 
         }
@@ -59,7 +59,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQL = string.Empty;
                     strSQL = ReportConstants.GetCompanyIDSql(hybTable);
 
-                    string chkstatuspct = ValueConverter.Str(mdz.GetExecuteScalar(strSQL + StringTable.jj(144982192) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(144986069)]), out errMsg));
+                    string chkstatuspct = ValueConverter.Str(dataTier.GetExecuteScalar(strSQL + StringTable.jj(144982192) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(144986069)]), out errMsg));
 
                     if (ValueConverter.Bool(hybTable[StringTable.jj(144986074)]))
                     {
@@ -85,7 +85,7 @@ namespace EasyPay.Model.DAO.MsSql
                     else if (chkstatuspct == StringTable.jj(143009225))
                         strSQL += StringTable.jj(144984797);
                 }
-                return this.mdz.ExecuteDataTable(strSQL, out errMsg);
+                return this.dataTier.ExecuteDataTable(strSQL, out errMsg);
             }
 
             return null;
@@ -111,7 +111,7 @@ namespace EasyPay.Model.DAO.MsSql
                              StringTable.jj(144984123) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(144982407)]) +
                              StringTable.jj(143290113);
 
-                    if (mdz.checkloginexist(strSQL, out errMsg))
+                    if (dataTier.checkloginexist(strSQL, out errMsg))
                     {
                         return -1;
                     }
@@ -134,7 +134,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strUserNotify += StringTable.jj(144986285);
                     strUserNotify = strUserNotify + StringTable.jj(144990029) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(144982407)]) + StringTable.jj(143290841);
 
-                    Record = mdz.UpdateDB(strUserNotify, out errMsg);  
+                    Record = dataTier.UpdateDB(strUserNotify, out errMsg);  
                     return Record;
                 }
 
@@ -178,7 +178,7 @@ namespace EasyPay.Model.DAO.MsSql
                                         StringTable.jj(144988890) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(143387864)]) +
                                         StringTable.jj(144988804) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(144989792)]);
 
-                        string StatusPCT = ValueConverter.Str(mdz.GetExecuteScalar(strCompanyID + StringTable.jj(144982192) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(144986069)]), out errMsg));
+                        string StatusPCT = ValueConverter.Str(dataTier.GetExecuteScalar(strCompanyID + StringTable.jj(144982192) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(144986069)]), out errMsg));
 
                         string EmpLevel = string.Empty;
                         if (StatusPCT == StringTable.jj(143295074))
@@ -220,7 +220,7 @@ namespace EasyPay.Model.DAO.MsSql
                             strUserNotify = strUserNotify.Substring(0, strUserNotify.Length - 1);
                         }
                     }
-                    Record = mdz.UpdateDB(strUserNotify, out errMsg);
+                    Record = dataTier.UpdateDB(strUserNotify, out errMsg);
                     return Record;
                     
                 }
@@ -250,9 +250,9 @@ namespace EasyPay.Model.DAO.MsSql
                                 string strSL = getSL[3];
  
                                 string mi = StringTable.jj(144988179) + Lv + StringTable.jj(144975732) + keyID + StringTable.jj(144975676) + Users.CompanyID + StringTable.jj(144975858);
-                                DateTime? ms = ValueConverter.Date(mdz.GetExecuteScalar(mi, out errMsg));
+                                DateTime? ms = ValueConverter.Date(dataTier.GetExecuteScalar(mi, out errMsg));
 
-                                string ns = ValueConverter.Str(mdz.GetExecuteScalar(StringTable.jj(144975749) + Users.CompanyID + StringTable.jj(144413908) + Users.CompanyID + StringTable.jj(144975588) + keyID, out errMsg));
+                                string ns = ValueConverter.Str(dataTier.GetExecuteScalar(StringTable.jj(144975749) + Users.CompanyID + StringTable.jj(144413908) + Users.CompanyID + StringTable.jj(144975588) + keyID, out errMsg));
 
                                 DateTime fld = ValueConverter.Date(getSL[1].Split(' ')[0].Trim(new char[] { '\'' }));
 
@@ -284,7 +284,7 @@ namespace EasyPay.Model.DAO.MsSql
                                     else if (ns == StringTable.jj(143009225))
                                         on = StringTable.jj(144977788);
 
-                                    int or = ValueConverter.Int(mdz.GetExecuteScalar(StringTable.jj(142719578) + on + StringTable.jj(144975498) + Lv + StringTable.jj(143310428) + Users.CompanyID, out errMsg));
+                                    int or = ValueConverter.Int(dataTier.GetExecuteScalar(StringTable.jj(142719578) + on + StringTable.jj(144975498) + Lv + StringTable.jj(143310428) + Users.CompanyID, out errMsg));
                                     if (or == ValueConverter.Int(getSL[2]))
                                     {
                                         strTargetSQL.Append(StringTable.jj(143284661) + ValueConverter.StrDBSafe(arrYear[i]) + StringTable.jj(143284634) + ns + StringTable.jj(144975227));
@@ -346,7 +346,7 @@ namespace EasyPay.Model.DAO.MsSql
                   
                     if (IsNotify)
                     {
-                        return mdz.UpdateDB(strNotifySQL.ToString(), out errMsg);
+                        return dataTier.UpdateDB(strNotifySQL.ToString(), out errMsg);
                     }
 
                     return 0;
@@ -366,7 +366,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     string chklevel = string.Empty;
                     chklevel = ReportConstants.GetCompanyIDSql(hybTable);
-                    chklevel = ValueConverter.Str(mdz.GetExecuteScalar(chklevel + StringTable.jj(144982192) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(144986069)]), out errMsg));
+                    chklevel = ValueConverter.Str(dataTier.GetExecuteScalar(chklevel + StringTable.jj(144982192) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(144986069)]), out errMsg));
 
                     string EmpLevel = string.Empty;
                     if (chklevel == StringTable.jj(143295074))
@@ -400,7 +400,7 @@ namespace EasyPay.Model.DAO.MsSql
                              StringTable.jj(144984123) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(144982407)]) +
                              StringTable.jj(143290113);
                 }
-                return mdz.GetExecuteScalar(strSQL, out errMsg);
+                return dataTier.GetExecuteScalar(strSQL, out errMsg);
             }
 
             return null;
@@ -427,7 +427,7 @@ namespace EasyPay.Model.DAO.MsSql
                          StringTable.jj(143282692) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(143387864)]) +
                          StringTable.jj(143388122);
 
-                string StatusPCT = ValueConverter.Str(mdz.GetExecuteScalar(strCompanyID + StringTable.jj(144982192) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(144986069)]), out errMsg));
+                string StatusPCT = ValueConverter.Str(dataTier.GetExecuteScalar(strCompanyID + StringTable.jj(144982192) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(144986069)]), out errMsg));
 
                 string EmpLevel = string.Empty;
                 if (StatusPCT == StringTable.jj(143295074))
@@ -501,7 +501,7 @@ namespace EasyPay.Model.DAO.MsSql
                          StringTable.jj(143290113);
                 strSQL += StringTable.jj(144976656);
 
-                Record = ValueConverter.Int(mdz.GetExecuteScalar(strSQL, out errMsg));  
+                Record = ValueConverter.Int(dataTier.GetExecuteScalar(strSQL, out errMsg));  
                 return Record;
             }
             return 0;
@@ -523,7 +523,7 @@ namespace EasyPay.Model.DAO.MsSql
                              StringTable.jj(144976560) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(144982407)]) +
                              StringTable.jj(144984123) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(144982407)]) +
                              StringTable.jj(144976176) + ValueConverter.StrDBSafe(hybTable[StringTable.jj(143282841)]);
-                    return this.mdz.ExecuteDataSet(strSQL, out errMsg);
+                    return this.dataTier.ExecuteDataSet(strSQL, out errMsg);
                 }
             }
 

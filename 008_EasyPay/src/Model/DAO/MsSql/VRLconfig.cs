@@ -23,7 +23,7 @@ namespace EasyPay.Model.DAO.MsSql
         /// Each DAO instance holds its own data tier, and every method sends its SQL text through
         /// it.
         /// </summary>
-        DAL.MSDataTier oae = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
         public VRLconfig()
         {
         }
@@ -48,7 +48,7 @@ namespace EasyPay.Model.DAO.MsSql
                     // column named heightNum. The relationship id goes through Convert.Int, so
                     // only a number is written into the SQL text.
                     strSql = "SELECT * FROM [Mst_Salary_Config] WHERE Company_ID=" + Users.CompanyID + " and Relationship_ID=" + Convert.Int(aHyb[OtherCommon.RelationshipID]) + "; SELECT count(isnull(Company_ID,0)) as heightNum FROM [Mst_Salary_Config] WHERE Company_ID=" + Users.CompanyID + " and Relationship_ID=" + Convert.Int(aHyb[OtherCommon.RelationshipID]);
-                    DataSet ds = oae.ExecuteDataSet(strSql, out strError);
+                    DataSet ds = dataTier.ExecuteDataSet(strSql, out strError);
 
                     // A null result from the tier is passed straight back, with strError as the
                     // tier set it.
@@ -67,7 +67,7 @@ namespace EasyPay.Model.DAO.MsSql
                     // DS_Date, Ds_Date_Details. Reordering the statements changes which data each
                     // name refers to.
                     strSql = "SELECT * FROM SalaryConfig WHERE Company_ID=" + Users.CompanyID + ";  SELECT * FROM [Mst_Salary_DateSetting] WHERE Company_ID=" + Users.CompanyID + "; SELECT DateID, Description FROM Mst_Salary_Date WHERE Company_ID=" + Users.CompanyID;
-                    DataSet ds = oae.ExecuteDataSet(strSql, out strError);
+                    DataSet ds = dataTier.ExecuteDataSet(strSql, out strError);
 
                     if (ds != null)
                     {
@@ -107,7 +107,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     strSql = "SELECT * FROM [Mst_Salary_SalaryTypesetting] WHERE RelationshipID=" + Convert.Int(aHyb[OtherCommon.RelationshipID]) + " and Company_ID=" + Users.CompanyID;
                 }
-                return oae.ExecuteDataTable(strSql, out strError);
+                return dataTier.ExecuteDataTable(strSql, out strError);
             }
             return null;
         }
@@ -162,9 +162,9 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                     }
                     strSql += ";";
-                    return Convert.Int(oae.GetExecuteScalar(strSql, out strError));
+                    return Convert.Int(dataTier.GetExecuteScalar(strSql, out strError));
                 }
-                return oae.UpdateDB(strSql, out strError);
+                return dataTier.UpdateDB(strSql, out strError);
             }
             return 0;
         }
@@ -212,7 +212,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                     }
                 }
-                return oae.UpdateDB(strSql, out strError);
+                return dataTier.UpdateDB(strSql, out strError);
             }
             return 0;
         }
@@ -243,7 +243,7 @@ namespace EasyPay.Model.DAO.MsSql
                         strString = "SELECT count(1) FROM [Mst_Salary_Config] where Relationship_ID=" + Convert.Int(aHyb[OtherCommon.EmpNo]) + " and Company_ID=" + Users.CompanyID;
                     }
                 }
-                return oae.GetExecuteScalar(strString, out strError);
+                return dataTier.GetExecuteScalar(strString, out strError);
             }
             return 0;
         }
@@ -263,13 +263,13 @@ namespace EasyPay.Model.DAO.MsSql
                 if (Convert.Str(aHyb[CommandString.Action]) == "SalDel")
                 {
                     strSql = "DELETE From [Mst_Salary_Config] WHERE Company_ID=" + Users.CompanyID + " and Relationship_ID=" + Convert.Int(aHyb[OtherCommon.EmpNo]) + "; DELETE From [Mst_Salary_SalaryTypesetting] WHERE RelationshipID=" + Convert.Int(aHyb[OtherCommon.EmpNo]) + " and Company_ID=" + Users.CompanyID + "; UPDATE [Mst_Salary_SalaryType] SET IsDefault = 0 WHERE Code=" + Convert.Int(aHyb[OtherCommon.EmpNo]) + " and Company_ID=" + Users.CompanyID;
-                    return oae.UpdateDB(strSql, out strError);
+                    return dataTier.UpdateDB(strSql, out strError);
                 }
                 else if (Convert.Str(aHyb[CommandString.Action]) == "ActionCheckData")
                 {
                     strSql = "DELETE From [Mst_Salary_Config] WHERE Company_ID=" + Users.CompanyID + " and RelationshipID=" + Convert.Int(aHyb[OtherCommon.RelationshipID]);
                 }
-                return oae.UpdateDB(strSql, out strError);
+                return dataTier.UpdateDB(strSql, out strError);
             }
             return 0;
         }

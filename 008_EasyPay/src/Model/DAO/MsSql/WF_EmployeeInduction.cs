@@ -20,7 +20,7 @@ namespace EasyPay.Model.DAO.MsSql
     public class WF_EmployeeInduction : BaseDao, IDao
     {
 
-        DAL.MSDataTier mfw = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
         public WF_EmployeeInduction()
         {  /* NoOp */  }
 
@@ -74,7 +74,7 @@ namespace EasyPay.Model.DAO.MsSql
                     else
                         sSql = StringTable.ResolveString(146496176) + Users.CompanyID;
                 }
-                return mfw.ExecuteDataTable(sSql,out ErrLog);
+                return dataTier.ExecuteDataTable(sSql,out ErrLog);
 
             }
             return null;
@@ -144,7 +144,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sSql = sSql + StringTable.ResolveString(146484081) + Users.CompanyID;
                     sSql = sSql + StringTable.ResolveString(146484000) + Users.CompanyID;
                 }
-                return mfw.ExecuteDataSet(sSql, out ErrLog);
+                return dataTier.ExecuteDataSet(sSql, out ErrLog);
             }
             return null;
         }
@@ -161,7 +161,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(ht[Enums.ReqMSGTypes.MessageType]) == Enums.ReqMSGTypes.Integration)
                 {
 
-                    identity = ValueConverter.Int(mfw.GetExecuteScalar(ValueConverter.Str(ht[ClsDataStorage.SQLCmd]), out ErrLog));
+                    identity = ValueConverter.Int(dataTier.GetExecuteScalar(ValueConverter.Str(ht[ClsDataStorage.SQLCmd]), out ErrLog));
                 }
                 else if (ValueConverter.Str(ht[Enums.ReqMSGTypes.MessageType]) == Enums.ReqMSGTypes.Insert)
                 {
@@ -285,14 +285,14 @@ namespace EasyPay.Model.DAO.MsSql
                     sSql += StringTable.ResolveString(143215781);
 
                     string sSqlTrans = StringTable.ResolveString(146483356) + Users.UserID + StringTable.ResolveString(143310428) + Users.CompanyID;
-                    int transID = ValueConverter.Int(mfw.GetExecuteScalar(sSqlTrans, out ErrLog));
+                    int transID = ValueConverter.Int(dataTier.GetExecuteScalar(sSqlTrans, out ErrLog));
 
                     sSql = sSql + StringTable.ResolveString(146487086) + transID;
                     sSql = sSql + StringTable.ResolveString(146487040) + Users.CompanyID + StringTable.ResolveString(143228254) + Users.UserID;
                     sSql = sSql + StringTable.ResolveString(146486861) + System.DateTime.Now.ToString(Enums.DateFormat.ReverseTransDate) + StringTable.ResolveString(146486823);
                     sSql += StringTable.ResolveString(143215781);
 
-                    identity = ValueConverter.Int(mfw.GetExecuteScalar(sSql, out ErrLog));
+                    identity = ValueConverter.Int(dataTier.GetExecuteScalar(sSql, out ErrLog));
 
                     string ErrLogs = string.Empty;
                     HybridDictionary EmailDetails = new HybridDictionary();
@@ -337,11 +337,11 @@ namespace EasyPay.Model.DAO.MsSql
                     if (ValueConverter.Int(ht[Enums.EmployeeInductionTbl.transstatus]) == 1)//Completed in Back End Transaction
                         return 0;
 
-                    ret = mfw.UpdateDB(ValueConverter.Str(ht[ClsDataStorage.SQLCmd]), out ErrLog);
+                    ret = dataTier.UpdateDB(ValueConverter.Str(ht[ClsDataStorage.SQLCmd]), out ErrLog);
                 }
                 else if (ValueConverter.Str(ht[Enums.ReqMSGTypes.MessageType]) == Enums.ReqMSGTypes.UpdateEmployeeInduction)
                 {
-                    ret = mfw.UpdateDB(ValueConverter.Str(ht[ClsDataStorage.SQLCmd]), out ErrLog);
+                    ret = dataTier.UpdateDB(ValueConverter.Str(ht[ClsDataStorage.SQLCmd]), out ErrLog);
                 }
                 else if (ValueConverter.Str(ht[Enums.ReqMSGTypes.MessageType]) == Enums.AlertEmployeeInductionTbl.updatestatus)//Updating Status
                 {
@@ -369,7 +369,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sSql = sSql + StringTable.ResolveString(146486368) + UpdStts + StringTable.ResolveString(146486362) + ValueConverter.Int(ht[StringTable.ResolveString(143333753)]);
                     sSql = sSql + StringTable.ResolveString(142719942) + ValueConverter.Int(ht[StringTable.ResolveString(143333753)]);
                     
-                    ret = ValueConverter.Int(mfw.GetExecuteScalar(sSql, out ErrLog));
+                    ret = ValueConverter.Int(dataTier.GetExecuteScalar(sSql, out ErrLog));
 
                     if (ValueConverter.Str(ht[Enums.AlertEmployeeInductionTbl.status]).ToLower() == Enums.Status.Approve.ToLower())
                     {
@@ -416,7 +416,7 @@ namespace EasyPay.Model.DAO.MsSql
                     if (ValueConverter.Int(ht[Enums.EmployeeInductionTbl.transstatus]) == 1)//Completed in Back End Transaction
                         return 0;
 
-                    ret = mfw.UpdateDB(ValueConverter.Str(ht[ClsDataStorage.SQLCmd]), out ErrLog);
+                    ret = dataTier.UpdateDB(ValueConverter.Str(ht[ClsDataStorage.SQLCmd]), out ErrLog);
                 }
             }
             return ret;

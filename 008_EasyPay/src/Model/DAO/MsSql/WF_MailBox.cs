@@ -10,7 +10,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class WF_MailBox : BaseDao, IDao
     {
-        DAL.MSDataTier mgh = new MSDataTier();
+        DAL.MSDataTier dataTier = new MSDataTier();
 
         public WF_MailBox()
         { }
@@ -66,7 +66,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 QueryConstants.SQL_OutBox_InformationSent() +
                                 clause;
 
-                    return mgh.ExecuteDataTable(strQuery, out strError);
+                    return dataTier.ExecuteDataTable(strQuery, out strError);
                 }
                 else if (ValueConverter.Str(hOutParaHashTable["operation"]) == "total")
                 {
@@ -118,13 +118,13 @@ namespace EasyPay.Model.DAO.MsSql
                                    + clause;
                     }
 
-                    return mgh.ExecuteDataTable(strQuery, out strError);
+                    return dataTier.ExecuteDataTable(strQuery, out strError);
                 }
                 else if (ValueConverter.Str(hOutParaHashTable["operation"]) == "SelToEmployee")
                 {
                     strQuery = "select TR001_Id, TR001_CriteriaCode from TR001_Inbox where TR001_CompanyId = "+ Users.CompanyID;
 
-                    return mgh.ExecuteDataTable(strQuery, out strError);
+                    return dataTier.ExecuteDataTable(strQuery, out strError);
                 }
                 else if (ValueConverter.Str(hOutParaHashTable["operation"]) == "MailBoxList")
                 {
@@ -139,7 +139,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 "TR001_DocumentPath, TR001_Answer, TR001_Action, TR001_ActionOn, BOX FROM ReconUploadSummary "+
                                 "WHERE RowNumber = "+ ValueConverter.Int(hOutParaHashTable["page"]);
 
-                    return mgh.ExecuteDataTable(strQuery, out strError);
+                    return dataTier.ExecuteDataTable(strQuery, out strError);
                 }
             }
             return null;
@@ -161,7 +161,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 " and TR001_Id = " + ValueConverter.Int(hOutParaHashTable["id"]);
                 }
 
-                iCounter = mgh.UpdateDB(strQuery, out strError);
+                iCounter = dataTier.UpdateDB(strQuery, out strError);
                 return iCounter;
             }
             return 0;

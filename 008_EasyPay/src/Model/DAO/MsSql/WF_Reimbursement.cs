@@ -8,7 +8,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class WF_Reimbursement : BaseDao, IDao
     {
-        private DAL.MSDataTier mgn = new DAL.MSDataTier();
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
         public WF_Reimbursement()
         {
 
@@ -25,19 +25,19 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146719357))
                 {
                     string sql = StringTable.ResolveString(146719305) + Users.CompanyID + StringTable.ResolveString(146719407) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(146719381) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]);
-                    return mgn.ExecuteDataSet(sql, out errorMessage);
+                    return dataTier.ExecuteDataSet(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146719016))
                 {
                     string sql = StringTable.ResolveString(142936867) + Users.CompanyID + StringTable.ResolveString(146718978);
-                    return mgn.ExecuteDataSet(sql, out errorMessage);
+                    return dataTier.ExecuteDataSet(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146719219))
                 {
                     string strEmp = string.Empty;
                     string strEmpAllow1 = string.Empty;
                     string checkemp = StringTable.ResolveString(146719177) + Users.CompanyID;
-                    bool checkbool = ValueConverter.Bool(mgn.GetExecuteScalar(checkemp, out errorMessage));
+                    bool checkbool = ValueConverter.Bool(dataTier.GetExecuteScalar(checkemp, out errorMessage));
                     if (cd.Contains(StringTable.ResolveString(145560324)) && !ValueConverter.IsBlank(cd[StringTable.ResolveString(145560324)]))
                     {
                         if (checkbool == true)
@@ -91,19 +91,19 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     strEmp = strEmp + StringTable.ResolveString(146724755) + Users.CompanyID + StringTable.ResolveString(143159978) + Users.LoginEmployeeId;
                     strEmp = strEmp + StringTable.ResolveString(146724588) + Users.CompanyID + StringTable.ResolveString(146724163) + Users.LoginEmployeeId + StringTable.ResolveString(146724155);
-                    return mgn.ExecuteDataSet(strEmp, out errorMessage);
+                    return dataTier.ExecuteDataSet(strEmp, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146724242))
                 {
                     string dmSql = StringTable.ResolveString(142936867) + Users.CompanyID + StringTable.ResolveString(146723952);
                     dmSql = dmSql + StringTable.ResolveString(146523697) + Users.CompanyID;
-                    return mgn.ExecuteDataSet(dmSql, out errorMessage);
+                    return dataTier.ExecuteDataSet(dmSql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146723883))
                 {
                     string dmSql = StringTable.ResolveString(142936867) + Users.CompanyID + StringTable.ResolveString(146723952);
                     dmSql = dmSql + StringTable.ResolveString(146523697) + Users.CompanyID;
-                    return mgn.ExecuteDataSet(dmSql, out errorMessage);
+                    return dataTier.ExecuteDataSet(dmSql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146723842))
                 {
@@ -129,7 +129,7 @@ namespace EasyPay.Model.DAO.MsSql
                         insertsql = insertsql + StringTable.ResolveString(146714421) + bySql1 + StringTable.ResolveString(146714047) + checkByRolesql + StringTable.ResolveString(144325361) + Users.UserID + bySql + checkerSql + StringTable.ResolveString(146713231);
                     }
 
-                    return mgn.ExecuteDataSet(insertsql, out errorMessage);
+                    return dataTier.ExecuteDataSet(insertsql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146712959))
                 {
@@ -155,7 +155,7 @@ namespace EasyPay.Model.DAO.MsSql
                         insertsql = insertsql + StringTable.ResolveString(146714421) + bySql1 + StringTable.ResolveString(146718004) + checkByRolesql + StringTable.ResolveString(144325361) + ValueConverter.Int(cd[StringTable.ResolveString(143327363)]) + bySql + checkerSql + StringTable.ResolveString(146713231);
                     }
 
-                    return mgn.ExecuteDataSet(insertsql, out errorMessage);
+                    return dataTier.ExecuteDataSet(insertsql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143327538))
                 {
@@ -173,7 +173,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sql = sql + StringTable.ResolveString(146706028) + Users.CompanyID + StringTable.ResolveString(146706093);
                     sql = sql + StringTable.ResolveString(146724755) + Users.CompanyID + StringTable.ResolveString(143159978) + Users.LoginEmployeeId;
                     sql = sql + StringTable.ResolveString(146705755) + Users.CompanyID + StringTable.ResolveString(146705853) + Users.LoginEmployeeId + StringTable.ResolveString(146705521) + ValueConverter.Str(cd[StringTable.ResolveString(143151382)]) + StringTable.ResolveString(146705585);
-                    return mgn.ExecuteDataSet(sql, out errorMessage);
+                    return dataTier.ExecuteDataSet(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143153937))
                 {
@@ -190,7 +190,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sql = sql + StringTable.ResolveString(146706412) + ValueConverter.Int(cd[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(143058449) + ValueConverter.Int(cd[StringTable.ResolveString(143285492)]) + StringTable.ResolveString(143290841);
                     sql = sql + StringTable.ResolveString(146706028) + ValueConverter.Int(cd[StringTable.ResolveString(143285492)]) + StringTable.ResolveString(146706093);
                     sql = sql + StringTable.ResolveString(146724755) + ValueConverter.Int(cd[StringTable.ResolveString(143285492)]) + StringTable.ResolveString(143159978) + ValueConverter.Int(cd[StringTable.ResolveString(143311421)]);
-                    return mgn.ExecuteDataSet(sql, out errorMessage);
+                    return dataTier.ExecuteDataSet(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143144538))
                 {
@@ -223,7 +223,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sql = sql + StringTable.ResolveString(146709529) + ValueConverter.Int(cd[StringTable.ResolveString(143388221)]);
                     sql = sql + StringTable.ResolveString(146709370) + ValueConverter.Int(cd[StringTable.ResolveString(143151382)]);
                     sql = sql + StringTable.ResolveString(146709495) + ValueConverter.Int(cd[StringTable.ResolveString(143388221)]) + StringTable.ResolveString(143554301);
-                    return mgn.ExecuteDataSet(sql, out errorMessage);
+                    return dataTier.ExecuteDataSet(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143333696))
                 {
@@ -256,7 +256,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sql = sql + StringTable.ResolveString(146709529) + ValueConverter.Int(cd[StringTable.ResolveString(143388221)]);
                     sql = sql + StringTable.ResolveString(146709370) + ValueConverter.Int(cd[StringTable.ResolveString(143151382)]);
                     sql = sql + StringTable.ResolveString(146709495) + ValueConverter.Int(cd[StringTable.ResolveString(143388221)]) + StringTable.ResolveString(143554301);
-                    return mgn.ExecuteDataSet(sql, out errorMessage);
+                    return dataTier.ExecuteDataSet(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143377364))
                 {
@@ -288,7 +288,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sql += StringTable.ResolveString(146761072);
                         sql += StringTable.ResolveString(146761143);
                     }
-                    return mgn.ExecuteDataSet(sql, out errorMessage);
+                    return dataTier.ExecuteDataSet(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146760829))
                 {
@@ -320,7 +320,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sql += StringTable.ResolveString(146761072);
                         sql += StringTable.ResolveString(146761143);
                     }
-                    return mgn.ExecuteDataSet(sql, out errorMessage);
+                    return dataTier.ExecuteDataSet(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144067814))
                 {
@@ -341,7 +341,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         sql = sql + StringTable.ResolveString(143379789) + ValueConverter.Int(cd[StringTable.ResolveString(145569069)]);
                     }
-                    return mgn.ExecuteDataSet(sql, out errorMessage);
+                    return dataTier.ExecuteDataSet(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146760488))
                 {
@@ -364,7 +364,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         sql = sql + StringTable.ResolveString(144496400) + Users.LoginEmployeeId + StringTable.ResolveString(143253111);
                     }
-                    return mgn.ExecuteDataSet(sql, out errorMessage);
+                    return dataTier.ExecuteDataSet(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146760358))
                 {
@@ -378,13 +378,13 @@ namespace EasyPay.Model.DAO.MsSql
                         employees = StringTable.ResolveString(146760334) + ValueConverter.Int(cd[StringTable.ResolveString(146760378)]) + StringTable.ResolveString(146760026) + Users.CompanyID + StringTable.ResolveString(143288242);
                     }
                     string sql = StringTable.ResolveString(146759947) + Users.CompanyID + StringTable.ResolveString(146760080) + employees + StringTable.ResolveString(146763539) + Users.CompanyID + StringTable.ResolveString(146763697) + employees + StringTable.ResolveString(146763008) + Users.CompanyID + StringTable.ResolveString(146763175) + Users.CompanyID + StringTable.ResolveString(146762853) + employees + StringTable.ResolveString(146762503) + Users.CompanyID;
-                    return mgn.ExecuteDataSet(sql, out errorMessage);
+                    return dataTier.ExecuteDataSet(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146762715))
                 {
                     string sql = StringTable.ResolveString(146724755) + Users.CompanyID + StringTable.ResolveString(143159978) + Users.LoginEmployeeId;
                     sql = sql + StringTable.ResolveString(146762667) + Users.CompanyID + StringTable.ResolveString(146724163) + Users.LoginEmployeeId + StringTable.ResolveString(146762303) + ValueConverter.Int(cd[StringTable.ResolveString(143140736)]);
-                    return mgn.ExecuteDataSet(sql, out errorMessage);
+                    return dataTier.ExecuteDataSet(sql, out errorMessage);
                 }
             }
             return null;
@@ -398,27 +398,27 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146762378))
                 {
                     string sql = StringTable.ResolveString(146762086) + Users.CompanyID;
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146762715))
                 {
                     string sql = StringTable.ResolveString(146724755) + Users.CompanyID + StringTable.ResolveString(143159978) + Users.LoginEmployeeId;
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143842181))
                 {
                     string sql = StringTable.ResolveString(142936867) + Users.CompanyID + StringTable.ResolveString(146762018);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146762006))
                 {
                     string sql = StringTable.ResolveString(146762209) + ValueConverter.Int(cd[StringTable.ResolveString(146765595)]) + StringTable.ResolveString(146765802) + Users.CompanyID + StringTable.ResolveString(146765758);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146765408))
                 {
                     string sql = StringTable.ResolveString(146765381) + Users.CompanyID + StringTable.ResolveString(146765327) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146765557))
                 {
@@ -444,7 +444,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
 
 
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146765208))
                 {
@@ -465,22 +465,22 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         sql = sql + StringTable.ResolveString(146764981) + ValueConverter.Int(Users.CompanyID) + StringTable.ResolveString(146722130);
                     }
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146764587))
                 {
                     string sql = StringTable.ResolveString(146764557) + Users.CompanyID + StringTable.ResolveString(146764328) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(146764316);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146393620))
                 {
                     string sql = StringTable.ResolveString(146764502) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146764136))
                 {
                     string sql = StringTable.ResolveString(146764110) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(143310428) + Users.CompanyID;
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146764262))
                 {
@@ -493,8 +493,8 @@ namespace EasyPay.Model.DAO.MsSql
                     sql = sql + StringTable.ResolveString(146764285) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(143288242);
                     string dmSql = StringTable.ResolveString(146767727) + Users.UserID + StringTable.ResolveString(146767783) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(146767770) + Users.CompanyID;
 
-                    cd[StringTable.ResolveString(146767406)] = mgn.ExecuteDataTable(dmSql, out errorMessage);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    cd[StringTable.ResolveString(146767406)] = dataTier.ExecuteDataTable(dmSql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146767416))
                 {
@@ -507,8 +507,8 @@ namespace EasyPay.Model.DAO.MsSql
                     sql = sql + StringTable.ResolveString(146764285) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(143288242);
                     string dmSql = StringTable.ResolveString(146767727) + ValueConverter.Int(cd[StringTable.ResolveString(143329470)]) + StringTable.ResolveString(146767783) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(146767770) + ValueConverter.Int(cd[StringTable.ResolveString(143285492)]);
 
-                    cd[StringTable.ResolveString(146767406)] = mgn.ExecuteDataTable(dmSql, out errorMessage);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    cd[StringTable.ResolveString(146767406)] = dataTier.ExecuteDataTable(dmSql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146767589))
                 {
@@ -520,7 +520,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     sql = sql + StringTable.ResolveString(146767532) + Users.UserID + StringTable.ResolveString(146767783) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(146767358);
                     sql = sql + StringTable.ResolveString(146767242) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(146766859);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146767082))
                 {
@@ -532,14 +532,14 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     sql = sql + StringTable.ResolveString(146767532) + ValueConverter.Int(cd[StringTable.ResolveString(143329470)]) + StringTable.ResolveString(146767783) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(146767358);
                     sql = sql + StringTable.ResolveString(146767242) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(146766859);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143377370))
                 {
                     string sql = StringTable.ResolveString(146767062) + Users.CompanyID + StringTable.ResolveString(144608395) + Users.UserID + StringTable.ResolveString(146725558);
                     sql += StringTable.ResolveString(144375754);
                     sql = sql + StringTable.ResolveString(146766376) + Users.CompanyID + StringTable.ResolveString(143700091) + Users.UserID + StringTable.ResolveString(146725558);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143116073))
                 {
@@ -550,17 +550,17 @@ namespace EasyPay.Model.DAO.MsSql
                         sql = sql + StringTable.ResolveString(143893919) + ValueConverter.Int(cd[StringTable.ResolveString(143362035)]) + StringTable.ResolveString(143331888);
                     }
                     sql = sql + StringTable.ResolveString(146766220) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(146753053);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146753187))
                 {
                     string sql = StringTable.ResolveString(146753210) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(146752977) + Users.CompanyID + StringTable.ResolveString(146752905) + ValueConverter.Int(cd[StringTable.ResolveString(146752553)]);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144067814))
                 {
                     string sql = StringTable.ResolveString(146752570) + ValueConverter.Int(cd[StringTable.ResolveString(145569069)]) + StringTable.ResolveString(146752379) + Users.CompanyID;
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146752288))
                 {
@@ -571,7 +571,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sql = sql + StringTable.ResolveString(143893919) + ValueConverter.Int(cd[StringTable.ResolveString(143362035)]) + StringTable.ResolveString(143331888);
                     }
                     sql = sql + StringTable.ResolveString(146752319) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(143288242);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146752415))
                 {
@@ -590,7 +590,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     sql = sql + StringTable.ResolveString(146761143) + POWCondItm;
 
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146752111))
                 {
@@ -598,7 +598,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sql = StringTable.ResolveString(146752120);
                     sql += StringTable.ResolveString(143073165);
                     sql += StringTable.ResolveString(146752190);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146751970))
                 {
@@ -609,55 +609,55 @@ namespace EasyPay.Model.DAO.MsSql
                         sql = sql + StringTable.ResolveString(143893919) + ValueConverter.Int(cd[StringTable.ResolveString(143362035)]) + StringTable.ResolveString(143331888);
                     }
                     sql += StringTable.ResolveString(146751998);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146751562))
                 {
                     string sql = StringTable.ResolveString(146751531) + ValueConverter.Int(cd[StringTable.ResolveString(146755430)]) + StringTable.ResolveString(146755435) + ValueConverter.Int(cd[StringTable.ResolveString(143543671)]) + StringTable.ResolveString(146755369) + Users.CompanyID + StringTable.ResolveString(146755531) + ValueConverter.Int(cd[StringTable.ResolveString(146755430)]) + StringTable.ResolveString(146755072);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143140611))
                 {
                     string sql = StringTable.ResolveString(146755315);
                     sql = sql + StringTable.ResolveString(146755283) + ValueConverter.Int(cd[StringTable.ResolveString(143285492)]) + StringTable.ResolveString(146754941);
                     sql = sql + StringTable.ResolveString(146754855) + ValueConverter.Int(cd[StringTable.ResolveString(143285492)]) + StringTable.ResolveString(146754833) + ValueConverter.Int(cd[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(146754987) + ValueConverter.Str(cd[StringTable.ResolveString(143154677)]) + StringTable.ResolveString(146754618);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143153422))
                 {
                     string sql = StringTable.ResolveString(146755315);
                     sql = sql + StringTable.ResolveString(146755283) + Users.CompanyID + StringTable.ResolveString(146754941);
                     sql = sql + StringTable.ResolveString(146754855) + Users.CompanyID + StringTable.ResolveString(146754833) + ValueConverter.Int(cd[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(146754987) + ValueConverter.Str(cd[StringTable.ResolveString(143154677)]) + StringTable.ResolveString(146754618);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143153387))
                 {
                     string sql = StringTable.ResolveString(146755315);
                     sql = sql + StringTable.ResolveString(146755283) + Users.CompanyID + StringTable.ResolveString(146754941);
                     sql = sql + StringTable.ResolveString(146754855) + Users.CompanyID + StringTable.ResolveString(146754833) + ValueConverter.Int(cd[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(146754790) + ValueConverter.Str(cd[StringTable.ResolveString(143153355)]) + StringTable.ResolveString(146754368) + ValueConverter.Str(cd[StringTable.ResolveString(143153355)]) + StringTable.ResolveString(146754364);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143140841))
                 {
                     string sql = StringTable.ResolveString(146755315);
                     sql = sql + StringTable.ResolveString(146755283) + ValueConverter.Int(cd[StringTable.ResolveString(143285492)]) + StringTable.ResolveString(146754941);
                     sql = sql + StringTable.ResolveString(146754855) + ValueConverter.Int(cd[StringTable.ResolveString(143285492)]) + StringTable.ResolveString(146754833) + ValueConverter.Int(cd[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(146754790) + ValueConverter.Str(cd[StringTable.ResolveString(143153355)]) + StringTable.ResolveString(146754368) + ValueConverter.Str(cd[StringTable.ResolveString(143153355)]) + StringTable.ResolveString(146754364);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146754304))
                 {
                     string sql = StringTable.ResolveString(146754331) + Users.CompanyID + StringTable.ResolveString(146754471) + ValueConverter.Int(cd[StringTable.ResolveString(145452545)]);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146754439))
                 {
                     string sql = StringTable.ResolveString(146754331) + ValueConverter.Int(cd[StringTable.ResolveString(143285492)]) + StringTable.ResolveString(146754471) + ValueConverter.Int(cd[StringTable.ResolveString(145452545)]);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146754156))
                 {
                     string sql = StringTable.ResolveString(146754116) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]);
-                    return mgn.ExecuteDataTable(sql, out errorMessage);
+                    return dataTier.ExecuteDataTable(sql, out errorMessage);
                 }
             }
             return null;
@@ -693,30 +693,30 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     insertsql += StringTable.ResolveString(146756947);
 
-                    return ValueConverter.Int(mgn.GetExecuteScalar(insertsql, out errorMessage));
+                    return ValueConverter.Int(dataTier.GetExecuteScalar(insertsql, out errorMessage));
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143138972) || ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143141027) || ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146756916))
                 {
-                    return mgn.UpdateDB(ValueConverter.Str(cd[StringTable.ResolveString(143334080)]), out errorMessage);
+                    return dataTier.UpdateDB(ValueConverter.Str(cd[StringTable.ResolveString(143334080)]), out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143144448) || ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143143953))
                 {
-                    return mgn.UpdateDB(ValueConverter.Str(cd[StringTable.ResolveString(143334080)]), out errorMessage);
+                    return dataTier.UpdateDB(ValueConverter.Str(cd[StringTable.ResolveString(143334080)]), out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146756864))
                 {
                     string sql = StringTable.ResolveString(146756895) + cd[StringTable.ResolveString(146756644)] + StringTable.ResolveString(143142616) + Users.CompanyID;
-                    i = ValueConverter.Int(mgn.ParamaterizedUpdateDB(sql, out errorMessage, StringTable.ResolveString(145571127), ValueConverter.Int(cd[StringTable.ResolveString(143333753)]), StringTable.ResolveString(143869239), Users.CompanyID));
+                    i = ValueConverter.Int(dataTier.ParamaterizedUpdateDB(sql, out errorMessage, StringTable.ResolveString(145571127), ValueConverter.Int(cd[StringTable.ResolveString(143333753)]), StringTable.ResolveString(143869239), Users.CompanyID));
                     return i;
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143151661))
                 {
-                    i = ValueConverter.Int(mgn.GetExecuteScalar(ValueConverter.Str(cd[StringTable.ResolveString(143334080)]), out errorMessage));
+                    i = ValueConverter.Int(dataTier.GetExecuteScalar(ValueConverter.Str(cd[StringTable.ResolveString(143334080)]), out errorMessage));
                     return i;
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143154141))
                 {
-                    i = ValueConverter.Int(mgn.GetExecuteScalar(ValueConverter.Str(cd[StringTable.ResolveString(143334080)]), out errorMessage));
+                    i = ValueConverter.Int(dataTier.GetExecuteScalar(ValueConverter.Str(cd[StringTable.ResolveString(143334080)]), out errorMessage));
                     return i;
                 }
             }
@@ -739,7 +739,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     string dmSql = StringTable.ResolveString(146756772) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(146756412) + ValueConverter.Str(cd[StringTable.ResolveString(146757391)]) + StringTable.ResolveString(146375171) + ValueConverter.Int(cd[StringTable.ResolveString(144319079)]) + StringTable.ResolveString(146375392) + ValueConverter.Int(cd[StringTable.ResolveString(146390247)]) + StringTable.ResolveString(146756207) + ValueConverter.Int(cd[StringTable.ResolveString(146757403)]) + StringTable.ResolveString(146756218) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(146375332) + ValueConverter.Int(cd[StringTable.ResolveString(146390247)]) + StringTable.ResolveString(146756130) + Users.CompanyID + StringTable.ResolveString(143331851) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(146756230) + Users.CompanyID + StringTable.ResolveString(146756989) + itemsplitter[0] + StringTable.ResolveString(146756086) + Users.CompanyID + StringTable.ResolveString(146756989) + itemsplitter[1] + StringTable.ResolveString(146756086) + Users.CompanyID + StringTable.ResolveString(146756989) + itemsplitter[2] + StringTable.ResolveString(146756086) + Users.CompanyID + StringTable.ResolveString(146756989) + itemsplitter[3] + StringTable.ResolveString(146756086) + Users.CompanyID + StringTable.ResolveString(146756989) + itemsplitter[4] + StringTable.ResolveString(146756086) + Users.CompanyID + StringTable.ResolveString(146756989) + itemsplitter[5] + StringTable.ResolveString(146756086) + Users.CompanyID + StringTable.ResolveString(146756989) + itemsplitter[6] + StringTable.ResolveString(146756086) + Users.CompanyID + StringTable.ResolveString(146756989) + itemsplitter[7] + StringTable.ResolveString(146756086) + Users.CompanyID + StringTable.ResolveString(146756989) + itemsplitter[8] + StringTable.ResolveString(146378611) + ValueConverter.Int(cd[StringTable.ResolveString(146390247)]) + StringTable.ResolveString(146755691) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(146755788);
                     dmSql = dmSql + dtlValues;
-                    return mgn.UpdateDB(dmSql, out errorMessage);
+                    return dataTier.UpdateDB(dmSql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146759428))
                 {
@@ -750,7 +750,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sql = sql + StringTable.ResolveString(146759255) + ValueConverter.Dbl(itemList[key]) + StringTable.ResolveString(146759397) + Users.CompanyID + StringTable.ResolveString(146759332) + ValueConverter.Int(cd[StringTable.ResolveString(146755430)]) + StringTable.ResolveString(144320232) + key + StringTable.ResolveString(146759021) + ValueConverter.Int(cd[StringTable.ResolveString(143385592)]) + StringTable.ResolveString(143279983);
                         sql = sql + StringTable.ResolveString(146758948) + Users.CompanyID + StringTable.ResolveString(143331851) + ValueConverter.Int(cd[StringTable.ResolveString(146755430)]) + StringTable.ResolveString(143331851) + key + StringTable.ResolveString(143331851) + ValueConverter.Int(cd[StringTable.ResolveString(143385592)]) + StringTable.ResolveString(143212614) + ValueConverter.Dbl(itemList[key]) + StringTable.ResolveString(144417788);
                     }
-                    return mgn.UpdateDB(sql, out errorMessage);
+                    return dataTier.UpdateDB(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146723883))
                 {
@@ -761,7 +761,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sql = sql + StringTable.ResolveString(143893919) + ValueConverter.Int(cd[StringTable.ResolveString(143362035)]) + StringTable.ResolveString(143331888);
                     }
                     sql = sql + StringTable.ResolveString(146758781) + ValueConverter.Int(cd[StringTable.ResolveString(143139519)]) + StringTable.ResolveString(146758710) + cd[StringTable.ResolveString(143358705)] + StringTable.ResolveString(146758658) + Users.LoginEmployeeId + StringTable.ResolveString(146758680) + ValueConverter.Str(cd[StringTable.ResolveString(144644581)]) + StringTable.ResolveString(146758856);
-                    return mgn.UpdateDB(sql, out errorMessage);
+                    return dataTier.UpdateDB(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146758827))
                 {
@@ -774,12 +774,12 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     dmSql = dmSql + StringTable.ResolveString(146758781) + ValueConverter.Int(cd[StringTable.ResolveString(143139519)]) + StringTable.ResolveString(146758710) + cd[StringTable.ResolveString(143358705)] + StringTable.ResolveString(146758658) + ValueConverter.Int(cd[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(146758680) + ValueConverter.Str(cd[StringTable.ResolveString(144644581)]) + StringTable.ResolveString(146758856);
 
-                    return mgn.UpdateDB(dmSql, out errorMessage);
+                    return dataTier.UpdateDB(dmSql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146758800))
                 {
                     string sql = StringTable.ResolveString(146758506) + ValueConverter.Str(cd[StringTable.ResolveString(143151601)]) + StringTable.ResolveString(144341307) + ValueConverter.Int(cd[StringTable.ResolveString(143151382)]) + StringTable.ResolveString(146758436) + ValueConverter.Dbl(cd[StringTable.ResolveString(143151571)]) + StringTable.ResolveString(146758450) + ValueConverter.StrDBSafe(cd[StringTable.ResolveString(143387864)]) + StringTable.ResolveString(146758416) + ValueConverter.Int((Users.LoginEmployeeId)) + StringTable.ResolveString(143142616) + Users.CompanyID + StringTable.ResolveString(143141211) + ValueConverter.Int(cd[StringTable.ResolveString(146758641)]) + StringTable.ResolveString(143290841);
-                    return mgn.UpdateDB(sql, out errorMessage);
+                    return dataTier.UpdateDB(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146758596))
                 {
@@ -795,7 +795,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     sql += StringTable.ResolveString(146376840) + ValueConverter.Str(cd[StringTable.ResolveString(146389698)]) + StringTable.ResolveString(146376859) + ValueConverter.Str(cd[StringTable.ResolveString(146389717)]) + StringTable.ResolveString(143288107);
                     sql = sql + StringTable.ResolveString(146758207) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]);
-                    return mgn.UpdateDB(sql, out errorMessage);
+                    return dataTier.UpdateDB(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143143740))
                 {
@@ -808,7 +808,7 @@ namespace EasyPay.Model.DAO.MsSql
                         sql = sql + StringTable.ResolveString(146757674) + ValueConverter.Int(empids[i]) + StringTable.ResolveString(143064134) + Users.CompanyID + StringTable.ResolveString(143290841);
                         sql = sql + StringTable.ResolveString(146757878) + Users.CompanyID + StringTable.ResolveString(146757773) + ValueConverter.Int(empids[i]) + StringTable.ResolveString(143141830);
                     }
-                    return mgn.UpdateDB(sql, out errorMessage);
+                    return dataTier.UpdateDB(sql, out errorMessage);
                 }
             }
             return 0;
@@ -822,17 +822,17 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146745199))
                 {
                     string sql = StringTable.ResolveString(146745157) + ValueConverter.Int(cd[StringTable.ResolveString(143333753)]);
-                    return mgn.UpdateDB(sql, out errorMessage);
+                    return dataTier.UpdateDB(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143151680))
                 {
                     string sql = StringTable.ResolveString(146745109) + ValueConverter.Int(cd[StringTable.ResolveString(146745251)]) + StringTable.ResolveString(146745218) + Users.CompanyID;
-                    return mgn.UpdateDB(sql, out errorMessage);
+                    return dataTier.UpdateDB(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146744933))
                 {
                     string sql = StringTable.ResolveString(146744902) + ValueConverter.Int(cd[StringTable.ResolveString(146744841)]) + StringTable.ResolveString(146745218) + Users.CompanyID;
-                    return mgn.UpdateDB(sql, out errorMessage);
+                    return dataTier.UpdateDB(sql, out errorMessage);
                 }
             }
             return 0;
@@ -851,7 +851,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         errString = errString + StringTable.ResolveString(146744964) + ValueConverter.Int(cd[StringTable.ResolveString(146744674)]);
                     }
-                    return mgn.checkloginexist(errString, out errorMessage);
+                    return dataTier.checkloginexist(errString, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144423709))
                 {
@@ -860,7 +860,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         errString = errString + StringTable.ResolveString(146744803) + ValueConverter.Int(cd[StringTable.ResolveString(146744791)]);
                     }
-                    return mgn.checkloginexist(errString, out errorMessage);
+                    return dataTier.checkloginexist(errString, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146744751))
                 {
@@ -869,7 +869,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         errString = errString + StringTable.ResolveString(146744374) + ValueConverter.Int(cd[StringTable.ResolveString(146744344)]);
                     }
-                    return mgn.checkloginexist(errString, out errorMessage);
+                    return dataTier.checkloginexist(errString, out errorMessage);
                 }
             }
             return false;

@@ -8,7 +8,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class WF_Survey : BaseDao, IDao
     {
-        MSDataTier mgo = new MSDataTier();
+        MSDataTier dataTier = new MSDataTier();
 
         public WF_Survey() { }
 
@@ -47,7 +47,7 @@ namespace EasyPay.Model.DAO.MsSql
                     g = g + StringTable.ResolveString(146744100) + ValueConverter.Int(h[StringTable.ResolveString(143150385)]);
                     g = g + StringTable.ResolveString(146744293) + Users.CompanyID + StringTable.ResolveString(143286099) + Users.LoginEmployeeId;
 
-                    return mgo.ExecuteDataSet(g, out e);
+                    return dataTier.ExecuteDataSet(g, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146744275))
@@ -55,7 +55,7 @@ namespace EasyPay.Model.DAO.MsSql
                     string q = StringTable.ResolveString(146744224) + Users.CompanyID + StringTable.ResolveString(146731509) + ValueConverter.Int(h[StringTable.ResolveString(143333753)])
                         + StringTable.ResolveString(146743809) + Users.CompanyID + StringTable.ResolveString(146731509) + ValueConverter.Int(h[StringTable.ResolveString(143333753)])
                         + StringTable.ResolveString(146743590);
-                    return mgo.ExecuteDataSet(q, out e);
+                    return dataTier.ExecuteDataSet(q, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146743572))
@@ -66,7 +66,7 @@ namespace EasyPay.Model.DAO.MsSql
                     q = q + StringTable.ResolveString(146747160) + Users.CompanyID + StringTable.ResolveString(143159978) + Users.LoginEmployeeId + StringTable.ResolveString(143290113);
                     q = q + StringTable.ResolveString(146747315) + Users.CompanyID + StringTable.ResolveString(146747114);
                     q = q + StringTable.ResolveString(146747025) + Users.CompanyID + StringTable.ResolveString(143286099) + Users.LoginEmployeeId;
-                    return mgo.ExecuteDataSet(q, out e);
+                    return dataTier.ExecuteDataSet(q, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146746700))
@@ -76,7 +76,7 @@ namespace EasyPay.Model.DAO.MsSql
                     q = q + StringTable.ResolveString(146728112) + Users.CompanyID + StringTable.ResolveString(146727909) + Users.LoginEmployeeId;
                     q += StringTable.ResolveString(146746755);
                     q = q + StringTable.ResolveString(146746444) + Users.CompanyID + StringTable.ResolveString(143286099) + Users.LoginEmployeeId;
-                    return mgo.ExecuteDataSet(q, out e);
+                    return dataTier.ExecuteDataSet(q, out e);
                 }
 
             }
@@ -99,74 +99,74 @@ namespace EasyPay.Model.DAO.MsSql
                     else if (ValueConverter.Str(h[StringTable.ResolveString(143263518)]).ToLower() == StringTable.ResolveString(146746554))
                         g = StringTable.ResolveString(146746382) + Users.CompanyID + StringTable.ResolveString(146746511);
 
-                    return mgo.ExecuteDataTable(g, out e);
+                    return dataTier.ExecuteDataTable(g, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146746176))
                 {
                     string q = StringTable.ResolveString(146746382) + Users.CompanyID + StringTable.ResolveString(146746205);
-                    return mgo.ExecuteDataTable(q, out e);
+                    return dataTier.ExecuteDataTable(q, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143842181))
                 {
                     string q = StringTable.ResolveString(146746135) + Users.CompanyID + StringTable.ResolveString(146746318);
-                    return mgo.ExecuteDataTable(q, out e);
+                    return dataTier.ExecuteDataTable(q, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146746287))
                 {
                     string q = StringTable.ResolveString(146746135) + Users.CompanyID + StringTable.ResolveString(146746296);
-                    return mgo.ExecuteDataTable(q, out e);
+                    return dataTier.ExecuteDataTable(q, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146745959))
                 {
                     string q = StringTable.ResolveString(146746135) + Users.CompanyID + StringTable.ResolveString(146745982);
-                    return mgo.ExecuteDataTable(q, out e);
+                    return dataTier.ExecuteDataTable(q, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146745949))
                 {
                     string q = StringTable.ResolveString(146746382) + Users.CompanyID + StringTable.ResolveString(146731509) + ValueConverter.Int(h[StringTable.ResolveString(143333753)]);
-                    return mgo.ExecuteDataTable(q, out e);
+                    return dataTier.ExecuteDataTable(q, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146745900))
                 {
                     string q = StringTable.ResolveString(146745912) + ValueConverter.Int(h[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(143970000);
-                    return mgo.ExecuteDataTable(q, out e);
+                    return dataTier.ExecuteDataTable(q, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146745719))
                 {
                     string q = StringTable.ResolveString(146745678) + ValueConverter.Int(h[StringTable.ResolveString(143333753)]);
-                    return mgo.ExecuteDataTable(q, out e);
+                    return dataTier.ExecuteDataTable(q, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146745623))
                 {
                     string q = StringTable.ResolveString(146745825) + ValueConverter.Int(h[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(143970000);
-                    return mgo.ExecuteDataTable(q, out e);
+                    return dataTier.ExecuteDataTable(q, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146745458))
                 {
                     string q = StringTable.ResolveString(146745418) + ValueConverter.Int(h[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(143970000);
-                    return mgo.ExecuteDataTable(q, out e);
+                    return dataTier.ExecuteDataTable(q, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146745517))
                 {
                     string q = StringTable.ResolveString(146745531) + Users.CompanyID + StringTable.ResolveString(146749401) + ValueConverter.Int(h[StringTable.ResolveString(143333753)])
                         + StringTable.ResolveString(146743590);
-                    return mgo.ExecuteDataTable(q, out e);
+                    return dataTier.ExecuteDataTable(q, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146749363))
                 {
                     string q = StringTable.ResolveString(146749325) + ValueConverter.Int(h[StringTable.ResolveString(146749006)]) + StringTable.ResolveString(146749021);
-                    return mgo.ExecuteDataTable(q, out e);
+                    return dataTier.ExecuteDataTable(q, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146743572))
@@ -177,7 +177,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQL += StringTable.ResolveString(146419424);
                     strSQL = strSQL + StringTable.ResolveString(146748845) + Users.CompanyID + StringTable.ResolveString(143159978) + Users.LoginEmployeeId + StringTable.ResolveString(143310060);
 
-                    return mgo.ExecuteDataTable(strSQL, out e);
+                    return dataTier.ExecuteDataTable(strSQL, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146748499))
@@ -205,11 +205,11 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                     }
 
-                    mgo.UpdateDB(quesQuery, out e);
+                    dataTier.UpdateDB(quesQuery, out e);
                     if (!string.IsNullOrEmpty(e))
                         return null;
                     quesQuery = StringTable.ResolveString(146747967) + ValueConverter.Int(h[StringTable.ResolveString(143969307)]) + StringTable.ResolveString(146747707);
-                    return mgo.ExecuteDataTable(quesQuery, out e);
+                    return dataTier.ExecuteDataTable(quesQuery, out e);
                 }
             }
             return null;
@@ -231,7 +231,7 @@ namespace EasyPay.Model.DAO.MsSql
                            + StringTable.ResolveString(143331851) + ValueConverter.Int(h[StringTable.ResolveString(146747595)]) + StringTable.ResolveString(143331851) + ValueConverter.Int(h[StringTable.ResolveString(146747614)])
                            + StringTable.ResolveString(143288297) + ValueConverter.Int(h[StringTable.ResolveString(146456990)]) + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(h[StringTable.ResolveString(146747572)])
                            + StringTable.ResolveString(146747579);
-                    return ValueConverter.Int(mgo.GetExecuteScalar(strSQL, out e));
+                    return ValueConverter.Int(dataTier.GetExecuteScalar(strSQL, out e));
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146747551))
@@ -241,7 +241,7 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.ResolveString(143331851) + ValueConverter.Int(h[StringTable.ResolveString(145285870)]) + StringTable.ResolveString(143331851) + ValueConverter.Int(h[StringTable.ResolveString(146751386)])
                         + StringTable.ResolveString(143331851) + ValueConverter.Int(h[StringTable.ResolveString(145388829)]) + StringTable.ResolveString(143288297) + ValueConverter.Int(h[StringTable.ResolveString(146751093)])
                         + StringTable.ResolveString(143884225);
-                    return ValueConverter.Int(mgo.GetExecuteScalar(strSQL, out e));
+                    return ValueConverter.Int(dataTier.GetExecuteScalar(strSQL, out e));
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146751046))
@@ -253,7 +253,7 @@ namespace EasyPay.Model.DAO.MsSql
                       + StringTable.ResolveString(143273497);
                     strSQL += StringTable.ResolveString(142894234);
 
-                    return ValueConverter.Int(mgo.GetExecuteScalar(strSQL, out e));
+                    return ValueConverter.Int(dataTier.GetExecuteScalar(strSQL, out e));
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146750788))
@@ -269,7 +269,7 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.ResolveString(143331851) + ValueConverter.Int(h[StringTable.ResolveString(146750272)]) + StringTable.ResolveString(143331851) + ValueConverter.Int(h[StringTable.ResolveString(145388829)])
                             + StringTable.ResolveString(146750288);
                     }
-                    return ValueConverter.Int(mgo.GetExecuteScalar(strSQL, out e));
+                    return ValueConverter.Int(dataTier.GetExecuteScalar(strSQL, out e));
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146748499))
@@ -294,7 +294,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 + ValueConverter.Int(h[StringTable.ResolveString(143969307)]) + StringTable.ResolveString(143288297) + ValueConverter.Int(h[StringTable.ResolveString(146748272)]) + StringTable.ResolveString(143290113);
                         }
                     }
-                    return mgo.UpdateDB(strSQL, out e);
+                    return dataTier.UpdateDB(strSQL, out e);
                 }
             }
             return 0;
@@ -315,7 +315,7 @@ namespace EasyPay.Model.DAO.MsSql
                                   + StringTable.ResolveString(142993202) + ValueConverter.Int(h[StringTable.ResolveString(144319079)]) + StringTable.ResolveString(146750065) + ValueConverter.Int(h[StringTable.ResolveString(146747595)])
                                   + StringTable.ResolveString(146750019) + ValueConverter.Int(h[StringTable.ResolveString(146747614)]) + StringTable.ResolveString(146749984) + ValueConverter.Int(h[StringTable.ResolveString(146456990)])
                                   + StringTable.ResolveString(146750009) + ValueConverter.Int(h[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(143310428) + Users.CompanyID;
-                    return mgo.UpdateDB(strSQL, out e);
+                    return dataTier.UpdateDB(strSQL, out e);
                 }
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146749970))
                 {
@@ -324,7 +324,7 @@ namespace EasyPay.Model.DAO.MsSql
                                   + StringTable.ResolveString(146749751) + ValueConverter.Int(h[StringTable.ResolveString(146751386)]) + StringTable.ResolveString(146489040) + ValueConverter.Int(h[StringTable.ResolveString(145388829)])
                                   + StringTable.ResolveString(146749707) + ValueConverter.Int(h[StringTable.ResolveString(146751093)]) + StringTable.ResolveString(146749923) + ValueConverter.Int(h[StringTable.ResolveString(143333753)])
                                   + StringTable.ResolveString(143310428) + Users.CompanyID;
-                    return mgo.UpdateDB(strSQL, out e);
+                    return dataTier.UpdateDB(strSQL, out e);
                 }
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146749900))
                 {
@@ -332,7 +332,7 @@ namespace EasyPay.Model.DAO.MsSql
                                   + StringTable.ResolveString(146749476) + ValueConverter.StrDBSafe(h[StringTable.ResolveString(142705314)]) + StringTable.ResolveString(146749445) + ValueConverter.Int(h[StringTable.ResolveString(145388829)])
                                   + StringTable.ResolveString(146749462) + ValueConverter.StrDBSafe(h[StringTable.ResolveString(146750836)]) + StringTable.ResolveString(146749682) + ValueConverter.Int(h[StringTable.ResolveString(143333753)])
                                   + StringTable.ResolveString(143310428) + Users.CompanyID;
-                    return mgo.UpdateDB(strSQL, out e);
+                    return dataTier.UpdateDB(strSQL, out e);
                 }
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146749660))
                 {
@@ -351,7 +351,7 @@ namespace EasyPay.Model.DAO.MsSql
                            + StringTable.ResolveString(145214084) + ValueConverter.StrDBSafe(h[StringTable.ResolveString(145429461)]) + StringTable.ResolveString(143282923) + ValueConverter.Int(h[StringTable.ResolveString(145546351)])
                            + StringTable.ResolveString(143331851) + ValueConverter.Int(h[StringTable.ResolveString(145285870)]) + StringTable.ResolveString(143331851) + ValueConverter.Int(h[StringTable.ResolveString(146750272)])
                            + StringTable.ResolveString(143331851) + ValueConverter.Int(h[StringTable.ResolveString(145388829)]) + StringTable.ResolveString(143332002);
-                    return mgo.UpdateDB(strSQL, out e);
+                    return dataTier.UpdateDB(strSQL, out e);
                 }
             }
             return 0;
@@ -368,29 +368,29 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146736866))
                 {
                     string strSQL = StringTable.ResolveString(146736895) + ValueConverter.Int(h[StringTable.ResolveString(143333753)]);
-                    return mgo.UpdateDB(strSQL, out e);
+                    return dataTier.UpdateDB(strSQL, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146736821))
                 {
                     string strSQL = StringTable.ResolveString(146736895) + ValueConverter.Int(h[StringTable.ResolveString(143333753)]);
-                    return mgo.UpdateDB(strSQL, out e);
+                    return dataTier.UpdateDB(strSQL, out e);
                 }
 
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146736772))
                 {
                     string strSQL = StringTable.ResolveString(146736787) + ValueConverter.Int(h[StringTable.ResolveString(143333753)]);
-                    return mgo.UpdateDB(strSQL, out e);
+                    return dataTier.UpdateDB(strSQL, out e);
                 }
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146736472))
                 {
                     string strSQL = StringTable.ResolveString(146736436) + ValueConverter.Int(h[StringTable.ResolveString(143333753)]);
-                    return mgo.UpdateDB(strSQL, out e);
+                    return dataTier.UpdateDB(strSQL, out e);
                 }
                 else if (ValueConverter.Str(h[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146736625))
                 {
                     string strSQL = StringTable.ResolveString(146736436) + ValueConverter.Int(h[StringTable.ResolveString(143333753)]);
-                    return mgo.UpdateDB(strSQL, out e);
+                    return dataTier.UpdateDB(strSQL, out e);
                 }
             }
             return 0;
@@ -412,7 +412,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         strSQL = strSQL + StringTable.ResolveString(146736524) + ValueConverter.Int(h[StringTable.ResolveString(146731492)]);
                     }
-                    return mgo.checkloginexist(strSQL, out e);
+                    return dataTier.checkloginexist(strSQL, out e);
                 }
             }
             return false;
@@ -439,7 +439,7 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.ResolveString(143331851) + ValueConverter.Int(h[StringTable.ResolveString(146750272)]) + StringTable.ResolveString(143331851) + ValueConverter.Int(h[StringTable.ResolveString(145388829)])
                             + StringTable.ResolveString(146736195);
                     }
-                    return mgo.GetExecuteScalar(strSQL, out e);
+                    return dataTier.GetExecuteScalar(strSQL, out e);
                 }
             }
             return null;

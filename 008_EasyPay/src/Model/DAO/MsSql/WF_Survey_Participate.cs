@@ -6,7 +6,7 @@ namespace EasyPay.Model.DAO.MsSql
     public class WF_Survey_Participate : BaseDao, IDao
     {
         
-        private DAL.MSDataTier mgp = new DAL.MSDataTier();
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         public WF_Survey_Participate()
         {
@@ -40,7 +40,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sql = sql + StringTable.ResolveString(146736014) + int_UpdatedBy + StringTable.ResolveString(146736106) + Users.CompanyID + StringTable.ResolveString(146736039) + ValueConverter.Int(hd[StringTable.ResolveString(146736062)]) + StringTable.ResolveString(143288242);
                     sql = sql + StringTable.ResolveString(146734972) + Users.CompanyID + StringTable.ResolveString(143286099) + int_UpdatedBy;
                    
-                    return mgp.ExecuteDataSet(sql, out error);
+                    return dataTier.ExecuteDataSet(sql, out error);
 
 
                 }
@@ -49,25 +49,25 @@ namespace EasyPay.Model.DAO.MsSql
                     string sql = StringTable.ResolveString(146735798) + System.DateTime.Now.ToString(StringTable.ResolveString(143270829)) + StringTable.ResolveString(146735414) + Users.CompanyID + StringTable.ResolveString(146735213) + ValueConverter.StrDBSafe(hd[StringTable.ResolveString(146735173)]) + StringTable.ResolveString(146735176) + System.DateTime.Now.ToString(StringTable.ResolveString(143270829)) + StringTable.ResolveString(146735192) + ValueConverter.StrDBSafe(hd[StringTable.ResolveString(143276369)]) + StringTable.ResolveString(146739008) + Users.CompanyID + StringTable.ResolveString(143551607);
                     sql = sql + StringTable.ResolveString(146746444) + Users.CompanyID + StringTable.ResolveString(143286099) + Users.LoginEmployeeId;
 
-                    return mgp.ExecuteDataSet(sql, out error); 
+                    return dataTier.ExecuteDataSet(sql, out error); 
                 }
                 else if (ValueConverter.Str(hd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146738987))
                 {
                     string sql = StringTable.ResolveString(146735798) + System.DateTime.Now.ToString(StringTable.ResolveString(143270829)) + StringTable.ResolveString(146738948) + Users.CompanyID + StringTable.ResolveString(146735213) + ValueConverter.StrDBSafe(hd[StringTable.ResolveString(146735173)]) + StringTable.ResolveString(146735176) + System.DateTime.Now.ToString(StringTable.ResolveString(143270829)) + StringTable.ResolveString(146738800) + ValueConverter.StrDBSafe(hd[StringTable.ResolveString(143276369)]) + StringTable.ResolveString(146739008) + Users.CompanyID + StringTable.ResolveString(143551607);
                     sql = sql + StringTable.ResolveString(146746444) + Users.CompanyID + StringTable.ResolveString(143286099) + Users.LoginEmployeeId;
-                   return mgp.ExecuteDataSet(sql, out error); 
+                   return dataTier.ExecuteDataSet(sql, out error); 
                 }
                 else if (ValueConverter.Str(hd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146738844))
                 {
                     string sql = StringTable.ResolveString(146735798) + System.DateTime.Now.ToString(StringTable.ResolveString(143270829)) + StringTable.ResolveString(146738948) + Users.CompanyID + StringTable.ResolveString(146735213) + ValueConverter.StrDBSafe(hd[StringTable.ResolveString(146735173)]) + StringTable.ResolveString(146735176) + System.DateTime.Now.ToString(StringTable.ResolveString(143270829)) + StringTable.ResolveString(146738531) + ValueConverter.StrDBSafe(hd[StringTable.ResolveString(143276369)]) + StringTable.ResolveString(146739008) + Users.CompanyID + StringTable.ResolveString(143551607);
                     sql = sql + StringTable.ResolveString(146746444) + Users.CompanyID + StringTable.ResolveString(143286099) + Users.LoginEmployeeId;
-                    return mgp.ExecuteDataSet(sql, out error); 
+                    return dataTier.ExecuteDataSet(sql, out error); 
                 }
                 else if (ValueConverter.Str(hd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146738620))
                 {
                     string sql = StringTable.ResolveString(146735798) + System.DateTime.Now.ToString(StringTable.ResolveString(143270829)) + StringTable.ResolveString(146738948) + Users.CompanyID + StringTable.ResolveString(146735213) + ValueConverter.StrDBSafe(hd[StringTable.ResolveString(146735173)]) + StringTable.ResolveString(146738580);
                     sql = sql + StringTable.ResolveString(146746444) + Users.CompanyID + StringTable.ResolveString(143286099) + ValueConverter.Int(hd[StringTable.ResolveString(143276369)]);
-                    return mgp.ExecuteDataSet(sql, out error); 
+                    return dataTier.ExecuteDataSet(sql, out error); 
                 }
                 
             }
@@ -83,28 +83,28 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     string sql = StringTable.ResolveString(146738281) + Users.CompanyID + StringTable.ResolveString(146738016) + System.DateTime.Now.ToString(StringTable.ResolveString(143270829)) + StringTable.ResolveString(146737999);
 
-                    return mgp.ExecuteDataTable(sql, out error); 
+                    return dataTier.ExecuteDataTable(sql, out error); 
                 }
                 else if (ValueConverter.Str(hd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146738987))
                 {
                     string sql = StringTable.ResolveString(146737930) + Users.CompanyID + StringTable.ResolveString(146738016) + System.DateTime.Now.ToString(StringTable.ResolveString(143270829)) + StringTable.ResolveString(146737999);
 
-                   return mgp.ExecuteDataTable(sql, out error); 
+                   return dataTier.ExecuteDataTable(sql, out error); 
                 }
                 else if (ValueConverter.Str(hd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146738844))
                 {
                     string sql = StringTable.ResolveString(146737930) + Users.CompanyID + StringTable.ResolveString(146738016) + System.DateTime.Now.ToString(StringTable.ResolveString(143270829)) + StringTable.ResolveString(146737710);
-                    return mgp.ExecuteDataTable(sql, out error); 
+                    return dataTier.ExecuteDataTable(sql, out error); 
                 }
                 else if (ValueConverter.Str(hd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146737682))
                 {
                     string sql = StringTable.ResolveString(146737896) + Users.CompanyID + StringTable.ResolveString(146736039) + ValueConverter.Int(hd[StringTable.ResolveString(146736062)]);
-                    return mgp.ExecuteDataTable(sql, out error); 
+                    return dataTier.ExecuteDataTable(sql, out error); 
                 }
                 else if (ValueConverter.Str(hd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146736376))
                 {
                     string sql = StringTable.ResolveString(146737529) + Users.CompanyID + StringTable.ResolveString(146736039) + ValueConverter.Int(hd[StringTable.ResolveString(146736062)]);
-                    return mgp.ExecuteDataTable(sql, out error); 
+                    return dataTier.ExecuteDataTable(sql, out error); 
                 }
             }
             return null;
@@ -147,7 +147,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 }
                             }
                         }
-                        returnValue = mgp.UpdateDB(sql.Trim(';'), out error); 
+                        returnValue = dataTier.UpdateDB(sql.Trim(';'), out error); 
                     }
                 }
             }
@@ -171,21 +171,21 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(hd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146750236))
                 {
                     string sql = StringTable.ResolveString(146740961) + Users.CompanyID + StringTable.ResolveString(146740925) + ValueConverter.StrDBSafe(hd[StringTable.ResolveString(146747641)]) + StringTable.ResolveString(146740874) + ValueConverter.StrDBSafe(hd[StringTable.ResolveString(146456686)]) + StringTable.ResolveString(146740590) + ValueConverter.StrDBSafe(hd[StringTable.ResolveString(146456698)]) + StringTable.ResolveString(146740551) + ValueConverter.Int(hd[StringTable.ResolveString(146456990)]) + StringTable.ResolveString(146740563) + ValueConverter.Int(hd[StringTable.ResolveString(144319079)]) + StringTable.ResolveString(146740526) + ValueConverter.Int(hd[StringTable.ResolveString(146747595)]) + StringTable.ResolveString(146750009) + ValueConverter.Int(hd[StringTable.ResolveString(143333753)]);
-                   return mgp.UpdateDB(sql, out error); 
+                   return dataTier.UpdateDB(sql, out error); 
 
                 }
                 else if (ValueConverter.Str(hd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146749970))
                 {
                         string sql = StringTable.ResolveString(146750199) + ValueConverter.Int(hd[StringTable.ResolveString(146731492)]) + StringTable.ResolveString(146740537) + ValueConverter.StrDBSafe(hd[StringTable.ResolveString(145429461)]) + StringTable.ResolveString(146740498) + ValueConverter.Int(hd[StringTable.ResolveString(145546351)]) + StringTable.ResolveString(146740735) + ValueConverter.Int(hd[StringTable.ResolveString(145285870)]) + StringTable.ResolveString(146740696) + ValueConverter.Int(hd[StringTable.ResolveString(146751386)]) + StringTable.ResolveString(146740669) + ValueConverter.Int(hd[StringTable.ResolveString(145388829)]) + StringTable.ResolveString(146749923) + ValueConverter.Int(hd[StringTable.ResolveString(143333753)]);
 
-                    return mgp.UpdateDB(sql, out error); 
+                    return dataTier.UpdateDB(sql, out error); 
 
                 }
 
                 else if (ValueConverter.Str(hd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146749900))
                 {
                     string sql = StringTable.ResolveString(146749863) + ValueConverter.Int(hd[StringTable.ResolveString(146750820)]) + StringTable.ResolveString(146740620) + ValueConverter.StrDBSafe(hd[StringTable.ResolveString(143298122)]) + StringTable.ResolveString(146740320) + ValueConverter.StrDBSafe(hd[StringTable.ResolveString(142705314)]) + StringTable.ResolveString(146740294) + ValueConverter.Int(hd[StringTable.ResolveString(145388829)]) + StringTable.ResolveString(146740304) + ValueConverter.Int(hd[StringTable.ResolveString(143333753)]);
-                    return mgp.UpdateDB(sql, out error); 
+                    return dataTier.UpdateDB(sql, out error); 
 
                 }
                 else if (ValueConverter.Str(hd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146749660))
@@ -211,7 +211,7 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.ResolveString(143288297) + ValueConverter.Int(hd[StringTable.ResolveString(146750272)])
                             + StringTable.ResolveString(143288297) + ValueConverter.Int(hd[StringTable.ResolveString(145388829)])
                             + StringTable.ResolveString(143332002);
-                   return mgp.UpdateDB(sql, out error); 
+                   return dataTier.UpdateDB(sql, out error); 
 
                 }
             }
@@ -227,34 +227,34 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(hd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146736866))
                 {
                     string sql = StringTable.ResolveString(146736895) + ValueConverter.Int(hd[StringTable.ResolveString(143333753)]);
-                   return mgp.UpdateDB(sql, out error); 
+                   return dataTier.UpdateDB(sql, out error); 
 
                 }
                 else if (ValueConverter.Str(hd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146736821))
                 {
                     string sql = StringTable.ResolveString(146736895) + ValueConverter.Int(hd[StringTable.ResolveString(143333753)]);
-                    return mgp.UpdateDB(sql, out error); 
+                    return dataTier.UpdateDB(sql, out error); 
 
                 }
 
                 else if (ValueConverter.Str(hd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146736772))
                 {
                     string sql = StringTable.ResolveString(146736787) + ValueConverter.Int(hd[StringTable.ResolveString(143333753)]);
-                    return mgp.UpdateDB(sql, out error); 
+                    return dataTier.UpdateDB(sql, out error); 
 
                 }
 
                 else if (ValueConverter.Str(hd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146736472))
                 {
                     string sql = StringTable.ResolveString(146736436) + ValueConverter.Int(hd[StringTable.ResolveString(143333753)]);
-                    return mgp.UpdateDB(sql, out error); 
+                    return dataTier.UpdateDB(sql, out error); 
 
                 }
 
                 else if (ValueConverter.Str(hd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146736625))
                 {
                     string sql = StringTable.ResolveString(146736436) + ValueConverter.Int(hd[StringTable.ResolveString(143333753)]);
-                    return mgp.UpdateDB(sql, out error); 
+                    return dataTier.UpdateDB(sql, out error); 
 
                 }
             }
@@ -277,7 +277,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         sql = sql + StringTable.ResolveString(146736524) + ValueConverter.Int(hd[StringTable.ResolveString(146731492)]);
                     }
-                   return mgp.checkloginexist(sql, out error); 
+                   return dataTier.checkloginexist(sql, out error); 
 
                 }
             }

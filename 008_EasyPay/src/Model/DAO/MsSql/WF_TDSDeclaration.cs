@@ -10,7 +10,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class WF_TDSDeclaration : BaseDao, IDao
     {
-        MSDataTier mgr = new MSDataTier();
+        MSDataTier dataTier = new MSDataTier();
 
 
         public WF_TDSDeclaration()
@@ -36,7 +36,7 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.ResolveString(146785152) + Users.LoginEmployeeId
                         + StringTable.ResolveString(146785380) + ValueConverter.Int(ht[StringTable.ResolveString(144221794)]);
 
-                return mgr.ExecuteDataSet(strsql, out errorMsg);
+                return dataTier.ExecuteDataSet(strsql, out errorMsg);
             }
             return null;
         }
@@ -159,7 +159,7 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.ResolveString(146789407) + ValueConverter.Int(ht[StringTable.ResolveString(144221794)])
                         + StringTable.ResolveString(143768180);
                 }
-                return mgr.ExecuteDataTable(strsql, out errorMsg);
+                return dataTier.ExecuteDataTable(strsql, out errorMsg);
             }
 
             return null;
@@ -186,7 +186,7 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143330416)])
                         + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143330388)])
                         + StringTable.ResolveString(143287719);
-                    return mgr.UpdateDB(strsql, out errorMsg);
+                    return dataTier.UpdateDB(strsql, out errorMsg);
                 }
                 else if (ValueConverter.Str(ht["Caller"]) == StringTable.ResolveString(146776431))
                 {
@@ -373,14 +373,14 @@ namespace EasyPay.Model.DAO.MsSql
                     strsql = strsql + newInsertstr + colval + colval1 + colval2 + decSelectCom + documentSql;
                     strsql += StringTable.ResolveString(146781233);
 
-                    object pk = mgr.GetExecuteScalar(strsql, out errorMsg);
+                    object pk = dataTier.GetExecuteScalar(strsql, out errorMsg);
                     return ValueConverter.Int(pk);
                 }
                 else if (ValueConverter.Str(ht["Caller"]) == StringTable.ResolveString(143292462) && ValueConverter.Str(ht["APPR_FLAG"]) != "False")
                 {
                     int documentId = 0;
                     strsql = StringTable.ResolveString(146781199) + DateTime.Now.ToString(StringTable.ResolveString(143270829)) + StringTable.ResolveString(146780965);
-                    documentId = mgr.ParamaterizedUpdateDB(strsql, out errorMsg, new object[] {
+                    documentId = dataTier.ParamaterizedUpdateDB(strsql, out errorMsg, new object[] {
                         StringTable.ResolveString(143882275), (byte[])ht[StringTable.ResolveString(143139537)],
                         StringTable.ResolveString(146781110), ValueConverter.Str(ht[StringTable.ResolveString(143276369)]),
                         StringTable.ResolveString(145657889), ValueConverter.Str(ht[StringTable.ResolveString(143139379)]),
@@ -419,7 +419,7 @@ namespace EasyPay.Model.DAO.MsSql
                        + StringTable.ResolveString(146780651) + ValueConverter.StrDBSafe(ht[StringTable.ResolveString(143330388)])
                        + StringTable.ResolveString(146780617) + ValueConverter.Int(ht[StringTable.ResolveString(146789183)])
                        + StringTable.ResolveString(143310428) + Users.CompanyID;
-                    return mgr.UpdateDB(strsql, out errorMsg);
+                    return dataTier.UpdateDB(strsql, out errorMsg);
                 }
                 else if (ValueConverter.Str(ht["Caller"]) == StringTable.ResolveString(144687232))
                 {
@@ -428,7 +428,7 @@ namespace EasyPay.Model.DAO.MsSql
                     if (strsql1 != string.Empty)
                     {
                         strsql = StringTable.ResolveString(146780592);
-                        updatedecval = mgr.ParamaterizedUpdateDB(strsql, out errorMsg, new object[] {
+                        updatedecval = dataTier.ParamaterizedUpdateDB(strsql, out errorMsg, new object[] {
                             StringTable.ResolveString(143882275), (byte[])ht[StringTable.ResolveString(143139537)],
                             StringTable.ResolveString(146780399), ValueConverter.Int(ht[StringTable.ResolveString(144644581)]),
                             StringTable.ResolveString(143882240), ValueConverter.Str(ht["createdbyval"]),
@@ -443,7 +443,7 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.ResolveString(146780313) + ValueConverter.Int(ht[StringTable.ResolveString(143139519)])
                             + StringTable.ResolveString(146784107) + ValueConverter.Int(ht[StringTable.ResolveString(144644581)])
                             + " and ACTIVE_STATUS=1";
-                        return mgr.UpdateDB(strsql, out errorMsg);
+                        return dataTier.UpdateDB(strsql, out errorMsg);
                     }
                     return updatedecval;
                 }
@@ -453,7 +453,7 @@ namespace EasyPay.Model.DAO.MsSql
                     int updatedRows = 0;
                     strsql = StringTable.ResolveString(146784094) + ValueConverter.Int(ht[StringTable.ResolveString(143139519)])
                         + StringTable.ResolveString(146784107) + recordId + " and ACTIVE_STATUS=1";
-                    updatedRows = mgr.UpdateDB(strsql, out errorMsg);
+                    updatedRows = dataTier.UpdateDB(strsql, out errorMsg);
                     return updatedRows;
                 }
             }
@@ -470,7 +470,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     string strsql;
                     strsql = "DELETE FROM WF_TDS_CO_ORDINATOR WHERE COMPANY_ID = " + Users.CompanyID + " AND emp_id = " + ValueConverter.Int(ht["CO_ORDINATORS"]);
-                    return mgr.UpdateDB(strsql, out errorMsg);
+                    return dataTier.UpdateDB(strsql, out errorMsg);
 
                 }
             }

@@ -6,7 +6,7 @@ namespace EasyPay.Model.DAO.MsSql
     public class WF_TDSDeclaration_ViewEmployees: BaseDao, IDao
     {
 
-        DAL.MSDataTier mgs = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
         
         System.Data.DataTable IDao.SelectData(object dataObject, out string errNo)
         {
@@ -72,7 +72,7 @@ namespace EasyPay.Model.DAO.MsSql
                     selqry = StringTable.ResolveString(146769013) + ValueConverter.Int(dic[StringTable.ResolveString(145303036)])
                                    + StringTable.ResolveString(146768709) + Users.CompanyID;
                 }
-                return mgs.ExecuteDataTable(selqry, out errNo);
+                return dataTier.ExecuteDataTable(selqry, out errNo);
             }
             return null;
         }
@@ -255,7 +255,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                 }
 
-                return mgs.UpdateDB(insqry,out errNo);
+                return dataTier.UpdateDB(insqry,out errNo);
             }
             return 0;
         }
@@ -280,7 +280,7 @@ namespace EasyPay.Model.DAO.MsSql
                                   + StringTable.ResolveString(146780617) + ValueConverter.Int(dic[StringTable.ResolveString(146789183)])
                                   + StringTable.ResolveString(143310428) + Users.CompanyID;
                     }
-                    return mgs.UpdateDB(updqry,out errNo);
+                    return dataTier.UpdateDB(updqry,out errNo);
                 }
                 return 0;
             }
@@ -295,7 +295,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         string DelQry = StringTable.ResolveString(146568790) + Users.CompanyID
                                   + StringTable.ResolveString(146568734) + ValueConverter.Int(dic[StringTable.ResolveString(146784180)]);
-                        return mgs.UpdateDB(DelQry,out errNo);
+                        return dataTier.UpdateDB(DelQry,out errNo);
                     }
                 }
                 return 0;
@@ -310,7 +310,7 @@ namespace EasyPay.Model.DAO.MsSql
                     if (ValueConverter.Str(dic[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146568955))
                     {
                         string cheqry = StringTable.ResolveString(146568906) + Users.UserID;
-                        return mgs.checkloginexist(cheqry,out errNo);
+                        return dataTier.checkloginexist(cheqry,out errNo);
                     }
                 }
                 return false;

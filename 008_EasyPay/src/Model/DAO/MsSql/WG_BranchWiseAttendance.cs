@@ -7,7 +7,7 @@ namespace EasyPay.Model.DAO.MsSql
 {
     public class WG_BranchWiseAttendance : BaseDao,IDao
     {
-        private MSDataTier mgz = new MSDataTier();
+        private MSDataTier dataTier = new MSDataTier();
 
         public WG_BranchWiseAttendance()
         {
@@ -217,7 +217,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 // The whole statement goes to the database in one call, and any failure message
                 // comes back through the error output.
-                return mgz.ExecuteDataSet(sCmd, out e);
+                return dataTier.ExecuteDataSet(sCmd, out e);
             }
             return null;
         }
