@@ -47,50 +47,50 @@ namespace EasyPay.Model.DAO.MsSql
             {
                 HybridDictionary objSearchDictionary = (HybridDictionary)o;
                 string strSql = string.Empty;
-                if(Conversion.C.Str(objSearchDictionary[(object)strQueryType])=="CONTRACT")
+                if(Conversion.C.Str(objSearchDictionary[strQueryType])=="CONTRACT")
                 {
                     strSql = "SELECT GRATUITY_ACRUAL_ID,APPLICATION_NO,EFFECT_FROM_DATE,NATIONALITY,YEAR_WISE_PREV_DAY,YEAR_WISE_DAY,CREATED_BY,CREATED_DATE,CAL_DATE,SLAB_ABOVE_FIVE_YEAR"
                             + " FROM COM360_gratuity_acrual_processing " + Users.CompanyID + " WHERE EMPLOYEE_REGD_NO="
-                            + " (SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE " + Users.CompanyID + QueryConstants.condPlus + " WHERE EMPLOYEE_ID=" + Conversion.C.Int(objSearchDictionary[(object)strEmployeeID]) + ") ORDER BY GRATUITY_ACRUAL_ID";
+                            + " (SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE " + Users.CompanyID + QueryConstants.condPlus + " WHERE EMPLOYEE_ID=" + Conversion.C.Int(objSearchDictionary[strEmployeeID]) + ") ORDER BY GRATUITY_ACRUAL_ID";
                     DataTable dtContract = objData.ExecuteDataTable(strSql, out strError);
                     return dtContract;
                 }
-                else if(Conversion.C.Str(objSearchDictionary[(object)strQueryType])=="GRATUITY")
+                else if(Conversion.C.Str(objSearchDictionary[strQueryType])=="GRATUITY")
                 {
                       strSql = "SELECT GRATUITY_SLAB_ID,FROM_YEAR,TO_YEAR,PAYDAY_PER_YEAR,NATIONALITY,LAST_MODIFIED_BY,LAST_MODIFIED_DATE,SLAB"
                             + " FROM COM360_GRATUITY_SLAB_MASTER " + Users.CompanyID + " WHERE EMPLOYEE_REGD_NO="
-                            + " (SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE " + Users.CompanyID + QueryConstants.condPlus + " WHERE EMPLOYEE_ID=" + Conversion.C.Int(objSearchDictionary[(object)strEmployeeID]) + ") ORDER BY GRATUITY_SLAB_ID";
+                            + " (SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE " + Users.CompanyID + QueryConstants.condPlus + " WHERE EMPLOYEE_ID=" + Conversion.C.Int(objSearchDictionary[strEmployeeID]) + ") ORDER BY GRATUITY_SLAB_ID";
                     DataTable dtGratuity = objData.ExecuteDataTable(strSql, out strError);
                     return dtGratuity;
                 }
-                else if(Conversion.C.Str(objSearchDictionary[(object)strQueryType])=="CONTRACT_DETAILS")
+                else if(Conversion.C.Str(objSearchDictionary[strQueryType])=="CONTRACT_DETAILS")
                 {
-                    if (objSearchDictionary.Contains(strApplicationType) && Conversion.C.Str(objSearchDictionary[(object)strApplicationType]) == "ALL")
+                    if (objSearchDictionary.Contains(strApplicationType) && Conversion.C.Str(objSearchDictionary[strApplicationType]) == "ALL")
                     {
-                        strSql = "SELECT GRATUITY_ACRUAL_ID FROM COM360_gratuity_acrual_processing WHERE GRATUITY_ACRUAL_ID= " + Conversion.C.Int(objSearchDictionary[(object)"ID"]);
+                        strSql = "SELECT GRATUITY_ACRUAL_ID FROM COM360_gratuity_acrual_processing WHERE GRATUITY_ACRUAL_ID= " + Conversion.C.Int(objSearchDictionary["ID"]);
                     }
                     else
                     {
-                        strSql = "SELECT GRATUITY_ACRUAL_ID FROM COM360_gratuity_acrual_processing WHERE GRATUITY_ACRUAL_ID= " + Conversion.C.Int(objSearchDictionary[(object)"ID"]);
+                        strSql = "SELECT GRATUITY_ACRUAL_ID FROM COM360_gratuity_acrual_processing WHERE GRATUITY_ACRUAL_ID= " + Conversion.C.Int(objSearchDictionary["ID"]);
                     }
                     DataTable dtGratuityDetails = objData.ExecuteDataTable(strSql, out strError);
                     return dtGratuityDetails;
                 }
-                else if(Conversion.C.Str(objSearchDictionary[(object)strQueryType])=="ORGANIZATION")
+                else if(Conversion.C.Str(objSearchDictionary[strQueryType])=="ORGANIZATION")
                 {
                     strSql = "SELECT ORGANIZATION_GRATUITY_PERIOD, ORGANIZATION_GRATUITY_AMT, ORGANIZATION_GRATUITY_FIRST_5_YEAR, ORGANIZATION_GRATUITY_PAY_TYPE, ORGANIZATION_GRATUITY_ON FROM COM360_GRATUITY_ORGANIZATION " + Users.CompanyID;
                     DataTable dtGratuityOrg = objData.ExecuteDataTable(strSql, out strError);
                     return dtGratuityOrg;
                 }
-                else if(Conversion.C.Str(objSearchDictionary[(object)strQueryType])=="ORGANIZATION_SLAB")
+                else if(Conversion.C.Str(objSearchDictionary[strQueryType])=="ORGANIZATION_SLAB")
                 {
                     strSql = "SELECT GRATUITY_SLAB_ID, FROM_YEAR, TO_YEAR, PAYDAY_PER_YEAR, NATIONALITY, SLAB FROM COM360_GRATUITY_SLAB_MASTER WHERE ORGANIZATION_ID=" + Users.CompanyID;
                     DataTable dtGratuitySlab = objData.ExecuteDataTable(strSql, out strError);
                     return dtGratuitySlab;
                 }
-                else if(Conversion.C.Str(objSearchDictionary[(object)strQueryType])=="EMPLOYEE")
+                else if(Conversion.C.Str(objSearchDictionary[strQueryType])=="EMPLOYEE")
                 {
-                    strSql = "SELECT GRATUITY, GRATUITY_ACRUED_BROUGHT_FORWARD, GRATUITY_ADHOC, GRATUITY_ACRUAL_DAYS, GRATUITY_NOT_TO_BE_PAID FROM COM360_EMPLOYEE_GRATUITY WHERE EMPLOYEE_ID=" + Conversion.C.Int(objSearchDictionary[(object)strEmployeeID]);
+                    strSql = "SELECT GRATUITY, GRATUITY_ACRUED_BROUGHT_FORWARD, GRATUITY_ADHOC, GRATUITY_ACRUAL_DAYS, GRATUITY_NOT_TO_BE_PAID FROM COM360_EMPLOYEE_GRATUITY WHERE EMPLOYEE_ID=" + Conversion.C.Int(objSearchDictionary[strEmployeeID]);
                     DataTable dtGratuityEmp = objData.ExecuteDataTable(strSql, out strError);
                     return dtGratuityEmp;
                 }
@@ -106,11 +106,11 @@ namespace EasyPay.Model.DAO.MsSql
             if (o is HybridDictionary)
             {
                 HybridDictionary objInsertDictionary = (HybridDictionary)o;
-                if (Conversion.C.Str(objInsertDictionary[(object)strQueryType]) == "INSERT_SLAB")
+                if (Conversion.C.Str(objInsertDictionary[strQueryType]) == "INSERT_SLAB")
                 {
                     strSql = "INSERT INTO COM360_GRATUITY_SLAB_MASTER (ORGANIZATION_ID,EMPLOYEE_REGD_NO,PAYDAY_PER_YEAR,LAST_MODIFIED_BY,NATIONALITY) VALUES ('"
-                            + Users.CompanyID + "','" + Conversion.C.Int(objInsertDictionary[(object)strEmployeeId]) + "','" + EscapeSql(Conversion.C.Str(objInsertDictionary[(object)strDay]))
-                            + "','" + Conversion.C.Int(objInsertDictionary[(object)strCreatedBy]) + "','" + Conversion.C.Int(objInsertDictionary[(object)strNationality]) + "')";
+                            + Users.CompanyID + "','" + Conversion.C.Int(objInsertDictionary[strEmployeeId]) + "','" + EscapeSql(Conversion.C.Str(objInsertDictionary[strDay]))
+                            + "','" + Conversion.C.Int(objInsertDictionary[strCreatedBy]) + "','" + Conversion.C.Int(objInsertDictionary[strNationality]) + "')";
                 }
                 intResult = objData.UpdateDB(strSql, out strError);
                 return intResult;
@@ -125,25 +125,25 @@ namespace EasyPay.Model.DAO.MsSql
             if (o is HybridDictionary)
             {
                 HybridDictionary objInsertDictionary = (HybridDictionary)o;
-                if (Conversion.C.Str(objInsertDictionary[(object)strQueryType]) == "INSERT_SLAB")
+                if (Conversion.C.Str(objInsertDictionary[strQueryType]) == "INSERT_SLAB")
                 {
-                    strSql = "UPDATE COM360_GRATUITY_SLAB_MASTER SET PAYDAY_PER_YEAR='" + EscapeSql(Conversion.C.Str(objInsertDictionary[(object)strDay])) + "'," + " NATIONALITY=" + Conversion.C.Int(objInsertDictionary[(object)strNationality])
-                            + "," + " LAST_MODIFIED_BY=" + Conversion.C.Int(objInsertDictionary[(object)strCreatedBy]) + " WHERE GRATUITY_SLAB_ID="
-                            + "" + Conversion.C.Int(objInsertDictionary[(object)strUpdateId]) + "";
+                    strSql = "UPDATE COM360_GRATUITY_SLAB_MASTER SET PAYDAY_PER_YEAR='" + EscapeSql(Conversion.C.Str(objInsertDictionary[strDay])) + "'," + " NATIONALITY=" + Conversion.C.Int(objInsertDictionary[strNationality])
+                            + "," + " LAST_MODIFIED_BY=" + Conversion.C.Int(objInsertDictionary[strCreatedBy]) + " WHERE GRATUITY_SLAB_ID="
+                            + "" + Conversion.C.Int(objInsertDictionary[strUpdateId]) + "";
                 }
-                else if (Conversion.C.Str(objInsertDictionary[(object)strQueryType]) == "UPDATE_GRATUTIY")
+                else if (Conversion.C.Str(objInsertDictionary[strQueryType]) == "UPDATE_GRATUTIY")
                 {
                     StringBuilder sbGratuity = new StringBuilder();
-                    Dictionary<string,double> gratuity = (Dictionary<string,double>)objInsertDictionary[(object)"Gratuity"];
+                    Dictionary<string,double> gratuity = (Dictionary<string,double>)objInsertDictionary["Gratuity"];
 
                     foreach(string gratuityPeriod in gratuity.Keys)
                     {
                         sbGratuity.Append(" UPDATE COM360_GRATUITY_ORGANIZATION SET ORGANIZATION_GRATUITY_PERIOD=" + gratuity[gratuityPeriod] + " WHERE ORGANIZATION_ID=" + gratuityPeriod);
                     }
                    
-                        sbGratuity.Append(" UPDATE COM360_GRATUITY_ORGANIZATION SET ORGANIZATION_GRATUITY_AMT=" + Conversion.C.Dbl(objInsertDictionary[(object)strAmount]) + ",ORGANIZATION_GRATUITY_FIRST_5_YEAR="
-                        + "" + Conversion.C.Dbl(objInsertDictionary[(object)strFirstFive]) + ",ORGANIZATION_GRATUITY_PAY_TYPE=" + Conversion.C.Dbl(objInsertDictionary[(object)strAmount]) + ",ORGANIZATION_GRATUITY_ON=" + Conversion.C.Dbl(objInsertDictionary[(object)strFirstFive])
-                        + " WHERE ORGANIZATION_ID=" + Conversion.C.Int(objInsertDictionary[(object)"OrganizationId"]));
+                        sbGratuity.Append(" UPDATE COM360_GRATUITY_ORGANIZATION SET ORGANIZATION_GRATUITY_AMT=" + Conversion.C.Dbl(objInsertDictionary[strAmount]) + ",ORGANIZATION_GRATUITY_FIRST_5_YEAR="
+                        + "" + Conversion.C.Dbl(objInsertDictionary[strFirstFive]) + ",ORGANIZATION_GRATUITY_PAY_TYPE=" + Conversion.C.Dbl(objInsertDictionary[strAmount]) + ",ORGANIZATION_GRATUITY_ON=" + Conversion.C.Dbl(objInsertDictionary[strFirstFive])
+                        + " WHERE ORGANIZATION_ID=" + Conversion.C.Int(objInsertDictionary["OrganizationId"]));
                         strSql = sbGratuity.ToString();
 
 
@@ -159,21 +159,21 @@ namespace EasyPay.Model.DAO.MsSql
             strError = string.Empty;
             HybridDictionary objDeleteDictionary = (HybridDictionary)o;
             string strSql = string.Empty;
-            if(Conversion.C.Str(objDeleteDictionary[(object)strQueryType])=="SLABS")
+            if(Conversion.C.Str(objDeleteDictionary[strQueryType])=="SLABS")
             {
-                if(Conversion.C.Bool(objDeleteDictionary[(object)"DeleteAll"]))
+                if(Conversion.C.Bool(objDeleteDictionary["DeleteAll"]))
                 {
-                    strSql += " DELETE FROM COM360_GRATUITY_SLAB_MASTER WHERE EMPLOYEE_REGD_NO=(SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[(object)strEmployeeID]) + ");";
+                    strSql += " DELETE FROM COM360_GRATUITY_SLAB_MASTER WHERE EMPLOYEE_REGD_NO=(SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[strEmployeeID]) + ");";
                 }
-                strSql += " DELETE FROM COM360_gratuity_acrual_processing WHERE EMPLOYEE_REGD_NO=(SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[(object)strEmployeeID]) + ");";
-                strSql += " DELETE FROM COM360_gratuity_acrual WHERE EMPLOYEE_REGD_NO=(SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[(object)strEmployeeID]) + ");";
+                strSql += " DELETE FROM COM360_gratuity_acrual_processing WHERE EMPLOYEE_REGD_NO=(SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[strEmployeeID]) + ");";
+                strSql += " DELETE FROM COM360_gratuity_acrual WHERE EMPLOYEE_REGD_NO=(SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[strEmployeeID]) + ");";
             }
             else
             {
-                strSql = "DELETE FROM COM360_gratuity_acrual_processing WHERE EMPLOYEE_REGD_NO=(SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[(object)strEmployeeID]) + ")"
-                         + " DELETE FROM COM360_gratuity_acrual WHERE EMPLOYEE_REGD_NO=(SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[(object)strEmployeeID]) + ")"
-                         + " UPDATE COM360_EMPLOYEE_GRATUITY SET GRATUITY=" + Conversion.C.Int(objDeleteDictionary[(object)strDate]) + " WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[(object)strEmployeeID])
-                         + " UPDATE COM360_EMPLOYEE_GRATUITY SET GRATUITY_ACRUED_BROUGHT_FORWARD= " + Conversion.C.Int(objDeleteDictionary[(object)strDate]) + " WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[(object)strEmployeeID]);
+                strSql = "DELETE FROM COM360_gratuity_acrual_processing WHERE EMPLOYEE_REGD_NO=(SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[strEmployeeID]) + ")"
+                         + " DELETE FROM COM360_gratuity_acrual WHERE EMPLOYEE_REGD_NO=(SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[strEmployeeID]) + ")"
+                         + " UPDATE COM360_EMPLOYEE_GRATUITY SET GRATUITY=" + Conversion.C.Int(objDeleteDictionary[strDate]) + " WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[strEmployeeID])
+                         + " UPDATE COM360_EMPLOYEE_GRATUITY SET GRATUITY_ACRUED_BROUGHT_FORWARD= " + Conversion.C.Int(objDeleteDictionary[strDate]) + " WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[strEmployeeID]);
             }
                 
             int intResult = objData.UpdateDB(strSql, out strError);
@@ -186,10 +186,10 @@ namespace EasyPay.Model.DAO.MsSql
             {
                 HybridDictionary objSearchDictionary = (HybridDictionary)o;
                 string strSql=string.Empty;
-                if(Conversion.C.Str(objSearchDictionary[(object)strQueryType])=="ACCRUALMODAL")
+                if(Conversion.C.Str(objSearchDictionary[strQueryType])=="ACCRUALMODAL")
                 {
                     strSql = "SELECT ORGANIZATION_GRATUITY_PERIOD, ORGANIZATION_GRATUITY_AMT, ORGANIZATION_GRATUITY_FIRST_5_YEAR FROM COM360_GRATUITY_ORGANIZATION WHERE ORGANIZATION_ID=" + Users.CompanyID + ";";
-                    strSql = strSql + " SELECT APPLICATION_NO, EFFECT_FROM_DATE, NATIONALITY, YEAR_WISE_PREV_DAY, YEAR_WISE_DAY, SLAB_ABOVE_FIVE_YEAR FROM COM360_gratuity_acrual_processing WHERE ORGANIZATION_ID=" + Users.CompanyID + " AND EMPLOYEE_REGD_NO= (SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE WHERE ORGANIZATION_ID=" + Users.CompanyID + " AND EMPLOYEE_ID=" + Conversion.C.Int(objSearchDictionary[(object)strEmployeeID]);
+                    strSql = strSql + " SELECT APPLICATION_NO, EFFECT_FROM_DATE, NATIONALITY, YEAR_WISE_PREV_DAY, YEAR_WISE_DAY, SLAB_ABOVE_FIVE_YEAR FROM COM360_gratuity_acrual_processing WHERE ORGANIZATION_ID=" + Users.CompanyID + " AND EMPLOYEE_REGD_NO= (SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE WHERE ORGANIZATION_ID=" + Users.CompanyID + " AND EMPLOYEE_ID=" + Conversion.C.Int(objSearchDictionary[strEmployeeID]);
                     strSql += ")";
                     DataSet dsAccrual = objData.ExecuteDataSet(strSql, out strError);
                     return dsAccrual;
@@ -204,12 +204,12 @@ namespace EasyPay.Model.DAO.MsSql
             {
                 string strSql=string.Empty;
                 HybridDictionary objInsertDictionary = (HybridDictionary)o;
-                if(Conversion.C.Str(objInsertDictionary[(object)strQueryType])=="INSERT_PROCESS")
+                if(Conversion.C.Str(objInsertDictionary[strQueryType])=="INSERT_PROCESS")
                 {
                     strSql=" INSERT INTO COM360_gratuity_acrual_processing (ORGANIZATION_ID, EMPLOYEE_REGD_NO, APPLICATION_NO, EFFECT_FROM_DATE, NATIONALITY, YEAR_WISE_PREV_DAY, YEAR_WISE_DAY, CREATED_DATE, CREATED_BY ) VALUES ('"
-                            + Users.CompanyID + "','" + Conversion.C.Int(objInsertDictionary[(object)strReqEmpRegdNo]) + "','" + Conversion.C.Int(objInsertDictionary[(object)strAppNo]) + "','"
-                            + EscapeSql(Conversion.C.Str(objInsertDictionary[(object)strCalDate])) + "','" + EscapeSql(Conversion.C.Str(objInsertDictionary[(object)strNationality])) + "','" + Conversion.C.Dbl(objInsertDictionary[(object)strGratuity])
-                            + "','" + EscapeSql(Conversion.C.Str(objInsertDictionary[(object)strDay])) + "','" + EscapeSql(Conversion.C.Str(objInsertDictionary[(object)strCreatedOn])) + "','" + Conversion.C.Int(objInsertDictionary[(object)strEmployeeId]) + "')";
+                            + Users.CompanyID + "','" + Conversion.C.Int(objInsertDictionary[strReqEmpRegdNo]) + "','" + Conversion.C.Int(objInsertDictionary[strAppNo]) + "','"
+                            + EscapeSql(Conversion.C.Str(objInsertDictionary[strCalDate])) + "','" + EscapeSql(Conversion.C.Str(objInsertDictionary[strNationality])) + "','" + Conversion.C.Dbl(objInsertDictionary[strGratuity])
+                            + "','" + EscapeSql(Conversion.C.Str(objInsertDictionary[strDay])) + "','" + EscapeSql(Conversion.C.Str(objInsertDictionary[strCreatedOn])) + "','" + Conversion.C.Int(objInsertDictionary[strEmployeeId]) + "')";
                         
                     strSql +=" ?";
                 }
@@ -225,7 +225,7 @@ namespace EasyPay.Model.DAO.MsSql
             if (o is HybridDictionary)
             {
                 HybridDictionary objSearchDictionary = (HybridDictionary)o;
-                if(Conversion.C.Str(objSearchDictionary[(object)strQueryType])=="EXIST_GRATUITY")
+                if(Conversion.C.Str(objSearchDictionary[strQueryType])=="EXIST_GRATUITY")
                 {
                    strSql=" SELECT COUNT(EMPLOYEE_ID) FROM COM360_EMPLOYEE_GRATUITY "+ Users.CompanyID +" WHERE EMPLOYEE_REGD_NO IN (SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE)";
                 }

@@ -34,25 +34,25 @@ namespace EasyPay.Model.DAO.MsSql
             if (o is HybridDictionary)
             {
                 HybridDictionary objSearchDictionary = (HybridDictionary)o;
-                if (Conversion.C.Str(objSearchDictionary[(object)strQueryType]) == "FND_VISA_PAGING")
+                if (Conversion.C.Str(objSearchDictionary[strQueryType]) == "FND_VISA_PAGING")
                 {
                     string strSearchPageIdx = " SELECT (COUNT(EMPLOYEE_VISA.EMPLOYEE_VISA_ID)/15)+1 AS VISA_COUNT FROM COM360_EMPLOYEE_VISA EMPLOYEE_VISA WHERE EMPLOYEE_VISA.ORGANIZATION_ID = " + Users.CompanyID
                                             + " AND EMPLOYEE_VISA.EMPLOYEE_ID= "
-                                            + "" + Conversion.C.Int(objSearchDictionary[(object)strEmployeeID]) + "";
+                                            + "" + Conversion.C.Int(objSearchDictionary[strEmployeeID]) + "";
                     DataTable dtVisaPageResults = objData.ExecuteDataTable(strSearchPageIdx, out strError);
                     return dtVisaPageResults;
                 }
-                else if (Conversion.C.Str(objSearchDictionary[(object)strQueryType]) == "FND_EMP_VISA_DETAIL")
+                else if (Conversion.C.Str(objSearchDictionary[strQueryType]) == "FND_EMP_VISA_DETAIL")
                 {
                     string strVisa = "SELECT EMPLOYEE_VISA_ID,VISA_TYPE_ID,VISA_NO,START_DATE,END_DATE FROM COM360_EMPLOYEE_VISA EMPLOYEE_VISA "
-                                    + "WHERE EMPLOYEE_VISA.EMPLOYEE_ID=" + Conversion.C.Int(objSearchDictionary[(object)strEmployeeID]) + " AND EMPLOYEE_VISA.ORGANIZATION_ID =" + Users.CompanyID + "";
+                                    + "WHERE EMPLOYEE_VISA.EMPLOYEE_ID=" + Conversion.C.Int(objSearchDictionary[strEmployeeID]) + " AND EMPLOYEE_VISA.ORGANIZATION_ID =" + Users.CompanyID + "";
                     DataTable dtVisaResults = objData.ExecuteDataTable(strVisa, out strError);
                     return dtVisaResults;
                 }
-                else if (Conversion.C.Str(objSearchDictionary[(object)strQueryType]) == "FND_EMP_VISA")
+                else if (Conversion.C.Str(objSearchDictionary[strQueryType]) == "FND_EMP_VISA")
                 {
                     string strVisaId = "SELECT EMPLOYEE_VISA_ID,VISA_TYPE_ID,VISA_NO,START_DATE,END_DATE FROM COM360_EMPLOYEE_VISA EMPLOYEE_VISA WHERE EMPLOYEE_VISA.EMPLOYEE_VISA_ID= + "
-                                        + "" + Conversion.C.Int(objSearchDictionary[(object)strEmployeeVisaID]) + " AND EMPLOYEE_VISA.ORGANIZATION_ID =" + Users.CompanyID + "";
+                                        + "" + Conversion.C.Int(objSearchDictionary[strEmployeeVisaID]) + " AND EMPLOYEE_VISA.ORGANIZATION_ID =" + Users.CompanyID + "";
                     DataTable dtEmpVisaResults = objData.ExecuteDataTable(strVisaId, out strError);
                     return dtEmpVisaResults;
                 }
@@ -67,12 +67,12 @@ namespace EasyPay.Model.DAO.MsSql
             int intResult = 0;
             HybridDictionary objInsertDictionary = (HybridDictionary)o;
 
-            if (o is HybridDictionary && Conversion.C.Str(objInsertDictionary[(object)strQueryType]) == "INSERT_VISA")
+            if (o is HybridDictionary && Conversion.C.Str(objInsertDictionary[strQueryType]) == "INSERT_VISA")
             {
                 string strIsnertVisa = "INSERT INTO COM360_EMPLOYEE_VISA (EMPLOYEE_ID,VISA_NO,START_DATE,END_DATE,"
                                                 + "ORGANIZATION_ID) VALUES " + ""
-                                                + "( " + Conversion.C.Int(objInsertDictionary[(object)strEmployeeID]) + ",'" + EscapeSql(Conversion.C.Str(objInsertDictionary[(object)strVisaNo]))
-                                                + "','" + Conversion.C.Date(objInsertDictionary[(object)strStartDate]) + "','" + Conversion.C.Date(objInsertDictionary[(object)strEndDate]) + "',"
+                                                + "( " + Conversion.C.Int(objInsertDictionary[strEmployeeID]) + ",'" + EscapeSql(Conversion.C.Str(objInsertDictionary[strVisaNo]))
+                                                + "','" + Conversion.C.Date(objInsertDictionary[strStartDate]) + "','" + Conversion.C.Date(objInsertDictionary[strEndDate]) + "',"
                                                 + Users.CompanyID + ");";
                 intResult = Conversion.C.Int(objData.GetExecuteScalar(strIsnertVisa, out strError));
 
@@ -80,13 +80,13 @@ namespace EasyPay.Model.DAO.MsSql
                 //Audit
                 //Old
                 string strOldAudit = Conversion.C.Str(intResult);
-                string strNewAudit = "" + Conversion.C.Str(objInsertDictionary[(object)strVisaNo]);
+                string strNewAudit = "" + Conversion.C.Str(objInsertDictionary[strVisaNo]);
 
                 //Changed
-                string strDataAudit = "" + Conversion.C.Date(objInsertDictionary[(object)strStartDate]) + QueryConstants.strAddOperator + Conversion.C.Date(objInsertDictionary[(object)strEndDate]);
+                string strDataAudit = "" + Conversion.C.Date(objInsertDictionary[strStartDate]) + QueryConstants.strAddOperator + Conversion.C.Date(objInsertDictionary[strEndDate]);
 
                 //EmployeeID
-                string strEmployeeAuditID = Conversion.C.Str(objInsertDictionary[(object)strEmployeeID]);     
+                string strEmployeeAuditID = Conversion.C.Str(objInsertDictionary[strEmployeeID]);     
 
                 AuditController.WriteAudit(strOldAudit, strNewAudit, strDataAudit, strEmployeeAuditID, Enums.CRUDMode.Save, AuditController.AuditTypes.Employee_Visa_Details);
             }
@@ -102,23 +102,23 @@ namespace EasyPay.Model.DAO.MsSql
             if (o is HybridDictionary)
             {
 
-                if (Conversion.C.Str(objInsertDictionary[(object)strQueryType]) == "UPDATE_VISA")
+                if (Conversion.C.Str(objInsertDictionary[strQueryType]) == "UPDATE_VISA")
                 {
 
-                    strSql = "UPDATE COM360_EMPLOYEE_VISA SET VISA_NO='" + EscapeSql(Conversion.C.Str(objInsertDictionary[(object)strVisaNo])) + "',START_DATE= '"
-                                            + Conversion.C.Date(objInsertDictionary[(object)strStartDate]) + "'," + " END_DATE='" + Conversion.C.Date(objInsertDictionary[(object)strEndDate])
-                                            + "' WHERE EMPLOYEE_VISA_ID=" + Conversion.C.Int(objInsertDictionary[(object)strEmployeeVisaID])
-                                            + " AND EMPLOYEE_ID=" + Conversion.C.Int(objInsertDictionary[(object)strEmployeeID]) + " AND ORGANIZATION_ID=" + Users.CompanyID;
+                    strSql = "UPDATE COM360_EMPLOYEE_VISA SET VISA_NO='" + EscapeSql(Conversion.C.Str(objInsertDictionary[strVisaNo])) + "',START_DATE= '"
+                                            + Conversion.C.Date(objInsertDictionary[strStartDate]) + "'," + " END_DATE='" + Conversion.C.Date(objInsertDictionary[strEndDate])
+                                            + "' WHERE EMPLOYEE_VISA_ID=" + Conversion.C.Int(objInsertDictionary[strEmployeeVisaID])
+                                            + " AND EMPLOYEE_ID=" + Conversion.C.Int(objInsertDictionary[strEmployeeID]) + " AND ORGANIZATION_ID=" + Users.CompanyID;
 
 
 
-                    string strOldAudit = "" + Conversion.C.Str(objInsertDictionary[(object)strEmployeeVisaID]);
-                    string strNewAudit = Conversion.C.Str(objInsertDictionary[(object)strVisaNo]);
-                    string strDataAudit = "" + Conversion.C.Str(objInsertDictionary[(object)strVisaNo]) + " : " + Conversion.C.Date(objInsertDictionary[(object)strStartDate]) + QueryConstants.strAddOperator 
-                        + Conversion.C.Date(objInsertDictionary[(object)strEndDate]);
+                    string strOldAudit = "" + Conversion.C.Str(objInsertDictionary[strEmployeeVisaID]);
+                    string strNewAudit = Conversion.C.Str(objInsertDictionary[strVisaNo]);
+                    string strDataAudit = "" + Conversion.C.Str(objInsertDictionary[strVisaNo]) + " : " + Conversion.C.Date(objInsertDictionary[strStartDate]) + QueryConstants.strAddOperator 
+                        + Conversion.C.Date(objInsertDictionary[strEndDate]);
 
                     AuditController.WriteAudit(strOldAudit, strNewAudit, strDataAudit
-                        , Conversion.C.Str(objInsertDictionary[(object)strEmployeeID]), Enums.CRUDMode.Update, AuditController.AuditTypes.Employee_Visa_Details);
+                        , Conversion.C.Str(objInsertDictionary[strEmployeeID]), Enums.CRUDMode.Update, AuditController.AuditTypes.Employee_Visa_Details);
 
                 }
 
@@ -136,13 +136,13 @@ namespace EasyPay.Model.DAO.MsSql
             {
                 HybridDictionary objDeleteDictionary = (HybridDictionary)o;
 
-                if (Conversion.C.Str(objDeleteDictionary[(object)strQueryType]) == "DEL_EMP_VISA")
+                if (Conversion.C.Str(objDeleteDictionary[strQueryType]) == "DEL_EMP_VISA")
                 {
-                    string strDelVisa = "DELETE FROM COM360_EMPLOYEE_VISA WHERE EMPLOYEE_VISA_ID = " + Conversion.C.Int(objDeleteDictionary[(object)strEmployeeVisaID]) + " "
+                    string strDelVisa = "DELETE FROM COM360_EMPLOYEE_VISA WHERE EMPLOYEE_VISA_ID = " + Conversion.C.Int(objDeleteDictionary[strEmployeeVisaID]) + " "
                                 + "AND ORGANIZATION_ID = " + Users.CompanyID + "";
 
-                    AuditController.WriteAudit(Conversion.C.Str(objDeleteDictionary[(object)strEmployeeVisaID]), string.Empty, string.Empty,
-                        Conversion.C.Str(objDeleteDictionary[(object)strEmployeeID]), Enums.CRUDMode.Delete, AuditController.AuditTypes.Employee_Visa_Details);
+                    AuditController.WriteAudit(Conversion.C.Str(objDeleteDictionary[strEmployeeVisaID]), string.Empty, string.Empty,
+                        Conversion.C.Str(objDeleteDictionary[strEmployeeID]), Enums.CRUDMode.Delete, AuditController.AuditTypes.Employee_Visa_Details);
 
                     intResult = objData.UpdateDB(strDelVisa, out strError);
 
@@ -159,7 +159,7 @@ namespace EasyPay.Model.DAO.MsSql
                 HybridDictionary objSearchDictionary = (HybridDictionary)o;
                 string strSql = string.Empty;
                 strSql = "SELECT COM360_EMPLOYEE_VISA.VISA_NO FROM COM360_EMPLOYEE_VISA WHERE COM360_EMPLOYEE_VISA.ORGANIZATION_ID ="
-                            + "" + Users.CompanyID + " AND COM360_EMPLOYEE_VISA.VISA_NO=" + "'" + EscapeSql(Conversion.C.Str(objSearchDictionary[(object)strVisaNo])) + "'";
+                            + "" + Users.CompanyID + " AND COM360_EMPLOYEE_VISA.VISA_NO=" + "'" + EscapeSql(Conversion.C.Str(objSearchDictionary[strVisaNo])) + "'";
                 return strSql;
             }
             return string.Empty;
