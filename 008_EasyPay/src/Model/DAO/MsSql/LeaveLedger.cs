@@ -109,7 +109,7 @@ namespace EasyPay.Model.DAO.MsSql
 						strLvType=ValueConverter.StrDBSafe(htDataColl[QueryConstants.leaveName]);
 					}
 					string strgrID=QueryConstants.SQL_LedgerGetLeaveGroupID+
-						ValueConverter.Str((object)Users.CompanyID)+
+						ValueConverter.Str(Users.CompanyID)+
 						QueryConstants.condQuotePlus;
 					if(htDataColl.Contains(QueryConstants.ALID ) && ValueConverter.Int(htDataColl[QueryConstants.ALID])>0)
 					{
