@@ -69,18 +69,18 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(dic["dataMode"]) == StringTable.ResolveString(144501390))
                 {
                     strSQL = "Delete from emp_exit_formalities where alt_emp_id=" + ValueConverter.Int(dic[StringTable.ResolveString(143333753)]);
-                    rows = (int)ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
+                    rows = ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
                 }
                 else if (ValueConverter.Str(dic["dataMode"]) == "LEAVING_STATUS_DEL")
                 {
                     strSQL = "Delete from emp_leaving where alt_emp_id=" + ValueConverter.Int(dic[StringTable.ResolveString(143333753)]);
-                    rows = (int)ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
+                    rows = ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
                     if (rows > 0)
                     {
                         strSQL = ReportConstants.GetCompanyIDSql(dic);
                         strSQL = strSQL + StringTable.ResolveString(144501245) + ValueConverter.Int(dic[StringTable.ResolveString(143282841)])
                                 + StringTable.ResolveString(144500789) + ValueConverter.Int(dic[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(144634895);
-                        rows = (int)ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
+                        rows = ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
                     }
                 }
                 return rows;
@@ -133,14 +133,14 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQL = strSQL + " insert into emp_exit_formalities(company_id,alt_FormeID,emp_reason,"
                             + " emp_date,alt_emp_id) values(" + ValueConverter.Int(dic[StringTable.ResolveString(143282841)]) + "," + ValueConverter.Int(dic[StringTable.ResolveString(144504188)])
                             + "," + ValueConverter.StrDBSafe(dic[StringTable.ResolveString(144504142)]) + "')";
-                    rows = (int)ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
+                    rows = ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
                     if (rows > 0)
                     {
                         strSQL = ReportConstants.GetCompanyIDSql(dic);
                         strSQL = strSQL + StringTable.ResolveString(144501245) + ValueConverter.Int(dic[StringTable.ResolveString(143282841)])
                                 + StringTable.ResolveString(144504112) + ValueConverter.Int(dic[StringTable.ResolveString(143282841)])
                                 + StringTable.ResolveString(144504275) + ValueConverter.Int(dic[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(144634895);
-                        rows = (int)ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
+                        rows = ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
                     }
 
                 }
@@ -149,7 +149,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQL = ReportConstants.GetCompanyIDSql(dic);
                     strSQL = strSQL + StringTable.ResolveString(144504246) + ValueConverter.StrDBSafe(dic[StringTable.ResolveString(144504684)]) + "','"
                             + ValueConverter.StrDBSafe(dic["reasion"]) + StringTable.ResolveString(144503858);
-                    rows = (int)ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
+                    rows = ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
                 }
             }
             return rows;
@@ -168,13 +168,13 @@ namespace EasyPay.Model.DAO.MsSql
                     strSQL = " Update emp_exit_formalities set alt_FormeID =" + ValueConverter.Int(dic[StringTable.ResolveString(144504188)])
                             + " ,emp_reason = '" + ValueConverter.StrDBSafe(dic[StringTable.ResolveString(144504142)])
                             + StringTable.ResolveString(144503673) + ValueConverter.Int(dic[StringTable.ResolveString(143333753)]);
-                    rows = (int)ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
+                    rows = ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
                     if (rows > 0)
                     {
                         strSQL = ReportConstants.GetCompanyIDSql(dic);
                         strSQL = strSQL + " update emp_official_info set leaving_status = 0 where alt_emp_id = " + ValueConverter.Int(dic[StringTable.ResolveString(143282841)])
                                 + StringTable.ResolveString(144500789) + ValueConverter.Int(dic[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(144634895);
-                        rows = (int)ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
+                        rows = ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
                     }
 
                 }
