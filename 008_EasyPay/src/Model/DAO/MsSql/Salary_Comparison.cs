@@ -92,9 +92,9 @@ namespace EasyPay.Model.DAO.MsSql
                     string SSFNum = ValueConverter.Str(p_obj[StringTable.ResolveString(144847856)]);
                     string SSFPayPeriod = ValueConverter.Str(p_obj[StringTable.ResolveString(144847822)]);
                     string SSFIssueDate = ValueConverter.Str(p_obj[StringTable.ResolveString(144847777)]);
-                    MemList = (DataTable)p_obj[StringTable.ResolveString(143008113)] as DataTable;
-                    Memship = (DataTable)p_obj[StringTable.ResolveString(143870764)] as DataTable;
-                    MemIni = (DataTable)p_obj[StringTable.ResolveString(144847751)] as DataTable;
+                    MemList = (DataTable)p_obj[StringTable.ResolveString(143008113)];
+                    Memship = (DataTable)p_obj[StringTable.ResolveString(143870764)];
+                    MemIni = (DataTable)p_obj[StringTable.ResolveString(144847751)];
 
                     SQL = string.Empty;
                     SQL = StringTable.ResolveString(144847761) + Users.CompanyID + StringTable.ResolveString(143290841);
