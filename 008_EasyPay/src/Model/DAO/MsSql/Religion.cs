@@ -85,13 +85,13 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     religionId = StringTable.ResolveString(145610981);
                 }
-                object[] strArray = new object[5];
-                strArray[0] = StringTable.ResolveString(145610973);
-                strArray[1] = ValueConverter.StrDBSafe(values[StringTable.ResolveString(143138685)]);
-                strArray[2] = StringTable.ResolveString(143282923);
-                strArray[3] = religionId;
-                strArray[4] = StringTable.ResolveString(143141830);
-                sql = string.Concat(strArray);
+                object[] sqlParts = new object[5];
+                sqlParts[0] = StringTable.ResolveString(145610973);
+                sqlParts[1] = ValueConverter.StrDBSafe(values[StringTable.ResolveString(143138685)]);
+                sqlParts[2] = StringTable.ResolveString(143282923);
+                sqlParts[3] = religionId;
+                sqlParts[4] = StringTable.ResolveString(143141830);
+                sql = string.Concat(sqlParts);
                 result = ValueConverter.Int(this.dataTier.UpdateDB(sql, out error));
             }
             return result;
@@ -110,15 +110,15 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     religionId = StringTable.ResolveString(145610981);
                 }
-                object[] strArray = new object[7];
-                strArray[0] = sql;
-                strArray[1] = StringTable.ResolveString(145598319);
-                strArray[2] = ValueConverter.StrDBSafe(values[StringTable.ResolveString(143138685)]);
-                strArray[3] = StringTable.ResolveString(145503094);
-                strArray[4] = religionId;
-                strArray[5] = StringTable.ResolveString(145598291);
-                strArray[6] = ValueConverter.Int(values[StringTable.ResolveString(145611085)]);
-                sql = string.Concat(strArray);
+                object[] sqlParts = new object[7];
+                sqlParts[0] = sql;
+                sqlParts[1] = StringTable.ResolveString(145598319);
+                sqlParts[2] = ValueConverter.StrDBSafe(values[StringTable.ResolveString(143138685)]);
+                sqlParts[3] = StringTable.ResolveString(145503094);
+                sqlParts[4] = religionId;
+                sqlParts[5] = StringTable.ResolveString(145598291);
+                sqlParts[6] = ValueConverter.Int(values[StringTable.ResolveString(145611085)]);
+                sql = string.Concat(sqlParts);
                 result = ValueConverter.Int(this.dataTier.UpdateDB(sql, out error));
             }
             return result;
