@@ -109,8 +109,8 @@ namespace EasyPay.Model.DAO.MsSql
                     // 3, with token 1 = t and token 2 = u. Wherever a token value appears, it is
                     // tied to one id key: 145062745 to 145062266, 145063889 to 145048428, and
                     // 143324888 to 145637664.
-                    string str3 = ValueConverter.Str(dictionary[StringTable.ResolveString(143177181)]);
-                    string[] textArray = str3.Split(new char[] { '|' });
+                    string tokenText = ValueConverter.Str(dictionary[StringTable.ResolveString(143177181)]);
+                    string[] tokens = tokenText.Split(new char[] { '|' });
                     // When this flag is true the split tokens are ignored and the role alone picks
                     // a fixed query.
                     if (ValueConverter.Bool(dictionary[StringTable.ResolveString(145063874)]))
@@ -128,7 +128,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     else if (ValueConverter.Str(dictionary[StringTable.ResolveString(143307671)]).ToLower() == StringTable.ResolveString(145063889))
                     {
-                        if (textArray.Length == 1)
+                        if (tokens.Length == 1)
                         {
                             commandtext = StringTable.ResolveString(145063368);
                         }
@@ -140,7 +140,7 @@ namespace EasyPay.Model.DAO.MsSql
                             // token 1 is 143324888, only exactly two tokens add a filter
                             // (145637664). Any other token 1 gets 145062867 and no id.
                             commandtext = StringTable.ResolveString(145063157);
-                            if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145062745))
+                            if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145062745))
                             {
                                 commandtext = commandtext + StringTable.ResolveString(145062697);
                             }
@@ -151,29 +151,29 @@ namespace EasyPay.Model.DAO.MsSql
                             // The fragments after this point are appended in a fixed order; each
                             // one continues the text left by the one before.
                             commandtext = commandtext + StringTable.ResolveString(145062805);
-                            if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145062745))
+                            if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145062745))
                             {
                                 commandtext = commandtext + StringTable.ResolveString(145062512);
                             }
-                            if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(143324888) && textArray.Length == 2)
+                            if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(143324888) && tokens.Length == 2)
                             {
                                 commandtext = commandtext + StringTable.ResolveString(145062411);
                             }
-                            if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145062745) && textArray.Length > 2)
+                            if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145062745) && tokens.Length > 2)
                             {
                                 commandtext = commandtext + StringTable.ResolveString(145062411);
                             }
-                            if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145062745) && textArray.Length == 2)
+                            if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145062745) && tokens.Length == 2)
                             {
                                 commandtext = string.Concat(new object[] {
                                     commandtext, StringTable.ResolveString(145062561), ValueConverter.Int(dictionary[StringTable.ResolveString(145062266)]), StringTable.ResolveString(145062228)
                                 });
                             }
-                            if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(143324888) && textArray.Length == 2)
+                            if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(143324888) && tokens.Length == 2)
                             {
                                 commandtext = commandtext + StringTable.ResolveString(145062194) + ValueConverter.Int(dictionary[StringTable.ResolveString(145637664)]);
                             }
-                            if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145062745) && textArray.Length > 2)
+                            if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145062745) && tokens.Length > 2)
                             {
                                 commandtext = commandtext + StringTable.ResolveString(145062358) + ValueConverter.Int(dictionary[StringTable.ResolveString(145062266)]);
                                 commandtext = commandtext + StringTable.ResolveString(145062333) + ValueConverter.Int(dictionary[StringTable.ResolveString(145637664)]);
@@ -183,7 +183,7 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     else if (ValueConverter.Str(dictionary[StringTable.ResolveString(143307671)]).ToLower() == StringTable.ResolveString(145063619))
                     {
-                        if (textArray.Length == 1)
+                        if (tokens.Length == 1)
                         {
                             commandtext = StringTable.ResolveString(145061908);
                         }
@@ -194,16 +194,16 @@ namespace EasyPay.Model.DAO.MsSql
                             // five or more, fall to the else below. With five or more tokens every
                             // length-2 test fails, so only the default fragments 145062867 and
                             // 145049011 are added and no id value follows.
-                            if (textArray.Length == 3 || textArray.Length == 4)
+                            if (tokens.Length == 3 || tokens.Length == 4)
                             {
                                 // Pairs are tested in a fixed order: (145062745, 143324888), then
                                 // (145063889, 143324888), then the per-token fallback. Tokens are
                                 // lower-cased before each comparison.
-                                if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145062745) && ValueConverter.Str(textArray[2]).ToLower() == StringTable.ResolveString(143324888))
+                                if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145062745) && ValueConverter.Str(tokens[2]).ToLower() == StringTable.ResolveString(143324888))
                                 {
                                     commandtext = commandtext + StringTable.ResolveString(145049489);
                                 }
-                                else if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145063889) && ValueConverter.Str(textArray[2]).ToLower() == StringTable.ResolveString(143324888))
+                                else if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145063889) && ValueConverter.Str(tokens[2]).ToLower() == StringTable.ResolveString(143324888))
                                 {
                                     commandtext = commandtext + StringTable.ResolveString(145049117);
                                 }
@@ -213,7 +213,7 @@ namespace EasyPay.Model.DAO.MsSql
                                     // 145062867, and token 1 picks between 145048841 and
                                     // 145049011. Every combination therefore gets exactly one
                                     // fragment from each pair, token 2's first.
-                                    if (ValueConverter.Str(textArray[2]).ToLower() == StringTable.ResolveString(145062745))
+                                    if (ValueConverter.Str(tokens[2]).ToLower() == StringTable.ResolveString(145062745))
                                     {
                                         commandtext = commandtext + StringTable.ResolveString(145049241);
                                     }
@@ -221,7 +221,7 @@ namespace EasyPay.Model.DAO.MsSql
                                     {
                                         commandtext = commandtext + StringTable.ResolveString(145062867);
                                     }
-                                    if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145063889))
+                                    if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145063889))
                                     {
                                         commandtext = commandtext + StringTable.ResolveString(145048841);
                                     }
@@ -233,7 +233,7 @@ namespace EasyPay.Model.DAO.MsSql
                             }
                             else
                             {
-                                if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145062745) && textArray.Length == 2)
+                                if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145062745) && tokens.Length == 2)
                                 {
                                     commandtext = commandtext + StringTable.ResolveString(145062697);
                                 }
@@ -241,7 +241,7 @@ namespace EasyPay.Model.DAO.MsSql
                                 {
                                     commandtext = commandtext + StringTable.ResolveString(145062867);
                                 }
-                                if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145063889) && textArray.Length == 2)
+                                if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145063889) && tokens.Length == 2)
                                 {
                                     commandtext = commandtext + StringTable.ResolveString(145048841);
                                 }
@@ -254,14 +254,14 @@ namespace EasyPay.Model.DAO.MsSql
                             // fragments chosen above must come before it and the ones chosen below
                             // after it.
                             commandtext = commandtext + StringTable.ResolveString(145048693);
-                            if (textArray.Length == 3 || textArray.Length == 4)
+                            if (tokens.Length == 3 || tokens.Length == 4)
                             {
-                                if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145062745) && ValueConverter.Str(textArray[2]).ToLower() == StringTable.ResolveString(143324888))
+                                if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145062745) && ValueConverter.Str(tokens[2]).ToLower() == StringTable.ResolveString(143324888))
                                 {
                                     commandtext = commandtext + StringTable.ResolveString(145048656);
                                     commandtext = commandtext + StringTable.ResolveString(145062512);
                                 }
-                                else if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145063889) && ValueConverter.Str(textArray[2]).ToLower() == StringTable.ResolveString(143324888))
+                                else if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145063889) && ValueConverter.Str(tokens[2]).ToLower() == StringTable.ResolveString(143324888))
                                 {
                                     commandtext = commandtext + StringTable.ResolveString(145048656);
                                     commandtext = commandtext + StringTable.ResolveString(145048814);
@@ -270,15 +270,15 @@ namespace EasyPay.Model.DAO.MsSql
                                 {
                                     // Only four tokens add 145048656 in the fallback; three tokens
                                     // skip it.
-                                    if (textArray.Length == 4)
+                                    if (tokens.Length == 4)
                                     {
                                         commandtext = commandtext + StringTable.ResolveString(145048656);
                                     }
-                                    if (ValueConverter.Str(textArray[2]).ToLower() == StringTable.ResolveString(145062745))
+                                    if (ValueConverter.Str(tokens[2]).ToLower() == StringTable.ResolveString(145062745))
                                     {
                                         commandtext = commandtext + StringTable.ResolveString(145062512);
                                     }
-                                    if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145063889))
+                                    if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145063889))
                                     {
                                         commandtext = commandtext + StringTable.ResolveString(145048814);
                                     }
@@ -286,28 +286,28 @@ namespace EasyPay.Model.DAO.MsSql
                             }
                             else
                             {
-                                if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(143324888) && textArray.Length == 2)
+                                if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(143324888) && tokens.Length == 2)
                                 {
                                     commandtext = commandtext + StringTable.ResolveString(145048656);
                                 }
-                                if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145062745) && textArray.Length == 2)
+                                if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145062745) && tokens.Length == 2)
                                 {
                                     commandtext = commandtext + StringTable.ResolveString(145062512);
                                 }
-                                if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145063889) && textArray.Length == 2)
+                                if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145063889) && tokens.Length == 2)
                                 {
                                     commandtext = commandtext + StringTable.ResolveString(145048814);
                                 }
                             }
-                            if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145062745) && textArray.Length == 2)
+                            if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145062745) && tokens.Length == 2)
                             {
                                 commandtext = commandtext + StringTable.ResolveString(145062358) + ValueConverter.Int(dictionary[StringTable.ResolveString(145062266)]);
                             }
-                            if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145063889) && textArray.Length == 2)
+                            if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145063889) && tokens.Length == 2)
                             {
                                 commandtext = commandtext + StringTable.ResolveString(145048705) + ValueConverter.Int(dictionary[StringTable.ResolveString(145048428)]);
                             }
-                            if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(143324888) && textArray.Length == 2)
+                            if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(143324888) && tokens.Length == 2)
                             {
                                 commandtext = commandtext + StringTable.ResolveString(145048446) + ValueConverter.Int(dictionary[StringTable.ResolveString(145637664)]);
                             }
@@ -316,16 +316,16 @@ namespace EasyPay.Model.DAO.MsSql
                             // the two tokens present, but only for the three pairs tested below. A
                             // pair not listed adds no id at all; t1 = 145062745 with t2 =
                             // 145063889 is one example.
-                            if (textArray.Length == 3 || textArray.Length == 4)
+                            if (tokens.Length == 3 || tokens.Length == 4)
                             {
-                                if (textArray.Length == 4)
+                                if (tokens.Length == 4)
                                 {
                                     // This ordering is the only four-token combination that adds
                                     // ids: t1 = 145063889, t2 = 145062745, t3 = 143324888. It
                                     // appends 145637664, 145062266 and 145048428 in that order,
                                     // then closes with 145048493. Every other four-token order
                                     // keeps only the fragments chosen earlier.
-                                    if (ValueConverter.Str(textArray[2]).ToLower() == StringTable.ResolveString(145062745) && ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145063889) && ValueConverter.Str(textArray[3]).ToLower() == StringTable.ResolveString(143324888))
+                                    if (ValueConverter.Str(tokens[2]).ToLower() == StringTable.ResolveString(145062745) && ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145063889) && ValueConverter.Str(tokens[3]).ToLower() == StringTable.ResolveString(143324888))
                                     {
                                         commandtext = string.Concat(new object[] {
                                             commandtext, StringTable.ResolveString(145048402), ValueConverter.Int(dictionary[StringTable.ResolveString(145637664)]), StringTable.ResolveString(145048335), ValueConverter.Int(dictionary[StringTable.ResolveString(145062266)]), StringTable.ResolveString(145048513), ValueConverter.Int(dictionary[StringTable.ResolveString(145048428)])
@@ -335,19 +335,19 @@ namespace EasyPay.Model.DAO.MsSql
                                 }
                                 else
                                 {
-                                    if (ValueConverter.Str(textArray[2]).ToLower() == StringTable.ResolveString(145062745) && ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145063889))
+                                    if (ValueConverter.Str(tokens[2]).ToLower() == StringTable.ResolveString(145062745) && ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145063889))
                                     {
                                         commandtext = string.Concat(new object[] {
                                             commandtext, StringTable.ResolveString(145048119), ValueConverter.Int(dictionary[StringTable.ResolveString(145062266)]), StringTable.ResolveString(145048513), ValueConverter.Int(dictionary[StringTable.ResolveString(145048428)]), StringTable.ResolveString(145048230)
                                         });
                                     }
-                                    if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145062745) && ValueConverter.Str(textArray[2]).ToLower() == StringTable.ResolveString(143324888))
+                                    if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145062745) && ValueConverter.Str(tokens[2]).ToLower() == StringTable.ResolveString(143324888))
                                     {
                                         commandtext = string.Concat(new object[] {
                                             commandtext, StringTable.ResolveString(145047882), ValueConverter.Int(dictionary[StringTable.ResolveString(145062266)]), StringTable.ResolveString(145047822), ValueConverter.Int(dictionary[StringTable.ResolveString(145637664)])
                                         });
                                     }
-                                    if (ValueConverter.Str(textArray[1]).ToLower() == StringTable.ResolveString(145063889) && ValueConverter.Str(textArray[2]).ToLower() == StringTable.ResolveString(143324888))
+                                    if (ValueConverter.Str(tokens[1]).ToLower() == StringTable.ResolveString(145063889) && ValueConverter.Str(tokens[2]).ToLower() == StringTable.ResolveString(143324888))
                                     {
                                         commandtext = string.Concat(new object[] {
                                             commandtext, StringTable.ResolveString(145047998), ValueConverter.Int(dictionary[StringTable.ResolveString(145048428)]), StringTable.ResolveString(145047666), ValueConverter.Int(dictionary[StringTable.ResolveString(145637664)]), StringTable.ResolveString(145047778)
