@@ -64,7 +64,7 @@ namespace EasyPay.Model.DAO.MsSql
                 HybridDictionary Input2 = (HybridDictionary)Input;
                 string SQLQuery = string.Empty;
 
-                if ((int)Input2[QueryConstants.SQLFunCRUDMode] == 0)
+                if ((Enums.CRUDMode)Input2[QueryConstants.SQLFunCRUDMode] == Enums.CRUDMode.Save)
                 {
                     SQLQuery = "Select * from dbCurrency where SchoolID='" + Users.CompanyID + "'" +
                         " and (strh2='" + ValueConverter.StrDBSafe(Input2[StringTable.ResolveString(144415480)]) + "')";

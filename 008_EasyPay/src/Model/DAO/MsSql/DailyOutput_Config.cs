@@ -81,7 +81,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (ValueConverter.Str(Input2[QueryConstants.SQLFunType]) == Enums.SQLFunType.Ins_CtcClass)
                 {
-                    if ((int)Input2[QueryConstants.SQLFunCRUDMode] == 0)
+                    if ((Enums.CRUDMode)Input2[QueryConstants.SQLFunCRUDMode] == Enums.CRUDMode.Save)
                     {
                         SQLQuery = "Select * from dbWorkerConfig where SchoolID=" + Users.CompanyID +
                                                     " and CTCChart='" + ValueConverter.StrDBSafe(Input2[QueryConstants.SQLCurRefAID]) + "'";
