@@ -147,9 +147,9 @@ namespace EasyPay.Model.DAO.MsSql
                             query = string.Empty;
                             // This fixed date is put where the other blocks place today's date, in
                             // two spots of this block's select.
-                            var orr10 = "01-Jan-1900";
-                            division = selectStart + DateTime.Now.ToString(dateFormat) + StringTable.jj(143331542) + orr10 +
-                                StringTable.jj(145600012) + orr10 + StringTable.jj(145600229);
+                            var fixedDate = "01-Jan-1900";
+                            division = selectStart + DateTime.Now.ToString(dateFormat) + StringTable.jj(143331542) + fixedDate +
+                                StringTable.jj(145600012) + fixedDate + StringTable.jj(145600229);
                             where = companyFilter + Users.CompanyID + condition;
                             where += StringTable.jj(145600211);
                             // This block uses its own date filter text in place of the shared
