@@ -1378,38 +1378,38 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (fe.Name == StringTable.jj(143351784))
                 {
-                    string gt9 = string.Empty;
+                    string paramFilter = string.Empty;
 
                     if (sg.Length > 0)
                     {
-                        gt9 = StringTable.jj(143809360) + ValueConverter.Str(sg[0]) + StringTable.jj(143809491) + Users.CompanyID + StringTable.jj(143290360);
+                        paramFilter = StringTable.jj(143809360) + ValueConverter.Str(sg[0]) + StringTable.jj(143809491) + Users.CompanyID + StringTable.jj(143290360);
                     }
 
                     strRetunValue = StringTable.jj(143809423) + monthidTemp + StringTable.jj(143142616) + Users.CompanyID +
-                                           StringTable.jj(143809042) + SalaryData.BaseMonthStartDate + StringTable.jj(143105869) + SalaryData.BaseMonthEndDate + StringTable.jj(143274813) + gt9;
+                                           StringTable.jj(143809042) + SalaryData.BaseMonthStartDate + StringTable.jj(143105869) + SalaryData.BaseMonthEndDate + StringTable.jj(143274813) + paramFilter;
                 }
                 else if (fe.Name == StringTable.jj(143351340))
                 {
-                    string gt9 = string.Empty;
+                    string paramFilter = string.Empty;
 
                     if (sg.Length > 0)
                     {
-                        gt9 = StringTable.jj(143809360) + ValueConverter.Str(sg[0]) + StringTable.jj(143809491) + Users.CompanyID + StringTable.jj(143290360);
+                        paramFilter = StringTable.jj(143809360) + ValueConverter.Str(sg[0]) + StringTable.jj(143809491) + Users.CompanyID + StringTable.jj(143290360);
                     }
 
                     strRetunValue = StringTable.jj(143809266) + monthidTemp + StringTable.jj(143142616) + Users.CompanyID +
-                                           StringTable.jj(143809042) + SalaryData.BaseMonthStartDate + StringTable.jj(143105869) + SalaryData.BaseMonthEndDate + StringTable.jj(143274813) + gt9;
+                                           StringTable.jj(143809042) + SalaryData.BaseMonthStartDate + StringTable.jj(143105869) + SalaryData.BaseMonthEndDate + StringTable.jj(143274813) + paramFilter;
                 }
                 else if (fe.Name == StringTable.jj(143351161))
                 {
-                    string gt9 = StringTable.jj(143808884) + Users.CompanyID + StringTable.jj(143290360);
+                    string paramFilter = StringTable.jj(143808884) + Users.CompanyID + StringTable.jj(143290360);
 
                     if (sg.Length > 0 && ValueConverter.IsBlank(sg[0]) == false)
                     {
-                        gt9 = StringTable.jj(143808770) + sg[0] + StringTable.jj(143808970) + Users.CompanyID + StringTable.jj(143290360);
+                        paramFilter = StringTable.jj(143808770) + sg[0] + StringTable.jj(143808970) + Users.CompanyID + StringTable.jj(143290360);
                     }
 
-                    strRetunValue = StringTable.jj(143808959) + monthidTemp + StringTable.jj(143808546) + gt9 + StringTable.jj(143796074) + Users.CompanyID;
+                    strRetunValue = StringTable.jj(143808959) + monthidTemp + StringTable.jj(143808546) + paramFilter + StringTable.jj(143796074) + Users.CompanyID;
                 }
                 else if (fe.Name == StringTable.jj(143351280))
                 {
