@@ -191,30 +191,30 @@ namespace EasyPay.Model.DAO.MsSql
                     #region "INSERT NEW DETAIL"
                     InsertStr = @"INSERT INTO TS_ProjectDETAIL (companyid,acquisitionid,projectid, employeeid ) ";
 
-                    string[] trule2 = ValueConverter.Str(htbInsert[SQL.INSERT + SQLGenValue.EMPSALID]).Split(',');
+                    string[] employeeIds = ValueConverter.Str(htbInsert[SQL.INSERT + SQLGenValue.EMPSALID]).Split(',');
 
-                    for (int j = 0; j < trule2.Length; j++)
+                    for (int j = 0; j < employeeIds.Length; j++)
                     {
-                        if (ValueConverter.Int(trule2[j]) != 0)
+                        if (ValueConverter.Int(employeeIds[j]) != 0)
                         {
                             if (ValueConverter.Str(htbInsert[SQLGenValue.TABLE_KEY1]) == StringTable.ResolveString(145058933))
                             {
-                                InsertStr += "select " + ValueConverter.Int(htbInsert["CONSTANTID"]) + StringTable.ResolveString(143711084) + ValueConverter.Int(trule2[j]) + "";
+                                InsertStr += "select " + ValueConverter.Int(htbInsert["CONSTANTID"]) + StringTable.ResolveString(143711084) + ValueConverter.Int(employeeIds[j]) + "";
                             }
                             else if (ValueConverter.Str(htbInsert[SQLGenValue.TABLE_KEY1]) == SQLGenValue.CONSTANT_LIST_INSSP_DETAIL)
                             {
-                                InsertStr += "select " + ValueConverter.Int(htbInsert["CONSTANTID"]) + StringTable.ResolveString(143711084) + ValueConverter.Int(trule2[j]) + ", '" + Users.UserID + "'";
+                                InsertStr += "select " + ValueConverter.Int(htbInsert["CONSTANTID"]) + StringTable.ResolveString(143711084) + ValueConverter.Int(employeeIds[j]) + ", '" + Users.UserID + "'";
                             }
 
                             if (ValueConverter.Str(htbInsert[SQLGenValue.TABLE_KEY1]) == StringTable.ResolveString(145058933))
                             {
                                 InsertStr += StringTable.ResolveString(145058994);
-                                InsertStr += StringTable.ResolveString(145058967) + ValueConverter.Int(htbInsert["CONSTANTID"]) + @", " + ValueConverter.Int(trule2[j]) + StringTable.ResolveString(145058566);
+                                InsertStr += StringTable.ResolveString(145058967) + ValueConverter.Int(htbInsert["CONSTANTID"]) + @", " + ValueConverter.Int(employeeIds[j]) + StringTable.ResolveString(145058566);
                             }
                             else if (ValueConverter.Str(htbInsert[SQLGenValue.TABLE_KEY1]) == SQLGenValue.CONSTANT_LIST_INSSP_DETAIL)
                             {
                                 InsertStr += StringTable.ResolveString(145058994);
-                                InsertStr += StringTable.ResolveString(145058583) + ValueConverter.Int(htbInsert["CONSTANTID"]) + @", " + ValueConverter.Int(trule2[j]) + @", " + Users.UserID + StringTable.ResolveString(144356153);
+                                InsertStr += StringTable.ResolveString(145058583) + ValueConverter.Int(htbInsert["CONSTANTID"]) + @", " + ValueConverter.Int(employeeIds[j]) + @", " + Users.UserID + StringTable.ResolveString(144356153);
                             }
                         }
                     }
