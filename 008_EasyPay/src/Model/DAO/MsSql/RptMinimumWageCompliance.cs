@@ -28,29 +28,29 @@ namespace EasyPay.Model.DAO.MsSql
                     if (Conversion.C.Str(w["@mode"]) == "selectform")
                 {
                     // Limits the pay locations to the signed-in user's company.
-                    string hi = "SELECT sys.Tb_pay_loc.* FROM sys.Tb_pay_loc WHERE CompID = " + Users.CompanyID + " ";
-                        return dataTier.ExecuteDataTable(hi, out e);
+                    string payLocationSql = "SELECT sys.Tb_pay_loc.* FROM sys.Tb_pay_loc WHERE CompID = " + Users.CompanyID + " ";
+                        return dataTier.ExecuteDataTable(payLocationSql, out e);
                 }
                 else if (Conversion.C.Str(w["@mode"]) == "filldata")
                 {
                     string getdept = " Select  DeptID FROM sys.tb_department WHERE BranchID = " + Conversion.C.Int(w["@simY"]) + " and CompID = " + Users.CompanyID + "";
-                    string alf = Conversion.C.Str(dataTier.GetExecuteScalar(getdept, out e));
+                    string deptIds = Conversion.C.Str(dataTier.GetExecuteScalar(getdept, out e));
 
                     // The same @simY value is read as a branch ID in the department lookup above
                     // and as a location ID here.
                     string getbranch = " Select  BranchID FROM sys.tb_branch WHERE Location_ID = " + Conversion.C.Int(w["@simY"]) + " and CompID = " + Users.CompanyID + "";
-                    string brf = Conversion.C.Str(dataTier.GetExecuteScalar(getbranch, out e));
+                    string branchIds = Conversion.C.Str(dataTier.GetExecuteScalar(getbranch, out e));
 
                     // Only active employees (Inactive = 0) of the current company are selected.
-                    string qw = "SELECT  * FROM tb_employee WHERE CompID = " + Users.CompanyID + " and DeptID in (" + alf + ") and BranchID in (" + brf + ") and Inactive = 0 ";
+                    string employeeSql = "SELECT  * FROM tb_employee WHERE CompID = " + Users.CompanyID + " and DeptID in (" + deptIds + ") and BranchID in (" + branchIds + ") and Inactive = 0 ";
 
-                    DataTable loc = dataTier.ExecuteDataTable(qw, out e);
+                    DataTable employees = dataTier.ExecuteDataTable(employeeSql, out e);
                     int empid = 0;
-                    for (int i = 0; i < loc.Rows.Count; i++)
+                    for (int i = 0; i < employees.Rows.Count; i++)
                     {
-                        empid = Conversion.C.Int(loc.Rows[i]["EmployeeID"]);
-                        string yu = "SELECT sys.Tb_pay_loc.POE_Expiry FROM sys.Tb_pay_loc INNER JOIN tb_employee On tb_employee.LocationID = sys.Tb_pay_loc.LocationID WHERE tb_employee.EmployeeID =  " + empid + " and tb_employee.CompID = " + Users.CompanyID + "";
-                        dataTier.ExecuteDataTable(yu, out e);
+                        empid = Conversion.C.Int(employees.Rows[i]["EmployeeID"]);
+                        string expirySql = "SELECT sys.Tb_pay_loc.POE_Expiry FROM sys.Tb_pay_loc INNER JOIN tb_employee On tb_employee.LocationID = sys.Tb_pay_loc.LocationID WHERE tb_employee.EmployeeID =  " + empid + " and tb_employee.CompID = " + Users.CompanyID + "";
+                        dataTier.ExecuteDataTable(expirySql, out e);
                     }
                 }
              }
