@@ -33,8 +33,7 @@ namespace EasyPay.Model.DAO.MsSql
                 HybridDictionary criteria = (HybridDictionary)v;
                 if (ValueConverter.Str(criteria[EnumBo.BoCriteria.SearchType.ToString()]) == "SelectSkills")
                 {
-                    string str1 = StringTable.ResolveString(145497336) + Users.CompanyID;
-                    return msObj.ExecuteDataTable(str1, out errors);
+                    return msObj.ExecuteDataTable(StringTable.ResolveString(145497336) + Users.CompanyID, out errors);
                 }
                 else if (ValueConverter.Str(criteria[EnumBo.BoCriteria.SearchType.ToString()]) == "SelectSkillsByPKID")
                 {

@@ -31,8 +31,7 @@ namespace EasyPay.Model.DAO.MsSql
                 HybridDictionary criteria = (HybridDictionary)v;
              if (ValueConverter.Str(criteria[EnumBo.BoCriteria.SearchType.ToString()]) == "SelectSpecialisation")
                 {
-                    string str1 = StringTable.ResolveString(143674898) + Users.CompanyID;
-                    return msObj.ExecuteDataTable(str1, out errors);
+                    return msObj.ExecuteDataTable(StringTable.ResolveString(143674898) + Users.CompanyID, out errors);
                 }
                 else if (ValueConverter.Str(criteria[EnumBo.BoCriteria.SearchType.ToString()]) == "SelectSpecialisationByPKID")
                 {
