@@ -79,10 +79,10 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(objParameter[ParameterKeyNames.strQuery]) == ParameterKeyValues.SQUpdateStatus)
                 {
                     string str = ValueConverter.Str(objParameter[ParameterKeyNames.strLastUpdateDate]);
-                    string str1 = ValueConverter.Str(objParameter[ParameterKeyNames.strAttachmentFile]);
+                    string attachmentFile = ValueConverter.Str(objParameter[ParameterKeyNames.strAttachmentFile]);
                     DateTime value = ValueConverter.Date(str.Replace("-", ""));
 
-                    if (str1 != string.Empty)
+                    if (attachmentFile != string.Empty)
                     {
                         strQuery = StringTable.ResolveString(145567929);
                         return ireturn = _dbTier.ParamaterizedUpdateDB(strQuery, out strErrorMessage,
@@ -92,7 +92,7 @@ namespace EasyPay.Model.DAO.MsSql
                                              StringTable.ResolveString(145657889),ValueConverter.Str(objParameter[ParameterKeyNames.AttachmentFile]),
                                              StringTable.ResolveString(145571805),ValueConverter.Str(objParameter[ParameterKeyNames.AttachmentExtension])});
                     }
-                    else if (str1 == string.Empty)
+                    else if (attachmentFile == string.Empty)
                     {
                         strQuery += StringTable.ResolveString(145571766) + ValueConverter.StrDBSafe(objParameter[ParameterKeyNames.AttachmentFile])
                                  + StringTable.ResolveString(143882413) + ValueConverter.StrDBSafe(objParameter[ParameterKeyNames.AttachmentExtension])
