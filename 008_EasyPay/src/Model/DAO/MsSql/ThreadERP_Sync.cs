@@ -107,22 +107,22 @@ namespace EasyPay.Model.DAO.MsSql
             if (iRes > 0 && dtDisp.Rows.Count > 0)
             {
                 tAckNo = ValueConverter.Int(dtDisp.Rows[0]["AckNo"]);
-                string str3 = string.Empty;
+                string dispSql = string.Empty;
                 string nextSql = string.Empty;
                 string tbpersql = string.Empty;
-                string str1 = string.Empty;
+                string updateSql = string.Empty;
                 for (int i = 0; i < dtDisp.Rows.Count; i++)
                 {
                     nextSql = string.Empty;
                     tbpersql = string.Empty;
-                    str1 = string.Empty;
+                    updateSql = string.Empty;
                     DataRow dr = dtDisp.Rows[i];
-                    str3 = " SELECT * FROM dbo.tbl" + ValueConverter.Str(dr["Nam"]) + "Disp";
-                    str3 = str3 + " WHERE CardPrefix='" + ValueConverter.Str(dr["CardPrefix"]) + "' SELECT * FROM dbo.tbl" + ValueConverter.Str(dr["Month"]) + "Disp";
-                    DataSet ds1;
-                    ds1 = sqldb.ExecuteDataSet(str3, out error);
-                    DataTable dtDispItem = ds1.Tables[0];
-                    DataTable dtRunStatus = ds1.Tables[1];
+                    dispSql = " SELECT * FROM dbo.tbl" + ValueConverter.Str(dr["Nam"]) + "Disp";
+                    dispSql = dispSql + " WHERE CardPrefix='" + ValueConverter.Str(dr["CardPrefix"]) + "' SELECT * FROM dbo.tbl" + ValueConverter.Str(dr["Month"]) + "Disp";
+                    DataSet dsDisp;
+                    dsDisp = sqldb.ExecuteDataSet(dispSql, out error);
+                    DataTable dtDispItem = dsDisp.Tables[0];
+                    DataTable dtRunStatus = dsDisp.Tables[1];
                     if (dtDispItem.Rows.Count > 0 && dtRunStatus.Rows.Count > 0)
                     {
                         string fld1 = string.Empty;
@@ -224,11 +224,11 @@ namespace EasyPay.Model.DAO.MsSql
                         {
                             iRes = 0;
                         }
-                        str1 = str1 + "DELETE FROM tblErpRootDisp WHERE Nam='" + ValueConverter.Str(dr["Nam"]) + "' AND ESTAB_ID=" + Users.CompanyID + " AND NAME='" + ValueConverter.Str(dr["Nam"]) + "';";
-                        str1 = str1 + " UPDATE " + PayPer + " SET NET_ADMIN_RPT_ID=ADMN_RPT_ID WHERE ADMN_RPT_ID BETWEEN " + ValueConverter.Str(dr["TimeStamp"]) + " AND " + ValueConverter.Str(dr["TimeStamp"]) + " AND EST_CODE='" + ValueConverter.Str(dr["ESTAB_ID"]) + "' AND ESTAB_ID=" + Users.CompanyID + ";";
+                        updateSql = updateSql + "DELETE FROM tblErpRootDisp WHERE Nam='" + ValueConverter.Str(dr["Nam"]) + "' AND ESTAB_ID=" + Users.CompanyID + " AND NAME='" + ValueConverter.Str(dr["Nam"]) + "';";
+                        updateSql = updateSql + " UPDATE " + PayPer + " SET NET_ADMIN_RPT_ID=ADMN_RPT_ID WHERE ADMN_RPT_ID BETWEEN " + ValueConverter.Str(dr["TimeStamp"]) + " AND " + ValueConverter.Str(dr["TimeStamp"]) + " AND EST_CODE='" + ValueConverter.Str(dr["ESTAB_ID"]) + "' AND ESTAB_ID=" + Users.CompanyID + ";";
                         try
                         {
-                            iRes = ValueConverter.Int(sqldb.UpdateDB(str1, out error));
+                            iRes = ValueConverter.Int(sqldb.UpdateDB(updateSql, out error));
                             iRes = 1;
                         }
                         catch (Exception ex)
@@ -250,9 +250,9 @@ namespace EasyPay.Model.DAO.MsSql
                             tbpersql = "UPDATE tblErpRootLogTris SET FlagSts=1,DTimeLog=GETDATE() WHERE Guid='" + Users.CompanyID + "'";
                             tbpersql = tbpersql + " AND LogGuid='" + ValueConverter.Str(drDisp["CardPrefix"]) + "' AND Dvcs='" + Users.CompanyID + "'";
                             ValueConverter.Int(sqldb.UpdateDB(tbpersql, out error));
-                            str1 = "UPDATE tblErpRootRunStsTris SET FlagSts=1,DTimeLog=GETDATE() WHERE AdmnGuid='" + Users.CompanyID + "'";
-                            str1 = str1 + " AND LogGuid='" + ValueConverter.Str(drDisp["CardPrefix"]) + "' AND  ESTAB_ID='" + Users.CompanyID + "'";
-                            ValueConverter.Int(sqldb.UpdateDB(str1, out error));
+                            updateSql = "UPDATE tblErpRootRunStsTris SET FlagSts=1,DTimeLog=GETDATE() WHERE AdmnGuid='" + Users.CompanyID + "'";
+                            updateSql = updateSql + " AND LogGuid='" + ValueConverter.Str(drDisp["CardPrefix"]) + "' AND  ESTAB_ID='" + Users.CompanyID + "'";
+                            ValueConverter.Int(sqldb.UpdateDB(updateSql, out error));
                         }
                         catch (Exception ex)
                         {
