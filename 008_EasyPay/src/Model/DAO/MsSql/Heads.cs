@@ -79,21 +79,21 @@ namespace EasyPay.Model.DAO.MsSql
             else if ((Param is string[]))
             {
 
-                string[] strArray = (string[])Param;
+                string[] paramValues = (string[])Param;
 
                 string strMonthCode = SalaryData.SalaryPaymentCode;
-                if (strArray[0] != string.Empty)
-                    strMonthCode = strArray[0];
-                if (strArray[0] == string.Empty && SalaryData.ProcMode == Enums.ProcessMode.OtherMonthlyProcess)
+                if (paramValues[0] != string.Empty)
+                    strMonthCode = paramValues[0];
+                if (paramValues[0] == string.Empty && SalaryData.ProcMode == Enums.ProcessMode.OtherMonthlyProcess)
                 {
                     strMonthCode = SalaryData.SalaryPaymentCode;
                 }
-                else if (strArray[0] == string.Empty && SalaryData.ProcMode != Enums.ProcessMode.OtherMonthlyProcess)
+                else if (paramValues[0] == string.Empty && SalaryData.ProcMode != Enums.ProcessMode.OtherMonthlyProcess)
                 {
                     strMonthCode = StringTable.ResolveString(143162539);
                 }
 
-                string strColumnName = strArray[5];
+                string strColumnName = paramValues[5];
                 if (strColumnName == string.Empty)
                 {
                     strColumnName = StringTable.ResolveString(143022092);
@@ -113,18 +113,18 @@ namespace EasyPay.Model.DAO.MsSql
                 string strBaseMonthValFormatRelative = string.Empty;
                 int iBaseMonthYear = SalaryData.BaseMonthValYear;
 
-                if (ValueConverter.Int(strArray[2]) < 0)
+                if (ValueConverter.Int(paramValues[2]) < 0)
                 {
-                    iBaseMonthYear = iBaseMonthYear + ValueConverter.Int(strArray[2]);
+                    iBaseMonthYear = iBaseMonthYear + ValueConverter.Int(paramValues[2]);
                 }
-                else if (ValueConverter.Int(strArray[2]) > 0)
+                else if (ValueConverter.Int(paramValues[2]) > 0)
                 {
-                    iBaseMonthYear = ValueConverter.Int(strArray[2]);
+                    iBaseMonthYear = ValueConverter.Int(paramValues[2]);
                 }
 
-                if (ValueConverter.Int(strArray[3]) < 0)
+                if (ValueConverter.Int(paramValues[3]) < 0)
                 {
-                    iDBField_BaseMonthValSortNo = iDBField_BaseMonthValSortNo + ValueConverter.Int(strArray[3]);
+                    iDBField_BaseMonthValSortNo = iDBField_BaseMonthValSortNo + ValueConverter.Int(paramValues[3]);
                     if (iDBField_BaseMonthValSortNo < 1)
                     {
                         iDBField_BaseMonthValSortNo = 12 + iDBField_BaseMonthValSortNo;
@@ -133,16 +133,16 @@ namespace EasyPay.Model.DAO.MsSql
                     strBaseMonthValFormatRelative = StringTable.ResolveString(143286638) + iDBField_BaseMonthValSortNo.ToString();
                     strBaseMonthValPartNo = StringTable.ResolveString(144517390);
                 }
-                else if (ValueConverter.Int(strArray[3]) > 0)
+                else if (ValueConverter.Int(paramValues[3]) > 0)
                 {
-                    strDBField_BaseMonthValPartNo = StringTable.ResolveString(143290307) + ValueConverter.Str(strArray[3]);
+                    strDBField_BaseMonthValPartNo = StringTable.ResolveString(143290307) + ValueConverter.Str(paramValues[3]);
                     strDBField_BaseMonthValPartNo = strDBField_BaseMonthValPartNo.Substring(strDBField_BaseMonthValPartNo.Length - 2);
                     strBaseMonthValFormatRelative = StringTable.ResolveString(144517395);
                     strBaseMonthValPartNo = StringTable.ResolveString(143275038) + strDBField_BaseMonthValPartNo + StringTable.ResolveString(143288107);
                 }
 
                 bool bRelativeQuery = false;
-                if (strArray[2] != string.Empty || strArray[3] != string.Empty)
+                if (paramValues[2] != string.Empty || paramValues[3] != string.Empty)
                 {
                     strDBField_BaseMonthID = StringTable.ResolveString(144517402) + iBaseMonthYear + StringTable.ResolveString(144517233) + strBaseMonthValFormatRelative
                     + StringTable.ResolveString(144517194) + strBaseMonthValPartNo + StringTable.ResolveString(144517167) + Users.CompanyID
@@ -150,11 +150,11 @@ namespace EasyPay.Model.DAO.MsSql
                     bRelativeQuery = true;
                 }
 
-                if (strArray[4].ToLower() == StringTable.ResolveString(143365858))
+                if (paramValues[4].ToLower() == StringTable.ResolveString(143365858))
                 {
                     strSql = StringTable.ResolveString(142719578) + strColumnName + StringTable.ResolveString(143792094) +   Users.CompanyID + StringTable.ResolveString(144535401) + strDBField_BaseMonthID; 
                 }
-                else if (strArray[4].ToLower() == StringTable.ResolveString(143791735))
+                else if (paramValues[4].ToLower() == StringTable.ResolveString(143791735))
                 {
 
                     strSql = StringTable.ResolveString(142719578) + strColumnName
@@ -163,7 +163,7 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.ResolveString(143165550) + strDBField_DisplayMonthID +
                          StringTable.ResolveString(143791287);
                 }
-                else if (strArray[4].ToLower() == StringTable.ResolveString(143790970))
+                else if (paramValues[4].ToLower() == StringTable.ResolveString(143790970))
                 {
                     if (bRelativeQuery)
                     {
