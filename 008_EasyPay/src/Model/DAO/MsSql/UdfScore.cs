@@ -78,12 +78,12 @@ namespace EasyPay.Model.DAO.MsSql
                             string sum = ValueConverter.Str(strarray[j, i]);
                             if (!(ValueConverter.IsBlank(strarray[j, i])))
                             {
-                                string[] strarray2 = sum.Split(',');
+                                string[] scoreFields = sum.Split(',');
 
-                                int userid = ValueConverter.Int(strarray2[0]);
-                                int udfid = ValueConverter.Int(strarray2[1]);
-                                string udf = ValueConverter.Str(strarray2[3]);
-                                string score = ValueConverter.Str(strarray2[2]);
+                                int userid = ValueConverter.Int(scoreFields[0]);
+                                int udfid = ValueConverter.Int(scoreFields[1]);
+                                string udf = ValueConverter.Str(scoreFields[3]);
+                                string score = ValueConverter.Str(scoreFields[2]);
                                 decimal scoreValue;
                                 // Numeric scores become invariant-culture literals, so "4.50" is
                                 // written as 4.50 whatever the server culture. Anything else goes
