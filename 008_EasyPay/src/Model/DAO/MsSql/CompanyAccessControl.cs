@@ -125,9 +125,9 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     s.Append("DELETE FROM tbl_staff_role_control WHERE STAFF_ID IN(SELECT STAFF_ID FROM tbl_staff_role_control Where CUSTOMER_ID = " + ValueConverter.StrDBSafe(properties["BankID"]) + ")");
 
-                    var values1 = (Dictionary<int, string>)properties["users"];
+                    var users = (Dictionary<int, string>)properties["users"];
 
-                    foreach (var row in values1)
+                    foreach (var row in users)
                     {
                         s.Append("INSERT INTO tbl_staff_role_control (STAFF_ID, ACCESS_RIGHT,ACCESS_RIGHT_ID) VALUES (" + ValueConverter.StrDBSafe(row.Value) + ",0," + ValueConverter.Int(row.Key) + ");");
                         if (s.Length > 1000)
