@@ -50,16 +50,14 @@ namespace EasyPay.Model.DAO.MsSql
                     strSql = "SELECT GRATUITY_ACRUAL_ID,APPLICATION_NO,EFFECT_FROM_DATE,NATIONALITY,YEAR_WISE_PREV_DAY,YEAR_WISE_DAY,CREATED_BY,CREATED_DATE,CAL_DATE,SLAB_ABOVE_FIVE_YEAR"
                             + " FROM COM360_gratuity_acrual " + Users.CompanyID + " WHERE EMPLOYEE_REGD_NO="
                             + " (SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE " + Users.CompanyID + QueryConstants.condPlus + " WHERE EMPLOYEE_ID=" + Conversion.C.Int(objSearchDictionary[strEmployeeID]) + ") ORDER BY GRATUITY_ACRUAL_ID";
-                    DataTable dtContract = objData.ExecuteDataTable(strSql, out strError);
-                    return dtContract;
+                    return objData.ExecuteDataTable(strSql, out strError);
                 }
                 else if(Conversion.C.Str(objSearchDictionary[strQueryType])=="GRATUITY")
                 {
                       strSql = "SELECT GRATUITY_SLAB_ID,FROM_YEAR,TO_YEAR,PAYDAY_PER_YEAR,NATIONALITY,LAST_MODIFIED_BY,LAST_MODIFIED_DATE,SLAB"
                             + " FROM COM360_GRATUITY_SLAB_MASTER " + Users.CompanyID + " WHERE EMPLOYEE_REGD_NO="
                             + " (SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE " + Users.CompanyID + QueryConstants.condPlus + " WHERE EMPLOYEE_ID=" + Conversion.C.Int(objSearchDictionary[strEmployeeID]) + ") ORDER BY GRATUITY_SLAB_ID";
-                    DataTable dtGratuity = objData.ExecuteDataTable(strSql, out strError);
-                    return dtGratuity;
+                    return objData.ExecuteDataTable(strSql, out strError);
                 }
                 else if(Conversion.C.Str(objSearchDictionary[strQueryType])=="CONTRACT_DETAILS")
                 {
@@ -71,26 +69,22 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         strSql = "SELECT GRATUITY_ACRUAL_ID FROM COM360_gratuity_acrual_processing WHERE GRATUITY_ACRUAL_ID= " + Conversion.C.Int(objSearchDictionary["ID"]);
                     }
-                    DataTable dtGratuityDetails = objData.ExecuteDataTable(strSql, out strError);
-                    return dtGratuityDetails;
+                    return objData.ExecuteDataTable(strSql, out strError);
                 }
                 else if(Conversion.C.Str(objSearchDictionary[strQueryType])=="ORGANIZATION")
                 {
                     strSql = "SELECT ORGANIZATION_GRATUITY_PERIOD, ORGANIZATION_GRATUITY_AMT, ORGANIZATION_GRATUITY_FIRST_5_YEAR, ORGANIZATION_GRATUITY_PAY_TYPE, ORGANIZATION_GRATUITY_ON FROM COM360_GRATUITY_ORGANIZATION " + Users.CompanyID;
-                    DataTable dtGratuityOrg = objData.ExecuteDataTable(strSql, out strError);
-                    return dtGratuityOrg;
+                    return objData.ExecuteDataTable(strSql, out strError);
                 }
                 else if(Conversion.C.Str(objSearchDictionary[strQueryType])=="ORGANIZATION_SLAB")
                 {
                     strSql = "SELECT GRATUITY_SLAB_ID, FROM_YEAR, TO_YEAR, PAYDAY_PER_YEAR, NATIONALITY, SLAB FROM COM360_GRATUITY_SLAB_MASTER WHERE ORGANIZATION_ID=" + Users.CompanyID;
-                    DataTable dtGratuitySlab = objData.ExecuteDataTable(strSql, out strError);
-                    return dtGratuitySlab;
+                    return objData.ExecuteDataTable(strSql, out strError);
                 }
                 else if(Conversion.C.Str(objSearchDictionary[strQueryType])=="EMPLOYEE")
                 {
                     strSql = "SELECT GRATUITY, GRATUITY_ACRUED_BROUGHT_FORWARD, GRATUITY_ADHOC, GRATUITY_ACRUAL_DAYS, GRATUITY_NOT_TO_BE_PAID FROM COM360_EMPLOYEE_GRATUITY WHERE EMPLOYEE_ID=" + Conversion.C.Int(objSearchDictionary[strEmployeeID]);
-                    DataTable dtGratuityEmp = objData.ExecuteDataTable(strSql, out strError);
-                    return dtGratuityEmp;
+                    return objData.ExecuteDataTable(strSql, out strError);
                 }
 
             }
@@ -174,8 +168,7 @@ namespace EasyPay.Model.DAO.MsSql
                          + " UPDATE COM360_EMPLOYEE_GRATUITY SET GRATUITY_ACRUED_BROUGHT_FORWARD= " + Conversion.C.Int(objDeleteDictionary[strDate]) + " WHERE EMPLOYEE_ID=" + Conversion.C.Int(objDeleteDictionary[strEmployeeID]);
             }
                 
-            int intResult = objData.UpdateDB(strSql, out strError);
-            return intResult; 
+            return objData.UpdateDB(strSql, out strError); 
         }
         System.Data.DataSet IDao.SelectDataSet(object o, out string strError)
         {
@@ -189,8 +182,7 @@ namespace EasyPay.Model.DAO.MsSql
                     strSql = "SELECT ORGANIZATION_GRATUITY_PERIOD, ORGANIZATION_GRATUITY_AMT, ORGANIZATION_GRATUITY_FIRST_5_YEAR FROM COM360_GRATUITY_ORGANIZATION WHERE ORGANIZATION_ID=" + Users.CompanyID + ";";
                     strSql = strSql + " SELECT APPLICATION_NO, EFFECT_FROM_DATE, NATIONALITY, YEAR_WISE_PREV_DAY, YEAR_WISE_DAY, SLAB_ABOVE_FIVE_YEAR FROM COM360_gratuity_acrual_processing WHERE ORGANIZATION_ID=" + Users.CompanyID + " AND EMPLOYEE_REGD_NO= (SELECT EMPLOYEE_REGD_NO FROM COM360_EMPLOYEE WHERE ORGANIZATION_ID=" + Users.CompanyID + " AND EMPLOYEE_ID=" + Conversion.C.Int(objSearchDictionary[strEmployeeID]);
                     strSql += ")";
-                    DataSet dsAccrual = objData.ExecuteDataSet(strSql, out strError);
-                    return dsAccrual;
+                    return objData.ExecuteDataSet(strSql, out strError);
                 }
             }
             return null;

@@ -39,22 +39,19 @@ namespace EasyPay.Model.DAO.MsSql
                     string strSearchPageIdx = " SELECT (COUNT(EMPLOYEE_VISA.EMPLOYEE_VISA_ID)/15)+1 AS VISA_COUNT FROM COM360_EMPLOYEE_VISA EMPLOYEE_VISA WHERE EMPLOYEE_VISA.ORGANIZATION_ID = " + Users.CompanyID
                                             + " AND EMPLOYEE_VISA.EMPLOYEE_ID= "
                                             + "" + Conversion.C.Int(objSearchDictionary[strEmployeeID]) + "";
-                    DataTable dtVisaPageResults = objData.ExecuteDataTable(strSearchPageIdx, out strError);
-                    return dtVisaPageResults;
+                    return objData.ExecuteDataTable(strSearchPageIdx, out strError);
                 }
                 else if (Conversion.C.Str(objSearchDictionary[strQueryType]) == "FND_EMP_VISA_DETAIL")
                 {
                     string strVisa = "SELECT EMPLOYEE_VISA_ID,VISA_TYPE_ID,VISA_NO,START_DATE,END_DATE FROM COM360_EMPLOYEE_VISA EMPLOYEE_VISA "
                                     + "WHERE EMPLOYEE_VISA.EMPLOYEE_ID=" + Conversion.C.Int(objSearchDictionary[strEmployeeID]) + " AND EMPLOYEE_VISA.ORGANIZATION_ID =" + Users.CompanyID + "";
-                    DataTable dtVisaResults = objData.ExecuteDataTable(strVisa, out strError);
-                    return dtVisaResults;
+                    return objData.ExecuteDataTable(strVisa, out strError);
                 }
                 else if (Conversion.C.Str(objSearchDictionary[strQueryType]) == "FND_EMP_VISA")
                 {
                     string strVisaId = "SELECT EMPLOYEE_VISA_ID,VISA_TYPE_ID,VISA_NO,START_DATE,END_DATE FROM COM360_EMPLOYEE_VISA EMPLOYEE_VISA WHERE EMPLOYEE_VISA.EMPLOYEE_VISA_ID= + "
                                         + "" + Conversion.C.Int(objSearchDictionary[strEmployeeVisaID]) + " AND EMPLOYEE_VISA.ORGANIZATION_ID =" + Users.CompanyID + "";
-                    DataTable dtEmpVisaResults = objData.ExecuteDataTable(strVisaId, out strError);
-                    return dtEmpVisaResults;
+                    return objData.ExecuteDataTable(strVisaId, out strError);
                 }
             }
             return null;
