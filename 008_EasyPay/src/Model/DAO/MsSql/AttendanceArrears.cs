@@ -193,8 +193,7 @@ namespace EasyPay.Model.DAO.MsSql
                     + StringTable.ResolveString(143041606);
             }
 
-            bool ii = _objDAL.checkloginexist(sSqlSelect, out sSqlErrors);
-            return ii;
+            return _objDAL.checkloginexist(sSqlSelect, out sSqlErrors);
         }
          return false;
     }

@@ -330,8 +330,7 @@ namespace EasyPay.Model.DAO.MsSql
                     string SQLString = String.Empty;
                     SQLString = SQLString + StringTable.ResolveString(142977783) + ValueConverter.Str(hdc[StringTable.ResolveString(142977486)])
                                 + StringTable.ResolveString(142977499) + Users.CompanyID + StringTable.ResolveString(142977411);
-                    DataSet dataSet1 = (dataTier.ExecuteDataSet(SQLString, out errmessage));
-                    return dataSet1;
+                    return dataTier.ExecuteDataSet(SQLString, out errmessage);
                 }
 
             }

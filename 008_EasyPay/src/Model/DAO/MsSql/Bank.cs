@@ -22,15 +22,13 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(objParam1[Entity.qryType]) == Entity.FillCombo)
                 {
                     string strQuery = Entity.SPFillBank + Users.CompanyID;
-                    DataTable dt = odal.ExecuteDataTable(strQuery, out Error);
-                    return dt;
+                    return odal.ExecuteDataTable(strQuery, out Error);
                 }
                 else if (ValueConverter.Str(objParam1[Entity.qryType]) == Entity.FillComboRel)
                 {
                     string strQuery;
                     strQuery = Entity.SPFillBankRel + ValueConverter.Int(objParam1[Entity.PNR]) + "," + Entity.ColExCompanyID + "," + Users.CompanyID;
-                    DataTable dt = odal.ExecuteDataTable(strQuery, out Error);
-                    return dt;
+                    return odal.ExecuteDataTable(strQuery, out Error);
                 }
             }
             return null;

@@ -22,8 +22,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     string strQuery;
                     strQuery = "select ID,BankName from ep_Bank_Branch where BankID=" + ValueConverter.Int(objParam1[Entity.ID]) + " and ExCompanyID = " + Users.CompanyID;
-                    DataTable dt = odal.ExecuteDataTable(strQuery, out Error);
-                    return dt;
+                    return odal.ExecuteDataTable(strQuery, out Error);
                 }
             }
             return null;

@@ -22,15 +22,13 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(objParam1[Entity.qryType]) == Entity.Fill)
                 {
                     string strQuery = Entity.SPFillBankStatement + Users.CompanyID;
-                    DataTable dt = odal.ExecuteDataTable(strQuery, out Error);
-                    return dt;
+                    return odal.ExecuteDataTable(strQuery, out Error);
                 }
                 else if (ValueConverter.Str(objParam1[Entity.qryType]) == Entity.FillComboRel)
                 {
                     string strQuery;
                     strQuery = Entity.SPFillBankStatementRel + ValueConverter.Int(objParam1[Entity.SColPK]) + "," + Entity.ColExCompanyID + "," + Users.CompanyID;
-                    DataTable dt = odal.ExecuteDataTable(strQuery, out Error);
-                    return dt;
+                    return odal.ExecuteDataTable(strQuery, out Error);
                 }
             }
             return null;

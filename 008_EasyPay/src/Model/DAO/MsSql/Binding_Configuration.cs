@@ -29,8 +29,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     Query = "select S.[ID] as SYSTEMID ,S.TYPENAME as SystemColumns,C.[ID] as CONFIGID,c.EasyPayField as EasyPayColumns ,C.BINDINGSYSTEMID from tb_Binding_Config C inner join ep_SYSTEMSTRUCTURE_TYPE S ON S.ID=C.BINDINGSYSTEMID AND C.ExCompanyID=" + Users.CompanyID + " where S.ID=" + ValueConverter.Int(objParam1[Entity.PNR]);
                 }
-                DataTable dt = odal.ExecuteDataTable(Query, out Error);
-                return dt;
+                return odal.ExecuteDataTable(Query, out Error);
             }
             return null;
         }

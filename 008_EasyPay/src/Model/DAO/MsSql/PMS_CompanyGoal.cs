@@ -457,8 +457,7 @@ namespace EasyPay.Model.DAO.MsSql
                     sql = StringTable.ResolveString(143986717) + ValueConverter.Int(objSource[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(143310428) + Users.CompanyID;
                 }
             }
-            int count = objMS.UpdateDB(sql, out errMsg);
-            return count;
+            return objMS.UpdateDB(sql, out errMsg);
         }
 
         bool IDao.CheckRecordExist(object obj, out string errMsg)

@@ -156,8 +156,7 @@ namespace EasyPay.Model.DAO.MsSql
                             strQuery = string.Concat(oDetailParams);
                         }
                     }
-                    int iReturn = _dbTier.UpdateDB(strQuery, out strErrorMessage);
-                    return iReturn;
+                    return _dbTier.UpdateDB(strQuery, out strErrorMessage);
                 }
             } 
             return 0;

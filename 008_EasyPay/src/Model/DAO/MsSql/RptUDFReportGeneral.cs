@@ -75,8 +75,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry = StringTable.ResolveString(144902827) + Users.CompanyID + StringTable.ResolveString(144902521);
                 }
 
-                DataSet ds = MSD.ExecuteDataSet(qry, out errorMsg);
-                return ds;
+                return MSD.ExecuteDataSet(qry, out errorMsg);
             }
             return null;
         }

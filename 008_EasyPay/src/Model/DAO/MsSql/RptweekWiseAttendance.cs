@@ -68,8 +68,7 @@ namespace EasyPay.Model.DAO.MsSql
                     qry = qry + StringTable.ResolveString(144941731) + Users.CompanyID;
                 }
 
-                DataSet ds = MSD.ExecuteDataSet(qry, out errorMsg);
-                return ds;
+                return MSD.ExecuteDataSet(qry, out errorMsg);
 
             }
             return null;

@@ -249,8 +249,7 @@ namespace EasyPay.Model.DAO.MsSql
                     HybridDictionary outputs = new HybridDictionary();
                     outputs[StringTable.ResolveString(144591010)] = string.Empty;
                     outputs = dataTier.output(parameters, outputs, StringTable.ResolveString(144591031), out dataTier.Err);
-                    int id = ValueConverter.Int(outputs[StringTable.ResolveString(144591010)]);
-                    return id;
+                    return ValueConverter.Int(outputs[StringTable.ResolveString(144591010)]);
                 }
             }
             return 0;

@@ -309,8 +309,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (ValueConverter.Str(param[StringTable.jj(143289925)]) == StringTable.jj(144786539))
                 {
-                    string query = StringTable.jj(144786516);
-                    return query;
+                    return StringTable.jj(144786516);
 
                 }
                 else if (ValueConverter.Str(param[StringTable.jj(143289925)]) == StringTable.jj(144786462))

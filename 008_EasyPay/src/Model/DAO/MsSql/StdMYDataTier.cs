@@ -212,8 +212,7 @@ namespace EasyPay.Model.DAO.MsSql
 					strSQL = string.Concat(strSQL, StringTable.ResolveString(144412819), Users.CompanyID, StringTable.ResolveString(143059483));
 					strSQL = string.Concat(strSQL, StringTable.ResolveString(143798377), Users.CompanyID, StringTable.ResolveString(143798318));
 				}
-				DataSet dstReport = objMSDataTier.ExecuteDataSet(strSQL, out strErrMsg);
-				return dstReport;
+				return objMSDataTier.ExecuteDataSet(strSQL, out strErrMsg);
 			}
 			return null;
 		}
@@ -333,8 +332,7 @@ namespace EasyPay.Model.DAO.MsSql
 					strSQL = string.Concat(strSQL, QueryConstants.SQLSelGratuitySchemeDetail + ValueConverter.Int(hdsData[Constants.Parameters.intEntityID]) + 
 													" and CompanyID=" + Users.CompanyID + " " + Environment.NewLine);
 				}
-				DataSet dstReport = objMSDataTier.ExecuteDataSet(strSQL, out strErrMsg);
-				return dstReport;
+				return objMSDataTier.ExecuteDataSet(strSQL, out strErrMsg);
 			}
 			return null;
 		}
