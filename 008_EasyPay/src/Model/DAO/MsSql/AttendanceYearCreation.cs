@@ -134,65 +134,65 @@ namespace EasyPay.Model.DAO.MsSql
                                 + StringTable.ResolveString(142988548) + QueryConstants.sqlPlus + StringTable.ResolveString(142985804) + QueryConstants.condPlus
                                 + StringTable.ResolveString(143086571) + ValueConverter.Str(hdc[StringTable.ResolveString(143262019)])
                                 + StringTable.ResolveString(142988198);
-                    DataSet dataSet1 = (dataTier.ExecuteDataSet(SQLString, out errmessage));
+                    DataSet ds = (dataTier.ExecuteDataSet(SQLString, out errmessage));
 
-                    if (dataSet1.Tables[0] != null)
+                    if (ds.Tables[0] != null)
                     {
-                        dataSet1.Tables[0].TableName = StringTable.ResolveString(143267089);
+                        ds.Tables[0].TableName = StringTable.ResolveString(143267089);
                     }
-                    if (dataSet1.Tables.Count > 1)
+                    if (ds.Tables.Count > 1)
                     {
 
-                        if (dataSet1.Tables[1] != null)
+                        if (ds.Tables[1] != null)
                         {
-                            dataSet1.Tables[1].TableName = StringTable.ResolveString(143267308);
+                            ds.Tables[1].TableName = StringTable.ResolveString(143267308);
                         }
                         else
                         {
-                            dataSet1.Tables.Add(StringTable.ResolveString(143267308));
+                            ds.Tables.Add(StringTable.ResolveString(143267308));
                         }
-                        if (dataSet1.Tables[2] != null)
+                        if (ds.Tables[2] != null)
                         {
-                            dataSet1.Tables[2].TableName = StringTable.ResolveString(143267326);
-                        }
-                        else
-                        {
-                            dataSet1.Tables.Add(StringTable.ResolveString(143267326));
-                        }
-                        if (dataSet1.Tables[3] != null)
-                        {
-                            dataSet1.Tables[3].TableName = StringTable.ResolveString(143267280);
+                            ds.Tables[2].TableName = StringTable.ResolveString(143267326);
                         }
                         else
                         {
-                            dataSet1.Tables.Add(StringTable.ResolveString(143267280));
+                            ds.Tables.Add(StringTable.ResolveString(143267326));
                         }
-                        if (dataSet1.Tables[4] != null)
+                        if (ds.Tables[3] != null)
                         {
-                            dataSet1.Tables[4].TableName = StringTable.ResolveString(143267242);
-                        }
-                        else
-                        {
-                            dataSet1.Tables.Add(StringTable.ResolveString(143267242));
-                        }
-                        if (dataSet1.Tables[5] != null)
-                        {
-                            dataSet1.Tables[5].TableName = StringTable.ResolveString(143266934);
+                            ds.Tables[3].TableName = StringTable.ResolveString(143267280);
                         }
                         else
                         {
-                            dataSet1.Tables.Add(StringTable.ResolveString(143266934));
+                            ds.Tables.Add(StringTable.ResolveString(143267280));
                         }
-                        if (dataSet1.Tables[6] != null)
+                        if (ds.Tables[4] != null)
                         {
-                            dataSet1.Tables[6].TableName = StringTable.ResolveString(143267222);
+                            ds.Tables[4].TableName = StringTable.ResolveString(143267242);
                         }
                         else
                         {
-                            dataSet1.Tables.Add(StringTable.ResolveString(143267222));
+                            ds.Tables.Add(StringTable.ResolveString(143267242));
+                        }
+                        if (ds.Tables[5] != null)
+                        {
+                            ds.Tables[5].TableName = StringTable.ResolveString(143266934);
+                        }
+                        else
+                        {
+                            ds.Tables.Add(StringTable.ResolveString(143266934));
+                        }
+                        if (ds.Tables[6] != null)
+                        {
+                            ds.Tables[6].TableName = StringTable.ResolveString(143267222);
+                        }
+                        else
+                        {
+                            ds.Tables.Add(StringTable.ResolveString(143267222));
                         }
                     }
-                    return dataSet1;
+                    return ds;
                 }
                 else if (ValueConverter.Str(hdc[StringTable.ResolveString(143276405)]) == StringTable.ResolveString(143276518))
                 {
@@ -234,96 +234,96 @@ namespace EasyPay.Model.DAO.MsSql
                     SQLString = SQLString + finalTail + StringTable.ResolveString(143279983);
                     SQLString = SQLString + StringTable.ResolveString(142975095) + Users.CompanyID;
 
-                    DataSet dataSet1 = (dataTier.ExecuteDataSet(SQLString, out errmessage));
+                    DataSet ds = (dataTier.ExecuteDataSet(SQLString, out errmessage));
 
-                    if (dataSet1.Tables[0] != null)
+                    if (ds.Tables[0] != null)
                     {
-                        dataSet1.Tables[0].TableName = StringTable.ResolveString(143267089);
+                        ds.Tables[0].TableName = StringTable.ResolveString(143267089);
                     }
-                    if (dataSet1.Tables.Count > 1)
+                    if (ds.Tables.Count > 1)
                     {
-                        if (dataSet1.Tables[1] != null)
+                        if (ds.Tables[1] != null)
                         {
-                            dataSet1.Tables[1].TableName = StringTable.ResolveString(143267308);
+                            ds.Tables[1].TableName = StringTable.ResolveString(143267308);
                         }
                         else
                         {
-                            dataSet1.Tables.Add(StringTable.ResolveString(143267308));
+                            ds.Tables.Add(StringTable.ResolveString(143267308));
                         }
-                        if (dataSet1.Tables[2] != null)
+                        if (ds.Tables[2] != null)
                         {
-                            dataSet1.Tables[2].TableName = StringTable.ResolveString(143267280);
-                        }
-                        else
-                        {
-                            dataSet1.Tables.Add(StringTable.ResolveString(143267280));
-                        }
-                        if (dataSet1.Tables[3] != null)
-                        {
-                            dataSet1.Tables[3].TableName = StringTable.ResolveString(143267242);
+                            ds.Tables[2].TableName = StringTable.ResolveString(143267280);
                         }
                         else
                         {
-                            dataSet1.Tables.Add(StringTable.ResolveString(143267242));
+                            ds.Tables.Add(StringTable.ResolveString(143267280));
                         }
-                        if (dataSet1.Tables[4] != null)
+                        if (ds.Tables[3] != null)
                         {
-                            dataSet1.Tables[4].TableName = StringTable.ResolveString(143266070);
-                        }
-                        else
-                        {
-                            dataSet1.Tables.Add(StringTable.ResolveString(143266070));
-                        }
-                        if (dataSet1.Tables[5] != null)
-                        {
-                            dataSet1.Tables[5].TableName = StringTable.ResolveString(143266285);
+                            ds.Tables[3].TableName = StringTable.ResolveString(143267242);
                         }
                         else
                         {
-                            dataSet1.Tables.Add(StringTable.ResolveString(143266285));
+                            ds.Tables.Add(StringTable.ResolveString(143267242));
                         }
-                        if (dataSet1.Tables[6] != null)
+                        if (ds.Tables[4] != null)
                         {
-                            dataSet1.Tables[6].TableName = StringTable.ResolveString(143266245);
-                        }
-                        else
-                        {
-                            dataSet1.Tables.Add(StringTable.ResolveString(143266245));
-                        }
-                        if (dataSet1.Tables[7] != null)
-                        {
-                            dataSet1.Tables[7].TableName = StringTable.ResolveString(143266259);
+                            ds.Tables[4].TableName = StringTable.ResolveString(143266070);
                         }
                         else
                         {
-                            dataSet1.Tables.Add(StringTable.ResolveString(143266259));
+                            ds.Tables.Add(StringTable.ResolveString(143266070));
+                        }
+                        if (ds.Tables[5] != null)
+                        {
+                            ds.Tables[5].TableName = StringTable.ResolveString(143266285);
+                        }
+                        else
+                        {
+                            ds.Tables.Add(StringTable.ResolveString(143266285));
+                        }
+                        if (ds.Tables[6] != null)
+                        {
+                            ds.Tables[6].TableName = StringTable.ResolveString(143266245);
+                        }
+                        else
+                        {
+                            ds.Tables.Add(StringTable.ResolveString(143266245));
+                        }
+                        if (ds.Tables[7] != null)
+                        {
+                            ds.Tables[7].TableName = StringTable.ResolveString(143266259);
+                        }
+                        else
+                        {
+                            ds.Tables.Add(StringTable.ResolveString(143266259));
                         }
                     }
-                    return dataSet1;
+                    return ds;
                 }
                 else if (ValueConverter.Str(hdc[StringTable.ResolveString(143276405)]) == StringTable.ResolveString(143268643))
                 {
                     string SQLString = FNGetSQLPayrollTableHD(ValueConverter.Int(hdc[StringTable.ResolveString(143262361)]), ValueConverter.Int(hdc[StringTable.ResolveString(143262346)]));
 
                     SQLString = SQLString + StringTable.ResolveString(142975157) + QueryConstants.sqlPlus + StringTable.ResolveString(142978482) + QueryConstants.condPlus + StringTable.ResolveString(142978018);
-                    DataSet dataSet1 = (dataTier.ExecuteDataSet(SQLString, out errmessage));
+                    DataSet ds = (dataTier.ExecuteDataSet(SQLString, out errmessage));
 
-                    if (dataSet1.Tables[0] != null)
+                    if (ds.Tables[0] != null)
                     {
-                        dataSet1.Tables[0].TableName = StringTable.ResolveString(143267089);
+                        ds.Tables[0].TableName = StringTable.ResolveString(143267089);
                     }
-                    if (dataSet1.Tables.Count > 1)
+                    if (ds.Tables.Count > 1)
                     {
-                        if (dataSet1.Tables[1] != null)
+                        if (ds.Tables[1] != null)
                         {
-                            dataSet1.Tables[1].TableName = StringTable.ResolveString(143267308);
+                            ds.Tables[1].TableName = StringTable.ResolveString(143267308);
                         }
                         else
                         {
-                            dataSet1.Tables.Add(StringTable.ResolveString(143267308));
+                            ds.Tables.Add(StringTable.ResolveString(143267308));
                         }
                     }
-                    return dataSet1;
+                    return ds;
                 }
                 else if (ValueConverter.Str(hdc[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(142977558))
                 {
