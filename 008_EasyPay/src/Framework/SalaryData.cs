@@ -97,7 +97,7 @@ namespace EasyPay
         public static string SalType { get { return ValueConverter.Str(SessionStore.Get(Prefix + "SalType")); } set { SessionStore.Set(Prefix + "SalType", value); } }
 
         /// <summary>The key under which the run's progress is reported (one per user session).</summary>
-        public static string oio()
+        public static string ProgressKey()
         {
             HttpContext context = HttpContext.Current;
             return "SalaryProcess_" + (context != null && context.Session != null ? context.Session.SessionID : "process") + "_" + Users.UserID;

@@ -109,9 +109,9 @@ namespace EasyPay.Model
                         HashNew[StringTable.ResolveString(143147926)] = ValueConverter.Date(Hash[StringTable.ResolveString(145906399)]).ToString(AppManager.DbDateFormat);
 
                         IDao Dao1 = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143147625));
-                        // The same progress key from SalaryData.oio() is used for every update and
+                        // The same progress key from SalaryData.ProgressKey() is used for every update and
                         // for the final status, so all of them land on one entry.
-                        string SalID1 = SalaryData.oio();
+                        string SalID1 = SalaryData.ProgressKey();
 
                         EntityProgStatus progress = new EntityProgStatus();
                         progress.Count = 0;

@@ -85,7 +85,7 @@ namespace EasyPay.Model
                             }
                             // A new progress object is used for the final status. If its Count is
                             // still zero, both count and position become 1, so the entry under
-                            // SalaryData.oio() reads as complete.
+                            // SalaryData.ProgressKey() reads as complete.
                             EntityProgStatus progress = new EntityProgStatus();
                             // IsBusy is cleared only in this branch, after every month has run.
                             SalaryData.IsBusy = false;
@@ -95,7 +95,7 @@ namespace EasyPay.Model
                             {
                                 progress.CurrentPosition = progress.Count = 1;
                             }
-                            ProgressInfo.SetEntityStatus(SalaryData.oio(), progress);
+                            ProgressInfo.SetEntityStatus(SalaryData.ProgressKey(), progress);
                         }
                         else if (SalaryData.SalType == StringTable.ResolveString(144721204))
                         {
