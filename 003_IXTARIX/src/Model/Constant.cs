@@ -1,5 +1,5 @@
 // The field names, parameter keys, filters and state codes that the perquisite formulas
-// (TDSFunctions.10) read from IXTARIX.Model.Constant, which is not part of this source. Their texts
+// (TDSFunctions.Perquisites) read from IXTARIX.Model.Constant, which is not part of this source. Their texts
 // are not known: each holds its own name, so a key written and read under one name meets; the
 // state codes that the formulas compare after ToUpper() hold their name in capitals.
 namespace IXTARIX.Model.Constant

@@ -10,7 +10,7 @@ namespace IXTARIX.Model.DAO
     /// <summary>
     /// The members of TDSFunctions that its other pieces call and that no piece holds, written
     /// from those callers. Where a piece already holds the same work under another name (the
-    /// first-row, array and cell readers and the session values of TDSFunctions.13 and .5), the
+    /// first-row, array and cell readers and the session values of TDSFunctions.TaxAndLookupHelpers and .SessionValues), the
     /// name the callers use hands over to it. The tables read here come from the module's SQL,
     /// whose column names are not part of this source: a row is found by the key columns the
     /// callers name, and a table, row or column that is missing reads as empty.
