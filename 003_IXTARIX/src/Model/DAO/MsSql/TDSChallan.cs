@@ -27,7 +27,7 @@ namespace IXTARIX.Model.DAO.MsSql
                 System.Collections.Specialized.HybridDictionary paramValues = (System.Collections.Specialized.HybridDictionary)pParams;
 
                 #region Check Duplicate Bank BSR and Challan Serial
-                if (Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateCheckDuplicateBankBSR)
+                if (Conversion.C.Str(paramValues[TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateCheckDuplicateBankBSR)
                 {
                     string queryPlus = string.Empty;
                     string finalQueryPlus = string.Empty;
@@ -39,11 +39,11 @@ namespace IXTARIX.Model.DAO.MsSql
                     string strQuery = string.Empty;
                     if (finalQueryPlus != "0")
                     {
-                        if (Conversion.C.Str(paramValues[(object)TDSQueryConstants.BSR_CODE]) == string.Empty)
+                        if (Conversion.C.Str(paramValues[TDSQueryConstants.BSR_CODE]) == string.Empty)
                         {
                             strQuery = UpdateBankBSRDuplicateCode.CodeEmpty + finalQueryPlus + UpdateBankBSRDuplicateCode.CodeEmptyCompanyID + EasyPay.Users.CompanyID
                                 + UpdateBankBSRDuplicateCode.CodeEmptyTanRegistration + EasyPay.Users.CompanyID + UpdateBankBSRDuplicateCode.CodeEmptyMonth
-                                + Conversion.C.Int(paramValues[(object)TDSQueryConstants.TAN_REGISTRATION_PID]) + UpdateBankBSRDuplicateCode.CodeEmptyPaid
+                                + Conversion.C.Int(paramValues[TDSQueryConstants.TAN_REGISTRATION_PID]) + UpdateBankBSRDuplicateCode.CodeEmptyPaid
                                 + EasyPay.Users.CompanyID + " AND TAN_REGISTRATION_PID = " + EasyPay.Users.TanRegistrationPid + " AND MONTH="
                                 + Conversion.C.Int(paramValues[TDSQueryConstants.MONTH]) + UpdateBankBSRDuplicateCode.CodeEmptyMonthCheck
                                 + Conversion.C.Int(paramValues[TDSQueryConstants.MONTH]) + UpdateQuery.andCompanyIDEnd + EasyPay.Users.CompanyID;
@@ -68,13 +68,13 @@ namespace IXTARIX.Model.DAO.MsSql
                         else
                         {
                             strQuery = UpdateBankBSRDuplicateCode.CodeBSR + finalQueryPlus
-                            + UpdateBankBSRDuplicateCode.CodeBSRCode1 + Conversion.C.Int(paramValues[(object)TDSQueryConstants.BSR_CODE]) + UpdateQuery.andCompanyID + EasyPay.Users.CompanyID
-                            + UpdateBankBSRDuplicateCode.CodeBSRCode2 + Conversion.C.Int(paramValues[(object)TDSQueryConstants.BSR_CODE]) + UpdateQuery.andCompanyID + EasyPay.Users.CompanyID
-                            + UpdateBankBSRDuplicateCode.CodeBSRCode3 + Conversion.C.Int(paramValues[(object)TDSQueryConstants.BSR_CODE]) + UpdateQuery.andCompanyID + EasyPay.Users.CompanyID
-                            + UpdateBankBSRDuplicateCode.CodeBSRCode4 + Conversion.C.Int(paramValues[(object)TDSQueryConstants.BSR_CODE]) + UpdateQuery.andCompanyID + EasyPay.Users.CompanyID
-                            + UpdateBankBSRDuplicateCode.CodeBSRCode5 + Conversion.C.Int(paramValues[(object)TDSQueryConstants.BSR_CODE]) + UpdateQuery.andCompanyID + EasyPay.Users.CompanyID
+                            + UpdateBankBSRDuplicateCode.CodeBSRCode1 + Conversion.C.Int(paramValues[TDSQueryConstants.BSR_CODE]) + UpdateQuery.andCompanyID + EasyPay.Users.CompanyID
+                            + UpdateBankBSRDuplicateCode.CodeBSRCode2 + Conversion.C.Int(paramValues[TDSQueryConstants.BSR_CODE]) + UpdateQuery.andCompanyID + EasyPay.Users.CompanyID
+                            + UpdateBankBSRDuplicateCode.CodeBSRCode3 + Conversion.C.Int(paramValues[TDSQueryConstants.BSR_CODE]) + UpdateQuery.andCompanyID + EasyPay.Users.CompanyID
+                            + UpdateBankBSRDuplicateCode.CodeBSRCode4 + Conversion.C.Int(paramValues[TDSQueryConstants.BSR_CODE]) + UpdateQuery.andCompanyID + EasyPay.Users.CompanyID
+                            + UpdateBankBSRDuplicateCode.CodeBSRCode5 + Conversion.C.Int(paramValues[TDSQueryConstants.BSR_CODE]) + UpdateQuery.andCompanyID + EasyPay.Users.CompanyID
                             + UpdateBankBSRDuplicateCode.CodeBSRTanRegistration + EasyPay.Users.CompanyID + UpdateBankBSRDuplicateCode.CodeEmptyMonth
-                            + Conversion.C.Int(paramValues[(object)TDSQueryConstants.TAN_REGISTRATION_PID]) + UpdateBankBSRDuplicateCode.CodeBSRPaid
+                            + Conversion.C.Int(paramValues[TDSQueryConstants.TAN_REGISTRATION_PID]) + UpdateBankBSRDuplicateCode.CodeBSRPaid
                             + EasyPay.Users.CompanyID + " AND TAN_REGISTRATION_PID = " + EasyPay.Users.TanRegistrationPid + " AND MONTH="
                             + Conversion.C.Int(paramValues[TDSQueryConstants.MONTH]) + UpdateBankBSRDuplicateCode.CodeBSRMonthCheck
                             + Conversion.C.Int(paramValues[TDSQueryConstants.MONTH]) + UpdateQuery.andCompanyIDEnd + EasyPay.Users.CompanyID;
@@ -103,24 +103,24 @@ namespace IXTARIX.Model.DAO.MsSql
                 #endregion Check Duplicate Bank BSR and Challan Serial
 
                 #region TDSChallan
-                else if (Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateTDSChallanLoad)
+                else if (Conversion.C.Str(paramValues[TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateTDSChallanLoad)
                 {
                     string strQuery = UpdateQuery.insertTDSChallanAdd + EasyPay.Users.CompanyID;
                     return msDataTier.ExecuteDataTable(strQuery, out pErrorMsg);
                 }
-                else if (Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateFilterGridOnCategory)
+                else if (Conversion.C.Str(paramValues[TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateFilterGridOnCategory)
                 {
                     string strQuery = (UpdateQuery.selectFilterGridOnCategory + EasyPay.Users.CompanyID);
                     return msDataTier.ExecuteDataTable(strQuery, out pErrorMsg);
                 }
-                else if (Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateTDSChallanModify)
+                else if (Conversion.C.Str(paramValues[TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateTDSChallanModify)
                 {
-                    string strQuery = (UpdateQuery.insertTDSChallanModify + Conversion.C.Int(paramValues[(object)TDSQueryConstants.BSR_CODE])
+                    string strQuery = (UpdateQuery.insertTDSChallanModify + Conversion.C.Int(paramValues[TDSQueryConstants.BSR_CODE])
                         + UpdateQuery.insertTDSChallanModifyCompany + EasyPay.Users.CompanyID);
                     return msDataTier.ExecuteDataTable(strQuery, out pErrorMsg);
                 }
 
-                else if (Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateDeleteChallan)
+                else if (Conversion.C.Str(paramValues[TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateDeleteChallan)
                 {
                     string strQuery = (UpdateQuery.insertDeleteChallan + EasyPay.Users.CompanyID
                         + " AND TAN_REGISTRATION_PID = " + Conversion.C.Int(paramValues[TDSQueryConstants.TAN_REGISTRATION_PID])
@@ -142,16 +142,16 @@ namespace IXTARIX.Model.DAO.MsSql
                 System.Collections.Specialized.HybridDictionary paramValues = (System.Collections.Specialized.HybridDictionary)pParams;
 
                 #region TDSChallan
-                if (Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateTDSChallanAdd)
+                if (Conversion.C.Str(paramValues[TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateTDSChallanAdd)
                 {
-                    string strQuery = Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationQueries]);
+                    string strQuery = Conversion.C.Str(paramValues[TDSQueryConstants.operationQueries]);
                     return Conversion.C.Int(msDataTier.GetExecuteScalar(strQuery, out pErrorMsg));
                 }
 
 
-                else if (Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateTDSChallanModify)
+                else if (Conversion.C.Str(paramValues[TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateTDSChallanModify)
                 {
-                    string strQuery = Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationQueries]);
+                    string strQuery = Conversion.C.Str(paramValues[TDSQueryConstants.operationQueries]);
                     return msDataTier.UpdateDB(strQuery, out pErrorMsg);
                 }
                 #endregion TDSChallan
@@ -168,7 +168,7 @@ namespace IXTARIX.Model.DAO.MsSql
             {
                 System.Collections.Specialized.HybridDictionary paramValues = (System.Collections.Specialized.HybridDictionary)pParams;
 
-                if (Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateCheckExistanceOfTDSForwardingAdvice)
+                if (Conversion.C.Str(paramValues[TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateCheckExistanceOfTDSForwardingAdvice)
                 {
                     //To Check Existance of TDSForwarding Advice in TDS_EMPLOYEE_DETAIL.
                     //If Yes, Restrict User From Deletion.

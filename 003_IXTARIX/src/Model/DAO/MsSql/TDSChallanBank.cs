@@ -28,7 +28,7 @@ namespace IXTARIX.Model.DAO.MsSql
                 System.Collections.Specialized.HybridDictionary paramValues = (System.Collections.Specialized.HybridDictionary)pParams;
                 string strQuery = string.Empty;
 
-                switch (Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationName]))
+                switch (Conversion.C.Str(paramValues[TDSQueryConstants.operationName]))
                 {
                     #region UpdateQueryProcessing.updateTDSChallanBankData
                     case UpdateQueryProcessing.updateTDSChallanBankData:
@@ -55,7 +55,7 @@ namespace IXTARIX.Model.DAO.MsSql
             {
                 System.Collections.Specialized.HybridDictionary paramValues = (System.Collections.Specialized.HybridDictionary)pParams;
 
-                if (Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateTDSChallanBank)
+                if (Conversion.C.Str(paramValues[TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateTDSChallanBank)
                 {
                     string strQuery = UpdateQuery.updatePaid
                         + SqlText(Conversion.C.Str(paramValues[TDSQueryConstants.PAID]))
@@ -87,7 +87,7 @@ namespace IXTARIX.Model.DAO.MsSql
             {
                 System.Collections.Specialized.HybridDictionary paramValues = (System.Collections.Specialized.HybridDictionary)pParams;
 
-                if (Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateNotPIDTDSChallanBankData)
+                if (Conversion.C.Str(paramValues[TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateNotPIDTDSChallanBankData)
                 {
                     string strQuery = UpdateQuery.SelectPidFormChallanBank + EasyPay.Users.CompanyID
                         + UpdateQuery.SelectPidFormChallanBankPaid
@@ -105,7 +105,7 @@ namespace IXTARIX.Model.DAO.MsSql
                         + UpdateQuery.updatePIDPlus;
                     return msDataTier.GetExecuteScalar(strQuery, out pErrorMsg);
                 }
-                else if (Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateSaveSerialNoZeroWithTanMasterIs1)
+                else if (Conversion.C.Str(paramValues[TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateSaveSerialNoZeroWithTanMasterIs1)
                 {
 
                     string strQuery = UpdateQuery.UpdateSaveSerialNo + Conversion.C.Int(paramValues[TDSQueryConstants.CHALLAN_PID]);

@@ -30,7 +30,7 @@ namespace IXTARIX.Model.DAO.MsSql
             {
                 System.Collections.Specialized.HybridDictionary paramValues = (System.Collections.Specialized.HybridDictionary)pParams;
                 string strQuery = string.Empty;
-                if (Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateNISMISDETAILS)
+                if (Conversion.C.Str(paramValues[TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateNISMISDETAILS)
                 {
                     strQuery = UpdateTDSDeclarationEmployee.selectPre + EasyPay.Model.DAO.MsSql.QueryConstants.sqlPlus + UpdateQuery.NISMISfrom;
                     strQuery = string.Concat(strQuery, UpdateQuery.NISMISwhere, EasyPay.Users.CompanyID);
@@ -60,9 +60,9 @@ namespace IXTARIX.Model.DAO.MsSql
                 System.Collections.Specialized.HybridDictionary paramValues = (System.Collections.Specialized.HybridDictionary)pParams;
                 string strQuery = string.Empty;
 
-                if (Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateEmployeeGridData)
+                if (Conversion.C.Str(paramValues[TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateEmployeeGridData)
                 {
-                    strQuery = Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationQueries]);
+                    strQuery = Conversion.C.Str(paramValues[TDSQueryConstants.operationQueries]);
                     return msDataTier.ExecuteDataTable(strQuery, out pErrorMsg);
                 }
             }
@@ -81,9 +81,9 @@ namespace IXTARIX.Model.DAO.MsSql
                 System.Collections.Specialized.HybridDictionary paramValues = (System.Collections.Specialized.HybridDictionary)pParams;
                 string strQuery = string.Empty;
 
-                if (Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateAllDetails)
+                if (Conversion.C.Str(paramValues[TDSQueryConstants.operationName]) == UpdateQueryProcessing.updateAllDetails)
                 {
-                    strQuery = Conversion.C.Str(paramValues[(object)TDSQueryConstants.operationQueries]);
+                    strQuery = Conversion.C.Str(paramValues[TDSQueryConstants.operationQueries]);
                     string strTrim = strQuery;
                     var chars = ";".ToCharArray();
                     strQuery = strTrim.TrimEnd(chars);
