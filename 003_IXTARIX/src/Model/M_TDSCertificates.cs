@@ -16,16 +16,15 @@ namespace IXTARIX.Model
         #region IModel Members
         void EasyPay.Model.IModel.Save(object o)
         {
-            // The cast to object chooses the mode overload of doUpdate, not the bool one.
-            doUpdate((object)o, Enums.CRUDMode.Save);
+            doUpdate(o, Enums.CRUDMode.Save);
         }
         void EasyPay.Model.IModel.Create(object o)
         {
-            doUpdate((object)o, Enums.CRUDMode.Create);
+            doUpdate(o, Enums.CRUDMode.Create);
         }
         void EasyPay.Model.IModel.Update(object o)
         {
-            doUpdate((object)o, Enums.CRUDMode.Update);
+            doUpdate(o, Enums.CRUDMode.Update);
         }
 
         private object doUpdate(object ObjectToUpdate, bool PropogateFurther)
