@@ -412,7 +412,7 @@ namespace IXTARIX.Model.DAO
             // row; the travel figure from the IT detail is then added on top without a cap.
             drResult[FieldNameProperties.TDS_Incvalue.TDSIncValue] = GetMonthlyAllowance(calvalue * numOfChildren, drMonthlyData);
 
-            double Tds_Childreneducation_Travel_allowance = Conversion.C.Dbl((object)GetValue(dsSalaryData.Tables[CommonTableProperties.TDS_ITDetail], TDSConstantProperties.TDS_Childreneducation_Travel_allowance, Conversion.C.Str(hsh[StringFactory.TDSStringFactory.EmployeeNo])));
+            double Tds_Childreneducation_Travel_allowance = Conversion.C.Dbl(GetValue(dsSalaryData.Tables[CommonTableProperties.TDS_ITDetail], TDSConstantProperties.TDS_Childreneducation_Travel_allowance, Conversion.C.Str(hsh[StringFactory.TDSStringFactory.EmployeeNo])));
 
             drResult[FieldNameProperties.TDS_Incvalue.TDSIncValue] = Conversion.C.Dbl(drResult[FieldNameProperties.TDS_Incvalue.TDSIncValue]) + Tds_Childreneducation_Travel_allowance;
         }
@@ -427,7 +427,7 @@ namespace IXTARIX.Model.DAO
 
             drResult[FieldNameProperties.TDS_Incvalue.TDSIncValue] = GetMonthlyAllowance(calvalue * numOfChildren, drMonthlyData);
 
-            double Tds_Childreneducation_Hostel_allowance = Conversion.C.Dbl((object)GetValue(dsSalaryData.Tables[CommonTableProperties.TDS_ITDetail], TDSConstantProperties.TDS_Childreneducation_Hostel_allowance, Conversion.C.Str(hsh[StringFactory.TDSStringFactory.EmployeeNo])));
+            double Tds_Childreneducation_Hostel_allowance = Conversion.C.Dbl(GetValue(dsSalaryData.Tables[CommonTableProperties.TDS_ITDetail], TDSConstantProperties.TDS_Childreneducation_Hostel_allowance, Conversion.C.Str(hsh[StringFactory.TDSStringFactory.EmployeeNo])));
 
             drResult[FieldNameProperties.TDS_Incvalue.TDSIncValue] = Conversion.C.Dbl(drResult[FieldNameProperties.TDS_Incvalue.TDSIncValue]) + Tds_Childreneducation_Hostel_allowance;
         }
@@ -475,7 +475,7 @@ namespace IXTARIX.Model.DAO
                 drResult[FieldNameProperties.TDS_Incvalue.TDSIncValue] = GetMonthlyAllowance(calAmount, drMonthlyData);
             }
 
-            double Tds_Transport_ReceivingIncome = Conversion.C.Dbl((object)GetValue(dsSalaryData.Tables[CommonTableProperties.TDS_ITDetail], TDSConstantProperties.Tds_Transport_ReceivingIncome, Conversion.C.Str(hsh[StringFactory.TDSStringFactory.EmployeeNo])));
+            double Tds_Transport_ReceivingIncome = Conversion.C.Dbl(GetValue(dsSalaryData.Tables[CommonTableProperties.TDS_ITDetail], TDSConstantProperties.Tds_Transport_ReceivingIncome, Conversion.C.Str(hsh[StringFactory.TDSStringFactory.EmployeeNo])));
 
             drResult[FieldNameProperties.TDS_Incvalue.TDSIncValue] = Conversion.C.Dbl(drResult[FieldNameProperties.TDS_Incvalue.TDSIncValue]) + Tds_Transport_ReceivingIncome;
 
