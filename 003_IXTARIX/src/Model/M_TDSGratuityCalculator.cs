@@ -37,8 +37,7 @@ namespace IXTARIX.Model
         }
         private object Validation(object dataEntry, bool blValidate)
         {
-            object o = dataEntry;
-            return o;
+            return dataEntry;
         }
         /// <summary>
         /// Acts only on a HybridDictionary whose "DAO" key is "PERFORMANCE"; anything else leaves

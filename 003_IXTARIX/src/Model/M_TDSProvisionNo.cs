@@ -36,8 +36,7 @@ namespace IXTARIX.Model
         }
         private object Validation(object dataEntry, bool blValidate)
         {
-            object o = dataEntry;
-            return o;
+            return dataEntry;
         }
         private void Performance(object dataEntry, Enums.CRUDMode eCrudMode)
         {
