@@ -17,11 +17,9 @@ namespace IXTARIX.Model.DAO
         /// always use the same key, so change both together.
         /// </summary>
         private static double rj() {
-            double result;
             // The raw session object goes through Conversion.C.Dbl, not a cast. The entry may be
             // absent or hold another type, and an unboxing cast would throw on those.
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203152335)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203152335)]);
         }
         private static void rk(double value) {
             HttpContext.Current.Session[a.j(-203152335)] = value;
@@ -31,17 +29,13 @@ namespace IXTARIX.Model.DAO
         /// rl/rm, rn/ro and so on through sv/sw.
         /// </summary>
         private static double rl() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151908)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151908)]);
         }
         private static void rm(double value) {
             HttpContext.Current.Session[a.j(-203151908)] = value;
         }
         private static double rn() {
-            double result;
-            result = Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151898)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151898)]);
         }
         private static void ro(double value) {
             HttpContext.Current.Session[a.j(-203151898)] = value;
@@ -51,17 +45,13 @@ namespace IXTARIX.Model.DAO
         /// or expired session starts without them.
         /// </summary>
         private static double rp() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151990)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151990)]);
         }
         private static void rq(double value) {
             HttpContext.Current.Session[a.j(-203151990)] = value;
         }
         private static double rr() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203152052)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203152052)]);
         }
         private static void rs(double value) {
             HttpContext.Current.Session[a.j(-203152052)] = value;
@@ -71,41 +61,31 @@ namespace IXTARIX.Model.DAO
         /// a request is being served.
         /// </summary>
         private static double rt() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203152105)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203152105)]);
         }
         private static void ru(double value) {
             HttpContext.Current.Session[a.j(-203152105)] = value;
         }
         private static double rv() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203152072)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203152072)]);
         }
         private static void rw(double value) {
             HttpContext.Current.Session[a.j(-203152072)] = value;
         }
         private static double rx() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151625)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151625)]);
         }
         private static void ry(double value) {
             HttpContext.Current.Session[a.j(-203151625)] = value;
         }
         private static double rz() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151715)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151715)]);
         }
         private static void sa(double value) {
             HttpContext.Current.Session[a.j(-203151715)] = value;
         }
         private static double sb() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151807)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151807)]);
         }
         private static void sc(double value) {
             HttpContext.Current.Session[a.j(-203151807)] = value;
@@ -115,65 +95,49 @@ namespace IXTARIX.Model.DAO
         /// call is therefore seen straight away.
         /// </summary>
         private static double sd() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151746)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151746)]);
         }
         private static void se(double value) {
             HttpContext.Current.Session[a.j(-203151746)] = value;
         }
         private static double sf() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151815)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151815)]);
         }
         private static void sg(double value) {
             HttpContext.Current.Session[a.j(-203151815)] = value;
         }
         private static double sh() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151398)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151398)]);
         }
         private static void si(double value) {
             HttpContext.Current.Session[a.j(-203151398)] = value;
         }
         private static double sj() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151463)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151463)]);
         }
         private static void sk(double value) {
             HttpContext.Current.Session[a.j(-203151463)] = value;
         }
         private static double sl() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151435)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151435)]);
         }
         private static void sm(double value) {
             HttpContext.Current.Session[a.j(-203151435)] = value;
         }
         private static double sn() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151537)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151537)]);
         }
         private static void so(double value) {
             HttpContext.Current.Session[a.j(-203151537)] = value;
         }
         private static double sp() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151505)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151505)]);
         }
         private static void sq(double value) {
             HttpContext.Current.Session[a.j(-203151505)] = value;
         }
         private static double sr() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151565)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151565)]);
         }
         private static void ss(double value) {
             HttpContext.Current.Session[a.j(-203151565)] = value;
@@ -183,17 +147,13 @@ namespace IXTARIX.Model.DAO
         /// make two values overwrite each other.
         /// </summary>
         private static double st() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203153198)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203153198)]);
         }
         private static void su(double value) {
             HttpContext.Current.Session[a.j(-203153198)] = value;
         }
         private static double sv() {
-            double result;
-            result=Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203153165)]);
-            return result;
+            return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203153165)]);
         }
         private static void sw(double value) {
             HttpContext.Current.Session[a.j(-203153165)] = value;
@@ -203,9 +163,7 @@ namespace IXTARIX.Model.DAO
         /// converted rather than cast, as with the amounts.
         /// </summary>
         private static bool sx() {
-            bool result;
-            result=Conversion.C.Bool(HttpContext.Current.Session[a.j(-203153257)]);
-            return result;
+            return Conversion.C.Bool(HttpContext.Current.Session[a.j(-203153257)]);
         }
         /// <summary>
         /// Stores a boxed bool under key -203153257, which sx reads back. A double written to this
