@@ -10,7 +10,7 @@ namespace IXTARIX.Model.DAO
     /// <summary>
     /// The members of TDSFunctions that its other pieces call and that no piece holds, written
     /// from those callers. Where a piece already holds the same work under another name (the
-    /// first-row, array and cell readers and the session values of TDSFunctions.TaxAndLookupHelpers and .SessionValues), the
+    /// first-row, array and cell readers of TDSFunctions.TaxAndLookupHelpers), the
     /// name the callers use hands over to it. The tables read here come from the module's SQL,
     /// whose column names are not part of this source: a row is found by the key columns the
     /// callers name, and a table, row or column that is missing reads as empty.
@@ -35,15 +35,6 @@ namespace IXTARIX.Model.DAO
         private static object GetColVal(DataTable dt, string column) { return ReturnCellValueQuery(dt, column); }
         internal static object tu(DataTable dt, string column) { return ReturnCellValueQuery(dt, column); }
         private static bool IsWomanTaxpayer(DataTable dt) { return IsWomen(dt); }
-
-        private static double GetPFLimit() { return rj(); }
-        private static void SetPFLimit(double value) { rk(value); }
-        private static double GetPFLimit1819() { return rl(); }
-        private static void SetPFLimit1819(double value) { rm(value); }
-        private static double GetBalance() { return rn(); }
-        private static void SetBalance(double value) { ro(value); }
-        private static void SetResGrossSalary19(double value) { ri(value); }
-        private static void SetHigherRateApplied(bool value) { sy(value); }
 
         private static double GetGTI() { return GrossTotalIncome; }
         private static void IncomeHouseProperty(double value) { HousePropertyIncome = value; }

@@ -9,35 +9,36 @@ namespace IXTARIX.Model.DAO
         /// Stores the value under the session entry for key -203152285. Every setter here
         /// overwrites its entry outright, with no merge or check.
         /// </summary>
-        private static void ri(double value) {
+        private static void SetResGrossSalary19(double value) {
             HttpContext.Current.Session[a.j(-203152285)] = value;
         }
         /// <summary>
-        /// Reads back what rk stores, since both use key -203152335. A getter and its setter must
-        /// always use the same key, so change both together.
+        /// Reads back what SetPFLimit stores, since both use key -203152335. A getter and its
+        /// setter must always use the same key, so change both together.
         /// </summary>
-        private static double rj() {
+        private static double GetPFLimit() {
             // The raw session object goes through Conversion.C.Dbl, not a cast. The entry may be
             // absent or hold another type, and an unboxing cast would throw on those.
             return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203152335)]);
         }
-        private static void rk(double value) {
+        private static void SetPFLimit(double value) {
             HttpContext.Current.Session[a.j(-203152335)] = value;
         }
         /// <summary>
-        /// Pairs with rm through key -203151908. The getters come before their setters throughout:
-        /// rl/rm, rn/ro and so on through sv/sw.
+        /// Pairs with SetPFLimit1819 through key -203151908. The getters come before their
+        /// setters throughout: GetPFLimit1819/SetPFLimit1819, GetBalance/SetBalance and so on
+        /// through sv/sw.
         /// </summary>
-        private static double rl() {
+        private static double GetPFLimit1819() {
             return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151908)]);
         }
-        private static void rm(double value) {
+        private static void SetPFLimit1819(double value) {
             HttpContext.Current.Session[a.j(-203151908)] = value;
         }
-        private static double rn() {
+        private static double GetBalance() {
             return Conversion.C.Dbl(HttpContext.Current.Session[a.j(-203151898)]);
         }
-        private static void ro(double value) {
+        private static void SetBalance(double value) {
             HttpContext.Current.Session[a.j(-203151898)] = value;
         }
         /// <summary>
@@ -162,14 +163,14 @@ namespace IXTARIX.Model.DAO
         /// The one flag in this set is read through Conversion.C.Bool, so the stored object is
         /// converted rather than cast, as with the amounts.
         /// </summary>
-        private static bool sx() {
+        private static bool IsHigherRateApplied() {
             return Conversion.C.Bool(HttpContext.Current.Session[a.j(-203153257)]);
         }
         /// <summary>
-        /// Stores a boxed bool under key -203153257, which sx reads back. A double written to this
-        /// key would still go through the Bool conversion on read.
+        /// Stores a boxed bool under key -203153257, which IsHigherRateApplied reads back. A
+        /// double written to this key would still go through the Bool conversion on read.
         /// </summary>
-        private static void sy(bool value) {
+        private static void SetHigherRateApplied(bool value) {
             HttpContext.Current.Session[a.j(-203153257)] = value;
         }
     }

@@ -120,12 +120,12 @@ namespace IXTARIX.Model.DAO
 
         /// <summary>
         /// Returns 3% of the tax plus dblRebate, rounded to whole units with halves going away from
-        /// zero, or 0 when sx() is true. Example: (100000 + 5000) * 3 / 100 = 3150.
+        /// zero, or 0 when IsHigherRateApplied() is true. Example: (100000 + 5000) * 3 / 100 = 3150.
         /// </summary>
         private static double ApplySurcharge(DataTable dtTaxAmountAfterTaxRebate, double NetTaxableAmt, double TaxAmountForRebate, double dblRebate)
         //The cess of 3% applicable on all taxpayers will continue.
         {
-        if (sx())
+        if (IsHigherRateApplied())
         {
             return 0;
 
