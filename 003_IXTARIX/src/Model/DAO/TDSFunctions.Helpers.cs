@@ -26,14 +26,12 @@ namespace IXTARIX.Model.DAO
 
         private static DataRow GetFirstRow(DataView dv) { return GetRowQuery(dv); }
         private static DataRow GetDataRow(DataView dv) { return GetRowQuery(dv); }
-        internal static DataRow ug(DataView dv) { return GetRowQuery(dv); }
 
         private static void FillBoolArray(DataTable dt, string column, bool[] values) { ReturnArrayValue(dt, column, values); }
         private static void FillStringArray(DataTable dt, string column, string[] values) { ReturnArrayValue(dt, column, values); }
         private static void FillDoubleArray(DataTable dt, string column, double[] values) { ReturnArrayValue(dt, column, values); }
 
         private static object GetColVal(DataTable dt, string column) { return ReturnCellValueQuery(dt, column); }
-        internal static object tu(DataTable dt, string column) { return ReturnCellValueQuery(dt, column); }
         private static bool IsWomanTaxpayer(DataTable dt) { return IsWomen(dt); }
 
         private static double GetGTI() { return GrossTotalIncome; }
@@ -83,10 +81,10 @@ namespace IXTARIX.Model.DAO
         private static object GetFinanceValue(DataTable dt, string name) { return FindValue(dt, name); }
 
         /// <summary>A value the employee declared for the year (XMLSTOREDVALUE), as a number.</summary>
-        internal static double tz(DataTable dt, string name, string year) { return Conversion.C.Dbl(ua(dt, name, year)); }
+        internal static double GetDeclaredAmount(DataTable dt, string name, string year) { return Conversion.C.Dbl(GetDeclaredValue(dt, name, year)); }
 
         /// <summary>A value the employee declared for the year (XMLSTOREDVALUE).</summary>
-        internal static object ua(DataTable dt, string name, string year) { return FindValue(dt, name, "HRYear", year); }
+        internal static object GetDeclaredValue(DataTable dt, string name, string year) { return FindValue(dt, name, "HRYear", year); }
 
         /// <summary>The amount received under the head's formula at the location.</summary>
         private static double GetFormula(DataRow drHeadList, DataTable dtFormulaDef, string locationId)

@@ -12,8 +12,8 @@ namespace IXTARIX.Model.DAO
 		/// </summary>
 		public static void IncomeFromOtherSources(DataSet dsSalaryData, DataRow drResult, HybridDictionary hsh, DataTable dtMonthlyData)
 		{
-			double savingsInterest = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "InterestOnSavingBank", Conversion.C.Str(hsh["HRYear"])));
-			double depositInterest = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "InterestOnFixedDeposit", Conversion.C.Str(hsh["HRYear"])));
+			double savingsInterest = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "InterestOnSavingBank", Conversion.C.Str(hsh["HRYear"])));
+			double depositInterest = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "InterestOnFixedDeposit", Conversion.C.Str(hsh["HRYear"])));
 			double totalInterest = savingsInterest + depositInterest;
 			drResult["ActAmount"] = totalInterest;
 			drResult["ReqAmount"] = totalInterest;
@@ -30,7 +30,7 @@ namespace IXTARIX.Model.DAO
 			// otherwise it is zero.
 			if (Conversion.C.Bool(hsh["CurrentFromDate"]))
 			{
-				previousSalary = TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "GrossTaxableSalaryUnder17(3)", Conversion.C.Str(hsh["HRYear"]));
+				previousSalary = TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "GrossTaxableSalaryUnder17(3)", Conversion.C.Str(hsh["HRYear"]));
 			}
 			else
 			{
@@ -48,9 +48,9 @@ namespace IXTARIX.Model.DAO
 		{
 			string fieldName = "LTSSAlloted";
 			double deduction = 0.0;
-			double allotted = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], fieldName, Conversion.C.Str(hsh["HRYear"])));
+			double allotted = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], fieldName, Conversion.C.Str(hsh["HRYear"])));
 			// allottedText is read but not used in the result.
-			string allottedText = Conversion.C.Str(TDSFunctions.ua(dsSalaryData.Tables["XMLSTOREDVALUE"], fieldName, Conversion.C.Str(hsh["HRYear"])));
+			string allottedText = Conversion.C.Str(TDSFunctions.GetDeclaredValue(dsSalaryData.Tables["XMLSTOREDVALUE"], fieldName, Conversion.C.Str(hsh["HRYear"])));
 			checked
 			{
 				double[] vals = new double[]
@@ -86,25 +86,25 @@ namespace IXTARIX.Model.DAO
 					// filter starts from the full table and later users of DefaultView see every
 					// row.
 					defaultView.RowFilter = "ParticularsOne892c='HealthIns5000'And FAFYear=" + Conversion.C.Str(Conversion.C.Int(hsh["FAFYear"]));
-					dataRow = TDSFunctions.ug(defaultView);
+					dataRow = TDSFunctions.GetFirstRow(defaultView);
 					defaultView.RowFilter = string.Empty;
 					double monthlySelf = (dataRow == null) ? 0.0 : Conversion.C.Dbl(dataRow["ActAmount"]);
 					defaultView.RowFilter = "ParticularsOne892c='Dependent20000'And FAFYear=" + Conversion.C.Str(Conversion.C.Int(hsh["FAFYear"]));
-					dataRow = TDSFunctions.ug(defaultView);
+					dataRow = TDSFunctions.GetFirstRow(defaultView);
 					defaultView.RowFilter = string.Empty;
 					double monthlyParents = (dataRow == null) ? 0.0 : Conversion.C.Dbl(dataRow["ActAmount"]);
 					defaultView.RowFilter = "ParticularsOne892c='Dependent10000'And FAFYear=" + Conversion.C.Str(Conversion.C.Int(hsh["FAFYear"]));
-					dataRow = TDSFunctions.ug(defaultView);
+					dataRow = TDSFunctions.GetFirstRow(defaultView);
 					defaultView.RowFilter = string.Empty;
 					double monthlyOther = (dataRow == null) ? 0.0 : Conversion.C.Dbl(dataRow["ActAmount"]);
 					defaultView.RowFilter = "ParticularsOne892c='HealthInsNoCheckup'And FAFYear=" + Conversion.C.Str(Conversion.C.Int(hsh["FAFYear"]));
-					dataRow = TDSFunctions.ug(defaultView);
+					dataRow = TDSFunctions.GetFirstRow(defaultView);
 					defaultView.RowFilter = string.Empty;
 					double monthlyCheckup = (dataRow == null) ? 0.0 : Conversion.C.Dbl(dataRow["ActAmount"]);
-					double selfPremium = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "Dependent5000", Conversion.C.Str(hsh["HRYear"])));
-					double parentsPremium = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "Dependent20000", Conversion.C.Str(hsh["HRYear"])));
-					double otherPremium = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "Dependent10000", Conversion.C.Str(hsh["HRYear"])));
-					double checkupAmount = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "SelfAndFamilyNoCheckup(1)", Conversion.C.Str(hsh["HRYear"])));
+					double selfPremium = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "Dependent5000", Conversion.C.Str(hsh["HRYear"])));
+					double parentsPremium = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "Dependent20000", Conversion.C.Str(hsh["HRYear"])));
+					double otherPremium = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "Dependent10000", Conversion.C.Str(hsh["HRYear"])));
+					double checkupAmount = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "SelfAndFamilyNoCheckup(1)", Conversion.C.Str(hsh["HRYear"])));
 					selfPremium += monthlySelf;
 					parentsPremium += monthlyParents;
 					otherPremium += monthlyOther;
@@ -204,11 +204,11 @@ namespace IXTARIX.Model.DAO
 		{
 			checked
 			{
-				double dependentAmount = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "DisabledDependnt", Conversion.C.Str(hsh["HRYear"])));
-				double severeAmount = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "DisabledDependntSevere", Conversion.C.Str(hsh["HRYear"])));
+				double dependentAmount = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "DisabledDependnt", Conversion.C.Str(hsh["HRYear"])));
+				double severeAmount = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "DisabledDependntSevere", Conversion.C.Str(hsh["HRYear"])));
 				// Severity is read through tu without HRYear, unlike the amounts, which are read
 				// per year through tz.
-				bool isSevere = Conversion.C.Bool(TDSFunctions.tu(dsSalaryData.Tables["XMLSTOREDVALUE"], "DisabledDependntSevereChkbx"));
+				bool isSevere = Conversion.C.Bool(TDSFunctions.GetColVal(dsSalaryData.Tables["XMLSTOREDVALUE"], "DisabledDependntSevereChkbx"));
 				double deduction = 0.0;
 				// The amount only gates the deduction; any positive value yields the fixed 125000
 				// (severe) or 75000, whatever its size.
@@ -234,10 +234,10 @@ namespace IXTARIX.Model.DAO
 
 		public static void Deduction80DDB(DataSet dsSalaryData, DataRow drResult, HybridDictionary hsh, DataTable dtMonthlyData)
 		{
-			double medicalExpense = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "MedicalSplCase", Conversion.C.Str(hsh["HRYear"])));
-			double insuranceReimbursed = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "MedicalInsPremium", Conversion.C.Str(hsh["HRYear"])));
-			bool isSpecialCase = Conversion.C.Bool(TDSFunctions.tu(dsSalaryData.Tables["XMLSTOREDVALUE"], "MedicalSplCaseChkbx"));
-			bool isSevereCase = Conversion.C.Bool(TDSFunctions.tu(dsSalaryData.Tables["XMLSTOREDVALUE"], "MedicalSplCaseSevereChkbx"));
+			double medicalExpense = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "MedicalSplCase", Conversion.C.Str(hsh["HRYear"])));
+			double insuranceReimbursed = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "MedicalInsPremium", Conversion.C.Str(hsh["HRYear"])));
+			bool isSpecialCase = Conversion.C.Bool(TDSFunctions.GetColVal(dsSalaryData.Tables["XMLSTOREDVALUE"], "MedicalSplCaseChkbx"));
+			bool isSevereCase = Conversion.C.Bool(TDSFunctions.GetColVal(dsSalaryData.Tables["XMLSTOREDVALUE"], "MedicalSplCaseSevereChkbx"));
 			double deduction = 0.0;
 			double specialLimit = 60000.0;
 			double normalLimit = 40000.0;
@@ -292,7 +292,7 @@ namespace IXTARIX.Model.DAO
 		/// </summary>
 		public static void Deduction80E(DataSet dsSalaryData, DataRow drResult, HybridDictionary hsh, DataTable dtMonthlyData)
 		{
-			double loanInterest = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "Deduction80D16", Conversion.C.Str(hsh["HRYear"])));
+			double loanInterest = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "Deduction80D16", Conversion.C.Str(hsh["HRYear"])));
 			double deduction = loanInterest;
 			drResult["ActAmount"] = deduction;
 			drResult["ReqAmount"] = deduction;
@@ -304,8 +304,8 @@ namespace IXTARIX.Model.DAO
 
 		public static void Deduction80G(DataSet dsSalaryData, DataRow drResult, HybridDictionary hsh, DataTable dtMonthlyData)
 		{
-			double fullDonation = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "DonationQuap", Conversion.C.Str(hsh["HRYear"])));
-			double otherDonation = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "DonationOther", Conversion.C.Str(hsh["HRYear"])));
+			double fullDonation = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "DonationQuap", Conversion.C.Str(hsh["HRYear"])));
+			double otherDonation = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "DonationOther", Conversion.C.Str(hsh["HRYear"])));
 			// The first donation type counts in full and the second at half. Example: 10000 + 4000
 			// gives 12000.
 			double deduction = fullDonation + otherDonation * 50.0 / 100.0;
@@ -321,7 +321,7 @@ namespace IXTARIX.Model.DAO
 		{
 			// The HRAExempt10BA value is capped at 60000 with no floor, so a negative stored value
 			// passes through unchanged.
-			double rentAmount = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "HRAExempt10BA", Conversion.C.Str(hsh["HRYear"])));
+			double rentAmount = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "HRAExempt10BA", Conversion.C.Str(hsh["HRYear"])));
 			double deduction;
 			double[] vals = new double[]
 			{
@@ -372,9 +372,9 @@ namespace IXTARIX.Model.DAO
 					// The filter must be cleared after each lookup because DefaultView is shared
 					// by every caller of dtMonthlyData.
 					defaultView.RowFilter = "ParticularsOne892c='DeductionWithoutLimit'And FAFYear=" + Conversion.C.Str(Conversion.C.Int(hsh["FAFYear"]));
-					dataRow = TDSFunctions.ug(defaultView);
+					dataRow = TDSFunctions.GetFirstRow(defaultView);
 					defaultView.RowFilter = string.Empty;
-					double ownContribution = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "80CCD(1B)", Conversion.C.Str(hsh["HRYear"])));
+					double ownContribution = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "80CCD(1B)", Conversion.C.Str(hsh["HRYear"])));
 					// Sum over DeductionWithLimit rows; a null SUM on no matching rows passes
 					// through Conversion.C.Dbl before CheckNegative keeps it at zero or above.
 					double limitedTotal = CommonFunctions.CheckNegative(Conversion.C.Dbl(dtMonthlyData.Compute("SUM(ParticularsTwo892c)", "ParticularsOne892c='DeductionWithLimit'")));
@@ -392,7 +392,7 @@ namespace IXTARIX.Model.DAO
 						150000.0 - deduction80C - deduction80CCC
 					};
 					ownDeduction = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(vals2));
-					double employerContribution = Conversion.C.Dbl(TDSFunctions.tz(dsSalaryData.Tables["XMLSTOREDVALUE"], "NPSEmployer", Conversion.C.Str(hsh["HRYear"])));
+					double employerContribution = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "NPSEmployer", Conversion.C.Str(hsh["HRYear"])));
 					employerContribution += ((dataRow == null) ? 0.0 : Conversion.C.Dbl(dataRow["ActAmount"]));
 					double[] vals3 = new double[]
 					{
@@ -412,8 +412,8 @@ namespace IXTARIX.Model.DAO
 
 		public static void Deduction80U(DataSet dsSalaryData, DataRow drResult, HybridDictionary hsh, DataTable dtMonthlyData)
 		{
-			bool isDisabled = Conversion.C.Bool(TDSFunctions.tu(dsSalaryData.Tables["XMLSTOREDVALUE"], "PhysicalDisablityChkbx"));
-			bool isSeverelyDisabled = Conversion.C.Bool(TDSFunctions.tu(dsSalaryData.Tables["XMLSTOREDVALUE"], "PhysicalDisablitySevereChkbx"));
+			bool isDisabled = Conversion.C.Bool(TDSFunctions.GetColVal(dsSalaryData.Tables["XMLSTOREDVALUE"], "PhysicalDisablityChkbx"));
+			bool isSeverelyDisabled = Conversion.C.Bool(TDSFunctions.GetColVal(dsSalaryData.Tables["XMLSTOREDVALUE"], "PhysicalDisablitySevereChkbx"));
 			checked
 			{
 				double deduction = 0.0;
