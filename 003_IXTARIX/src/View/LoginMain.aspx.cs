@@ -270,22 +270,22 @@ namespace IXTARIX.View
                 DataTable table = (DataTable)this.controller.DataModel.DataSource;
                 if (table.Rows.Count > 0)
                 {
-                    string[] strArray;
-                    int num;
+                    string[] databaseNames;
+                    int index;
                     ListItem item;
-                    string str2 = Conversion.C.Str(table.Rows[0]["DATABASELIST"]);
+                    string databaseList = Conversion.C.Str(table.Rows[0]["DATABASELIST"]);
                     this.cboDatabaseList.Items.Clear();
-                    if (str2.Length > 0)
+                    if (databaseList.Length > 0)
                     {
-                        strArray = str2.Split(new char[] { ',' });
-                        num = 0;
-                        while (num < strArray.GetLength(0))
+                        databaseNames = databaseList.Split(new char[] { ',' });
+                        index = 0;
+                        while (index < databaseNames.GetLength(0))
                         {
                             item = new ListItem();
-                            item.Text = strArray[num];
-                            item.Value = strArray[num];
+                            item.Text = databaseNames[index];
+                            item.Value = databaseNames[index];
                             this.cboDatabaseList.Items.Add(item);
-                            num++;
+                            index++;
                         }
                         this.cboDatabaseList.Items.Insert(0, new ListItem("Select Option", string.Empty));
                         if (this.cboDatabaseList.Items.Count > 1)
