@@ -135,28 +135,28 @@ namespace IXTARIX.Model.DAO
             // placed before the title row built above.
             for (int i = StartFindIndex; i < dtSection80C.Rows.Count; i++)
             {
-                DataRow dataRow1 = dtTDSReport.NewRow();
+                DataRow detailRow = dtTDSReport.NewRow();
 
                 // Only an opening bracket is added in front of the section SrNo. The text in
                 // dtSection80C decides how the label ends.
-                dataRow1["SrNo"] = "(" + Conversion.C.Str(dtSection80C.Rows[i]["SrNo"]);
-                dataRow1["Description"] = "VI-A";
-                dataRow1["EmpID"] = EmployeeID;
-                dataRow1["con_id"] = Conversion.C.Int(htParam["contractid"]);
-                dataRow1["payheadid"] = Conversion.C.Int(htParam["payheadid"]);
-                dataRow1["CompanyID"] = Users.CompanyID;
+                detailRow["SrNo"] = "(" + Conversion.C.Str(dtSection80C.Rows[i]["SrNo"]);
+                detailRow["Description"] = "VI-A";
+                detailRow["EmpID"] = EmployeeID;
+                detailRow["con_id"] = Conversion.C.Int(htParam["contractid"]);
+                detailRow["payheadid"] = Conversion.C.Int(htParam["payheadid"]);
+                detailRow["CompanyID"] = Users.CompanyID;
 
-                dataRow1["DValue"] = dtSection80C.Rows[i]["RowAmount"];
-                dataRow1["SVG"] = Conversion.C.Dbl(dtSection80C.Rows[i]["SVG"]);
-                dataRow1["ListDesc"] = dtSection80C.Rows[i]["ListDesc"];
+                detailRow["DValue"] = dtSection80C.Rows[i]["RowAmount"];
+                detailRow["SVG"] = Conversion.C.Dbl(dtSection80C.Rows[i]["SVG"]);
+                detailRow["ListDesc"] = dtSection80C.Rows[i]["ListDesc"];
                 // These report-only columns are set to DBNull explicitly for detail rows.
-                dataRow1["BindCompanyName"] = DBNull.Value;
-                dataRow1["XMLDesc"] = DBNull.Value;
-                dataRow1["XMLSection"] = DBNull.Value;
+                detailRow["BindCompanyName"] = DBNull.Value;
+                detailRow["XMLDesc"] = DBNull.Value;
+                detailRow["XMLSection"] = DBNull.Value;
 
-                dataRow1["XMLDesc"] = DBNull.Value;
-                ReportDesign(dataRow1, false, false, RowCount);
-                dtTDSReport.Rows.Add(dataRow1);
+                detailRow["XMLDesc"] = DBNull.Value;
+                ReportDesign(detailRow, false, false, RowCount);
+                dtTDSReport.Rows.Add(detailRow);
                 RowCount = RowCount + 1;
             }
 
