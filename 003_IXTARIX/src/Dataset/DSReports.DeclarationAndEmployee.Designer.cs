@@ -12,14 +12,14 @@ namespace IXTARIX.Dataset {
             public string departmentname {
                 get {
                     try {
-                        return ((string)(this[this.gl.departmentnameColumn]));
+                        return ((string)(this[this.tabledtdeclaration.departmentnameColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException(global::Tools.ExceptionMsg.StrongTyping, e);
                     }
                 }
                 set {
-                    this[this.gl.departmentnameColumn] = value;
+                    this[this.tabledtdeclaration.departmentnameColumn] = value;
                 }
             }
 
@@ -27,14 +27,14 @@ namespace IXTARIX.Dataset {
             public string gradename {
                 get {
                     try {
-                        return ((string)(this[this.gl.gradenameColumn]));
+                        return ((string)(this[this.tabledtdeclaration.gradenameColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException(global::Tools.ExceptionMsg.StrongTyping, e);
                     }
                 }
                 set {
-                    this[this.gl.gradenameColumn] = value;
+                    this[this.tabledtdeclaration.gradenameColumn] = value;
                 }
             }
 
@@ -42,14 +42,14 @@ namespace IXTARIX.Dataset {
             public string designationname {
                 get {
                     try {
-                        return ((string)(this[this.gl.designationnameColumn]));
+                        return ((string)(this[this.tabledtdeclaration.designationnameColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException(global::Tools.ExceptionMsg.StrongTyping, e);
                     }
                 }
                 set {
-                    this[this.gl.designationnameColumn] = value;
+                    this[this.tabledtdeclaration.designationnameColumn] = value;
                 }
             }
 
@@ -57,14 +57,14 @@ namespace IXTARIX.Dataset {
             public string branchname {
                 get {
                     try {
-                        return ((string)(this[this.gl.branchnameColumn]));
+                        return ((string)(this[this.tabledtdeclaration.branchnameColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException(global::Tools.ExceptionMsg.StrongTyping, e);
                     }
                 }
                 set {
-                    this[this.gl.branchnameColumn] = value;
+                    this[this.tabledtdeclaration.branchnameColumn] = value;
                 }
             }
 
@@ -72,14 +72,14 @@ namespace IXTARIX.Dataset {
             public string tdsdeclarationremarks {
                 get {
                     try {
-                        return ((string)(this[this.gl.tdsdeclarationremarksColumn]));
+                        return ((string)(this[this.tabledtdeclaration.tdsdeclarationremarksColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException(global::Tools.ExceptionMsg.StrongTyping, e);
                     }
                 }
                 set {
-                    this[this.gl.tdsdeclarationremarksColumn] = value;
+                    this[this.tabledtdeclaration.tdsdeclarationremarksColumn] = value;
                 }
             }
 
@@ -87,14 +87,14 @@ namespace IXTARIX.Dataset {
             public string declaredvalue {
                 get {
                     try {
-                        return ((string)(this[this.gl.declaredvalueColumn]));
+                        return ((string)(this[this.tabledtdeclaration.declaredvalueColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException(global::Tools.ExceptionMsg.StrongTyping, e);
                     }
                 }
                 set {
-                    this[this.gl.declaredvalueColumn] = value;
+                    this[this.tabledtdeclaration.declaredvalueColumn] = value;
                 }
             }
 
@@ -102,14 +102,14 @@ namespace IXTARIX.Dataset {
             public string madevalue {
                 get {
                     try {
-                        return ((string)(this[this.gl.madevalueColumn]));
+                        return ((string)(this[this.tabledtdeclaration.madevalueColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException(global::Tools.ExceptionMsg.StrongTyping, e);
                     }
                 }
                 set {
-                    this[this.gl.madevalueColumn] = value;
+                    this[this.tabledtdeclaration.madevalueColumn] = value;
                 }
             }
 
@@ -117,14 +117,14 @@ namespace IXTARIX.Dataset {
             public string tdsdeclarationlist_fid {
                 get {
                     try {
-                        return ((string)(this[this.gl.tdsdeclarationlist_fidColumn]));
+                        return ((string)(this[this.tabledtdeclaration.tdsdeclarationlist_fidColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException(global::Tools.ExceptionMsg.StrongTyping, e);
                     }
                 }
                 set {
-                    this[this.gl.tdsdeclarationlist_fidColumn] = value;
+                    this[this.tabledtdeclaration.tdsdeclarationlist_fidColumn] = value;
                 }
             }
 
@@ -132,14 +132,14 @@ namespace IXTARIX.Dataset {
             public string tdsdeclarationlistdescription {
                 get {
                     try {
-                        return ((string)(this[this.gl.tdsdeclarationlistdescriptionColumn]));
+                        return ((string)(this[this.tabledtdeclaration.tdsdeclarationlistdescriptionColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException(global::Tools.ExceptionMsg.StrongTyping, e);
                     }
                 }
                 set {
-                    this[this.gl.tdsdeclarationlistdescriptionColumn] = value;
+                    this[this.tabledtdeclaration.tdsdeclarationlistdescriptionColumn] = value;
                 }
             }
 
@@ -147,155 +147,155 @@ namespace IXTARIX.Dataset {
             public System.DateTime dateofdeclared {
                 get {
                     try {
-                        return ((global::System.DateTime)(this[this.gl.dateofdeclaredColumn]));
+                        return ((global::System.DateTime)(this[this.tabledtdeclaration.dateofdeclaredColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException(global::Tools.ExceptionMsg.StrongTyping, e);
                     }
                 }
                 set {
-                    this[this.gl.dateofdeclaredColumn] = value;
+                    this[this.tabledtdeclaration.dateofdeclaredColumn] = value;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Iscompany_fidNull() {
-                return this.IsNull(this.gl.company_fidColumn);
+                return this.IsNull(this.tabledtdeclaration.company_fidColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Setcompany_fidNull() {
-                this[this.gl.company_fidColumn] = global::System.Convert.DBNull;
+                this[this.tabledtdeclaration.company_fidColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Isemployee_fidNull() {
-                return this.IsNull(this.gl.employee_fidColumn);
+                return this.IsNull(this.tabledtdeclaration.employee_fidColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Setemployee_fidNull() {
-                this[this.gl.employee_fidColumn] = global::System.Convert.DBNull;
+                this[this.tabledtdeclaration.employee_fidColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsemployeecodeNull() {
-                return this.IsNull(this.gl.employeecodeColumn);
+                return this.IsNull(this.tabledtdeclaration.employeecodeColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetemployeecodeNull() {
-                this[this.gl.employeecodeColumn] = global::System.Convert.DBNull;
+                this[this.tabledtdeclaration.employeecodeColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsemployeenameNull() {
-                return this.IsNull(this.gl.employeenameColumn);
+                return this.IsNull(this.tabledtdeclaration.employeenameColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetemployeenameNull() {
-                this[this.gl.employeenameColumn] = global::System.Convert.DBNull;
+                this[this.tabledtdeclaration.employeenameColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsdepartmentnameNull() {
-                return this.IsNull(this.gl.departmentnameColumn);
+                return this.IsNull(this.tabledtdeclaration.departmentnameColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdepartmentnameNull() {
-                this[this.gl.departmentnameColumn] = global::System.Convert.DBNull;
+                this[this.tabledtdeclaration.departmentnameColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsgradenameNull() {
-                return this.IsNull(this.gl.gradenameColumn);
+                return this.IsNull(this.tabledtdeclaration.gradenameColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetgradenameNull() {
-                this[this.gl.gradenameColumn] = global::System.Convert.DBNull;
+                this[this.tabledtdeclaration.gradenameColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsdesignationnameNull() {
-                return this.IsNull(this.gl.designationnameColumn);
+                return this.IsNull(this.tabledtdeclaration.designationnameColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdesignationnameNull() {
-                this[this.gl.designationnameColumn] = global::System.Convert.DBNull;
+                this[this.tabledtdeclaration.designationnameColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsbranchnameNull() {
-                return this.IsNull(this.gl.branchnameColumn);
+                return this.IsNull(this.tabledtdeclaration.branchnameColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetbranchnameNull() {
-                this[this.gl.branchnameColumn] = global::System.Convert.DBNull;
+                this[this.tabledtdeclaration.branchnameColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IstdsdeclarationremarksNull() {
-                return this.IsNull(this.gl.tdsdeclarationremarksColumn);
+                return this.IsNull(this.tabledtdeclaration.tdsdeclarationremarksColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SettdsdeclarationremarksNull() {
-                this[this.gl.tdsdeclarationremarksColumn] = global::System.Convert.DBNull;
+                this[this.tabledtdeclaration.tdsdeclarationremarksColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsdeclaredvalueNull() {
-                return this.IsNull(this.gl.declaredvalueColumn);
+                return this.IsNull(this.tabledtdeclaration.declaredvalueColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdeclaredvalueNull() {
-                this[this.gl.declaredvalueColumn] = global::System.Convert.DBNull;
+                this[this.tabledtdeclaration.declaredvalueColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsmadevalueNull() {
-                return this.IsNull(this.gl.madevalueColumn);
+                return this.IsNull(this.tabledtdeclaration.madevalueColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetmadevalueNull() {
-                this[this.gl.madevalueColumn] = global::System.Convert.DBNull;
+                this[this.tabledtdeclaration.madevalueColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Istdsdeclarationlist_fidNull() {
-                return this.IsNull(this.gl.tdsdeclarationlist_fidColumn);
+                return this.IsNull(this.tabledtdeclaration.tdsdeclarationlist_fidColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Settdsdeclarationlist_fidNull() {
-                this[this.gl.tdsdeclarationlist_fidColumn] = global::System.Convert.DBNull;
+                this[this.tabledtdeclaration.tdsdeclarationlist_fidColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IstdsdeclarationlistdescriptionNull() {
-                return this.IsNull(this.gl.tdsdeclarationlistdescriptionColumn);
+                return this.IsNull(this.tabledtdeclaration.tdsdeclarationlistdescriptionColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SettdsdeclarationlistdescriptionNull() {
-                this[this.gl.tdsdeclarationlistdescriptionColumn] = global::System.Convert.DBNull;
+                this[this.tabledtdeclaration.tdsdeclarationlistdescriptionColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsdateofdeclaredNull() {
-                return this.IsNull(this.gl.dateofdeclaredColumn);
+                return this.IsNull(this.tabledtdeclaration.dateofdeclaredColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdateofdeclaredNull() {
-                this[this.gl.dateofdeclaredColumn] = global::System.Convert.DBNull;
+                this[this.tabledtdeclaration.dateofdeclaredColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -9,21 +9,21 @@ namespace IXTARIX.Dataset {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]public global::System.Data.DataColumn tanregistration_fidColumn {
                 
                 get {
-                    return this.mh;
+                    return this.columntanregistration_fid;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]public global::System.Data.DataColumn ActualValueColumn {
                 
                 get {
-                    return this.mi;
+                    return this.columnActualValue;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]public global::System.Data.DataColumn ProjectedValueColumn {
                 
                 get {
-                    return this.mj;
+                    return this.columnProjectedValue;
                 }
             }
             
@@ -44,11 +44,11 @@ namespace IXTARIX.Dataset {
             public event dtInvestmentsRowChangeEventHandler dtInvestmentsRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.mk += value;
+                    this.rowChanging += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.mk -= value;
+                    this.rowChanging -= value;
                 }
             }
             
@@ -56,11 +56,11 @@ namespace IXTARIX.Dataset {
             public event dtInvestmentsRowChangeEventHandler dtInvestmentsRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.ml += value;
+                    this.rowChanged += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.ml -= value;
+                    this.rowChanged -= value;
                 }
             }
             
@@ -68,11 +68,11 @@ namespace IXTARIX.Dataset {
             public event dtInvestmentsRowChangeEventHandler dtInvestmentsRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.mm += value;
+                    this.rowDeleting += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.mm -= value;
+                    this.rowDeleting -= value;
                 }
             }
             
@@ -80,11 +80,11 @@ namespace IXTARIX.Dataset {
             public event dtInvestmentsRowChangeEventHandler dtInvestmentsRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.mn += value;
+                    this.rowDeleted += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.mn -= value;
+                    this.rowDeleted -= value;
                 }
             }
             
@@ -119,34 +119,34 @@ namespace IXTARIX.Dataset {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]internal void InitVars() {
-                this.mc = base.Columns["tdsheadname"];
-                this.md = base.Columns["GrossAmount"];
-                this.me = base.Columns["DeductibleAmount"];
-                this.mf = base.Columns["employee_fid"];
-                this.mg = base.Columns["tdsyear_fid"];
-                this.mh = base.Columns["tanregistration_fid"];
-                this.mi = base.Columns["ActualValue"];
-                this.mj = base.Columns["ProjectedValue"];
+                this.columntdsheadname = base.Columns["tdsheadname"];
+                this.columnGrossAmount = base.Columns["GrossAmount"];
+                this.columnDeductibleAmount = base.Columns["DeductibleAmount"];
+                this.columnemployee_fid = base.Columns["employee_fid"];
+                this.columntdsyear_fid = base.Columns["tdsyear_fid"];
+                this.columntanregistration_fid = base.Columns["tanregistration_fid"];
+                this.columnActualValue = base.Columns["ActualValue"];
+                this.columnProjectedValue = base.Columns["ProjectedValue"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]private void InitClass() {
-                this.mc = new global::System.Data.DataColumn("tdsheadname", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.mc);
-                this.md = new global::System.Data.DataColumn("GrossAmount", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.md);
-                this.me = new global::System.Data.DataColumn("DeductibleAmount", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.me);
-                this.mf = new global::System.Data.DataColumn("employee_fid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.mf);
-                this.mg = new global::System.Data.DataColumn("tdsyear_fid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.mg);
-                this.mh = new global::System.Data.DataColumn("tanregistration_fid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.mh);
-                this.mi = new global::System.Data.DataColumn("ActualValue", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.mi);
-                this.mj = new global::System.Data.DataColumn("ProjectedValue", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.mj);
-                this.me.Caption = "O  L";
+                this.columntdsheadname = new global::System.Data.DataColumn("tdsheadname", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntdsheadname);
+                this.columnGrossAmount = new global::System.Data.DataColumn("GrossAmount", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGrossAmount);
+                this.columnDeductibleAmount = new global::System.Data.DataColumn("DeductibleAmount", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDeductibleAmount);
+                this.columnemployee_fid = new global::System.Data.DataColumn("employee_fid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnemployee_fid);
+                this.columntdsyear_fid = new global::System.Data.DataColumn("tdsyear_fid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntdsyear_fid);
+                this.columntanregistration_fid = new global::System.Data.DataColumn("tanregistration_fid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntanregistration_fid);
+                this.columnActualValue = new global::System.Data.DataColumn("ActualValue", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnActualValue);
+                this.columnProjectedValue = new global::System.Data.DataColumn("ProjectedValue", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnProjectedValue);
+                this.columnDeductibleAmount.Caption = "O  L";
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]public dtInvestmentsRow NewdtInvestmentsRow() {
@@ -163,29 +163,29 @@ namespace IXTARIX.Dataset {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.ml != null)) {
-                    this.ml(this, new dtInvestmentsRowChangeEvent(((dtInvestmentsRow)(e.Row)), e.Action));
+                if ((this.rowChanged != null)) {
+                    this.rowChanged(this, new dtInvestmentsRowChangeEvent(((dtInvestmentsRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.mk != null)) {
-                    this.mk(this, new dtInvestmentsRowChangeEvent(((dtInvestmentsRow)(e.Row)), e.Action));
+                if ((this.rowChanging != null)) {
+                    this.rowChanging(this, new dtInvestmentsRowChangeEvent(((dtInvestmentsRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.mn != null)) {
-                    this.mn(this, new dtInvestmentsRowChangeEvent(((dtInvestmentsRow)(e.Row)), e.Action));
+                if ((this.rowDeleted != null)) {
+                    this.rowDeleted(this, new dtInvestmentsRowChangeEvent(((dtInvestmentsRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.mm != null)) {
-                    this.mm(this, new dtInvestmentsRowChangeEvent(((dtInvestmentsRow)(e.Row)), e.Action));
+                if ((this.rowDeleting != null)) {
+                    this.rowDeleting(this, new dtInvestmentsRowChangeEvent(((dtInvestmentsRow)(e.Row)), e.Action));
                 }
             }
             

@@ -675,12 +675,12 @@ namespace IXTARIX.Dataset {
         ///</summary>
         public partial class dtdeclarationRow : global::System.Data.DataRow {
             
-            private dtdeclarationDataTable gl;
+            private dtdeclarationDataTable tabledtdeclaration;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             internal dtdeclarationRow(global::System.Data.DataRowBuilder rb) : 
                     base(rb) {
-                this.gl = ((dtdeclarationDataTable)(this.Table));
+                this.tabledtdeclaration = ((dtdeclarationDataTable)(this.Table));
             }
         }
         
@@ -1156,29 +1156,29 @@ namespace IXTARIX.Dataset {
         ///</summary>
         public partial class dtInvestmentsDataTable : global::System.Data.TypedTableBase<dtInvestmentsRow> {
             
-            private global::System.Data.DataColumn mc;
+            private global::System.Data.DataColumn columntdsheadname;
 
-            private global::System.Data.DataColumn md;
+            private global::System.Data.DataColumn columnGrossAmount;
 
-            private global::System.Data.DataColumn me;
+            private global::System.Data.DataColumn columnDeductibleAmount;
 
-            private global::System.Data.DataColumn mf;
+            private global::System.Data.DataColumn columnemployee_fid;
 
-            private global::System.Data.DataColumn mg;
+            private global::System.Data.DataColumn columntdsyear_fid;
 
-            private global::System.Data.DataColumn mh;
+            private global::System.Data.DataColumn columntanregistration_fid;
 
-            private global::System.Data.DataColumn mi;
+            private global::System.Data.DataColumn columnActualValue;
 
-            private global::System.Data.DataColumn mj;
+            private global::System.Data.DataColumn columnProjectedValue;
 
-            private dtInvestmentsRowChangeEventHandler mk;
+            private dtInvestmentsRowChangeEventHandler rowChanging;
 
-            private dtInvestmentsRowChangeEventHandler ml;
+            private dtInvestmentsRowChangeEventHandler rowChanged;
 
-            private dtInvestmentsRowChangeEventHandler mm;
+            private dtInvestmentsRowChangeEventHandler rowDeleting;
 
-            private dtInvestmentsRowChangeEventHandler mn;
+            private dtInvestmentsRowChangeEventHandler rowDeleted;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public dtInvestmentsDataTable() {
@@ -1191,35 +1191,35 @@ namespace IXTARIX.Dataset {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn tdsheadnameColumn {
                 get {
-                    return this.mc;
+                    return this.columntdsheadname;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn GrossAmountColumn {
                 get {
-                    return this.md;
+                    return this.columnGrossAmount;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn DeductibleAmountColumn {
                 get {
-                    return this.me;
+                    return this.columnDeductibleAmount;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn employee_fidColumn {
                 get {
-                    return this.mf;
+                    return this.columnemployee_fid;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn tdsyear_fidColumn {
                 get {
-                    return this.mg;
+                    return this.columntdsyear_fid;
                 }
             }
         }
