@@ -389,7 +389,7 @@ namespace IXTARIX.Model.DAO
             double tempProffesioanlTax = Conversion.C.Dbl(GetSalaryAmount(dsSalaryData.Tables["Salary"], "PQR Profession Tax paid", Conversion.C.Str(hsh["ProfessionalTax"])));
             double result = tempProffesioanlTax;
 
-            double[] arrvalue = new double[2] { result, 150000 - deduction80C };
+            double[] arrvalue = new double[2] { result, Rates.InvestmentLimit - deduction80C };
             result = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(arrvalue));
 
             drResult["Amount"] = result;
@@ -429,7 +429,7 @@ namespace IXTARIX.Model.DAO
 
             double[] arrvalue = new double[2] { tempAC2Amt, tempFFFValue };
             double result = CommonFunctions.GetMinimum(arrvalue);
-            double[] arrvalue1 = new double[2] { result, 150000 - deduction80C - deduction80CCC };
+            double[] arrvalue1 = new double[2] { result, Rates.InvestmentLimit - deduction80C - deduction80CCC };
             result = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(arrvalue1));
 
 

@@ -389,7 +389,7 @@ namespace IXTARIX.Model.DAO
 					double[] vals2 = new double[]
 					{
 						ownDeduction,
-						150000.0 - deduction80C - deduction80CCC
+						Rates.InvestmentLimit - deduction80C - deduction80CCC
 					};
 					ownDeduction = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(vals2));
 					double employerContribution = Conversion.C.Dbl(TDSFunctions.GetDeclaredAmount(dsSalaryData.Tables["XMLSTOREDVALUE"], "NPSEmployer", Conversion.C.Str(hsh["HRYear"])));
