@@ -16,7 +16,7 @@ namespace IXTARIX.Model.DAO
             double dblRebateCalculatedAmt = 0;
             // Income at or below 5000000 falls through to the else branch and yields 0. Exactly
             // 10000000 stays in this 10% band and does not reach the 15% band.
-            if (NetTaxableAmt <= 10000000.00 && NetTaxableAmt > 5000000.00)
+            if (NetTaxableAmt <= IXTARIX.Mst.Rates.LimitforSurcharge && NetTaxableAmt > IXTARIX.Mst.Rates.LimitforSurchargeFirstSlab)
             {
                 
                 // The super-senior test must stay ahead of the senior test, because anyone aged 80
@@ -56,7 +56,7 @@ namespace IXTARIX.Model.DAO
                 // The cap is the limit for the category plus the income above the lower threshold,
                 // so the total can rise by no more than the income itself. Example: a limit of
                 // 1312500 with income 5200000 gives a cap of 1312500 + 200000 = 1512500.
-                dblMaxRebateLimitApplicableUS87A = dblMaxRebateApplicableUS87A + (NetTaxableAmt-5000000);
+                dblMaxRebateLimitApplicableUS87A = dblMaxRebateApplicableUS87A + (NetTaxableAmt-IXTARIX.Mst.Rates.LimitforSurchargeFirstSlab);
                 double[] arr = { dblRebateApplicableUS87A, dblMaxRebateLimitApplicableUS87A };
                 // Taking the smaller of the raised tax and the cap, then subtracting the base tax,
                 // gives the extra amount alone. CheckNegative keeps a cap below the base tax from
@@ -67,7 +67,7 @@ namespace IXTARIX.Model.DAO
 
 
             }
-            else if (NetTaxableAmt > 10000000)
+            else if (NetTaxableAmt > IXTARIX.Mst.Rates.LimitforSurcharge)
             {
                 bool isSSC = ChkSuperSeniorCitizen(Conversion.C.Date(dtTaxAmountAfterTaxRebate.Rows[0]["DOB"]));
                 bool isSC = ChkSeniorCitizen(Conversion.C.Date(dtTaxAmountAfterTaxRebate.Rows[0]["DOB"]));
@@ -102,7 +102,7 @@ namespace IXTARIX.Model.DAO
                 }
                 // This band's cap also adds 10% of the category limit. Example: 2812500 +
                 // (10500000 - 10000000) + 281250 gives a cap of 3593750.
-                dblMaxRebateLimitApplicableUS87A = dblMaxRebateApplicableUS87A + (NetTaxableAmt - 10000000) + ((dblMaxRebateApplicableUS87A*10)/100);
+                dblMaxRebateLimitApplicableUS87A = dblMaxRebateApplicableUS87A + (NetTaxableAmt - IXTARIX.Mst.Rates.LimitforSurcharge) + ((dblMaxRebateApplicableUS87A*10)/100);
                 double[] arr = { dblRebateApplicableUS87A, dblMaxRebateLimitApplicableUS87A };
                 dblRebateApplicableUS87A = IXTARIX.Mst.CommonFunctions.GetMinimum(arr);
 
