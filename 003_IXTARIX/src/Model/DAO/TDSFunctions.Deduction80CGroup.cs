@@ -576,33 +576,33 @@ namespace IXTARIX.Model.DAO
             Boolean chkpnSal = ChkSuperSeniorCitizen(Conversion.C.Date(dtSalaryData.Rows[0]["empAgeDate"]));
             SetHigherRateApplied(false);
             Boolean chkflag = IsWomanTaxpayer(dtSalaryData);
-            double dbl1 = 0, dbl2 = 0, dbl3 = 0, dbl4 = 0, result = 0;
+            double exemptionLimit = 0, taxAt5Percent = 0, taxAt20Percent = 0, taxAt30Percent = 0, result = 0;
 
             // The basic exemption is 300000 for senior citizens and 500000 for super seniors.
             // Everyone else gets 250000, whether or not the taxpayer is a woman.
             if (currentmPnSal)
             {
-                dbl1 = 300000;
+                exemptionLimit = 300000;
                 if (chkpnSal)
                 {
-                    dbl1 = 500000;
+                    exemptionLimit = 500000;
                 }
             }
             else if (chkflag)// current user woman or not
             {//for woman
-                dbl1 = 250000;// if woman taxpayer then basic exemption limit is
+                exemptionLimit = 250000;// if woman taxpayer then basic exemption limit is
             }
             else
             {//nt a woman
-                dbl1 = 250000;// if man tax payer then basic exemption limit is
+                exemptionLimit = 250000;// if man tax payer then basic exemption limit is
             }
 
             // The exemption is raised by 50000 when total income is at most 350000, except for
             // super seniors already at 500000. For example, a non-senior with 320000 gets an
             // exemption of 300000, so 20000 is taxed at 5% for 1000.
-            if (dbLesstRes <= 350000 && dbl1 < 500000)
+            if (dbLesstRes <= 350000 && exemptionLimit < 500000)
             {
-                dbl1 += 50000;// if total income is up to 350000 then exemption limit is raised by 50000
+                exemptionLimit += 50000;// if total income is up to 350000 then exemption limit is raised by 50000
             }
 
             // Above 1000000, the 5% band runs from the exemption to 500000. The 500000 to 1000000
@@ -612,27 +612,27 @@ namespace IXTARIX.Model.DAO
             if (dbLesstRes > 1000000)
             {
                 // for income more than 10 lacs
-                dbl2 = CommonFunctions.CheckNegative((500000 - dbl1) * 5 / 100);
-                dbl3 = 100000;
+                taxAt5Percent = CommonFunctions.CheckNegative((500000 - exemptionLimit) * 5 / 100);
+                taxAt20Percent = 100000;
 
-                dbl4 = CommonFunctions.CheckNegative((dbLesstRes - 1000000) * 30 / 100);
+                taxAt30Percent = CommonFunctions.CheckNegative((dbLesstRes - 1000000) * 30 / 100);
 
             }
             else if (dbLesstRes > 500000)
             {
                 // for income more than 5 lacs and less tham 10 lacs
-                dbl2 = CommonFunctions.CheckNegative((500000 - dbl1) * 5 / 100);
+                taxAt5Percent = CommonFunctions.CheckNegative((500000 - exemptionLimit) * 5 / 100);
                 // Between 500000 and 1000000, only the part above 500000 is taxed at 20%. For
                 // example, 800000 with a 250000 exemption gives 12500 + 60000 = 72500.
-                dbl3 = CommonFunctions.CheckNegative((dbLesstRes - 500000) * 20 / 100);
+                taxAt20Percent = CommonFunctions.CheckNegative((dbLesstRes - 500000) * 20 / 100);
             }
             else
             { // for income less than 5 lacs 
                 // Up to 500000, CheckNegative makes income below the exemption yield zero tax
                 // instead of a negative figure.
-                dbl2 = CommonFunctions.CheckNegative((dbLesstRes - dbl1) * 5 / 100);
+                taxAt5Percent = CommonFunctions.CheckNegative((dbLesstRes - exemptionLimit) * 5 / 100);
             }
-            result = dbl2 + dbl3 + dbl4;
+            result = taxAt5Percent + taxAt20Percent + taxAt30Percent;
 
             Boolean chkFinanceAct = Conversion.C.Bool(GetFinanceValue(dsSalaryData.Tables["Finance"], "devD svE ~a Tˆ Awd vSa Hˆ gPt bhe 17 - aAv 47 Za TR~ kD Ar Pn vFka, gWC o SaDar"));
 
@@ -645,18 +645,18 @@ namespace IXTARIX.Model.DAO
                 // compared against. For example, 72500 becomes 72500 + 2175 = 74675.
                 double allincoemAmt = result + Math.Round((result * 3) / 100, 0, MidpointRounding.AwayFromZero);
 
-                double oneLacAmt = (dbLesstRes * 20) / 100;
+                double flatRateTax = (dbLesstRes * 20) / 100;
 
                 // The flat 20% of total income is returned only when it exceeds that figure and
                 // the slab tax is above zero, so income fully under the exemption still yields
                 // zero. For example, 800000 gives 160000 against 74675, so 160000 is returned and
                 // the flag is set.
-                if (oneLacAmt > allincoemAmt)
+                if (flatRateTax > allincoemAmt)
                 {
                     if (result > 0)
                     {
                         SetHigherRateApplied(true);
-                        return oneLacAmt;
+                        return flatRateTax;
                     }
                 }
 
