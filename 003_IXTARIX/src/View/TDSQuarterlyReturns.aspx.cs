@@ -236,8 +236,8 @@ namespace IXTARIX.View
             Hash[Keys.Type] = TDSOps.RPUFileCreation;
             Hash[Columns.TANRegNumber] = TanReg;
             Hash[Columns.TDSYear] = TdsYear;
-            Hash[Columns.FromMonth] = ((RadComboBox)ddlQuarter).SelectedItem.Attributes[Columns.SMonth];
-            Hash[Columns.ToMonth] = ((RadComboBox)ddlQuarter).SelectedItem.Attributes[Columns.EMonth];
+            Hash[Columns.FromMonth] = ddlQuarter.SelectedItem.Attributes[Columns.SMonth];
+            Hash[Columns.ToMonth] = ddlQuarter.SelectedItem.Attributes[Columns.EMonth];
             if(chkSelectmonths.Checked)
             {
                 Hash[Columns.FromMonth] = ddlMonthsfrom.SelectedItem.Value;
