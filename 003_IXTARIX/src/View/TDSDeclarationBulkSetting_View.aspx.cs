@@ -35,7 +35,7 @@ namespace IXTARIX.View
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            dcontroller = new EasyPay.Controller.C_Default((EasyPay.View.IView)this);
+            dcontroller = new EasyPay.Controller.C_Default(this);
             dcontroller.DataModel = new IXTARIX.Model.M_TDSDeclarationBulkSetting();
             if (!IsPostBack)
             {
