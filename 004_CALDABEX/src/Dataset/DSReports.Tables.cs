@@ -1,8 +1,8 @@
-// Parts of the typed DataSet DSReports that none of DSReports.Designer.cs, .2 and .3 holds,
+// Parts of the typed DataSet DSReports that none of DSReports.Designer.cs, DSReports.Rows.Designer.cs and DSReports.RowEvents.Designer.cs holds,
 // written in the style of those pieces: the DataSet itself (constructor, table properties,
 // InitClass/InitVars, Clone), the members of dtResult that the pieces use but do not define,
 // dtCompany with the columns Print.cs fills, a table, row and event class for each
-// row-change handler of DSReports.3.Designer.cs whose table no piece holds, and the tables
+// row-change handler of DSReports.RowEvents.Designer.cs whose table no piece holds, and the tables
 // that TDSFunctions.Process fills by name (Result, EmployeeDetails, SalaryDetails,
 // CompanyDetails, AdditionalInformation, CertificateInformation) with the columns its steps write. No piece and no
 // caller of this module names the columns of those tables: they take them from the data
