@@ -18,12 +18,12 @@ namespace CALDABEX.Dataset
                 [MethodImpl(MethodImplOptions.Synchronized)]
                 add
                 {
-                    re += value;
+                    dtResultRowDeletingEvent += value;
                 }
                 [MethodImpl(MethodImplOptions.Synchronized)]
                 remove
                 {
-                    re -= value;
+                    dtResultRowDeletingEvent -= value;
                 }
             }
 
@@ -32,12 +32,12 @@ namespace CALDABEX.Dataset
                 [MethodImpl(MethodImplOptions.Synchronized)]
                 add
                 {
-                    rf += value;
+                    dtResultRowDeletedEvent += value;
                 }
                 [MethodImpl(MethodImplOptions.Synchronized)]
                 remove
                 {
-                    rf -= value;
+                    dtResultRowDeletedEvent -= value;
                 }
             }
 
@@ -98,66 +98,66 @@ namespace CALDABEX.Dataset
             [DebuggerNonUserCode]
             internal void InitVars()
             {
-                qk = Columns["employee_fid"];
-                ql = Columns["tdsheadname"];
-                qm = Columns["serialno"];
-                qn = Columns["ActualValue"];
-                qo = Columns["ProjectedValue"];
-                qp = Columns["ExemptionValue"];
-                qq = Columns["TaxableValue"];
-                qr = Columns["TotalValue"];
-                qs = Columns["isbold"];
-                qt = Columns["isoverline"];
-                qu = Columns["ReceivedFromEmp"];
-                qv = Columns["tdsyear_fid"];
-                qw = Columns["tanregistration_fid"];
-                qx = Columns["tdsheadlistgroup"];
-                qy = Columns["tdsheadlisttype"];
-                qz = Columns["company_fid"];
-                ra = Columns["defaultprint"];
-                rb = Columns["TotalValue_ExtraTaxDueToOTC"];
+                columnemployee_fid = Columns["employee_fid"];
+                columntdsheadname = Columns["tdsheadname"];
+                columnserialno = Columns["serialno"];
+                columnActualValue = Columns["ActualValue"];
+                columnProjectedValue = Columns["ProjectedValue"];
+                columnExemptionValue = Columns["ExemptionValue"];
+                columnTaxableValue = Columns["TaxableValue"];
+                columnTotalValue = Columns["TotalValue"];
+                columnisbold = Columns["isbold"];
+                columnisoverline = Columns["isoverline"];
+                columnReceivedFromEmp = Columns["ReceivedFromEmp"];
+                columntdsyear_fid = Columns["tdsyear_fid"];
+                columntanregistration_fid = Columns["tanregistration_fid"];
+                columntdsheadlistgroup = Columns["tdsheadlistgroup"];
+                columntdsheadlisttype = Columns["tdsheadlisttype"];
+                columncompany_fid = Columns["company_fid"];
+                columndefaultprint = Columns["defaultprint"];
+                columnTotalValue_ExtraTaxDueToOTC = Columns["TotalValue_ExtraTaxDueToOTC"];
             }
 
             [DebuggerNonUserCode]
             private void InitClass()
             {
-                qk = new DataColumn("employee_fid", typeof(int), null, MappingType.Element);
-                Columns.Add(qk);
-                ql = new DataColumn("tdsheadname", typeof(string), null, MappingType.Element);
-                Columns.Add(ql);
-                qm = new DataColumn("serialno", typeof(double), null, MappingType.Element);
-                Columns.Add(qm);
-                qn = new DataColumn("ActualValue", typeof(double), null, MappingType.Element);
-                Columns.Add(qn);
-                qo = new DataColumn("ProjectedValue", typeof(double), null, MappingType.Element);
-                Columns.Add(qo);
-                qp = new DataColumn("ExemptionValue", typeof(double), null, MappingType.Element);
-                Columns.Add(qp);
-                qq = new DataColumn("TaxableValue", typeof(double), null, MappingType.Element);
-                Columns.Add(qq);
-                qr = new DataColumn("TotalValue", typeof(double), null, MappingType.Element);
-                Columns.Add(qr);
-                qs = new DataColumn("isbold", typeof(bool), null, MappingType.Element);
-                Columns.Add(qs);
-                qt = new DataColumn("isoverline", typeof(bool), null, MappingType.Element);
-                Columns.Add(qt);
-                qu = new DataColumn("ReceivedFromEmp", typeof(double), null, MappingType.Element);
-                Columns.Add(qu);
-                qv = new DataColumn("tdsyear_fid", typeof(int), null, MappingType.Element);
-                Columns.Add(qv);
-                qw = new DataColumn("tanregistration_fid", typeof(int), null, MappingType.Element);
-                Columns.Add(qw);
-                qx = new DataColumn("tdsheadlistgroup", typeof(string), null, MappingType.Element);
-                Columns.Add(qx);
-                qy = new DataColumn("tdsheadlisttype", typeof(string), null, MappingType.Element);
-                Columns.Add(qy);
-                qz = new DataColumn("company_fid", typeof(int), null, MappingType.Element);
-                Columns.Add(qz);
-                ra = new DataColumn("defaultprint", typeof(bool), null, MappingType.Element);
-                Columns.Add(ra);
-                rb = new DataColumn("TotalValue_ExtraTaxDueToOTC", typeof(double), null, MappingType.Element);
-                Columns.Add(rb);
-                ra.DefaultValue = false;
+                columnemployee_fid = new DataColumn("employee_fid", typeof(int), null, MappingType.Element);
+                Columns.Add(columnemployee_fid);
+                columntdsheadname = new DataColumn("tdsheadname", typeof(string), null, MappingType.Element);
+                Columns.Add(columntdsheadname);
+                columnserialno = new DataColumn("serialno", typeof(double), null, MappingType.Element);
+                Columns.Add(columnserialno);
+                columnActualValue = new DataColumn("ActualValue", typeof(double), null, MappingType.Element);
+                Columns.Add(columnActualValue);
+                columnProjectedValue = new DataColumn("ProjectedValue", typeof(double), null, MappingType.Element);
+                Columns.Add(columnProjectedValue);
+                columnExemptionValue = new DataColumn("ExemptionValue", typeof(double), null, MappingType.Element);
+                Columns.Add(columnExemptionValue);
+                columnTaxableValue = new DataColumn("TaxableValue", typeof(double), null, MappingType.Element);
+                Columns.Add(columnTaxableValue);
+                columnTotalValue = new DataColumn("TotalValue", typeof(double), null, MappingType.Element);
+                Columns.Add(columnTotalValue);
+                columnisbold = new DataColumn("isbold", typeof(bool), null, MappingType.Element);
+                Columns.Add(columnisbold);
+                columnisoverline = new DataColumn("isoverline", typeof(bool), null, MappingType.Element);
+                Columns.Add(columnisoverline);
+                columnReceivedFromEmp = new DataColumn("ReceivedFromEmp", typeof(double), null, MappingType.Element);
+                Columns.Add(columnReceivedFromEmp);
+                columntdsyear_fid = new DataColumn("tdsyear_fid", typeof(int), null, MappingType.Element);
+                Columns.Add(columntdsyear_fid);
+                columntanregistration_fid = new DataColumn("tanregistration_fid", typeof(int), null, MappingType.Element);
+                Columns.Add(columntanregistration_fid);
+                columntdsheadlistgroup = new DataColumn("tdsheadlistgroup", typeof(string), null, MappingType.Element);
+                Columns.Add(columntdsheadlistgroup);
+                columntdsheadlisttype = new DataColumn("tdsheadlisttype", typeof(string), null, MappingType.Element);
+                Columns.Add(columntdsheadlisttype);
+                columncompany_fid = new DataColumn("company_fid", typeof(int), null, MappingType.Element);
+                Columns.Add(columncompany_fid);
+                columndefaultprint = new DataColumn("defaultprint", typeof(bool), null, MappingType.Element);
+                Columns.Add(columndefaultprint);
+                columnTotalValue_ExtraTaxDueToOTC = new DataColumn("TotalValue_ExtraTaxDueToOTC", typeof(double), null, MappingType.Element);
+                Columns.Add(columnTotalValue_ExtraTaxDueToOTC);
+                columndefaultprint.DefaultValue = false;
             }
 
             [DebuggerNonUserCode]
@@ -182,9 +182,9 @@ namespace CALDABEX.Dataset
             protected override void OnRowChanged(DataRowChangeEventArgs e)
             {
                 base.OnRowChanged(e);
-                if (rd != null)
+                if (dtResultRowChangedEvent != null)
                 {
-                    rd(this, new DSReports.dtResultRowChangeEvent((DSReports.dtResultRow)e.Row, e.Action));
+                    dtResultRowChangedEvent(this, new DSReports.dtResultRowChangeEvent((DSReports.dtResultRow)e.Row, e.Action));
                 }
             }
 
@@ -192,9 +192,9 @@ namespace CALDABEX.Dataset
             protected override void OnRowChanging(DataRowChangeEventArgs e)
             {
                 base.OnRowChanging(e);
-                if (rc != null)
+                if (dtResultRowChangingEvent != null)
                 {
-                    rc(this, new DSReports.dtResultRowChangeEvent((DSReports.dtResultRow)e.Row, e.Action));
+                    dtResultRowChangingEvent(this, new DSReports.dtResultRowChangeEvent((DSReports.dtResultRow)e.Row, e.Action));
                 }
             }
 
@@ -202,9 +202,9 @@ namespace CALDABEX.Dataset
             protected override void OnRowDeleted(DataRowChangeEventArgs e)
             {
                 base.OnRowDeleted(e);
-                if (rf != null)
+                if (dtResultRowDeletedEvent != null)
                 {
-                    rf(this, new DSReports.dtResultRowChangeEvent((DSReports.dtResultRow)e.Row, e.Action));
+                    dtResultRowDeletedEvent(this, new DSReports.dtResultRowChangeEvent((DSReports.dtResultRow)e.Row, e.Action));
                 }
             }
 
@@ -212,9 +212,9 @@ namespace CALDABEX.Dataset
             protected override void OnRowDeleting(DataRowChangeEventArgs e)
             {
                 base.OnRowDeleting(e);
-                if (re != null)
+                if (dtResultRowDeletingEvent != null)
                 {
-                    re(this, new DSReports.dtResultRowChangeEvent((DSReports.dtResultRow)e.Row, e.Action));
+                    dtResultRowDeletingEvent(this, new DSReports.dtResultRowChangeEvent((DSReports.dtResultRow)e.Row, e.Action));
                 }
             }
 

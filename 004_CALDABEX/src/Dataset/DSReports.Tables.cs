@@ -440,49 +440,49 @@ namespace CALDABEX.Dataset {
         ///</summary>
         public partial class dtResultDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             
-            private global::System.Data.DataColumn qk;
+            private global::System.Data.DataColumn columnemployee_fid;
 
-            private global::System.Data.DataColumn ql;
+            private global::System.Data.DataColumn columntdsheadname;
 
-            private global::System.Data.DataColumn qm;
+            private global::System.Data.DataColumn columnserialno;
 
-            private global::System.Data.DataColumn qn;
+            private global::System.Data.DataColumn columnActualValue;
 
-            private global::System.Data.DataColumn qo;
+            private global::System.Data.DataColumn columnProjectedValue;
 
-            private global::System.Data.DataColumn qp;
+            private global::System.Data.DataColumn columnExemptionValue;
 
-            private global::System.Data.DataColumn qq;
+            private global::System.Data.DataColumn columnTaxableValue;
 
-            private global::System.Data.DataColumn qr;
+            private global::System.Data.DataColumn columnTotalValue;
 
-            private global::System.Data.DataColumn qs;
+            private global::System.Data.DataColumn columnisbold;
 
-            private global::System.Data.DataColumn qt;
+            private global::System.Data.DataColumn columnisoverline;
 
-            private global::System.Data.DataColumn qu;
+            private global::System.Data.DataColumn columnReceivedFromEmp;
 
-            private global::System.Data.DataColumn qv;
+            private global::System.Data.DataColumn columntdsyear_fid;
 
-            private global::System.Data.DataColumn qw;
+            private global::System.Data.DataColumn columntanregistration_fid;
 
-            private global::System.Data.DataColumn qx;
+            private global::System.Data.DataColumn columntdsheadlistgroup;
 
-            private global::System.Data.DataColumn qy;
+            private global::System.Data.DataColumn columntdsheadlisttype;
 
-            private global::System.Data.DataColumn qz;
+            private global::System.Data.DataColumn columncompany_fid;
 
-            private global::System.Data.DataColumn ra;
+            private global::System.Data.DataColumn columndefaultprint;
 
-            private global::System.Data.DataColumn rb;
+            private global::System.Data.DataColumn columnTotalValue_ExtraTaxDueToOTC;
 
-            private dtResultRowChangeEventHandler rc;
+            private dtResultRowChangeEventHandler dtResultRowChangingEvent;
 
-            private dtResultRowChangeEventHandler rd;
+            private dtResultRowChangeEventHandler dtResultRowChangedEvent;
 
-            private dtResultRowChangeEventHandler re;
+            private dtResultRowChangeEventHandler dtResultRowDeletingEvent;
 
-            private dtResultRowChangeEventHandler rf;
+            private dtResultRowChangeEventHandler dtResultRowDeletedEvent;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public dtResultDataTable() {
@@ -495,126 +495,126 @@ namespace CALDABEX.Dataset {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn employee_fidColumn {
                 get {
-                    return this.qk;
+                    return this.columnemployee_fid;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn tdsheadnameColumn {
                 get {
-                    return this.ql;
+                    return this.columntdsheadname;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn serialnoColumn {
                 get {
-                    return this.qm;
+                    return this.columnserialno;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn ActualValueColumn {
                 get {
-                    return this.qn;
+                    return this.columnActualValue;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn ProjectedValueColumn {
                 get {
-                    return this.qo;
+                    return this.columnProjectedValue;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn ExemptionValueColumn {
                 get {
-                    return this.qp;
+                    return this.columnExemptionValue;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn TaxableValueColumn {
                 get {
-                    return this.qq;
+                    return this.columnTaxableValue;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn TotalValueColumn {
                 get {
-                    return this.qr;
+                    return this.columnTotalValue;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn isboldColumn {
                 get {
-                    return this.qs;
+                    return this.columnisbold;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn isoverlineColumn {
                 get {
-                    return this.qt;
+                    return this.columnisoverline;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn ReceivedFromEmpColumn {
                 get {
-                    return this.qu;
+                    return this.columnReceivedFromEmp;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn tdsyear_fidColumn {
                 get {
-                    return this.qv;
+                    return this.columntdsyear_fid;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn tanregistration_fidColumn {
                 get {
-                    return this.qw;
+                    return this.columntanregistration_fid;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn tdsheadlistgroupColumn {
                 get {
-                    return this.qx;
+                    return this.columntdsheadlistgroup;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn tdsheadlisttypeColumn {
                 get {
-                    return this.qy;
+                    return this.columntdsheadlisttype;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn company_fidColumn {
                 get {
-                    return this.qz;
+                    return this.columncompany_fid;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn defaultprintColumn {
                 get {
-                    return this.ra;
+                    return this.columndefaultprint;
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn TotalValue_ExtraTaxDueToOTCColumn {
                 get {
-                    return this.rb;
+                    return this.columnTotalValue_ExtraTaxDueToOTC;
                 }
             }
 
@@ -636,22 +636,22 @@ namespace CALDABEX.Dataset {
             public event dtResultRowChangeEventHandler dtResultRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.rc += value;
+                    this.dtResultRowChangingEvent += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.rc -= value;
+                    this.dtResultRowChangingEvent -= value;
                 }
             }
 
             public event dtResultRowChangeEventHandler dtResultRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.rd += value;
+                    this.dtResultRowChangedEvent += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.rd -= value;
+                    this.dtResultRowChangedEvent -= value;
                 }
             }
         }
