@@ -48,57 +48,57 @@ namespace CALDABEX.Dataset {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Settanregistration_fidNull() {
-                this[this.sm.tanregistration_fidColumn] = global::System.Convert.DBNull;
+                this[this.tabledtResult.tanregistration_fidColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IstdsheadlistgroupNull() {
-                return this.IsNull(this.sm.tdsheadlistgroupColumn);
+                return this.IsNull(this.tabledtResult.tdsheadlistgroupColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SettdsheadlistgroupNull() {
-                this[this.sm.tdsheadlistgroupColumn] = global::System.Convert.DBNull;
+                this[this.tabledtResult.tdsheadlistgroupColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IstdsheadlisttypeNull() {
-                return this.IsNull(this.sm.tdsheadlisttypeColumn);
+                return this.IsNull(this.tabledtResult.tdsheadlisttypeColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SettdsheadlisttypeNull() {
-                this[this.sm.tdsheadlisttypeColumn] = global::System.Convert.DBNull;
+                this[this.tabledtResult.tdsheadlisttypeColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Iscompany_fidNull() {
-                return this.IsNull(this.sm.company_fidColumn);
+                return this.IsNull(this.tabledtResult.company_fidColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Setcompany_fidNull() {
-                this[this.sm.company_fidColumn] = global::System.Convert.DBNull;
+                this[this.tabledtResult.company_fidColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsdefaultprintNull() {
-                return this.IsNull(this.sm.defaultprintColumn);
+                return this.IsNull(this.tabledtResult.defaultprintColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdefaultprintNull() {
-                this[this.sm.defaultprintColumn] = global::System.Convert.DBNull;
+                this[this.tabledtResult.defaultprintColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsTotalValue_ExtraTaxDueToOTCNull() {
-                return this.IsNull(this.sm.TotalValue_ExtraTaxDueToOTCColumn);
+                return this.IsNull(this.tabledtResult.TotalValue_ExtraTaxDueToOTCColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetTotalValue_ExtraTaxDueToOTCNull() {
-                this[this.sm.TotalValue_ExtraTaxDueToOTCColumn] = global::System.Convert.DBNull;
+                this[this.tabledtResult.TotalValue_ExtraTaxDueToOTCColumn] = global::System.Convert.DBNull;
             }
         }
         

@@ -658,20 +658,6 @@ namespace CALDABEX.Dataset {
         
         
         /// <summary>
-        ///Represents strongly named DataRow class.
-        ///</summary>
-        public partial class dtResultRow {
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            private dtResultDataTable sm {
-                get {
-                    return this.tabledtResult;
-                }
-            }
-        }
-        
-        
-        /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
         public class dtCompanyDataTable : global::System.Data.TypedTableBase<dtCompanyRow> {
