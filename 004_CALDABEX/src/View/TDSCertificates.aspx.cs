@@ -165,7 +165,7 @@ namespace CALDABEX.View
             // among them and goes to the URL separately as Query on export only.
             string strReportParam = ReportParameters.SetReportParams(Hash);
             // This reads the entry stored under the key "Query" in the hash.
-            string strleavecode = TDSFunctions.xg(C.Str(Hash["Query"]));
+            string strleavecode = TDSFunctions.UrlEncode(C.Str(Hash["Query"]));
 
             Window.SetValue(this, "ParmaCheck", strleavecode);
             Hash["ParmaCheck"] = strleavecode;
@@ -238,7 +238,7 @@ namespace CALDABEX.View
             Hash["YearEndFlag"]   = true;
 
             string strReportParam = ReportParameters.SetReportParams(Hash);
-            string strleavecode = TDSFunctions.xg(C.Str(Hash["Query"]));
+            string strleavecode = TDSFunctions.UrlEncode(C.Str(Hash["Query"]));
 
             Window.SetValue(this, "ParmaCheck", strleavecode);
             Hash["ParmaCheck"] = strleavecode;
@@ -289,7 +289,7 @@ namespace CALDABEX.View
            Hash["TDSType"]             = "94L";
           
            string strReportParam    = ReportParameters.SetReportParams(Hash);
-           string strleavecode      = TDSFunctions.xg(C.Str(Hash["Query"]));
+           string strleavecode      = TDSFunctions.UrlEncode(C.Str(Hash["Query"]));
 
            Window.SetValue(this, "ParmaCheck", strleavecode);
            Hash["ParmaCheck"]       = strleavecode;

@@ -96,7 +96,7 @@ namespace CALDABEX.View {
             Window.SetValue(this, Util.Properties.LTAN_REG_ID, TanReg);
             Window.SetValue(this, Util.Properties.XTDS_YEAR, TdsYear);
             Window.SetValue(this.Page, Util.Properties.WINDOW_MODE, Util.Properties.DIALOG);
-            Window.SetValue(this, Util.Properties.ICOMPANY_ID, CALDABEX.Model.DAO.TDSFunctions.xg("iCompany_id"));
+            Window.SetValue(this, Util.Properties.ICOMPANY_ID, CALDABEX.Model.DAO.TDSFunctions.UrlEncode("iCompany_id"));
 
             if (!this.IsPostBack) {
                 this.LoadReports();

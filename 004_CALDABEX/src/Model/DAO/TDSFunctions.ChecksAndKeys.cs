@@ -108,7 +108,7 @@ namespace CALDABEX.Model.DAO
         }
 
         /// <summary>A value made safe to travel in a URL to the report pages.</summary>
-        public static string xg(string value)
+        public static string UrlEncode(string value)
         {
             return HttpUtility.UrlEncode(value);
         }
