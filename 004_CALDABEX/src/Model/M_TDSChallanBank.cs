@@ -32,7 +32,7 @@ namespace CALDABEX.Model
 
         private object SetModelDataInformation(object e, bool isValid)
         {
-            return (object)e;
+            return e;
         }
 
         /// <summary>

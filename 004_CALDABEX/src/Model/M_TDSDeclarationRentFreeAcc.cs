@@ -30,7 +30,7 @@ namespace CALDABEX.Model
 
         private object SetModelDataInformation(object e, bool isValid)
         {
-            return (object)e;
+            return e;
         }
 
         private void SetModelData(object e, Enums.CRUDMode p_mode)

@@ -29,7 +29,7 @@ namespace CALDABEX.Model
 
         private object SetModelDataInformation(object e, bool isValid)
         {
-            return (object)e;
+            return e;
         }
 
         /// <summary>

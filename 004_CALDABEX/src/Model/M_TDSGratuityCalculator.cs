@@ -63,7 +63,7 @@ namespace CALDABEX.Model
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSGRATUITYCALCULATORDAO); //'Dao
                         // UpdateData both returns the data source and reports failure through
                         // ExcMessage, so the message must be checked before reporting success.
-                        this.DataSource = dao.UpdateData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.UpdateData(this.Hash, out this.ExcMessage);
                         // Exact comparison with the empty string: a null ExcMessage falls into the
                         // failure branch.
                         if (this.ExcMessage == System.String.Empty)
@@ -100,13 +100,13 @@ namespace CALDABEX.Model
                     if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "SELECT_DATA")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSGRATUITYCALCULATORDAO);
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
                     else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "SELECTDATASET")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSGRATUITYCALCULATORDAO);
-                        this.DataSource = dao.SelectDataSet((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectDataSet(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
 

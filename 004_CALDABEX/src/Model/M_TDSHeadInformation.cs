@@ -59,7 +59,7 @@ namespace CALDABEX.Model
                     if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "HEAD_INFORMATION")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSHEADINFORMATIONDAO); //'Dao
-                        this.DataSource = dao.InsertData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.InsertData(this.Hash, out this.ExcMessage);
                         // Success is set first and replaced with failure when ExcMessage is not
                         // empty.
                         this.ResultType = Enums.Result.Successfull;
@@ -87,7 +87,7 @@ namespace CALDABEX.Model
                     if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "SELECT_HEAD_INFORMATION")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSHEADINFORMATIONDAO);
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
 

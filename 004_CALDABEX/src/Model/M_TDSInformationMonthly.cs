@@ -64,11 +64,11 @@ namespace CALDABEX.Model
                         // and an insert; any other value means an update.
                         if (Conversion.C.Str(this.Hash[Resource.G_ACTUALMODE]) == System.String.Empty)
                         {
-                            this.DataSource = dao.InsertData((object)this.Hash, out this.ExcMessage);
+                            this.DataSource = dao.InsertData(this.Hash, out this.ExcMessage);
                         }
                         else
                         {
-                            this.DataSource = dao.UpdateData((object)this.Hash, out this.ExcMessage);
+                            this.DataSource = dao.UpdateData(this.Hash, out this.ExcMessage);
                         }
 
                         // Save reports failure when the DAO returns a message in ExcMessage.
@@ -85,7 +85,7 @@ namespace CALDABEX.Model
                     else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "UPDATE ENCASHMENT")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSINFORMATIONMONTHLYDAO); //'Dao
-                        this.DataSource = dao.UpdateData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.UpdateData(this.Hash, out this.ExcMessage);
                         if (Conversion.C.IsEmpty(this.ExcMessage) != true)
                         {
                             this.Message = Resource.G_UPDATEFAILED;
@@ -114,7 +114,7 @@ namespace CALDABEX.Model
 
                     if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "INFORMATION DETAILS")
                     {
-                        this.DataSource = dao.SelectDataSet((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectDataSet(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;                     
                     }
 

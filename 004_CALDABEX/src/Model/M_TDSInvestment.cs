@@ -66,12 +66,12 @@ namespace CALDABEX.Model
                     // from the action code in the dictionary whether to read or write.
                     if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "EDIT_ELIGIBLE_DEDUCTION")
                     {
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
                     else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "UPDATE_ELIGIBLE_DEDUCTION")
                     {
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
 
@@ -104,43 +104,43 @@ namespace CALDABEX.Model
                         // Rent, section C and SELECT_DATA use IDAO.TDSINVESTMENT_DAO; the pension
                         // and deduction actions use Resource.M_TDSINVESTMENTDAO.
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(IDAO.TDSINVESTMENT_DAO);
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
                     if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "UPDATE_RENT_FORMAT")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(IDAO.TDSINVESTMENT_DAO);
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
                     if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "SELECT_SECTION_C_FORMAT")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(IDAO.TDSINVESTMENT_DAO);
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
                     else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "SELECT_EXEMPTED_PENSION1")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSINVESTMENTDAO);
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
                     else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "UPDATE_EXEMPTED_PENSION1")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSINVESTMENTDAO);
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
                     else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "SELECT_EXEMPTED_PENSION2")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSINVESTMENTDAO);
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
                     else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "UPDATE_ELIGIBLE_DEDUCTION")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSINVESTMENTDAO);
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
                     else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "GetDATA_STORE")
@@ -153,7 +153,7 @@ namespace CALDABEX.Model
                     else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "SELECT_DATA")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(IDAO.TDSINVESTMENT_DAO);
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
 

@@ -58,7 +58,7 @@ namespace CALDABEX.Model
                     if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "UPDATELEAVEENCASHMENTDETAILS")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSLEAVEENCASHMENTCALCULATORDAO); //'Dao
-                        this.DataSource = dao.UpdateData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.UpdateData(this.Hash, out this.ExcMessage);
                         // A null ExcMessage is not equal to the empty string, so it is reported as
                         // a failure.
                         if (this.ExcMessage == System.String.Empty)
@@ -91,13 +91,13 @@ namespace CALDABEX.Model
                     if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "SELECT_DATA")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSLEAVEENCASHMENTCALCULATORDAO);
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
                     else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "SELECTDATASET")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSLEAVEENCASHMENTCALCULATORDAO);
-                        this.DataSource = dao.SelectDataSet((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectDataSet(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
 

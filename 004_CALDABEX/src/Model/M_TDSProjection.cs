@@ -59,13 +59,13 @@ namespace CALDABEX.Model
                 if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "SAVED STRING")//'Get Stored String
                 {
                     dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSPROJECTIONDAO);
-                    this.DataSource = dao.GetStringData((object)this.Hash, out this.ExcMessage);
+                    this.DataSource = dao.GetStringData(this.Hash, out this.ExcMessage);
                     this.ResultType = Enums.Result.Successfull;
                 }
                 else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "SAVEPROJECTION")//'Save Projection
                 {
                     dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSSAVEPROJECTIONDAO);
-                    this.DataSource = dao.InsertData((object)this.Hash, out this.ExcMessage);             
+                    this.DataSource = dao.InsertData(this.Hash, out this.ExcMessage);             
                         
                     if (Conversion.C.IsEmpty(this.ExcMessage) != true)
                     {
@@ -81,7 +81,7 @@ namespace CALDABEX.Model
                         // into the audit text.
                         System.String str = Resource.G_POINT + Conversion.C.Str(this.Hash[Resource.G_OLDVIEW]) + Resource.G_POINT;                       
                        
-                        Audit.WriteAudit(Conversion.C.Str(System.Guid.NewGuid()), Resource.G_EMPCODE + EasyPay.Users.TanRegistrationNo, str, (string)null, Enums.CRUDMode.UPDATE, EasyPay.Core.AuditController.AuditTypes.SAVEVIEWPROJECTION);    
+                        Audit.WriteAudit(Conversion.C.Str(System.Guid.NewGuid()), Resource.G_EMPCODE + EasyPay.Users.TanRegistrationNo, str, null, Enums.CRUDMode.UPDATE, EasyPay.Core.AuditController.AuditTypes.SAVEVIEWPROJECTION);    
                     }
 
                     this.Message = Resource.G_SAVESUCCESSFULL;
@@ -90,7 +90,7 @@ namespace CALDABEX.Model
                 else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "UPDATE_OLDVIEW")//'UPDATE THE OLD DETAILS
                 {
                     dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSSAVEPROJECTIONDAO);
-                    this.DataSource = dao.InsertData((object)this.Hash, out this.ExcMessage);
+                    this.DataSource = dao.InsertData(this.Hash, out this.ExcMessage);
                   
                     if (this.ExcMessage == System.String.Empty)
                     {
@@ -109,7 +109,7 @@ namespace CALDABEX.Model
                 else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "UPDATE_PROJECTION_VIEW")
                 {
                     dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSSAVEPROJECTIONDAO);
-                    this.DataSource = dao.InsertData((object)this.Hash, out this.ExcMessage);
+                    this.DataSource = dao.InsertData(this.Hash, out this.ExcMessage);
 
                     if (this.ExcMessage == System.String.Empty)
                     {
@@ -126,7 +126,7 @@ namespace CALDABEX.Model
                 else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "IS_PROJECTION")
                 {
                     dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSSAVEPROJECTIONDAO);
-                    this.DataSource = dao.InsertData((object)this.Hash, out this.ExcMessage);
+                    this.DataSource = dao.InsertData(this.Hash, out this.ExcMessage);
                    
                     if (this.ExcMessage == System.String.Empty)
                     {
@@ -145,7 +145,7 @@ namespace CALDABEX.Model
                     dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSSAVEPROJECTIONDAO);
                     // The result of IS_YTD_VALIDATION_LIMIT is left to the caller: neither Message
                     // nor ResultType is set here.
-                    this.DataSource = dao.InsertData((object)this.Hash, out this.ExcMessage);
+                    this.DataSource = dao.InsertData(this.Hash, out this.ExcMessage);
                 }
             }
         }
@@ -163,7 +163,7 @@ namespace CALDABEX.Model
                     if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "PROJECTION")//'Tax Projection Computation
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSSAVEPROJECTIONDAO);
-                        this.DataSource = dao.SelectObject((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectObject(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
                     else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "PROJECTION_PROCESS")
@@ -178,7 +178,7 @@ namespace CALDABEX.Model
                         status.Status = 0;                    
 
                         //'Get The Projected Data To a Dataset
-                        EasyPay.Utils.SessionValue.SetSessionValue(Resource.G_PROJVIEW, (object)TDSFunctions.CertificateProcess(this.Hash));                        
+                        EasyPay.Utils.SessionValue.SetSessionValue(Resource.G_PROJVIEW, TDSFunctions.CertificateProcess(this.Hash));                        
 
                         //'Set Results
                         this.ResultType = Enums.Result.Successfull;
@@ -295,19 +295,19 @@ namespace CALDABEX.Model
                     else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "MONTHWISE_BINDING")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSSAVEPROJECTIONDAO);
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
                     else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "GET_ADDITIONAL_INCOME")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSSAVEPROJECTIONDAO);
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
                     else if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "GET_OLDEMPLOYER_DETAILS")
                     {
                         dao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject(Resource.M_TDSSAVEPROJECTIONDAO);
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
 

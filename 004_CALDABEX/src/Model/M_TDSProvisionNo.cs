@@ -56,7 +56,7 @@ namespace CALDABEX.Model
                     if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "SAVE_PROVISION")
                     {
                         // SAVE_PROVISION reports success unless ExcMessage is filled.
-                        this.DataSource = dao.InsertData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.InsertData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
 
                         if (Conversion.C.IsEmpty(this.ExcMessage) != true)
@@ -81,7 +81,7 @@ namespace CALDABEX.Model
                     
                     if (Conversion.C.Str(this.Hash[Resource.G_INDEXPROCESS]) == "ProvisionNo")
                     {
-                        this.DataSource = dao.SelectData((object)this.Hash, out this.ExcMessage);
+                        this.DataSource = dao.SelectData(this.Hash, out this.ExcMessage);
                         this.ResultType = Enums.Result.Successfull;
                     }
 
