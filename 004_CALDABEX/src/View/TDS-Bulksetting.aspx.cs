@@ -149,7 +149,7 @@ namespace CALDABEX.View
             {
                     // In the data-set branch the procedure returns at least three result sets.
                     // Indexing Tables[2] throws if fewer come back.
-                    var dataSet = (System.Data.DataSet)(object)itsController.DataModel.DataSource;
+                    var dataSet = (System.Data.DataSet)itsController.DataModel.DataSource;
                     // Renaming by position lets the lookups below use fixed names whatever the
                     // procedure called its result sets. The result-set order is therefore part of
                     // the procedure's contract with this page.
