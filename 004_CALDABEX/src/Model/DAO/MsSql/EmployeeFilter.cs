@@ -16,7 +16,7 @@ namespace CALDABEX.Model.DAO.MsSql
     public class EmployeeFilter : BaseDao, IDao
 
     {
-        DAL.MSDataTier sp = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
         public EmployeeFilter()
         {
         }
@@ -81,7 +81,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         query = l.av(255519064);
                         query += filter;
                         query += EasyPay.Users.QuerySortStatement;
-                        return sp.ExecuteDataTable(query, out result);
+                        return dataTier.ExecuteDataTable(query, out result);
                     }
                     else if (Conversion.C.Str(_select[l.av(255519033)]) == l.av(255519289))
                     {
@@ -96,12 +96,12 @@ namespace CALDABEX.Model.DAO.MsSql
                         query += filter;
                         if (Conversion.C.Str(_select[l.av(255519286)]) == l.av(255519303))
                         {
-                            return sp.ExecuteDataTable(query, out result);
+                            return dataTier.ExecuteDataTable(query, out result);
                         }
                         else
                         {                            
                             _select[l.av(255519493)] = query;
-                            dt = sp.GetCsvResult(query, false, false, l.av(255520093), out result);
+                            dt = dataTier.GetCsvResult(query, false, false, l.av(255520093), out result);
                             if (dt.Trim() == string.Empty)
                             {
                                 dt = l.av(255520085);
@@ -112,7 +112,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 }
                 else if (Conversion.C.Str(_select[l.av(255495988)]) == l.av(255519508))
                 {
-                    return sp.GetCsvResult(Conversion.C.Str(_select[l.av(255518750)]), false, false, l.av(255520093), out result);
+                    return dataTier.GetCsvResult(Conversion.C.Str(_select[l.av(255518750)]), false, false, l.av(255520093), out result);
                 }
             }
             return null;
@@ -161,7 +161,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     {
                         query += l.av(255518541);
                     }
-                    return sp.ExecuteDataSet(query, out result);
+                    return dataTier.ExecuteDataSet(query, out result);
                     
                 }
 

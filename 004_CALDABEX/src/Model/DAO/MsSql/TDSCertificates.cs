@@ -10,7 +10,7 @@ namespace CALDABEX.Model.DAO.MsSql
 {
     public class TDSCertificates : EasyPay.Model.BaseDao, EasyPay.Model.DAO.IDao
     {
-        DAL.MSDataTier tb = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         #region DAO Members
 
@@ -28,7 +28,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     string _SQLPeriodFilter = Conversion.C.IsEmpty(properties["SQLPeriodFilter"]) ? Conversion.C.Str(properties["DefaultCycleCode"]) : Conversion.C.Str(properties["SQLPeriodFilter"]);
                     string _SQL = "SELECT * FROM TDSCertificates WHERE TDSCertificates.TDSType = " + Conversion.C.Int(properties["TDSType"]) + " AND ((TDSCertificates.StatusID = " + EasyPay.Users.CompanyID + ") OR (TDSCertificates.DependedStatusID <> " + EasyPay.Users.CompanyID + ")) AND TDSCertificates.CycleCode IN(" + _SQLPeriodFilter + ") AND TDSCertificates.IRASType = " + Conversion.C.Int(properties["TDSType"]) + " AND TDSCertificates.BatchStatus >= " + Conversion.C.Int(properties["BatchStatus"]) + " AND TDSCertificates.BatchStatus NOT IN (15, 17) AND (TDSCertificates.IRASStatus = 1);";
 
-                    return tb.ExecuteDataTable( _SQL, out ErrorMessage);
+                    return dataTier.ExecuteDataTable( _SQL, out ErrorMessage);
                 }
 
                 if (Conversion.C.Str(properties["SelectType"]) == "GetDetailPrinted")
@@ -36,14 +36,14 @@ namespace CALDABEX.Model.DAO.MsSql
                     string _SQLPeriodFilter = Conversion.C.IsEmpty(properties["SQLPeriodFilter"]) ? Conversion.C.Str(properties["DefaultCycleCode"]) : Conversion.C.Str(properties["SQLPeriodFilter"]);
                     string _SQL = "SELECT * FROM TDSCertificates WHERE TDSCertificates.TDSType = " + Conversion.C.Int(properties["TDSType"]) + " AND ((TDSCertificates.StatusID = " + EasyPay.Users.CompanyID + ") AND (TDSCertificates.IRASType = " + Conversion.C.Int(properties["TDSType"]) + ") AND (TDSCertificates.BatchStatus >= " + Conversion.C.Int(properties["BatchStatus"]) + ") OR (TDSCertificates.DependedStatusID <> " + EasyPay.Users.CompanyID + ")) AND TDSCertificates.CycleCode IN(" + _SQLPeriodFilter + ") ORDER BY TDSCertificates.CertNo;";
 
-                    return tb.ExecuteDataTable(_SQL, out ErrorMessage);
+                    return dataTier.ExecuteDataTable(_SQL, out ErrorMessage);
                 }
 
                 if (Conversion.C.Str(properties["SelectType"]) == "GetAnnualPrinted")
                 {
                     string _SQL = "SELECT * FROM TDSCertificates WHERE TDSCertificates.StatusID = " + EasyPay.Users.CompanyID + " AND BatchStatus = " + Conversion.C.Int(properties["BatchStatus"]) + " AND TDSType = " + Conversion.C.Int(properties["TDSType"]) + " AND CycleCode IN(" + Conversion.C.Str(properties["DefaultCycleCode"]) + ") ORDER BY TDSCertificates.CertNo;";
 
-                    return tb.ExecuteDataTable(_SQL, out ErrorMessage);
+                    return dataTier.ExecuteDataTable(_SQL, out ErrorMessage);
                 }
 
                 if (Conversion.C.Str(properties["SelectType"]) == "GetSupp")
@@ -52,14 +52,14 @@ namespace CALDABEX.Model.DAO.MsSql
 
                     string _SQL = "SELECT TDSCertificates.TDSRCPSRefNo, TDSCertificates.BatchAlias, TDSCertificates.BatchNo, TDSCertificates.BatchStatus, TDSCertificates.BatchTotalAmount, TDSCertificates.BatchTotalCertificate, TDSCertificates.BatchTotalDebitAmount, TDSCertificates.BatchTotalTaxFormCount, TDSCertificates.BatchTotalCalAmount, TDSCertificates.BatchTotalRefundAmount, TDSCertificates.BatchTotalRefundCount, TDSCertificates.CertDate, TDSCertificates.CertNo, TDSCertificates.CertRefNo, TDSCertificates.CertType, TDSCertificates.CompanyID, TDSCertificates.Currency, TDSCertificates.CycleCode, TDSCertificates.DependedStatusID, TDSCertificates.FileName, TDSCertificates.FormType, TDSCertificates.IRASRefNo, TDSCertificates.IRASStatus, TDSCertificates.IRASType, TDSCertificates.PaymentStatus, TDSCertificates.PaymentTaxRefNo, TDSCertificates.PaymentTotalAmount, TDSCertificates.PaymentTaxType, TDSCertificates.RowNo, TDSCertificates.StatusID, TDSCertificates.TaxRate, TDSCertificates.TaxType, TDSCertificates.TDSType, TDSCertificates.TotalFormCount, TDSCertificates.TotalReportCount, TDSCertificates.TotalTaxAmount, TDSCertificates.TotalRefundAmount, TDSCertificates.TotalRefundCount, TDSCertificates.TotalRefundTaxAmount, TDSCertificates.BatchTotalSubmitted, TDSCertificates.TotalSupTaxAmount, TDSCertificates.CPTotalSupTaxAmount,  TDSSupplementary.TaxReportTypeID, TDSSupplementary.SuppNo, TDSSupplementary.NewDate ,  TDSSupplementary.NewTaxAmount FROM TDSSupplementary, TDSCertificates WHERE TDSCertificates.StatusID = " + EasyPay.Users.CompanyID + " AND BatchStatus = " + Conversion.C.Int(properties["BatchStatus"]) + " AND TDSType = " + Conversion.C.Int(properties["TDSType"]) + " AND CycleCode IN(" + _SQLPeriodFilter + ") AND TDSCertificates.CertRefNo = TDSSupplementary.CertificateRef AND TDSCertificates.CertType = 'SUPP' AND TDSSupplementary.BatchStatus NOT IN (15, 17) AND TDSSupplementary.IRASType = 2 AND TDSSupplementary.NewDate != '1-JAN-1900'; ";
 
-                    return tb.ExecuteDataTable(_SQL, out ErrorMessage);
+                    return dataTier.ExecuteDataTable(_SQL, out ErrorMessage);
                 }
 
                 if (Conversion.C.Str(properties["SelectType"]) == "ExecuteQuery")
                 {
                     string _SQL = Conversion.C.Str(properties["Query"]);
 
-                    return tb.ExecuteDataTable(_SQL, out ErrorMessage);
+                    return dataTier.ExecuteDataTable(_SQL, out ErrorMessage);
                 }
 
             }
@@ -80,14 +80,14 @@ namespace CALDABEX.Model.DAO.MsSql
                 {
                     string _SQL = this.GetQuery(properties);
 
-                    return tb.UpdateDB(_SQL, out ErrorMessage);
+                    return dataTier.UpdateDB(_SQL, out ErrorMessage);
                 }
 
                 if (Conversion.C.Str(properties["SelectType"]) == "Update")
                 {
                     string _SQL = this.GetQuery(properties);
 
-                    return tb.UpdateDB(_SQL, out ErrorMessage);
+                    return dataTier.UpdateDB(_SQL, out ErrorMessage);
                 }
 
                 if (Conversion.C.Str(properties["SelectType"]) == "InsertLoopDataToSql")
@@ -107,7 +107,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     StringBuilder _SQL = new StringBuilder();
                     int _RowMixArrected = 0;
                     _SQL.Append(@"delete FROM TDSSupplementary WHERE StatusID = " + EasyPay.Users.CompanyID + " AND TDSSupplementary.CycleCode IN(" + Conversion.C.Str(properties["SQLPeriodFilter"]) + ") AND TDSType = " + Conversion.C.Int(properties["TDSType"]) + " AND BatchStatus = " + Conversion.C.Int(properties["BatchStatus"]) + ";");
-                    _RowMixArrected = tb.UpdateDB(_SQL.ToString(), out ErrorMessage);
+                    _RowMixArrected = dataTier.UpdateDB(_SQL.ToString(), out ErrorMessage);
                     if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                     _SQL.Length = 0;
 
@@ -116,7 +116,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     EasyPay.ProgressInfo.SetEntityStatus(_ProgKey, _ProgStatus);
 
                     _SQL.Append(@"delete FROM TDSTaxTransactions WHERE StatusID = " + EasyPay.Users.CompanyID + " AND CycleCode IN(" + Conversion.C.Str(properties["SQLPeriodFilter"]) + ") AND TDSType = " + Conversion.C.Int(properties["TDSType"]) + " AND BatchStatus = " + Conversion.C.Int(properties["BatchStatus"]) + ";");
-                    _RowMixArrected = tb.UpdateDB(_SQL.ToString(), out ErrorMessage);
+                    _RowMixArrected = dataTier.UpdateDB(_SQL.ToString(), out ErrorMessage);
                     if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                     _SQL.Length = 0;
 
@@ -125,7 +125,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     EasyPay.ProgressInfo.SetEntityStatus(_ProgKey, _ProgStatus);
 
                     _SQL.Append(@"delete FROM TDSTransactionMCF WHERE StatusID = " + EasyPay.Users.CompanyID + " AND CycleCode IN(" + Conversion.C.Str(properties["SQLPeriodFilter"]) + ") AND TDSType = " + Conversion.C.Int(properties["TDSType"]) + " AND BatchStatus = " + Conversion.C.Int(properties["BatchStatus"]) + ";");
-                    _RowMixArrected = tb.UpdateDB(_SQL.ToString(), out ErrorMessage);
+                    _RowMixArrected = dataTier.UpdateDB(_SQL.ToString(), out ErrorMessage);
                     if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                     _SQL.Length = 0;
 
@@ -143,7 +143,7 @@ namespace CALDABEX.Model.DAO.MsSql
 
                         if ((_RowIndex % _LoopTimes) == 0)
                         {
-                            _RowMixArrected = tb.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                            _RowMixArrected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
                             if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                             _SQL.Length = 0;
 
@@ -155,7 +155,7 @@ namespace CALDABEX.Model.DAO.MsSql
 
                     if (_SQL.ToString() != string.Empty)
                     {
-                        _RowMixArrected = tb.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                        _RowMixArrected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
                         if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                         _SQL.Length = 0;
 
@@ -175,7 +175,7 @@ namespace CALDABEX.Model.DAO.MsSql
 
                         if ((_RowIndex % _LoopTimes) == 0)
                         {
-                            _RowMixArrected = tb.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                            _RowMixArrected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
                             if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                             _SQL.Length = 0;
 
@@ -187,7 +187,7 @@ namespace CALDABEX.Model.DAO.MsSql
 
                     if (_SQL.ToString() != string.Empty)
                     {
-                        _RowMixArrected = tb.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                        _RowMixArrected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
                         if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                         _SQL.Length = 0;
 
@@ -207,7 +207,7 @@ namespace CALDABEX.Model.DAO.MsSql
 
                         if ((_RowIndex % _LoopTimes) == 0)
                         {
-                            _RowMixArrected = tb.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                            _RowMixArrected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
                             if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                             _SQL.Length = 0;
 
@@ -219,7 +219,7 @@ namespace CALDABEX.Model.DAO.MsSql
 
                     if (_SQL.ToString() != string.Empty)
                     {
-                        _RowMixArrected = tb.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                        _RowMixArrected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
                         if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
                         _SQL.Length = 0;
 
@@ -250,14 +250,14 @@ namespace CALDABEX.Model.DAO.MsSql
                 {
                     string _SQL = "SELECT TDSCertificates.CertRefNo FROM TDSCertificates WHERE TDSCertificates.StatusID = " + EasyPay.Users.CompanyID + " AND (TDSCertificates.IRASStatus = 1) AND TDSCertificates.RowNo = " + Conversion.C.Int(properties["RowNo"]);
 
-                    return tb.GetExecuteScalar(_SQL, out ErrorMessage);
+                    return dataTier.GetExecuteScalar(_SQL, out ErrorMessage);
                 }
 
                 if (Conversion.C.Str(properties["SelectType"]) == "GetLastRunNo")
                 {
                     string _SQL = "Select ifnull(Max(TDSCertificates.RowNo), 0) FROM TDSCertificates WHERE (TDSCertificates.StatusID = " + EasyPay.Users.CompanyID + " AND BatchStatus = " + Conversion.C.Int(properties["BatchStatus"]) + " AND TDSType = " + Conversion.C.Int(properties["TDSType"]) + " AND CycleCode = " + Conversion.C.Int(properties["DefaultCycleCode"]) + ")";
 
-                    return tb.GetExecuteScalar(_SQL, out ErrorMessage);
+                    return dataTier.GetExecuteScalar(_SQL, out ErrorMessage);
                 }
             }
 
@@ -268,7 +268,7 @@ namespace CALDABEX.Model.DAO.MsSql
         {
             string _Err = string.Empty;
             string _SQL = "SELECT * FROM TDSCertificates WHERE TDSCertificates.StatusID = " + EasyPay.Users.CompanyID + " AND TDSCertificates.TDSType = " + Conversion.C.Int(Hash["TDSType"]) + " AND BatchStatus = " + Conversion.C.Int(Hash["BatchStatus"]);
-            DataTable _DataTable = tb.ExecuteDataTable(_SQL, out _Err);
+            DataTable _DataTable = dataTier.ExecuteDataTable(_SQL, out _Err);
 
             string _SQLStatement = string.Empty;
 
@@ -334,7 +334,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     _selectString = _selectString.TrimEnd(';');
                 }
 
-                return tb.ExecuteDataSet(_selectString, out ErrorMessage);
+                return dataTier.ExecuteDataSet(_selectString, out ErrorMessage);
             }
             return null;
         }
@@ -353,7 +353,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 _SelectString = "SELECT TDSTransactionMCF.* FROM TDSTransactionMCF WHERE TDSTransactionMCF.StatusID = " + EasyPay.Users.CompanyID + " AND BatchStatus = " + Conversion.C.Int(properties["BatchStatus"]) + " AND TDSType = " + Conversion.C.Int(properties["TDSType"]) + " ORDER BY TDSTransactionMCF.CertNo DESC; SELECT TDSCertificates.* FROM TDSCertificates WHERE TDSCertificates.StatusID = " + EasyPay.Users.CompanyID + " AND BatchStatus = " + Conversion.C.Int(properties["BatchStatus"]) + " AND TDSType = " + Conversion.C.Int(properties["TDSType"]) + " AND CycleCode IN(" + _SQLPeriodFilter + "); ";
             }
 
-            tb.FillDataset(DataSet, _SelectString, out ErrorMessage, new string[] { "FilterXML", "TaxCode" });
+            dataTier.FillDataset(DataSet, _SelectString, out ErrorMessage, new string[] { "FilterXML", "TaxCode" });
         }
 
         private static string SqlText(object Value)

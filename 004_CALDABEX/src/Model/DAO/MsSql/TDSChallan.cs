@@ -18,7 +18,7 @@ namespace CALDABEX.Model.DAO.MsSql
 
         #region Variable Declaration
 
-        private DAL.MSDataTier tc = new DAL.MSDataTier();
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         #endregion
 
@@ -68,7 +68,7 @@ namespace CALDABEX.Model.DAO.MsSql
                                + Literals.CHALLAN_EXIST_CLOSE;
                     #endregion
 
-                    string idAlloted = "#ID# : " + Conversion.C.Str(tc.GetExecuteScalar(querylink, out message)) + Literals.SINGLE_QUOTE;
+                    string idAlloted = "#ID# : " + Conversion.C.Str(dataTier.GetExecuteScalar(querylink, out message)) + Literals.SINGLE_QUOTE;
 
                     if (idAlloted != Literals.INEXISTED_ID)
                     {
@@ -167,7 +167,7 @@ namespace CALDABEX.Model.DAO.MsSql
                             queries += QueryConstants.sqlConditions;
 
                         }
-                        return tc.ExecuteDataTable(queries, out message);
+                        return dataTier.ExecuteDataTable(queries, out message);
                     }
                     return null;
                 }
@@ -178,7 +178,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 {
 
                     q = Literals.NULL_QUERY_SCALAR_COMPANY + Users.CompanyID;
-                    return tc.ExecuteDataTable(q, out message);
+                    return dataTier.ExecuteDataTable(q, out message);
                 }
                 #endregion
                 #region ShowChelln
@@ -186,7 +186,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 {
 
                     q = Literals.QUERY + Users.CompanyID;
-                    return tc.ExecuteDataTable(q, out message);
+                    return dataTier.ExecuteDataTable(q, out message);
                 }
                 #endregion
 
@@ -200,7 +200,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     + Conversion.C.Int(hdic[Literals.CHALLAN_NO])
                     + Literals.AND_CHALLAN_COMPANY_ID
                     + Users.CompanyID;
-                    return tc.ExecuteDataTable(idx, out message);
+                    return dataTier.ExecuteDataTable(idx, out message);
                 }
                 #endregion
                 #region Updated
@@ -216,7 +216,7 @@ namespace CALDABEX.Model.DAO.MsSql
                          + Conversion.C.Int(hdic[Literals.CHALLAN_TAN_REG_PID])
                          + Literals.AND_YEAR
                          + Conversion.C.Int(hdic[Literals.CHALLAN_YEAR]);
-                    return tc.ExecuteDataTable(queryAdd, out message);
+                    return dataTier.ExecuteDataTable(queryAdd, out message);
 
                 }
                 #endregion
@@ -257,7 +257,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 {
                     checkValid = Conversion.C.Str(hdic[Literals.CHALLAN_SCALAR]);
 
-                    return Conversion.C.Int(tc.GetExecuteScalar(checkValid, out message));
+                    return Conversion.C.Int(dataTier.GetExecuteScalar(checkValid, out message));
                 }
                 #endregion
 
@@ -267,7 +267,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 {
                     checkValid = Conversion.C.Str(hdic[Literals.CHALLAN_SCALAR]);
 
-                    return tc.UpdateDB(checkValid, out message);
+                    return dataTier.UpdateDB(checkValid, out message);
                 }
                 #endregion
 
@@ -301,7 +301,7 @@ namespace CALDABEX.Model.DAO.MsSql
                                     + Literals.CHECK_CHALLAN_MONTH_FROM_ATTENDANCE_FINALIZE_ForYear +
                                       Conversion.C.Int(hdic[Literals.CHALLAN_YEAR]);
 
-                    return Conversion.C.Int(tc.GetExecuteScalar(querySQL, out message));
+                    return Conversion.C.Int(dataTier.GetExecuteScalar(querySQL, out message));
 
                 }
 

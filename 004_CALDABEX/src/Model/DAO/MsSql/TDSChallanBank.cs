@@ -17,7 +17,7 @@ namespace CALDABEX.Model.DAO.MsSql
     {
         #region Variable Declaration
 
-        private DAL.MSDataTier td = new DAL.MSDataTier();
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         #endregion
 
@@ -50,7 +50,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 {
 
                     query = Literals.BANK_QUERY_TYPE_ADD + Users.CompanyID;
-                    return td.ExecuteDataTable(query, out message);
+                    return dataTier.ExecuteDataTable(query, out message);
                 }
                 #endregion
 
@@ -61,7 +61,7 @@ namespace CALDABEX.Model.DAO.MsSql
 
                     querys = Literals.BANK_QUERY_TYPE_ADD + Users.CompanyID + Literals.BANK_QUERY_TYPE_ADD_ON +
                         Conversion.C.Int(hdic[Literals.BANK_ID]);
-                    return td.ExecuteDataTable(querys, out message);
+                    return dataTier.ExecuteDataTable(querys, out message);
 
                 }
 
@@ -116,7 +116,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     SqlEscape(Conversion.C.Str(hdic[Literals.BANK_MICR_CODE])),
                     Literals.BANK_UPDATION_TYPE,
                     Conversion.C.Int(hdic[Literals.BANK_ID]));
-                    return td.UpdateDB(status, out message);
+                    return dataTier.UpdateDB(status, out message);
 
                 }
                 #endregion
@@ -156,7 +156,7 @@ namespace CALDABEX.Model.DAO.MsSql
                        + Literals.CHECK_DUPLICATE_SEPARATOR
                        + SqlEscape(Conversion.C.Str(hdic[Literals.BANK_MICR_CODE]))
                        + Literals.CHECK_DUPLICATE_END;
-                    return td.GetExecuteScalar(checkDuplicate, out message);
+                    return dataTier.GetExecuteScalar(checkDuplicate, out message);
                 }
                 #endregion
 
@@ -166,7 +166,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 {
                     string uniqueName = Literals.CHECK_DUPLICATE_ND
                                         + Conversion.C.Int(hdic[Literals.BANK_NAME_ID]);
-                    return td.GetExecuteScalar(uniqueName, out message);
+                    return dataTier.GetExecuteScalar(uniqueName, out message);
                 }
                 #endregion
             }

@@ -17,7 +17,7 @@ namespace CALDABEX.Model.DAO.MsSql
     {
         #region Variable Declaration
 
-        private DAL.MSDataTier te = new DAL.MSDataTier();
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         #endregion
 
@@ -69,7 +69,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     }
                     query += Users.QuerySortStatement;
 
-                    return te.ExecuteDataTable(query, out message);
+                    return dataTier.ExecuteDataTable(query, out message);
                 }
                 #endregion
             }
@@ -93,7 +93,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 {
 
                     query = Conversion.C.Str(hdic[Literals.TDS_COMPUTATION_QUERY]); ;
-                    return te.ExecuteDataTable(query, out message);
+                    return dataTier.ExecuteDataTable(query, out message);
 
                 }
                 #endregion
@@ -182,7 +182,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 }
                 #endregion
 
-                return te.ExecuteDataSet(query, out message);
+                return dataTier.ExecuteDataSet(query, out message);
             }
 
             return null;

@@ -17,7 +17,7 @@ namespace CALDABEX.Model.DAO.MsSql
     {
         #region Variable Declaration
 
-        private DAL.MSDataTier tf = new DAL.MSDataTier();
+        private DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         #endregion
 
@@ -71,7 +71,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     }
                     query = query + Literals.ORDER_BY_EMPLOYEE_TDS + Users.QuerySortStatement;
 
-                    return tf.ExecuteDataTable(query, out message);
+                    return dataTier.ExecuteDataTable(query, out message);
                 }
                 #endregion
             }
@@ -95,7 +95,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 {
 
                     query = Conversion.C.Str(hdic[Literals.TDS_COMPUTATION_QUERY]); ;
-                    return tf.ExecuteDataTable(query, out message);
+                    return dataTier.ExecuteDataTable(query, out message);
 
                 }
                 #endregion
@@ -199,7 +199,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 }
                 #endregion
 
-                return tf.ExecuteDataSet(query, out message);
+                return dataTier.ExecuteDataSet(query, out message);
             }
 
             return null;

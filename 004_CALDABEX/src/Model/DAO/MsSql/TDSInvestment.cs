@@ -15,7 +15,7 @@ namespace CALDABEX.Model.DAO.MsSql
     /// </summary>
     public class TDSInvestment : BaseDao, IDao
     {
-        MSDataTier tq = new MSDataTier();
+        MSDataTier dataTier = new MSDataTier();
 
         public TDSInvestment()
         {
@@ -36,24 +36,24 @@ namespace CALDABEX.Model.DAO.MsSql
                 {
                     // Numeric keys pass through C.Int, so only integers reach the SQL text here.
                     empNo = l.av(255566700) + C.Int(ucAddress[l.av(255573482)]) + l.av(255518762) + C.Int(ucAddress[l.av(255573259)]);
-                    return tq.ExecuteDataTable(empNo, out msg);
+                    return dataTier.ExecuteDataTable(empNo, out msg);
                 }
                 else if (C.Str(ucAddress[l.av(255495988)]) == l.av(255573290))
                 {
                     empNo = l.av(255573308) + C.Int(ucAddress[l.av(255573727)]) + l.av(255474797) + C.Int(ucAddress[l.av(255573728)]);
-                    return tq.ExecuteDataTable(empNo, out msg);
+                    return dataTier.ExecuteDataTable(empNo, out msg);
                 }
                 else if (C.Str(ucAddress[l.av(255495988)]) == l.av(255573746))
                 {
                     empNo = l.av(255573531);
-                    return tq.ExecuteDataTable(empNo, out msg);
+                    return dataTier.ExecuteDataTable(empNo, out msg);
                 }
                 else if (C.Str(ucAddress[l.av(255495988)]) == l.av(255573959))
                 {
                     // The company filter always comes from the signed-in user's CompanyID, never
                     // from the caller's dictionary.
                     empNo = l.av(255573996) + C.Int(ucAddress[l.av(255572204)]) + l.av(255572209) + EasyPay.Users.CompanyID;
-                    return tq.ExecuteDataTable(empNo, out msg);
+                    return dataTier.ExecuteDataTable(empNo, out msg);
                 }
                 else if (C.Str(ucAddress[l.av(255495988)]) == l.av(255572363))
                 {
@@ -67,13 +67,13 @@ namespace CALDABEX.Model.DAO.MsSql
                     // The detail-row statements are appended to the same batch, so the main row
                     // and its details go to the database in one call.
                     empNo = empNo + GetNextIndex();
-                    return tq.ExecuteDataTable(empNo, out msg);
+                    return dataTier.ExecuteDataTable(empNo, out msg);
                 }
                 else if (C.Str(ucAddress[l.av(255495988)]) == l.av(255572557))
                 {
                     empNo = l.av(255572565) + SqlText(C.Str(ucAddress[l.av(255572348)])) + l.av(255572947) + C.Dbl(ucAddress[l.av(255572609)]) + l.av(255572986) + SqlText(C.Str(ucAddress[l.av(255572629)])) + l.av(255572751) + C.Dbl(ucAddress[l.av(255572646)]) + l.av(255572755) + SqlText(C.Str(ucAddress[l.av(255572687)])) + l.av(255572812) + SqlText(C.Str(ucAddress[l.av(255560994)])) + l.av(255572846) + SqlText(C.Str(ucAddress[l.av(255572706)])) + l.av(255571073) + C.Int(ucAddress[l.av(255572537)]) + l.av(255571109) + C.Int(ucAddress[l.av(255572537)]);
                     empNo = empNo + GetNextIndex();
-                    return tq.ExecuteDataTable(empNo, out msg);
+                    return dataTier.ExecuteDataTable(empNo, out msg);
                 }
             }
             return null;

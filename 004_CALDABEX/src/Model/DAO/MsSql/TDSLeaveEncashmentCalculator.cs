@@ -14,7 +14,7 @@ namespace CALDABEX.Model.DAO.MsSql
     /// </summary>
     public class TDSLeaveEncashmentCalculator : BaseDao, IDao
     {
-        MSDataTier tq = new MSDataTier();
+        MSDataTier dataTier = new MSDataTier();
         public TDSLeaveEncashmentCalculator()
         {
         }
@@ -33,7 +33,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     // user, so the WHERE clause never carries caller text.
                     string strSql = l.av(255571290) + C.Int(ucAddress[l.av(255459502)]) + l.av(255520580) + C.Int(ucAddress[l.av(255462114)]) + l.av(255474797) + C.Int(ucAddress[l.av(255523684)]) + l.av(255487427) + EasyPay.Users.CompanyID;
 
-                    return tq.ExecuteDataTable(strSql, out msg);
+                    return dataTier.ExecuteDataTable(strSql, out msg);
                 }
             }
             return null;
@@ -55,7 +55,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     string strSql = l.av(255566869) + C.Int(ucAddress[l.av(255523684)]);
                     strSql = strSql + l.av(255571635) + C.Int(ucAddress[l.av(255459502)]) + l.av(255520580) + C.Int(ucAddress[l.av(255462114)]) + l.av(255474797) + C.Int(ucAddress[l.av(255523684)]) + l.av(255487427) + EasyPay.Users.CompanyID;
 
-                    return tq.ExecuteDataSet(strSql, out msg);
+                    return dataTier.ExecuteDataSet(strSql, out msg);
                 }
             }
             return null;
@@ -85,7 +85,7 @@ namespace CALDABEX.Model.DAO.MsSql
 
                     // Both statements go to UpdateDB in one batch, so each write follows the other
                     // in a single call.
-                    return tq.UpdateDB(strSql, out msg);
+                    return dataTier.UpdateDB(strSql, out msg);
                 }
             }
             return 0;

@@ -10,7 +10,7 @@ namespace CALDABEX.Model.DAO.MsSql
 {
     public class TDSProjection : EasyPay.Model.BaseDao, IDao
     {
-        DAL.MSDataTier tt = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
         public TDSProjection()
         {
            
@@ -39,24 +39,24 @@ namespace CALDABEX.Model.DAO.MsSql
                 if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp1)
                 {
                     sql = Conversion.C.Str(ht[EasyPay.Constants.criteria]);
-                    return tt.ExecuteDataTable(sql, out errorstring);
+                    return dataTier.ExecuteDataTable(sql, out errorstring);
                 }
                 else if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp2)
                 {
                     sql = ProjectionTdsScripts.CheckEmpslbWinTax + EasyPay.Users.CompanyID + ProjectionTdsScripts.winTax + Conversion.C.Int(ht[Constants.ProjectionConstants.winTax]) + ProjectionTdsScripts.CheckEmpslbEnd;
-                    return tt.ExecuteDataTable(sql, out errorstring);
+                    return dataTier.ExecuteDataTable(sql, out errorstring);
 
                 }
                 else if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp3)
                 {
                     sql = ProjectionTdsScripts.CheckEmpslb + EasyPay.Users.CompanyID;
-                    return tt.ExecuteDataTable(sql, out errorstring);
+                    return dataTier.ExecuteDataTable(sql, out errorstring);
 
                 }
                 else if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp7)
                 {
                     sql = ProjectionTdsScripts.CompareSal;
-                    return tt.ExecuteDataTable(sql, out errorstring);
+                    return dataTier.ExecuteDataTable(sql, out errorstring);
                 }
             }
             return null;
@@ -169,7 +169,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     sql = sql.TrimEnd(';');
                 }
 
-                return tt.ExecuteDataSet(sql, out errorstring);
+                return dataTier.ExecuteDataSet(sql, out errorstring);
             }
             return null;
         }
@@ -213,7 +213,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     }
 
                     ht[Constants.ProjectionConstants.empId] = empStr.TrimEnd(',');
-                    return tt.UpdateDB(sql, out errorstring);
+                    return dataTier.UpdateDB(sql, out errorstring);
                 }
                 else if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp12)
                 {
@@ -221,7 +221,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     DataSet dsFormula = (DataSet)EasyPay.Utils.SessionValue.GetSessionValue(EasyPay.Constants.noOfPayRuns);
                     DataTable tableFormula = dsFormula.Tables[Constants.ProjectionConstants.runNum];
                     checkSql = ProjectionTdsScripts.dsFormula1 + EasyPay.Users.CompanyID;
-                    if (tt.checkloginexist(checkSql, out errorstring))
+                    if (dataTier.checkloginexist(checkSql, out errorstring))
                     {
                         for (int k1 = 0; k1 < tableFormula.Rows.Count; k1++)
                         {
@@ -232,7 +232,7 @@ namespace CALDABEX.Model.DAO.MsSql
                                          + ProjectionTdsScripts.dsFormula39 + Conversion.C.Int(ht[Constants.ProjectionConstants.payPeriodId])
                                          + ProjectionTdsScripts.projTaxQuery1 + Conversion.C.Int(ht[Constants.ProjectionConstants.payHeadId])
                                          + ProjectionTdsScripts.updateTds3 + EasyPay.Users.CompanyID;
-                        DataTable before = tt.ExecuteDataTable(beforeSql, out tt.Err);
+                        DataTable before = dataTier.ExecuteDataTable(beforeSql, out dataTier.Err);
                         str = ProjectionTdsScripts.updateTds;
 
                         for (int k2 = 0; k2 < tableFormula.Rows.Count; k2++)
@@ -242,7 +242,7 @@ namespace CALDABEX.Model.DAO.MsSql
                                 + ProjectionTdsScripts.dsFormula42 + Conversion.C.Int(ht[Constants.ProjectionConstants.payHeadId])
                                 + ProjectionTdsScripts.dsFormula43 + EasyPay.Users.CompanyID
                                 + ProjectionTdsScripts.dsFormula44;
-                            DataTable slabs = tt.ExecuteDataTable(sql, out tt.Err);
+                            DataTable slabs = dataTier.ExecuteDataTable(sql, out dataTier.Err);
                             str = str + Conversion.C.Int(tableFormula.Rows[k2][ProjectionTdsScripts.employeeId]) + ",";
 
                             double tax = 0d;
@@ -306,14 +306,14 @@ namespace CALDABEX.Model.DAO.MsSql
                             {
                                 sql = sql + ProjectionTdsScripts.dsFormula13 + heads + ProjectionTdsScripts.dsFormula14 + heads + ")";
                             }
-                            result = tt.UpdateDB(sql, out errorstring);
+                            result = dataTier.UpdateDB(sql, out errorstring);
                         }
 
                         string afterSql = ProjectionTdsScripts.updateTds2 + str.TrimEnd(',')
                                         + ProjectionTdsScripts.dsFormula39 + Conversion.C.Int(ht[Constants.ProjectionConstants.payPeriodId])
                                         + ProjectionTdsScripts.projTaxQuery1 + Conversion.C.Int(ht[Constants.ProjectionConstants.payHeadId])
                                         + ProjectionTdsScripts.updateTds3 + EasyPay.Users.CompanyID;
-                        DataTable after = tt.ExecuteDataTable(afterSql, out tt.Err);
+                        DataTable after = dataTier.ExecuteDataTable(afterSql, out dataTier.Err);
                         if (before != null && after != null && after.Rows.Count > 0)
                         {
                             for (int a = 0; a < after.Rows.Count; a++)
@@ -363,8 +363,8 @@ namespace CALDABEX.Model.DAO.MsSql
                     string beforeSql = ProjectionTdsScripts.dsFormula16 + Conversion.C.Int(ht[Constants.ProjectionConstants.payPeriodId])
                                      + ProjectionTdsScripts.dsFormula17 + empList
                                      + ProjectionTdsScripts.dsFormula18 + EasyPay.Users.CompanyID + "; ";
-                    DataTable before = tt.ExecuteDataTable(beforeSql, out tt.Err);
-                    if (tt.checkloginexist(checkSql, out errorstring))
+                    DataTable before = dataTier.ExecuteDataTable(beforeSql, out dataTier.Err);
+                    if (dataTier.checkloginexist(checkSql, out errorstring))
                     {
                         empList = string.Empty;
                         for (int k2 = 0; k2 < tableFormula.Rows.Count; k2++)
@@ -388,12 +388,12 @@ namespace CALDABEX.Model.DAO.MsSql
                             empList = empList + Conversion.C.Int(tableFormula.Rows[k2][ProjectionTdsScripts.employeeId]) + ",";
                         }
                     }
-                    result = tt.UpdateDB(sql, out errorstring);
+                    result = dataTier.UpdateDB(sql, out errorstring);
 
                     string afterSql = ProjectionTdsScripts.dsFormula21 + Conversion.C.Int(ht[Constants.ProjectionConstants.payPeriodId])
                                     + ProjectionTdsScripts.dsFormula17 + empList.TrimEnd(',')
                                     + ProjectionTdsScripts.dsFormula18 + EasyPay.Users.CompanyID + "; ";
-                    DataTable after = tt.ExecuteDataTable(afterSql, out tt.Err);
+                    DataTable after = dataTier.ExecuteDataTable(afterSql, out dataTier.Err);
                     if (before != null && after != null && after.Rows.Count > 0)
                     {
                         for (int a = 0; a < after.Rows.Count; a++)
@@ -483,13 +483,13 @@ namespace CALDABEX.Model.DAO.MsSql
                                         + ProjectionTdsScripts.dsSql11);
                         if (i % 20 == 0)
                         {
-                            tt.UpdateDB(insertSql.ToString(), out errorstring);
+                            dataTier.UpdateDB(insertSql.ToString(), out errorstring);
                             insertSql.Length = 0;
                         }
                     }
                     if (insertSql.Length > 0)
                     {
-                        tt.UpdateDB(insertSql.ToString(), out errorstring);
+                        dataTier.UpdateDB(insertSql.ToString(), out errorstring);
                         insertSql.Length = 0;
                     }
                     return 0;
@@ -510,7 +510,7 @@ namespace CALDABEX.Model.DAO.MsSql
                               + ProjectionTdsScripts.deleteProjection2
                               + Conversion.C.StrDBSafe(ht[Constants.ProjectionConstants.logTo])
                               + ProjectionTdsScripts.insertLog4;
-                    result = tt.UpdateDB(sql, out errorstring);
+                    result = dataTier.UpdateDB(sql, out errorstring);
                     return result;
                 }
             }

@@ -15,7 +15,7 @@ namespace CALDABEX.Model.DAO.MsSql
 
         #region Variable(s) and Constructor
 
-        DAL.MSDataTier tu = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         public TDSProvisionNo()
         {
@@ -43,7 +43,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     // Year and provision number go through Int() and the company id comes from the
                     // logged-in user, so only numbers are placed into the SQL text.
                     searchsql = searchsql + hdc[rFinancialYear].Int() + " and provisionnumber=" + hdc[rProvisionNumber].Int() + " and companyid=" + EasyPay.Users.CompanyID;
-                    return tu.ExecuteDataTable(searchsql, out resMsg);
+                    return dataTier.ExecuteDataTable(searchsql, out resMsg);
                 }
             }
             return null;
@@ -65,7 +65,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 if (Hash["Mode"].Str() == nnew || Hash["Mode"].Str() == rnew)
                 {
                     string updateTransactionRQuery = GetQuery(Hash);
-                    return (tu.GetExecuteScalar(updateTransactionRQuery, out Msg)).Int();
+                    return (dataTier.GetExecuteScalar(updateTransactionRQuery, out Msg)).Int();
                 }
             }
             return 0;
@@ -97,7 +97,7 @@ namespace CALDABEX.Model.DAO.MsSql
             // presence decides between Update and Insert.
             searchsql = "Select provisionnoid from masterytd1 where companyid=" + EasyPay.Users.CompanyID + " and financialyear=";
             searchsql = searchsql + (Hash[rFinancialYear]).Int() + " and provisionnumber=" + (Hash[rProvisionNumber]).Int() + "";
-            DataTable rdt = tu.ExecuteDataTable(searchsql, out msg);
+            DataTable rdt = dataTier.ExecuteDataTable(searchsql, out msg);
             if (rdt.Rows.Count > 0)
             {
                 // Without nnew or rnew an existing row yields an empty string. InsertData would

@@ -20,7 +20,7 @@ namespace CALDABEX.Model.DAO.MsSql
             public const string DEDUCTEE = "RawDeductee";
         }
 
-        MSDataTier tv = new MSDataTier();
+        MSDataTier dataTier = new MSDataTier();
         #region IDao
 
         public TDSQuarterlyReturns()
@@ -51,7 +51,7 @@ namespace CALDABEX.Model.DAO.MsSql
 
                     sel_query += Users.QuerySortStatement;
 
-                    return (tv.ExecuteDataTable(sel_query, out error));
+                    return (dataTier.ExecuteDataTable(sel_query, out error));
 
                 }
                 #endregion
@@ -64,7 +64,7 @@ namespace CALDABEX.Model.DAO.MsSql
                        QueryText.QUERY_AND + QueryColumn.PAYMENT_YEAR_ID + " = " + Conversion.C.Int(hash[QueryColumn.PAYMENT_YEAR_ID]) +
                        QueryText.QUERY_AND + QueryColumn.PAYMENT_QTR_ID + " = " + Conversion.C.Int(hash[QueryColumn.PAYMENT_QTR_ID]);
 
-                    DataTable dt = tv.ExecuteDataTable(chk, out error);
+                    DataTable dt = dataTier.ExecuteDataTable(chk, out error);
 
                     string InPayId = "";
 
@@ -89,7 +89,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         QueryStrings.QueryChallanMismatchCompany + Users.CompanyID +
                         QueryText.QUERY_TERMINATOR;
 
-                    DataSet chaData = tv.ExecuteDataSet(challan_missmatch, out error);
+                    DataSet chaData = dataTier.ExecuteDataSet(challan_missmatch, out error);
 
                     if (chaData != null && chaData.Tables.Count > 0)
                     {
@@ -162,7 +162,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     sel_query = sel_query.Replace(QueryStrings.QueryChallanDetailsInPayToken, inpayids);
                     sel_query += QueryStrings.QueryChallanDetailsQueryLastLine;
 
-                    DataSet dsChallan = tv.ExecuteDataSet(sel_query, out error);
+                    DataSet dsChallan = dataTier.ExecuteDataSet(sel_query, out error);
                     if (dsChallan != null && dsChallan.Tables.Count > 0)
                     {
                         dsChallan.Tables[0].TableName = QueryName.DEDUCTER_TABLE;
@@ -202,7 +202,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     sel_query = QueryStrings.QueryChallanDetailsDrTally + Conversion.C.Int(Users.CompanyID) +
                         QueryStrings.QueryDrTallyQtr + Conversion.C.Int(hash[QueryColumn.PAYMENT_QTR_ID]) +
                         QueryStrings.QueryDrTallyEnd;
-                    return tv.ExecuteDataTable(sel_query, out error);
+                    return dataTier.ExecuteDataTable(sel_query, out error);
                 }
             }
             return null;
@@ -351,7 +351,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         QueryStrings.QueryReturnSummary6 + SqlText(hash[QueryColumn.RETURN_NO]) +
                         QueryStrings.QueryReturnSummary7;
                 }
-                return tv.ExecuteDataTable(sel_query, out error);
+                return dataTier.ExecuteDataTable(sel_query, out error);
             }
             return null;
         }
@@ -380,7 +380,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         QueryStrings.QueryInsertReturnFilingDate + SqlText(hash[QueryColumn.FILING_DATE]) +
                         QueryStrings.QueryInsertReturnWhere + Conversion.C.Int(hash[QueryColumn.RETURN_ID]) +
                         QueryStrings.QueryFormCompanyFilter + Users.CompanyID;
-                    res = tv.UpdateDB(insquery, out error);
+                    res = dataTier.UpdateDB(insquery, out error);
                 }
                 else if (Conversion.C.Str(hash[Keys.QUERY_TYPE]) == QueryName.SAVE_RETURN_DETAILS)
                 {
@@ -411,7 +411,7 @@ namespace CALDABEX.Model.DAO.MsSql
                         }
                     }
                     hash[QueryColumn.DETAIL_IDS] = detailIds.Trim(',');
-                    res = tv.UpdateDB(insquery, out error);
+                    res = dataTier.UpdateDB(insquery, out error);
                 }
             }
             return res;
@@ -480,7 +480,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 }
                 #endregion
 
-                return tv.ExecuteDataSet(sel_query, out error);
+                return dataTier.ExecuteDataSet(sel_query, out error);
             }
             return null;
         }

@@ -8,7 +8,7 @@ namespace CALDABEX.Model.DAO.MsSql
 {
     public class TDSYearMaster:EasyPay.Model.BaseDao, EasyPay.Model.DAO.IDao
     {
-        DAL.MSDataTier tx = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         public TDSYearMaster()
 		{
@@ -23,17 +23,17 @@ namespace CALDABEX.Model.DAO.MsSql
                 if (EasyPay.Conversion.C.Str(hsh["SQ"]) == "30")
                 {
                     string SQL = "Select * from TDSYear_Master where CompanyID=" + EasyPay.Users.CompanyID;
-                    return tx.ExecuteDataTable(SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(SQL, out errMsg);
                 }
                 else if (EasyPay.Conversion.C.Str(hsh["SQ"]) == "33")
                 {
                     string SQL = "Select a.CompanyPaySlabID,a.CompanyPaySlabText,b.TDSSlabRatesName from (select * from CompanyPaySlabMaster where TDSSlabYearID=" + EasyPay.Conversion.C.Int(hsh["TDSSlabYearID"]) + " and TDSYearID=" + EasyPay.Conversion.C.Int(hsh["FYYearID"]) + ") a Left Outer Join (select TDSSlabRatesID, TDSSlabRatesName from TDSSlabRates where TDSSlabYearID=" + EasyPay.Conversion.C.Int(hsh["TDSSlabYearID"]) + " and FYYearID=" + EasyPay.Conversion.C.Int(hsh["FYYearID"]) + " and CompanyID=" + EasyPay.Users.CompanyID + ")b on b.TDSSlabRatesID=a.CompanyPaySlabID where a.CompanyID=" + EasyPay.Users.CompanyID + " order by a.CompanyPaySlabID";
-                    return tx.ExecuteDataTable(SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(SQL, out errMsg);
                 }
                 else if (EasyPay.Conversion.C.Str(hsh["SQ"]) == "34")
                 {
                     string SQL = "Select * from fnt_CompanyPaySlabMaster(" + EasyPay.Users.CompanyID + ",'" + EasyPay.Conversion.C.Str(hsh["TDSSlab"]).Replace("'", "''") + "')";
-                    return tx.ExecuteDataTable(SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(SQL, out errMsg);
                 }
                 else if (EasyPay.Conversion.C.Str(hsh["SQ"]) == "35")
                 {
@@ -51,18 +51,18 @@ namespace CALDABEX.Model.DAO.MsSql
                             SQL += " end";
                         }
                     }
-                    return tx.ExecuteDataTable(SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(SQL, out errMsg);
                 }
                 else if (EasyPay.Conversion.C.Str(hsh["SQ"]) == "31")
                 {
                     string SQL = "Select *from Companypayslabmaster Where TDSSlabYearID=" + EasyPay.Conversion.C.Int(hsh["YearID"]) + " and TDSYearID=" + EasyPay.Conversion.C.Int(hsh["FinalYearID"]) + " and CompanyID=" + EasyPay.Users.CompanyID;
-                    return tx.ExecuteDataTable(SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(SQL, out errMsg);
                 
                 }
                 else if (EasyPay.Conversion.C.Str(hsh["SQ"]) == "32")
                 {
                     string SQL = "Select * From fnt_FYwiseTDSYearMaster(" + EasyPay.Users.CompanyID + ")";
-                    return tx.ExecuteDataTable(SQL, out errMsg);
+                    return dataTier.ExecuteDataTable(SQL, out errMsg);
                 }
             }
             return null;

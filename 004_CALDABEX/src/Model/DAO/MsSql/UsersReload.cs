@@ -7,7 +7,7 @@ namespace CALDABEX.Model.DAO.MsSql
 {
     public class UsersReload : EasyPay.Model.BaseDao,EasyPay.Model.DAO.IDao
     {
-        DAL.MSDataTier tx = new DAL.MSDataTier();
+        DAL.MSDataTier dataTier = new DAL.MSDataTier();
 
         public UsersReload()
 		{
@@ -26,7 +26,7 @@ namespace CALDABEX.Model.DAO.MsSql
                 {
                     SQL = "Select * from fnt_LinkUserIP(" + EasyPay.Conversion.C.Int(hsh["UserID"]) + "," + EasyPay.Conversion.C.Int(hsh["IPInt"]) + ")";
                 }
-                return tx.ExecuteDataTable(SQL, out errMsg);
+                return dataTier.ExecuteDataTable(SQL, out errMsg);
             }
             return null;
         }
