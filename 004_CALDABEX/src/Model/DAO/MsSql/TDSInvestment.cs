@@ -30,50 +30,50 @@ namespace CALDABEX.Model.DAO.MsSql
             msg = string.Empty;
             if (o is HybridDictionary)
             {
-                HybridDictionary ucAddress = (HybridDictionary)o;
-                string empNo;
-                if (C.Str(ucAddress[l.av(255495988)]) == l.av(255566658))
+                HybridDictionary hash = (HybridDictionary)o;
+                string strSql;
+                if (C.Str(hash[l.av(255495988)]) == l.av(255566658))
                 {
                     // Numeric keys pass through C.Int, so only integers reach the SQL text here.
-                    empNo = l.av(255566700) + C.Int(ucAddress[l.av(255573482)]) + l.av(255518762) + C.Int(ucAddress[l.av(255573259)]);
-                    return dataTier.ExecuteDataTable(empNo, out msg);
+                    strSql = l.av(255566700) + C.Int(hash[l.av(255573482)]) + l.av(255518762) + C.Int(hash[l.av(255573259)]);
+                    return dataTier.ExecuteDataTable(strSql, out msg);
                 }
-                else if (C.Str(ucAddress[l.av(255495988)]) == l.av(255573290))
+                else if (C.Str(hash[l.av(255495988)]) == l.av(255573290))
                 {
-                    empNo = l.av(255573308) + C.Int(ucAddress[l.av(255573727)]) + l.av(255474797) + C.Int(ucAddress[l.av(255573728)]);
-                    return dataTier.ExecuteDataTable(empNo, out msg);
+                    strSql = l.av(255573308) + C.Int(hash[l.av(255573727)]) + l.av(255474797) + C.Int(hash[l.av(255573728)]);
+                    return dataTier.ExecuteDataTable(strSql, out msg);
                 }
-                else if (C.Str(ucAddress[l.av(255495988)]) == l.av(255573746))
+                else if (C.Str(hash[l.av(255495988)]) == l.av(255573746))
                 {
-                    empNo = l.av(255573531);
-                    return dataTier.ExecuteDataTable(empNo, out msg);
+                    strSql = l.av(255573531);
+                    return dataTier.ExecuteDataTable(strSql, out msg);
                 }
-                else if (C.Str(ucAddress[l.av(255495988)]) == l.av(255573959))
+                else if (C.Str(hash[l.av(255495988)]) == l.av(255573959))
                 {
                     // The company filter always comes from the signed-in user's CompanyID, never
                     // from the caller's dictionary.
-                    empNo = l.av(255573996) + C.Int(ucAddress[l.av(255572204)]) + l.av(255572209) + EasyPay.Users.CompanyID;
-                    return dataTier.ExecuteDataTable(empNo, out msg);
+                    strSql = l.av(255573996) + C.Int(hash[l.av(255572204)]) + l.av(255572209) + EasyPay.Users.CompanyID;
+                    return dataTier.ExecuteDataTable(strSql, out msg);
                 }
-                else if (C.Str(ucAddress[l.av(255495988)]) == l.av(255572363))
+                else if (C.Str(hash[l.av(255495988)]) == l.av(255572363))
                 {
-                    empNo = l.av(255560714);
+                    strSql = l.av(255560714);
                     // Every free-text value goes through SqlText before concatenation so quotes in
                     // names or remarks cannot end the SQL literal.
-                    empNo = empNo + l.av(255572370) + EasyPay.Users.CompanyID + l.av(255520093) + C.Int(ucAddress[l.av(255573727)]) + l.av(255520093) + C.Int(ucAddress[l.av(255573728)]) + l.av(255520093) + SqlText(C.Str(ucAddress[l.av(255572348)])) + l.av(255520093) + C.Dbl(ucAddress[l.av(255572609)]) + l.av(255520093)  + SqlText(C.Str(ucAddress[l.av(255572629)])) +l.av(255520093)+ C.Dbl(ucAddress[l.av(255572646)]) + l.av(255572662) + SqlText(C.Str(ucAddress[l.av(255572687)])) + l.av(255565478) + SqlText(C.Str(ucAddress[l.av(255560994)])) + l.av(255565478) + SqlText(C.Str(ucAddress[l.av(255572706)])) + l.av(255572494);
+                    strSql = strSql + l.av(255572370) + EasyPay.Users.CompanyID + l.av(255520093) + C.Int(hash[l.av(255573727)]) + l.av(255520093) + C.Int(hash[l.av(255573728)]) + l.av(255520093) + SqlText(C.Str(hash[l.av(255572348)])) + l.av(255520093) + C.Dbl(hash[l.av(255572609)]) + l.av(255520093)  + SqlText(C.Str(hash[l.av(255572629)])) +l.av(255520093)+ C.Dbl(hash[l.av(255572646)]) + l.av(255572662) + SqlText(C.Str(hash[l.av(255572687)])) + l.av(255565478) + SqlText(C.Str(hash[l.av(255560994)])) + l.av(255565478) + SqlText(C.Str(hash[l.av(255572706)])) + l.av(255572494);
                     // This result is discarded, so that dictionary entry has no effect on the
                     // statement in this branch.
-                    C.Int(ucAddress[l.av(255572537)]);
+                    C.Int(hash[l.av(255572537)]);
                     // The detail-row statements are appended to the same batch, so the main row
                     // and its details go to the database in one call.
-                    empNo = empNo + GetNextIndex();
-                    return dataTier.ExecuteDataTable(empNo, out msg);
+                    strSql = strSql + GetDetailRowsSql();
+                    return dataTier.ExecuteDataTable(strSql, out msg);
                 }
-                else if (C.Str(ucAddress[l.av(255495988)]) == l.av(255572557))
+                else if (C.Str(hash[l.av(255495988)]) == l.av(255572557))
                 {
-                    empNo = l.av(255572565) + SqlText(C.Str(ucAddress[l.av(255572348)])) + l.av(255572947) + C.Dbl(ucAddress[l.av(255572609)]) + l.av(255572986) + SqlText(C.Str(ucAddress[l.av(255572629)])) + l.av(255572751) + C.Dbl(ucAddress[l.av(255572646)]) + l.av(255572755) + SqlText(C.Str(ucAddress[l.av(255572687)])) + l.av(255572812) + SqlText(C.Str(ucAddress[l.av(255560994)])) + l.av(255572846) + SqlText(C.Str(ucAddress[l.av(255572706)])) + l.av(255571073) + C.Int(ucAddress[l.av(255572537)]) + l.av(255571109) + C.Int(ucAddress[l.av(255572537)]);
-                    empNo = empNo + GetNextIndex();
-                    return dataTier.ExecuteDataTable(empNo, out msg);
+                    strSql = l.av(255572565) + SqlText(C.Str(hash[l.av(255572348)])) + l.av(255572947) + C.Dbl(hash[l.av(255572609)]) + l.av(255572986) + SqlText(C.Str(hash[l.av(255572629)])) + l.av(255572751) + C.Dbl(hash[l.av(255572646)]) + l.av(255572755) + SqlText(C.Str(hash[l.av(255572687)])) + l.av(255572812) + SqlText(C.Str(hash[l.av(255560994)])) + l.av(255572846) + SqlText(C.Str(hash[l.av(255572706)])) + l.av(255571073) + C.Int(hash[l.av(255572537)]) + l.av(255571109) + C.Int(hash[l.av(255572537)]);
+                    strSql = strSql + GetDetailRowsSql();
+                    return dataTier.ExecuteDataTable(strSql, out msg);
                 }
             }
             return null;
@@ -84,7 +84,7 @@ namespace CALDABEX.Model.DAO.MsSql
         /// empty string means the store was null; a store with no rows yields only the leading
         /// text.
         /// </summary>
-        private string GetNextIndex()
+        private string GetDetailRowsSql()
         {
             DataTable dataStore = TDSInvestmentStore.GetDataStore(null);
             string strSql = l.av(255495332);

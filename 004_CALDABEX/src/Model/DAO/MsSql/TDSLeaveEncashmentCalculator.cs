@@ -24,14 +24,14 @@ namespace CALDABEX.Model.DAO.MsSql
             msg = string.Empty;
             if (o is HybridDictionary)
             {
-                HybridDictionary ucAddress = (HybridDictionary)o;
+                HybridDictionary hash = (HybridDictionary)o;
 
-                if (C.Str(ucAddress[l.av(255495988)]) == l.av(255571248))
+                if (C.Str(hash[l.av(255495988)]) == l.av(255571248))
                 {
 
                     // Integer keys go through C.Int, and the company comes from the signed-in
                     // user, so the WHERE clause never carries caller text.
-                    string strSql = l.av(255571290) + C.Int(ucAddress[l.av(255459502)]) + l.av(255520580) + C.Int(ucAddress[l.av(255462114)]) + l.av(255474797) + C.Int(ucAddress[l.av(255523684)]) + l.av(255487427) + EasyPay.Users.CompanyID;
+                    string strSql = l.av(255571290) + C.Int(hash[l.av(255459502)]) + l.av(255520580) + C.Int(hash[l.av(255462114)]) + l.av(255474797) + C.Int(hash[l.av(255523684)]) + l.av(255487427) + EasyPay.Users.CompanyID;
 
                     return dataTier.ExecuteDataTable(strSql, out msg);
                 }
@@ -48,12 +48,12 @@ namespace CALDABEX.Model.DAO.MsSql
             msg = string.Empty;
             if (o is HybridDictionary)
             {
-                HybridDictionary ucAddress = (HybridDictionary)o;
+                HybridDictionary hash = (HybridDictionary)o;
 
-                if (C.Str(ucAddress[l.av(255495988)]) == l.av(255571248))
+                if (C.Str(hash[l.av(255495988)]) == l.av(255571248))
                 {
-                    string strSql = l.av(255566869) + C.Int(ucAddress[l.av(255523684)]);
-                    strSql = strSql + l.av(255571635) + C.Int(ucAddress[l.av(255459502)]) + l.av(255520580) + C.Int(ucAddress[l.av(255462114)]) + l.av(255474797) + C.Int(ucAddress[l.av(255523684)]) + l.av(255487427) + EasyPay.Users.CompanyID;
+                    string strSql = l.av(255566869) + C.Int(hash[l.av(255523684)]);
+                    strSql = strSql + l.av(255571635) + C.Int(hash[l.av(255459502)]) + l.av(255520580) + C.Int(hash[l.av(255462114)]) + l.av(255474797) + C.Int(hash[l.av(255523684)]) + l.av(255487427) + EasyPay.Users.CompanyID;
 
                     return dataTier.ExecuteDataSet(strSql, out msg);
                 }
@@ -70,17 +70,17 @@ namespace CALDABEX.Model.DAO.MsSql
             msg = string.Empty;
             if (o is HybridDictionary)
             {
-                HybridDictionary ucAddress = (HybridDictionary)o;
-                if (C.Str(ucAddress[l.av(255495988)]) == l.av(255571703))
+                HybridDictionary hash = (HybridDictionary)o;
+                if (C.Str(hash[l.av(255495988)]) == l.av(255571703))
                 {
                     // The first statement writes to rows matching employee, year and company; the
                     // statement that follows adds a row with the same values.
-                    string strSql = l.av(255571459) + C.Dbl(ucAddress[l.av(255571527)]) + l.av(255567335) + C.Dbl(ucAddress[l.av(255567119)]) + l.av(255571556) + C.Dbl(ucAddress[l.av(255571867)]) + l.av(255571888) + C.Int(ucAddress[l.av(255571930)]) + l.av(255571938) + C.Dbl(ucAddress[l.av(255571727)]) + l.av(255571754) + C.Dbl(ucAddress[l.av(255571776)]) + l.av(255571812) + C.Int(ucAddress[l.av(255459502)]) + l.av(255520580) + C.Int(ucAddress[l.av(255462114)]) + l.av(255474797) + C.Int(ucAddress[l.av(255523684)]) + l.av(255487427) + EasyPay.Users.CompanyID + l.av(255469158);
+                    string strSql = l.av(255571459) + C.Dbl(hash[l.av(255571527)]) + l.av(255567335) + C.Dbl(hash[l.av(255567119)]) + l.av(255571556) + C.Dbl(hash[l.av(255571867)]) + l.av(255571888) + C.Int(hash[l.av(255571930)]) + l.av(255571938) + C.Dbl(hash[l.av(255571727)]) + l.av(255571754) + C.Dbl(hash[l.av(255571776)]) + l.av(255571812) + C.Int(hash[l.av(255459502)]) + l.av(255520580) + C.Int(hash[l.av(255462114)]) + l.av(255474797) + C.Int(hash[l.av(255523684)]) + l.av(255487427) + EasyPay.Users.CompanyID + l.av(255469158);
                     strSql += l.av(255567570);
 
                     // Values here must stay in the same order as in the first statement, because
                     // both share the same dictionary keys.
-                    strSql = strSql + l.av(255570048) + EasyPay.Users.CompanyID + l.av(255467556) + C.Int(ucAddress[l.av(255459502)]) + l.av(255467556) + C.Int(ucAddress[l.av(255523684)]) + l.av(255520093) + C.Int(ucAddress[l.av(255462114)]) + l.av(255520093) + C.Dbl(ucAddress[l.av(255571527)]) + l.av(255520093) + C.Dbl(ucAddress[l.av(255567119)]) + l.av(255520093) + C.Dbl(ucAddress[l.av(255571867)]) + l.av(255520093) + C.Int(ucAddress[l.av(255571930)]) + l.av(255520093) + C.Dbl(ucAddress[l.av(255571727)]) + l.av(255520093) + C.Dbl(ucAddress[l.av(255571776)]) + l.av(255470083);
+                    strSql = strSql + l.av(255570048) + EasyPay.Users.CompanyID + l.av(255467556) + C.Int(hash[l.av(255459502)]) + l.av(255467556) + C.Int(hash[l.av(255523684)]) + l.av(255520093) + C.Int(hash[l.av(255462114)]) + l.av(255520093) + C.Dbl(hash[l.av(255571527)]) + l.av(255520093) + C.Dbl(hash[l.av(255567119)]) + l.av(255520093) + C.Dbl(hash[l.av(255571867)]) + l.av(255520093) + C.Int(hash[l.av(255571930)]) + l.av(255520093) + C.Dbl(hash[l.av(255571727)]) + l.av(255520093) + C.Dbl(hash[l.av(255571776)]) + l.av(255470083);
                     strSql += l.av(255567818);
 
                     // Both statements go to UpdateDB in one batch, so each write follows the other
