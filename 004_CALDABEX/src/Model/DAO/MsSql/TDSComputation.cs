@@ -55,8 +55,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     query = Literals.SELECT_TDS_EMPLOYEE_FROM_TDS + QueryConstants.sqlPlus + Literals.WHERE_TDS_YEAR;
                     query = query + Literals.AND_TDS_COMPANY_ID
                         + Users.CompanyID;
-                    object x = query;
-                    query = x
+                    query = query
                     + Literals.AND_TDS_YEAR
                     + Conversion.C.Int(hdic[Literals.TDS_EMPLOYEE_YEAR]) +
                     Literals.AND_TDS_TAN_REG_PID + Conversion.C.Int(hdic[Literals.TDS_TAN_REG_PID])

@@ -56,8 +56,7 @@ namespace CALDABEX.Model.DAO.MsSql
 
                     query = query + Literals.AND_TDS_COMPANY_ID
                         + Users.CompanyID;
-                    object x = query;
-                    query = x
+                    query = query
                     + Literals.AND_TDS_YEAR
                     + Conversion.C.Int(hdic[Literals.TDS_YEAR])
                     + Literals.AND_TDS_TAN_REG_PID
