@@ -117,10 +117,10 @@ namespace CALDABEX.Model.DAO.MsSql
                 if (Conversion.C.Str(hdic[Literals.EXECUTION_TYPE]) == Literals.TDS_COMPUTATION_TDSDD_)
                 {
 
-                    string dirAddress = Conversion.C.Str(hdic[Literals.TDS_COMPUTATION_QUERY]);
-                    dirAddress = dirAddress.TrimEnd(';');
+                    string computationQuery = Conversion.C.Str(hdic[Literals.TDS_COMPUTATION_QUERY]);
+                    computationQuery = computationQuery.TrimEnd(';');
 
-                    query = dirAddress
+                    query = computationQuery
                            + Literals.CHECK_YEAR + Conversion.C.Int(hdic[Literals.TDS_YEAR])
                            + Literals.AND_DEPT_COMP_UNIT_PID + Conversion.C.Int(hdic[Literals.TDS_EMPLOYEE_EMP_PID])
                            + Literals.CHECK_TDS_COMPANY_ID + Users.CompanyID
@@ -174,10 +174,10 @@ namespace CALDABEX.Model.DAO.MsSql
                 else if (Conversion.C.Str(hdic[Literals.EXECUTION_TYPE]) == Literals.SELECT_TDS_PARTICULAR)
                 {
 
-                    string dirAddress = Conversion.C.Str(hdic[Literals.TDS_COMPUTATION_QUERY]);
-                    dirAddress = dirAddress.TrimEnd(';');
+                    string computationQuery = Conversion.C.Str(hdic[Literals.TDS_COMPUTATION_QUERY]);
+                    computationQuery = computationQuery.TrimEnd(';');
 
-                    query = dirAddress;
+                    query = computationQuery;
                 }
                 #endregion
 

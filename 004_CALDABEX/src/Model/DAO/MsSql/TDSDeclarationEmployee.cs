@@ -119,9 +119,9 @@ namespace CALDABEX.Model.DAO.MsSql
                 if (Conversion.C.Str(hdic[Literals.EXECUTION_TYPE]) == Literals.TDS_COMPUTATION_TDSDD_)
                 {
 
-                    string dirAddress = Conversion.C.Str(hdic[Literals.TDS_COMPUTATION_QUERY]);
-                    dirAddress = dirAddress.TrimEnd(';');
-                    query = dirAddress
+                    string computationQuery = Conversion.C.Str(hdic[Literals.TDS_COMPUTATION_QUERY]);
+                    computationQuery = computationQuery.TrimEnd(';');
+                    query = computationQuery
                     + Literals.CURRENT_CTC_COMP_SELECT_ID
                     + Conversion.C.Int(hdic[Literals.TDS_DECLARATION_YEAR])
                     + Literals.AND_DEPT_COMP_UNIT_PID
