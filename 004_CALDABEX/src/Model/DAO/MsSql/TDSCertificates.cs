@@ -105,10 +105,10 @@ namespace CALDABEX.Model.DAO.MsSql
                     EasyPay.ProgressInfo.SetEntityStatus(_ProgKey, _ProgStatus);
 
                     StringBuilder _SQL = new StringBuilder();
-                    int _RowMixArrected = 0;
+                    int _RowsAffected = 0;
                     _SQL.Append(@"delete FROM TDSSupplementary WHERE StatusID = " + EasyPay.Users.CompanyID + " AND TDSSupplementary.CycleCode IN(" + Conversion.C.Str(properties["SQLPeriodFilter"]) + ") AND TDSType = " + Conversion.C.Int(properties["TDSType"]) + " AND BatchStatus = " + Conversion.C.Int(properties["BatchStatus"]) + ";");
-                    _RowMixArrected = dataTier.UpdateDB(_SQL.ToString(), out ErrorMessage);
-                    if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
+                    _RowsAffected = dataTier.UpdateDB(_SQL.ToString(), out ErrorMessage);
+                    if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowsAffected;
                     _SQL.Length = 0;
 
                     _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -116,8 +116,8 @@ namespace CALDABEX.Model.DAO.MsSql
                     EasyPay.ProgressInfo.SetEntityStatus(_ProgKey, _ProgStatus);
 
                     _SQL.Append(@"delete FROM TDSTaxTransactions WHERE StatusID = " + EasyPay.Users.CompanyID + " AND CycleCode IN(" + Conversion.C.Str(properties["SQLPeriodFilter"]) + ") AND TDSType = " + Conversion.C.Int(properties["TDSType"]) + " AND BatchStatus = " + Conversion.C.Int(properties["BatchStatus"]) + ";");
-                    _RowMixArrected = dataTier.UpdateDB(_SQL.ToString(), out ErrorMessage);
-                    if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
+                    _RowsAffected = dataTier.UpdateDB(_SQL.ToString(), out ErrorMessage);
+                    if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowsAffected;
                     _SQL.Length = 0;
 
                     _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -125,8 +125,8 @@ namespace CALDABEX.Model.DAO.MsSql
                     EasyPay.ProgressInfo.SetEntityStatus(_ProgKey, _ProgStatus);
 
                     _SQL.Append(@"delete FROM TDSTransactionMCF WHERE StatusID = " + EasyPay.Users.CompanyID + " AND CycleCode IN(" + Conversion.C.Str(properties["SQLPeriodFilter"]) + ") AND TDSType = " + Conversion.C.Int(properties["TDSType"]) + " AND BatchStatus = " + Conversion.C.Int(properties["BatchStatus"]) + ";");
-                    _RowMixArrected = dataTier.UpdateDB(_SQL.ToString(), out ErrorMessage);
-                    if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
+                    _RowsAffected = dataTier.UpdateDB(_SQL.ToString(), out ErrorMessage);
+                    if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowsAffected;
                     _SQL.Length = 0;
 
                     _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -143,8 +143,8 @@ namespace CALDABEX.Model.DAO.MsSql
 
                         if ((_RowIndex % _LoopTimes) == 0)
                         {
-                            _RowMixArrected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
-                            if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
+                            _RowsAffected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                            if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowsAffected;
                             _SQL.Length = 0;
 
                             _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -155,8 +155,8 @@ namespace CALDABEX.Model.DAO.MsSql
 
                     if (_SQL.ToString() != string.Empty)
                     {
-                        _RowMixArrected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
-                        if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
+                        _RowsAffected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                        if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowsAffected;
                         _SQL.Length = 0;
 
                         _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -175,8 +175,8 @@ namespace CALDABEX.Model.DAO.MsSql
 
                         if ((_RowIndex % _LoopTimes) == 0)
                         {
-                            _RowMixArrected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
-                            if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
+                            _RowsAffected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                            if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowsAffected;
                             _SQL.Length = 0;
 
                             _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -187,8 +187,8 @@ namespace CALDABEX.Model.DAO.MsSql
 
                     if (_SQL.ToString() != string.Empty)
                     {
-                        _RowMixArrected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
-                        if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
+                        _RowsAffected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                        if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowsAffected;
                         _SQL.Length = 0;
 
                         _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -207,8 +207,8 @@ namespace CALDABEX.Model.DAO.MsSql
 
                         if ((_RowIndex % _LoopTimes) == 0)
                         {
-                            _RowMixArrected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
-                            if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
+                            _RowsAffected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                            if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowsAffected;
                             _SQL.Length = 0;
 
                             _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -219,8 +219,8 @@ namespace CALDABEX.Model.DAO.MsSql
 
                     if (_SQL.ToString() != string.Empty)
                     {
-                        _RowMixArrected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
-                        if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowMixArrected;
+                        _RowsAffected = dataTier.UpdateDB(_SQLPrefix + _SQL.ToString(), out ErrorMessage);
+                        if (ErrorMessage != null && ErrorMessage.Length > 0) return _RowsAffected;
                         _SQL.Length = 0;
 
                         _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
@@ -231,7 +231,7 @@ namespace CALDABEX.Model.DAO.MsSql
                     _ProgStatus.Count = _TotalTables + 10; _ProgStatus.CurrentPosition = _CurrentStep++;
                     EasyPay.ProgressInfo.SetEntityStatus(_ProgKey, _ProgStatus);
 
-                    return _RowMixArrected;
+                    return _RowsAffected;
                 }
             }
             return 0;
