@@ -121,19 +121,19 @@ namespace CALDABEX.Model.DAO.MsSql
                                             }
                                         }
                                     }
-                                    bool blleaf;
+                                    bool hasManualIds;
                                     manual = manual.TrimStart(',');
-                                    blleaf = false;
+                                    hasManualIds = false;
                                     if (manual == string.Empty)
                                     {
                                         manual = EasyPay.Model.DAO.MsSql.QueryConstants.condNull;
-                                        blleaf = false;
+                                        hasManualIds = false;
                                     }
                                     else
                                     {
-                                        blleaf = true;
+                                        hasManualIds = true;
                                     }
-                                    if (blleaf)
+                                    if (hasManualIds)
                                     {
                                         inpayids = "(" + manual + ")";
                                     }
