@@ -179,11 +179,11 @@ namespace CALDABEX.Model.DAO.MsSql
             result = string.Empty;
             if (o is System.Collections.Specialized.HybridDictionary)
             {
-                System.Collections.Specialized.HybridDictionary _sm = (System.Collections.Specialized.HybridDictionary)o;                
-                System.Collections.Specialized.HybridDictionary df = (System.Collections.Specialized.HybridDictionary)_sm[l.av(255518591)];
-                Telerik.Web.UI.RadGrid gw = (Telerik.Web.UI.RadGrid)_sm[l.av(255516809)];
-                bool iscr = Conversion.C.Bool(_sm[l.av(255516804)]);
-                Telerik.Web.UI.RadPanelBar rpb = (Telerik.Web.UI.RadPanelBar)_sm[l.av(255516816)];
+                System.Collections.Specialized.HybridDictionary hash = (System.Collections.Specialized.HybridDictionary)o;                
+                System.Collections.Specialized.HybridDictionary df = (System.Collections.Specialized.HybridDictionary)hash[l.av(255518591)];
+                Telerik.Web.UI.RadGrid gw = (Telerik.Web.UI.RadGrid)hash[l.av(255516809)];
+                bool iscr = Conversion.C.Bool(hash[l.av(255516804)]);
+                Telerik.Web.UI.RadPanelBar rpb = (Telerik.Web.UI.RadPanelBar)hash[l.av(255516816)];
                 string[] values = null;
                 string cond = string.Empty;
                 string ocond = string.Empty;
