@@ -20,7 +20,7 @@ namespace CALDABEX.Model.DAO
         /// </summary>
         public static object Process(HybridDictionary Hash)
         {
-            string wef_contTableName = GetIPAddress(Conversion.C.Str(Hash["FormName"]));
+            string progressKey = GetIPAddress(Conversion.C.Str(Hash["FormName"]));
             EntityProgStatus objProgStatus = new EntityProgStatus();
             // Progress is reported only for the certificate forms, and starts from a cleared
             // state.
@@ -88,7 +88,7 @@ namespace CALDABEX.Model.DAO
                     // never changes anything within the loop.
                     if (objProgStatus.CurrentPosition == objProgStatus.Count)
                         objProgStatus.CurrentPosition = objProgStatus.Count - 1;
-                    ProgressInfo.SetEntityStatus(wef_contTableName, objProgStatus);
+                    ProgressInfo.SetEntityStatus(progressKey, objProgStatus);
                 }
 
                 // These accumulators are shared state that the steps below add to. They must
@@ -582,26 +582,26 @@ namespace CALDABEX.Model.DAO
             {
                 if (Conversion.C.Int(Hash["ESSForm_ID"]) == 0 && Conversion.C.Int(Hash["ESS_Client_ID"]) == 0)
                 {
-                    HybridDictionary t2 = new HybridDictionary();
-                    t2["TaskName"] = "AddSalary";
-                    t2["ResultType"] = Hash["FormName"];
-                    t2["FormName"] = "InsertForm16AHistory";
+                    HybridDictionary hHistory = new HybridDictionary();
+                    hHistory["TaskName"] = "AddSalary";
+                    hHistory["ResultType"] = Hash["FormName"];
+                    hHistory["FormName"] = "InsertForm16AHistory";
                     // The table keys do not match the source tables' names. For example,
                     // "EmployeeDetails" is given the Result table. The history insert reads them
                     // under these keys, so keep them paired exactly as they are.
-                    t2["EmployeeDetails"] = dsReport.Tables["Result"];
-                    t2["SalaryDetails"] = dsReport.Tables["EmployeeDetails"];
-                    t2["CertificateInformation"] = dsReport.Tables["SalaryDetails"];
-                    t2["YearID"] = Hash["YearID"];
+                    hHistory["EmployeeDetails"] = dsReport.Tables["Result"];
+                    hHistory["SalaryDetails"] = dsReport.Tables["EmployeeDetails"];
+                    hHistory["CertificateInformation"] = dsReport.Tables["SalaryDetails"];
+                    hHistory["YearID"] = Hash["YearID"];
                     if (Hash.Contains("IsNewFormat") && Conversion.C.Bool(Hash["IsNewFormat"]))
                     {
                         // Reformats dsReport in place before the insert, so the history gets the
                         // reformatted tables.
                         PrepareForm16Format1(dsReport);
                     }
-                    t2["IsParent"] = Hash["IsParent"];
-                    t2["CompanyID"] = Hash["CompanyID"];
-                    objAdd.InsertData(t2, out strMessage);
+                    hHistory["IsParent"] = Hash["IsParent"];
+                    hHistory["CompanyID"] = Hash["CompanyID"];
+                    objAdd.InsertData(hHistory, out strMessage);
                 }
             }
 
