@@ -38,7 +38,7 @@ namespace CALDABEX.Model.DAO
 			// in intDeductee so it can be written back to hsh and reused for the final reporting
 			// fill.
 			string[] empids = Conversion.C.Str(hsh[SK.BA(255523684)]).Split(',');
-			string prs = string.Empty;
+			string savedProcess = string.Empty;
 			string intDeductee = Conversion.C.Str(hsh[SK.BA(255523684)]);
 			DSReports dsRep = (DSReports)TDSFunctions.Process(hsh);
 			if (hsh.Contains(SK.BA(255555056)) && Conversion.C.Bool(hsh[SK.BA(255555056)])) return dsRep;
@@ -62,7 +62,7 @@ namespace CALDABEX.Model.DAO
 			DataTable dtDAOTable = null;
 			// The process key in hsh is overwritten below before the classification lookup, so its
 			// value is saved here and put back once the monthly data has been selected.
-			prs = Conversion.C.Str(hsh[SK.BA(255495988)]);
+			savedProcess = Conversion.C.Str(hsh[SK.BA(255495988)]);
 			
 			// A separate dictionary selects employee info, so this query does not disturb the
 			// process key in hsh.
@@ -77,7 +77,7 @@ namespace CALDABEX.Model.DAO
 			// Whatever the process key holds, dtMonthly ends up with monthly rows. Either they
 			// come from the report table with the employee rows selected through the DAO, or, in
 			// the last branch, the DAO result serves as both. The first three branches also switch
-			// hsh to one fixed process value, which prs undoes further down.
+			// hsh to one fixed process value, which savedProcess undoes further down.
 			if(Conversion.C.Str(hsh[SK.BA(255495988)]) != SK.BA(255459823) && Conversion.C.Str(hsh[SK.BA(255495988)]) != SK.BA(255459839)){
 				dtMonthly = dsRep.Tables[SK.BA(255516540)];
 			
@@ -122,29 +122,29 @@ namespace CALDABEX.Model.DAO
 			}
 			// Restores the caller's process value so the classification, the schedule-C branch and
 			// the employer check all see the original request.
-			if(prs != string.Empty){
-				hsh[SK.BA(255495988)] = prs;
+			if(savedProcess != string.Empty){
+				hsh[SK.BA(255495988)] = savedProcess;
 			}
-			string sc = GetIPAddress(Conversion.C.Str(hsh[SK.BA(255495988)]));
-            EasyPay.EntityProgStatus es = new EasyPay.EntityProgStatus();
-            es.Count = 1;
-            es.CurrentPosition = 0;
-            es.Description = SK.BA(255554253);
-            es.Name = string.Empty;
-            es.Status = 0;
-            ProgressInfo.SetEntityStatus(sc, es);
+			string progressKey = GetIPAddress(Conversion.C.Str(hsh[SK.BA(255495988)]));
+            EasyPay.EntityProgStatus progressStatus = new EasyPay.EntityProgStatus();
+            progressStatus.Count = 1;
+            progressStatus.CurrentPosition = 0;
+            progressStatus.Description = SK.BA(255554253);
+            progressStatus.Name = string.Empty;
+            progressStatus.Status = 0;
+            ProgressInfo.SetEntityStatus(progressKey, progressStatus);
 			for(int i=0;i<empids.Length;i++)
 			{
                 // Count is the number of ids plus two, so the bar never reaches the end inside the
                 // loop. The final status set after the loop closes it out.
-                es.Count = empids.Length + 2;
-                es.CurrentPosition = i;
-                es.Description = SK.BA(255554253);
-                if (es.CurrentPosition == es.Count)
+                progressStatus.Count = empids.Length + 2;
+                progressStatus.CurrentPosition = i;
+                progressStatus.Description = SK.BA(255554253);
+                if (progressStatus.CurrentPosition == progressStatus.Count)
                 {
-                    es.CurrentPosition = es.Count - 1;
+                    progressStatus.CurrentPosition = progressStatus.Count - 1;
                 }
-                ProgressInfo.SetEntityStatus(sc, es);
+                ProgressInfo.SetEntityStatus(progressKey, progressStatus);
 				// Each employee gets a private copy of the matching monthly rows. The many Compute
 				// calls and RowFilter changes below then act on one person only, and the shared
 				// view is left alone.
@@ -676,7 +676,7 @@ namespace CALDABEX.Model.DAO
 					dvCertificate.RowFilter = string.Empty;
 				}
 				// Employer rows are added for every process except this one.
-				if(prs != SK.BA(255459806))
+				if(savedProcess != SK.BA(255459806))
 				{
 					DataRow drEmployer = dtEmployer.NewRow();
 					drEmployer[SK.BA(255501570)] = Conversion.C.Str(hsh[SK.BA(255475359)]);
@@ -710,9 +710,9 @@ namespace CALDABEX.Model.DAO
 				}
 			}
             // Marks the progress as complete once every employee has been handled.
-            es.Status = 100;
-            es.CurrentPosition = es.Count = 1;
-            ProgressInfo.SetEntityStatus(sc, es);
+            progressStatus.Status = 100;
+            progressStatus.CurrentPosition = progressStatus.Count = 1;
+            ProgressInfo.SetEntityStatus(progressKey, progressStatus);
 			// The reporting tables are filled from the original deductee list that was saved
 			// before the loop.
 			HybridDictionary hReporting = new HybridDictionary();
