@@ -128,9 +128,9 @@ namespace CALDABEX.View
                     [this.dgData.MasterTableView.ClientDataKeyNames[0]];
                 // The parameters are packed into one string for the client PrintView call, and
                 // pageType is set first so the print window can read it.
-                string vg = ReportParameters.SetReportParams(this.Hash);
+                string reportParams = ReportParameters.SetReportParams(this.Hash);
                 BasePage.Window.SetValue(this, "pageType", TDSFunctions.GetReportPageType(Conversion.C.Str(this.Hash["Action"])));
-                BasePage.Window.Execute(this, "PrintView('" + vg + "');");
+                BasePage.Window.Execute(this, "PrintView('" + reportParams + "');");
                 //end of customized view code
             }
         }

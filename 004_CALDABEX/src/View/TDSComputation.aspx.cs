@@ -181,10 +181,10 @@ namespace CALDABEX.View
                             [this.dgData.MasterTableView.ClientDataKeyNames[0]] + ",";
             }
             this.Hash["EmployeeID"] = empids.Trim(new char[] { ',' });
-            string vg = ReportParameters.SetReportParams(this.Hash);
-            // The file name is URL-encoded; vg is appended as already-formed query text.
+            string reportParams = ReportParameters.SetReportParams(this.Hash);
+            // The file name is URL-encoded; reportParams is appended as already-formed query text.
             BasePage.Window.Execute(this, "ReportOpen('../Rpt/TDSConsolidatedExcelStoredProc.aspx?filename=" + HttpUtility.UrlEncode(filename) 
-                +"&" + vg + "');");
+                +"&" + reportParams + "');");
          
         }
         protected void Button1_Click(object sender, EventArgs e)
