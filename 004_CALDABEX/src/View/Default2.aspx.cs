@@ -17,7 +17,7 @@ namespace CALDABEX.View {
 
     public partial class TDSDeclaration_ProjectionSettings : BasePage, IView {
 
-        private IController aci;
+        private IController controller;
 
         public TDSDeclaration_ProjectionSettings() {
 
@@ -45,8 +45,8 @@ namespace CALDABEX.View {
                 btnSave.Visible = false;
                 return;
             }
-            aci = new C_Default(this);
-            aci.DataModel = new CALDABEX.Model.M_TDSDeclarationProjectionSetting();
+            controller = new C_Default(this);
+            controller.DataModel = new CALDABEX.Model.M_TDSDeclarationProjectionSetting();
             btnCancel.Attributes.Add("OnClick", "return Cancel()");
             ddlHRACalc.Attributes.Add("onchange", "checkmethod();");
             btnMonthlyHRACalc.Attributes.Add("OnClick", "javascript:return EditHRAEntry();return false;");
@@ -98,7 +98,7 @@ namespace CALDABEX.View {
             Hash["IS_STDDED_CHECKED"] = GetBoolData(chkLimitStandardDeduction);
             Hash["STDDED"] = GetTextData(TextDeduction);
 
-            aci.Create(Hash);
+            controller.Create(Hash);
         }
 
         protected void LoadData() {
@@ -108,7 +108,7 @@ namespace CALDABEX.View {
             Hash["EmpId"] = this.EmpID;
             Hash["TdsYear"] = this.TdsYear;
             Hash["AuditTanNo"] = this.TanReg;
-            aci.Load(Hash);
+            controller.Load(Hash);
         }
 
         #region IView Members
@@ -128,7 +128,7 @@ namespace CALDABEX.View {
         void IView.RenderView(object e) {
             Hash = (HybridDictionary)e;
             if (C.Str(Hash["FunctionToCall"]) == "LoadDataForDL") {
-                DataTable dt = ((DataTable)aci.DataModel.DataSource);
+                DataTable dt = ((DataTable)controller.DataModel.DataSource);
                 if (dt.Rows.Count > 0) {
                     SetBoolData(chkSevereDisablity80DD, dt.Rows[0]["Severe_disability_80DD"]);
                     SetBoolData(chkSeniorCitizen, dt.Rows[0]["Senior_citizen"]);

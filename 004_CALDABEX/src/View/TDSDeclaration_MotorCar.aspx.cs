@@ -24,7 +24,7 @@ namespace CALDABEX.View
 
         #region Declaration
 
-        private IController ach;
+        private IController controller;
         public DataSet DDL_data;
 
         #endregion
@@ -51,8 +51,8 @@ namespace CALDABEX.View
                 return;
             }
 
-            ach = new C_Default(this);
-            ach.DataModel = new M_TDSDeclarationMotorCar();
+            controller = new C_Default(this);
+            controller.DataModel = new M_TDSDeclarationMotorCar();
 
 
             this.btnCancel.Attributes.Add("OnClientClick", "javascript:window.close();");
@@ -66,7 +66,7 @@ namespace CALDABEX.View
 
         protected override void OnPreRender(EventArgs e)
         {
-            if (!IsPostBack && ach != null)
+            if (!IsPostBack && controller != null)
             {
                 LoadData();
             }
@@ -76,7 +76,7 @@ namespace CALDABEX.View
 
         protected void LoadDdlData(object sender, EventArgs e)
         {
-            if (!IsPostBack && ach != null)
+            if (!IsPostBack && controller != null)
             {
                 DropDownList oDdl = ((DropDownList)sender);
 
@@ -114,7 +114,7 @@ namespace CALDABEX.View
             Hash["tdsyear"] = TdsYear;
             Hash["tanreg"] = TanReg;
 
-            ach.Load(Hash);
+            controller.Load(Hash);
         }
 
         protected void LoadDdl()
@@ -124,7 +124,7 @@ namespace CALDABEX.View
             Hash[Display.Model] = Display.TDSDECLARATIONMOTORCAR;
             Hash[Display.ReturnModel] = Display.GET_TDSMOTORCARDDL;
 
-            ach.Load(Hash);
+            controller.Load(Hash);
         }
 
         #region Interfaced Methods
@@ -153,12 +153,12 @@ namespace CALDABEX.View
 
             if (C.Str(Hash[Display.ReturnModel]) == Display.GET_TDSMOTORCARDDL)
             {
-                DDL_data = (DataSet)ach.DataModel.DataSource;
+                DDL_data = (DataSet)controller.DataModel.DataSource;
                 return;
             }
             else if (C.Str(Hash[Display.ReturnModel]) == Display.GET_TDSDECLARATIONMOTORCAR)
             {
-                DataView dv = ((DataTable)ach.DataModel.DataSource).DefaultView;
+                DataView dv = ((DataTable)controller.DataModel.DataSource).DefaultView;
                 string month = string.Empty;
 
                 //--Start from April Control
@@ -259,7 +259,7 @@ namespace CALDABEX.View
             Hash["tdsyear"] = TdsYear;
             Hash["tanreg"] = TanReg;
             Hash[Display.AllParam] = arry;
-            ach.Create(Hash);
+            controller.Create(Hash);
         }
 
         #endregion

@@ -15,7 +15,7 @@ namespace CALDABEX.View
     {
         #region Initialization
 
-        private IController ack;
+        private IController controller;
 
         public string PageType
         {
@@ -38,8 +38,8 @@ namespace CALDABEX.View
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            this.ack = new C_Default(this);
-            this.ack.DataModel = new M_TDSDeclarationBulkSetting();
+            this.controller = new C_Default(this);
+            this.controller.DataModel = new M_TDSDeclarationBulkSetting();
 
             if (!IsPostBack)
             {
@@ -55,7 +55,7 @@ namespace CALDABEX.View
             this.Hash["###tanreg###"] = this.TanReg;
             this.Hash["###tds_year###"] = this.TdsYear;
 
-            this.ack.Load(Hash);
+            this.controller.Load(Hash);
         }
 
         private DataTable GetGRIDData()
@@ -66,8 +66,8 @@ namespace CALDABEX.View
             this.Hash["###tanreg###"] = this.TanReg;
             this.Hash["###tds_year###"] = this.TdsYear;
 
-            this.ack.Load(Hash);
-            return (DataTable)this.ack.DataModel.DataSource;
+            this.controller.Load(Hash);
+            return (DataTable)this.controller.DataModel.DataSource;
         }
 
         private DataTable GridDataMerge(DataTable att)
@@ -174,7 +174,7 @@ namespace CALDABEX.View
 
             if (Conversion.C.Str(Hash["###command###"]) == "GRID")
             {
-                DataTable att = (DataTable)this.ack.DataModel.DataSource;
+                DataTable att = (DataTable)this.controller.DataModel.DataSource;
                 DataTable dt = this.GridDataMerge(att);
 
                 this.dgData.DataSource = dt;
@@ -297,9 +297,9 @@ namespace CALDABEX.View
             this.Hash["###tds_year###"] = this.TdsYear;
             this.Hash["###tanreg###"] = this.TanReg;
 
-            this.ack.Create(Hash);
+            this.controller.Create(Hash);
 
-            if (this.ack.DataModel.ResultType == Enums.Result.SUCCESS)
+            if (this.controller.DataModel.ResultType == Enums.Result.SUCCESS)
             this.ShowMessage(ActionMessage1, Enums.Result.SUCCESS, "MCA 80DD 50000 error", string.Empty, string.Empty);
         }
 
