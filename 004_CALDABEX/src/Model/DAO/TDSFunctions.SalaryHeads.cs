@@ -20,7 +20,7 @@ namespace CALDABEX.Model.DAO
 			DataRow[] drPayDetail = null;
 		
 			// Slots 1 to 12 hold Apr through Mar in that order; slot 0 is never used.
-			double[] dblMonthice = new double[13];
+			double[] dblMonthValues = new double[13];
 
 			drMonthlyData["field1"] = "Monthlydetails";
 			drMonthlyData["CompanyCode"] = drHeadList["CompanyCode"];
@@ -35,58 +35,58 @@ namespace CALDABEX.Model.DAO
 			// A LIKE pattern with no wildcard matches the whole month name, so this is an exact
 			// match. Only the first matching row is read, and a month with no row becomes 0.
 			drMonthlyData["Apr"]  = drPayDetail.GetUpperBound(0) != -1 ? Conversion.C.Dbl(drPayDetail[0][strColMonth]) : 0;
-			dblMonthice[1] = Conversion.C.Dbl(drMonthlyData["Apr"]);
+			dblMonthValues[1] = Conversion.C.Dbl(drMonthlyData["Apr"]);
 			drPayDetail = dtPayDetails.Select("month like 'May'");
 			drMonthlyData["May"] = drPayDetail.GetUpperBound(0) != -1 ? Conversion.C.Dbl(drPayDetail[0][strColMonth]) : 0;
-			dblMonthice[2] = Conversion.C.Dbl(drMonthlyData["May"]);
+			dblMonthValues[2] = Conversion.C.Dbl(drMonthlyData["May"]);
 			drPayDetail = dtPayDetails.Select("month like 'Jun'");
 			drMonthlyData["Jun"] = drPayDetail.GetUpperBound(0) != -1 ? Conversion.C.Dbl(drPayDetail[0][strColMonth]) : 0;
-			dblMonthice[3] = Conversion.C.Dbl(drMonthlyData["Jun"]);
+			dblMonthValues[3] = Conversion.C.Dbl(drMonthlyData["Jun"]);
 			drPayDetail = dtPayDetails.Select("month like 'Jul'");
 			drMonthlyData["Jul"] = drPayDetail.GetUpperBound(0) != -1 ? Conversion.C.Dbl(drPayDetail[0][strColMonth]) : 0;
-			dblMonthice[4] = Conversion.C.Dbl(drMonthlyData["Jul"]);
+			dblMonthValues[4] = Conversion.C.Dbl(drMonthlyData["Jul"]);
 			drPayDetail = dtPayDetails.Select("month like 'Aug'");
 			drMonthlyData["Aug"] = drPayDetail.GetUpperBound(0) != -1 ? Conversion.C.Dbl(drPayDetail[0][strColMonth]) : 0;
-			dblMonthice[5] = Conversion.C.Dbl(drMonthlyData["Aug"]);
+			dblMonthValues[5] = Conversion.C.Dbl(drMonthlyData["Aug"]);
 			drPayDetail = dtPayDetails.Select("month like 'Sep'");
 			drMonthlyData["Sep"] = drPayDetail.GetUpperBound(0) != -1 ? Conversion.C.Dbl(drPayDetail[0][strColMonth]) : 0;
-			dblMonthice[6] = Conversion.C.Dbl(drMonthlyData["Sep"]);
+			dblMonthValues[6] = Conversion.C.Dbl(drMonthlyData["Sep"]);
 			drPayDetail = dtPayDetails.Select("month like 'Oct'");
 			drMonthlyData["Oct"] = drPayDetail.GetUpperBound(0) != -1 ? Conversion.C.Dbl(drPayDetail[0][strColMonth]) : 0;
-			dblMonthice[7] = Conversion.C.Dbl(drMonthlyData["Oct"]);
+			dblMonthValues[7] = Conversion.C.Dbl(drMonthlyData["Oct"]);
 			drPayDetail = dtPayDetails.Select("month like 'Nov'");
 			drMonthlyData["Nov"] = drPayDetail.GetUpperBound(0) != -1 ? Conversion.C.Dbl(drPayDetail[0][strColMonth]) : 0;
-			dblMonthice[8] = Conversion.C.Dbl(drMonthlyData["Nov"]);
+			dblMonthValues[8] = Conversion.C.Dbl(drMonthlyData["Nov"]);
 			drPayDetail = dtPayDetails.Select("month like 'Dec'");
 			drMonthlyData["Dec"] = drPayDetail.GetUpperBound(0) != -1 ? Conversion.C.Dbl(drPayDetail[0][strColMonth]) : 0;
-			dblMonthice[9] = Conversion.C.Dbl(drMonthlyData["Dec"]);
+			dblMonthValues[9] = Conversion.C.Dbl(drMonthlyData["Dec"]);
 			drPayDetail = dtPayDetails.Select("month like 'Jan'");
 			drMonthlyData["Jan"] = drPayDetail.GetUpperBound(0) != -1 ? Conversion.C.Dbl(drPayDetail[0][strColMonth]) : 0;
-			dblMonthice[10] = Conversion.C.Dbl(drMonthlyData["Jan"]);
+			dblMonthValues[10] = Conversion.C.Dbl(drMonthlyData["Jan"]);
 			drPayDetail = dtPayDetails.Select("month like 'Feb'");
 			drMonthlyData["Feb"] = drPayDetail.GetUpperBound(0) != -1 ? Conversion.C.Dbl(drPayDetail[0][strColMonth]) : 0;
-			dblMonthice[11] = Conversion.C.Dbl(drMonthlyData["Feb"]);
+			dblMonthValues[11] = Conversion.C.Dbl(drMonthlyData["Feb"]);
 			drPayDetail = dtPayDetails.Select("month like 'Mar'");
 			drMonthlyData["Mar"] = drPayDetail.GetUpperBound(0) != -1 ? Conversion.C.Dbl(drPayDetail[0][strColMonth]) : 0;
-			dblMonthice[12] = Conversion.C.Dbl(drMonthlyData["Mar"]);
+			dblMonthValues[12] = Conversion.C.Dbl(drMonthlyData["Mar"]);
 
 			// With override on, each month takes the value read for the month before it, and Apr
 			// takes Mar's value. For example, the amount read for Jun ends up under Jul.
 			bool blnApplyOverride = Conversion.C.Bool(hsh["IsOverride"]);
 			if(blnApplyOverride)
 			{
-				drMonthlyData["Jul"] = dblMonthice[3];	
-				drMonthlyData["Aug"] = dblMonthice[4];
-				drMonthlyData["Sep"] = dblMonthice[5];
-				drMonthlyData["Oct"] = dblMonthice[6];
-				drMonthlyData["Nov"] = dblMonthice[7];
-				drMonthlyData["Dec"] = dblMonthice[8];
-				drMonthlyData["Jan"] = dblMonthice[9];
-				drMonthlyData["Feb"] = dblMonthice[10];
-				drMonthlyData["Mar"] = dblMonthice[11];
-				drMonthlyData["Apr"] = dblMonthice[12];
-				drMonthlyData["May"] = dblMonthice[1];
-				drMonthlyData["Jun"] = dblMonthice[2];
+				drMonthlyData["Jul"] = dblMonthValues[3];	
+				drMonthlyData["Aug"] = dblMonthValues[4];
+				drMonthlyData["Sep"] = dblMonthValues[5];
+				drMonthlyData["Oct"] = dblMonthValues[6];
+				drMonthlyData["Nov"] = dblMonthValues[7];
+				drMonthlyData["Dec"] = dblMonthValues[8];
+				drMonthlyData["Jan"] = dblMonthValues[9];
+				drMonthlyData["Feb"] = dblMonthValues[10];
+				drMonthlyData["Mar"] = dblMonthValues[11];
+				drMonthlyData["Apr"] = dblMonthValues[12];
+				drMonthlyData["May"] = dblMonthValues[1];
+				drMonthlyData["Jun"] = dblMonthValues[2];
 			}
 			// mon_tot is taken before any projected amounts are added below. total, computed at
 			// the end, includes them.
