@@ -186,13 +186,13 @@ namespace CALDABEX.Model.DAO.MsSql
                 if (Conversion.C.Str(ht[EasyPay.Constants.queryType]) == Constants.ProjectionConstants.qp11)
                 {
                     string empStr = string.Empty;
-                    System.Data.DataTable dr1 = (System.Data.DataTable)ht[Constants.ProjectionConstants.combResult];
-                    for (int k = 0; k < dr1.Rows.Count; k++)
+                    System.Data.DataTable dtCombResult = (System.Data.DataTable)ht[Constants.ProjectionConstants.combResult];
+                    for (int k = 0; k < dtCombResult.Rows.Count; k++)
                     {
                         sql = sql + ProjectionTdsScripts.tdsProjNewDSQl1
-                            + Conversion.C.Int(dr1.Rows[k][ProjectionTdsScripts.tdsDeducted]) +
-                              ProjectionTdsScripts.tdsProjNewDSQl2 + Conversion.C.Int(dr1.Rows[k][ProjectionTdsScripts.taxableIncome]) +
-                              ProjectionTdsScripts.tdsProjNewDSQl3 + Conversion.C.Int(dr1.Rows[k][ProjectionTdsScripts.employeeId]) + ProjectionTdsScripts.winTax +
+                            + Conversion.C.Int(dtCombResult.Rows[k][ProjectionTdsScripts.tdsDeducted]) +
+                              ProjectionTdsScripts.tdsProjNewDSQl2 + Conversion.C.Int(dtCombResult.Rows[k][ProjectionTdsScripts.taxableIncome]) +
+                              ProjectionTdsScripts.tdsProjNewDSQl3 + Conversion.C.Int(dtCombResult.Rows[k][ProjectionTdsScripts.employeeId]) + ProjectionTdsScripts.winTax +
                               Conversion.C.Int(ht[Constants.ProjectionConstants.runNumber]) +
                               ProjectionTdsScripts.compCode + EasyPay.Users.CompanyID + "; ";
 
@@ -200,16 +200,16 @@ namespace CALDABEX.Model.DAO.MsSql
 
                         sql = sql + ProjectionTdsScripts.tdsProjNewDSQl5 + EasyPay.Users.CompanyID
                               + ProjectionTdsScripts.separator
-                              + Conversion.C.Int(dr1.Rows[k][ProjectionTdsScripts.employeeId])
+                              + Conversion.C.Int(dtCombResult.Rows[k][ProjectionTdsScripts.employeeId])
                               + ProjectionTdsScripts.separator
                               + Conversion.C.Int(ht[Constants.ProjectionConstants.runNumber])
                               + ProjectionTdsScripts.separator
-                              + Conversion.C.Int(dr1.Rows[k][ProjectionTdsScripts.tdsDeducted])
+                              + Conversion.C.Int(dtCombResult.Rows[k][ProjectionTdsScripts.tdsDeducted])
                               + ProjectionTdsScripts.separator
-                              + Conversion.C.Int(dr1.Rows[k][ProjectionTdsScripts.taxableIncome])
+                              + Conversion.C.Int(dtCombResult.Rows[k][ProjectionTdsScripts.taxableIncome])
                               + "); ";
 
-                        empStr = empStr + Conversion.C.Int(dr1.Rows[k][ProjectionTdsScripts.employeeId]) + ",";
+                        empStr = empStr + Conversion.C.Int(dtCombResult.Rows[k][ProjectionTdsScripts.employeeId]) + ",";
                     }
 
                     ht[Constants.ProjectionConstants.empId] = empStr.TrimEnd(',');
