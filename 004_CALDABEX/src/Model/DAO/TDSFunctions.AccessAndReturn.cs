@@ -42,12 +42,12 @@ namespace CALDABEX.Model.DAO
                 // inside the company's login list, narrowed further by condPlus. One or more rows
                 // returned means allowed.
                 empRights = "SELECT PCNEntityID 'CC_Where' FROM Comp_PayCode " + QueryConstants.sqlPlus + " WHERE PayCode=" + Conversion.Int(empID) + " AND PCNEntityID IN (" + CC_Where + QueryConstants.condPlus + ")";
-                IDao dao1 = (IDao)ObjectFactory.CreateObject(DataBases.HR);
-                HybridDictionary Hash1 = new HybridDictionary();
-                Hash1[QueryConstants.ManipulationType] = ManipulationType.Select;
-                Hash1[QueryConstants.SQLQuery] = empRights;
+                IDao dao = (IDao)ObjectFactory.CreateObject(DataBases.HR);
+                HybridDictionary hash = new HybridDictionary();
+                hash[QueryConstants.ManipulationType] = ManipulationType.Select;
+                hash[QueryConstants.SQLQuery] = empRights;
                 string ExcMessage;
-                DataTable dT = dao1.SelectData(Hash1,out ExcMessage);
+                DataTable dT = dao.SelectData(hash,out ExcMessage);
                 if (dT.Rows.Count > 0)
                 {
                     return true;
