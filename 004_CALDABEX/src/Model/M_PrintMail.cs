@@ -109,7 +109,7 @@ namespace CALDABEX.Model
                         // This uses the "CALDABEX" DAO name, unlike the "TDSS2021" default in
                         // sDaoName.
                         IDao dao = (IDao)ObjectFactory.CreateObject("CALDABEX.Model.DAO.TDSS2021011100");
-                        System.Data.DataSet dsChallan = ((System.Data.DataSet)dao.SelectDataSet(Hash, out ExcMessage));
+                        System.Data.DataSet dsChallan = dao.SelectDataSet(Hash, out ExcMessage);
 
                         Hash["dsChallan"] = dsChallan;
 
