@@ -20,7 +20,7 @@ namespace CALDABEX.Model.DAO
         private static void AddIncomeFromPreviousEmployerRow(DataSet dataSet, DataTable dtbCTG, DataTable dtbHead,
             DataTable dtbSource, DataTable dtbItalic,
             int RepeatTime, HybridDictionary hybridParam,
-            bool isForm16, DataRow rowParams, DataRow rowData, ref double ReportRows)
+            bool isForm16A, DataRow rowParams, DataRow rowData, ref double ReportRows)
         {
 
             rowData = dtbSource.NewRow();
@@ -52,7 +52,7 @@ namespace CALDABEX.Model.DAO
         private static void AddIncomeFromHousePropertyRow(DataSet dataSet, DataTable dtbCTG,
            DataTable dtbHead, DataTable dtbSource, DataTable dtbItalic,
             int RepeatTime, HybridDictionary hybridParam,
-           bool isForm16, DataRow rowParams, DataRow rowData, ref double ReportRows)
+           bool isForm16A, DataRow rowParams, DataRow rowData, ref double ReportRows)
         {
 
             rowData = dtbSource.NewRow();
@@ -83,7 +83,7 @@ namespace CALDABEX.Model.DAO
         private static void AddIncomeFromOtherSourcesRow(DataSet dataSet, DataTable dtbCTG, DataTable dtbHead,
             DataTable dtbSource, DataTable dtbItalic,
             int RepeatTime, HybridDictionary hybridParam,
-           bool isForm16, DataRow rowParams, DataRow rowData, ref double ReportRows)
+           bool isForm16A, DataRow rowParams, DataRow rowData, ref double ReportRows)
         {
             rowData = dtbSource.NewRow();
             rowData["con2"] = "IncomeOtherSource";
@@ -114,7 +114,7 @@ namespace CALDABEX.Model.DAO
         private static void AddDeductionRows(DataSet dataSet, DataTable dtbCTG, DataTable dtbHead,
            DataTable dtbSource, DataTable dtbItalic,
            int RepeatTime, HybridDictionary hybridParam,
-           bool isForm16, DataRow rowParams, DataRow rowData, ref double ReportRows,
+           bool isForm16A, DataRow rowParams, DataRow rowData, ref double ReportRows,
            DataTable dtbDeduction)
         {
             // The rowData argument is replaced here, so whatever row the caller passes in is never

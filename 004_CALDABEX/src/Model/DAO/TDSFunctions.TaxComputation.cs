@@ -44,7 +44,7 @@ namespace CALDABEX.Model.DAO
             string[] sIDs = IDs.Split(',');
             string strMonths = string.Empty;
             string strMessage = string.Empty;
-            bool bIsForm16 = (Conversion.C.Str(Hash["FormName"]) == "Form16A" ? true : false);
+            bool bIsForm16A = (Conversion.C.Str(Hash["FormName"]) == "Form16A" ? true : false);
             // Also gives back the months string, which is later passed as "EmployeeIDs" to the
             // payroll queries.
             DataTable dtCompanySettings = LoadSettings(Hash, out strMonths);
@@ -284,7 +284,7 @@ namespace CALDABEX.Model.DAO
                             // lb is the running display line number. Each printed row takes the
                             // current value and then increments it.
                             double lb = 1;
-                            CalculateFYTDS(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, dtEmployeeDetails, iEmployeeTransactionID, Hash, bIsForm16, drFooter, drHeader, ref lb, dsList, dtCertificateInformation, dtListForm16AAdd);
+                            CalculateFYTDS(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, dtEmployeeDetails, iEmployeeTransactionID, Hash, bIsForm16A, drFooter, drHeader, ref lb, dsList, dtCertificateInformation, dtListForm16AAdd);
 
                             drHeader = dtResult.NewRow();
                             drHeader["Fields"] = "Particulars of Income, Salary and Tax Credit for the Previous Employment";
@@ -311,9 +311,9 @@ namespace CALDABEX.Model.DAO
                             // The steps below must run in this order. Each one advances lb, and
                             // together they accumulate SalaryAmount, SalaryAmountHigher and the
                             // IncomeAdjustment fields that are read right after.
-                            AddIncomeFromPreviousEmployerRow(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, PreviousEmployer, iEmployeeTransactionID, Hash, bIsForm16, drFooter, drHeader, ref lb);
-                            AddIncomeFromHousePropertyRow(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, PreviousEmployer, iEmployeeTransactionID, Hash, bIsForm16, drFooter, drHeader, ref lb);
-                            AddIncomeFromOtherSourcesRow(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, PreviousEmployer, iEmployeeTransactionID, Hash, bIsForm16, drFooter, drHeader, ref lb);
+                            AddIncomeFromPreviousEmployerRow(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, PreviousEmployer, iEmployeeTransactionID, Hash, bIsForm16A, drFooter, drHeader, ref lb);
+                            AddIncomeFromHousePropertyRow(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, PreviousEmployer, iEmployeeTransactionID, Hash, bIsForm16A, drFooter, drHeader, ref lb);
+                            AddIncomeFromOtherSourcesRow(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, PreviousEmployer, iEmployeeTransactionID, Hash, bIsForm16A, drFooter, drHeader, ref lb);
                             drHeader = dtResult.NewRow();
                             drHeader["Fields"] = "Income Chargeable under the head Salaries(4-6)";
                             drHeader["SrNo"] = "1";
@@ -344,7 +344,7 @@ namespace CALDABEX.Model.DAO
                             ReportDesign(drHeader, true, false, lb);
                             lb = lb + 1;
 
-                            AddDeductionRows(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, PreviousEmployer, iEmployeeTransactionID, Hash, bIsForm16, drFooter, drHeader, ref lb, dtSalaryDetails);
+                            AddDeductionRows(ds, dtSalarySheetTemp, dtCompanySettings, dtResult, PreviousEmployer, iEmployeeTransactionID, Hash, bIsForm16A, drFooter, drHeader, ref lb, dtSalaryDetails);
 
                             drHeader = dtResult.NewRow();
                             drHeader["Fields"] = "A Aggregate of deductible amount under Chapter VI-A";
