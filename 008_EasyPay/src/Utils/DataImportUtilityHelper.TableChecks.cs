@@ -22,7 +22,7 @@ namespace EasyPay.Utils
         /// <summary>
         /// Validates imported rows in place and returns false if any cell failed a rule. Failures
         /// are written into the row's paired colour and message columns, and each failing row index
-        /// goes into errorRows through okx. Any exception makes the whole method return false, so a
+        /// goes into errorRows through AddErrorRowIndex. Any exception makes the whole method return false, so a
         /// partial pass never counts as valid.
         /// </summary>
         private bool ValidateImportData(ref DataTable data, Telerik.Web.UI.RadGrid grid, HybridDictionary options, ref string errorRows)
@@ -32,10 +32,10 @@ namespace EasyPay.Utils
             var fieldDefinitions = (OrderedDictionary)options[StringTable.jj(143009286)]; var groupName = ValueConverter.Str(options[StringTable.jj(144243285)]); var tableName = ValueConverter.Str(options[StringTable.jj(143009664)]); var action = string.Empty; var isValid = true; var errorCount = 0; var existingData = new DataTable();
             try
             {
-                // A fresh progress entry is created under the key from oko. It is overwritten on
+                // A fresh progress entry is created under the key from GetProgressKey. It is overwritten on
                 // every row of the first loop, so only its final state is visible once the method
                 // returns.
-                var progressKey = oko(); var progress = new EntityProgStatus(); progress.Count = 0; progress.CurrentPosition = 0; progress.Name = StringTable.jj(143288242); progress.Status = 0; string cleanValue = string.Empty;
+                var progressKey = GetProgressKey(); var progress = new EntityProgStatus(); progress.Count = 0; progress.CurrentPosition = 0; progress.Name = StringTable.jj(143288242); progress.Status = 0; string cleanValue = string.Empty;
 
                 // olh is called on the key field before any lookups. The key field definition must
                 // exist in fieldDefinitions, otherwise field is null and the method throws, which
@@ -101,7 +101,7 @@ namespace EasyPay.Utils
                                 data.Rows[index][StringTable.jj(145962058)] = LegendColor.OTHERERROR;
                                 data.Rows[index][StringTable.jj(145961902)] = StringTable.jj(145961858);
                                 isValid = false; errorCount++;
-                                okx(ref errorRows, index);
+                                AddErrorRowIndex(ref errorRows, index);
                             }
                         }
                     }
@@ -120,7 +120,7 @@ namespace EasyPay.Utils
                                 data.Rows[index][StringTable.jj(145962470)] = LegendColor.OTHERERROR;
                                 data.Rows[index][StringTable.jj(145961592)] = StringTable.jj(145961564);
                                 isValid = false; errorCount++;
-                                okx(ref errorRows, index);
+                                AddErrorRowIndex(ref errorRows, index);
                             }
                             else
                             {
@@ -138,7 +138,7 @@ namespace EasyPay.Utils
                                     data.Rows[index][StringTable.jj(145962470)] = LegendColor.OTHERERROR;
                                     data.Rows[index][StringTable.jj(145961592)] = (status == 0 ? StringTable.jj(145961677) : StringTable.jj(145961706));
                                     isValid = false; errorCount++;
-                                    okx(ref errorRows, index);
+                                    AddErrorRowIndex(ref errorRows, index);
                                 }
                             }
                         }
@@ -182,13 +182,13 @@ namespace EasyPay.Utils
                                     {
                                         data.Rows[row][e1] = LegendColor.OTHERERROR;
                                         isValid = false; errorCount++;
-                                        okx(ref errorRows, row);
+                                        AddErrorRowIndex(ref errorRows, row);
                                     }
                                     else if (action == StringTable.jj(143282086))
                                     {
                                         data.Rows[row][e1] = LegendColor.OTHERERROR;
                                         isValid = false; errorCount++;
-                                        okx(ref errorRows, row);
+                                        AddErrorRowIndex(ref errorRows, row);
                                     }
                                 }
                             }
@@ -226,7 +226,7 @@ namespace EasyPay.Utils
                                         // whatever the row's action is.
                                         data.Rows[row][e1] = LegendColor.OTHERERROR;
                                         isValid = false; errorCount++;
-                                        okx(ref errorRows, row);
+                                        AddErrorRowIndex(ref errorRows, row);
                                     }
                                 }
                             }
@@ -258,7 +258,7 @@ namespace EasyPay.Utils
                                     var e1 = field.FieldName + StringTable.jj(145962677); olh(data, field.FieldName);
                                     data.Rows[row][e1] = LegendColor.OTHERERROR;
                                     isValid = false; errorCount++;
-                                    okx(ref errorRows, row);
+                                    AddErrorRowIndex(ref errorRows, row);
                                 }
                             }
                         }
@@ -335,7 +335,7 @@ namespace EasyPay.Utils
                                             data.Rows[row][e2] = LegendColor.OTHERERROR;
                                             data.Rows[row][e1] = (StringTable.jj(145961269) + DTS_Code_In + StringTable.jj(143290113));
                                             isValid = false; errorCount++;
-                                            okx(ref errorRows, row);
+                                            AddErrorRowIndex(ref errorRows, row);
                                         }
                                     }
                                 }
@@ -415,7 +415,7 @@ namespace EasyPay.Utils
                                             data.Rows[row][e2] = LegendColor.OTHERERROR;
                                             data.Rows[row][e1] = (StringTable.jj(145961463) + emp_code_In + StringTable.jj(143290113));
                                             isValid = false; errorCount++;
-                                            okx(ref errorRows, row);
+                                            AddErrorRowIndex(ref errorRows, row);
                                         }
                                     }
                                 }
@@ -489,7 +489,7 @@ namespace EasyPay.Utils
                                                 data.Rows[row][e2] = LegendColor.OTHERERROR;
                                                 data.Rows[row][e1] = (StringTable.jj(145961427));
                                                 isValid = false; errorCount++;
-                                                okx(ref errorRows, row);
+                                                AddErrorRowIndex(ref errorRows, row);
                                             }
                                         }
                                     }
@@ -564,7 +564,7 @@ namespace EasyPay.Utils
                                                 data.Rows[row][e2] = LegendColor.OTHERERROR;
                                                 data.Rows[row][e1] = (StringTable.jj(145961403) + cID + StringTable.jj(143290113));
                                                 isValid = false; errorCount++;
-                                                okx(ref errorRows, row);
+                                                AddErrorRowIndex(ref errorRows, row);
                                             }
                                         }
                                     }
@@ -625,7 +625,7 @@ namespace EasyPay.Utils
                                             data.Rows[row][e2] = LegendColor.OTHERERROR;
                                             data.Rows[row][e1] = (StringTable.jj(145961039) + DTM_Code_In + StringTable.jj(143290113));
                                             isValid = false; errorCount++;
-                                            okx(ref errorRows, row);
+                                            AddErrorRowIndex(ref errorRows, row);
                                         }
                                     }
                                 }
@@ -679,7 +679,7 @@ namespace EasyPay.Utils
                                     data.Rows[row][e2] = LegendColor.OTHERERROR;
                                     data.Rows[row][e1] = (StringTable.jj(145960974) + (ValueConverter.Str(maxSalDate.ToString(StringTable.jj(143276844)))) + StringTable.jj(145961170));
                                     isValid = false; errorCount++;
-                                    okx(ref errorRows, row);
+                                    AddErrorRowIndex(ref errorRows, row);
                                 }
                                 // A blank issue date is reported as compulsory data, separately
                                 // from the date-order check above. The same row can be counted
@@ -691,7 +691,7 @@ namespace EasyPay.Utils
                                     data.Rows[row][e1] = LegendColor.COMPULSORYDATA;
                                     data.Rows[row][e2] = StringTable.jj(145961124);
                                     isValid = false; errorCount++;
-                                    okx(ref errorRows, row);
+                                    AddErrorRowIndex(ref errorRows, row);
                                 }
                             }
 
@@ -717,7 +717,7 @@ namespace EasyPay.Utils
                                     data.Rows[row][e1] = LegendColor.COMPULSORYDATA;
                                     data.Rows[row][e2] = StringTable.jj(145964897);
                                     isValid = false; errorCount++;
-                                    okx(ref errorRows, row);
+                                    AddErrorRowIndex(ref errorRows, row);
                                 }
                                 if (returnDate.Length != 0)
                                 {
@@ -730,7 +730,7 @@ namespace EasyPay.Utils
                                         data.Rows[row][e1] = LegendColor.OTHERERROR;
                                         data.Rows[row][e2] = StringTable.jj(145964884);
                                         isValid = false; errorCount++;
-                                        okx(ref errorRows, row);
+                                        AddErrorRowIndex(ref errorRows, row);
                                     }
                                 }
                             }
@@ -752,7 +752,7 @@ namespace EasyPay.Utils
                                     data.Rows[row][e1] = LegendColor.COMPULSORYDATA;
                                     data.Rows[row][e2] = StringTable.jj(145964827);
                                     isValid = false; errorCount++;
-                                    okx(ref errorRows, row);
+                                    AddErrorRowIndex(ref errorRows, row);
                                 }
                                 if (value.Length > 0)
                                 {
@@ -765,7 +765,7 @@ namespace EasyPay.Utils
                                         data.Rows[row][e1] = LegendColor.DATATYPEMISMATCH;
                                         data.Rows[row][e2] = StringTable.jj(145965049);
                                         isValid = false; errorCount++;
-                                        okx(ref errorRows, row);
+                                        AddErrorRowIndex(ref errorRows, row);
                                     }
                                 }
                             }
@@ -784,7 +784,7 @@ namespace EasyPay.Utils
                                     data.Rows[row][e1] = LegendColor.COMPULSORYDATA;
                                     data.Rows[row][e2] = StringTable.jj(145964965);
                                     isValid = false; errorCount++;
-                                    okx(ref errorRows, row);
+                                    AddErrorRowIndex(ref errorRows, row);
                                 }
                             }
 
@@ -800,7 +800,7 @@ namespace EasyPay.Utils
                                     data.Rows[row][e1] = LegendColor.COMPULSORYDATA;
                                     data.Rows[row][e2] = StringTable.jj(145964934);
                                     isValid = false; errorCount++;
-                                    okx(ref errorRows, row);
+                                    AddErrorRowIndex(ref errorRows, row);
                                 }
                             }
                         }
@@ -843,7 +843,7 @@ namespace EasyPay.Utils
                                     data.Rows[row][e1] = LegendColor.MASTERENTRYNOTFOUND;
                                     data.Rows[row][e2] = StringTable.jj(145964646);
                                     isValid = false; errorCount++;
-                                    okx(ref errorRows, row);
+                                    AddErrorRowIndex(ref errorRows, row);
                                 }
                                 DataTable astIss1 = null;
                                 HybridDictionary hshAstIssByAstondition = new HybridDictionary();
@@ -863,7 +863,7 @@ namespace EasyPay.Utils
                                     data.Rows[row][e1] = LegendColor.MASTERENTRYNOTFOUND;
                                     data.Rows[row][e2] = (StringTable.jj(145964623) + ValueConverter.Str(data.Rows[row][StringTable.jj(142712572)]) + StringTable.jj(145964637));
                                     isValid = false; errorCount++;
-                                    okx(ref errorRows, row);
+                                    AddErrorRowIndex(ref errorRows, row);
                                 }
                             }
 
@@ -904,7 +904,7 @@ namespace EasyPay.Utils
                                     data.Rows[row][e1] = LegendColor.MASTERENTRYNOTFOUND;
                                     data.Rows[row][e2] = (StringTable.jj(145964623) + ValueConverter.Str(data.Rows[row][StringTable.jj(142712572)]) + StringTable.jj(145964568) + ValueConverter.Int(data.Rows[row][StringTable.jj(142712150)]) + StringTable.jj(143290084));
                                     isValid = false; errorCount++;
-                                    okx(ref errorRows, row);
+                                    AddErrorRowIndex(ref errorRows, row);
                                 }
                             }
                         }
@@ -912,7 +912,7 @@ namespace EasyPay.Utils
                 }
                 // The total error count is reported once, under the general error legend, after
                 // all table checks. It does not run when an exception is caught.
-                okw(LegendName.OTHERERROR, errorCount, options);
+                SetTheValidationCountMessage(LegendName.OTHERERROR, errorCount, options);
             }
             catch (Exception ex) { ex.ToString(); return false; }
             return isValid;
