@@ -80,9 +80,9 @@ namespace EasyPay.Utils
 
                 #region SETTING UP THE ENTITY FOR PROGRESS BAR
 
-                // COMMON supplies the key under which progress is published, so the page can poll
+                // BuildUserSessionKey supplies the key under which progress is published, so the page can poll
                 // this import's progress while it runs.
-                progressKey = COMMON();
+                progressKey = BuildUserSessionKey();
 
                 entity = new EntityProgStatus();
                 entity.Count = 0;
@@ -1064,8 +1064,8 @@ namespace EasyPay.Utils
 
                 // The missing-row and existing-row totals are reported under their legend names.
                 // Both are reported even when they are zero.
-                DUPL(EasyPay.Core.LegendName.DATANOTINDATABASE, rowsnotaffected, moduleConfiguration);
-                DUPL(EasyPay.Core.LegendName.DATAINDATABASE, rowsaffected, moduleConfiguration);
+                ShowLegendMessage(EasyPay.Core.LegendName.DATANOTINDATABASE, rowsnotaffected, moduleConfiguration);
+                ShowLegendMessage(EasyPay.Core.LegendName.DATAINDATABASE, rowsaffected, moduleConfiguration);
 
                 // The method returns true only when no row was flagged by any check that ran.
                 return booFlag;

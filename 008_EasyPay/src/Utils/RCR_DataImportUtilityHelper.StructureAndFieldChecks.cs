@@ -21,7 +21,7 @@ namespace EasyPay.Utils
             string tableName = ValueConverter.Str(objInput[(StringEnum.TABLENAME)]);
             try
             {
-                macthParameterWithTable();
+                BuildUserSessionKey();
                 bool validateStatus = true;
                 string tdsRentAgreementNumber = string.Empty;
                 int count = 0;
@@ -115,7 +115,7 @@ namespace EasyPay.Utils
                 }
                 // This is logged even for tables that skip the lookup, in which case it records a
                 // count of 0.
-                updateExcelCountLogger(LegendName.SALARYSTRUCTURE, count, objInput);
+                ShowLegendMessage(LegendName.SALARYSTRUCTURE, count, objInput);
                 return validateStatus;
             }
             catch (Exception exc)
@@ -451,7 +451,7 @@ namespace EasyPay.Utils
             int mistMatchDataType = 0;
             try
             {
-                string showMessage = macthParameterWithTable();
+                string progressKey = BuildUserSessionKey();
                 EntityProgStatus progStatus = new EntityProgStatus();
                 progStatus.Count = 0;
                 progStatus.CurrentPosition = 0;
@@ -485,7 +485,7 @@ namespace EasyPay.Utils
                     }
 
 
-                    ProgressInfo.SetEntityStatus(showMessage, progStatus);
+                    ProgressInfo.SetEntityStatus(progressKey, progStatus);
                     // The column with this header is not a data field and has no field definition,
                     // so it is skipped.
                     if (rgResult.Columns[colCounter].HeaderText != StringTable.Get(145962314))
@@ -626,7 +626,7 @@ namespace EasyPay.Utils
                 }
                 // The count is the number of flagged cells, not rows. One row can add several to
                 // it.
-                updateExcelCountLogger(LegendName.DATATYPEMISMATCH, mistMatchDataType, objInput);
+                ShowLegendMessage(LegendName.DATATYPEMISMATCH, mistMatchDataType, objInput);
                 return checkFinalStatus;
             }
             catch (Exception exc)
@@ -646,7 +646,7 @@ namespace EasyPay.Utils
             string tableName = ValueConverter.Str(objInput[(StringEnum.TABLENAME)]);
             try
             {
-                string showMessage = macthParameterWithTable();
+                string progressKey = BuildUserSessionKey();
                 EntityProgStatus progStatus = new EntityProgStatus();
                 progStatus.Count = 0;
                 progStatus.CurrentPosition = 0;
@@ -671,7 +671,7 @@ namespace EasyPay.Utils
                     }
 
 
-                    ProgressInfo.SetEntityStatus(showMessage, progStatus);
+                    ProgressInfo.SetEntityStatus(progressKey, progStatus);
 
                     if (rgResult.Columns[headerCounter].HeaderText != StringTable.Get(145962314))
                     {
@@ -816,7 +816,7 @@ namespace EasyPay.Utils
                 }
                 // Each failing cell adds one, whether the field was compulsory or optional with a
                 // restricted value set.
-                updateExcelCountLogger(LegendName.COMPULSORYDATA, compulsaryColNumber, objInput);
+                ShowLegendMessage(LegendName.COMPULSORYDATA, compulsaryColNumber, objInput);
                 return checkFinalStatus;
             }
             catch (Exception exc)
