@@ -177,16 +177,16 @@ namespace EasyPay.Utils
                                 {
                                     // Only the two action values handled below are marked. Any
                                     // other action leaves a bad value unflagged and uncounted.
-                                    action = ValueConverter.Str(data.Rows[row][StringTable.jj(145962314)]); var e1 = field.FieldName + StringTable.jj(145962677); olh(data, field.FieldName);
+                                    action = ValueConverter.Str(data.Rows[row][StringTable.jj(145962314)]); var colorColumn = field.FieldName + StringTable.jj(145962677); olh(data, field.FieldName);
                                     if (action == StringTable.jj(143380346))
                                     {
-                                        data.Rows[row][e1] = LegendColor.OTHERERROR;
+                                        data.Rows[row][colorColumn] = LegendColor.OTHERERROR;
                                         isValid = false; errorCount++;
                                         AddErrorRowIndex(ref errorRows, row);
                                     }
                                     else if (action == StringTable.jj(143282086))
                                     {
-                                        data.Rows[row][e1] = LegendColor.OTHERERROR;
+                                        data.Rows[row][colorColumn] = LegendColor.OTHERERROR;
                                         isValid = false; errorCount++;
                                         AddErrorRowIndex(ref errorRows, row);
                                     }
@@ -221,10 +221,10 @@ namespace EasyPay.Utils
                                     if (!match.Success)
                                     {
                                         action = ValueConverter.Str(data.Rows[row][StringTable.jj(145962314)]);
-                                        var e1 = field.FieldName + StringTable.jj(145962677); olh(data, field.FieldName);
+                                        var colorColumn = field.FieldName + StringTable.jj(145962677); olh(data, field.FieldName);
                                         // Unlike the block above, a failure here is flagged
                                         // whatever the row's action is.
-                                        data.Rows[row][e1] = LegendColor.OTHERERROR;
+                                        data.Rows[row][colorColumn] = LegendColor.OTHERERROR;
                                         isValid = false; errorCount++;
                                         AddErrorRowIndex(ref errorRows, row);
                                     }
@@ -255,8 +255,8 @@ namespace EasyPay.Utils
                                 var match = regex.Match(cleanValue);
                                 if (!match.Success)
                                 {
-                                    var e1 = field.FieldName + StringTable.jj(145962677); olh(data, field.FieldName);
-                                    data.Rows[row][e1] = LegendColor.OTHERERROR;
+                                    var colorColumn = field.FieldName + StringTable.jj(145962677); olh(data, field.FieldName);
+                                    data.Rows[row][colorColumn] = LegendColor.OTHERERROR;
                                     isValid = false; errorCount++;
                                     AddErrorRowIndex(ref errorRows, row);
                                 }
@@ -309,8 +309,8 @@ namespace EasyPay.Utils
                                 // (col 0).
                                 if (((field.FieldCode == StringTable.jj(143552775)) && (ValueConverter.Str(data.Rows[row][col - 1]) != string.Empty)))
                                 {
-                                    var e2 = field.FieldName + StringTable.jj(145962677);
-                                    var e1 = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var colorColumn = field.FieldName + StringTable.jj(145962677);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
                                     action = ValueConverter.Str(data.Rows[row][StringTable.jj(145962314)]);
                                     // The two action values are mapped to internal action names.
                                     // Only the second mapped name is validated below, so the first
@@ -332,8 +332,8 @@ namespace EasyPay.Utils
                                         // and the message quotes the code.
                                         if (To_Day.DefaultView.Count <= 0)
                                         {
-                                            data.Rows[row][e2] = LegendColor.OTHERERROR;
-                                            data.Rows[row][e1] = (StringTable.jj(145961269) + DTS_Code_In + StringTable.jj(143290113));
+                                            data.Rows[row][colorColumn] = LegendColor.OTHERERROR;
+                                            data.Rows[row][messageColumn] = (StringTable.jj(145961269) + DTS_Code_In + StringTable.jj(143290113));
                                             isValid = false; errorCount++;
                                             AddErrorRowIndex(ref errorRows, row);
                                         }
@@ -386,8 +386,8 @@ namespace EasyPay.Utils
                                 field = (ImportFieldDefinition)fieldDefinitions[UniqueName];
                                 if (((field.FieldCode == StringTable.jj(143377819)) && (ValueConverter.Str(data.Rows[row][col - 1]) != string.Empty)))
                                 {
-                                    var e2 = field.FieldName + StringTable.jj(145962677);
-                                    var e1 = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var colorColumn = field.FieldName + StringTable.jj(145962677);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
                                     action = ValueConverter.Str(data.Rows[row][StringTable.jj(145962314)]);
                                     if (action == StringTable.jj(143380346))
                                         action = StringTable.jj(143337862);
@@ -412,8 +412,8 @@ namespace EasyPay.Utils
                                         To_Day_Detail.DefaultView.RowFilter = StringTable.jj(143284880) + flt + StringTable.jj(145961234) + ESLH_Desc + StringTable.jj(143288107);
                                         if (To_Day_Detail.DefaultView.Count <= 0)
                                         {
-                                            data.Rows[row][e2] = LegendColor.OTHERERROR;
-                                            data.Rows[row][e1] = (StringTable.jj(145961463) + emp_code_In + StringTable.jj(143290113));
+                                            data.Rows[row][colorColumn] = LegendColor.OTHERERROR;
+                                            data.Rows[row][messageColumn] = (StringTable.jj(145961463) + emp_code_In + StringTable.jj(143290113));
                                             isValid = false; errorCount++;
                                             AddErrorRowIndex(ref errorRows, row);
                                         }
@@ -460,8 +460,8 @@ namespace EasyPay.Utils
                                 field = (ImportFieldDefinition)fieldDefinitions[UniqueName];
                                 if (((field.FieldCode == StringTable.jj(143553005)) && (ValueConverter.Str(data.Rows[row][col - 1]) != string.Empty)))
                                 {
-                                    var e2 = field.FieldName + StringTable.jj(145962677);
-                                    var e1 = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var colorColumn = field.FieldName + StringTable.jj(145962677);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
                                     action = ValueConverter.Str(data.Rows[row][StringTable.jj(145962314)]);
                                     if (action == StringTable.jj(143380346))
                                         action = StringTable.jj(143337862);
@@ -486,8 +486,8 @@ namespace EasyPay.Utils
                                             // and the row passes.
                                             if (ps != pID)
                                             {
-                                                data.Rows[row][e2] = LegendColor.OTHERERROR;
-                                                data.Rows[row][e1] = (StringTable.jj(145961427));
+                                                data.Rows[row][colorColumn] = LegendColor.OTHERERROR;
+                                                data.Rows[row][messageColumn] = (StringTable.jj(145961427));
                                                 isValid = false; errorCount++;
                                                 AddErrorRowIndex(ref errorRows, row);
                                             }
@@ -537,8 +537,8 @@ namespace EasyPay.Utils
                                 field = (ImportFieldDefinition)fieldDefinitions[UniqueName];
                                 if (((field.FieldCode == StringTable.jj(143603569)) && (ValueConverter.Str(data.Rows[row][col - 1]) != string.Empty)))
                                 {
-                                    var e2 = field.FieldName + StringTable.jj(145962677);
-                                    var e1 = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var colorColumn = field.FieldName + StringTable.jj(145962677);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
                                     action = ValueConverter.Str(data.Rows[row][StringTable.jj(145962314)]);
                                     if (action == StringTable.jj(143380346))
                                         action = StringTable.jj(143337862);
@@ -561,8 +561,8 @@ namespace EasyPay.Utils
                                             // import of 50001 fails.
                                             if (cs > cID)
                                             {
-                                                data.Rows[row][e2] = LegendColor.OTHERERROR;
-                                                data.Rows[row][e1] = (StringTable.jj(145961403) + cID + StringTable.jj(143290113));
+                                                data.Rows[row][colorColumn] = LegendColor.OTHERERROR;
+                                                data.Rows[row][messageColumn] = (StringTable.jj(145961403) + cID + StringTable.jj(143290113));
                                                 isValid = false; errorCount++;
                                                 AddErrorRowIndex(ref errorRows, row);
                                             }
@@ -605,8 +605,8 @@ namespace EasyPay.Utils
                                 field = (ImportFieldDefinition)fieldDefinitions[UniqueName];
                                 if (((field.FieldCode == StringTable.jj(143382652)) && (ValueConverter.Str(data.Rows[row][col - 1]) != string.Empty)))
                                 {
-                                    var e2 = field.FieldName + StringTable.jj(145962677);
-                                    var e1 = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var colorColumn = field.FieldName + StringTable.jj(145962677);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
                                     action = ValueConverter.Str(data.Rows[row][StringTable.jj(145962314)]);
                                     if (action == StringTable.jj(143380346))
                                         action = StringTable.jj(143337862);
@@ -622,8 +622,8 @@ namespace EasyPay.Utils
                                         ST.DefaultView.RowFilter = StringTable.jj(145961336) + DTM_Code_In + StringTable.jj(145961072) + ST_Desc + StringTable.jj(143288107);
                                         if (ST.DefaultView.Count <= 0)
                                         {
-                                            data.Rows[row][e2] = LegendColor.OTHERERROR;
-                                            data.Rows[row][e1] = (StringTable.jj(145961039) + DTM_Code_In + StringTable.jj(143290113));
+                                            data.Rows[row][colorColumn] = LegendColor.OTHERERROR;
+                                            data.Rows[row][messageColumn] = (StringTable.jj(145961039) + DTM_Code_In + StringTable.jj(143290113));
                                             isValid = false; errorCount++;
                                             AddErrorRowIndex(ref errorRows, row);
                                         }
@@ -674,10 +674,10 @@ namespace EasyPay.Utils
                                 // fails the row, and the message shows the salary date.
                                 if (assetIssue != ValueConverter.Date(StringTable.jj(145584518)) && maxSalDate != ValueConverter.Date(StringTable.jj(145584518)) && assetIssue < maxSalDate)
                                 {
-                                    var e2 = field.FieldName + StringTable.jj(145962677);
-                                    var e1 = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
-                                    data.Rows[row][e2] = LegendColor.OTHERERROR;
-                                    data.Rows[row][e1] = (StringTable.jj(145960974) + (ValueConverter.Str(maxSalDate.ToString(StringTable.jj(143276844)))) + StringTable.jj(145961170));
+                                    var colorColumn = field.FieldName + StringTable.jj(145962677);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    data.Rows[row][colorColumn] = LegendColor.OTHERERROR;
+                                    data.Rows[row][messageColumn] = (StringTable.jj(145960974) + (ValueConverter.Str(maxSalDate.ToString(StringTable.jj(143276844)))) + StringTable.jj(145961170));
                                     isValid = false; errorCount++;
                                     AddErrorRowIndex(ref errorRows, row);
                                 }
@@ -686,10 +686,10 @@ namespace EasyPay.Utils
                                 // twice.
                                 if (ValueConverter.Str(data.Rows[row][StringTable.jj(145961010)]).Length == 0)
                                 {
-                                    var e1 = field.FieldName + StringTable.jj(145962677);
-                                    var e2 = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
-                                    data.Rows[row][e1] = LegendColor.COMPULSORYDATA;
-                                    data.Rows[row][e2] = StringTable.jj(145961124);
+                                    var colorColumn = field.FieldName + StringTable.jj(145962677);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    data.Rows[row][colorColumn] = LegendColor.COMPULSORYDATA;
+                                    data.Rows[row][messageColumn] = StringTable.jj(145961124);
                                     isValid = false; errorCount++;
                                     AddErrorRowIndex(ref errorRows, row);
                                 }
@@ -712,10 +712,10 @@ namespace EasyPay.Utils
                                 // A row marked returned must have a return date.
                                 if (returned && returnDate.Length == 0)
                                 {
-                                    var e1 = field.FieldName + StringTable.jj(145962677);
-                                    var e2 = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
-                                    data.Rows[row][e1] = LegendColor.COMPULSORYDATA;
-                                    data.Rows[row][e2] = StringTable.jj(145964897);
+                                    var colorColumn = field.FieldName + StringTable.jj(145962677);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    data.Rows[row][colorColumn] = LegendColor.COMPULSORYDATA;
+                                    data.Rows[row][messageColumn] = StringTable.jj(145964897);
                                     isValid = false; errorCount++;
                                     AddErrorRowIndex(ref errorRows, row);
                                 }
@@ -725,10 +725,10 @@ namespace EasyPay.Utils
                                     // an earlier return date fails.
                                     if (returnedDate < issueDate)
                                     {
-                                        var e1 = field.FieldName + StringTable.jj(145962677);
-                                        var e2 = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
-                                        data.Rows[row][e1] = LegendColor.OTHERERROR;
-                                        data.Rows[row][e2] = StringTable.jj(145964884);
+                                        var colorColumn = field.FieldName + StringTable.jj(145962677);
+                                        var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                        data.Rows[row][colorColumn] = LegendColor.OTHERERROR;
+                                        data.Rows[row][messageColumn] = StringTable.jj(145964884);
                                         isValid = false; errorCount++;
                                         AddErrorRowIndex(ref errorRows, row);
                                     }
@@ -747,10 +747,10 @@ namespace EasyPay.Utils
                                 quantiy = ValueConverter.Int(data.Rows[row][StringTable.jj(142712539)]);
                                 if (value.Length == 0)
                                 {
-                                    var e1 = field.FieldName + StringTable.jj(145962677);
-                                    var e2 = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
-                                    data.Rows[row][e1] = LegendColor.COMPULSORYDATA;
-                                    data.Rows[row][e2] = StringTable.jj(145964827);
+                                    var colorColumn = field.FieldName + StringTable.jj(145962677);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    data.Rows[row][colorColumn] = LegendColor.COMPULSORYDATA;
+                                    data.Rows[row][messageColumn] = StringTable.jj(145964827);
                                     isValid = false; errorCount++;
                                     AddErrorRowIndex(ref errorRows, row);
                                 }
@@ -760,10 +760,10 @@ namespace EasyPay.Utils
                                     // this check.
                                     if (quantiy == 0)
                                     {
-                                        var e1 = field.FieldName + StringTable.jj(145962677);
-                                        var e2 = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
-                                        data.Rows[row][e1] = LegendColor.DATATYPEMISMATCH;
-                                        data.Rows[row][e2] = StringTable.jj(145965049);
+                                        var colorColumn = field.FieldName + StringTable.jj(145962677);
+                                        var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                        data.Rows[row][colorColumn] = LegendColor.DATATYPEMISMATCH;
+                                        data.Rows[row][messageColumn] = StringTable.jj(145965049);
                                         isValid = false; errorCount++;
                                         AddErrorRowIndex(ref errorRows, row);
                                     }
@@ -779,10 +779,10 @@ namespace EasyPay.Utils
                                 // thing tested.
                                 if (eSalHisCode.Length == 0)
                                 {
-                                    var e1 = field.FieldName + StringTable.jj(145962677);
-                                    var e2 = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
-                                    data.Rows[row][e1] = LegendColor.COMPULSORYDATA;
-                                    data.Rows[row][e2] = StringTable.jj(145964965);
+                                    var colorColumn = field.FieldName + StringTable.jj(145962677);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    data.Rows[row][colorColumn] = LegendColor.COMPULSORYDATA;
+                                    data.Rows[row][messageColumn] = StringTable.jj(145964965);
                                     isValid = false; errorCount++;
                                     AddErrorRowIndex(ref errorRows, row);
                                 }
@@ -795,10 +795,10 @@ namespace EasyPay.Utils
                                 ast_code = ValueConverter.Str(data.Rows[row][StringTable.jj(142712572)]);
                                 if (ast_code.Length == 0)
                                 {
-                                    var e1 = field.FieldName + StringTable.jj(145962677);
-                                    var e2 = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
-                                    data.Rows[row][e1] = LegendColor.COMPULSORYDATA;
-                                    data.Rows[row][e2] = StringTable.jj(145964934);
+                                    var colorColumn = field.FieldName + StringTable.jj(145962677);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    data.Rows[row][colorColumn] = LegendColor.COMPULSORYDATA;
+                                    data.Rows[row][messageColumn] = StringTable.jj(145964934);
                                     isValid = false; errorCount++;
                                     AddErrorRowIndex(ref errorRows, row);
                                 }
@@ -838,10 +838,10 @@ namespace EasyPay.Utils
                                 // below still runs and can add a second error for the same cell.
                                 if (astIss.Rows.Count == 0)
                                 {
-                                    var e1 = field.FieldName + StringTable.jj(145962677);
-                                    var e2 = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
-                                    data.Rows[row][e1] = LegendColor.MASTERENTRYNOTFOUND;
-                                    data.Rows[row][e2] = StringTable.jj(145964646);
+                                    var colorColumn = field.FieldName + StringTable.jj(145962677);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    data.Rows[row][colorColumn] = LegendColor.MASTERENTRYNOTFOUND;
+                                    data.Rows[row][messageColumn] = StringTable.jj(145964646);
                                     isValid = false; errorCount++;
                                     AddErrorRowIndex(ref errorRows, row);
                                 }
@@ -858,10 +858,10 @@ namespace EasyPay.Utils
                                 // counts as an unknown asset.
                                 if ((astIss1 != null && astIss1.Rows.Count == 0))
                                 {
-                                    var e1 = field.FieldName + StringTable.jj(145962677);
-                                    var e2 = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
-                                    data.Rows[row][e1] = LegendColor.MASTERENTRYNOTFOUND;
-                                    data.Rows[row][e2] = (StringTable.jj(145964623) + ValueConverter.Str(data.Rows[row][StringTable.jj(142712572)]) + StringTable.jj(145964637));
+                                    var colorColumn = field.FieldName + StringTable.jj(145962677);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    data.Rows[row][colorColumn] = LegendColor.MASTERENTRYNOTFOUND;
+                                    data.Rows[row][messageColumn] = (StringTable.jj(145964623) + ValueConverter.Str(data.Rows[row][StringTable.jj(142712572)]) + StringTable.jj(145964637));
                                     isValid = false; errorCount++;
                                     AddErrorRowIndex(ref errorRows, row);
                                 }
@@ -896,13 +896,13 @@ namespace EasyPay.Utils
 
                                 if (ValueConverter.Int(data.Rows[row][StringTable.jj(142712150)]) > bal)
                                 {
-                                    var e1 = field.FieldName + StringTable.jj(145962677);
-                                    var e2 = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var colorColumn = field.FieldName + StringTable.jj(145962677);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
                                     // A quantity above the balance is marked with the not-found
                                     // colour, and the message quotes the asset code and the
                                     // requested quantity.
-                                    data.Rows[row][e1] = LegendColor.MASTERENTRYNOTFOUND;
-                                    data.Rows[row][e2] = (StringTable.jj(145964623) + ValueConverter.Str(data.Rows[row][StringTable.jj(142712572)]) + StringTable.jj(145964568) + ValueConverter.Int(data.Rows[row][StringTable.jj(142712150)]) + StringTable.jj(143290084));
+                                    data.Rows[row][colorColumn] = LegendColor.MASTERENTRYNOTFOUND;
+                                    data.Rows[row][messageColumn] = (StringTable.jj(145964623) + ValueConverter.Str(data.Rows[row][StringTable.jj(142712572)]) + StringTable.jj(145964568) + ValueConverter.Int(data.Rows[row][StringTable.jj(142712150)]) + StringTable.jj(143290084));
                                     isValid = false; errorCount++;
                                     AddErrorRowIndex(ref errorRows, row);
                                 }
