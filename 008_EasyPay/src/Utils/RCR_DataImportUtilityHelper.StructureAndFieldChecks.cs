@@ -461,7 +461,7 @@ namespace EasyPay.Utils
                 DateTime date;
                 date = new DateTime();
                 double number;
-                string dt1 = string.Empty;
+                string cellValue = string.Empty;
                 bool b;
 
                 bool checkFinalStatus = true;
@@ -501,20 +501,20 @@ namespace EasyPay.Utils
                         {
                             for (int row = 0; row < dt.Rows.Count; row++)
                             {
-                                dt1 = ValueConverter.Str(dt.Rows[row][headerName]);
+                                cellValue = ValueConverter.Str(dt.Rows[row][headerName]);
                                 // Blank cells and the NULL marker are accepted for dates and are
                                 // never flagged here.
-                                if (dt1 != string.Empty && dt1 != DatabaseConstants.NULL)
+                                if (cellValue != string.Empty && cellValue != DatabaseConstants.NULL)
                                 {
                                     // TryParse uses the current culture, so the same text can
                                     // parse differently depending on the server's regional
                                     // settings.
-                                    b = DateTime.TryParse(dt1, out date);
+                                    b = DateTime.TryParse(cellValue, out date);
                                     if ((b == true))
                                     {
                                         // Dates that parse but fall before 1900, for example
                                         // 31/12/1899, are counted as mismatches.
-                                        if (ValueConverter.Date(dt1).Year < 1900)
+                                        if (ValueConverter.Date(cellValue).Year < 1900)
                                         {
                                             mistMatchDataType++;
                                             checkFinalStatus = false;
@@ -537,12 +537,12 @@ namespace EasyPay.Utils
                         {
                             for (int row = 0; row < dt.Rows.Count; row++)
                             {
-                                dt1 = ValueConverter.Str(dt.Rows[row][headerName]);
+                                cellValue = ValueConverter.Str(dt.Rows[row][headerName]);
                                 // Unlike dates, the NULL marker is not excluded here, so a cell
                                 // holding that text fails double.TryParse and is flagged.
-                                if (dt1 != string.Empty)
+                                if (cellValue != string.Empty)
                                 {
-                                    b = double.TryParse(dt1, out number);
+                                    b = double.TryParse(cellValue, out number);
                                     if (b == false)
                                     {
                                         mistMatchDataType++;
@@ -557,19 +557,19 @@ namespace EasyPay.Utils
                         {
                             for (int row = 0; row < dt.Rows.Count; row++)
                             {
-                                dt1 = ValueConverter.Str(dt.Rows[row][headerName]);
+                                cellValue = ValueConverter.Str(dt.Rows[row][headerName]);
                                 // Boolean cells are rewritten in place. Blank and NULL become
                                 // FALSE, and the yes/no spellings become TRUE or FALSE, so later
                                 // steps see only the canonical values.
-                                if (dt1 == string.Empty || dt1 == DatabaseConstants.NULL)
+                                if (cellValue == string.Empty || cellValue == DatabaseConstants.NULL)
                                 {
                                     dt.Rows[row][headerName] = FormConstants.FALSE;
                                 }
-                                else if (dt1 == FormConstants.TRUE || string.Compare(dt1.ToLower(), FormConstants.YES, true) == 0 || string.Compare(dt1.ToLower(), FormConstants.YESSHORTCUT, true) == 0 || string.Compare(dt1.ToLower(), FormConstants.Y, true) == 0)
+                                else if (cellValue == FormConstants.TRUE || string.Compare(cellValue.ToLower(), FormConstants.YES, true) == 0 || string.Compare(cellValue.ToLower(), FormConstants.YESSHORTCUT, true) == 0 || string.Compare(cellValue.ToLower(), FormConstants.Y, true) == 0)
                                 {
                                     dt.Rows[row][headerName] = FormConstants.TRUE;
                                 }
-                                else if (dt1 == FormConstants.FALSE || string.Compare(dt1.ToLower(), FormConstants.NO, true) == 0 || string.Compare(dt1.ToLower(), FormConstants.NOSHORTCUT, true) == 0 || string.Compare(dt1.ToLower(), FormConstants.N, true) == 0)
+                                else if (cellValue == FormConstants.FALSE || string.Compare(cellValue.ToLower(), FormConstants.NO, true) == 0 || string.Compare(cellValue.ToLower(), FormConstants.NOSHORTCUT, true) == 0 || string.Compare(cellValue.ToLower(), FormConstants.N, true) == 0)
                                 {
                                     dt.Rows[row][headerName] = FormConstants.FALSE;
                                 }
@@ -593,8 +593,8 @@ namespace EasyPay.Utils
                                 // The value is upper-cased so the boolean words below match in any
                                 // case. A text field holding only TRUE, FALSE, Yes or No is
                                 // treated as a wrong type.
-                                dt1 = ValueConverter.Str(dt.Rows[row][headerName]).ToUpper();
-                                if (dt1 == DatabaseConstants.TRUE || dt1 == DatabaseConstants.FALSE || dt1 == DatabaseConstants.Yes || dt1 == DatabaseConstants.No)
+                                cellValue = ValueConverter.Str(dt.Rows[row][headerName]).ToUpper();
+                                if (cellValue == DatabaseConstants.TRUE || cellValue == DatabaseConstants.FALSE || cellValue == DatabaseConstants.Yes || cellValue == DatabaseConstants.No)
                                 {
                                     mistMatchDataType++;
                                     checkFinalStatus = false;
@@ -606,9 +606,9 @@ namespace EasyPay.Utils
                                 {
                                     // A blank cell is not in this list, so empty category codes
                                     // and genders are flagged as well.
-                                    if (dt1 != TDSImportLabels.D && dt1 != TDSImportLabels.F
-                                        && dt1 != TDSImportLabels.M && dt1 != TDSImportLabels.T
-                                        && dt1 != TDSImportLabels.P)
+                                    if (cellValue != TDSImportLabels.D && cellValue != TDSImportLabels.F
+                                        && cellValue != TDSImportLabels.M && cellValue != TDSImportLabels.T
+                                        && cellValue != TDSImportLabels.P)
                                     {
                                         mistMatchDataType++;
                                         checkFinalStatus = false;
