@@ -30,9 +30,7 @@ namespace EasyPay.Model.DAO.MsSql
                         StringTable.ResolveString(144263994) + ValueConverter.StrDBSafe(ValueConverter.Str(htCond[StringTable.ResolveString(144263966)])) +
                         StringTable.ResolveString(144402757) + Users.CompanyID;
                 }
-                bool isRecordExist = lpf.checkloginexist(sqlQuery, out ErrorString);
-
-                return isRecordExist;
+                return lpf.checkloginexist(sqlQuery, out ErrorString);
             }
             return false;
         }
