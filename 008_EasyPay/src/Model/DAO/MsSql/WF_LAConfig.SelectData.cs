@@ -44,15 +44,15 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(whereParamCollection["TYPE"]) == "ASIN")
                 {
-                    string syr = string.Empty;
-                    syr = "SELECT * FROM LA_AST_SUPP_MAIN ast";
-                    syr += " WHERE comp_code=" + Users.CompanyID + " and";
+                    string cmdText = string.Empty;
+                    cmdText = "SELECT * FROM LA_AST_SUPP_MAIN ast";
+                    cmdText += " WHERE comp_code=" + Users.CompanyID + " and";
                     if (whereParamCollection.Contains("PROFILE_CODE") && ValueConverter.Int(whereParamCollection["PROFILE_CODE"]) > 0)
                     {
-                        syr += " ast.profile_code = " + ValueConverter.Int(whereParamCollection["PROFILE_CODE"]) + " and";
+                        cmdText += " ast.profile_code = " + ValueConverter.Int(whereParamCollection["PROFILE_CODE"]) + " and";
                     }
-                    syr += " ast.cost_catg=" + ValueConverter.Int(whereParamCollection["COST_CATG_CODE"]) + " order by SUPP_CODE;";
-                    return dataTier.ExecuteDataTable(syr, out err);
+                    cmdText += " ast.cost_catg=" + ValueConverter.Int(whereParamCollection["COST_CATG_CODE"]) + " order by SUPP_CODE;";
+                    return dataTier.ExecuteDataTable(cmdText, out err);
                 }
                 else if (ValueConverter.Str(whereParamCollection["TYPE"]) == "ASREGISTER")
                 {
@@ -151,26 +151,26 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(whereParamCollection["TYPE"]) == StringTable.jj(146394484))
                 {
-                    string syn = String.Empty;
+                    string cmdText = String.Empty;
                     if (ValueConverter.Str(whereParamCollection[StringTable.jj(146394491)]).ToLower() == StringTable.jj(144399771))
                     {
-                        syn = StringTable.jj(146394441);
+                        cmdText = StringTable.jj(146394441);
                         if (whereParamCollection.Contains(StringTable.jj(146394253)))
                         {
-                            syn = syn + StringTable.jj(146394262) + ValueConverter.Int(whereParamCollection[StringTable.jj(146394253)]);
+                            cmdText = cmdText + StringTable.jj(146394262) + ValueConverter.Int(whereParamCollection[StringTable.jj(146394253)]);
                         }
-                        syn = syn + StringTable.jj(144399543) + Users.CompanyID;
+                        cmdText = cmdText + StringTable.jj(144399543) + Users.CompanyID;
                     }
                     else
                     {
-                        syn = StringTable.jj(146393960);
+                        cmdText = StringTable.jj(146393960);
                         if (whereParamCollection.Contains(StringTable.jj(146394253)))
                         {
-                            syn = syn + StringTable.jj(146394262) + ValueConverter.Int(whereParamCollection[StringTable.jj(146394253)]);
+                            cmdText = cmdText + StringTable.jj(146394262) + ValueConverter.Int(whereParamCollection[StringTable.jj(146394253)]);
                         }
-                        syn = syn + StringTable.jj(144399253) + Users.CompanyID;
+                        cmdText = cmdText + StringTable.jj(144399253) + Users.CompanyID;
                     }
-                    return dataTier.ExecuteDataTable(syn, out err);
+                    return dataTier.ExecuteDataTable(cmdText, out err);
                 }
                 else if (ValueConverter.Str(whereParamCollection["TYPE"]) == StringTable.jj(146393620))
                 {
