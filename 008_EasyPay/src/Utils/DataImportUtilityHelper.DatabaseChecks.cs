@@ -298,8 +298,7 @@ namespace EasyPay.Utils
                                             string ModeOfTraining = ValueConverter.Str(dtExcel.Rows[intRow]["Mode_of_Training*"]);
                                             string Remarks = ValueConverter.Str(dtExcel.Rows[intRow]["Remarks"]);
                                             DateTime Trackdate = ValueConverter.Date(dtExcel.Rows[intRow]["Track_Date"]);
-                                            DataTable dtt = dtDefValues;
-                                            DataRow[] ieresult = dtt.Select("From_Date = " + "'" + FromDateStr + "' and To_Date = " + "'" + ToDateStr + "' and Mode_of_Training = " + "'" + ModeOfTraining
+                                            DataRow[] ieresult = dtDefValues.Select("From_Date = " + "'" + FromDateStr + "' and To_Date = " + "'" + ToDateStr + "' and Mode_of_Training = " + "'" + ModeOfTraining
                                                + StringTable.jj(145961942) + Trackdate.ToString(StringTable.jj(143263555)) + "'");
                                             if (ieresult.Length > 0)
                                             {
@@ -333,8 +332,7 @@ namespace EasyPay.Utils
                                             string ModeOfTraining = ValueConverter.Str(dtExcel.Rows[intRow]["Mode_of_Training*"]);
                                             DateTime Trackdate = ValueConverter.Date(dtExcel.Rows[intRow]["Track_Date"]);
                                             DateTime CalendarDate = ValueConverter.Date(dtExcel.Rows[intRow][StringTable.jj(143022996)]);
-                                            DataTable dtt = dtDefValues;
-                                            DataRow[] ieresult = dtt.Select("From_Date = " + "'" + FromDateStr + "' and To_Date = " + "'" + ToDateStr + "' and Mode_of_Training = " + "'" + ModeOfTraining
+                                            DataRow[] ieresult = dtDefValues.Select("From_Date = " + "'" + FromDateStr + "' and To_Date = " + "'" + ToDateStr + "' and Mode_of_Training = " + "'" + ModeOfTraining
                                                 + StringTable.jj(145961942) + Trackdate.ToString(StringTable.jj(143263555))
                                                 + StringTable.jj(145964156) + CalendarDate.ToString(StringTable.jj(143263555)) + "'"
                                                 );
