@@ -136,10 +136,10 @@ namespace EasyPay.Utils
                             sqlDate = string.Empty;
 
                         string
-                            ed = string.Empty;
+                            sqlEndDate = string.Empty;
 
                         string
-                            ed1 = string.Empty;
+                            sqlExpiryDate = string.Empty;
 
                         string trainingInsert = "insert into maptrainingdetails(CompanyCode,M01TRAININGPROGRAMCODE,EEM01EMPLOYEECODE,M07CONTRACTORCODE,VENDORCODE,M06TRAINERCODE,TRAININGUNIT,STARTDATE,ENDDATE,EXPIRYDATE,MAXIMUMDAYSLATE,MARGINOFERRORALLOWED,MINSCHDPASSINGPRCNT,MINSTUDENTATT,RWATTENDANCE,RWSCHDPA,TrainingLV)values";
 
@@ -247,25 +247,25 @@ namespace EasyPay.Utils
                             if (EndDate > DateTime.MinValue)
                             {
 
-                                ed = @"'" + EndDate.ToString(@"dd''MM''yyyy") + @"'";
+                                sqlEndDate = @"'" + EndDate.ToString(@"dd''MM''yyyy") + @"'";
                             }
                             else
                             {
 
-                                ed = "null";
+                                sqlEndDate = "null";
                             }
 
                             if (ExpiryDate > DateTime.MinValue)
                             {
 
-                                ed1 = @"'" + ExpiryDate.ToString(@"dd''MM''yyyy") + @"'";
+                                sqlExpiryDate = @"'" + ExpiryDate.ToString(@"dd''MM''yyyy") + @"'";
                             }
                             else
                             {
-                                ed1 = "null";
+                                sqlExpiryDate = "null";
                             }
 
-                            insert += trainingInsert + " (" + "'" + Users.CompanyID + @"'||'" + "TP" + @"','" + EscapeSqlLiteral(TrainingName) + @"'," + EmployeeCode + @"," + ContractorCode + @"," + VendorCode.ToString() + @"," + TrainerCode + @"," + TrainingUnit + @"," + sqlDate.ToString() + @"," + ed + @"," + ed1 + @"," + MaximumDaysLate + @"," + MarginOfErrorAllowed + @"," + MinSchdPassingPrcnt + @"," + MinStudentAtt + @"," + RWAttendance + @"," + RWSchdPA + @"," + TrainingLV + @");";
+                            insert += trainingInsert + " (" + "'" + Users.CompanyID + @"'||'" + "TP" + @"','" + EscapeSqlLiteral(TrainingName) + @"'," + EmployeeCode + @"," + ContractorCode + @"," + VendorCode.ToString() + @"," + TrainerCode + @"," + TrainingUnit + @"," + sqlDate.ToString() + @"," + sqlEndDate + @"," + sqlExpiryDate + @"," + MaximumDaysLate + @"," + MarginOfErrorAllowed + @"," + MinSchdPassingPrcnt + @"," + MinStudentAtt + @"," + RWAttendance + @"," + RWSchdPA + @"," + TrainingLV + @");";
 
                             insert += SqlConstants.TRAININGFOLLOWUPINSERT;
                             insert += SqlConstants.TRAININGFOLLOWUPVALUES + EmployeeCode + SqlConstants.TRAININGFOLLOWUPCOMPANY + Users.CompanyID + SqlConstants.TRAININGFOLLOWUPCOMPANYEND + Users.CompanyID;
@@ -308,15 +308,15 @@ namespace EasyPay.Utils
                             date = new DateTime();
 
                         DateTime
-                            dbl = new DateTime();
+                            calendarDate = new DateTime();
 
 
                         DateTime
-                            dblTo = new DateTime();
+                            calendarDateTo = new DateTime();
 
 
                         DateTime
-                            dtdbl = new DateTime();
+                            chkStDate = new DateTime();
 
 
                         bool
@@ -335,10 +335,10 @@ namespace EasyPay.Utils
                             day = string.Empty;
 
                         string
-                            dblFrom = string.Empty;
+                            sqlBlockYear = string.Empty;
 
                         string
-                            dblTo1 = string.Empty;
+                            sqlCalendarYear = string.Empty;
 
                         int
                             n_number = 0;
@@ -358,9 +358,9 @@ namespace EasyPay.Utils
                             shiftPatternCode = ValueConverter.Str(importData.Rows[LoopCounter]["ShiftPatternCode"]);
                             businessPartnerCode = ValueConverter.Str(importData.Rows[LoopCounter]["BusinessPartnerCode"]);
                             date = ValueConverter.Date(importData.Rows[LoopCounter]["StartDate"]);
-                            dbl = ValueConverter.Date(importData.Rows[LoopCounter]["DateofCalendar"]);
-                            dblTo = ValueConverter.Date(importData.Rows[LoopCounter]["CalendarDateTo".ToString().Trim()]);
-                            dtdbl = ValueConverter.Date(importData.Rows[LoopCounter]["ChkStDate".ToString().Trim()]);
+                            calendarDate = ValueConverter.Date(importData.Rows[LoopCounter]["DateofCalendar"]);
+                            calendarDateTo = ValueConverter.Date(importData.Rows[LoopCounter]["CalendarDateTo".ToString().Trim()]);
+                            chkStDate = ValueConverter.Date(importData.Rows[LoopCounter]["ChkStDate".ToString().Trim()]);
                             isGazettedHoliday = ValueConverter.Bool(importData.Rows[LoopCounter]["GazettedHoliday".ToString().Trim()]);
                             monthName = ValueConverter.Str(importData.Rows[LoopCounter]["Month"]);
                             dayName = ValueConverter.Str(importData.Rows[LoopCounter]["Day"]);
@@ -396,10 +396,10 @@ namespace EasyPay.Utils
                                 }
                             }
 
-                            if (dbl > DateTime.MinValue)
+                            if (calendarDate > DateTime.MinValue)
                             {
 
-                                day = @"'" + dbl.ToString(@"dd''MM''yyyy") + @"'";
+                                day = @"'" + calendarDate.ToString(@"dd''MM''yyyy") + @"'";
                             }
                             else
                             {
@@ -410,39 +410,39 @@ namespace EasyPay.Utils
                             {
 
                                 isHoliday = 1;
-                                dblFrom = "null";
-                                dblTo1 = "null";
+                                sqlBlockYear = "null";
+                                sqlCalendarYear = "null";
                             }
                             else
                             {
 
                                 isHoliday = 0;
-                                if (!ValueConverter.IsBlank(dblTo))
+                                if (!ValueConverter.IsBlank(calendarDateTo))
                                 {
 
-                                    dblFrom = @"'" + DateTime.Now.ToString(@"yyyy") + dblTo.ToString(@"dd''MM") + @"'";
+                                    sqlBlockYear = @"'" + DateTime.Now.ToString(@"yyyy") + calendarDateTo.ToString(@"dd''MM") + @"'";
                                 }
                                 else
                                 {
 
-                                    dblFrom = "null";
+                                    sqlBlockYear = "null";
                                 }
 
 
-                                if (!ValueConverter.IsBlank(dtdbl))
+                                if (!ValueConverter.IsBlank(chkStDate))
                                 {
 
-                                    dblTo1 = @"'" + DateTime.Now.ToString(@"yyyy") + dtdbl.ToString(@"dd''MM") + @"'";
+                                    sqlCalendarYear = @"'" + DateTime.Now.ToString(@"yyyy") + chkStDate.ToString(@"dd''MM") + @"'";
                                 }
                                 else
                                 {
 
-                                    dblTo1 = "null";
+                                    sqlCalendarYear = "null";
                                 }
                             }
 
                             insert += "insert into mapcalendardatedetails(CompanyCode,Id,DatesOfCalendar,Day,MonthName,IsHoliday, HolidayDescription,GazettedHoliday,BLOCKYEAR,CALENDARYEAR)values";
-                            insert += " (" + "'" + Users.CompanyID + @"'," + n_number + @"," + day + @",'" + EscapeSqlLiteral(dayName) + @"'," + monthId + @"," + isHoliday + @",'" + EscapeSqlLiteral(HolidayDesc) + @"'," + ValueConverter.Int(isGazettedHoliday) + @"," + dblFrom + @"," + dblTo1 + @");";
+                            insert += " (" + "'" + Users.CompanyID + @"'," + n_number + @"," + day + @",'" + EscapeSqlLiteral(dayName) + @"'," + monthId + @"," + isHoliday + @",'" + EscapeSqlLiteral(HolidayDesc) + @"'," + ValueConverter.Int(isGazettedHoliday) + @"," + sqlBlockYear + @"," + sqlCalendarYear + @");";
                         }
 
                     }
