@@ -27,7 +27,7 @@ namespace EasyPay.Utils
         /// strErrColoumsList, so one row can be counted several times. Returns false if any check
         /// fails or an exception is thrown.
         /// </summary>
-        private bool ValidateImportRows2(ref DataTable dtContent, Telerik.Web.UI.RadGrid azGrid, HybridDictionary item, ref string strErrColoumsList)
+        private bool ValidateImportRows2(ref DataTable dtContent, Telerik.Web.UI.RadGrid grid, HybridDictionary item, ref string strErrColoumsList)
         {
             OrderedDictionary odFieldDefinitions = (OrderedDictionary)item[ImportParams.FieldDefinitions];
             string strGroupName = ValueConverter.Str(item[ImportParams.ImportGroupName]);
@@ -40,12 +40,12 @@ namespace EasyPay.Utils
             DataTable dtMasterData = new DataTable();
             try
             {
-                string strXY = BuildUserSessionKey();
-                var g = new EntityProgStatus();
-                g.Count = 0;
-                g.CurrentPosition = 0;
-                g.Name = StringTable.ResolveString(143288242);
-                g.Status = 0;
+                string progressKey = BuildUserSessionKey();
+                var progress = new EntityProgStatus();
+                progress.Count = 0;
+                progress.CurrentPosition = 0;
+                progress.Name = StringTable.ResolveString(143288242);
+                progress.Status = 0;
 
                 string strErrMsg = "";
                 // If the table's code column has no field definition, this throws and the method
@@ -86,20 +86,20 @@ namespace EasyPay.Utils
 
                 for (int i = 0; i < dtContent.Rows.Count; i++)
                 {
-                    g.Count = (dtContent.Rows.Count);
-                    g.CurrentPosition = i + 1;
-                    g.Description = ("Validating the condition(s)");
-                    g.CodeTitle = ("Current Code");
-                    g.Code = ("Validating the condition(s)");
-                    g.NameTitle = StringTable.ResolveString(143288242);
-                    g.Name = StringTable.ResolveString(143288242);
+                    progress.Count = (dtContent.Rows.Count);
+                    progress.CurrentPosition = i + 1;
+                    progress.Description = ("Validating the condition(s)");
+                    progress.CodeTitle = ("Current Code");
+                    progress.Code = ("Validating the condition(s)");
+                    progress.NameTitle = StringTable.ResolveString(143288242);
+                    progress.Name = StringTable.ResolveString(143288242);
                     // The last row reports Count - 1, so this loop never publishes a position
                     // equal to the count. With 4 rows the positions sent are 1, 2, 3, 3.
-                    if (g.CurrentPosition == g.Count)
+                    if (progress.CurrentPosition == progress.Count)
                     {
-                        g.CurrentPosition = g.Count - 1;
+                        progress.CurrentPosition = progress.Count - 1;
                     }
-                    ProgressInfo.SetEntityStatus(strXY, g);
+                    ProgressInfo.SetEntityStatus(progressKey, progress);
 
                     if (strGroupName == GroupName.TRAININGPROGRAMCALENDER)
                     {
@@ -178,9 +178,9 @@ namespace EasyPay.Utils
                     strErrMsg = "";
                     for (int i = dtContent.Rows.Count - 1; i >= 0; i--)
                     {
-                        for (int j = 0; j < azGrid.Columns.Count; j++)
+                        for (int j = 0; j < grid.Columns.Count; j++)
                         {
-                            string columnName = azGrid.Columns[j].UniqueName;
+                            string columnName = grid.Columns[j].UniqueName;
                             if (columnName != "Command" && columnName != "rgcFAKEPK" && columnName != "" && columnName == "Employee Code")
                             {
                                 field = (ImportFieldDefinition)odFieldDefinitions[columnName];
@@ -240,9 +240,9 @@ namespace EasyPay.Utils
                         // Hrs. checked. The error colour goes on the Calculated Amount field.
                         if (strStatus.ToLower() == "accept")
                         {
-                            for (int j = 0; j < azGrid.Columns.Count; j++)
+                            for (int j = 0; j < grid.Columns.Count; j++)
                             {
-                                string columnName = azGrid.Columns[j].UniqueName;
+                                string columnName = grid.Columns[j].UniqueName;
                                 if (columnName != "Command" && columnName != "rgcFAKEPK" && columnName != "" && columnName == "Calculated Amount")
                                 {
                                     field = (ImportFieldDefinition)odFieldDefinitions[columnName];
@@ -272,9 +272,9 @@ namespace EasyPay.Utils
                     strErrMsg = "";
                     for (int i = dtContent.Rows.Count - 1; i >= 0; i--)
                     {
-                        for (int j = 0; j < azGrid.Columns.Count; j++)
+                        for (int j = 0; j < grid.Columns.Count; j++)
                         {
-                            string columnName = azGrid.Columns[j].UniqueName;
+                            string columnName = grid.Columns[j].UniqueName;
                             if (columnName != "Command" && columnName != "rgcFAKEPK" && columnName != "" && columnName == "Leave Tran")
                             {
                                 field = (ImportFieldDefinition)odFieldDefinitions[columnName];
@@ -307,9 +307,9 @@ namespace EasyPay.Utils
                     // skips its rule.
                     for (int i = 0; i < dtContent.Rows.Count; i++)
                     {
-                        for (int j = 0; j < azGrid.Columns.Count; j++)
+                        for (int j = 0; j < grid.Columns.Count; j++)
                         {
-                            string columnName = azGrid.Columns[j].UniqueName;
+                            string columnName = grid.Columns[j].UniqueName;
                             if (columnName == "Expected Return Date")
                             {
                                 DataTable dtRetDate = null;
@@ -502,16 +502,16 @@ namespace EasyPay.Utils
 
                         // One lookup per import row, by asset and issued-to code. Its result feeds
                         // both the Asset Code and the Qty checks in the column loop.
-                        HybridDictionary t = new HybridDictionary();
-                        t.Add(ZActivity.ActionType, TE_Actions.Retreive);
-                        t.Add(ZActivity.BusinessEntity, StringTable.ResolveString(144234988));
-                        t.Add(ImportFields.AssetCode, strAssetCode);
-                        t.Add(ImportFields.IssuedToCode, strEmpBranchCode);
-                        controller.Load(t);
+                        HybridDictionary issueLookup = new HybridDictionary();
+                        issueLookup.Add(ZActivity.ActionType, TE_Actions.Retreive);
+                        issueLookup.Add(ZActivity.BusinessEntity, StringTable.ResolveString(144234988));
+                        issueLookup.Add(ImportFields.AssetCode, strAssetCode);
+                        issueLookup.Add(ImportFields.IssuedToCode, strEmpBranchCode);
+                        controller.Load(issueLookup);
                         dtValid = (DataTable)controller.DataModel.DataSource;
-                        for (int j = 0; j < azGrid.Columns.Count; j++)
+                        for (int j = 0; j < grid.Columns.Count; j++)
                         {
-                            string columnName = azGrid.Columns[j].UniqueName;
+                            string columnName = grid.Columns[j].UniqueName;
                             // Looked up for every grid column. Columns without a definition give
                             // null, and the result is only used inside the Asset Code and Qty
                             // branches.
@@ -534,11 +534,11 @@ namespace EasyPay.Utils
                                 // row whenever the Asset Code column is present, even if the row
                                 // was already flagged above.
                                 DataTable dtPhysicalRet = null;
-                                HybridDictionary y = new HybridDictionary();
-                                y.Add(ZActivity.ActionType, TE_Actions.Retreive);
-                                y.Add(ZActivity.BusinessEntity, StringTable.ResolveString(144234858));
-                                y.Add(ImportFields.AssetCode, ValueConverter.Str(dtContent.Rows[i]["Asset Code"]));
-                                controller.Load(y);
+                                HybridDictionary physicalAssetLookup = new HybridDictionary();
+                                physicalAssetLookup.Add(ZActivity.ActionType, TE_Actions.Retreive);
+                                physicalAssetLookup.Add(ZActivity.BusinessEntity, StringTable.ResolveString(144234858));
+                                physicalAssetLookup.Add(ImportFields.AssetCode, ValueConverter.Str(dtContent.Rows[i]["Asset Code"]));
+                                controller.Load(physicalAssetLookup);
                                 dtPhysicalRet = (DataTable)controller.DataModel.DataSource;
                                 field = (ImportFieldDefinition)odFieldDefinitions[columnName];
                                 // A null result skips this check; only an empty table flags the
@@ -563,24 +563,24 @@ namespace EasyPay.Utils
                                 // Sums Qty over every issue row found for this asset and issued-to
                                 // code, from the lookup made once per import row above.
                                 qtyattheTimeOfIssue = ValueConverter.Int(dtValid.Compute("Sum(Qty)", string.Empty));
-                                DataTable rcd = null;
-                                HybridDictionary b = new HybridDictionary();
-                                b.Add(ZActivity.ActionType, TE_Actions.Retreive);
-                                b.Add(ZActivity.BusinessEntity, StringTable.ResolveString(144234508));
-                                b.Add(ImportFields.AssetCode, ValueConverter.Str(dtContent.Rows[i]["Asset Code"]));
-                                b.Add(ImportFields.IssuedToCode, ValueConverter.Str(dtContent.Rows[i]["Emp Code/Branch Code/BA name"]));
-                                controller.Load(b);
-                                rcd = (DataTable)controller.DataModel.DataSource;
+                                DataTable returnedRecords = null;
+                                HybridDictionary returnLookup = new HybridDictionary();
+                                returnLookup.Add(ZActivity.ActionType, TE_Actions.Retreive);
+                                returnLookup.Add(ZActivity.BusinessEntity, StringTable.ResolveString(144234508));
+                                returnLookup.Add(ImportFields.AssetCode, ValueConverter.Str(dtContent.Rows[i]["Asset Code"]));
+                                returnLookup.Add(ImportFields.IssuedToCode, ValueConverter.Str(dtContent.Rows[i]["Emp Code/Branch Code/BA name"]));
+                                controller.Load(returnLookup);
+                                returnedRecords = (DataTable)controller.DataModel.DataSource;
                                 // With no returned-record row the limit is the summed issued Qty.
                                 qtyAlreadyReturned = qtyattheTimeOfIssue;
-                                if (rcd.Rows.Count > 0)
+                                if (returnedRecords.Rows.Count > 0)
                                 {
                                     // The value compared against the imported quantity is the
                                     // summed issued Qty minus the Qty of the first returned-record
                                     // row. For example, issued rows of 6 and 4 sum to 10, and a
                                     // record Qty of 4 leaves 6, so importing 6 passes and 7 is
                                     // flagged.
-                                    qtyAlreadyReturned = qtyattheTimeOfIssue - ValueConverter.Int(rcd.Rows[0]["Qty"]);
+                                    qtyAlreadyReturned = qtyattheTimeOfIssue - ValueConverter.Int(returnedRecords.Rows[0]["Qty"]);
                                 }
                                 if (ValueConverter.Int(dtContent.Rows[i]["qty"]) > qtyAlreadyReturned)
                                 {
