@@ -47,8 +47,8 @@ namespace EasyPay.Utils
             EntityProgStatus entity;
             string searchString;
             string mnemonicSearchString;
-            string RNM = string.Empty;
-            string RNM1 = string.Empty;
+            string reimbursementKeys = string.Empty;
+            string loanKeys = string.Empty;
             string LoanTitle = string.Empty;
             string LoanDateText = string.Empty;
             string LoanDate = string.Empty;
@@ -89,7 +89,7 @@ namespace EasyPay.Utils
                 entity.CurrentPosition = 0;
                 entity.Name = "NAME";
                 entity.Status = 0;
-                RNM = string.Empty;
+                reimbursementKeys = string.Empty;
 
                 // The result starts as true. Any flagged row turns it false, and nothing turns it
                 // back.
@@ -143,8 +143,8 @@ namespace EasyPay.Utils
                         // date formatted by the shared pattern give 'E01HL<date>',. Any single
                         // quote in the mnemonic becomes a backtick so it cannot close the quoted
                         // literal early.
-                        RNM1 = RNM1 + "'" + MNEM.Replace("'", "`") + LoanTitle.Replace("'", "`") + ValueConverter.Date(LoanDate).ToString(StringTable.Get(143280049)) + "'";
-                        RNM1 = RNM1 + ",";
+                        loanKeys = loanKeys + "'" + MNEM.Replace("'", "`") + LoanTitle.Replace("'", "`") + ValueConverter.Date(LoanDate).ToString(StringTable.Get(143280049)) + "'";
+                        loanKeys = loanKeys + ",";
                     }
                     ///// Payroll Reimbrusement
                     else if (groupName == GroupName.ReimbursementBill || groupName == GroupName.ReimbursementOpeningBalance)
@@ -167,8 +167,8 @@ namespace EasyPay.Utils
                         // number in place of the loan title. For an opening-balance row BillDate
                         // is never read from that row, so it keeps whatever value an earlier row
                         // set, or stays empty.
-                        RNM = RNM + "'" + MNEM.Replace("'", "`") + BillNo.Replace("'", "`") + ValueConverter.Date(BillDateNew).ToString(StringTable.Get(143280049)) + "'";
-                        RNM = RNM + ",";
+                        reimbursementKeys = reimbursementKeys + "'" + MNEM.Replace("'", "`") + BillNo.Replace("'", "`") + ValueConverter.Date(BillDateNew).ToString(StringTable.Get(143280049)) + "'";
+                        reimbursementKeys = reimbursementKeys + ",";
                     }
                     // Empty mnemonics and the placeholder value are left out of the search list,
                     // so the loaded table never contains rows for them. The row loop below skips
@@ -184,12 +184,12 @@ namespace EasyPay.Utils
                 // one. Three mnemonics A, B and C therefore produce 'A','B','C'. With no usable
                 // rows the result is an empty string.
                 searchString = searchString.TrimEnd(',');
-                RNM = RNM.TrimEnd(',');
-                RNM1 = RNM1.TrimEnd(',');
+                reimbursementKeys = reimbursementKeys.TrimEnd(',');
+                loanKeys = loanKeys.TrimEnd(',');
 
                 OmissionMapping["UsersSearchString"] = searchString;
-                OmissionMapping["ReimbursementString"] = RNM;
-                OmissionMapping["ReTransValue"] = RNM1;
+                OmissionMapping["ReimbursementString"] = reimbursementKeys;
+                OmissionMapping["ReTransValue"] = loanKeys;
 
                 OmissionMapping[StringTable.Get(143009664)] = moduleName;
                 OmissionMapping["GroupName"] = groupName;
