@@ -1,5 +1,5 @@
 // Parts of the typed DataSet DSReports that none of its pieces holds (DSReports.cs builds the
-// tables, DSReports.Designer.cs binds them again, DSReports.2 to .10 hold parts of four
+// tables, DSReports.Designer.cs binds them again, the other DSReports.*.Designer.cs pieces hold parts of four
 // tables), written in the style of those pieces: the constructor, the table fields and
 // properties, Clone, and each table class that the pieces name. dtLeaveSheetDetails and
 // dtLeaveSheetDisplayCode carry the columns LeaveSheet.cs fills. The columns of the other
