@@ -37,9 +37,9 @@ namespace EasyPay.Model.DAO.MsSql
 			table.DefaultView.RowFilter = StringTable.ResolveString(145249421) + id + StringTable.ResolveString(145249150);
 			if (table.DefaultView.Count > 0)
 			{
-				this.printerName = ValueConverter.Str(table.DefaultView[0][StringTable.ResolveString(143382652)]) + StringTable.ResolveString(143288194) + this.pathPart;
+				this.hierarchyPath = ValueConverter.Str(table.DefaultView[0][StringTable.ResolveString(143382652)]) + StringTable.ResolveString(143288194) + this.pathPart;
 				amount = ValueConverter.Dbl(table.DefaultView[0][StringTable.ResolveString(143536941)]);
-				return this.printerName;
+				return this.hierarchyPath;
 			}
 			table.DefaultView.RowFilter = StringTable.ResolveString(145249421) + id;
 			if (table.DefaultView.Count > 0)
@@ -48,7 +48,7 @@ namespace EasyPay.Model.DAO.MsSql
 				this.pathPart = ValueConverter.Str(table.DefaultView[0][StringTable.ResolveString(143382652)]) + StringTable.ResolveString(143288194) + this.pathPart;
 				this.BuildHierarchyPath(table, id, out amount);
 			}
-			return this.printerName.Trim(new char[]
+			return this.hierarchyPath.Trim(new char[]
 			{
 				'/'
 			});
@@ -56,115 +56,115 @@ namespace EasyPay.Model.DAO.MsSql
 
 		private void BuildBasicReport(DSReports reports, HybridDictionary criteria, string filterType)
 		{
-			this.printTemplate = StringTable.ResolveString(145249098) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143331888);
+			this.sqlText = StringTable.ResolveString(145249098) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143331888);
 			base.FillDataset(ref reports, StringTable.ResolveString(143423248));
 		}
 
 		private void BuildSummaryReport(DSReports reports, HybridDictionary criteria, string filterType)
 		{
-			this.printTemplate = StringTable.ResolveString(145248877) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
+			this.sqlText = StringTable.ResolveString(145248877) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 			base.FillDataset(ref reports, StringTable.ResolveString(143421698));
 		}
 
 		private void BuildSalaryDetailReport(DSReports reports, HybridDictionary criteria, string filterType, DataRow headerRow)
 		{
-			this.printTemplate = string.Empty;
+			this.sqlText = string.Empty;
 			string errorMessage = string.Empty;
-			this.printTemplate = ReportConstants.CREATE_tbl_salaryheadsWithoutNetpay_temp();
+			this.sqlText = ReportConstants.CREATE_tbl_salaryheadsWithoutNetpay_temp();
 			string ctColumns = ValueConverter.Str(this.dataTier.GetExecuteScalar(StringTable.ResolveString(145248616) + Users.CompanyID, out errorMessage));
 			string salaryHeads = ValueConverter.Str(this.dataTier.GetExecuteScalar(ReportConstants.QueryForSalaryHeadsEDV(), out errorMessage));
-			this.printTemplate += ReportConstants.CREATE_tbl_CTDetailsWithoutNetpay_temp(ctColumns);
-			this.printTemplate += StringTable.ResolveString(145248539);
-			this.printTemplate += salaryHeads;
-			this.printTemplate += StringTable.ResolveString(145248292);
-			this.printTemplate += StringTable.ResolveString(145248420);
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(145252288) + Users.CompanyID;
+			this.sqlText += ReportConstants.CREATE_tbl_CTDetailsWithoutNetpay_temp(ctColumns);
+			this.sqlText += StringTable.ResolveString(145248539);
+			this.sqlText += salaryHeads;
+			this.sqlText += StringTable.ResolveString(145248292);
+			this.sqlText += StringTable.ResolveString(145248420);
+			this.sqlText = this.sqlText + StringTable.ResolveString(145252288) + Users.CompanyID;
 			if (ValueConverter.Bool(criteria[StringTable.ResolveString(145252273)]))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145252231) + Users.CompanyID + StringTable.ResolveString(145251851);
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145252075) + Users.CompanyID + StringTable.ResolveString(145251851);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145252231) + Users.CompanyID + StringTable.ResolveString(145251851);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145252075) + Users.CompanyID + StringTable.ResolveString(145251851);
 			}
 			else
 			{
 				if (ValueConverter.Int(criteria[StringTable.ResolveString(145251705)]) == 1)
 				{
-					this.printTemplate += StringTable.ResolveString(145251669);
+					this.sqlText += StringTable.ResolveString(145251669);
 					if (filterType != StringTable.ResolveString(145481622))
 					{
-						this.printTemplate = this.printTemplate + StringTable.ResolveString(145251786) + ValueConverter.Str(criteria[StringTable.ResolveString(145251747)]);
+						this.sqlText = this.sqlText + StringTable.ResolveString(145251786) + ValueConverter.Str(criteria[StringTable.ResolveString(145251747)]);
 					}
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(143543744) + Users.CompanyID + StringTable.ResolveString(145251760);
-					this.printTemplate += StringTable.ResolveString(145251731);
+					this.sqlText = this.sqlText + StringTable.ResolveString(143543744) + Users.CompanyID + StringTable.ResolveString(145251760);
+					this.sqlText += StringTable.ResolveString(145251731);
 					if (filterType != StringTable.ResolveString(145481622))
 					{
-						this.printTemplate = this.printTemplate + StringTable.ResolveString(145251354) + ValueConverter.Str(criteria[StringTable.ResolveString(145251747)]);
+						this.sqlText = this.sqlText + StringTable.ResolveString(145251354) + ValueConverter.Str(criteria[StringTable.ResolveString(145251747)]);
 					}
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(143543744) + Users.CompanyID + StringTable.ResolveString(145251760);
+					this.sqlText = this.sqlText + StringTable.ResolveString(143543744) + Users.CompanyID + StringTable.ResolveString(145251760);
 				}
 				else
 				{
-					this.printTemplate += StringTable.ResolveString(145251525);
+					this.sqlText += StringTable.ResolveString(145251525);
 					if (filterType != StringTable.ResolveString(145481622))
 					{
-						this.printTemplate = this.printTemplate + StringTable.ResolveString(145251786) + ValueConverter.Str(criteria[StringTable.ResolveString(145251747)]);
+						this.sqlText = this.sqlText + StringTable.ResolveString(145251786) + ValueConverter.Str(criteria[StringTable.ResolveString(145251747)]);
 					}
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(143543744) + Users.CompanyID + StringTable.ResolveString(145251760);
-					this.printTemplate += StringTable.ResolveString(145251195);
+					this.sqlText = this.sqlText + StringTable.ResolveString(143543744) + Users.CompanyID + StringTable.ResolveString(145251760);
+					this.sqlText += StringTable.ResolveString(145251195);
 					if (filterType != StringTable.ResolveString(145481622))
 					{
-						this.printTemplate = this.printTemplate + StringTable.ResolveString(145251354) + ValueConverter.Str(criteria[StringTable.ResolveString(145251747)]);
+						this.sqlText = this.sqlText + StringTable.ResolveString(145251354) + ValueConverter.Str(criteria[StringTable.ResolveString(145251747)]);
 					}
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(143543744) + Users.CompanyID + StringTable.ResolveString(145251760);
+					this.sqlText = this.sqlText + StringTable.ResolveString(143543744) + Users.CompanyID + StringTable.ResolveString(145251760);
 				}
 			}
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(143086571) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143290113);
-			this.printTemplate += StringTable.ResolveString(145251277);
+			this.sqlText = this.sqlText + StringTable.ResolveString(143086571) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143290113);
+			this.sqlText += StringTable.ResolveString(145251277);
 			base.FillDataset(ref reports, StringTable.ResolveString(142618703));
-			this.printTemplate = StringTable.ResolveString(145251222);
-			this.printTemplate += StringTable.ResolveString(144321114);
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(145252288) + Users.CompanyID;
+			this.sqlText = StringTable.ResolveString(145251222);
+			this.sqlText += StringTable.ResolveString(144321114);
+			this.sqlText = this.sqlText + StringTable.ResolveString(145252288) + Users.CompanyID;
 			if (ValueConverter.Bool(criteria[StringTable.ResolveString(145252273)]))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145250560) + Users.CompanyID + StringTable.ResolveString(143290360);
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145250710) + Users.CompanyID + StringTable.ResolveString(143290360);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145250560) + Users.CompanyID + StringTable.ResolveString(143290360);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145250710) + Users.CompanyID + StringTable.ResolveString(143290360);
 			}
 			else
 			{
 				if (ValueConverter.Int(criteria[StringTable.ResolveString(145251705)]) == 1)
 				{
-					this.printTemplate += StringTable.ResolveString(145250535);
+					this.sqlText += StringTable.ResolveString(145250535);
 					if (filterType != StringTable.ResolveString(145481622))
 					{
-						this.printTemplate = this.printTemplate + StringTable.ResolveString(145251786) + ValueConverter.Str(criteria[StringTable.ResolveString(145251747)]);
+						this.sqlText = this.sqlText + StringTable.ResolveString(145251786) + ValueConverter.Str(criteria[StringTable.ResolveString(145251747)]);
 					}
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(143543744) + Users.CompanyID + StringTable.ResolveString(145251760);
-					this.printTemplate += StringTable.ResolveString(145251731);
+					this.sqlText = this.sqlText + StringTable.ResolveString(143543744) + Users.CompanyID + StringTable.ResolveString(145251760);
+					this.sqlText += StringTable.ResolveString(145251731);
 					if (filterType != StringTable.ResolveString(145481622))
 					{
-						this.printTemplate = this.printTemplate + StringTable.ResolveString(145251354) + ValueConverter.Str(criteria[StringTable.ResolveString(145251747)]);
+						this.sqlText = this.sqlText + StringTable.ResolveString(145251354) + ValueConverter.Str(criteria[StringTable.ResolveString(145251747)]);
 					}
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(143543744) + Users.CompanyID + StringTable.ResolveString(145251760);
+					this.sqlText = this.sqlText + StringTable.ResolveString(143543744) + Users.CompanyID + StringTable.ResolveString(145251760);
 				}
 				else
 				{
-					this.printTemplate += StringTable.ResolveString(145237861);
+					this.sqlText += StringTable.ResolveString(145237861);
 					if (filterType != StringTable.ResolveString(145481622))
 					{
-						this.printTemplate = this.printTemplate + StringTable.ResolveString(145251786) + ValueConverter.Str(criteria[StringTable.ResolveString(145251747)]);
+						this.sqlText = this.sqlText + StringTable.ResolveString(145251786) + ValueConverter.Str(criteria[StringTable.ResolveString(145251747)]);
 					}
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(143543744) + Users.CompanyID + StringTable.ResolveString(145251760);
-					this.printTemplate += StringTable.ResolveString(145237784);
+					this.sqlText = this.sqlText + StringTable.ResolveString(143543744) + Users.CompanyID + StringTable.ResolveString(145251760);
+					this.sqlText += StringTable.ResolveString(145237784);
 					if (filterType != StringTable.ResolveString(145481622))
 					{
-						this.printTemplate = this.printTemplate + StringTable.ResolveString(145251354) + ValueConverter.Str(criteria[StringTable.ResolveString(145251747)]);
+						this.sqlText = this.sqlText + StringTable.ResolveString(145251354) + ValueConverter.Str(criteria[StringTable.ResolveString(145251747)]);
 					}
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(143543744) + Users.CompanyID + StringTable.ResolveString(145251760);
+					this.sqlText = this.sqlText + StringTable.ResolveString(143543744) + Users.CompanyID + StringTable.ResolveString(145251760);
 				}
 			}
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(143086571) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143290113);
+			this.sqlText = this.sqlText + StringTable.ResolveString(143086571) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143290113);
 			base.FillDataset(ref reports, StringTable.ResolveString(142618853));
-			this.printTemplate += StringTable.ResolveString(145237600);
-			this.printTemplate += StringTable.ResolveString(145237576);
+			this.sqlText += StringTable.ResolveString(145237600);
+			this.sqlText += StringTable.ResolveString(145237576);
 			if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 			{
 				if (ValueConverter.Int(criteria[StringTable.ResolveString(145252273)]) == 1)
@@ -185,11 +185,11 @@ namespace EasyPay.Model.DAO.MsSql
 		private void BuildCtDetailReport(DSReports reports, HybridDictionary criteria, string filterType, DataRow headerRow)
 		{
 			string groupFilter = StringTable.ResolveString(145237702) + Users.CompanyGroup + StringTable.ResolveString(143273497);
-			this.printTemplate = string.Empty;
+			this.sqlText = string.Empty;
 			string errorMessage = string.Empty;
-			this.printTemplate = ReportConstants.CREATE_tbl_salaryheadsWithoutNetpay_temp(true);
+			this.sqlText = ReportConstants.CREATE_tbl_salaryheadsWithoutNetpay_temp(true);
 			string salaryHeads = ValueConverter.Str(this.dataTier.GetExecuteScalar(ReportConstants.QueryForSalaryHeadsEDV(), out errorMessage));
-			this.printTemplate += ReportConstants.CREATE_tbl_CTDetailsWithoutNetpay_temp(true);
+			this.sqlText += ReportConstants.CREATE_tbl_CTDetailsWithoutNetpay_temp(true);
 			string periodType = ValueConverter.Str(criteria[StringTable.ResolveString(145465925)]).ToLower();
 			string periodColumn = string.Empty;
 			if (periodType == StringTable.ResolveString(143336597))
@@ -204,121 +204,121 @@ namespace EasyPay.Model.DAO.MsSql
 			{
 				periodColumn = StringTable.ResolveString(145465886);
 			}
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(142719942) + periodColumn;
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(145237660) + salaryHeads;
-			this.printTemplate += StringTable.ResolveString(145248292);
-			this.printTemplate += StringTable.ResolveString(145237459);
+			this.sqlText = this.sqlText + StringTable.ResolveString(142719942) + periodColumn;
+			this.sqlText = this.sqlText + StringTable.ResolveString(145237660) + salaryHeads;
+			this.sqlText += StringTable.ResolveString(145248292);
+			this.sqlText += StringTable.ResolveString(145237459);
 			if (periodType == StringTable.ResolveString(142770667))
 			{
-				this.printTemplate += StringTable.ResolveString(145237224);
+				this.sqlText += StringTable.ResolveString(145237224);
 			}
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(145237141) + groupFilter;
+			this.sqlText = this.sqlText + StringTable.ResolveString(145237141) + groupFilter;
 			if (ValueConverter.Bool(criteria[StringTable.ResolveString(145252273)]))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145236807) + groupFilter + StringTable.ResolveString(145251851);
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145236951) + groupFilter + StringTable.ResolveString(145251851);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145236807) + groupFilter + StringTable.ResolveString(145251851);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145236951) + groupFilter + StringTable.ResolveString(145251851);
 			}
 			else
 			{
 				if (ValueConverter.Int(criteria[StringTable.ResolveString(145251705)]) == 1)
 				{
-					this.printTemplate += StringTable.ResolveString(145251669);
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(143870164) + groupFilter + StringTable.ResolveString(145251760);
-					this.printTemplate += StringTable.ResolveString(145251731);
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(143870164) + groupFilter + StringTable.ResolveString(145251760);
+					this.sqlText += StringTable.ResolveString(145251669);
+					this.sqlText = this.sqlText + StringTable.ResolveString(143870164) + groupFilter + StringTable.ResolveString(145251760);
+					this.sqlText += StringTable.ResolveString(145251731);
+					this.sqlText = this.sqlText + StringTable.ResolveString(143870164) + groupFilter + StringTable.ResolveString(145251760);
 				}
 				else
 				{
-					this.printTemplate += StringTable.ResolveString(145251525);
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(143870164) + groupFilter + StringTable.ResolveString(145236518);
-					this.printTemplate += StringTable.ResolveString(145251195);
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(143870164) + groupFilter + StringTable.ResolveString(145251760);
+					this.sqlText += StringTable.ResolveString(145251525);
+					this.sqlText = this.sqlText + StringTable.ResolveString(143870164) + groupFilter + StringTable.ResolveString(145236518);
+					this.sqlText += StringTable.ResolveString(145251195);
+					this.sqlText = this.sqlText + StringTable.ResolveString(143870164) + groupFilter + StringTable.ResolveString(145251760);
 				}
 			}
 			if (periodType == StringTable.ResolveString(143336597))
 			{
-				this.printTemplate += StringTable.ResolveString(145469329);
+				this.sqlText += StringTable.ResolveString(145469329);
 			}
 			else if (periodType == StringTable.ResolveString(143384354))
 			{
-				this.printTemplate += StringTable.ResolveString(145469023);
+				this.sqlText += StringTable.ResolveString(145469023);
 			}
 			else if (periodType == StringTable.ResolveString(142770667))
 			{
-				this.printTemplate += StringTable.ResolveString(145468929);
+				this.sqlText += StringTable.ResolveString(145468929);
 			}
 			if (periodType == StringTable.ResolveString(143336597))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145236487) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(145236338);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145236487) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(145236338);
 			}
 			else if (periodType == StringTable.ResolveString(143384354))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145236295) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(145236338);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145236295) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(145236338);
 			}
 			else if (periodType == StringTable.ResolveString(142770667))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145236446) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(145236338);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145236446) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(145236338);
 			}
-			this.printTemplate += StringTable.ResolveString(145235980);
+			this.sqlText += StringTable.ResolveString(145235980);
 			base.FillDataset(ref reports, StringTable.ResolveString(142618703));
-			this.printTemplate = StringTable.ResolveString(142719942) + periodColumn + StringTable.ResolveString(145236152);
-			this.printTemplate += StringTable.ResolveString(144321114);
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(145237141) + groupFilter;
+			this.sqlText = StringTable.ResolveString(142719942) + periodColumn + StringTable.ResolveString(145236152);
+			this.sqlText += StringTable.ResolveString(144321114);
+			this.sqlText = this.sqlText + StringTable.ResolveString(145237141) + groupFilter;
 			if (ValueConverter.Bool(criteria[StringTable.ResolveString(145252273)]))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145239788) + groupFilter + StringTable.ResolveString(143290360);
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145239420) + groupFilter + StringTable.ResolveString(143290360);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145239788) + groupFilter + StringTable.ResolveString(143290360);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145239420) + groupFilter + StringTable.ResolveString(143290360);
 			}
 			else
 			{
 				if (ValueConverter.Int(criteria[StringTable.ResolveString(145251705)]) == 1)
 				{
-					this.printTemplate += StringTable.ResolveString(145250535);
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(143870164) + groupFilter + StringTable.ResolveString(145251760);
-					this.printTemplate += StringTable.ResolveString(145251731);
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(143870164) + groupFilter + StringTable.ResolveString(145239503);
+					this.sqlText += StringTable.ResolveString(145250535);
+					this.sqlText = this.sqlText + StringTable.ResolveString(143870164) + groupFilter + StringTable.ResolveString(145251760);
+					this.sqlText += StringTable.ResolveString(145251731);
+					this.sqlText = this.sqlText + StringTable.ResolveString(143870164) + groupFilter + StringTable.ResolveString(145239503);
 				}
 				else
 				{
-					this.printTemplate += StringTable.ResolveString(145237861);
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(143870164) + groupFilter + StringTable.ResolveString(145251760);
-					this.printTemplate += StringTable.ResolveString(145237784);
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(143870164) + groupFilter + StringTable.ResolveString(145251760);
+					this.sqlText += StringTable.ResolveString(145237861);
+					this.sqlText = this.sqlText + StringTable.ResolveString(143870164) + groupFilter + StringTable.ResolveString(145251760);
+					this.sqlText += StringTable.ResolveString(145237784);
+					this.sqlText = this.sqlText + StringTable.ResolveString(143870164) + groupFilter + StringTable.ResolveString(145251760);
 				}
 			}
 			if (periodType == StringTable.ResolveString(143336597))
 			{
-				this.printTemplate += StringTable.ResolveString(145469329);
+				this.sqlText += StringTable.ResolveString(145469329);
 			}
 			else if (periodType == StringTable.ResolveString(143384354))
 			{
-				this.printTemplate += StringTable.ResolveString(145469023);
+				this.sqlText += StringTable.ResolveString(145469023);
 			}
 			else if (periodType == StringTable.ResolveString(142770667))
 			{
-				this.printTemplate += StringTable.ResolveString(145468929);
+				this.sqlText += StringTable.ResolveString(145468929);
 			}
 			if (periodType == StringTable.ResolveString(143336597))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145236487) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(145236338);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145236487) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(145236338);
 			}
 			else if (periodType == StringTable.ResolveString(143384354))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145236295) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(145236338);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145236295) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(145236338);
 			}
 			else if (periodType == StringTable.ResolveString(142770667))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145236446) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(145236338);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145236446) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(145236338);
 			}
-			this.printTemplate += StringTable.ResolveString(145239471);
+			this.sqlText += StringTable.ResolveString(145239471);
 			base.FillDataset(ref reports, StringTable.ResolveString(142618853));
-			this.printTemplate += StringTable.ResolveString(145237600);
-			this.printTemplate += StringTable.ResolveString(145237576);
+			this.sqlText += StringTable.ResolveString(145237600);
+			this.sqlText += StringTable.ResolveString(145237576);
 		}
 
 		private string BuildHeadsQuery(DSReports reports, HybridDictionary criteria, string filterType)
 		{
-			this.printTemplate = string.Concat(new object[]
+			this.sqlText = string.Concat(new object[]
 			{
 				StringTable.ResolveString(145239435),
 				ValueConverter.Int(criteria[StringTable.ResolveString(145239148)]),
@@ -328,28 +328,28 @@ namespace EasyPay.Model.DAO.MsSql
 			});
 			if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145238924) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145238924) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
 			}
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(145238592) + Users.CompanyID;
+			this.sqlText = this.sqlText + StringTable.ResolveString(145238592) + Users.CompanyID;
 			base.FillDataset(ref reports, StringTable.ResolveString(143444788));
 			string errorMessage = string.Empty;
 			string ctColumns = ValueConverter.Str(this.dataTier.GetExecuteScalar(StringTable.ResolveString(145248616) + Users.CompanyID, out errorMessage));
 			string salaryHeads = ValueConverter.Str(this.dataTier.GetExecuteScalar(ReportConstants.QueryForSalaryHeadsEDV(), out errorMessage));
-			this.printTemplate = ReportConstants.CREATE_tbl_salaryheadsWithoutNetpay_temp();
-			this.printTemplate += ReportConstants.CREATE_tbl_CTDetailsWithoutNetpay_temp(ctColumns);
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(145238334) + salaryHeads.ToLower().Replace(StringTable.ResolveString(143803166), StringTable.ResolveString(145238106)) + StringTable.ResolveString(145238070);
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(145238192) + salaryHeads.ToLower().Replace(StringTable.ResolveString(143803166), StringTable.ResolveString(145238160)) + StringTable.ResolveString(145241967);
-			this.printTemplate += StringTable.ResolveString(145242103);
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(145241709) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
+			this.sqlText = ReportConstants.CREATE_tbl_salaryheadsWithoutNetpay_temp();
+			this.sqlText += ReportConstants.CREATE_tbl_CTDetailsWithoutNetpay_temp(ctColumns);
+			this.sqlText = this.sqlText + StringTable.ResolveString(145238334) + salaryHeads.ToLower().Replace(StringTable.ResolveString(143803166), StringTable.ResolveString(145238106)) + StringTable.ResolveString(145238070);
+			this.sqlText = this.sqlText + StringTable.ResolveString(145238192) + salaryHeads.ToLower().Replace(StringTable.ResolveString(143803166), StringTable.ResolveString(145238160)) + StringTable.ResolveString(145241967);
+			this.sqlText += StringTable.ResolveString(145242103);
+			this.sqlText = this.sqlText + StringTable.ResolveString(145241709) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 			if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145238924) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145238924) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
 			}
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(145241787) + Users.CompanyID;
-			this.printTemplate += StringTable.ResolveString(145241188);
-			this.printTemplate += StringTable.ResolveString(145237600);
-			this.printTemplate += StringTable.ResolveString(145237576);
-			return this.printTemplate;
+			this.sqlText = this.sqlText + StringTable.ResolveString(145241787) + Users.CompanyID;
+			this.sqlText += StringTable.ResolveString(145241188);
+			this.sqlText += StringTable.ResolveString(145237600);
+			this.sqlText += StringTable.ResolveString(145237576);
+			return this.sqlText;
 		}
 
 		private string BuildHeadsSummaryQuery(DSReports reports, HybridDictionary criteria, string filterType)
@@ -382,7 +382,7 @@ namespace EasyPay.Model.DAO.MsSql
 				periodFilter = StringTable.ResolveString(145240645) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(145240766);
 			}
 			string groupFilter = StringTable.ResolveString(145240434) + Users.CompanyGroup + StringTable.ResolveString(143273497);
-			this.printTemplate = string.Concat(new object[]
+			this.sqlText = string.Concat(new object[]
 			{
 				StringTable.ResolveString(144233950),
 				periodColumn,
@@ -392,92 +392,92 @@ namespace EasyPay.Model.DAO.MsSql
 				periodFilter,
 				StringTable.ResolveString(143551607)
 			});
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(145243914) + groupFilter;
+			this.sqlText = this.sqlText + StringTable.ResolveString(145243914) + groupFilter;
 			base.FillDataset(ref reports, StringTable.ResolveString(143444788));
 			string errorMessage = string.Empty;
 			string salaryHeads = ValueConverter.Str(this.dataTier.GetExecuteScalar(ReportConstants.QueryForSalaryHeadsEDV(), out errorMessage));
-			this.printTemplate = ReportConstants.CREATE_tbl_salaryheadsWithoutNetpay_temp(false);
-			this.printTemplate += ReportConstants.CREATE_tbl_CTDetailsWithoutNetpay_temp(false);
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(145238334) + salaryHeads.ToLower().Replace(StringTable.ResolveString(143803166), StringTable.ResolveString(145238106)) + StringTable.ResolveString(145238070);
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(145238192) + salaryHeads.ToLower().Replace(StringTable.ResolveString(143803166), StringTable.ResolveString(145238160)) + StringTable.ResolveString(145241967);
-			this.printTemplate += StringTable.ResolveString(145242103);
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(145241709) + periodFilter + StringTable.ResolveString(143551607);
-			this.printTemplate = this.printTemplate + StringTable.ResolveString(145243509) + groupFilter;
-			this.printTemplate += StringTable.ResolveString(145241188);
-			this.printTemplate += StringTable.ResolveString(145237600);
-			this.printTemplate += StringTable.ResolveString(145237576);
-			return this.printTemplate;
+			this.sqlText = ReportConstants.CREATE_tbl_salaryheadsWithoutNetpay_temp(false);
+			this.sqlText += ReportConstants.CREATE_tbl_CTDetailsWithoutNetpay_temp(false);
+			this.sqlText = this.sqlText + StringTable.ResolveString(145238334) + salaryHeads.ToLower().Replace(StringTable.ResolveString(143803166), StringTable.ResolveString(145238106)) + StringTable.ResolveString(145238070);
+			this.sqlText = this.sqlText + StringTable.ResolveString(145238192) + salaryHeads.ToLower().Replace(StringTable.ResolveString(143803166), StringTable.ResolveString(145238160)) + StringTable.ResolveString(145241967);
+			this.sqlText += StringTable.ResolveString(145242103);
+			this.sqlText = this.sqlText + StringTable.ResolveString(145241709) + periodFilter + StringTable.ResolveString(143551607);
+			this.sqlText = this.sqlText + StringTable.ResolveString(145243509) + groupFilter;
+			this.sqlText += StringTable.ResolveString(145241188);
+			this.sqlText += StringTable.ResolveString(145237600);
+			this.sqlText += StringTable.ResolveString(145237576);
+			return this.sqlText;
 		}
 
 		private void AddSalaryHeadSections(DSReports reports, HybridDictionary criteria, string filterType)
 		{
-			this.printTemplate = string.Empty;
+			this.sqlText = string.Empty;
 			if (criteria[StringTable.ResolveString(142718105)].ToString().ToLower().Contains(StringTable.ResolveString(145243222).ToLower()))
 			{
-				this.printTemplate = string.Empty;
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145243180) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
+				this.sqlText = string.Empty;
+				this.sqlText = this.sqlText + StringTable.ResolveString(145243180) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 				if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 				{
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
 				}
 			}
 			if (criteria[StringTable.ResolveString(142718105)].ToString().ToLower().Contains(StringTable.ResolveString(145242747).ToLower()))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145242717) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145242717) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 				if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 				{
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
 				}
 			}
 			if (criteria[StringTable.ResolveString(142718105)].ToString().ToLower().Contains(StringTable.ResolveString(145242538).ToLower()))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145242511) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145242511) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 				if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 				{
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
 				}
 			}
 			if (criteria[StringTable.ResolveString(142718105)].ToString().ToLower().Contains(StringTable.ResolveString(145229796).ToLower()))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145229820) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145229820) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 				if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 				{
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
 				}
 			}
 			if (criteria[StringTable.ResolveString(142718105)].ToString().ToLower().Contains(StringTable.ResolveString(145229123).ToLower()))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145229090) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145229090) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 				if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 				{
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
 				}
 			}
 			if (criteria[StringTable.ResolveString(142718105)].ToString().ToLower().Contains(StringTable.ResolveString(145228940).ToLower()))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145228955) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145228955) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 				if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 				{
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(145228525) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+					this.sqlText = this.sqlText + StringTable.ResolveString(145228525) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
 				}
 			}
 			if (criteria[StringTable.ResolveString(142718105)].ToString().ToLower().Contains(StringTable.ResolveString(145228502).ToLower()))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145228463) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145228463) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 				if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 				{
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
 				}
 			}
 			if (criteria[StringTable.ResolveString(142718105)].ToString().ToLower().Contains(StringTable.ResolveString(145227827).ToLower()))
 			{
-				this.printTemplate = this.printTemplate + StringTable.ResolveString(145227791) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145227791) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 				if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 				{
-					this.printTemplate = this.printTemplate + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
 				}
 			}
-			this.printTemplate = this.printTemplate.TrimStart(new char[]
+			this.sqlText = this.sqlText.TrimStart(new char[]
 			{
 				' ',
 				'U',
@@ -489,7 +489,7 @@ namespace EasyPay.Model.DAO.MsSql
 			base.FillDataset(ref reports, StringTable.ResolveString(142661795));
 			if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 			{
-				this.printTemplate = string.Concat(new object[]
+				this.sqlText = string.Concat(new object[]
 				{
 					StringTable.ResolveString(145231765),
 					Users.CompanyID,

@@ -9,9 +9,9 @@ namespace EasyPay.Model.DAO.MsSql
         /// <summary>
         /// Starts empty rather than null, so reads before assignment need no null check.
         /// </summary>
-        private string printTemplate = string.Empty;
+        private string sqlText = string.Empty;
         private MSDataTier dataTier = new MSDataTier();
-        private string printerName = string.Empty;
+        private string hierarchyPath = string.Empty;
         private string pathPart = string.Empty;
 
         public Print_C()
