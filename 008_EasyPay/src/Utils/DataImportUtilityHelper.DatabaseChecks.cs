@@ -976,8 +976,8 @@ namespace EasyPay.Utils
                 // The two totals are published under their legends. The first is the count of
                 // flags for missing records and the second the count of flags for duplicates, and
                 // a row flagged by several checks is counted once for each.
-                IDView(LegendName.DATANOTINDATABASE, TotalSuccessDict, rhsAttributes);
-                IDView(LegendName.DATAINDATABASE, intExtsCount, rhsAttributes);
+                SetTheValidationCountMessage(LegendName.DATANOTINDATABASE, TotalSuccessDict, rhsAttributes);
+                SetTheValidationCountMessage(LegendName.DATAINDATABASE, intExtsCount, rhsAttributes);
 
             }
             catch (Exception ex)

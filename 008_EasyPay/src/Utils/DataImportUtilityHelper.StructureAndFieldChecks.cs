@@ -133,7 +133,7 @@ namespace EasyPay.Utils
                                                 dimportedData.Rows[i][salaraystructure] = LegendColor.SALARYSTRUCTURE;
                                                 dataValid = false;
                                                 numberOfRows = numberOfRows + 1;
-                                                this.SetTheResultValidationMessage(ref ValidationResults, i);
+                                                AddErrorRowIndex(ref ValidationResults, i);
                                             }
                                         }
                                     }
@@ -552,7 +552,7 @@ namespace EasyPay.Utils
                                             {
                                                 numberOfRows = numberOfRows + 1;
                                                 dataValid = false;
-                                                this.SetTheResultValidationMessage(ref ValidationResults, x);
+                                                AddErrorRowIndex(ref ValidationResults, x);
 
                                                 dimportedData.Rows[x][columarValidation] = LegendColor.DATATYPEMISMATCH;
                                             }
@@ -561,7 +561,7 @@ namespace EasyPay.Utils
                                         {
                                             numberOfRows = numberOfRows + 1;
                                             dataValid = false;
-                                            this.SetTheResultValidationMessage(ref ValidationResults, x);
+                                            AddErrorRowIndex(ref ValidationResults, x);
                                             dimportedData.Rows[x][columarValidation] = LegendColor.DATATYPEMISMATCH;
                                         }
                                     }
@@ -585,7 +585,7 @@ namespace EasyPay.Utils
                                         {
                                             numberOfRows = numberOfRows + 1;
                                             dataValid = false;
-                                            this.SetTheResultValidationMessage(ref ValidationResults, x);
+                                            AddErrorRowIndex(ref ValidationResults, x);
                                             dimportedData.Rows[x][columarValidation] = LegendColor.DATATYPEMISMATCH;
                                         }
                                     }
@@ -625,7 +625,7 @@ namespace EasyPay.Utils
                                         // column is set.
                                         numberOfRows = numberOfRows + 1;
                                         dataValid = false;
-                                        this.SetTheResultValidationMessage(ref ValidationResults, x);
+                                        AddErrorRowIndex(ref ValidationResults, x);
                                         dimportedData.Rows[x][columarValidation] = LegendColor.DATATYPEMISMATCH;
 
                                     }
@@ -647,7 +647,7 @@ namespace EasyPay.Utils
                                     {
                                         numberOfRows = numberOfRows + 1;
                                         dataValid = false;
-                                        this.SetTheResultValidationMessage(ref ValidationResults, x);
+                                        AddErrorRowIndex(ref ValidationResults, x);
                                         dimportedData.Rows[x][columarValidation] = LegendColor.DATATYPEMISMATCH;
 
                                     }
@@ -664,7 +664,7 @@ namespace EasyPay.Utils
                                         {
                                             numberOfRows = numberOfRows + 1;
                                             dataValid = false;
-                                            this.SetTheResultValidationMessage(ref ValidationResults, x);
+                                            AddErrorRowIndex(ref ValidationResults, x);
                                             dimportedData.Rows[x][columarValidation] = LegendColor.DATATYPEMISMATCH;
                                             // The break leaves the row loop after the first bad
                                             // row, so later bad rows in that column are not marked
@@ -835,7 +835,7 @@ namespace EasyPay.Utils
                                     dataValid = false;
                                     dimportedData.Rows[j][columarValidation] = LegendColor.COMPULSORYDATA;
                                     numberOfRows = numberOfRows + 1;
-                                    this.SetTheResultValidationMessage(ref ValidationResults, j);
+                                    AddErrorRowIndex(ref ValidationResults, j);
                                 }
                             }
                         }
@@ -896,7 +896,7 @@ namespace EasyPay.Utils
                                     dataValid = false;
                                     dimportedData.Rows[j][columarValidation] = LegendColor.COMPULSORYDATA;
                                     numberOfRows = numberOfRows + 1;
-                                    this.SetTheResultValidationMessage(ref ValidationResults, j);
+                                    AddErrorRowIndex(ref ValidationResults, j);
 
                                 }
                             }
