@@ -30,7 +30,7 @@ namespace EasyPay.Model.DAO.MsSql
                         StringTable.ResolveString(144263994) + ValueConverter.StrDBSafe(ValueConverter.Str(htCond[StringTable.ResolveString(144263966)])) +
                         StringTable.ResolveString(144402757) + Users.CompanyID;
                 }
-                return lpf.checkloginexist(sqlQuery, out ErrorString);
+                return dataTier.checkloginexist(sqlQuery, out ErrorString);
             }
             return false;
         }

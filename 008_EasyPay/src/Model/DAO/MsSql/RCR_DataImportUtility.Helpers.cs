@@ -22,7 +22,7 @@ namespace EasyPay.Model.DAO.MsSql
                     whereCondition = DBFields.HR.LoginInfo.LOGINNAME + " = '" + ValueConverter.StrDBSafe(ht[DBParams.LOGINNAME]) + "' AND " + DBFields.HR.LoginInfo.PASSWORD + " = '" + ValueConverter.StrDBSafe(ht[DBParams.PASSWORD]) + "' AND " + DBFields.HR.LoginInfo.COMPANY_ID + " = " + Users.CompanyID;
                 }
 
-                return lyh.checkloginexist(whereCondition, out strErrorMessage);
+                return dataTier.checkloginexist(whereCondition, out strErrorMessage);
             }
             return false;
         }
