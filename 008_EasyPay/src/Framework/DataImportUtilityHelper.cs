@@ -54,10 +54,6 @@ namespace EasyPay.Utils
             rows = string.IsNullOrEmpty(rows) ? item : rows + "," + item;
         }
 
-        private static void okx(ref string rows, int index) { AddErrorRowIndex(ref rows, index); }
-
-        private void SetTheResultValidationMessage(ref string rows, int index) { AddErrorRowIndex(ref rows, index); }
-
         /// <summary>The position of the column in the table; -1 when it has none of that name.</summary>
         private static int returnColPos(DataTable table, string columnName)
         {
@@ -67,7 +63,7 @@ namespace EasyPay.Utils
         private int GetColIndex(DataTable table, string columnName) { return returnColPos(table, columnName); }
 
         /// <summary>Adds to the imported table the two error columns of a field (its colour and its legend), where missing.</summary>
-        private static void olh(DataTable table, string fieldName)
+        private static void AddErrorColumns(DataTable table, string fieldName)
         {
             foreach (string column in new string[] { fieldName + StringTable.jj(145962677), fieldName + StringTable.jj(145962686) })
             {
@@ -80,8 +76,6 @@ namespace EasyPay.Utils
         {
             return BuildSessionKey() + "ImportProgress";
         }
-
-        private static string oko() { return GetProgressKey(); }
 
         /// <summary>A new, empty progress entry under the import's progress key; returns the key.</summary>
         private static string CreateORUpdateProgressStatusBar()
@@ -96,10 +90,6 @@ namespace EasyPay.Utils
         {
             options[legendName] = count;
         }
-
-        private void okw(string legendName, int count, HybridDictionary options) { SetTheValidationCountMessage(legendName, count, options); }
-
-        private void IDView(string legendName, int count, HybridDictionary options) { SetTheValidationCountMessage(legendName, count, options); }
 
         /// <summary>The status of a row of the value imports: an insert, or an update when the import updates.</summary>
         private static void getStatus(HybridDictionary options, ref string status)

@@ -7,30 +7,24 @@ namespace EasyPay.Utils
 {
     /// <summary>
     /// The members of the recruitment import page that its pieces call and that none of them holds:
-    /// the error-row lists, the error columns of the imported table, column positions, the progress
-    /// key, the legend counts, the row status and the audit names of an import.
+    /// the error-row lists, the error columns of the imported table, column positions, the row status
+    /// and the audit names of an import.
     /// </summary>
     public partial class RCR_DataImportUtilityHelper
     {
         /// <summary>Adds the row index to the comma-separated list of rows in error (each index once).</summary>
-        private static void RowsColors(ref string rows, int index)
+        private static void AddErrorRowIndex(ref string rows, int index)
         {
             string item = Convert.ToString(index);
             if (("," + rows + ",").Contains("," + item + ",")) return;
             rows = string.IsNullOrEmpty(rows) ? item : rows + "," + item;
         }
 
-        private static void updateFileLogger(ref string rows, int index) { RowsColors(ref rows, index); }
-
         /// <summary>The position of the column in the table; -1 when it has none of that name.</summary>
-        private static int SETMAP(DataTable table, string columnName)
+        private static int GetColIndex(DataTable table, string columnName)
         {
             return table.Columns.IndexOf(columnName);
         }
-
-        private static int FindJoiningPosition(DataTable table, string columnName) { return SETMAP(table, columnName); }
-
-        private static int FunCommon(DataTable table, string columnName) { return SETMAP(table, columnName); }
 
         /// <summary>Adds to the imported table the two error columns of a field (its colour and its legend), where missing.</summary>
         private static void OnGenerateErrColums(DataTable table, string fieldName)
@@ -41,23 +35,11 @@ namespace EasyPay.Utils
             }
         }
 
-        /// <summary>The key under which this user's import publishes its progress.</summary>
-        private static string COMMON()
-        {
-            return BuildUserSessionKey();
-        }
-
-        private static string macthParameterWithTable() { return COMMON(); }
-
         /// <summary>The status of a row of the value imports: an insert, or an update when the import updates.</summary>
         private static void FETCH(HybridDictionary options, ref string status)
         {
             status = ValueConverter.Str(options[FormElements.MODE]) == ImportActions.UPDATE ? Icons.UPDATEROW : Icons.INSERTROW;
         }
-
-        private void DUPL(string legendName, int count, HybridDictionary options) { ShowLegendMessage(legendName, count, options); }
-
-        private void updateExcelCountLogger(string legendName, int count, HybridDictionary options) { ShowLegendMessage(legendName, count, options); }
 
         /// <summary>The audit kind of an import.</summary>
         private static AuditController.AuditTypes GetEnity(HybridDictionary parameters)

@@ -37,10 +37,10 @@ namespace EasyPay.Utils
                 // returns.
                 var progressKey = GetProgressKey(); var progress = new EntityProgStatus(); progress.Count = 0; progress.CurrentPosition = 0; progress.Name = StringTable.jj(143288242); progress.Status = 0; string cleanValue = string.Empty;
 
-                // olh is called on the key field before any lookups. The key field definition must
+                // AddErrorColumns is called on the key field before any lookups. The key field definition must
                 // exist in fieldDefinitions, otherwise field is null and the method throws, which
                 // is caught and returns false.
-                string keyColumn = ValueConverter.Str(DataImportTableDefinitionStore.getTableInfo(tableName).coloumnName); var field = (ImportFieldDefinition)fieldDefinitions[keyColumn]; var keyField = field.FieldName; olh(data, keyField);
+                string keyColumn = ValueConverter.Str(DataImportTableDefinitionStore.getTableInfo(tableName).coloumnName); var field = (ImportFieldDefinition)fieldDefinitions[keyColumn]; var keyField = field.FieldName; AddErrorColumns(data, keyField);
                 // Loads the rows already stored for this table and group. If the load does not
                 // succeed, existingData stays an empty table, so every Select on it returns no
                 // rows.
@@ -177,7 +177,7 @@ namespace EasyPay.Utils
                                 {
                                     // Only the two action values handled below are marked. Any
                                     // other action leaves a bad value unflagged and uncounted.
-                                    action = ValueConverter.Str(data.Rows[row][StringTable.jj(145962314)]); var colorColumn = field.FieldName + StringTable.jj(145962677); olh(data, field.FieldName);
+                                    action = ValueConverter.Str(data.Rows[row][StringTable.jj(145962314)]); var colorColumn = field.FieldName + StringTable.jj(145962677); AddErrorColumns(data, field.FieldName);
                                     if (action == StringTable.jj(143380346))
                                     {
                                         data.Rows[row][colorColumn] = LegendColor.OTHERERROR;
@@ -221,7 +221,7 @@ namespace EasyPay.Utils
                                     if (!match.Success)
                                     {
                                         action = ValueConverter.Str(data.Rows[row][StringTable.jj(145962314)]);
-                                        var colorColumn = field.FieldName + StringTable.jj(145962677); olh(data, field.FieldName);
+                                        var colorColumn = field.FieldName + StringTable.jj(145962677); AddErrorColumns(data, field.FieldName);
                                         // Unlike the block above, a failure here is flagged
                                         // whatever the row's action is.
                                         data.Rows[row][colorColumn] = LegendColor.OTHERERROR;
@@ -255,7 +255,7 @@ namespace EasyPay.Utils
                                 var match = regex.Match(cleanValue);
                                 if (!match.Success)
                                 {
-                                    var colorColumn = field.FieldName + StringTable.jj(145962677); olh(data, field.FieldName);
+                                    var colorColumn = field.FieldName + StringTable.jj(145962677); AddErrorColumns(data, field.FieldName);
                                     data.Rows[row][colorColumn] = LegendColor.OTHERERROR;
                                     isValid = false; errorCount++;
                                     AddErrorRowIndex(ref errorRows, row);
@@ -310,7 +310,7 @@ namespace EasyPay.Utils
                                 if (((field.FieldCode == StringTable.jj(143552775)) && (ValueConverter.Str(data.Rows[row][col - 1]) != string.Empty)))
                                 {
                                     var colorColumn = field.FieldName + StringTable.jj(145962677);
-                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); AddErrorColumns(data, field.FieldName);
                                     action = ValueConverter.Str(data.Rows[row][StringTable.jj(145962314)]);
                                     // The two action values are mapped to internal action names.
                                     // Only the second mapped name is validated below, so the first
@@ -387,7 +387,7 @@ namespace EasyPay.Utils
                                 if (((field.FieldCode == StringTable.jj(143377819)) && (ValueConverter.Str(data.Rows[row][col - 1]) != string.Empty)))
                                 {
                                     var colorColumn = field.FieldName + StringTable.jj(145962677);
-                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); AddErrorColumns(data, field.FieldName);
                                     action = ValueConverter.Str(data.Rows[row][StringTable.jj(145962314)]);
                                     if (action == StringTable.jj(143380346))
                                         action = StringTable.jj(143337862);
@@ -461,7 +461,7 @@ namespace EasyPay.Utils
                                 if (((field.FieldCode == StringTable.jj(143553005)) && (ValueConverter.Str(data.Rows[row][col - 1]) != string.Empty)))
                                 {
                                     var colorColumn = field.FieldName + StringTable.jj(145962677);
-                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); AddErrorColumns(data, field.FieldName);
                                     action = ValueConverter.Str(data.Rows[row][StringTable.jj(145962314)]);
                                     if (action == StringTable.jj(143380346))
                                         action = StringTable.jj(143337862);
@@ -538,7 +538,7 @@ namespace EasyPay.Utils
                                 if (((field.FieldCode == StringTable.jj(143603569)) && (ValueConverter.Str(data.Rows[row][col - 1]) != string.Empty)))
                                 {
                                     var colorColumn = field.FieldName + StringTable.jj(145962677);
-                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); AddErrorColumns(data, field.FieldName);
                                     action = ValueConverter.Str(data.Rows[row][StringTable.jj(145962314)]);
                                     if (action == StringTable.jj(143380346))
                                         action = StringTable.jj(143337862);
@@ -606,7 +606,7 @@ namespace EasyPay.Utils
                                 if (((field.FieldCode == StringTable.jj(143382652)) && (ValueConverter.Str(data.Rows[row][col - 1]) != string.Empty)))
                                 {
                                     var colorColumn = field.FieldName + StringTable.jj(145962677);
-                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); AddErrorColumns(data, field.FieldName);
                                     action = ValueConverter.Str(data.Rows[row][StringTable.jj(145962314)]);
                                     if (action == StringTable.jj(143380346))
                                         action = StringTable.jj(143337862);
@@ -675,7 +675,7 @@ namespace EasyPay.Utils
                                 if (assetIssue != ValueConverter.Date(StringTable.jj(145584518)) && maxSalDate != ValueConverter.Date(StringTable.jj(145584518)) && assetIssue < maxSalDate)
                                 {
                                     var colorColumn = field.FieldName + StringTable.jj(145962677);
-                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); AddErrorColumns(data, field.FieldName);
                                     data.Rows[row][colorColumn] = LegendColor.OTHERERROR;
                                     data.Rows[row][messageColumn] = (StringTable.jj(145960974) + (ValueConverter.Str(maxSalDate.ToString(StringTable.jj(143276844)))) + StringTable.jj(145961170));
                                     isValid = false; errorCount++;
@@ -687,7 +687,7 @@ namespace EasyPay.Utils
                                 if (ValueConverter.Str(data.Rows[row][StringTable.jj(145961010)]).Length == 0)
                                 {
                                     var colorColumn = field.FieldName + StringTable.jj(145962677);
-                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); AddErrorColumns(data, field.FieldName);
                                     data.Rows[row][colorColumn] = LegendColor.COMPULSORYDATA;
                                     data.Rows[row][messageColumn] = StringTable.jj(145961124);
                                     isValid = false; errorCount++;
@@ -713,7 +713,7 @@ namespace EasyPay.Utils
                                 if (returned && returnDate.Length == 0)
                                 {
                                     var colorColumn = field.FieldName + StringTable.jj(145962677);
-                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); AddErrorColumns(data, field.FieldName);
                                     data.Rows[row][colorColumn] = LegendColor.COMPULSORYDATA;
                                     data.Rows[row][messageColumn] = StringTable.jj(145964897);
                                     isValid = false; errorCount++;
@@ -726,7 +726,7 @@ namespace EasyPay.Utils
                                     if (returnedDate < issueDate)
                                     {
                                         var colorColumn = field.FieldName + StringTable.jj(145962677);
-                                        var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                        var messageColumn = field.FieldName + StringTable.jj(145962686); AddErrorColumns(data, field.FieldName);
                                         data.Rows[row][colorColumn] = LegendColor.OTHERERROR;
                                         data.Rows[row][messageColumn] = StringTable.jj(145964884);
                                         isValid = false; errorCount++;
@@ -748,7 +748,7 @@ namespace EasyPay.Utils
                                 if (value.Length == 0)
                                 {
                                     var colorColumn = field.FieldName + StringTable.jj(145962677);
-                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); AddErrorColumns(data, field.FieldName);
                                     data.Rows[row][colorColumn] = LegendColor.COMPULSORYDATA;
                                     data.Rows[row][messageColumn] = StringTable.jj(145964827);
                                     isValid = false; errorCount++;
@@ -761,7 +761,7 @@ namespace EasyPay.Utils
                                     if (quantiy == 0)
                                     {
                                         var colorColumn = field.FieldName + StringTable.jj(145962677);
-                                        var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                        var messageColumn = field.FieldName + StringTable.jj(145962686); AddErrorColumns(data, field.FieldName);
                                         data.Rows[row][colorColumn] = LegendColor.DATATYPEMISMATCH;
                                         data.Rows[row][messageColumn] = StringTable.jj(145965049);
                                         isValid = false; errorCount++;
@@ -780,7 +780,7 @@ namespace EasyPay.Utils
                                 if (eSalHisCode.Length == 0)
                                 {
                                     var colorColumn = field.FieldName + StringTable.jj(145962677);
-                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); AddErrorColumns(data, field.FieldName);
                                     data.Rows[row][colorColumn] = LegendColor.COMPULSORYDATA;
                                     data.Rows[row][messageColumn] = StringTable.jj(145964965);
                                     isValid = false; errorCount++;
@@ -796,7 +796,7 @@ namespace EasyPay.Utils
                                 if (ast_code.Length == 0)
                                 {
                                     var colorColumn = field.FieldName + StringTable.jj(145962677);
-                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); AddErrorColumns(data, field.FieldName);
                                     data.Rows[row][colorColumn] = LegendColor.COMPULSORYDATA;
                                     data.Rows[row][messageColumn] = StringTable.jj(145964934);
                                     isValid = false; errorCount++;
@@ -839,7 +839,7 @@ namespace EasyPay.Utils
                                 if (astIss.Rows.Count == 0)
                                 {
                                     var colorColumn = field.FieldName + StringTable.jj(145962677);
-                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); AddErrorColumns(data, field.FieldName);
                                     data.Rows[row][colorColumn] = LegendColor.MASTERENTRYNOTFOUND;
                                     data.Rows[row][messageColumn] = StringTable.jj(145964646);
                                     isValid = false; errorCount++;
@@ -859,7 +859,7 @@ namespace EasyPay.Utils
                                 if ((astIss1 != null && astIss1.Rows.Count == 0))
                                 {
                                     var colorColumn = field.FieldName + StringTable.jj(145962677);
-                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); AddErrorColumns(data, field.FieldName);
                                     data.Rows[row][colorColumn] = LegendColor.MASTERENTRYNOTFOUND;
                                     data.Rows[row][messageColumn] = (StringTable.jj(145964623) + ValueConverter.Str(data.Rows[row][StringTable.jj(142712572)]) + StringTable.jj(145964637));
                                     isValid = false; errorCount++;
@@ -897,7 +897,7 @@ namespace EasyPay.Utils
                                 if (ValueConverter.Int(data.Rows[row][StringTable.jj(142712150)]) > bal)
                                 {
                                     var colorColumn = field.FieldName + StringTable.jj(145962677);
-                                    var messageColumn = field.FieldName + StringTable.jj(145962686); olh(data, field.FieldName);
+                                    var messageColumn = field.FieldName + StringTable.jj(145962686); AddErrorColumns(data, field.FieldName);
                                     // A quantity above the balance is marked with the not-found
                                     // colour, and the message quotes the asset code and the
                                     // requested quantity.

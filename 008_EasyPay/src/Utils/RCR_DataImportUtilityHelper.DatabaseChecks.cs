@@ -19,7 +19,7 @@ namespace EasyPay.Utils
 
         /// <summary>
         /// Validates each imported row against existing records, colours the offending cells in
-        /// InputTable and appends to Error through RowsColors. It returns false when any row is
+        /// InputTable and appends to Error through AddErrorRowIndex. It returns false when any row is
         /// flagged or when an exception occurs. InputTable must contain a LegendName column along
         /// with the columns that the field definitions name.
         /// </summary>
@@ -113,10 +113,10 @@ namespace EasyPay.Utils
                 // variable for each field they test, so it only holds the key column's legend cell
                 // until the first of those checks runs.
                 var LegendNameColumn = InputTable.Columns[0].ColumnName + "Legend";
-                // SETMAP gives the column index of FieldName in InputTable. The key-column tests
+                // GetColIndex gives the column index of FieldName in InputTable. The key-column tests
                 // below read cells by this index rather than by name, and the duplicate checks
                 // later reassign it per field.
-                columnNameIndex = SETMAP(InputTable, FieldName);
+                columnNameIndex = GetColIndex(InputTable, FieldName);
                 // These keys set the paging and sorting of the load that fetches the existing
                 // records.
                 OmissionMapping["UsersPagedLetters"] = moduleConfiguration["UsersPagedLetters"];
@@ -284,7 +284,7 @@ namespace EasyPay.Utils
                                         InputTable.Rows[rowcount][LegendNameColumn] = EasyPay.Core.LegendColor.DATANOTINDATABASE;
                                         booFlag = false;
                                         rowsnotaffected++;
-                                        RowsColors(ref Error, rowcount);
+                                        AddErrorRowIndex(ref Error, rowcount);
                                     }
                                 }
 
@@ -312,7 +312,7 @@ namespace EasyPay.Utils
                                             InputTable.Rows[rowcount][LegendNameColumn] = EasyPay.Core.LegendColor.DATAINDATABASE;
                                             booFlag = false;
                                             rowsaffected++;
-                                            RowsColors(ref Error, rowcount);
+                                            AddErrorRowIndex(ref Error, rowcount);
                                         }
                                     }
                                     else if (ValueConverter.Str(status) == StringTable.Get(143282086))
@@ -322,7 +322,7 @@ namespace EasyPay.Utils
                                             InputTable.Rows[rowcount][LegendNameColumn] = EasyPay.Core.LegendColor.DATANOTINDATABASE;
                                             booFlag = false;
                                             rowsnotaffected++;
-                                            RowsColors(ref Error, rowcount);
+                                            AddErrorRowIndex(ref Error, rowcount);
                                         }
                                     }
                                 }
@@ -365,13 +365,13 @@ namespace EasyPay.Utils
                                                 InputTable.Rows[rowcount]["STATUSRESULT"] = EasyPay.Core.LegendColor.DATAINDATABASE;
                                                 booFlag = false;
                                                 rowsaffected++;
-                                                RowsColors(ref Error, rowcount);
+                                                AddErrorRowIndex(ref Error, rowcount);
                                             }
                                         }
                                         catch (Exception)
                                         {
                                             booFlag = false;
-                                            RowsColors(ref Error, rowcount);
+                                            AddErrorRowIndex(ref Error, rowcount);
                                         }
                                     }
                                 }
@@ -406,13 +406,13 @@ namespace EasyPay.Utils
                                                 InputTable.Rows[rowcount]["QUARTERSRESULT"] = EasyPay.Core.LegendColor.DATAINDATABASE;
                                                 booFlag = false;
                                                 rowsaffected++;
-                                                RowsColors(ref Error, rowcount);
+                                                AddErrorRowIndex(ref Error, rowcount);
                                             }
                                         }
                                         catch (Exception)
                                         {
                                             booFlag = false;
-                                            RowsColors(ref Error, rowcount);
+                                            AddErrorRowIndex(ref Error, rowcount);
                                         }
                                     }
                                 }
@@ -431,7 +431,7 @@ namespace EasyPay.Utils
                                             InputTable.Rows[rowcount][LegendNameColumn] = EasyPay.Core.LegendColor.DATAINDATABASE;
                                             booFlag = false;
                                             rowsaffected++;
-                                            RowsColors(ref Error, rowcount);
+                                            AddErrorRowIndex(ref Error, rowcount);
                                         }
                                     }
                                     else if (status == StringTable.Get(145514906))
@@ -441,7 +441,7 @@ namespace EasyPay.Utils
                                             InputTable.Rows[rowcount][LegendNameColumn] = EasyPay.Core.LegendColor.DATANOTINDATABASE;
                                             booFlag = false;
                                             rowsnotaffected++;
-                                            RowsColors(ref Error, rowcount);
+                                            AddErrorRowIndex(ref Error, rowcount);
                                         }
                                     }
                                 }
@@ -534,7 +534,7 @@ namespace EasyPay.Utils
                                                 // this field, replacing the values used for the key
                                                 // column.
                                                 LegendNameColumn = ImportFieldDefinitionColumn.FieldName + "Legend";
-                                                columnNameIndex = SETMAP(InputTable, ImportFieldDefinitionColumn.FieldName);
+                                                columnNameIndex = GetColIndex(InputTable, ImportFieldDefinitionColumn.FieldName);
 
                                                 if (status == StringTable.Get(143337862))
                                                 {
@@ -547,7 +547,7 @@ namespace EasyPay.Utils
                                                         InputTable.Rows[strMCount][LegendNameColumn] = EasyPay.Core.LegendColor.DATAINDATABASE;
                                                         booFlag = false;
                                                         rowsaffected++;
-                                                        RowsColors(ref Error, strMCount);
+                                                        AddErrorRowIndex(ref Error, strMCount);
                                                     }
                                                 }
                                                 else if (status == StringTable.Get(145514906))
@@ -562,7 +562,7 @@ namespace EasyPay.Utils
                                                         InputTable.Rows[strMCount][LegendNameColumn] = EasyPay.Core.LegendColor.DATAINDATABASE;
                                                         booFlag = false;
                                                         rowsaffected++;
-                                                        RowsColors(ref Error, strMCount);
+                                                        AddErrorRowIndex(ref Error, strMCount);
                                                     }
                                                 }
                                             }
@@ -632,7 +632,7 @@ namespace EasyPay.Utils
                                             if (ImportFieldDefinitionColumn.FieldCode == StringTable.Get(143199524))
                                             {
                                                 LegendNameColumn = ImportFieldDefinitionColumn.FieldName + "Legend";
-                                                columnNameIndex = SETMAP(InputTable, ImportFieldDefinitionColumn.FieldName);
+                                                columnNameIndex = GetColIndex(InputTable, ImportFieldDefinitionColumn.FieldName);
                                                 // This check has no add/update split and no SeqNo
                                                 // exclusion, so any existing record with the same
                                                 // value flags the row, including the row's own
@@ -643,7 +643,7 @@ namespace EasyPay.Utils
                                                     InputTable.Rows[colcount][LegendNameColumn] = EasyPay.Core.LegendColor.DATAINDATABASE;
                                                     booFlag = false;
                                                     rowsaffected++;
-                                                    RowsColors(ref Error, colcount);
+                                                    AddErrorRowIndex(ref Error, colcount);
                                                 }
                                             }
                                         }
@@ -700,7 +700,7 @@ namespace EasyPay.Utils
                                             if (ImportFieldDefinitionColumn.FieldCode == StringTable.Get(143025270))
                                             {
                                                 LegendNameColumn = ImportFieldDefinitionColumn.FieldName + "Legend";
-                                                columnNameIndex = SETMAP(InputTable, ImportFieldDefinitionColumn.FieldName);
+                                                columnNameIndex = GetColIndex(InputTable, ImportFieldDefinitionColumn.FieldName);
                                                 // The filter prefix comes from the string table
                                                 // rather than from the field code, so the database
                                                 // column tested here can differ from FieldCode.
@@ -710,7 +710,7 @@ namespace EasyPay.Utils
                                                     InputTable.Rows[colcount][LegendNameColumn] = EasyPay.Core.LegendColor.DATAINDATABASE;
                                                     booFlag = false;
                                                     rowsaffected++;
-                                                    RowsColors(ref Error, colcount);
+                                                    AddErrorRowIndex(ref Error, colcount);
                                                 }
                                             }
                                         }
@@ -780,7 +780,7 @@ namespace EasyPay.Utils
                                             if ((ImportFieldDefinitionColumn.FieldCode == StringTable.Get(143384445) && ValueConverter.Str(InputTable.Rows[strMCount][(gridColumn - 1)]) != string.Empty))
                                             {
                                                 LegendNameColumn = ImportFieldDefinitionColumn.FieldName + "Legend";
-                                                columnNameIndex = SETMAP(InputTable, ImportFieldDefinitionColumn.FieldName);
+                                                columnNameIndex = GetColIndex(InputTable, ImportFieldDefinitionColumn.FieldName);
                                                 if (status == StringTable.Get(143337862))
                                                 {
                                                     dataTable.DefaultView.RowFilter = ImportFieldDefinitionColumn.FieldCode + "='" + ValueConverter.Str(InputTable.Rows[strMCount][columnNameIndex]) + "'";
@@ -789,7 +789,7 @@ namespace EasyPay.Utils
                                                         InputTable.Rows[strMCount][LegendNameColumn] = EasyPay.Core.LegendColor.DATAINDATABASE;
                                                         booFlag = false;
                                                         rowsaffected++;
-                                                        RowsColors(ref Error, strMCount);
+                                                        AddErrorRowIndex(ref Error, strMCount);
                                                     }
                                                 }
                                                 else if (status == StringTable.Get(145514906))
@@ -800,7 +800,7 @@ namespace EasyPay.Utils
                                                         InputTable.Rows[strMCount][LegendNameColumn] = EasyPay.Core.LegendColor.DATAINDATABASE;
                                                         booFlag = false;
                                                         rowsaffected++;
-                                                        RowsColors(ref Error, strMCount);
+                                                        AddErrorRowIndex(ref Error, strMCount);
                                                     }
                                                 }
                                             }
@@ -871,7 +871,7 @@ namespace EasyPay.Utils
                                             if ((ImportFieldDefinitionColumn.FieldCode == StringTable.Get(143384404) && ValueConverter.Str(InputTable.Rows[strMCount][(gridColumn - 1)]) != string.Empty))
                                             {
                                                 LegendNameColumn = ImportFieldDefinitionColumn.FieldName + "Legend";
-                                                columnNameIndex = SETMAP(InputTable, ImportFieldDefinitionColumn.FieldName);
+                                                columnNameIndex = GetColIndex(InputTable, ImportFieldDefinitionColumn.FieldName);
 
                                                 if (status == StringTable.Get(143337862))
                                                 {
@@ -881,7 +881,7 @@ namespace EasyPay.Utils
                                                         InputTable.Rows[strMCount][LegendNameColumn] = EasyPay.Core.LegendColor.DATAINDATABASE;
                                                         booFlag = false;
                                                         rowsaffected++;
-                                                        RowsColors(ref Error, strMCount);
+                                                        AddErrorRowIndex(ref Error, strMCount);
                                                     }
                                                 }
                                                 else if (status == StringTable.Get(145514906))
@@ -892,7 +892,7 @@ namespace EasyPay.Utils
                                                         InputTable.Rows[strMCount][LegendNameColumn] = EasyPay.Core.LegendColor.DATAINDATABASE;
                                                         booFlag = false;
                                                         rowsaffected++;
-                                                        RowsColors(ref Error, strMCount);
+                                                        AddErrorRowIndex(ref Error, strMCount);
                                                     }
                                                 }
                                             }
@@ -978,7 +978,7 @@ namespace EasyPay.Utils
                                     if (ImportFieldDefinitionColumn.FieldCode == StringTable.Get(143384520) && ValueConverter.Str(InputTable.Rows[colcount][gridColumn]) != string.Empty)
                                     {
                                         LegendNameColumn = ImportFieldDefinitionColumn.FieldName + "Legend";
-                                        columnNameIndex = SETMAP(InputTable, ImportFieldDefinitionColumn.FieldName);
+                                        columnNameIndex = GetColIndex(InputTable, ImportFieldDefinitionColumn.FieldName);
 
                                         dataTable.DefaultView.RowFilter = ImportFieldDefinitionColumn.FieldCode + "='" + ValueConverter.Str(InputTable.Rows[colcount][columnNameIndex]) + "'";
                                         if (dataTable.DefaultView.ToTable().Rows.Count > 0)
@@ -986,7 +986,7 @@ namespace EasyPay.Utils
                                             InputTable.Rows[colcount][LegendNameColumn] = EasyPay.Core.LegendColor.DATAINDATABASE;
                                             booFlag = false;
                                             rowsaffected++;
-                                            RowsColors(ref Error, colcount);
+                                            AddErrorRowIndex(ref Error, colcount);
                                         }
                                     }
                                 }
@@ -1054,7 +1054,7 @@ namespace EasyPay.Utils
                                 InputTable.Rows[colcount][empno] = EasyPay.Core.LegendColor.DATAINDATABASE;
                                 booFlag = false;
                                 rowsaffected++;
-                                RowsColors(ref Error, colcount);
+                                AddErrorRowIndex(ref Error, colcount);
                             }
                         }
                     }

@@ -34,7 +34,7 @@ namespace EasyPay.Utils
                 // Each check writes its colour into a companion column named after the data column
                 // plus SHOWDATE_Column, so that column has to exist in dt already.
                 string columnShowResult = dt.Columns[0].ColumnName + Constants.SHOWDATE_Column;
-                int rentagreement = FunCommon(dt, gridRentAgreementField);
+                int rentagreement = GetColIndex(dt, gridRentAgreementField);
 
                 for (int row = 0; row < dt.Rows.Count; row++)
                 {
@@ -74,7 +74,7 @@ namespace EasyPay.Utils
                         DataTable dbData = (DataTable)controller.DataModel.DataSource;
 
                         // Rows are visited from last to first. This sets the order in which
-                        // updateFileLogger receives row indexes.
+                        // AddErrorRowIndex receives row indexes.
                         for (int tempRow = dt.Rows.Count - 1; tempRow >= 0; tempRow--)
                         {
                             for (int gridColIndex = 0; gridColIndex < rgResult.Columns.Count; gridColIndex++)
@@ -88,10 +88,10 @@ namespace EasyPay.Utils
                                     if (rentAgreementFieldInfo.FieldCode == TDSMasterStoreField.TDSRENTAGREEMENT && ValueConverter.Str(dt.Rows[tempRow][rentAgreementFieldInfo.FieldName]) != string.Empty)
                                     {
                                         string legendColumn = rentAgreementFieldInfo.FieldName + Constants.SHOWDATE_Column;
-                                        // FunCommon returns the column index of the field. The
+                                        // GetColIndex returns the column index of the field. The
                                         // filter value below is read by that index, not by the
                                         // grid column index.
-                                        rentagreement = FunCommon(dt, rentAgreementFieldInfo.FieldName);
+                                        rentagreement = GetColIndex(dt, rentAgreementFieldInfo.FieldName);
                                         // Single quotes in the cell value go through the same
                                         // replacement as in the list above before the value is
                                         // used in the RowFilter expression.
@@ -105,7 +105,7 @@ namespace EasyPay.Utils
                                             dt.Rows[tempRow][legendColumn] = Core.LegendColor.SALARYSTRUCTURE;
                                             validateStatus = false;
                                             count++;
-                                            updateFileLogger(ref fileLoggerInfo, tempRow);
+                                            AddErrorRowIndex(ref fileLoggerInfo, tempRow);
                                         }
                                     }
                                 }
@@ -518,7 +518,7 @@ namespace EasyPay.Utils
                                         {
                                             mistMatchDataType++;
                                             checkFinalStatus = false;
-                                            updateFileLogger(ref fileLoggerInfo, row);
+                                            AddErrorRowIndex(ref fileLoggerInfo, row);
 
                                             dt.Rows[row][dataTableColumnName] = Core.LegendColor.DATATYPEMISMATCH;
                                         }
@@ -527,7 +527,7 @@ namespace EasyPay.Utils
                                     {
                                         mistMatchDataType++;
                                         checkFinalStatus = false;
-                                        updateFileLogger(ref fileLoggerInfo, row);
+                                        AddErrorRowIndex(ref fileLoggerInfo, row);
                                         dt.Rows[row][dataTableColumnName] = Core.LegendColor.DATATYPEMISMATCH;
                                     }
                                 }
@@ -547,7 +547,7 @@ namespace EasyPay.Utils
                                     {
                                         mistMatchDataType++;
                                         checkFinalStatus = false;
-                                        updateFileLogger(ref fileLoggerInfo, row);
+                                        AddErrorRowIndex(ref fileLoggerInfo, row);
                                         dt.Rows[row][dataTableColumnName] = Core.LegendColor.DATATYPEMISMATCH;
                                     }
                                 }
@@ -579,7 +579,7 @@ namespace EasyPay.Utils
                                     // coloured as a mismatch.
                                     mistMatchDataType++;
                                     checkFinalStatus = false;
-                                    updateFileLogger(ref fileLoggerInfo, row);
+                                    AddErrorRowIndex(ref fileLoggerInfo, row);
                                     dt.Rows[row][dataTableColumnName] = Core.LegendColor.DATATYPEMISMATCH;
 
                                 }
@@ -598,7 +598,7 @@ namespace EasyPay.Utils
                                 {
                                     mistMatchDataType++;
                                     checkFinalStatus = false;
-                                    updateFileLogger(ref fileLoggerInfo, row);
+                                    AddErrorRowIndex(ref fileLoggerInfo, row);
                                     dt.Rows[row][dataTableColumnName] = Core.LegendColor.DATATYPEMISMATCH;
 
                                 }
@@ -612,7 +612,7 @@ namespace EasyPay.Utils
                                     {
                                         mistMatchDataType++;
                                         checkFinalStatus = false;
-                                        updateFileLogger(ref fileLoggerInfo, row);
+                                        AddErrorRowIndex(ref fileLoggerInfo, row);
                                         dt.Rows[row][dataTableColumnName] = Core.LegendColor.DATATYPEMISMATCH;
                                         // The break stops at the first bad row. Only one cell per
                                         // such column is coloured and counted, and later rows are
@@ -749,7 +749,7 @@ namespace EasyPay.Utils
                                     checkFinalStatus = false;
                                     dt.Rows[row][dataTableColumnName] = Core.LegendColor.COMPULSORYDATA;
                                     compulsaryColNumber++;
-                                    updateFileLogger(ref fileLoggerInfo, row);
+                                    AddErrorRowIndex(ref fileLoggerInfo, row);
                                 }
                             }
                         }
@@ -808,7 +808,7 @@ namespace EasyPay.Utils
                                     checkFinalStatus = false;
                                     dt.Rows[row][dataTableColumnName] = Core.LegendColor.COMPULSORYDATA;
                                     compulsaryColNumber++;
-                                    updateFileLogger(ref fileLoggerInfo, row);
+                                    AddErrorRowIndex(ref fileLoggerInfo, row);
                                 }
                             }
                         }

@@ -52,7 +52,7 @@ namespace EasyPay.Utils
                 // suffix. The generic duplicate mark goes on the first data column's companion,
                 // whichever column is the key.
                 string collegendName = DtRawImportData.Columns[0].ColumnName + StringTable.ResolveString(145962677);
-                int columnPosition = FindJoiningPosition(DtRawImportData, coloumName);
+                int columnPosition = GetColIndex(DtRawImportData, coloumName);
                 // Rows are scanned from last to first, and the inner loop pairs each row only with
                 // itself and the rows after it. Only the later row of a matching pair is marked,
                 // so the first copy stays unmarked. With equal values in rows 0, 2 and 5, row 2
@@ -167,7 +167,7 @@ namespace EasyPay.Utils
                                 if (objDupliationFieldImportProperty.FieldCode == StringTable.ResolveString(143384354) && Conversion.ValueConverter.Str(DtRawImportData.Rows[row][col - 1]) != string.Empty)
                                 {
                                     string ValueAndIndex = objDupliationFieldImportProperty.FieldName + StringTable.ResolveString(145962677);
-                                    int columnPositionPAN = FindJoiningPosition(DtRawImportData, objDupliationFieldImportProperty.FieldName);
+                                    int columnPositionPAN = GetColIndex(DtRawImportData, objDupliationFieldImportProperty.FieldName);
                                     // With this operator the earlier row of a pair is marked, so
                                     // the last copy stays unmarked. The colour check keeps a row
                                     // that matches several later rows from being counted more than
@@ -257,7 +257,7 @@ namespace EasyPay.Utils
                                 if (objDupliationFieldImportProperty.FieldCode == StringTable.ResolveString(143384445) && Conversion.ValueConverter.Str(DtRawImportData.Rows[row][col - 1]) != string.Empty)
                                 {
                                     string lenendAndIndex = objDupliationFieldImportProperty.FieldName + StringTable.ResolveString(145962677);
-                                    int columnPositionPF = FindJoiningPosition(DtRawImportData, objDupliationFieldImportProperty.FieldName);
+                                    int columnPositionPF = GetColIndex(DtRawImportData, objDupliationFieldImportProperty.FieldName);
                                     if (strOperator == StringTable.ResolveString(143337862))
                                     {
                                         // As in the PAN block, the earlier row of a pair is
@@ -337,7 +337,7 @@ namespace EasyPay.Utils
                                 if (objDupliationFieldImportProperty.FieldCode == StringTable.ResolveString(143384404) && Conversion.ValueConverter.Str(DtRawImportData.Rows[row][col - 1]) != string.Empty)
                                 {
                                     string lenendAndIndex = objDupliationFieldImportProperty.FieldName + StringTable.ResolveString(145962677);
-                                    int columnPositionESIC = FindJoiningPosition(DtRawImportData, objDupliationFieldImportProperty.FieldName);
+                                    int columnPositionESIC = GetColIndex(DtRawImportData, objDupliationFieldImportProperty.FieldName);
                                     if (strOperator == StringTable.ResolveString(143337862))
                                     {
                                         if ((Conversion.ValueConverter.Str(DtRawImportData.Rows[dbtableRow][col - 1]).ToLower() == Conversion.ValueConverter.Str(DtRawImportData.Rows[row][col - 1]).ToLower()) && dbtableRow != row)
@@ -414,7 +414,7 @@ namespace EasyPay.Utils
                                 if (objDupliationFieldImportProperty.FieldCode == StringTable.ResolveString(143384520) && Conversion.ValueConverter.Str(DtRawImportData.Rows[row][col]) != string.Empty)
                                 {
                                     string lenendAndIndex = objDupliationFieldImportProperty.FieldName + StringTable.ResolveString(145962677);
-                                    int columnPositionBKAC = FindJoiningPosition(DtRawImportData, objDupliationFieldImportProperty.FieldName);
+                                    int columnPositionBKAC = GetColIndex(DtRawImportData, objDupliationFieldImportProperty.FieldName);
                                     if (Conversion.ValueConverter.Str(DtRawImportData.Rows[dbtableRow][col]).ToLower() == Conversion.ValueConverter.Str(DtRawImportData.Rows[row][col]).ToLower() && dbtableRow != row)
                                     {
                                         if (DtRawImportData.Rows[row][lenendAndIndex] is System.Drawing.Color)
