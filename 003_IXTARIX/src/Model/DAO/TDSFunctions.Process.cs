@@ -469,8 +469,8 @@ namespace IXTARIX.Model.DAO
 
                             ReportDesign(dr1, false, false, rowNumber);
                             rowNumber++;
-                            Surcharge = ApplyRebate87A(dsEmployee.Tables[a.j(-203159119)], TaxableIncome, IncomeTax);
-                            SurchargeAlt = ApplyRebate87A(dsEmployee.Tables[a.j(-203159119)], TaxableIncomeAlt, IncomeTaxAlt);
+                            Surcharge = CalculateSurcharge(dsEmployee.Tables[a.j(-203159119)], TaxableIncome, IncomeTax);
+                            SurchargeAlt = CalculateSurcharge(dsEmployee.Tables[a.j(-203159119)], TaxableIncomeAlt, IncomeTaxAlt);
 
                             dr1 = dtPayments.NewRow();
                             dr1[a.j(-203142633)] = a.j(-203159610);
@@ -488,8 +488,8 @@ namespace IXTARIX.Model.DAO
 
                             ReportDesign(dr1, false, false, rowNumber);
                             rowNumber++;
-                            EducationCess = ApplySurcharge(dsEmployee.Tables[a.j(-203159119)], TaxableIncome, IncomeTax, Surcharge);
-                            EducationCessAlt = ApplySurcharge(dsEmployee.Tables[a.j(-203159119)], TaxableIncomeAlt, IncomeTaxAlt, SurchargeAlt);
+                            EducationCess = CalculateEducationCess(dsEmployee.Tables[a.j(-203159119)], TaxableIncome, IncomeTax, Surcharge);
+                            EducationCessAlt = CalculateEducationCess(dsEmployee.Tables[a.j(-203159119)], TaxableIncomeAlt, IncomeTaxAlt, SurchargeAlt);
 
                             dr1 = dtPayments.NewRow();
                             dr1[a.j(-203142633)] = a.j(-203159559);

@@ -8,7 +8,7 @@ namespace IXTARIX.Model.DAO
     public partial class TDSFunctions
     {
 
-        private static double ApplyRebate87A(DataTable dtTaxAmountAfterTaxRebate, double NetTaxableAmt, double TaxAmountForRebate)
+        private static double CalculateSurcharge(DataTable dtTaxAmountAfterTaxRebate, double NetTaxableAmt, double TaxAmountForRebate)
         {
             // Returns only the amount added on top of TaxAmountForRebate, never a total, and the
             // value is never negative. Rows[0] of the table supplies DOB and SEX, so an empty
@@ -122,7 +122,7 @@ namespace IXTARIX.Model.DAO
         /// Returns 3% of the tax plus dblRebate, rounded to whole units with halves going away from
         /// zero, or 0 when IsHigherRateApplied() is true. Example: (100000 + 5000) * 3 / 100 = 3150.
         /// </summary>
-        private static double ApplySurcharge(DataTable dtTaxAmountAfterTaxRebate, double NetTaxableAmt, double TaxAmountForRebate, double dblRebate)
+        private static double CalculateEducationCess(DataTable dtTaxAmountAfterTaxRebate, double NetTaxableAmt, double TaxAmountForRebate, double dblRebate)
         //The cess of 3% applicable on all taxpayers will continue.
         {
         if (IsHigherRateApplied())
