@@ -32,7 +32,7 @@ namespace IXTARIX.Model.DAO
 
                 //Rebate u/s 87A --> 4%of Net Tax Payble  ---> Chd 5% to 4% as on 06 Feb 2014 --> Chd 4% to 10% as per last year tax policy --2017
 
-                dblRebateCalculatedAmt = Math.Round((TaxAmountForRebate * 10) / 100);
+                dblRebateCalculatedAmt = Math.Round((TaxAmountForRebate * IXTARIX.Mst.Rates.SurchargeRateSlab1) / 100);
                 dblRebateApplicableUS87A = TaxAmountForRebate + dblRebateCalculatedAmt;
 
                 if (isSSC)
@@ -80,7 +80,7 @@ namespace IXTARIX.Model.DAO
                 //Changed frm 7% to 5% on 06 feb 2014
                 //Changed frm 5%to 10% wef 2015 for IT Purpose
                 //Chngd frm 10% to 15% TDS purpose --wef 2017
-                dblRebateCalculatedAmt = Math.Round((TaxAmountForRebate * 15) / 100);
+                dblRebateCalculatedAmt = Math.Round((TaxAmountForRebate * IXTARIX.Mst.Rates.SurchargeRate) / 100);
                 dblRebateApplicableUS87A = TaxAmountForRebate + dblRebateCalculatedAmt;
 
                 if (isSSC )
@@ -102,7 +102,7 @@ namespace IXTARIX.Model.DAO
                 }
                 // This band's cap also adds 10% of the category limit. Example: 2812500 +
                 // (10500000 - 10000000) + 281250 gives a cap of 3593750.
-                dblMaxRebateLimitApplicableUS87A = dblMaxRebateApplicableUS87A + (NetTaxableAmt - IXTARIX.Mst.Rates.LimitforSurcharge) + ((dblMaxRebateApplicableUS87A*10)/100);
+                dblMaxRebateLimitApplicableUS87A = dblMaxRebateApplicableUS87A + (NetTaxableAmt - IXTARIX.Mst.Rates.LimitforSurcharge) + ((dblMaxRebateApplicableUS87A*IXTARIX.Mst.Rates.SurchargeRateSlab1)/100);
                 double[] arr = { dblRebateApplicableUS87A, dblMaxRebateLimitApplicableUS87A };
                 dblRebateApplicableUS87A = IXTARIX.Mst.CommonFunctions.GetMinimum(arr);
 
@@ -132,7 +132,7 @@ namespace IXTARIX.Model.DAO
         }
         else
         {
-           return Math.Round((TaxAmountForRebate + dblRebate) * 3 / 100, 0, MidpointRounding.AwayFromZero);
+           return Math.Round((TaxAmountForRebate + dblRebate) * IXTARIX.Mst.Rates.EduCessRate / 100, 0, MidpointRounding.AwayFromZero);
         }
             
             
