@@ -94,7 +94,7 @@ namespace IXTARIX.Model
                             // Progress is reported only after the certificate data is fully built.
                             // The status jumps straight from 0 to 100 with a count of 1, so no
                             // steps in between are reported.
-                            string ProgressStatus = TDSFunctions.rc(Conversion.C.Str(PrintHash[TDSFields.ActionType.C]));
+                            string ProgressStatus = TDSFunctions.GetCompanyUserKey(Conversion.C.Str(PrintHash[TDSFields.ActionType.C]));
 
                             EntityProgStatus _proStatus = new EntityProgStatus();
                             _proStatus.Count = 0;

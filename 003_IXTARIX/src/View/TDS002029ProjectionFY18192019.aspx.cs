@@ -64,7 +64,7 @@ namespace IXTARIX.View
 
             Window.SetValue(this, "hdnOkButtonID", "btnProjection");
 
-            Window.SetValue(this, "hdnEmpId", IXTARIX.Model.DAO.TDSFunctions.rc("EmpId"));
+            Window.SetValue(this, "hdnEmpId", IXTARIX.Model.DAO.TDSFunctions.GetCompanyUserKey("EmpId"));
 
             if (!IsPostBack)
             {

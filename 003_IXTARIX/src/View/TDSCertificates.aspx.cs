@@ -198,7 +198,7 @@ using Telerik.Web.UI;
             string reportParams = HttpUtility.JavaScriptStringEncode(ReportParameters.SetReportParams(this.Hash));
             // The report path is looked up from the ProcessType, so the 16 and 12BA handlers get
             // different reports.
-            string strrsPath = TDSFunctions.rc(Convert.ToString(this.Hash["ProcessType"]));
+            string strrsPath = TDSFunctions.GetCompanyUserKey(Convert.ToString(this.Hash["ProcessType"]));
             Window.SetValue(this, "strrsPath", strrsPath);
             this.Hash["strrsPath"] = strrsPath;
             // Create runs before the report window opens, so the report reads data the controller
@@ -267,7 +267,7 @@ using Telerik.Web.UI;
             // The only key that the main certificate handler does not send.
             this.Hash["autocal"] = true;
             string reportParams = HttpUtility.JavaScriptStringEncode(ReportParameters.SetReportParams(this.Hash));
-            string strrsPath = TDSFunctions.rc(Convert.ToString(this.Hash["ProcessType"]));
+            string strrsPath = TDSFunctions.GetCompanyUserKey(Convert.ToString(this.Hash["ProcessType"]));
             Window.SetValue(this, "strrsPath", strrsPath);
             this.Hash["strrsPath"] = strrsPath;
             this._controller.Create(this.Hash);
@@ -315,7 +315,7 @@ using Telerik.Web.UI;
             // Same sequence as the certificate handler: parameters, then path, then Create, then
             // the viewer or export window.
             string reportParams = HttpUtility.JavaScriptStringEncode(ReportParameters.SetReportParams(this.Hash));
-            string strrsPath = TDSFunctions.rc(Convert.ToString(this.Hash["ProcessType"]));
+            string strrsPath = TDSFunctions.GetCompanyUserKey(Convert.ToString(this.Hash["ProcessType"]));
             Window.SetValue(this, "strrsPath", strrsPath);
             this.Hash["strrsPath"] = strrsPath;
             this._controller.Create(this.Hash);

@@ -136,7 +136,7 @@ namespace IXTARIX.View
                 string nrp = IXTARIX.Rpt.ReportParameters.SetReportParams(Hash);
                 // Sets a client-side value derived from the operation name for the report page to
                 // read before it opens.
-                BasePage.Window.SetValue(this, "applicationName", IXTARIX.Model.DAO.TDSFunctions.rc(Conversion.C.Str(Hash[Key.Operation])));
+                BasePage.Window.SetValue(this, "applicationName", IXTARIX.Model.DAO.TDSFunctions.GetCompanyUserKey(Conversion.C.Str(Hash[Key.Operation])));
                 BasePage.Window.Execute(this, "Report.aspx?test=1ft698ik139u21cde11896529e4621" + nrp + "&ReportName=Challan");
                 //***End Rpt*****
             }

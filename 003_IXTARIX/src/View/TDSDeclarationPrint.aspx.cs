@@ -49,7 +49,7 @@ namespace IXTARIX.View
                 // window; if none is set it is passed as an empty string.
                 Hash["CostCenters"] = Conversion.C.Str(EasyPay.Utils.SessionValue.GetSessionValue("SESSION_FILTER_TDS_DECLARATION"));
                 string param = ReportParameters.SetReportParams(Hash);
-                Window.SetValue(this, "ReportClass", TDSFunctions.rc(Conversion.C.Str(Hash["Action"])));
+                Window.SetValue(this, "ReportClass", TDSFunctions.GetCompanyUserKey(Conversion.C.Str(Hash["Action"])));
                 Window.Execute(this, "Window_ShowReport('" + param + "');");
             }
             else if (rdoHorizontal.Checked)

@@ -85,7 +85,7 @@ namespace IXTARIX.View
             Window.SetValue(this, "TAN", TanReg);
             Window.SetValue(this, "Year", TdsYear);
             Window.SetValue(this.Page, "tabName","Quarterly Returns Extract");
-            Window.SetValue(this, "version", IXTARIX.Model.DAO.TDSFunctions.rc("Version"));
+            Window.SetValue(this, "version", IXTARIX.Model.DAO.TDSFunctions.GetCompanyUserKey("Version"));
             _form = new CheckForm(this.Page, this.btnSave, this, "ERROR When Generate E-Returns", true);
             InitFormControl();
                        

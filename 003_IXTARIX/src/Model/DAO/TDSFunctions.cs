@@ -15,9 +15,9 @@ namespace IXTARIX.Model.DAO
         public TDSFunctions()
         {
         }
-        static internal string rc(string e)
+        static internal string GetCompanyUserKey(string name)
         {
-            return e + "='" + EasyPay.Users.CompanyID + "='" + EasyPay.Users.UserID;
+            return name + "='" + EasyPay.Users.CompanyID + "='" + EasyPay.Users.UserID;
         }
         /// <summary>
         /// This returns the session-cached settings and their SQL when present, and otherwise

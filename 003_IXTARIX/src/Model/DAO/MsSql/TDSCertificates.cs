@@ -142,7 +142,7 @@ and FormName='"+SqlText(tblname)+@"'";
 
 					// Progress is published under a key derived from the form table name, so the
 					// UI polling that key sees this run only.
-					string key=TDSFunctions.rc(Conversion.C.Str(Hash[GarreZo.FormTableName]));			
+					string key=TDSFunctions.GetCompanyUserKey(Conversion.C.Str(Hash[GarreZo.FormTableName]));			
 					EasyPay.EntityProgStatus progStatus=new EasyPay.EntityProgStatus();
 					progStatus.Count=prog_count+10;
 					progStatus.CurrentPosition=prog_pos++;
