@@ -15,31 +15,31 @@ namespace CALDABEX.Model.DAO
         /// <summary>
         /// This adds the single report row for income from a previous employer. The row's "values"
         /// is filled in by IncomeFromPreviousEmployer and stored with SetIncomeFromPreviousEmployer
-        /// before the row is formatted. The rowData argument is replaced by a new row.
+        /// before the row is formatted. The drResult argument is replaced by a new row.
         /// </summary>
         private static void AddIncomeFromPreviousEmployerRow(DataSet dataSet, DataTable dtbCTG, DataTable dtbHead,
-            DataTable dtbSource, DataTable dtbItalic,
-            int RepeatTime, HybridDictionary hybridParam,
-            bool isForm16A, DataRow rowParams, DataRow rowData, ref double ReportRows)
+            DataTable dtbSource, DataTable dtEmployeeRows,
+            int employeeTransactionID, HybridDictionary hybridParam,
+            bool isForm16A, DataRow drFooter, DataRow drResult, ref double ReportRows)
         {
 
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomePreEmployerInfo";
-            rowData["CC1"] = "";
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomePreEmployerInfo";
+            drResult["CC1"] = "";
 
-            // The employee and year come from hybridParam, and IDSOURCE ties the row to this
-            // RepeatTime pass. These columns are set before IncomeFromPreviousEmployer runs, so it
-            // can read them.
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            IncomeFromPreviousEmployer(dataSet, rowData, hybridParam, dtbItalic);
+            // The employee and year come from hybridParam, and IDSOURCE ties the row to
+            // employeeTransactionID. These columns are set before IncomeFromPreviousEmployer runs,
+            // so it can read them.
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            IncomeFromPreviousEmployer(dataSet, drResult, hybridParam, dtEmployeeRows);
             // The income is recorded from "values" as it stands before ReportDesign runs on the
             // row.
-            SetIncomeFromPreviousEmployer(Conversion.C.Dbl(rowData["values"]));
-            ReportDesign(rowData, false, false, ReportRows);
-            dtbSource.Rows.Add(rowData);
+            SetIncomeFromPreviousEmployer(Conversion.C.Dbl(drResult["values"]));
+            ReportDesign(drResult, false, false, ReportRows);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
         }
         #endregion
@@ -50,26 +50,26 @@ namespace CALDABEX.Model.DAO
         /// are set before IncomeFromHouseProperty runs.
         /// </summary>
         private static void AddIncomeFromHousePropertyRow(DataSet dataSet, DataTable dtbCTG,
-           DataTable dtbHead, DataTable dtbSource, DataTable dtbItalic,
-            int RepeatTime, HybridDictionary hybridParam,
-           bool isForm16A, DataRow rowParams, DataRow rowData, ref double ReportRows)
+           DataTable dtbHead, DataTable dtbSource, DataTable dtEmployeeRows,
+            int employeeTransactionID, HybridDictionary hybridParam,
+           bool isForm16A, DataRow drFooter, DataRow drResult, ref double ReportRows)
         {
 
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeHouseProperty";
-            rowData["CC1"] = "";
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeHouseProperty";
+            drResult["CC1"] = "";
 
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            IncomeFromHouseProperty(dataSet, rowData, hybridParam, dtbItalic);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            IncomeFromHouseProperty(dataSet, drResult, hybridParam, dtEmployeeRows);
             // The income is read before ReportDesign and stored only after the row is added. The
             // stored figure is the value as it was before formatting.
-            double income = Conversion.C.Dbl(rowData["values"]);
-            ReportDesign(rowData, false, false, ReportRows);
-            dtbSource.Rows.Add(rowData);
+            double income = Conversion.C.Dbl(drResult["values"]);
+            ReportDesign(drResult, false, false, ReportRows);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
             SetIncomeFromHouseProperty(income);
         }
@@ -81,23 +81,23 @@ namespace CALDABEX.Model.DAO
         /// from "values" before ReportDesign runs on the row.
         /// </summary>
         private static void AddIncomeFromOtherSourcesRow(DataSet dataSet, DataTable dtbCTG, DataTable dtbHead,
-            DataTable dtbSource, DataTable dtbItalic,
-            int RepeatTime, HybridDictionary hybridParam,
-           bool isForm16A, DataRow rowParams, DataRow rowData, ref double ReportRows)
+            DataTable dtbSource, DataTable dtEmployeeRows,
+            int employeeTransactionID, HybridDictionary hybridParam,
+           bool isForm16A, DataRow drFooter, DataRow drResult, ref double ReportRows)
         {
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "";
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "";
 
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            IncomeFromOtherSources(dataSet, rowData, hybridParam, dtbItalic);
-            SetIncomeFromOtherSources(Conversion.C.Dbl(rowData["values"]));
-            ReportDesign(rowData, false, false, ReportRows);
-            dtbSource.Rows.Add(rowData);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            IncomeFromOtherSources(dataSet, drResult, hybridParam, dtEmployeeRows);
+            SetIncomeFromOtherSources(Conversion.C.Dbl(drResult["values"]));
+            ReportDesign(drResult, false, false, ReportRows);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
 
         }
@@ -112,55 +112,55 @@ namespace CALDABEX.Model.DAO
         /// once per row added.
         /// </summary>
         private static void AddDeductionRows(DataSet dataSet, DataTable dtbCTG, DataTable dtbHead,
-           DataTable dtbSource, DataTable dtbItalic,
-           int RepeatTime, HybridDictionary hybridParam,
-           bool isForm16A, DataRow rowParams, DataRow rowData, ref double ReportRows,
+           DataTable dtbSource, DataTable dtEmployeeRows,
+           int employeeTransactionID, HybridDictionary hybridParam,
+           bool isForm16A, DataRow drFooter, DataRow drResult, ref double ReportRows,
            DataTable dtbDeduction)
         {
-            // The rowData argument is replaced here, so whatever row the caller passes in is never
+            // The drResult argument is replaced here, so whatever row the caller passes in is never
             // used. The 80C row is built first but is added to dtbSource only after its detail
             // lines, so those lines appear above it in the report.
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "";
-            Deduction80C(dataSet, rowData, hybridParam, dtbItalic, dtbDeduction, RepeatTime);
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "";
+            Deduction80C(dataSet, drResult, hybridParam, dtEmployeeRows, dtbDeduction, employeeTransactionID);
             // The 80C amount is captured straight after Deduction80C, before ReportDesign or any
-            // later section touches rowData. It is passed to every later section that takes it, so
+            // later section touches drResult. It is passed to every later section that takes it, so
             // 80CCC, 80CCD, 80CCG, 80CCD1B, 80GGC, 80EE, 80EEA, 80TTA and 80TTB all see the same
             // 80C figure.
-            double DecutionValuue80C = Conversion.C.Dbl(rowData["values"]);
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            double DecutionValuue80C = Conversion.C.Dbl(drResult["values"]);
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            ReportDesign(rowData, false, false, ReportRows);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            ReportDesign(drResult, false, false, ReportRows);
 
             // This finds the start of the trailing run of dtbDeduction rows whose IDSOURCE equals
-            // RepeatTime. The scan stops at the first row from the end that does not match. For
-            // example, with IDSOURCE values [1, 2, 2] and RepeatTime 2, the index ends at 1, so
-            // rows 1 and 2 are copied. If the last row does not match, or the table is empty, the
-            // index stays at Count + 1 and the copy loop below adds nothing. Matching rows earlier
-            // in the table, before a non-matching one, are not picked up.
-            int indexOfRepeatTime = dtbDeduction.Rows.Count + 1;
+            // employeeTransactionID. The scan stops at the first row from the end that does not
+            // match. For example, with IDSOURCE values [1, 2, 2] and employeeTransactionID 2, the
+            // index ends at 1, so rows 1 and 2 are copied. If the last row does not match, or the
+            // table is empty, the index stays at Count + 1 and the copy loop below adds nothing.
+            // Matching rows earlier in the table, before a non-matching one, are not picked up.
+            int firstDetailIndex = dtbDeduction.Rows.Count + 1;
             for (int count = dtbDeduction.Rows.Count - 1; count >= 0; count--)
             {
-                if (Conversion.C.Int(dtbDeduction.Rows[count]["IDSOURCE"]) != RepeatTime)
+                if (Conversion.C.Int(dtbDeduction.Rows[count]["IDSOURCE"]) != employeeTransactionID)
                 {
                     break;
                 }
-                indexOfRepeatTime = count;
+                firstDetailIndex = count;
             }
             // Each matching detail row becomes its own report line under the 80C heading. It takes
             // its amount from CTF_E_M and its rep value from the detail row. Each line is added to
             // dtbSource and advances ReportRows, but is not added to the total deduction.
-            for (int count = indexOfRepeatTime; count < dtbDeduction.Rows.Count; count++)
+            for (int count = firstDetailIndex; count < dtbDeduction.Rows.Count; count++)
             {
                 DataRow rowTemp = dtbSource.NewRow();
 
                 rowTemp["con2"] = "H" + Conversion.C.Str(dtbDeduction.Rows[count]["con2"]);
                 rowTemp["CC1"] = "IncomeOtherSource";
-                rowTemp["IDSOURCE"] = RepeatTime;
+                rowTemp["IDSOURCE"] = employeeTransactionID;
                 rowTemp["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
                 rowTemp["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
@@ -178,284 +178,284 @@ namespace CALDABEX.Model.DAO
             }
             // The 80C row goes in only after its detail lines. Its position was given to
             // ReportDesign earlier, when ReportRows had not yet counted the detail lines.
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
             // The running total is read after ReportDesign has run on the row. Any change
             // ReportDesign makes to "values" is therefore what gets summed. Each section below
             // follows the same pattern: build the row, add it, advance ReportRows, then add its
             // value to the total.
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            Deduction80CCC(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            Deduction80CCC(dataSet, drResult, hybridParam, dtEmployeeRows, DecutionValuue80C);
             // The 80CCC amount is kept so that 80CCD and 80CCD1B can be computed with both the 80C
             // and 80CCC figures.
-            double decVal80CCC = Conversion.C.Dbl(rowData["values"]);
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            double decVal80CCC = Conversion.C.Dbl(drResult["values"]);
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            ReportDesign(rowData, false, false, ReportRows);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
-            rowData["COMPANY_ID"] = Users.CompanyID;
+            drResult["COMPANY_ID"] = Users.CompanyID;
             // Unlike the 80C and 80CCC rows, the identifying columns here are set before the
-            // section method runs, so that method can read them from rowData.
-            Deduction80CCD(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, decVal80CCC);
-            ReportDesign(rowData, false, false, ReportRows);
+            // section method runs, so that method can read them from drResult.
+            Deduction80CCD(dataSet, drResult, hybridParam, dtEmployeeRows, DecutionValuue80C, decVal80CCC);
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
-            rowData["COMPANY_ID"] = Users.CompanyID;
+            drResult["COMPANY_ID"] = Users.CompanyID;
             // GetIncomeForDidctnInvstCCGG is read again at each call that uses it, so each of
             // these sections sees its value at that point in the sequence.
-            Deduction80CCG(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
-            ReportDesign(rowData, false, false, ReportRows);
+            Deduction80CCG(dataSet, drResult, hybridParam, dtEmployeeRows, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            Deduction80CCDEmployer(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
-            ReportDesign(rowData, false, false, ReportRows);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            Deduction80CCDEmployer(dataSet, drResult, hybridParam, dtEmployeeRows, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
-            rowData["COMPANY_ID"] = Users.CompanyID;
+            drResult["COMPANY_ID"] = Users.CompanyID;
             // 80CCD1B receives the 80C amount, the income figure and the 80CCC amount, so it must
             // stay after both the 80C and 80CCC sections.
-            Deduction80CCD1B(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, GetIncomeForDidctnInvstCCGG(), decVal80CCC);
-            ReportDesign(rowData, false, false, ReportRows);
+            Deduction80CCD1B(dataSet, drResult, hybridParam, dtEmployeeRows, DecutionValuue80C, GetIncomeForDidctnInvstCCGG(), decVal80CCC);
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            Deduction80GGC(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
-            ReportDesign(rowData, false, false, ReportRows);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            Deduction80GGC(dataSet, drResult, hybridParam, dtEmployeeRows, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            Deduction80EE(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
-            ReportDesign(rowData, false, false, ReportRows);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            Deduction80EE(dataSet, drResult, hybridParam, dtEmployeeRows, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            Deduction80EEA(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
-            ReportDesign(rowData, false, false, ReportRows);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            Deduction80EEA(dataSet, drResult, hybridParam, dtEmployeeRows, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            Deduction80TTA(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
-            ReportDesign(rowData, false, false, ReportRows);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            Deduction80TTA(dataSet, drResult, hybridParam, dtEmployeeRows, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            Deduction80TTB(dataSet, rowData, hybridParam, dtbItalic, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
-            ReportDesign(rowData, false, false, ReportRows);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            Deduction80TTB(dataSet, drResult, hybridParam, dtEmployeeRows, DecutionValuue80C, GetIncomeForDidctnInvstCCGG());
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
-            rowData["COMPANY_ID"] = Users.CompanyID;
+            drResult["COMPANY_ID"] = Users.CompanyID;
             // From 80CCF onward, the section methods get no 80C amount or income figure, so their
             // order among themselves rests only on the row order of the report.
-            Deduction80CCF(dataSet, rowData, hybridParam, dtbItalic);
-            ReportDesign(rowData, false, false, ReportRows);
+            Deduction80CCF(dataSet, drResult, hybridParam, dtEmployeeRows);
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            Deduction80D(dataSet, rowData, hybridParam, dtbItalic);
-            ReportDesign(rowData, false, false, ReportRows);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            Deduction80D(dataSet, drResult, hybridParam, dtEmployeeRows);
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            Deduction80DD(dataSet, rowData, hybridParam, dtbItalic);
-            ReportDesign(rowData, false, false, ReportRows);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            Deduction80DD(dataSet, drResult, hybridParam, dtEmployeeRows);
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            Deduction80DDB(dataSet, rowData, hybridParam, dtbItalic);
-            ReportDesign(rowData, false, false, ReportRows);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            Deduction80DDB(dataSet, drResult, hybridParam, dtEmployeeRows);
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            Deduction80E(dataSet, rowData, hybridParam, dtbItalic);
-            ReportDesign(rowData, false, false, ReportRows);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            Deduction80E(dataSet, drResult, hybridParam, dtEmployeeRows);
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            Deduction80G(dataSet, rowData, hybridParam, dtbItalic);
-            ReportDesign(rowData, false, false, ReportRows);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            Deduction80G(dataSet, drResult, hybridParam, dtEmployeeRows);
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            Deduction80GG(dataSet, rowData, hybridParam, dtbItalic);
-            ReportDesign(rowData, false, false, ReportRows);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            Deduction80GG(dataSet, drResult, hybridParam, dtEmployeeRows);
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            Deduction80L(dataSet, rowData, hybridParam, dtbItalic);
-            ReportDesign(rowData, false, false, ReportRows);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            Deduction80L(dataSet, drResult, hybridParam, dtEmployeeRows);
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
-            rowData = dtbSource.NewRow();
-            rowData["con2"] = "IncomeOtherSource";
-            rowData["CC1"] = "IncomeOtherSource";
-            rowData["IDSOURCE"] = RepeatTime;
-            rowData["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
-            rowData["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
+            drResult = dtbSource.NewRow();
+            drResult["con2"] = "IncomeOtherSource";
+            drResult["CC1"] = "IncomeOtherSource";
+            drResult["IDSOURCE"] = employeeTransactionID;
+            drResult["IDCOLUMN"] = Conversion.C.Int(hybridParam["Employee_ID"]);
+            drResult["col4"] = Conversion.C.Int(hybridParam["Year_Id"]);
 
-            rowData["COMPANY_ID"] = Users.CompanyID;
-            Deduction80U(dataSet, rowData, hybridParam, dtbItalic);
-            ReportDesign(rowData, false, false, ReportRows);
+            drResult["COMPANY_ID"] = Users.CompanyID;
+            Deduction80U(dataSet, drResult, hybridParam, dtEmployeeRows);
+            ReportDesign(drResult, false, false, ReportRows);
 
-            dtbSource.Rows.Add(rowData);
+            dtbSource.Rows.Add(drResult);
             ReportRows++;
-            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(rowData["values"]));
+            SetTotalDeduction(GetTotalDeduction() + Conversion.C.Dbl(drResult["values"]));
         }
         #endregion
     }
