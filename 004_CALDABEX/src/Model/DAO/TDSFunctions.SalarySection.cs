@@ -15,31 +15,31 @@ namespace CALDABEX.Model.DAO
         /// Builds one employee's salary section of the yearly statement. Rows are appended to
         /// dtblReport in a fixed order: a heading, one row per income head, fixed summary rows, the
         /// total, the exempt incomes, and the chargeable salary income. The later totals walk
-        /// backwards over dtblReport and depend on this order. The dr2 and dr3 arguments are
-        /// overwritten before they are read, so the values passed in are never used. rowNo is
-        /// passed by ref, so the caller continues numbering after the last row written here. The
-        /// method adds to _grandTotalIncome and _netGrandTotalIncome and sets
+        /// backwards over dtblReport and depend on this order. The drMonthlyData and drResult
+        /// arguments are overwritten before they are read, so the values passed in are never used.
+        /// rowNo is passed by ref, so the caller continues numbering after the last row written
+        /// here. The method adds to _grandTotalIncome and _netGrandTotalIncome and sets
         /// _annualChargableIncome and _annualChargableIncomeWithTAX. These are shared fields, so
         /// the caller decides whether they are reset between employees.
         /// </summary>
-        private static void CalculateFYTDS(DataSet ds, DataTable dtblForm16I, DataTable dtbTaxExempted, DataTable dtblReport, DataTable dtblForm12BADynamic, int empNo, HybridDictionary hash, bool isEffectiveFlow1, DataRow dr2, DataRow dr3, ref double rowNo, DataSet dsForm16I, DataTable dtbHouseRentMapping, DataTable dtbRequiredOutputMapping)
+        private static void CalculateFYTDS(DataSet ds, DataTable dtblForm16I, DataTable dtbTaxExempted, DataTable dtblReport, DataTable dtblForm12BADynamic, int empNo, HybridDictionary hash, bool isForm16A, DataRow drMonthlyData, DataRow drResult, ref double rowNo, DataSet dsForm16I, DataTable dtbHouseRentMapping, DataTable dtbRequiredOutputMapping)
                 {
             //Row 3:
-            dr3 = dtblReport.NewRow();
+            drResult = dtblReport.NewRow();
             // Heading row for this employee. Its amount is left as DBNull so the layout shows a
             // caption with no figure.
-            dr3[Constants.MAX0] = Constants.MAX1;
-            dr3[Constants.MAX2] = DBNull.Value;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            dr3[Constants.MAX9] = true;
+            drResult[Constants.MAX0] = Constants.MAX1;
+            drResult[Constants.MAX2] = DBNull.Value;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            drResult[Constants.MAX9] = true;
             // Every row that consumes a number is passed to ReportDesign with the current rowNo,
             // and rowNo is then incremented. Adding a row without the increment would give the
             // next row the same number.
-            ReportDesign(dr3, true, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            ReportDesign(drResult, true, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
             //Generating Summary Data
 
@@ -48,399 +48,399 @@ namespace CALDABEX.Model.DAO
                 // Every income head gets a working row in dtblForm12BADynamic, even when its
                 // report row is later dropped. The per-employee copy built after this loop depends
                 // on those rows.
-                dr2 = dtblForm12BADynamic.NewRow();
-                PopulateMonthlyData(dtblForm16I, dr2, dtbTaxExempted.Rows[i], empNo, isEffectiveFlow1, ds.Tables[Constants.MAX10], hash, ds.Tables[Constants.MAX11]);
+                drMonthlyData = dtblForm12BADynamic.NewRow();
+                PopulateMonthlyData(dtblForm16I, drMonthlyData, dtbTaxExempted.Rows[i], empNo, isForm16A, ds.Tables[Constants.MAX10], hash, ds.Tables[Constants.MAX11]);
                 
                 // The report row is seeded from the two amounts in the working row. The gross
                 // amount is their sum, for example 30000 + 5000 = 35000. The handler chosen below
                 // may overwrite these values.
-                dr3 = dtblReport.NewRow();
-                dr3[Constants.MAX0] = dtbTaxExempted.Rows[i][Constants.MAX12];
-                dr3[Constants.MAX13] = Conversion.C.Dbl(dr2[Constants.MAX13]);
-                dr3[Constants.MAX14] = Conversion.C.Dbl(dr2[Constants.MAX14]);
-                dr3[Constants.MAX2] = Conversion.C.Dbl(dr2[Constants.MAX13]) + Conversion.C.Dbl(dr2[Constants.MAX14]);
-                dr3[Constants.MAX15] = Conversion.C.Str(dr2[Constants.MAX15]);
-                dr3[Constants.MAX16] = Conversion.C.Str(dr2[Constants.MAX16]);
-                dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-                dr3[Constants.MAX9] = false;
+                drResult = dtblReport.NewRow();
+                drResult[Constants.MAX0] = dtbTaxExempted.Rows[i][Constants.MAX12];
+                drResult[Constants.MAX13] = Conversion.C.Dbl(drMonthlyData[Constants.MAX13]);
+                drResult[Constants.MAX14] = Conversion.C.Dbl(drMonthlyData[Constants.MAX14]);
+                drResult[Constants.MAX2] = Conversion.C.Dbl(drMonthlyData[Constants.MAX13]) + Conversion.C.Dbl(drMonthlyData[Constants.MAX14]);
+                drResult[Constants.MAX15] = Conversion.C.Str(drMonthlyData[Constants.MAX15]);
+                drResult[Constants.MAX16] = Conversion.C.Str(drMonthlyData[Constants.MAX16]);
+                drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+                drResult[Constants.MAX9] = false;
                 // The working row is added before the handler runs, so dtblForm12BADynamic already
-                // holds it if the handler reads that table. The handler still receives dr2
-                // directly.
-                dtblForm12BADynamic.Rows.Add(dr2);
+                // holds it if the handler reads that table. The handler still receives
+                // drMonthlyData directly.
+                dtblForm12BADynamic.Rows.Add(drMonthlyData);
                 // Dispatches on the income head code of the current exempt-head row. A code that
                 // matches no branch falls through with only the seeded amounts, and ReportDesign
                 // is not called for that row.
                 if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX17)
                 {
-                    BasicSalary(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    BasicSalary(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX18)
                 {
-                    DAFormingPartOfSalary(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    DAFormingPartOfSalary(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX19)
                 {
-                    DANotFormingPartOfSalary(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    DANotFormingPartOfSalary(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX20)
                 {
-                    FeesandCommissionasofturnover(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    FeesandCommissionasofturnover(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX21)
                 {
-                    FeesandCommissionOtherwise(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    FeesandCommissionOtherwise(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX22)
                 {
-                    AdvanceSalary(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    AdvanceSalary(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX23)
                 {
-                    ArrearsofSalary(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    ArrearsofSalary(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX24)
                 {
-                    LeaveEncashmentWhileInService(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    LeaveEncashmentWhileInService(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX25)
                 {
-                    Leaveencashmentwhileinservicepreceedingyear(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    Leaveencashmentwhileinservicepreceedingyear(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX26)
                 {
-                    Leaveencashmentonretirement(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    Leaveencashmentonretirement(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX27)
                 {
-                    Salaryinlieuofnotice(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    Salaryinlieuofnotice(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX28)
                 {
-                    Bonus(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    Bonus(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX29)
                 {
                     // Gratuity is the only handler in this chain that also receives the
                     // required-output mapping table.
-                    Gratuity(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2, dtbRequiredOutputMapping);
-                    ReportDesign(dr3, false, false, rowNo);
+                    Gratuity(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData, dtbRequiredOutputMapping);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX30)
                 {
-                    MonthlyPension(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    MonthlyPension(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX31)
                 {
-                    CommutedPension(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    CommutedPension(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX32)
                 {
-                    AnnuityfromEmployer(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    AnnuityfromEmployer(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX33)
                 {
-                    Annualaccreationtoprovidentfundemployercontribution(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    Annualaccreationtoprovidentfundemployercontribution(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX34)
                 {
-                    ProvidentFundInterestCredited(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    ProvidentFundInterestCredited(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX35)
                 {
-                    RetrenchmentCompensation(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    RetrenchmentCompensation(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX36)
                 {
-                    Remunerationforextrawork(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    Remunerationforextrawork(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX37)
                 {
-                    VoluntaryPayment(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    VoluntaryPayment(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX38)
                 {
-                    SalaryfromUNO(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    SalaryfromUNO(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX39)
                 {
-                    SalaryToForeigntechnician(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    SalaryToForeigntechnician(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX40)
                 {
-                    Salarytoaforeigndiplomat(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    Salarytoaforeigndiplomat(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX41)
                 {
-                    PaymentreceivedonVoluntaryretirementseperation(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    PaymentreceivedonVoluntaryretirementseperation(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX42)
                 {
-                    LumpsumPaymentreceivedfromunrecognisedProvidentFund(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    LumpsumPaymentreceivedfromunrecognisedProvidentFund(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX43)
                 {
-                    ProfessionaltaxPaidbyemployer(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    ProfessionaltaxPaidbyemployer(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX44)
                 {
-                    IncomeTaxpaidbyemployer(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    IncomeTaxpaidbyemployer(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX45)
                 {
-                    SumreceivedunderKeymanPolicyincludingBonus(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    SumreceivedunderKeymanPolicyincludingBonus(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX46)
                 {
-                    Taxablesalarypaidbythepreviousemployer(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    Taxablesalarypaidbythepreviousemployer(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX47)
                 {
                     // House rent allowance also receives dsForm16I, the employee number and the
                     // house rent mapping table, which the other heads do not.
-                    HouseRentAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2, dsForm16I, empNo, dtbHouseRentMapping);
-                    ReportDesign(dr3, false, false, rowNo);
+                    HouseRentAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData, dsForm16I, empNo, dtbHouseRentMapping);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX48)
                 {
-                    CityCompensatoryAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    CityCompensatoryAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX49)
                 {
-                    EnterTainmentAllowanceA(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    EnterTainmentAllowanceA(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX50)
                 {
-                    TiffinAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    TiffinAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX51)
                 {
-                    FixedMedicalAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    FixedMedicalAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX52)
                 {
-                    ServantAllownace(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    ServantAllownace(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX53)
                 {
-                    AllowancetoHighCourtJudges(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    AllowancetoHighCourtJudges(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX54)
                 {
-                    AllowanceFromUNO(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    AllowanceFromUNO(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX55)
                 {
-                    CompensatoryAllowanceunderarticle222ofPrivateConstitu(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    CompensatoryAllowanceunderarticle222ofPrivateConstitu(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX56)
                 {
-                    TravelAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    TravelAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX57)
                 {
-                    TransferAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    TransferAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX58)
                 {
-                    ConveyanceAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    ConveyanceAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX59)
                 {
-                    HelperfordutyAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    HelperfordutyAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX60)
                 {
-                    AcademicResearchProfessionalencouragement(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    AcademicResearchProfessionalencouragement(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX61)
                 {
-                    UniformAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    UniformAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX62)
                 {
-                    SpecialCompensatoryHighAltitudeUncongenialSnowBoundAr(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    SpecialCompensatoryHighAltitudeUncongenialSnowBoundAr(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX63)
                 {
-                    BorderRemoteLocalityDifficultDisturbedArea(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    BorderRemoteLocalityDifficultDisturbedArea(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX64)
                 {
-                    TribalAreasScheduledAreasAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    TribalAreasScheduledAreasAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX65)
                 {
-                    DutyTransportationAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    DutyTransportationAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX66)
                 {
-                    ChildrenEducationAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    ChildrenEducationAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX67)
                 {
-                    ChildrenEducationAllowanceHostel(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    ChildrenEducationAllowanceHostel(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX68)
                 {
-                    CompensatoryFieldAreaAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    CompensatoryFieldAreaAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX69)
                 {
-                    CompensatoryModifiedFieldAreaAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    CompensatoryModifiedFieldAreaAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX70)
                 {
-                    CounterInsurgencyAllowanceArmedForces(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    CounterInsurgencyAllowanceArmedForces(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX71)
                 {
                     // Transport allowance is the one other head that also receives dsForm16I.
-                    TransportAllowanceResidenceOffice(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2, dsForm16I);
-                    ReportDesign(dr3, false, false, rowNo);
+                    TransportAllowanceResidenceOffice(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData, dsForm16I);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX72)
                 {
-                    UndergroundAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    UndergroundAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX73)
                 {
-                    LunchDinnerRefreshmentAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    LunchDinnerRefreshmentAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX74)
                 {
-                    HighAltitudeuncongenialclimateAllowanceArmedForces(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    HighAltitudeuncongenialclimateAllowanceArmedForces(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX75)
                 {
-                    SpecialCompensatoryhighlyactivefieldareaAllowanceArme(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    SpecialCompensatoryhighlyactivefieldareaAllowanceArme(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX76)
                 {
-                    IslandDutyAllowanceArmedForces(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    IslandDutyAllowanceArmedForces(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX77)
                 {
-                    AnyOtherAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    AnyOtherAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX78)
                 {
-                    AnyOtherExemptAllowance(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    AnyOtherExemptAllowance(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX79)
                 {
-                    AnyOtherExemptAllowanceNoLimit(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    AnyOtherExemptAllowanceNoLimit(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX80)
                 {
-                    AnyOtherSalary(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    ReportDesign(dr3, false, false, rowNo);
+                    AnyOtherSalary(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX81)
                 {
-                    SuperAnnuationFundPerks(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
+                    SuperAnnuationFundPerks(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
                     // For these perquisite heads the category column is forced to the same value
                     // used by the summary rows, after the handler has run. This means the
                     // inclusion test below will accept the row.
-                    dr3[Constants.MAX16] = Constants.MAX82;
-                    ReportDesign(dr3, false, false, rowNo);
+                    drResult[Constants.MAX16] = Constants.MAX82;
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX83)
                 {
-                    AnyOtherPerks(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    dr3[Constants.MAX16] = Constants.MAX82;
-                    ReportDesign(dr3, false, false, rowNo);
+                    AnyOtherPerks(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    drResult[Constants.MAX16] = Constants.MAX82;
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX84)
                 {
-                    MedicalReimbursement(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    dr3[Constants.MAX16] = Constants.MAX82;
-                    ReportDesign(dr3, false, false, rowNo);
+                    MedicalReimbursement(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    drResult[Constants.MAX16] = Constants.MAX82;
+                    ReportDesign(drResult, false, false, rowNo);
                 }
                 else if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX15]) == Constants.MAX85)
                 {
-                    LTA(ds, dr3, dtbTaxExempted.Rows[i], hash, dr2);
-                    dr3[Constants.MAX16] = Constants.MAX82;
-                    ReportDesign(dr3, false, false, rowNo);
+                    LTA(ds, drResult, dtbTaxExempted.Rows[i], hash, drMonthlyData);
+                    drResult[Constants.MAX16] = Constants.MAX82;
+                    ReportDesign(drResult, false, false, rowNo);
                 }
 
                 // The employee and period columns are set after the handler runs, so a handler
                 // cannot override them.
-                dr3[Constants.MAX3] = empNo;
-                dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-                dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+                drResult[Constants.MAX3] = empNo;
+                drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+                drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
                 // The net column is the gross amount minus the exempt amount, for example 35000 -
                 // 5000 = 30000. The result is not clamped, so it is negative when the exemption
                 // exceeds the gross.
-                dr3[Constants.MAX87] = Conversion.C.Dbl(dr3[Constants.MAX2]) - Conversion.C.Dbl(dr3[Constants.MAX88]);
+                drResult[Constants.MAX87] = Conversion.C.Dbl(drResult[Constants.MAX2]) - Conversion.C.Dbl(drResult[Constants.MAX88]);
                 // Only heads whose category matches one of the three constants are shown on the
                 // report. The test ignores case. The working row in dtblForm12BADynamic is kept
                 // even when the report row is skipped.
                 if (Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX16]).ToUpper() == Constants.MAX89.ToUpper()
                     || Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX16]).ToUpper() == Constants.MAX90.ToUpper()
                     || Conversion.C.Str(dtbTaxExempted.Rows[i][Constants.MAX16]).ToUpper() == Constants.MAX82.ToUpper()
-                    || Conversion.C.Str(dr3[Constants.MAX16]).ToUpper() == Constants.MAX82.ToUpper())
+                    || Conversion.C.Str(drResult[Constants.MAX16]).ToUpper() == Constants.MAX82.ToUpper())
                 {
-                    dtblReport.Rows.Add(dr3);
+                    dtblReport.Rows.Add(drResult);
                 }
 
                 // Heads carrying this flag also feed the running grand totals, which are used
@@ -486,7 +486,7 @@ namespace CALDABEX.Model.DAO
                         // With the second flag, the net amount minus the exempt amount is added to
                         // gross, with a negative result clamped to 0. The exempt amount is read
                         // from this head's own report row.
-                        _grandTotalIncome = _grandTotalIncome + CALDABEX.Mst.CommonFunctions.CheckNegative(Conversion.C.Dbl(dr3[Constants.MAX87]) - Conversion.C.Dbl(dr3[Constants.MAX88]));
+                        _grandTotalIncome = _grandTotalIncome + CALDABEX.Mst.CommonFunctions.CheckNegative(Conversion.C.Dbl(drResult[Constants.MAX87]) - Conversion.C.Dbl(drResult[Constants.MAX88]));
                     }
                 }
                 // rowNo advances for every head, including heads whose report row was not added.
@@ -509,215 +509,215 @@ namespace CALDABEX.Model.DAO
             }
 
             //GROSS SALARY
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX104;
-            dr3[Constants.MAX16] = Constants.MAX82;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX104;
+            drResult[Constants.MAX16] = Constants.MAX82;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
             // Each summary row below is computed only from this employee's rows in
             // dtblForm12BATemp. GrossSalary also receives dtblReport.
-            GrossSalary(ds, dr3, hash, dtblForm12BATemp, dtblReport);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            GrossSalary(ds, drResult, hash, dtblForm12BATemp, dtblReport);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //ENTERTAINMENT ALLOWANCE
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX105;
-            dr3[Constants.MAX16] = Constants.MAX82;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            EntertainmentAllowance(ds, dr3, hash, dtblForm12BATemp);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX105;
+            drResult[Constants.MAX16] = Constants.MAX82;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            EntertainmentAllowance(ds, drResult, hash, dtblForm12BATemp);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //PROFESSIONAL TAX
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX106;
-            dr3[Constants.MAX16] = Constants.MAX82;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            ProfessionalTax(ds, dr3, hash, dtblForm12BATemp);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX106;
+            drResult[Constants.MAX16] = Constants.MAX82;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            ProfessionalTax(ds, drResult, hash, dtblForm12BATemp);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //CONVEYANCE ALLOWANCE
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX107;
-            dr3[Constants.MAX16] = Constants.MAX82;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            ConveyanceAllowance(ds, dr3, hash, dtblForm12BATemp);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX107;
+            drResult[Constants.MAX16] = Constants.MAX82;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            ConveyanceAllowance(ds, drResult, hash, dtblForm12BATemp);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //CHILDREN EDUCATION ALLOWANCE
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX108;
-            dr3[Constants.MAX16] = Constants.MAX82;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            ChildrenEducationAllowance(ds, dr3, hash, dtblForm12BATemp);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX108;
+            drResult[Constants.MAX16] = Constants.MAX82;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            ChildrenEducationAllowance(ds, drResult, hash, dtblForm12BATemp);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //CHILDREN EDUCATION HOSTEL
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX109;
-            dr3[Constants.MAX16] = Constants.MAX82;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            ChildrenEducationHostel(ds, dr3, hash, dtblForm12BATemp);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX109;
+            drResult[Constants.MAX16] = Constants.MAX82;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            ChildrenEducationHostel(ds, drResult, hash, dtblForm12BATemp);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //COMPENSATORY FIELD AREA ALLOWANCE
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX110;
-            dr3[Constants.MAX16] = Constants.MAX82;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            CompensatoryFieldAreaAllowance(ds, dr3, hash, dtblForm12BATemp);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX110;
+            drResult[Constants.MAX16] = Constants.MAX82;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            CompensatoryFieldAreaAllowance(ds, drResult, hash, dtblForm12BATemp);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //COMPENSATORY MODIFIED FIELD AREA ALLOWANCE
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX112;
-            dr3[Constants.MAX16] = Constants.MAX82;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX112;
+            drResult[Constants.MAX16] = Constants.MAX82;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
             // The same field-area method is reused for several allowances. The trailing constant
             // selects which allowance it totals.
-            CompensatoryFieldAreaAllowance(ds, dr3, hash, dtblForm12BATemp, Constants.MAX113);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            CompensatoryFieldAreaAllowance(ds, drResult, hash, dtblForm12BATemp, Constants.MAX113);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //COUNTER INSURGENCY FORCE ALLOWANCE
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX114;
-            dr3[Constants.MAX16] = Constants.MAX82;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            CompensatoryFieldAreaAllowance(ds, dr3, hash, dtblForm12BATemp, Constants.MAX141);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX114;
+            drResult[Constants.MAX16] = Constants.MAX82;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            CompensatoryFieldAreaAllowance(ds, drResult, hash, dtblForm12BATemp, Constants.MAX141);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //TRANSPORT ALLOWANCE
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX115;
-            dr3[Constants.MAX16] = Constants.MAX82;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            CompensatoryFieldAreaAllowance(ds, dr3, hash, dtblForm12BATemp, Constants.MAX142);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX115;
+            drResult[Constants.MAX16] = Constants.MAX82;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            CompensatoryFieldAreaAllowance(ds, drResult, hash, dtblForm12BATemp, Constants.MAX142);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //TIFFIN ALLOWANCE
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX116;
-            dr3[Constants.MAX16] = Constants.MAX82;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            CompensatoryFieldAreaAllowance(ds, dr3, hash, dtblForm12BATemp, Constants.MAX143);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX116;
+            drResult[Constants.MAX16] = Constants.MAX82;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            CompensatoryFieldAreaAllowance(ds, drResult, hash, dtblForm12BATemp, Constants.MAX143);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //UNDERGROUND ALLOWANCE
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX117;
-            dr3[Constants.MAX16] = Constants.MAX82;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            CompensatoryFieldAreaAllowance(ds, dr3, hash, dtblForm12BATemp, Constants.MAX144);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX117;
+            drResult[Constants.MAX16] = Constants.MAX82;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            CompensatoryFieldAreaAllowance(ds, drResult, hash, dtblForm12BATemp, Constants.MAX144);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //LUNCH DINNER ALLOWANCE
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX118;
-            dr3[Constants.MAX16] = Constants.MAX82;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            CompensatoryFieldAreaAllowance(ds, dr3, hash, dtblForm12BATemp, Constants.MAX145);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX118;
+            drResult[Constants.MAX16] = Constants.MAX82;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            CompensatoryFieldAreaAllowance(ds, drResult, hash, dtblForm12BATemp, Constants.MAX145);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //ANY OTHER INCOME
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX119;
-            dr3[Constants.MAX16] = Constants.MAX82;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            CompensatoryFieldAreaAllowance(ds, dr3, hash, dtblForm12BATemp, Constants.MAX146);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX119;
+            drResult[Constants.MAX16] = Constants.MAX82;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            CompensatoryFieldAreaAllowance(ds, drResult, hash, dtblForm12BATemp, Constants.MAX146);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //AnyOtherIncomeLimit10
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX120;
-            dr3[Constants.MAX16] = Constants.MAX82;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            AnyOtherIncomeLimit10(ds, dr3, hash, dtblForm12BATemp);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX120;
+            drResult[Constants.MAX16] = Constants.MAX82;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            AnyOtherIncomeLimit10(ds, drResult, hash, dtblForm12BATemp);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //ANY OTHER PERQUISITE
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX121;
-            dr3[Constants.MAX16] = Constants.MAX82;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            AnyOtherPerquisite(ds, dr3, hash, dtblForm12BATemp);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX121;
+            drResult[Constants.MAX16] = Constants.MAX82;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            AnyOtherPerquisite(ds, drResult, hash, dtblForm12BATemp);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
 
@@ -757,32 +757,32 @@ namespace CALDABEX.Model.DAO
             }
 
             //TOTAL(B)
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX127;
-            dr3[Constants.MAX16] = Constants.MAX128;
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX127;
+            drResult[Constants.MAX16] = Constants.MAX128;
             // The total is written to a different column from the one the other rows use for their
             // amount.
-            dr3[Constants.MAX122] = _totalSubTotal;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            dr3[Constants.MAX9] = true;
-            ReportDesign(dr3, true, true, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult[Constants.MAX122] = _totalSubTotal;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            drResult[Constants.MAX9] = true;
+            ReportDesign(drResult, true, true, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //EXEMPT INCOMES
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX129;
-            dr3[Constants.MAX2] = DBNull.Value;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            dr3[Constants.MAX9] = true;
-            ReportDesign(dr3, true, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX129;
+            drResult[Constants.MAX2] = DBNull.Value;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            drResult[Constants.MAX9] = true;
+            ReportDesign(drResult, true, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             double _totalExemptIncomeOld = 0.00;
@@ -804,56 +804,56 @@ namespace CALDABEX.Model.DAO
 
                 if (Conversion.C.Dbl(dtblReport.Rows[i][Constants.MAX88]) > 0)
                 {
-                    dr3 = dtblReport.NewRow();
-                    dr3[Constants.MAX0] = dtblReport.Rows[i][Constants.MAX0];
-                    dr3[Constants.MAX2] = dtblReport.Rows[i][Constants.MAX88];
-                    dr3[Constants.MAX3] = empNo;
-                    dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-                    dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-                    dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-                    _totalExemptIncomeOld = _totalExemptIncomeOld + Conversion.C.Dbl(dr3[Constants.MAX2]);
+                    drResult = dtblReport.NewRow();
+                    drResult[Constants.MAX0] = dtblReport.Rows[i][Constants.MAX0];
+                    drResult[Constants.MAX2] = dtblReport.Rows[i][Constants.MAX88];
+                    drResult[Constants.MAX3] = empNo;
+                    drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+                    drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+                    drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+                    _totalExemptIncomeOld = _totalExemptIncomeOld + Conversion.C.Dbl(drResult[Constants.MAX2]);
 
-                    ReportDesign(dr3, false, false, rowNo);
-                    dtblReport.Rows.Add(dr3);
+                    ReportDesign(drResult, false, false, rowNo);
+                    dtblReport.Rows.Add(drResult);
                     rowNo++;
                 }
 
             }
 
             //TOTAL EXEMPT INCOMES(B1)
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX130;
-            dr3[Constants.MAX16] = Constants.MAX131;
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX130;
+            drResult[Constants.MAX16] = Constants.MAX131;
             // The sum of the exempt rows just listed.
-            dr3[Constants.MAX2] = _totalExemptIncomeOld;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            dr3[Constants.MAX9] = true;
+            drResult[Constants.MAX2] = _totalExemptIncomeOld;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            drResult[Constants.MAX9] = true;
 
-            ReportDesign(dr3, true, true, rowNo);
-            dtblReport.Rows.Add(dr3);
+            ReportDesign(drResult, true, true, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
 
             //BLANK ROW
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = System.String.Empty;
-            dr3[Constants.MAX2] = DBNull.Value;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = System.String.Empty;
+            drResult[Constants.MAX2] = DBNull.Value;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
             // A spacer row. It is the only row here that is not passed to ReportDesign, but it
             // still uses up a row number.
-            dtblReport.Rows.Add(dr3);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //TOTAL(B-1)
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX132;
-            dr3[Constants.MAX16] = Constants.MAX133;
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX132;
+            drResult[Constants.MAX16] = Constants.MAX133;
             // Net salary: the subtotal minus the exempt incomes, clamped at 0. For example, 500000
             // - 40000 = 460000.
             double _totalSubTotalWithoutTAX = CALDABEX.Mst.CommonFunctions.CheckNegative(_totalSubTotal - _totalExemptIncomeOld);
@@ -861,77 +861,77 @@ namespace CALDABEX.Model.DAO
             // totals. These totals are shared fields, so they include any amounts carried in from
             // before this call.
             double _totalSubTotalWithTAX = CALDABEX.Mst.CommonFunctions.CheckNegative(_totalSubTotal - _totalExemptIncomeOld - (_grandTotalIncome - _netGrandTotalIncome));
-            dr3[Constants.MAX2] = _totalSubTotalWithoutTAX;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            dr3[Constants.MAX9] = true;
-            ReportDesign(dr3, true, true, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult[Constants.MAX2] = _totalSubTotalWithoutTAX;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            drResult[Constants.MAX9] = true;
+            ReportDesign(drResult, true, true, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX134;
-            dr3[Constants.MAX2] = DBNull.Value;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            dr3[Constants.MAX9] = true;
-            ReportDesign(dr3, true, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX134;
+            drResult[Constants.MAX2] = DBNull.Value;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            drResult[Constants.MAX9] = true;
+            ReportDesign(drResult, true, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //STANDARD DEDUCTION
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX135;
-            dr3[Constants.MAX16] = Constants.MAX136;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            dr3[Constants.MAX3] = empNo;
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX135;
+            drResult[Constants.MAX16] = Constants.MAX136;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            drResult[Constants.MAX3] = empNo;
             // The standard deduction is computed from the net salary before the grand-totals
             // adjustment and is read back from the row's amount.
-            StandardDeduction(ds, dr3, hash, dtblForm12BATemp
+            StandardDeduction(ds, drResult, hash, dtblForm12BATemp
                 , _totalSubTotalWithoutTAX);
-            double _NetStandardDeductionSections = Conversion.C.Dbl(dr3[Constants.MAX2]);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            double _NetStandardDeductionSections = Conversion.C.Dbl(drResult[Constants.MAX2]);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
             //PROFESSION TAX
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX137;
-            dr3[Constants.MAX16] = Constants.MAX138;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            dr3[Constants.MAX3] = empNo;
-            ProfessionTax(ds, dr3, hash, dtblForm12BATemp);
-            double _totalSubTotalProfessionTax = Conversion.C.Dbl(dr3[Constants.MAX2]);
-            ReportDesign(dr3, false, false, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX137;
+            drResult[Constants.MAX16] = Constants.MAX138;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            drResult[Constants.MAX3] = empNo;
+            ProfessionTax(ds, drResult, hash, dtblForm12BATemp);
+            double _totalSubTotalProfessionTax = Conversion.C.Dbl(drResult[Constants.MAX2]);
+            ReportDesign(drResult, false, false, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
 
             //Total Income Chargeable Under the Head Salaries
-            dr3 = dtblReport.NewRow();
-            dr3[Constants.MAX0] = Constants.MAX139;
-            dr3[Constants.MAX16] = Constants.MAX140;
+            drResult = dtblReport.NewRow();
+            drResult[Constants.MAX0] = Constants.MAX139;
+            drResult[Constants.MAX16] = Constants.MAX140;
             // Chargeable salary income is the net salary minus professional tax minus the standard
             // deduction, clamped at 0. For example, 460000 - 2500 - 50000 = 407500. Only this
             // figure is written to the report. The "with tax" variant is kept in a field only.
             _annualChargableIncome = CALDABEX.Mst.CommonFunctions.CheckNegative(_totalSubTotalWithoutTAX - _totalSubTotalProfessionTax - _NetStandardDeductionSections);
             _annualChargableIncomeWithTAX = CALDABEX.Mst.CommonFunctions.CheckNegative(_totalSubTotalWithTAX - _totalSubTotalProfessionTax - _NetStandardDeductionSections);
-            dr3[Constants.MAX2] = _annualChargableIncome;
-            dr3[Constants.MAX3] = empNo;
-            dr3[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
-            dr3[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
-            dr3[Constants.MAX8] = EasyPay.Users.CompanyID;
-            dr3[Constants.MAX9] = true;
-            ReportDesign(dr3, true, true, rowNo);
-            dtblReport.Rows.Add(dr3);
+            drResult[Constants.MAX2] = _annualChargableIncome;
+            drResult[Constants.MAX3] = empNo;
+            drResult[Constants.MAX4] = Conversion.C.Int(hash[Constants.MAX5]);
+            drResult[Constants.MAX6] = Conversion.C.Int(hash[Constants.MAX7]);
+            drResult[Constants.MAX8] = EasyPay.Users.CompanyID;
+            drResult[Constants.MAX9] = true;
+            ReportDesign(drResult, true, true, rowNo);
+            dtblReport.Rows.Add(drResult);
             rowNo++;
 
 
