@@ -182,12 +182,12 @@ namespace CALDABEX.Model.DAO.MsSql
                 System.Collections.Specialized.HybridDictionary hash = (System.Collections.Specialized.HybridDictionary)o;                
                 System.Collections.Specialized.HybridDictionary df = (System.Collections.Specialized.HybridDictionary)hash[l.av(255518591)];
                 Telerik.Web.UI.RadGrid gw = (Telerik.Web.UI.RadGrid)hash[l.av(255516809)];
-                bool iscr = Conversion.C.Bool(hash[l.av(255516804)]);
+                bool isAddFilters = Conversion.C.Bool(hash[l.av(255516804)]);
                 Telerik.Web.UI.RadPanelBar rpb = (Telerik.Web.UI.RadPanelBar)hash[l.av(255516816)];
                 string[] values = null;
                 string cond = string.Empty;
-                string ocond = string.Empty;
-                if (iscr)
+                string panelItemValues = string.Empty;
+                if (isAddFilters)
                 {
                     foreach (DictionaryEntry item in df)
                     {
@@ -331,16 +331,16 @@ namespace CALDABEX.Model.DAO.MsSql
                 {
                     for (int i = 0; i < rpb.Items.Count; i++)
                     {
-                        ocond = ocond + rpb.Items[i].Value + l.av(255520093);
+                        panelItemValues = panelItemValues + rpb.Items[i].Value + l.av(255520093);
                     }
-                    if (iscr)
+                    if (isAddFilters)
                     {
-                        cond = cond + l.av(255517347) + ocond.TrimEnd(',')
+                        cond = cond + l.av(255517347) + panelItemValues.TrimEnd(',')
                             + l.av(255517376);
                     }
                     else
                     {
-                        cond = cond + l.av(255517401) + ocond.TrimEnd(',')
+                        cond = cond + l.av(255517401) + panelItemValues.TrimEnd(',')
                             + l.av(255517376);
                     }
                     
