@@ -286,9 +286,9 @@ namespace CALDABEX.View
                             total += C.Dbl(row4[i][strAmtCol]);
                         strJsAdd += colJs4 + total + ";";
 
-                        string strrd = EasyPay.Users.LoginEmployeeFullName.Trim();
-                        strrd = string.Empty;
-                        strJsAdd = strJsAdd + colJsData + strrd + "\",deduction:" + affect + "}";
+                        string employeeName = EasyPay.Users.LoginEmployeeFullName.Trim();
+                        employeeName = string.Empty;
+                        strJsAdd = strJsAdd + colJsData + employeeName + "\",deduction:" + affect + "}";
 
                         // The step count is the number of projection rows, including ones no
                         // category matched.
