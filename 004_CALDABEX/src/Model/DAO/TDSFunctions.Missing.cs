@@ -317,9 +317,9 @@ namespace CALDABEX.Model.DAO
 
         /// <summary>
         /// Section 80C, and its items (SalaryDeductionTemp rows of the section) as detail lines of
-        /// this pass (IDSOURCE) at the end of the deduction table, where AddDeductionRows picks them up.
+        /// the employee transaction (IDSOURCE) at the end of the deduction table, where AddDeductionRows picks them up.
         /// </summary>
-        private static void Deduction80C(DataSet ds, DataRow dr, HybridDictionary hsh, DataTable dtEmployeeRows, DataTable dtDeduction, int repeatTime)
+        private static void Deduction80C(DataSet ds, DataRow dr, HybridDictionary hsh, DataTable dtEmployeeRows, DataTable dtDeduction, int employeeTransactionID)
         {
             DataTable dt = ds.Tables["SalaryDeductionTemp"];
             if (dt != null)
@@ -329,7 +329,7 @@ namespace CALDABEX.Model.DAO
                         DataRow line = dtDeduction.NewRow();
                         line["con2"] = row["Description"];
                         line["CTF_E_M"] = Conversion.C.Dbl(row["DeductionAmount"]);
-                        line["IDSOURCE"] = repeatTime;
+                        line["IDSOURCE"] = employeeTransactionID;
                         dtDeduction.Rows.Add(line);
                     }
             dr["values"] = SectionAmount(ds, "80C");
