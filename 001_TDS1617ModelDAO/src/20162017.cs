@@ -61,7 +61,7 @@ namespace TDS1617.Model.DAO {
         /// income is at most 500000 and the exemption is under 500000. Example: a non-senior with
         /// 400000 gets exemption 270000 and tax (400000-270000)*10% = 13000.
         /// </summary>
-        private static double checkSeniorCine(DataTable dsEmpDetails, double grossGTI, DataSet ds) {
+        private static double CalculateIncomeTax(DataTable dsEmpDetails, double grossGTI, DataSet ds) {
             bool seniorCitizen = ChkSeniorCitizen(Conversion.C.Date(dsEmpDetails.Rows[0]["DaB"]));
             bool superSeniorCitizen = ChkSuperSeniorCitizen(Conversion.C.Date(dsEmpDetails.Rows[0]["DaB"]));
             // Resets the shared flag first so a value left from the previous employee cannot carry
@@ -124,11 +124,11 @@ namespace TDS1617.Model.DAO {
         }
 
         /// <summary>
-        /// For income above 10000000 this returns the reduction that keeps tax plus 12% surcharge
-        /// from going past a fixed base plus the income over the threshold. It is zero at or below
-        /// the threshold and never negative.
+        /// For income above 10000000 this returns the 12% surcharge after marginal relief, which
+        /// keeps tax plus surcharge from going past a fixed base plus the income over the
+        /// threshold. It is zero at or below the threshold and never negative.
         /// </summary>
-        private static double checkTaxRelief(DataTable dsEmpDetails, double grossGTI, double finalLiability) {
+        private static double CalculateSurcharge(DataTable dsEmpDetails, double grossGTI, double finalLiability) {
             double surcharge = 0.0;
             if (grossGTI <= 10000000.0) {
                 return 0.0;
@@ -159,7 +159,7 @@ namespace TDS1617.Model.DAO {
                 }
             }
             // Example: income 10100000, liability 2900000, non-senior. Surcharged tax is 3248000
-            // and the cap is 2825000+100000 = 2925000, so relief = 2925000-2900000 = 25000.
+            // and the cap is 2825000+100000 = 2925000, so surcharge = 2925000-2900000 = 25000.
             double reliefCap = reliefBase + (grossGTI - 10000000.0);
             return CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(new double[] { liabilityWithSurcharge, reliefCap }) - finalLiability);
         }

@@ -45,15 +45,12 @@ namespace TDS1617.Model.DAO
         private static double GetGrossTotalIncome() { return TotalIncome; }
 
         // Process (TDSFunctions.Process): the sheet, the three other incomes, the 80C block, the
-        // slab tax, the surcharge after marginal relief, the amounts already paid and the progress
-        // key.
+        // amounts already paid and the progress key.
         private static void SetEmployeeMonthValues(DataSet ds, DataTable dtSalary, DataTable dtHeads, DataTable dtReport, DataTable dtMonthly, int employeeId, HybridDictionary hsh, bool flag, DataRow drMonthly, DataRow drReport, ref double serialNo) { BuildComputationSheet(ds, dtSalary, dtHeads, dtReport, dtMonthly, employeeId, hsh, flag, drMonthly, drReport, ref serialNo); }
         private static void ChallanOneMissingAmount(DataSet ds, DataTable dt1, DataTable dt2, DataTable dtReport, DataTable dtMonthly, int employeeId, HybridDictionary hsh, bool flag, DataRow dr1, DataRow dr2, ref double serialNo) { CalculateIncomeFromOtherSourcesSecondItem(ds, dt1, dt2, dtReport, dtMonthly, employeeId, hsh, flag, dr1, dr2, ref serialNo); }
         private static void ChallanOneMissingAmountFormat1(DataSet ds, DataTable dt1, DataTable dt2, DataTable dtReport, DataTable dtMonthly, int employeeId, HybridDictionary hsh, bool flag, DataRow dr1, DataRow dr2, ref double serialNo) { CalculateIncomeFromHouseProperty(ds, dt1, dt2, dtReport, dtMonthly, employeeId, hsh, flag, dr1, dr2, ref serialNo); }
         private static void ChallanOneMissingAmountFormat2(DataSet ds, DataTable dt1, DataTable dt2, DataTable dtReport, DataTable dtMonthly, int employeeId, HybridDictionary hsh, bool flag, DataRow dr1, DataRow dr2, ref double serialNo) { CalculateIncomeFromOtherSourceFirstItem(ds, dt1, dt2, dtReport, dtMonthly, employeeId, hsh, flag, dr1, dr2, ref serialNo); }
         private static void Amountofincome(DataSet ds, DataTable dt1, DataTable dt2, DataTable dtReport, DataTable dtMonthly, int employeeId, HybridDictionary hsh, bool flag, DataRow dr1, DataRow dr2, ref double serialNo, DataTable dtInvestments) { CalculateSection80C(ds, dt1, dt2, dtReport, dtMonthly, employeeId, hsh, flag, dr1, dr2, ref serialNo, dtInvestments); }
-        private static double CalculateIncomeTax(DataTable dtEmployee, double taxableIncome, DataSet ds) { return checkSeniorCine(dtEmployee, taxableIncome, ds); }
-        private static double CalculateSurcharge(DataTable dtEmployee, double taxableIncome, double incomeTax) { return checkTaxRelief(dtEmployee, taxableIncome, incomeTax); }
         private static double GetPetrolTaxPaid(DataSet ds, HybridDictionary hsh, DataTable dtMonthly) { return LookupDeductionAmount(ds, hsh, dtMonthly); }
         private static double GetMotorCarTaxPaid(DataSet ds, HybridDictionary hsh, DataTable dtMonthly) { return LookupOptionalDeductionAmount(ds, hsh, dtMonthly); }
         private static double GetOtherIncomeTaxPaid(DataSet ds, HybridDictionary hsh, DataTable dtMonthly) { return GetEmployerMonthlyAmount(ds, hsh, dtMonthly); }
