@@ -13,7 +13,7 @@ namespace TDS1617.Model.DAO
         /// rows. Each month adds to one running total, which is floored at zero, increased by the
         /// configured allowance and then capped by the actual amount.
         /// </summary>
-        private static void SalaryFromPreviousEmployer(DataSet dsSalaryData, DataRow drResult, HybridDictionary htConfigurations, DataTable dtMonthlyData)
+        private static void SalaryCategoryAllowance(DataSet dsSalaryData, DataRow drResult, HybridDictionary htConfigurations, DataTable dtMonthlyData)
         {
             double configuredAllowance = GetNumeric(dsSalaryData.Tables[RST.SALARYCOMPONENT], RST.SALARYCOMPONENT_OTHERALLOWANCECONFIG, Conversion.C.Str(htConfigurations[CFG.EMP_NO]));
             double actualAmount = GetNumeric(dsSalaryData.Tables[RST.SALARYCOMPONENT], RST.SALARYCOMPONENT_ACTUALAMOUNT, Conversion.C.Str(htConfigurations[CFG.EMP_NO]));
@@ -146,7 +146,7 @@ namespace TDS1617.Model.DAO
         /// writes the salary figures to the result row and the professional tax totals back into
         /// the configuration dictionary.
         /// </summary>
-        private static void AllowanceNotAppliacbleInKerala(DataSet dsSalaryData, DataRow drResult, HybridDictionary htConfigurations, DataTable dtMonthlyData)
+        private static void SalaryHikeArrears(DataSet dsSalaryData, DataRow drResult, HybridDictionary htConfigurations, DataTable dtMonthlyData)
         {
             DataTable table = dsSalaryData.Tables[RST.SALARYHIKE];
             DataView salaryView = dsSalaryData.Tables[RST.MONTHLYDATA_SALARYCOMTOTAL].DefaultView;

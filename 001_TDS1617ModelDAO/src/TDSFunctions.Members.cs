@@ -63,8 +63,8 @@ namespace TDS1617.Model.DAO
 
         // The summary lines of the sheet (.ComputationSheet) are the component rules of
         // .ComponentRules, line by line; the 2017-18 sheet reaches them through these names.
-        protected static void Contribution(DataSet ds, DataRow dr, HybridDictionary hsh, DataTable dtMonthly) { SalaryFromPreviousEmployer(ds, dr, hsh, dtMonthly); }
-        protected static void Depositlinked(DataSet ds, DataRow dr, HybridDictionary hsh, DataTable dtMonthly) { AllowanceNotAppliacbleInKerala(ds, dr, hsh, dtMonthly); }
+        protected static void Contribution(DataSet ds, DataRow dr, HybridDictionary hsh, DataTable dtMonthly) { SalaryCategoryAllowance(ds, dr, hsh, dtMonthly); }
+        protected static void Depositlinked(DataSet ds, DataRow dr, HybridDictionary hsh, DataTable dtMonthly) { SalaryHikeArrears(ds, dr, hsh, dtMonthly); }
         protected static void AnyOtherDeduction(DataSet ds, DataRow dr, HybridDictionary hsh, DataTable dtMonthly) { ArrearsOfSalary(ds, dr, hsh, dtMonthly); }
         protected static void LifeInsurance(DataSet ds, DataRow dr, HybridDictionary hsh, DataTable dtMonthly) { GratuityAmountITActcommExmeption(ds, dr, hsh, dtMonthly); }
         protected static void LifeInsuranceUnrecognizedPFEL(DataSet ds, DataRow dr, HybridDictionary hsh, DataTable dtMonthly) { GratuityTaxApplied(ds, dr, hsh, dtMonthly); }
