@@ -553,7 +553,7 @@ namespace TDS1617.Model.DAO
             double dblAmount = 0;
 
             int intMonth = 0;
-            int intMonthGap = 0;
+            int intCalendarMonth = 0;
 
             DataView filterdv = dtBonusData.DefaultView;
 
@@ -636,27 +636,27 @@ namespace TDS1617.Model.DAO
                 //for monthly
                 if (intMonth1MonthCounter > 12)
                 {
-                    intMonthGap = intMonth1MonthCounter - 12; // 15 - 12 ==> 3
+                    intCalendarMonth = intMonth1MonthCounter - 12; // 15 - 12 ==> 3
                 }
                 else
                 {
-                    intMonthGap = intMonth1MonthCounter;
+                    intCalendarMonth = intMonth1MonthCounter;
                 }
 
                 // intMonth is the 0-based position in the financial year, used to index the twelve
                 // arrays: April is 0 and March is 11. For example, counter 13 gives month 1
                 // (January), and 1 + 8 = 9.
-                if (intMonthGap >= 4)
+                if (intCalendarMonth >= 4)
                 {
-                    intMonth = intMonthGap - 4; // e.g. 5 gives 1, march gives 11
+                    intMonth = intCalendarMonth - 4; // e.g. 5 gives 1, march gives 11
                 }
                 else
                 {
-                    intMonth = intMonthGap + 8;
+                    intMonth = intCalendarMonth + 8;
                 }
                 //for monthly
 
-                DateTime dtTemp = new DateTime(2000, intMonthGap, 1); // taking name of month like 'mar' hardcoded 2000 to get all the names of months calender years are starting from 4 uptill 15
+                DateTime dtTemp = new DateTime(2000, intCalendarMonth, 1); // taking name of month like 'mar' hardcoded 2000 to get all the names of months calender years are starting from 4 uptill 15
                 string strCurrentMonth = dtTemp.ToString("MMM").Substring(0, 3).ToUpper();
 
                 if (drOptionalBonus1Data != null)
