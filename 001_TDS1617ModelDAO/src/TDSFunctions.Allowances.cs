@@ -227,8 +227,8 @@ namespace TDS1617.Model.DAO
         /// </summary>
         public static void TransportAllowanceResidenceOffice(DataSet dsSalaryData, DataRow drResult, DataRow drHeadList, HybridDictionary hsh, DataRow drMonthlyData)
         {
-            double highlyactivearea = 1600;
-            double loactarmedforce = 3200;
+            double dblOrdinaryRate = 1600;
+            double dblHigherRate = 3200;
 
             // Either flag gives the higher monthly rate of 3200; otherwise the rate is 1600.
             bool blnLocatedInHighlyActive = Conversion.C.Bool(GetValue(dsSalaryData.Tables["STSupSalaryDeductionsDtl"], "LappIH"));
@@ -238,11 +238,11 @@ namespace TDS1617.Model.DAO
             if (blnLocatedInHighlyActive || blnLocatedInArmedForce)
             {
                 // The same monthly-to-annual helper is used for both rates.
-                drResult["AmtExempted"] = GetApproximateAmount(loactarmedforce, drMonthlyData);
+                drResult["AmtExempted"] = GetApproximateAmount(dblHigherRate, drMonthlyData);
             }
             else
             {
-                drResult["AmtExempted"] = GetApproximateAmount(highlyactivearea, drMonthlyData);
+                drResult["AmtExempted"] = GetApproximateAmount(dblOrdinaryRate, drMonthlyData);
             }
 
             // The SICK_LEAVE_ALL amount for this salary type is added on top of the rate-based
