@@ -119,7 +119,6 @@ namespace TDS1617.Model.DAO
         private static double GetPayItemAmount(DataTable dt, string section, string employeeId) { return GetSectionAmount(dt, section, "GA"); }
         private static double GetGross12Months(DataTable dt, string section, string financeYear) { return GetSectionAmount(dt, section, "GA"); }
         private static void GetMonthlyHraAmount(DataTable dt, string section, string financeYear, double[] months) { GetMonthwiseLimits(dt, section, "GA", months); }
-        private static void Deduct80C(string remarks, double amount, int employeeId, HybridDictionary hsh, DataTable dtInvestments, ref double total80C, string payItem) { AddSurchargeAmount(remarks, amount, employeeId, hsh, dtInvestments, ref total80C, payItem); }
 
         // Readers that no piece holds: a column of the row that belongs to the key (the employee
         // or the salary type).

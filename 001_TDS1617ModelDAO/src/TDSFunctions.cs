@@ -462,7 +462,7 @@ namespace  TDS1617.Model.DAO
         }
 
         /// <summary>
-        /// To Add SurCharge Amount
+        /// To Add a Section 80C Deduction Row
         /// </summary>
         /// <param name="sectioncode"></param>
         /// <param name="amount"></param>
@@ -471,7 +471,7 @@ namespace  TDS1617.Model.DAO
         /// <param name="dtResult"></param>
         /// <param name="maxAmnt"></param>
         /// <param name="dtempIndicator"></param>
-        private static void AddSurchargeAmount(string sectioncode, double amount, int ind, HybridDictionary hshSettings, DataTable dtResult, ref double maxAmnt, string dtempIndicator)
+        private static void Deduct80C(string sectioncode, double amount, int ind, HybridDictionary hshSettings, DataTable dtResult, ref double maxAmnt, string dtempIndicator)
         {
 
             // Zero amounts add no row and leave maxAmnt unchanged.
