@@ -66,7 +66,7 @@ namespace TDS1617.Model.DAO {
             bool superSeniorCitizen = ChkSuperSeniorCitizen(Conversion.C.Date(dsEmpDetails.Rows[0]["DaB"]));
             // Resets the shared flag first so a value left from the previous employee cannot carry
             // over. Only the flat-rate branch below sets it again.
-            IncreaseSurchargeEligibility(false);
+            SetFlatRateApplied(false);
             bool isfemale = IsFemale(dsEmpDetails);
             double exemptionLimit = 0.0;
             if (seniorCitizen) {
@@ -116,7 +116,7 @@ namespace TDS1617.Model.DAO {
                 double slabTaxWithCess = slabTax + Math.Round(((slabTax * 3.0) / 100.0) + 0.0, 0, MidpointRounding.AwayFromZero);
                 double flatTax = grossGTI * 20.0 / 100.0;
                 if ((flatTax > slabTaxWithCess) && (slabTax > 0.0)) {
-                    IncreaseSurchargeEligibility(true);
+                    SetFlatRateApplied(true);
                     return flatTax;
                 }
             }

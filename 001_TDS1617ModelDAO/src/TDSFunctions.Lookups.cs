@@ -37,7 +37,7 @@ namespace TDS1617.Model.DAO
             return Conversion.C.Str(dtEmpDetails.Rows[0]["GenderFemaleOrMale"]).Trim().StartsWith("F", StringComparison.OrdinalIgnoreCase);
         }
 
-        private static void IncreaseSurchargeEligibility(bool applied)
+        private static void SetFlatRateApplied(bool applied)
         {
             flatRateApplied = applied;
         }
