@@ -498,31 +498,31 @@ namespace TDS1617.Model.DAO {
             // relation goes away.
             dt = ds.Tables["TDSData_Manipulategrid"].DefaultView.ToTable();
 
-            DataTable dt1 = ds.Tables["TDS_ParameterDetails"];
-            DataTable dt2 = ds.Tables["TDS_EmployePeriod"];
+            DataTable dtParameterDetails = ds.Tables["TDS_ParameterDetails"];
+            DataTable dtEmployeePeriod = ds.Tables["TDS_EmployePeriod"];
 
             //Columns For Expansion
             dt.Columns.Add("ExpansionString", typeof(String));
             dt.Columns.Add("IsRowEditable", typeof(Boolean));
             dt.Columns.Add("ApplyCessAnyway", typeof(Boolean));
 
-            if (dt.Rows.Count > 0 && dt1.Rows.Count > 0) {
+            if (dt.Rows.Count > 0 && dtParameterDetails.Rows.Count > 0) {
                 bool applyCESSAnyWay = Conversion.C.Bool(Hash["SwitchCESSAnyway"]);
                 bool applyUnemployed = Conversion.C.Bool(Hash["SwitchCESSUnemployed"]);
                 bool applyExpats = Conversion.C.Bool(Hash["SwitchCESSExpats"]);
                 bool varSeniorOrNot = Conversion.C.Bool(Hash["SeniorCitizenOrNot"]);
                 bool varMaleOrFemale = Conversion.C.Bool(Hash["MaleOrFemale"]);
 
-                for (int c = 0; c < dt1.Rows.Count; c++) {
+                for (int c = 0; c < dtParameterDetails.Rows.Count; c++) {
                     // Parameter names are normalised in place. The same replacements are repeated
                     // below when column names are built, so the two must stay the same.
-                    string fieldName = Conversion.C.Str(dt1.Rows[c]["Parameter"]).Replace("/", string.Empty).Replace(".", "_");
-                    dt1.Rows[c]["Parameter"] = fieldName;
+                    string fieldName = Conversion.C.Str(dtParameterDetails.Rows[c]["Parameter"]).Replace("/", string.Empty).Replace(".", "_");
+                    dtParameterDetails.Rows[c]["Parameter"] = fieldName;
                 }
 
                 //For Searching...
-                DataView dt1DefaultView = dt1.DefaultView;
-                dt1DefaultView.Sort = "EmployeeSrNo";
+                DataView dtParameterDefaultView = dtParameterDetails.DefaultView;
+                dtParameterDefaultView.Sort = "EmployeeSrNo";
 
                 DataView dtEmpDefaultView = dtTdsInformation.DefaultView;
                 dtEmpDefaultView.Sort = "EmployeeSrNo";
@@ -531,11 +531,11 @@ namespace TDS1617.Model.DAO {
                     int varEmpIndex = Conversion.C.Int(dt.Rows[iCount]["EmployeeSrNo"]);
                     bool isValidPan = TDSFunctions.checkpan(dt.Rows[iCount]["PanNo"].ToString());
 
-                    DataRowView[] drFilteredEmployeeDetails = dt1DefaultView.FindRows(varEmpIndex);
+                    DataRowView[] drFilteredEmployeeDetails = dtParameterDefaultView.FindRows(varEmpIndex);
 
                     //Genearte Columns for Salary Parameters for the Individual Employees
                     DataTable dtFilteredEmployeeDetails = new DataTable();
-                    dtFilteredEmployeeDetails = dt1.Clone();
+                    dtFilteredEmployeeDetails = dtParameterDetails.Clone();
                     foreach (DataRowView dataRowView in drFilteredEmployeeDetails) {
                         dtFilteredEmployeeDetails.ImportRow(dataRowView.Row);
                     }
@@ -568,16 +568,16 @@ namespace TDS1617.Model.DAO {
                         }
                         //######################################################## GENERATE COLUMN BASED ON ROWS ###################################################################
                         //######################################################## SEARCH VALUES IN DATATABLE FOR MONTHLY DATA #####################################################################
-                        double TotalTaxableIncome = Conversion.C.Dbl(dt2.Compute("SUM(TaxPayable)", "EmployeeSrNo = " + varEmpIndex));
-                        double Surcharge = Conversion.C.Dbl(dt2.Compute("SUM(Surcharge)", "EmployeeSrNo = " + varEmpIndex));
+                        double TotalTaxableIncome = Conversion.C.Dbl(dtEmployeePeriod.Compute("SUM(TaxPayable)", "EmployeeSrNo = " + varEmpIndex));
+                        double Surcharge = Conversion.C.Dbl(dtEmployeePeriod.Compute("SUM(Surcharge)", "EmployeeSrNo = " + varEmpIndex));
                         // The appended Total row carries the period TaxPayable sum in
                         // AmountMonthly and the Surcharge sum in AmountVal, so it comes out as
                         // Amount_Total_Monthly and Amount_Total_Val.
-                        DataRow dr3 = dt4.NewRow();
-                        dr3["Parameter"] = "Total";
-                        dr3["AmountMonthly"] = TotalTaxableIncome;
-                        dr3["AmountVal"] = Surcharge;
-                        dt4.Rows.Add(dr3);
+                        DataRow drTotal = dt4.NewRow();
+                        drTotal["Parameter"] = "Total";
+                        drTotal["AmountMonthly"] = TotalTaxableIncome;
+                        drTotal["AmountVal"] = Surcharge;
+                        dt4.Rows.Add(drTotal);
 
                         //######################################################## REASSIGN VALUES IN PARENT TABLE ##################################################################
                         for (int rab = 0; rab < dt4.Rows.Count; rab++) {
