@@ -327,11 +327,10 @@ namespace TDS1718.Model.DAO
             if (C.Bool(hsh["IsJammKashmir"]) && C.Date(dtPersonalDetail.Rows[0]["EmpStatusDate"])
                                               > C.Date(DateInfo.GetYearStart("PayJul")))
                 taxableAMount = 300000;
-            // Despite the array's name, the smaller of the amount received and the limit is taken,
-            // floored at zero. For example, receipts of 400000 against a limit of 300000 give
-            // 300000.
-            double[] arrayGreatest = { C.Dbl(drMonthlyData["Aggrg"]), taxableAMount };
-            taxableAMount = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(arrayGreatest));
+            // The smaller of the amount received and the limit is taken, floored at zero. For
+            // example, receipts of 400000 against a limit of 300000 give 300000.
+            double[] arrayLeast = { C.Dbl(drMonthlyData["Aggrg"]), taxableAMount };
+            taxableAMount = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(arrayLeast));
             drResult["TaxableAmount"] = taxableAMount;
         }
         public static void Salaryinlieuofnotice(DataSet dsSalaryData, DataRow drResult, DataRow drHeadList,
@@ -351,8 +350,8 @@ namespace TDS1718.Model.DAO
             taxableAmount = GetExemptIncome(dsSalaryData.Tables["ExemptIncome"], "Gratuity", C.Str(hsh["TaidN"]));
             // The smaller of the gratuity received and the exempt limit, with negatives treated as
             // zero.
-            double[] arrayGreatest = {C.Dbl(drMonthlyData["Aggrg"]), taxableAmount};
-            taxableAmount = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(arrayGreatest));
+            double[] arrayLeast = {C.Dbl(drMonthlyData["Aggrg"]), taxableAmount};
+            taxableAmount = CommonFunctions.CheckNegative(CommonFunctions.GetMinimum(arrayLeast));
             drResult["TaxableAmount"] = taxableAmount;
         }
         public static void MonthlyPension(DataSet dsSalaryData, DataRow drResult, DataRow drHeadList, 
@@ -416,8 +415,8 @@ namespace TDS1718.Model.DAO
         {
             // Capped at 500000. For example, 650000 received gives 500000, and 120000 gives
             // 120000.
-            double[] arrayGreatest = {500000, C.Dbl(drMonthlyData["Aggrg"])};
-            drResult["TaxableAmount"] = CommonFunctions.GetMinimum(arrayGreatest);
+            double[] arrayLeast = {500000, C.Dbl(drMonthlyData["Aggrg"])};
+            drResult["TaxableAmount"] = CommonFunctions.GetMinimum(arrayLeast);
         }
         
         public static void LumpsumPaymentreceivedfromunrecognisedProvidentFund(DataSet dsSalaryData, 
