@@ -457,7 +457,7 @@ namespace TDS1718.Model.DAO
         {
             string strCityCategory = C.Str(GetPersonalDetail(dsSalaryData.Tables["PersonalDetail"], "CityCategory"))
                 .ToUpper();
-            string strMonth = string.Empty;
+            string strRentableDaysCategory = string.Empty;
             double taxableAmount = 0;
             string strMonths = string.Empty;
             DataRow drHeadSalary = null;
@@ -498,8 +498,8 @@ namespace TDS1718.Model.DAO
             double lesser = 0.0;
             double rentAllowance = 0.0;
             int month = 0;
-            int marchOffsetMonth = 0;
-            string[] arrayNonMetroMonthlyRent = new string[12];
+            int monthIndex = 0;
+            string[] arrayMonthlyCityCategory = new string[12];
             double[] arrayMonthlyRent = new double[12];
             double totalTaxableRent = 0;
             double totalNonTaxableRent = C.Dbl(GetExemptIncome(dsSalaryData.Tables["ExemptIncome"],
@@ -510,12 +510,12 @@ namespace TDS1718.Model.DAO
             // the allowance received.
             if (strCityCategory == "N" || strCityCategory == string.Empty)
             {
-                strMonth = C.Str(GetPersonalDetail(dsSalaryData.Tables["PersonalDetail"], "RentableDaysCategory")).ToUpper();
+                strRentableDaysCategory = C.Str(GetPersonalDetail(dsSalaryData.Tables["PersonalDetail"], "RentableDaysCategory")).ToUpper();
                 actualRent = C.Dbl(GetExemptIncome(dsSalaryData.Tables["ExemptIncome"], "ActualRentPaid", C.Str(hsh["TaidN"])));
                 // A negative result (rent below 10% of salary) is floored at zero, so it cannot
                 // lower the minimum below zero.
                 less10 = CommonFunctions.CheckNegative(actualRent - taxableAmountSalary * 10 / 100);
-                if (strMonth == "Q1M2" || strMonth == string.Empty)
+                if (strRentableDaysCategory == "Q1M2" || strRentableDaysCategory == string.Empty)
                     lesser = taxableAmountSalary * 50 / 100;
                 else
                     lesser = taxableAmountSalary * 40 / 100;
@@ -529,7 +529,7 @@ namespace TDS1718.Model.DAO
             {
 
                 FillHousePaid(dsSalaryData.Tables["HouseRentPaid"],
-                                              "CityCategory", arrayNonMetroMonthlyRent);
+                                              "CityCategory", arrayMonthlyCityCategory);
                 FillMonthlyRent(dsSalaryData.Tables["HouseRentPaid"],
                                               "ActualRentPaid", C.Str(hsh["TaidN"]), arrayMonthlyRent);
                 // Runs i = 4..15 so months are visited from April through March of the next
@@ -544,9 +544,9 @@ namespace TDS1718.Model.DAO
                     // Maps April..March to 0..11 to index the rent arrays: April (4) gives 0,
                     // March (3) gives 3 + 8 = 11.
                     if (month >= 4)
-                        marchOffsetMonth = month - 4;
+                        monthIndex = month - 4;
                     else
-                        marchOffsetMonth = month + 8;
+                        monthIndex = month + 8;
                     
                     // Only the month matters here; year 2000 is an arbitrary valid year. The
                     // upper-cased three-letter name (for example "APR") is used as the column name
@@ -561,12 +561,12 @@ namespace TDS1718.Model.DAO
                     if (drHeadBonus2 != null)
                         taxableAmount = taxableAmount + C.Dbl(drHeadBonus2[strMonths]);
                     
-                    less10 = CommonFunctions.CheckNegative(C.Dbl(arrayMonthlyRent[marchOffsetMonth]) - taxableAmount * 10 / 100);
+                    less10 = CommonFunctions.CheckNegative(C.Dbl(arrayMonthlyRent[monthIndex]) - taxableAmount * 10 / 100);
                     // Per month, a "B1" rent category uses 40% of that month's pay, and anything
                     // else uses 50%. For example, with pay 20000 and rent 5000: rent minus 10% of
                     // pay is 3000, and 50% of pay is 10000. The month's exempt part is the least
                     // of these two and that month's allowance, floored at zero.
-                    if ((C.Str(arrayNonMetroMonthlyRent[marchOffsetMonth]).ToUpper() == "B1"))
+                    if ((C.Str(arrayMonthlyCityCategory[monthIndex]).ToUpper() == "B1"))
                         lesser = taxableAmount * 40 / 100;
                     else
                         lesser = taxableAmount * 50 / 100;
