@@ -95,7 +95,7 @@ namespace TDS1718.Model.DAO
                                     C.Dbl(drMonthlyData["PayOct"]) + C.Dbl(drMonthlyData["PayNov"]) +
                                     C.Dbl(drMonthlyData["PayDec"]) + C.Dbl(drMonthlyData["PayJan"]) +
                                     C.Dbl(drMonthlyData["PayFeb"]) + C.Dbl(drMonthlyData["PayMar"]);
-            double leaveEncashment = 0.0;
+            double lastMonthAmount = 0.0;
             string strProcessingMonth = string.Empty;
 
             if (!blnIsRetirementDtBetFebMay)
@@ -103,12 +103,12 @@ namespace TDS1718.Model.DAO
                 // The last pay-detail row supplies the amount used as the per-month fill for
                 // Company heads, and the month column after which projection starts. The table
                 // must therefore have at least one row.
-                leaveEncashment = C.Dbl(dtPayDetails.Rows[dtPayDetails.Rows.Count - 1][strHeadCol]);
+                lastMonthAmount = C.Dbl(dtPayDetails.Rows[dtPayDetails.Rows.Count - 1][strHeadCol]);
                 strProcessingMonth = C.Str(dtPayDetails.Rows[dtPayDetails.Rows.Count - 1]["Mth"]);
             }
             else
             {
-                leaveEncashment = C.Dbl(dtPayDetails.Rows[dtPayDetails.Rows.Count - 1][strHeadCol]);
+                lastMonthAmount = C.Dbl(dtPayDetails.Rows[dtPayDetails.Rows.Count - 1][strHeadCol]);
                 strProcessingMonth = C.Str(dtPayDetails.Rows[dtPayDetails.Rows.Count - 1]["Mth"]);
                 // In the retirement case, projection starts the month after the last salary month
                 // instead. The last two characters of SalaryMonth must be a month number from 1 to
@@ -235,7 +235,7 @@ namespace TDS1718.Model.DAO
                         }
                         else
                         {
-                            monthPay = leaveEncashment;
+                            monthPay = lastMonthAmount;
                             drMonthlyData[i] = C.Dbl(drMonthlyData[i]) + monthPay;
                         }
                     }
