@@ -66,13 +66,13 @@ namespace TDS1617.Model.DAO
 
             string DataType = Conversion.C.Str(hsh["header_ddwndatatype"]);
             // A separate dictionary is used so this salary lookup does not change hsh's data type.
-            HybridDictionary noUseHash = new HybridDictionary();
-            noUseHash["header_ddwndatatype"] = "SalaryByControlNo";
-            noUseHash["yearcode"] = hsh["yearcode"];
-            noUseHash["TransactionIDs"] = hsh["TransactionIDs"];
-            noUseHash["isassessmentyear"] = hsh["isassessmentyear"];
-            noUseHash["month"] = hsh["month"];
-            DataTable dtSalary = objIDao.SelectData(noUseHash, out strErr);
+            HybridDictionary salaryHash = new HybridDictionary();
+            salaryHash["header_ddwndatatype"] = "SalaryByControlNo";
+            salaryHash["yearcode"] = hsh["yearcode"];
+            salaryHash["TransactionIDs"] = hsh["TransactionIDs"];
+            salaryHash["isassessmentyear"] = hsh["isassessmentyear"];
+            salaryHash["month"] = hsh["month"];
+            DataTable dtSalary = objIDao.SelectData(salaryHash, out strErr);
 
             // For any data type other than the placeholder and "net", and whenever isjoindate or
             // isapr is set, transactions come from the dataset and salary from a second query. The
@@ -170,18 +170,18 @@ namespace TDS1617.Model.DAO
                 DataView dvTemp = dtTemp.DefaultView;
 
                 // salary brk
-                DataTable dtTemp1 = new DataTable();
-                DataView dvTemp1 = new DataView();
+                DataTable dtEmpSalary = new DataTable();
+                DataView dvEmpSalary = new DataView();
                 if (dtSalaryNew != null)
                 {
-                    dtTemp1 = dtSalaryNew.Clone();
+                    dtEmpSalary = dtSalaryNew.Clone();
 
                     DataRowView[] tempRow1 = dvSalaryNew.FindRows(Conversion.C.Int(TransactionIDs[t]));
                     foreach (DataRowView tempRows1 in tempRow1)
                     {
-                        dtTemp1.ImportRow(tempRows1.Row);
+                        dtEmpSalary.ImportRow(tempRows1.Row);
                     }
-                    dvTemp1 = dtTemp1.DefaultView;
+                    dvEmpSalary = dtEmpSalary.DefaultView;
                 }
                 // salary brk
 
@@ -290,22 +290,22 @@ namespace TDS1617.Model.DAO
                 drTDS["PayableTax"] = dblPayableTax;
                 // This default start date may be replaced by the join date further down.
                 drTDS["FiscalStartDate"] = DateInfo.GetYearStart("FY Start Date");
-                DataTable dtTemp1000 = new DataTable();
-                dtTemp1000 = dtDEDBRK.Clone();
+                DataTable dtEmpDEDBRK = new DataTable();
+                dtEmpDEDBRK = dtDEDBRK.Clone();
                 DataRowView[] tempYearRow = dvYear.FindRows(Conversion.C.Int(TransactionIDs[t]));
                 foreach (DataRowView tempYearRows in tempYearRow)
                 {
-                    dtTemp1000.ImportRow(tempYearRows.Row);
+                    dtEmpDEDBRK.ImportRow(tempYearRows.Row);
                 }
                 // The end year, month, day and deduction date are each the largest value among
                 // this employee's rows.
-                double dblYear = Conversion.C.Dbl(dtTemp1000.Compute("max(endyear)", "employeecode = " + Conversion.C.Int(TransactionIDs[t])));
+                double dblYear = Conversion.C.Dbl(dtEmpDEDBRK.Compute("max(endyear)", "employeecode = " + Conversion.C.Int(TransactionIDs[t])));
                 drTDS["year"] = dblYear;
-                double dblMonth = Conversion.C.Dbl(dtTemp1000.Compute("max(endmonth)", "employeecode = " + Conversion.C.Int(TransactionIDs[t])));
+                double dblMonth = Conversion.C.Dbl(dtEmpDEDBRK.Compute("max(endmonth)", "employeecode = " + Conversion.C.Int(TransactionIDs[t])));
                 drTDS["month"] = dblMonth;
-                double dblDay = Conversion.C.Dbl(dtTemp1000.Compute("max(enddate)", "employeecode = " + Conversion.C.Int(TransactionIDs[t])));
+                double dblDay = Conversion.C.Dbl(dtEmpDEDBRK.Compute("max(enddate)", "employeecode = " + Conversion.C.Int(TransactionIDs[t])));
                 drTDS["day"] = dblDay;
-                double dblDedDate = Conversion.C.Dbl(dtTemp1000.Compute("max(deddate)", "employeecode = " + Conversion.C.Int(TransactionIDs[t])));
+                double dblDedDate = Conversion.C.Dbl(dtEmpDEDBRK.Compute("max(deddate)", "employeecode = " + Conversion.C.Int(TransactionIDs[t])));
                 drTDS["LastDedDate"] = dblDedDate;
                 string strFinalFiscalYearYear = AppManager.AccountingYear.Substring(0, 4);
                 string strFinalAssessmentYear = AppManager.AssessmentYear.Substring(0, 4);
@@ -345,11 +345,11 @@ namespace TDS1617.Model.DAO
                 if (dtSalaryNew != null)
                 {
                     int intStartMonth = 0;
-                    if (dvTemp1.Count == 0)
+                    if (dvEmpSalary.Count == 0)
                     {
                         intStartMonth = 0;
                     }
-                    else if (Conversion.C.Str(dvTemp1[0]["joinyearmonth"]) == string.Empty)
+                    else if (Conversion.C.Str(dvEmpSalary[0]["joinyearmonth"]) == string.Empty)
                     {
                         intStartMonth = 0;
                     }
@@ -359,18 +359,18 @@ namespace TDS1617.Model.DAO
                         // the text must be at least six characters long. Months 1–3 get 12 added
                         // so the year runs April = 4 through March = 15. For example, 201702 gives
                         // 2, then 14.
-                        intStartMonth = Conversion.C.Int(Conversion.C.Str(dvTemp1[0]["joinyearmonth"]).Substring(4, 2));
+                        intStartMonth = Conversion.C.Int(Conversion.C.Str(dvEmpSalary[0]["joinyearmonth"]).Substring(4, 2));
                         if (intStartMonth < 4)
                         {
                             intStartMonth = intStartMonth + 12;
                         }
                     }
                     int intEndMonth = 0;
-                    if (dvTemp1.Count > 0)
+                    if (dvEmpSalary.Count > 0)
                     {
-                        if (Conversion.C.Str(dvTemp1[0]["resigndate"]) != string.Empty)
+                        if (Conversion.C.Str(dvEmpSalary[0]["resigndate"]) != string.Empty)
                         {
-                            if (Conversion.C.Date(dvTemp1[0]["resigndate"]) > Conversion.C.Date(DateInfo.GetYearEnd("FY End Date")))
+                            if (Conversion.C.Date(dvEmpSalary[0]["resigndate"]) > Conversion.C.Date(DateInfo.GetYearEnd("FY End Date")))
                             {
                                 // A resignation after the fiscal year end counts as staying the
                                 // full year. The end month is 15 (March), so joining in June (6)
@@ -379,21 +379,21 @@ namespace TDS1617.Model.DAO
                                 drTDS["FiscalEndDate"] = Conversion.C.Date(DateInfo.GetYearEnd("FY End Date")).Date.ToString("yyyy-MM-dd");
                                 drTDS["RemainingTax"] = intEndMonth - intStartMonth;
                             }
-                            else if (Conversion.C.Date(dvTemp1[0]["resigndate"]) < Conversion.C.Date(DateInfo.GetYearStart("FY Start Date")))
+                            else if (Conversion.C.Date(dvEmpSalary[0]["resigndate"]) < Conversion.C.Date(DateInfo.GetYearStart("FY Start Date")))
                             {
                                 // A resignation before the fiscal year start leaves no months at
                                 // all.
                                 intEndMonth = 0;
-                                drTDS["FiscalEndDate"] = Conversion.C.Date(dvTemp1[0]["resigndate"]).Date.ToString("yyyy-MM-dd");
+                                drTDS["FiscalEndDate"] = Conversion.C.Date(dvEmpSalary[0]["resigndate"]).Date.ToString("yyyy-MM-dd");
                                 drTDS["RemainingTax"] = 0;
                             }
                             else
                             {
-                                drTDS["FiscalEndDate"] = Conversion.C.Date(dvTemp1[0]["resigndate"]).Date.ToString("yyyy-MM-dd");
+                                drTDS["FiscalEndDate"] = Conversion.C.Date(dvEmpSalary[0]["resigndate"]).Date.ToString("yyyy-MM-dd");
                                 // A resignation inside the year uses its calendar month on the
                                 // same April = 4 … March = 15 scale. For example, January gives
                                 // 13.
-                                intEndMonth = Conversion.C.Date(dvTemp1[0]["resigndate"]).Date.Month;
+                                intEndMonth = Conversion.C.Date(dvEmpSalary[0]["resigndate"]).Date.Month;
                                 if (intEndMonth < 4)
                                 {
                                     intEndMonth = intEndMonth + 12;
@@ -411,9 +411,9 @@ namespace TDS1617.Model.DAO
                         }
                         // The start date moves forward to the join date only when the join date is
                         // later. An empty joindate keeps the fiscal year start.
-                        if (Conversion.C.Str(dvTemp1[0]["joindate"]) != string.Empty && Conversion.C.Date(drTDS["FiscalStartDate"]) < Conversion.C.Date(dvTemp1[0]["joindate"]))
+                        if (Conversion.C.Str(dvEmpSalary[0]["joindate"]) != string.Empty && Conversion.C.Date(drTDS["FiscalStartDate"]) < Conversion.C.Date(dvEmpSalary[0]["joindate"]))
                         {
-                            drTDS["FiscalStartDate"] = Conversion.C.Date(dvTemp1[0]["joindate"]).Date.ToString("yyyy-MM-dd");
+                            drTDS["FiscalStartDate"] = Conversion.C.Date(dvEmpSalary[0]["joindate"]).Date.ToString("yyyy-MM-dd");
                         }
                         // This keeps the end date from falling before the start date. That can
                         // happen after the start date has moved to the join date.
@@ -635,21 +635,21 @@ namespace TDS1617.Model.DAO
                     // stays unset.
                     if (dtTemp.Columns.Contains("employee_code"))
                         drDEDCTBRK["EMP_CODE"] = (dtTemp.Rows.Count > 0 ? Conversion.C.Str(dtTemp.Rows[0]["employee_code"]) : string.Empty);
-                    else if (dtTemp1.Columns.Contains("employee_code"))
+                    else if (dtEmpSalary.Columns.Contains("employee_code"))
                     {
-                        drDEDCTBRK["EMP_CODE"] = (dtTemp1.Rows.Count > 0 ? Conversion.C.Str(dtTemp1.Rows[0]["employee_code"]) : string.Empty);
+                        drDEDCTBRK["EMP_CODE"] = (dtEmpSalary.Rows.Count > 0 ? Conversion.C.Str(dtEmpSalary.Rows[0]["employee_code"]) : string.Empty);
                     }
                     drDEDCTBRK["EMP_NAME"] = Conversion.C.Str(hsh["EMP_NAME"]);
                     drDEDCTBRK["EMP_FNAME"] = Conversion.C.Str(hsh["EMP_FNAME"]);
                     drDEDCTBRK["EMP_DESIG"] = Conversion.C.Str(hsh["EMP_DESIG"]);
                     drDEDCTBRK["Years"] = Conversion.C.Int(TransactionIDs[t]);
-                    HybridDictionary noUseHashs = new HybridDictionary();
-                    noUseHashs["header_ddwndatatype"] = "tdsinfobyid";
-                    noUseHashs["yearcode"] = hsh["yearcode"];
-                    noUseHashs["month"] = hsh["month"];
-                    noUseHashs["TransactionIDs"] = TransactionIDs[t];
+                    HybridDictionary tdsInfoHash = new HybridDictionary();
+                    tdsInfoHash["header_ddwndatatype"] = "tdsinfobyid";
+                    tdsInfoHash["yearcode"] = hsh["yearcode"];
+                    tdsInfoHash["month"] = hsh["month"];
+                    tdsInfoHash["TransactionIDs"] = TransactionIDs[t];
                     // This runs one query for each ID in the list.
-                    drDEDCTBRK["isperformanceathalf"] = Conversion.C.Dbl(objIDao.SelectObject(noUseHashs, out strErr));
+                    drDEDCTBRK["isperformanceathalf"] = Conversion.C.Dbl(objIDao.SelectObject(tdsInfoHash, out strErr));
                     dtDEDCTBRK.Rows.Add(drDEDCTBRK);
                 }
             }
