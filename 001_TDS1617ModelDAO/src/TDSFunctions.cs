@@ -48,7 +48,7 @@ namespace  TDS1617.Model.DAO
         {
             // TDST_CODE is built in CreateSettings as a quoted, comma-joined list such as 'A','B'.
             // Wrapping it again lets the column test below match any entry.
-            string strYestDays = "'" + Conversion.C.Str(dr["TDST_CODE"]) + "'";
+            string strQuotedCodes = "'" + Conversion.C.Str(dr["TDST_CODE"]) + "'";
             DataView dvResidence = dt.DefaultView;
 
             // This sets RowFilter on the table's shared DefaultView, which changes the view for
@@ -69,7 +69,7 @@ namespace  TDS1617.Model.DAO
             for (int i = 0; i < drResidence.Table.Columns.Count; i++)
             {
                 // Any quoted code in the list is matched against the column name.
-                if (strYestDays.Contains("'" + drResidence.Table.Columns[i].ColumnName + "'"))
+                if (strQuotedCodes.Contains("'" + drResidence.Table.Columns[i].ColumnName + "'"))
                 {
                     MaxLimit = MaxLimit + Conversion.C.Dbl(drResidence[i]);
                 }
@@ -395,10 +395,10 @@ namespace  TDS1617.Model.DAO
             // The Floor call does not change the value, because intTotalLeaps is already an
             // integer.
             intTotalLeaps = Conversion.C.Int(Math.Floor(Conversion.C.Dbl(intTotalLeaps)));
-            int retireyears = (total - intTotalLeaps) / 365;
+            int ageInYears = (total - intTotalLeaps) / 365;
             
             // Someone 60 or older on 31 March counts as a senior citizen.
-            if (retireyears >= 60)
+            if (ageInYears >= 60)
             { return true; }
             else
             { return false; }
@@ -417,9 +417,9 @@ namespace  TDS1617.Model.DAO
             
             int intTotalLeaps = (dteEnd.Year - DOB.Year) / 4;
             intTotalLeaps = Conversion.C.Int(Math.Floor(Conversion.C.Dbl(intTotalLeaps)));
-            int retireyears = (total - intTotalLeaps) / 365;
+            int ageInYears = (total - intTotalLeaps) / 365;
             // The same age calculation as ChkSeniorCitizen, with a threshold of 80.
-            if (retireyears >= 80)
+            if (ageInYears >= 80)
             { return true; }
             else
             { return false; }
