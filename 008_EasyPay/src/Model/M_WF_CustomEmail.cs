@@ -37,8 +37,8 @@ namespace EasyPay.Model
             return c;
         }
         /// <summary>
-        /// The DAO is created before STATUS is checked. Inserts happen only when CurrMode equals
-        /// the enum's zero value, updates only for Update, and any other mode makes no DAO call.
+        /// The DAO is created before STATUS is checked. Inserts happen only when CurrMode is Save,
+        /// updates only for Update, and any other mode makes no DAO call.
         /// </summary>
         private void Overwrite(object c, Enums.CRUDMode CurrMode)
         {       
@@ -52,7 +52,7 @@ namespace EasyPay.Model
 
                 if (ValueConverter.Str(Hash["STATUS"]) == "SAVE")
                 {
-                    if (CurrMode == 0)
+                    if (CurrMode == Enums.CRUDMode.Save)
                     {
                         objDAO.InsertData(Hash, out this.ExcMessage);
                         this.Message = "Request successfully processed.";
