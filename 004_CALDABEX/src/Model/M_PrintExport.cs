@@ -118,7 +118,7 @@ namespace CALDABEX.Model
 
                         // dt is the employee list that drives one PDF per row. A failed select
                         // leaves ExcMessage set, which is checked at the end of Load.
-                        DataTable dt = dao.SelectData(hshIn, out ExcMessage) as DataTable;
+                        DataTable dt = dao.SelectData(hshIn, out ExcMessage);
 
 
                         // From here CRUD controls only what CertificateProcess builds.

@@ -52,7 +52,7 @@ namespace CALDABEX.Model
                         dao = (IDao)ObjectFactory.CreateObject("TDSV5ChallanGeneration");
                         // SelectObject fills DataSource, and ResultType is set to Success without
                         // ExcMessage being checked here.
-                        DataSource = ((IDao)dao).SelectObject(Hash, out ExcMessage);
+                        DataSource = dao.SelectObject(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
                     }
                     if (C.Str(Hash["OPERATION"]) == "SAVEDATAFORVIEW")

@@ -99,8 +99,8 @@ namespace CALDABEX.View
             Response.CacheControl = "no-cache";
             // The controller is built in Page_Init so it exists before Page_Load and before any
             // postback event handler uses it.
-            controller = (IController)new C_Default(this);
-            controller.DataModel = (IModel)new CALDABEX.Model.M_Print();
+            controller = new C_Default(this);
+            controller.DataModel = new CALDABEX.Model.M_Print();
 
         }
 

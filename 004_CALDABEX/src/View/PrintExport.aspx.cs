@@ -119,10 +119,10 @@ namespace CALDABEX.View
 		protected void Page_Init(object sender, EventArgs e)
 		{
 			Response.CacheControl = "no-cache";
-			controller=(IController) new C_Default(this);
+			controller=new C_Default(this);
 			// The page uses its own model, so LoadDataMethod gets form-file results instead of
 			// report data.
-			controller.DataModel=(IModel) new M_PrintExport();
+			controller.DataModel=new M_PrintExport();
 		}
 
 		/// <summary>

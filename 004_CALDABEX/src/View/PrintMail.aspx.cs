@@ -114,8 +114,8 @@ namespace CALDABEX.View
         protected void Page_Init(object sender, EventArgs e)
         {
             Response.CacheControl = "no-cache";
-            controller = (IController)new C_Default(this);
-            controller.DataModel = (IModel)new M_PrintMail();
+            controller = new C_Default(this);
+            controller.DataModel = new M_PrintMail();
         }
 
         /// <summary>

@@ -38,8 +38,8 @@ namespace CALDABEX.View
         protected void Page_Load(object sender, EventArgs e)
         {
             //----The Hierarchy Page Exposes Methods/Properties will be interacted here
-            controller = (IController)new C_Default(this);
-            controller.DataModel = (IModel)new M_SPayment();
+            controller = new C_Default(this);
+            controller.DataModel = new M_SPayment();
             // Cancel closes the popup on the client without a postback.
             btnCancel.Attributes.Add("onclick", "javascript:window.close();");
             if (!IsPostBack)

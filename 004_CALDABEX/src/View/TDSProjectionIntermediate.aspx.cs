@@ -86,7 +86,7 @@ namespace CALDABEX.View
             }
 
             impl = new C_Default(this);
-            impl.DataModel = (IModel)new CALDABEX.Model.M_TDSProjection();
+            impl.DataModel = new CALDABEX.Model.M_TDSProjection();
             
             if (!IsPostBack)
             {

@@ -62,7 +62,7 @@ namespace CALDABEX.View
         protected void Page_Load(object sender, EventArgs e)
         {
             impl = new C_Default(this);
-            impl.DataModel = (IModel)new M_TDSProvisionNo();
+            impl.DataModel = new M_TDSProvisionNo();
             btnCancel.Attributes.Add(PageList.C_ONCLICK, PageList.C_CANCEL);
             if (!IsPostBack)
             {

@@ -72,7 +72,7 @@ namespace CALDABEX.View
         protected void Page_Load(object sender, EventArgs e)
         {
             impl = new C_Default(this);
-            impl.DataModel = (IModel)new M_TDSQuarterlyReturns();
+            impl.DataModel = new M_TDSQuarterlyReturns();
 
             btnCancel.Attributes.Add(PageList.C_ONCLICK, PageList.C_CANCEL);
             btnSave.Attributes.Add(PageList.C_ONCLICK, JsFunctions.C_SAVE);
@@ -292,7 +292,7 @@ namespace CALDABEX.View
 
                 string XmlPath;
                 string XmlFileName = PageList.C_CONFIGPAYMENT + GetTextData(ddlQuarter) + PageList.C_CONFIGPAYMENTFIRSTUNDER + DateTime.Now.ToString(PageList.C_FILEDATEFORMAT) + TdsYear + PageList.C_CONFIGPAYMENTFIRSTUNDER + TanReg;
-                string actualUrl = ((Page)this).Request.Url.ToString().ToLower();
+                string actualUrl = this.Request.Url.ToString().ToLower();
                 XmlPath = HttpRuntime.AppDomainAppPath + PageList.C_CONFIGPAYMENTROOTPATH + XmlFileName + PageList.C_CONFIGPAYMENTEND;
 
                 if (!IsInsideFolder(HttpRuntime.AppDomainAppPath + PageList.C_CONFIGPAYMENTROOTPATH, XmlPath))
