@@ -163,7 +163,7 @@ namespace EasyPay.Model
                     {
                         // Excel reads use XLDataTier directly, while database reads use
                         // MysqlDataTier created through ObjectFactory.
-                        var dao = (DAL.XLDataTier)new DAL.XLDataTier();
+                        var dao = new DAL.XLDataTier();
                         // c_DIRSOURCE holds the workbook file name, and c_TableName holds the
                         // sheet name.
                         string xlFileName = ValueConverter.Str(Hash[Quanolin.C.c_DIRSOURCE]);
@@ -174,7 +174,7 @@ namespace EasyPay.Model
                     }
                     else if (ValueConverter.Str(Hash[Quanolin.C.c_SubOperation]) == Quanolin.C.XLDATAGETCOLNAMES)
                     {
-                        var dao = (DAL.XLDataTier)new DAL.XLDataTier();
+                        var dao = new DAL.XLDataTier();
                         string xlFileName = ValueConverter.Str(Hash[Quanolin.C.c_DIRSOURCE]);
                         string DirSubset = ValueConverter.Str(Hash[Quanolin.C.c_TableName]);
 
@@ -186,7 +186,7 @@ namespace EasyPay.Model
                     }
                     else if (ValueConverter.Str(Hash[Quanolin.C.c_SubOperation]) == Quanolin.C.XLDATAGETDATAABLE)
                     {
-                        var dao = (DAL.XLDataTier)new DAL.XLDataTier();
+                        var dao = new DAL.XLDataTier();
                         string xlFileName = ValueConverter.Str(Hash[Quanolin.C.c_DIRSOURCE]);
                         string sheetName = ValueConverter.Str(Hash[Quanolin.C.c_TableName]);
                         object currentApp = Hash[Quanolin.C.c_CurrentApplication];                      
@@ -198,7 +198,7 @@ namespace EasyPay.Model
                     }
                     else if (ValueConverter.Str(Hash[Quanolin.C.c_SubOperation]) == Quanolin.C.XLDATAGETSCHEMADATAABLE)/// Preview
                     {
-                        var dao = (DAL.XLDataTier)new DAL.XLDataTier();
+                        var dao = new DAL.XLDataTier();
                         string xlFileName = ValueConverter.Str(Hash[Quanolin.C.c_DIRSOURCE]);
                         string sheetName = ValueConverter.Str(Hash[Quanolin.C.c_TableName]);
                         object currentApp = Hash[Quanolin.C.c_CurrentApplication];
