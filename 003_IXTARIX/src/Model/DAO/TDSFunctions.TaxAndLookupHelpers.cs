@@ -8,12 +8,12 @@ namespace IXTARIX.Model.DAO
     public partial class TDSFunctions
     {
 
-        private static double CalculateSurcharge(DataTable dtTaxAmountAfterTaxRebate, double NetTaxableAmt, double TaxAmountForRebate)
+        private static double CalculateSurcharge(DataTable dtEmployee, double NetTaxableAmt, double dblIncomeTax)
         {
-            // Returns only the amount added on top of TaxAmountForRebate, never a total, and the
+            // Returns only the amount added on top of dblIncomeTax, never a total, and the
             // value is never negative. Rows[0] of the table supplies DOB and SEX, so an empty
             // table throws here, although IsWomen on its own tolerates an empty table.
-            double dblRebateCalculatedAmt = 0;
+            double dblSurcharge = 0;
             // Income at or below 5000000 falls through to the else branch and yields 0. Exactly
             // 10000000 stays in this 10% band and does not reach the 15% band.
             if (NetTaxableAmt <= IXTARIX.Mst.Rates.LimitforSurcharge && NetTaxableAmt > IXTARIX.Mst.Rates.LimitforSurchargeFirstSlab)
@@ -21,108 +21,109 @@ namespace IXTARIX.Model.DAO
                 
                 // The super-senior test must stay ahead of the senior test, because anyone aged 80
                 // or more also passes the 60 check.
-                bool isSSC = ChkSuperSeniorCitizen(Conversion.C.Date(dtTaxAmountAfterTaxRebate.Rows[0]["DOB"]));
-                bool isSC= ChkSeniorCitizen(Conversion.C.Date(dtTaxAmountAfterTaxRebate.Rows[0]["DOB"]));
+                bool isSSC = ChkSuperSeniorCitizen(Conversion.C.Date(dtEmployee.Rows[0]["DOB"]));
+                bool isSC= ChkSeniorCitizen(Conversion.C.Date(dtEmployee.Rows[0]["DOB"]));
                 
                 
-                bool bIsWomen = IsWomen(dtTaxAmountAfterTaxRebate);
-                double dblMaxRebateApplicableUS87A = 0;
-                double dblRebateApplicableUS87A = 0;
-                double dblMaxRebateLimitApplicableUS87A = 0;
+                bool bIsWomen = IsWomen(dtEmployee);
+                double dblCategoryLimit = 0;
+                double dblTaxWithSurcharge = 0;
+                double dblTaxCap = 0;
 
                 //Rebate u/s 87A --> 4%of Net Tax Payble  ---> Chd 5% to 4% as on 06 Feb 2014 --> Chd 4% to 10% as per last year tax policy --2017
 
-                dblRebateCalculatedAmt = Math.Round((TaxAmountForRebate * IXTARIX.Mst.Rates.SurchargeRateSlab1) / 100);
-                dblRebateApplicableUS87A = TaxAmountForRebate + dblRebateCalculatedAmt;
+                dblSurcharge = Math.Round((dblIncomeTax * IXTARIX.Mst.Rates.SurchargeRateSlab1) / 100);
+                dblTaxWithSurcharge = dblIncomeTax + dblSurcharge;
 
                 if (isSSC)
                 {
-                    dblMaxRebateApplicableUS87A = 1300000;
+                    dblCategoryLimit = 1300000;
                 }
                 else if (isSC)
                 {
-                    dblMaxRebateApplicableUS87A = 1310000;
+                    dblCategoryLimit = 1310000;
                 }
                 else if (bIsWomen)
                 {
-                    dblMaxRebateApplicableUS87A = 1312500;
+                    dblCategoryLimit = 1312500;
                 }
 
                 else
                 {
-                    dblMaxRebateApplicableUS87A = 1312500;
+                    dblCategoryLimit = 1312500;
                 }
 
                 // The cap is the limit for the category plus the income above the lower threshold,
                 // so the total can rise by no more than the income itself. Example: a limit of
                 // 1312500 with income 5200000 gives a cap of 1312500 + 200000 = 1512500.
-                dblMaxRebateLimitApplicableUS87A = dblMaxRebateApplicableUS87A + (NetTaxableAmt-IXTARIX.Mst.Rates.LimitforSurchargeFirstSlab);
-                double[] arr = { dblRebateApplicableUS87A, dblMaxRebateLimitApplicableUS87A };
+                dblTaxCap = dblCategoryLimit + (NetTaxableAmt-IXTARIX.Mst.Rates.LimitforSurchargeFirstSlab);
+                double[] arr = { dblTaxWithSurcharge, dblTaxCap };
                 // Taking the smaller of the raised tax and the cap, then subtracting the base tax,
                 // gives the extra amount alone. CheckNegative keeps a cap below the base tax from
                 // producing a negative result.
-                dblRebateApplicableUS87A = IXTARIX.Mst.CommonFunctions.GetMinimum(arr);
+                dblTaxWithSurcharge = IXTARIX.Mst.CommonFunctions.GetMinimum(arr);
 
-                dblRebateCalculatedAmt = IXTARIX.Mst.CommonFunctions.CheckNegative(dblRebateApplicableUS87A - TaxAmountForRebate);
+                dblSurcharge = IXTARIX.Mst.CommonFunctions.CheckNegative(dblTaxWithSurcharge - dblIncomeTax);
 
 
             }
             else if (NetTaxableAmt > IXTARIX.Mst.Rates.LimitforSurcharge)
             {
-                bool isSSC = ChkSuperSeniorCitizen(Conversion.C.Date(dtTaxAmountAfterTaxRebate.Rows[0]["DOB"]));
-                bool isSC = ChkSeniorCitizen(Conversion.C.Date(dtTaxAmountAfterTaxRebate.Rows[0]["DOB"]));
+                bool isSSC = ChkSuperSeniorCitizen(Conversion.C.Date(dtEmployee.Rows[0]["DOB"]));
+                bool isSC = ChkSeniorCitizen(Conversion.C.Date(dtEmployee.Rows[0]["DOB"]));
 
-                bool bIsWomen = IsWomen(dtTaxAmountAfterTaxRebate);
-                double dblMaxRebateApplicableUS87A = 0;
-                double dblRebateApplicableUS87A = 0;
-                double dblMaxRebateLimitApplicableUS87A = 0;
+                bool bIsWomen = IsWomen(dtEmployee);
+                double dblCategoryLimit = 0;
+                double dblTaxWithSurcharge = 0;
+                double dblTaxCap = 0;
                 //Rebate u/s 87A --> 10%of Net Tax Payble --->Chng 10% to 7% as  2013
                 //Changed frm 7% to 5% on 06 feb 2014
                 //Changed frm 5%to 10% wef 2015 for IT Purpose
                 //Chngd frm 10% to 15% TDS purpose --wef 2017
-                dblRebateCalculatedAmt = Math.Round((TaxAmountForRebate * IXTARIX.Mst.Rates.SurchargeRate) / 100);
-                dblRebateApplicableUS87A = TaxAmountForRebate + dblRebateCalculatedAmt;
+                dblSurcharge = Math.Round((dblIncomeTax * IXTARIX.Mst.Rates.SurchargeRate) / 100);
+                dblTaxWithSurcharge = dblIncomeTax + dblSurcharge;
 
                 if (isSSC )
                 {
-                    dblMaxRebateApplicableUS87A = 2800000;
+                    dblCategoryLimit = 2800000;
                 }
                 else if (isSC)
                 {
-                    dblMaxRebateApplicableUS87A = 2810000 ;
+                    dblCategoryLimit = 2810000 ;
                 }
                 else if (bIsWomen)
                 {
-                    dblMaxRebateApplicableUS87A = 2812500 ;
+                    dblCategoryLimit = 2812500 ;
                 }
 
                 else
                 {
-                    dblMaxRebateApplicableUS87A = 2812500 ;
+                    dblCategoryLimit = 2812500 ;
                 }
                 // This band's cap also adds 10% of the category limit. Example: 2812500 +
                 // (10500000 - 10000000) + 281250 gives a cap of 3593750.
-                dblMaxRebateLimitApplicableUS87A = dblMaxRebateApplicableUS87A + (NetTaxableAmt - IXTARIX.Mst.Rates.LimitforSurcharge) + ((dblMaxRebateApplicableUS87A*IXTARIX.Mst.Rates.SurchargeRateSlab1)/100);
-                double[] arr = { dblRebateApplicableUS87A, dblMaxRebateLimitApplicableUS87A };
-                dblRebateApplicableUS87A = IXTARIX.Mst.CommonFunctions.GetMinimum(arr);
+                dblTaxCap = dblCategoryLimit + (NetTaxableAmt - IXTARIX.Mst.Rates.LimitforSurcharge) + ((dblCategoryLimit*IXTARIX.Mst.Rates.SurchargeRateSlab1)/100);
+                double[] arr = { dblTaxWithSurcharge, dblTaxCap };
+                dblTaxWithSurcharge = IXTARIX.Mst.CommonFunctions.GetMinimum(arr);
 
-                dblRebateCalculatedAmt = IXTARIX.Mst.CommonFunctions.CheckNegative(dblRebateApplicableUS87A - TaxAmountForRebate);
+                dblSurcharge = IXTARIX.Mst.CommonFunctions.CheckNegative(dblTaxWithSurcharge - dblIncomeTax);
 
             }
             else
             {
-                dblRebateCalculatedAmt = 0;
+                dblSurcharge = 0;
             }
-            return dblRebateCalculatedAmt;
+            return dblSurcharge;
 
         }
 
 
         /// <summary>
-        /// Returns 3% of the tax plus dblRebate, rounded to whole units with halves going away from
-        /// zero, or 0 when IsHigherRateApplied() is true. Example: (100000 + 5000) * 3 / 100 = 3150.
+        /// Returns 3% of the income tax plus the surcharge, rounded to whole units with halves going
+        /// away from zero, or 0 when IsHigherRateApplied() is true. Example: (100000 + 5000) * 3 / 100
+        /// = 3150.
         /// </summary>
-        private static double CalculateEducationCess(DataTable dtTaxAmountAfterTaxRebate, double NetTaxableAmt, double TaxAmountForRebate, double dblRebate)
+        private static double CalculateEducationCess(DataTable dtEmployee, double NetTaxableAmt, double dblIncomeTax, double dblSurcharge)
         //The cess of 3% applicable on all taxpayers will continue.
         {
         if (IsHigherRateApplied())
@@ -132,7 +133,7 @@ namespace IXTARIX.Model.DAO
         }
         else
         {
-           return Math.Round((TaxAmountForRebate + dblRebate) * IXTARIX.Mst.Rates.EduCessRate / 100, 0, MidpointRounding.AwayFromZero);
+           return Math.Round((dblIncomeTax + dblSurcharge) * IXTARIX.Mst.Rates.EduCessRate / 100, 0, MidpointRounding.AwayFromZero);
         }
             
             
@@ -667,14 +668,14 @@ namespace IXTARIX.Model.DAO
 
         }
 
-        private static bool IsWomen(DataTable dtTaxAmountAfterTaxRebate)
+        private static bool IsWomen(DataTable dtEmployee)
         {
-            if (dtTaxAmountAfterTaxRebate == null || dtTaxAmountAfterTaxRebate.Rows.Count <= 0)
+            if (dtEmployee == null || dtEmployee.Rows.Count <= 0)
             {
                 return false;
             }
 
-            string strSex = Conversion.C.Str(dtTaxAmountAfterTaxRebate.Rows[0]["SEX"]);
+            string strSex = Conversion.C.Str(dtEmployee.Rows[0]["SEX"]);
 
             if (strSex == "F")
             {
