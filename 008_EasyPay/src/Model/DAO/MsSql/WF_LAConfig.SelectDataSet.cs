@@ -51,48 +51,48 @@ namespace EasyPay.Model.DAO.MsSql
                     }
                     if (ValueConverter.Bool(lcParameters[StringTable.jj(145449554)]))
                     {
-                        ls_sql = ls_sql + StringTable.jj(146523808) + Users.CompanyID + StringTable.jj(143123125) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)])
+                        ls_sql = ls_sql + StringTable.jj(146523808) + Users.CompanyID + StringTable.jj(143123125) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)])
                             + StringTable.jj(146522955) + ValueConverter.Str(lcParameters[StringTable.jj(145471340)]) + StringTable.jj(143286483) + ValueConverter.Str(lcParameters[StringTable.jj(145471287)])
                             + StringTable.jj(146522936) + ValueConverter.Str(lcParameters[StringTable.jj(146523119)]) + StringTable.jj(146523133);
                     }
                     else
                     {
-                        ls_sql = ls_sql + StringTable.jj(146522478) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(144091559)
+                        ls_sql = ls_sql + StringTable.jj(146522478) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(144091559)
                             + ValueConverter.Str(lcParameters[StringTable.jj(145471340)]) + StringTable.jj(143286483) + ValueConverter.Str(lcParameters[StringTable.jj(145471287)]);
                     }
-                    ls_sql = ls_sql + StringTable.jj(146526028) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146525934)
+                    ls_sql = ls_sql + StringTable.jj(146526028) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146525934)
                         + ValueConverter.Str(lcParameters[StringTable.jj(145471340)]) + StringTable.jj(143166498) + ValueConverter.Str(lcParameters[StringTable.jj(145471287)]);
                     ls_sql += StringTable.jj(146525907);
-                    ls_sql = ls_sql + StringTable.jj(146525666) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146525256)
+                    ls_sql = ls_sql + StringTable.jj(146525666) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146525256)
                         + ValueConverter.Str(lcParameters[StringTable.jj(145471340)]) + StringTable.jj(143166498) + ValueConverter.Str(lcParameters[StringTable.jj(145471287)]) + StringTable.jj(146525238);
-                    ls_sql = ls_sql + StringTable.jj(146525413) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(143290113);
+                    ls_sql = ls_sql + StringTable.jj(146525413) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(143290113);
                     if (ValueConverter.Str(lcParameters[StringTable.jj(143174654)]) == StringTable.jj(146524519))
                     {
                         ls_sql = ls_sql + StringTable.jj(146524540) + ValueConverter.Str(lcParameters[StringTable.jj(145471340)]) + StringTable.jj(146524545)
                             + ValueConverter.Str(lcParameters[StringTable.jj(145471287)]) + StringTable.jj(146524572) + Users.CompanyID;
                         ls_sql += StringTable.jj(146524276);
-                        ls_sql = ls_sql + StringTable.jj(146524219) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146530138);
+                        ls_sql = ls_sql + StringTable.jj(146524219) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146530138);
                         if (ValueConverter.Str(lcParameters[StringTable.jj(146530239)]) == StringTable.jj(143289167))
                         {
                             ls_sql += StringTable.jj(146530196);
                         }
                         ls_sql += StringTable.jj(146529832);
                         ls_sql += StringTable.jj(146529942);
-                        ls_sql = ls_sql + StringTable.jj(146529572) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146530138);
+                        ls_sql = ls_sql + StringTable.jj(146529572) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146530138);
                         if (ValueConverter.Str(lcParameters[StringTable.jj(146530239)]) == StringTable.jj(143289167))
                         {
                             ls_sql += StringTable.jj(146530196);
                         }
                         ls_sql += StringTable.jj(146515350);
                         ls_sql += StringTable.jj(146529942);
-                        ls_sql = ls_sql + StringTable.jj(146515192) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146530138);
+                        ls_sql = ls_sql + StringTable.jj(146515192) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146530138);
                         if (ValueConverter.Str(lcParameters[StringTable.jj(146530239)]) == StringTable.jj(143289167))
                         {
                             ls_sql += StringTable.jj(146530196);
                         }
                         ls_sql += StringTable.jj(146516778);
                         ls_sql += StringTable.jj(146529942);
-                        ls_sql = ls_sql + StringTable.jj(146516892) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146530138);
+                        ls_sql = ls_sql + StringTable.jj(146516892) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146530138);
                         if (ValueConverter.Str(lcParameters[StringTable.jj(146530239)]) == StringTable.jj(143289167))
                         {
                             ls_sql += StringTable.jj(146530196);
@@ -103,14 +103,14 @@ namespace EasyPay.Model.DAO.MsSql
                         ls_Sub += StringTable.jj(146518238);
                         ls_sql = ls_sql + StringTable.jj(143105129) + ls_Sub;
                         ls_sql = ls_sql + StringTable.jj(143105144) + ls_Sub + StringTable.jj(143290113);
-                        ls_sql = ls_sql + StringTable.jj(143852779) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(143290113);
-                        ls_sql = ls_sql + StringTable.jj(146518167) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146525256)
+                        ls_sql = ls_sql + StringTable.jj(143852779) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(143290113);
+                        ls_sql = ls_sql + StringTable.jj(146518167) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146525256)
                             + ValueConverter.Str(lcParameters[StringTable.jj(145471340)]) + StringTable.jj(143166498) + ValueConverter.Str(lcParameters[StringTable.jj(145471287)]) + StringTable.jj(146522047);
-                        ls_sql = ls_sql + StringTable.jj(146521815) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146525256)
+                        ls_sql = ls_sql + StringTable.jj(146521815) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146525256)
                             + ValueConverter.Str(lcParameters[StringTable.jj(145471340)]) + StringTable.jj(143166498) + ValueConverter.Str(lcParameters[StringTable.jj(145471287)]) + StringTable.jj(146521598);
-                        ls_sql = ls_sql + StringTable.jj(146521104) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146521299);
+                        ls_sql = ls_sql + StringTable.jj(146521104) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146521299);
                     }
-                    string ls_Lookup = StringTable.jj(146520938) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146521085) + Users.CompanyID
+                    string ls_Lookup = StringTable.jj(146520938) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146521085) + Users.CompanyID
                         + StringTable.jj(146521020) + ValueConverter.Date(lcParameters[StringTable.jj(144153024)]).ToString(StringTable.jj(143263549))
                         + StringTable.jj(145190307) + ValueConverter.Date(lcParameters[StringTable.jj(144152971)]).ToString(StringTable.jj(146520987)) + StringTable.jj(143274813);
                     lcParameters[StringTable.jj(146520701)] = dataTier.ExecuteDataTable(ls_Lookup, out p_cError);
@@ -119,7 +119,7 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(lcParameters[StringTable.jj(143289925)]) == StringTable.jj(146520653))
                 {
                     lcParameters[StringTable.jj(146520619)] = string.Empty;
-                    string tsql = StringTable.jj(146520576) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(144407647);
+                    string tsql = StringTable.jj(146520576) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(144407647);
                     DataTable th = dataTier.ExecuteDataTable(tsql, out p_cError);
                     for (int tI = 0; tI < th.Rows.Count; tI++)
                     {
@@ -140,31 +140,31 @@ namespace EasyPay.Model.DAO.MsSql
                     if (ValueConverter.Bool(lcParameters[StringTable.jj(145449554)]))
                     {
                         ls_sql = ls_sql + StringTable.jj(146520436) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)]) + StringTable.jj(146507547)
-                            + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146522955) + ValueConverter.Str(lcParameters[StringTable.jj(145471340)])
+                            + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146522955) + ValueConverter.Str(lcParameters[StringTable.jj(145471340)])
                             + StringTable.jj(143286483) + ValueConverter.Str(lcParameters[StringTable.jj(145471287)]) + StringTable.jj(146522936)
                             + ValueConverter.Str(lcParameters[StringTable.jj(146523119)]) + StringTable.jj(146523133);
                     }
                     else
                     {
                         ls_sql = ls_sql + StringTable.jj(146507717) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)]) + StringTable.jj(146507547)
-                            + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(144091559) + ValueConverter.Str(lcParameters[StringTable.jj(145471340)])
+                            + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(144091559) + ValueConverter.Str(lcParameters[StringTable.jj(145471340)])
                             + StringTable.jj(143286483) + ValueConverter.Str(lcParameters[StringTable.jj(145471287)]);
                     }
                     ls_sql = ls_sql + StringTable.jj(146507168) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)]) + StringTable.jj(144449084)
-                        + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146525934) + ValueConverter.Str(lcParameters[StringTable.jj(145471340)])
+                        + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146525934) + ValueConverter.Str(lcParameters[StringTable.jj(145471340)])
                         + StringTable.jj(143166498) + ValueConverter.Str(lcParameters[StringTable.jj(145471287)]);
                     ls_sql = ls_sql + StringTable.jj(146506606) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)]) + StringTable.jj(146506709);
                     ls_sql = ls_sql + StringTable.jj(146506339) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)]) + StringTable.jj(144449084)
-                        + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146525256) + ValueConverter.Str(lcParameters[StringTable.jj(145471340)])
+                        + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146525256) + ValueConverter.Str(lcParameters[StringTable.jj(145471340)])
                         + StringTable.jj(143166498) + ValueConverter.Str(lcParameters[StringTable.jj(145471287)]) + StringTable.jj(146525238);
                     ls_sql = ls_sql + StringTable.jj(146506481) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)]) + StringTable.jj(146509671)
-                        + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(143290113);
+                        + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(143290113);
                     if (ValueConverter.Str(lcParameters[StringTable.jj(143174654)]) == StringTable.jj(146524519))
                     {
                         ls_sql = ls_sql + StringTable.jj(146509659) + ValueConverter.Str(lcParameters[StringTable.jj(145471340)]) + StringTable.jj(146524545)
                             + ValueConverter.Str(lcParameters[StringTable.jj(145471287)]) + StringTable.jj(146509421);
                         ls_sql += StringTable.jj(146524276);
-                        ls_sql = ls_sql + StringTable.jj(146509389) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146509135);
+                        ls_sql = ls_sql + StringTable.jj(146509389) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146509135);
                         ls_sql = ls_sql + StringTable.jj(146508935) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146508467) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146508092) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
@@ -172,7 +172,7 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.jj(146511563) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146510741) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146510418) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
-                            + StringTable.jj(146510096) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)])
+                            + StringTable.jj(146510096) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)])
                             + StringTable.jj(146510293) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146510219) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146509904) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
@@ -183,7 +183,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                         ls_sql += StringTable.jj(146509952);
                         ls_sql += StringTable.jj(146529942);
-                        ls_sql = ls_sql + StringTable.jj(146513896) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146513652);
+                        ls_sql = ls_sql + StringTable.jj(146513896) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146513652);
                         ls_sql = ls_sql + StringTable.jj(146512950) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146508467) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146512429) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
@@ -191,7 +191,7 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.jj(146302917) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146302171) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146301798) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
-                            + StringTable.jj(146301530) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)])
+                            + StringTable.jj(146301530) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)])
                             + StringTable.jj(146510293) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146301470) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146509904) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
@@ -202,7 +202,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                         ls_sql += StringTable.jj(146515350);
                         ls_sql += StringTable.jj(146529942);
-                        ls_sql = ls_sql + StringTable.jj(146301271) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146301011);
+                        ls_sql = ls_sql + StringTable.jj(146301271) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146301011);
                         ls_sql = ls_sql + StringTable.jj(146304922) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146508467) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146304402) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
@@ -210,7 +210,7 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.jj(146303558) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146302171) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146306853) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
-                            + StringTable.jj(146301530) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)])
+                            + StringTable.jj(146301530) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)])
                             + StringTable.jj(146510293) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146510219) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146509904) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
@@ -221,7 +221,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                         ls_sql += StringTable.jj(146516778);
                         ls_sql += StringTable.jj(146529942);
-                        ls_sql = ls_sql + StringTable.jj(146306585) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146306533);
+                        ls_sql = ls_sql + StringTable.jj(146306585) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146306533);
                         ls_sql = ls_sql + StringTable.jj(146305831) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146305373) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146305497) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
@@ -229,7 +229,7 @@ namespace EasyPay.Model.DAO.MsSql
                             + StringTable.jj(146308465) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146302171) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146307675) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
-                            + StringTable.jj(146510096) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)])
+                            + StringTable.jj(146510096) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)])
                             + StringTable.jj(146510293) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146301470) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
                             + StringTable.jj(146509904) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)])
@@ -244,14 +244,14 @@ namespace EasyPay.Model.DAO.MsSql
                         ls_Sub = ls_Sub + StringTable.jj(146307359) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)]) + StringTable.jj(143290113);
                         ls_sql = ls_sql + StringTable.jj(143105129) + ls_Sub;
                         ls_sql = ls_sql + StringTable.jj(143105144) + ls_Sub + StringTable.jj(143290113);
-                        ls_sql = ls_sql + StringTable.jj(143852779) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(143290113);
+                        ls_sql = ls_sql + StringTable.jj(143852779) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(143290113);
                         ls_sql = ls_sql + StringTable.jj(146307534) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)]) + StringTable.jj(144449084)
-                            + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146525256) + ValueConverter.Str(lcParameters[StringTable.jj(145471340)])
+                            + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146525256) + ValueConverter.Str(lcParameters[StringTable.jj(145471340)])
                             + StringTable.jj(143166498) + ValueConverter.Str(lcParameters[StringTable.jj(145471287)]) + StringTable.jj(146522047);
                         ls_sql = ls_sql + StringTable.jj(146307324) + ValueConverter.Str(lcParameters[StringTable.jj(146520619)]) + StringTable.jj(144449084)
-                            + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146525256) + ValueConverter.Str(lcParameters[StringTable.jj(145471340)])
+                            + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146525256) + ValueConverter.Str(lcParameters[StringTable.jj(145471340)])
                             + StringTable.jj(143166498) + ValueConverter.Str(lcParameters[StringTable.jj(145471287)]) + StringTable.jj(146521598);
-                        ls_sql = ls_sql + StringTable.jj(146521104) + ValueConverter.Str(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146294765)
+                        ls_sql = ls_sql + StringTable.jj(146521104) + ValueConverter.Int(lcParameters[StringTable.jj(143282841)]) + StringTable.jj(146294765)
                             + ValueConverter.Str(lcParameters[StringTable.jj(146520619)]) + StringTable.jj(146294720);
                     }
                     return dataTier.ExecuteDataSet(ls_sql, out p_cError);
