@@ -760,7 +760,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         sql = sql + StringTable.ResolveString(143893919) + ValueConverter.Int(cd[StringTable.ResolveString(143362035)]) + StringTable.ResolveString(143331888);
                     }
-                    sql = sql + StringTable.ResolveString(146758781) + ValueConverter.Int(cd[StringTable.ResolveString(143139519)]) + StringTable.ResolveString(146758710) + cd[StringTable.ResolveString(143358705)] + StringTable.ResolveString(146758658) + Users.LoginEmployeeId + StringTable.ResolveString(146758680) + ValueConverter.Str(cd[StringTable.ResolveString(144644581)]) + StringTable.ResolveString(146758856);
+                    sql = sql + StringTable.ResolveString(146758781) + ValueConverter.Int(cd[StringTable.ResolveString(143139519)]) + StringTable.ResolveString(146758710) + ValueConverter.StrDBSafe(cd[StringTable.ResolveString(143358705)]) + StringTable.ResolveString(146758658) + Users.LoginEmployeeId + StringTable.ResolveString(146758680) + ValueConverter.Str(cd[StringTable.ResolveString(144644581)]) + StringTable.ResolveString(146758856);
                     return dataTier.UpdateDB(sql, out errorMessage);
                 }
                 if (ValueConverter.Str(cd[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(146758827))
@@ -772,7 +772,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         dmSql = dmSql + StringTable.ResolveString(143893919) + ValueConverter.Int(cd[StringTable.ResolveString(143362035)]) + StringTable.ResolveString(143331888);
                     }
-                    dmSql = dmSql + StringTable.ResolveString(146758781) + ValueConverter.Int(cd[StringTable.ResolveString(143139519)]) + StringTable.ResolveString(146758710) + cd[StringTable.ResolveString(143358705)] + StringTable.ResolveString(146758658) + ValueConverter.Int(cd[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(146758680) + ValueConverter.Str(cd[StringTable.ResolveString(144644581)]) + StringTable.ResolveString(146758856);
+                    dmSql = dmSql + StringTable.ResolveString(146758781) + ValueConverter.Int(cd[StringTable.ResolveString(143139519)]) + StringTable.ResolveString(146758710) + ValueConverter.StrDBSafe(cd[StringTable.ResolveString(143358705)]) + StringTable.ResolveString(146758658) + ValueConverter.Int(cd[StringTable.ResolveString(143311421)]) + StringTable.ResolveString(146758680) + ValueConverter.Str(cd[StringTable.ResolveString(144644581)]) + StringTable.ResolveString(146758856);
 
                     return dataTier.UpdateDB(dmSql, out errorMessage);
                 }
