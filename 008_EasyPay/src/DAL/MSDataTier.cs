@@ -30,7 +30,7 @@ namespace DAL
         }
 
         // Function to Read SQL and return its output to a DataReader
-        public SqlDataReader ExecuteDataReader(string strsql, out string s)
+        public SqlDataReader ExecuteDataReader(string strsql, out string s, params object[] parameters)
         {
             SqlCommand cmd = new SqlCommand();
             s = string.Empty;
@@ -48,6 +48,12 @@ namespace DAL
                 cmd.CommandTimeout = 30000;
                 cmd.CommandType = CommandType.Text;
                 cmd.CommandText = strsql;   // Store the string to commandtext for the command object
+                int j = 0;
+                for (int i = 0; i < parameters.Length / 2; i++)
+                {
+                    cmd.Parameters.AddWithValue(Convert.ToString(parameters[j]), parameters[j + 1]);
+                    j += 2;
+                }
                 SqlDataReader ReturnedDataReader = cmd.ExecuteReader();
                 if (ReturnedDataReader != null)
                 {
@@ -778,10 +784,10 @@ namespace DAL
                     sqlconn.Close();
             }
         }
-        public bool checkloginexist(string strsql, out string s)
+        public bool checkloginexist(string strsql, out string s, params object[] parameters)
         {
             s = string.Empty;
-            SqlDataReader reader = ExecuteDataReader(strsql, out s);
+            SqlDataReader reader = ExecuteDataReader(strsql, out s, parameters);
 
             try
             {

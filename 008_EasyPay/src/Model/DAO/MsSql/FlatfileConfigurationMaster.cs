@@ -178,18 +178,18 @@ namespace EasyPay.Model.DAO.MsSql
                 if ((int)hstbl["Enums.CRUDMode"] == (int)Enums.CRUDMode.Add)
                 {
 
-                    strQry = @"SELECT defn_cd FROM ft_cfg WHERE cmp_cd=" + Users.CompanyID + " and defn_cd=" + ValueConverter.StrDBSafe(hstbl["txtDefCode"]) + "";
+                    strQry = @"SELECT defn_cd FROM ft_cfg WHERE cmp_cd=" + Users.CompanyID + " and defn_cd=@defn_cd";
                 }
                 else if ((Enums.CRUDMode)hstbl["Enums.CRUDMode"] == Enums.CRUDMode.Update)
                 {
-                    strQry = @"SELECT defn_cd FROM ft_cfg WHERE cmp_cd=" + Users.CompanyID + " and defn_cd=" + ValueConverter.StrDBSafe(hstbl["txtDefCode"]) + " and ft_cfg_id<>" + ValueConverter.Int(hstbl["ft_eff_dts"]) + @"";
+                    strQry = @"SELECT defn_cd FROM ft_cfg WHERE cmp_cd=" + Users.CompanyID + " and defn_cd=@defn_cd and ft_cfg_id<>" + ValueConverter.Int(hstbl["ft_eff_dts"]) + @"";
 
                 }
                 else if ((Enums.CRUDMode)hstbl["Enums.CRUDMode"] == Enums.CRUDMode.Delete)
                 {
                     strQry = QueryConstants.SQLCheckMasterDelete("ft_cfg", ValueConverter.Int(hstbl["ft_eff_dts"]));
                 }
-                return dataTier.checkloginexist(strQry, out error);
+                return dataTier.checkloginexist(strQry, out error, "@defn_cd", ValueConverter.Str(hstbl["txtDefCode"]));
             }
             return false;
 
