@@ -42,7 +42,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(pc[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143848767))
                 {
-                    String qry = StringTable.ResolveString(143848712) + ValueConverter.Str(pc[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(143848898) + ValueConverter.Str(pc[StringTable.ResolveString(143848866)]) + StringTable.ResolveString(143310428) + Users.CompanyID;
+                    String qry = StringTable.ResolveString(143848712) + ValueConverter.Int(pc[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(143848898) + ValueConverter.Str(pc[StringTable.ResolveString(143848866)]) + StringTable.ResolveString(143310428) + Users.CompanyID;
                     return sqlTier.ExecuteDataTable(qry, out message);
                 }
                 else if (ValueConverter.Str(pc[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143848894))
@@ -274,7 +274,7 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         sorter = StringTable.ResolveString(143836961) + Users.CompanyID + StringTable.ResolveString(143837178) + ValueConverter.Str(pc[StringTable.ResolveString(143848866)]) + StringTable.ResolveString(143551607);
                     }
-                    String qry = StringTable.ResolveString(143837150) + ValueConverter.Str(pc[StringTable.ResolveString(143848866)]) + StringTable.ResolveString(143836688) + Users.CompanyID + StringTable.ResolveString(143836886) + ValueConverter.Str(pc[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(142992345) + Users.CompanyID + StringTable.ResolveString(143836419) + Users.CompanyID + StringTable.ResolveString(143836194) + ValueConverter.Str(pc[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(143835950) + ValueConverter.Str(pc[StringTable.ResolveString(143848866)]) + StringTable.ResolveString(143835754) + ValueConverter.Str(pc[StringTable.ResolveString(143848866)]) + StringTable.ResolveString(144659101) + Users.CompanyID + StringTable.ResolveString(143835707) + ValueConverter.Str(pc[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(143290360) + sorter + StringTable.ResolveString(143086542) + Users.CompanyID + StringTable.ResolveString(143835802) + ValueConverter.Int(pc[StringTable.ResolveString(143009008)]) + StringTable.ResolveString(143310428) + Users.CompanyID + StringTable.ResolveString(143835429) + Users.CompanyID + StringTable.ResolveString(143835178);
+                    String qry = StringTable.ResolveString(143837150) + ValueConverter.Str(pc[StringTable.ResolveString(143848866)]) + StringTable.ResolveString(143836688) + Users.CompanyID + StringTable.ResolveString(143836886) + ValueConverter.Int(pc[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(142992345) + Users.CompanyID + StringTable.ResolveString(143836419) + Users.CompanyID + StringTable.ResolveString(143836194) + ValueConverter.Int(pc[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(143835950) + ValueConverter.Str(pc[StringTable.ResolveString(143848866)]) + StringTable.ResolveString(143835754) + ValueConverter.Str(pc[StringTable.ResolveString(143848866)]) + StringTable.ResolveString(144659101) + Users.CompanyID + StringTable.ResolveString(143835707) + ValueConverter.Int(pc[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(143290360) + sorter + StringTable.ResolveString(143086542) + Users.CompanyID + StringTable.ResolveString(143835802) + ValueConverter.Int(pc[StringTable.ResolveString(143009008)]) + StringTable.ResolveString(143310428) + Users.CompanyID + StringTable.ResolveString(143835429) + Users.CompanyID + StringTable.ResolveString(143835178);
                     qry = qry + StringTable.ResolveString(143835164) + Users.CompanyID;
                     qry = qry + StringTable.ResolveString(143839171) + Users.CompanyID;
                     qry = qry + StringTable.ResolveString(143838861) + Users.CompanyID;
@@ -309,7 +309,7 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(pc[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143361955))
                 {
                     String qry = StringTable.ResolveString(143843305) + ValueConverter.Int(pc[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(143843243) + SalaryData.BaseMonthEndDate + StringTable.ResolveString(143015930) + Users.CompanyID + StringTable.ResolveString(144481946);
-                    qry = qry + StringTable.ResolveString(143843213) + SalaryData.BaseMonthID + StringTable.ResolveString(144594819) + ValueConverter.Str(pc[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(143086542) + Users.CompanyID;
+                    qry = qry + StringTable.ResolveString(143843213) + SalaryData.BaseMonthID + StringTable.ResolveString(144594819) + ValueConverter.Int(pc[StringTable.ResolveString(143282841)]) + StringTable.ResolveString(143086542) + Users.CompanyID;
                     return sqlTier.ExecuteDataSet(qry, out message);
                 }
             }
