@@ -328,7 +328,7 @@ namespace EasyPay.Model.DAO.MsSql
 			});
 			if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 			{
-				this.sqlText = this.sqlText + StringTable.ResolveString(145238924) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145238924) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145447144)]);
 			}
 			this.sqlText = this.sqlText + StringTable.ResolveString(145238592) + Users.CompanyID;
 			base.FillDataset(ref reports, StringTable.ResolveString(143444788));
@@ -343,7 +343,7 @@ namespace EasyPay.Model.DAO.MsSql
 			this.sqlText = this.sqlText + StringTable.ResolveString(145241709) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 			if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 			{
-				this.sqlText = this.sqlText + StringTable.ResolveString(145238924) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+				this.sqlText = this.sqlText + StringTable.ResolveString(145238924) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145447144)]);
 			}
 			this.sqlText = this.sqlText + StringTable.ResolveString(145241787) + Users.CompanyID;
 			this.sqlText += StringTable.ResolveString(145241188);
@@ -418,7 +418,7 @@ namespace EasyPay.Model.DAO.MsSql
 				this.sqlText = this.sqlText + StringTable.ResolveString(145243180) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 				if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 				{
-					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145447144)]);
 				}
 			}
 			if (criteria[StringTable.ResolveString(142718105)].ToString().ToLower().Contains(StringTable.ResolveString(145242747).ToLower()))
@@ -426,7 +426,7 @@ namespace EasyPay.Model.DAO.MsSql
 				this.sqlText = this.sqlText + StringTable.ResolveString(145242717) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 				if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 				{
-					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145447144)]);
 				}
 			}
 			if (criteria[StringTable.ResolveString(142718105)].ToString().ToLower().Contains(StringTable.ResolveString(145242538).ToLower()))
@@ -434,7 +434,7 @@ namespace EasyPay.Model.DAO.MsSql
 				this.sqlText = this.sqlText + StringTable.ResolveString(145242511) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 				if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 				{
-					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145447144)]);
 				}
 			}
 			if (criteria[StringTable.ResolveString(142718105)].ToString().ToLower().Contains(StringTable.ResolveString(145229796).ToLower()))
@@ -442,7 +442,7 @@ namespace EasyPay.Model.DAO.MsSql
 				this.sqlText = this.sqlText + StringTable.ResolveString(145229820) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 				if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 				{
-					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145447144)]);
 				}
 			}
 			if (criteria[StringTable.ResolveString(142718105)].ToString().ToLower().Contains(StringTable.ResolveString(145229123).ToLower()))
@@ -450,7 +450,7 @@ namespace EasyPay.Model.DAO.MsSql
 				this.sqlText = this.sqlText + StringTable.ResolveString(145229090) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 				if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 				{
-					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145447144)]);
 				}
 			}
 			if (criteria[StringTable.ResolveString(142718105)].ToString().ToLower().Contains(StringTable.ResolveString(145228940).ToLower()))
@@ -458,7 +458,7 @@ namespace EasyPay.Model.DAO.MsSql
 				this.sqlText = this.sqlText + StringTable.ResolveString(145228955) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 				if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 				{
-					this.sqlText = this.sqlText + StringTable.ResolveString(145228525) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+					this.sqlText = this.sqlText + StringTable.ResolveString(145228525) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145447144)]);
 				}
 			}
 			if (criteria[StringTable.ResolveString(142718105)].ToString().ToLower().Contains(StringTable.ResolveString(145228502).ToLower()))
@@ -466,7 +466,7 @@ namespace EasyPay.Model.DAO.MsSql
 				this.sqlText = this.sqlText + StringTable.ResolveString(145228463) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 				if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 				{
-					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145447144)]);
 				}
 			}
 			if (criteria[StringTable.ResolveString(142718105)].ToString().ToLower().Contains(StringTable.ResolveString(145227827).ToLower()))
@@ -474,7 +474,7 @@ namespace EasyPay.Model.DAO.MsSql
 				this.sqlText = this.sqlText + StringTable.ResolveString(145227791) + Users.CompanyID + StringTable.ResolveString(145243057) + ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]) + StringTable.ResolveString(143551607);
 				if (filterType != StringTable.ResolveString(145481622) && filterType != StringTable.ResolveString(145481321))
 				{
-					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.Str(criteria[StringTable.ResolveString(145447144)]);
+					this.sqlText = this.sqlText + StringTable.ResolveString(145243031) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145446939)]) + StringTable.ResolveString(143286483) + ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145447144)]);
 				}
 			}
 			this.sqlText = this.sqlText.TrimStart(new char[]
@@ -498,9 +498,9 @@ namespace EasyPay.Model.DAO.MsSql
 					StringTable.ResolveString(145231173),
 					ValueConverter.Str(criteria[StringTable.ResolveString(143278046)]),
 					StringTable.ResolveString(145231111),
-					ValueConverter.Str(criteria[StringTable.ResolveString(145446939)]),
+					ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145446939)]),
 					StringTable.ResolveString(143286483),
-					ValueConverter.Str(criteria[StringTable.ResolveString(145447144)])
+					ValueConverter.StrDBSafe(criteria[StringTable.ResolveString(145447144)])
 				});
 				base.FillDataset(ref reports, StringTable.ResolveString(142649245));
 			}
