@@ -317,8 +317,8 @@ namespace EasyPay.Model.DAO.MsSql
                     if(ValueConverter.Dbl(param[StringTable.jj(144786685)]) <= 0)
                         return string.Empty;
 
-                    string query = StringTable.jj(144710422) + ValueConverter.Str(param[StringTable.jj(143330664)]) + StringTable.jj(143287719);
-                    query = query + StringTable.jj(144786643) + ValueConverter.Str(param[StringTable.jj(144786294)]) + StringTable.jj(143287719);
+                    string query = StringTable.jj(144710422) + ValueConverter.StrDBSafe(param[StringTable.jj(143330664)]) + StringTable.jj(143287719);
+                    query = query + StringTable.jj(144786643) + ValueConverter.StrDBSafe(param[StringTable.jj(144786294)]) + StringTable.jj(143287719);
                     query = query + StringTable.jj(144786253) + SalaryData.BaseMonthID + StringTable.jj(144659101) + Users.CompanyID + StringTable.jj(144797555) + SalaryData.BaseMonthID + StringTable.jj(144659101) + Users.CompanyID + StringTable.jj(143142210);
                     query = query + StringTable.jj(144786334);
                     query = query + StringTable.jj(144536679);
