@@ -135,9 +135,8 @@ namespace EasyPay.Model.DAO.MsSql
             string strSQL = string.Empty;
             if (ValueConverter.Str(hashtable["CommandType"]) == "DeleteRange")
             {
-                // Deletes at most the single transaction whose TranId matches, and it does not
-                // check the company.
-                strSQL = "DELETE FROM CompTran WHERE TranId = " + ValueConverter.Int(hashtable["TranId"]);
+                // Deletes at most the single transaction whose TranId matches, in the user's company.
+                strSQL = "DELETE FROM CompTran WHERE TranId = " + ValueConverter.Int(hashtable["TranId"]) + " AND CompanyId = " + Users.CompanyID;
             }
             // Returns the value UpdateDB gives back, with any error text in errMsg.
             return dataTier.UpdateDB(strSQL, out errMsg);

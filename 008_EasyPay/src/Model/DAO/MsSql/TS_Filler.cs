@@ -176,7 +176,7 @@ namespace EasyPay.Model.DAO.MsSql
 
             if (ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144998435))
             {
-                strQuery = StringTable.ResolveString(144998460) + ValueConverter.Str(ObjDicValues[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(143290113);
+                strQuery = StringTable.ResolveString(144998460) + ValueConverter.Int(ObjDicValues[StringTable.ResolveString(143333753)]) + StringTable.ResolveString(143290113);
             }
 
             #endregion
