@@ -13,7 +13,7 @@ namespace EasyPay.View
 {
     public partial class MDIMain : BasePage
     {
-        [WebMethod(EnableSession = false)]
+        [WebMethod(EnableSession = true)]
         public static object[] LoadNotifications(string callingMethod, string companyID, string userID, string empID, string data)
         {
             IDao objDao = (IDao)ObjectFactory.CreateObject(StringTable.ResolveString(143171946));
@@ -25,9 +25,9 @@ namespace EasyPay.View
             resultSet[1] = string.Empty;
 
             hashTable[StringTable.ResolveString(143289925)] = callingMethod;
-            hashTable[StringTable.ResolveString(143329470)] = userID;
-            hashTable[StringTable.ResolveString(143285492)] = companyID;
-            hashTable[StringTable.ResolveString(143311421)] = empID;
+            hashTable[StringTable.ResolveString(143329470)] = Users.UserID;
+            hashTable[StringTable.ResolveString(143285492)] = Users.CompanyID;
+            hashTable[StringTable.ResolveString(143311421)] = Users.LoginEmployeeId;
             hashTable[StringTable.ResolveString(143263602)] = StringTable.ResolveString(143288107) + System.DateTime.Now.Subtract(new TimeSpan(168, 0, 0)).ToString(AppManager.DbDateFormat) + StringTable.ResolveString(143277902);
             hashTable[StringTable.ResolveString(143263525)] = StringTable.ResolveString(143288107) + System.DateTime.Now.ToString(AppManager.DbDateFormat) + StringTable.ResolveString(145795904);
 
