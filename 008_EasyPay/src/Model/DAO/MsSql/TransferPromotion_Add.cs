@@ -111,11 +111,11 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(hdc["Action"]) == "UpdatePaySlipStatus")
                 {
-                    sql = StringTable.ResolveString(144977687) + ValueConverter.Str(hdc[StringTable.ResolveString(144982407)])
+                    sql = StringTable.ResolveString(144977687) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144982407)])
                         + StringTable.ResolveString(143142616) + Users.CompanyID
                         + StringTable.ResolveString(144977525) + Users.CompanyID
-                        + StringTable.ResolveString(144977632) + ValueConverter.Str(hdc[StringTable.ResolveString(144982407)])
-                        + StringTable.ResolveString(144984123) + ValueConverter.Str(hdc[StringTable.ResolveString(144982407)])
+                        + StringTable.ResolveString(144977632) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144982407)])
+                        + StringTable.ResolveString(144984123) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144982407)])
                         + StringTable.ResolveString(143290113);
                 }
                 return objdatatier.GetExecuteScalar(sql, out Error);
@@ -132,13 +132,13 @@ namespace EasyPay.Model.DAO.MsSql
                 System.Collections.Specialized.HybridDictionary hdc = (System.Collections.Specialized.HybridDictionary)obj;
 
                 sqlInsert = sqlInsert + StringTable.ResolveString(144979029) + Users.CompanyID;
-                sqlInsert = sqlInsert + StringTable.ResolveString(143288297) + ValueConverter.Str(hdc["EmpID"]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(143288297) + ValueConverter.Str(hdc["PAYROLLYEAR"]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(143288297) + ValueConverter.Str(hdc[StringTable.ResolveString(144988745)]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(143288297) + ValueConverter.Str(hdc[StringTable.ResolveString(144988721)]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(143288297) + ValueConverter.Str(hdc[StringTable.ResolveString(144988896)]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(143288297) + ValueConverter.Str(hdc[StringTable.ResolveString(145115137)]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(143282692) + ValueConverter.Str(hdc[StringTable.ResolveString(143387864)]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(143288297) + ValueConverter.StrDBSafe(hdc["EmpID"]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(143288297) + ValueConverter.StrDBSafe(hdc["PAYROLLYEAR"]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(143288297) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144988745)]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(143288297) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144988721)]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(143288297) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144988896)]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(143288297) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145115137)]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(143387864)]);
                 sqlInsert = sqlInsert + StringTable.ResolveString(143287719);
 
                 string payRollStatus = ValueConverter.Str(objdatatier.GetExecuteScalar(StringTable.ResolveString(144975749) + Users.CompanyID + StringTable.ResolveString(144413908) + Users.CompanyID + StringTable.ResolveString(144975588) + ValueConverter.Int(hdc["PAYROLLYEAR"]), out Error));
@@ -176,13 +176,13 @@ namespace EasyPay.Model.DAO.MsSql
                     statusDescription = StringTable.ResolveString(143294839);
                 }
 
-                sqlInsert = sqlInsert + StringTable.ResolveString(144590983) + statusDescription + StringTable.ResolveString(143286638) + ValueConverter.Str(hdc[StringTable.ResolveString(144988721)]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(144988515) + Users.CompanyID + StringTable.ResolveString(143286099) + ValueConverter.Str(hdc["EmpID"]) + StringTable.ResolveString(143290841);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144590983) + statusDescription + StringTable.ResolveString(143286638) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144988721)]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144988515) + Users.CompanyID + StringTable.ResolveString(143286099) + ValueConverter.StrDBSafe(hdc["EmpID"]) + StringTable.ResolveString(143290841);
 
-                sqlInsert = sqlInsert + StringTable.ResolveString(143847603) + statusDescription + StringTable.ResolveString(143286638) + ValueConverter.Str(hdc[StringTable.ResolveString(144988721)]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(144063207) + Users.CompanyID + StringTable.ResolveString(143286099) + ValueConverter.Str(hdc["EmpID"]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(144979076) + ValueConverter.Str(hdc["EmpID"]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(144978887) + Users.CompanyID + StringTable.ResolveString(144978830) + ValueConverter.Str(hdc[StringTable.ResolveString(145115137)]) + StringTable.ResolveString(143290360);
+                sqlInsert = sqlInsert + StringTable.ResolveString(143847603) + statusDescription + StringTable.ResolveString(143286638) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144988721)]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144063207) + Users.CompanyID + StringTable.ResolveString(143286099) + ValueConverter.StrDBSafe(hdc["EmpID"]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144979076) + ValueConverter.StrDBSafe(hdc["EmpID"]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144978887) + Users.CompanyID + StringTable.ResolveString(144978830) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145115137)]) + StringTable.ResolveString(143290360);
                 sqlInsert = sqlInsert + StringTable.ResolveString(143967228);
                 if (sqlInsert.Length > 0)
                 {
@@ -204,14 +204,14 @@ namespace EasyPay.Model.DAO.MsSql
                 System.Collections.Specialized.HybridDictionary hdc = (System.Collections.Specialized.HybridDictionary)obj;
 
                 sqlInsert = sqlInsert + StringTable.ResolveString(144978543) + Users.CompanyID;
-                sqlInsert = sqlInsert + StringTable.ResolveString(143666499) + ValueConverter.Str(hdc["EmpID"]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(144989078) + ValueConverter.Str(hdc["PAYROLLYEAR"]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(144988784) + ValueConverter.Str(hdc[StringTable.ResolveString(144988745)]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(144988762) + ValueConverter.Str(hdc[StringTable.ResolveString(144988721)]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(144988672) + ValueConverter.Str(hdc[StringTable.ResolveString(144988896)]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(144988914) + ValueConverter.Str(hdc[StringTable.ResolveString(145115137)]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(144988890) + ValueConverter.Str(hdc[StringTable.ResolveString(143387864)]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(144988804) + ValueConverter.Str(hdc[StringTable.ResolveString(144989792)]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(143666499) + ValueConverter.StrDBSafe(hdc["EmpID"]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144989078) + ValueConverter.StrDBSafe(hdc["PAYROLLYEAR"]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144988784) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144988745)]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144988762) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144988721)]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144988672) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144988896)]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144988914) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145115137)]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144988890) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(143387864)]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144988804) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144989792)]);
 
                 string payRollStatus = ValueConverter.Str(objdatatier.GetExecuteScalar(StringTable.ResolveString(144975749) + Users.CompanyID + StringTable.ResolveString(144413908) + Users.CompanyID + StringTable.ResolveString(144975588) + ValueConverter.Int(hdc["PAYROLLYEAR"]), out Error));
                 string statusDescription = string.Empty;
@@ -248,13 +248,13 @@ namespace EasyPay.Model.DAO.MsSql
                     statusDescription = StringTable.ResolveString(143294839);
                 }
 
-                sqlInsert = sqlInsert + StringTable.ResolveString(144214296) + statusDescription + StringTable.ResolveString(143286638) + ValueConverter.Str(hdc[StringTable.ResolveString(144988721)]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(144988515) + Users.CompanyID + StringTable.ResolveString(143286099) + ValueConverter.Str(hdc["EmpID"]) + StringTable.ResolveString(143290841);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144214296) + statusDescription + StringTable.ResolveString(143286638) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144988721)]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144988515) + Users.CompanyID + StringTable.ResolveString(143286099) + ValueConverter.StrDBSafe(hdc["EmpID"]) + StringTable.ResolveString(143290841);
 
-                sqlInsert = sqlInsert + StringTable.ResolveString(143264131) + statusDescription + StringTable.ResolveString(143286638) + ValueConverter.Str(hdc[StringTable.ResolveString(144988721)]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(144063207) + Users.CompanyID + StringTable.ResolveString(144978523) + ValueConverter.Str(hdc["EmpID"]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(144978887) + Users.CompanyID + StringTable.ResolveString(144978830) + ValueConverter.Str(hdc[StringTable.ResolveString(145115137)]);
-                sqlInsert = sqlInsert + StringTable.ResolveString(144978276) + ValueConverter.Str(hdc["EmpID"]) + StringTable.ResolveString(143290841);
+                sqlInsert = sqlInsert + StringTable.ResolveString(143264131) + statusDescription + StringTable.ResolveString(143286638) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144988721)]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144063207) + Users.CompanyID + StringTable.ResolveString(144978523) + ValueConverter.StrDBSafe(hdc["EmpID"]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144978887) + Users.CompanyID + StringTable.ResolveString(144978830) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(145115137)]);
+                sqlInsert = sqlInsert + StringTable.ResolveString(144978276) + ValueConverter.StrDBSafe(hdc["EmpID"]) + StringTable.ResolveString(143290841);
                 if (sqlInsert.Length > 0)
                 {
                     sqlInsert = sqlInsert.Substring(0, sqlInsert.Length - 1);

@@ -42,10 +42,10 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.ResolveString(144967489) + Users.CompanyID
                         + StringTable.ResolveString(144967560) + Users.CompanyID
                         + StringTable.ResolveString(144413908) + Users.CompanyID;
-                    textinput = textinput + StringTable.ResolveString(144982958) + ValueConverter.Str(hdc["EmpID"]);
+                    textinput = textinput + StringTable.ResolveString(144982958) + ValueConverter.StrDBSafe(hdc["EmpID"]);
                     if (ValueConverter.Str(hdc[StringTable.ResolveString(144982943)]) != string.Empty)
                     {
-                        textinput = textinput + StringTable.ResolveString(144982636) + ValueConverter.Str(hdc[StringTable.ResolveString(144982943)]) + StringTable.ResolveString(143290113);
+                        textinput = textinput + StringTable.ResolveString(144982636) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144982943)]) + StringTable.ResolveString(143290113);
                     }
                     return objdatatier.ExecuteDataTable(textinput, out Error);
                 }
@@ -61,10 +61,10 @@ namespace EasyPay.Model.DAO.MsSql
             if (obj is System.Collections.Specialized.HybridDictionary)
             {
                 System.Collections.Specialized.HybridDictionary hdc = (System.Collections.Specialized.HybridDictionary)obj;
-                sql_validate = StringTable.ResolveString(144967290) + ValueConverter.Str(hdc[StringTable.ResolveString(144984529)])
+                sql_validate = StringTable.ResolveString(144967290) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144984529)])
                     + StringTable.ResolveString(144967183) + Users.CompanyID
-                    + StringTable.ResolveString(144977632) + ValueConverter.Str(hdc[StringTable.ResolveString(144982407)])
-                    + StringTable.ResolveString(144984123) + ValueConverter.Str(hdc[StringTable.ResolveString(144982407)])
+                    + StringTable.ResolveString(144977632) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144982407)])
+                    + StringTable.ResolveString(144984123) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144982407)])
                     + StringTable.ResolveString(143290113);
                 if (objdatatier.checkloginexist(sql_validate, out Error))
                 {
@@ -72,20 +72,20 @@ namespace EasyPay.Model.DAO.MsSql
                     return -1;
                 }
                 sql = StringTable.ResolveString(144967304);
-                sql = sql + StringTable.ResolveString(144967142) + ValueConverter.Str(hdc[StringTable.ResolveString(144984529)]) + StringTable.ResolveString(143142616) + Users.CompanyID + StringTable.ResolveString(144967057);
-                sql = sql + StringTable.ResolveString(144966729) + Users.CompanyID + StringTable.ResolveString(144413908) + Users.CompanyID + StringTable.ResolveString(144966606) + ValueConverter.Str(hdc[StringTable.ResolveString(144984529)]) + StringTable.ResolveString(143290113);
+                sql = sql + StringTable.ResolveString(144967142) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144984529)]) + StringTable.ResolveString(143142616) + Users.CompanyID + StringTable.ResolveString(144967057);
+                sql = sql + StringTable.ResolveString(144966729) + Users.CompanyID + StringTable.ResolveString(144413908) + Users.CompanyID + StringTable.ResolveString(144966606) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144984529)]) + StringTable.ResolveString(143290113);
                 sql = sql + StringTable.ResolveString(144966583);
-                sql = sql + StringTable.ResolveString(144966538) + ValueConverter.Str(hdc[StringTable.ResolveString(144982407)]) + StringTable.ResolveString(143290113);
-                sql = sql + StringTable.ResolveString(144966247) + Users.CompanyID + StringTable.ResolveString(144989005) + ValueConverter.Str(hdc[StringTable.ResolveString(144982407)])
+                sql = sql + StringTable.ResolveString(144966538) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144982407)]) + StringTable.ResolveString(143290113);
+                sql = sql + StringTable.ResolveString(144966247) + Users.CompanyID + StringTable.ResolveString(144989005) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144982407)])
                     + StringTable.ResolveString(144966154) + Users.CompanyID + StringTable.ResolveString(144966316) + Users.CompanyID
-                    + StringTable.ResolveString(144989005) + hdc[StringTable.ResolveString(144982407)] + StringTable.ResolveString(144965929);
-                sql = sql + StringTable.ResolveString(144966124) + Users.CompanyID + StringTable.ResolveString(143286099) + ValueConverter.Str(hdc["EmpID"]) + StringTable.ResolveString(144966045);
+                    + StringTable.ResolveString(144989005) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144982407)]) + StringTable.ResolveString(144965929);
+                sql = sql + StringTable.ResolveString(144966124) + Users.CompanyID + StringTable.ResolveString(143286099) + ValueConverter.StrDBSafe(hdc["EmpID"]) + StringTable.ResolveString(144966045);
                 sql = sql + StringTable.ResolveString(144965735) + Users.CompanyID + StringTable.ResolveString(144965865) + Users.CompanyID
-                    + StringTable.ResolveString(143543422) + ValueConverter.Str(hdc["EmpID"])
-                    + StringTable.ResolveString(144969483) + Users.CompanyID + StringTable.ResolveString(144989005) + ValueConverter.Str(hdc[StringTable.ResolveString(144982407)])
-                    + StringTable.ResolveString(144986308) + ValueConverter.Str(hdc["EmpID"]) + StringTable.ResolveString(144969317);
+                    + StringTable.ResolveString(143543422) + ValueConverter.StrDBSafe(hdc["EmpID"])
+                    + StringTable.ResolveString(144969483) + Users.CompanyID + StringTable.ResolveString(144989005) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144982407)])
+                    + StringTable.ResolveString(144986308) + ValueConverter.StrDBSafe(hdc["EmpID"]) + StringTable.ResolveString(144969317);
                 sql = sql + StringTable.ResolveString(144969327);
-                sql = sql + StringTable.ResolveString(144969445) + ValueConverter.Str(hdc[StringTable.ResolveString(144982407)]) + StringTable.ResolveString(143290841);
+                sql = sql + StringTable.ResolveString(144969445) + ValueConverter.StrDBSafe(hdc[StringTable.ResolveString(144982407)]) + StringTable.ResolveString(143290841);
                 if (sql.Length > 0)
                 {
                     sql = sql.Substring(0, sql.Length - 1);

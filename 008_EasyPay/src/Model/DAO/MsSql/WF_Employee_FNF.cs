@@ -228,8 +228,8 @@ namespace EasyPay.Model.DAO.MsSql
                     else
                     {
                         StrQry = StrQry + StringTable.ResolveString(146501338) + ValueConverter.Int(objHybrid[StringTable.ResolveString(146500896)]) +
-                                 StringTable.ResolveString(146500918) + ValueConverter.Str(objHybrid[StringTable.ResolveString(146500872)]) +
-                                 StringTable.ResolveString(146501092) + ValueConverter.Str(objHybrid[StringTable.ResolveString(143387864)]) +
+                                 StringTable.ResolveString(146500918) + ValueConverter.StrDBSafe(objHybrid[StringTable.ResolveString(146500872)]) +
+                                 StringTable.ResolveString(146501092) + ValueConverter.StrDBSafe(objHybrid[StringTable.ResolveString(143387864)]) +
                                  StringTable.ResolveString(146501115) + Users.UserID +
                                  StringTable.ResolveString(146501047) + ValueConverter.Int(objHybrid[StringTable.ResolveString(146501000)]) +
                                  StringTable.ResolveString(146500710) + ValueConverter.Int(objHybrid[PropertyNames.CompanyID]) +
@@ -243,10 +243,10 @@ namespace EasyPay.Model.DAO.MsSql
                          StringTable.ResolveString(146500529) + ValueConverter.Int(objHybrid[StringTable.ResolveString(146501506)]) +
                          StringTable.ResolveString(146500330) + ValueConverter.Int(objHybrid[StringTable.ResolveString(146501506)]) +
                          StringTable.ResolveString(146499967) + ValueConverter.Int(objHybrid[StringTable.ResolveString(146501506)]) +
-                         StringTable.ResolveString(146499994) + ValueConverter.Str(objHybrid[StringTable.ResolveString(146499667)]) +
-                         StringTable.ResolveString(146499626) + ValueConverter.Str(objHybrid[StringTable.ResolveString(146499604)]) +
-                         StringTable.ResolveString(146499819) + ValueConverter.Str(objHybrid[StringTable.ResolveString(143284908)]) +
-                         StringTable.ResolveString(146499776) + ValueConverter.Str(objHybrid[StringTable.ResolveString(142814256)]) +
+                         StringTable.ResolveString(146499994) + ValueConverter.StrDBSafe(objHybrid[StringTable.ResolveString(146499667)]) +
+                         StringTable.ResolveString(146499626) + ValueConverter.StrDBSafe(objHybrid[StringTable.ResolveString(146499604)]) +
+                         StringTable.ResolveString(146499819) + ValueConverter.StrDBSafe(objHybrid[StringTable.ResolveString(143284908)]) +
+                         StringTable.ResolveString(146499776) + ValueConverter.StrDBSafe(objHybrid[StringTable.ResolveString(142814256)]) +
                          StringTable.ResolveString(146499802) + ValueConverter.Int(objHybrid[StringTable.ResolveString(143147329)]) +
                          StringTable.ResolveString(146499774) + ValueConverter.Int(objHybrid[StringTable.ResolveString(143284824)]) +
                          StringTable.ResolveString(146499740) + ValueConverter.Int(objHybrid[StringTable.ResolveString(146501506)]) +
