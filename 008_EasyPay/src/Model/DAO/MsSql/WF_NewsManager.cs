@@ -124,11 +124,11 @@ namespace EasyPay.Model.DAO.MsSql
                 strSQL += StringTable.ResolveString(143331858) + ValueConverter.StrDBSafe(hbd[clsKey.INSERT_INDEX.LASTMODIFYNAME]);
                 strSQL += StringTable.ResolveString(143332080) + ValueConverter.Int(hbd[clsKey.INSERT_INDEX.LASTMODIFYTIME]);
                 strSQL += StringTable.ResolveString(143331851) + ValueConverter.Int(hbd[clsKey.INSERT_INDEX.ENDTIME]);
-                strSQL += StringTable.ResolveString(143288297) + ValueConverter.Str(hbd[StringTable.ResolveString(146456686)]);
-                strSQL += StringTable.ResolveString(143288297) + ValueConverter.Str(hbd[StringTable.ResolveString(146456698)]);
+                strSQL += StringTable.ResolveString(143288297) + ValueConverter.StrDBSafe(hbd[StringTable.ResolveString(146456686)]);
+                strSQL += StringTable.ResolveString(143288297) + ValueConverter.StrDBSafe(hbd[StringTable.ResolveString(146456698)]);
                 strSQL += StringTable.ResolveString(143288297) + ValueConverter.Int(hbd[StringTable.ResolveString(146456660)]);
                 strSQL += StringTable.ResolveString(143288297) + ValueConverter.Int(hbd[StringTable.ResolveString(145388829)]);
-                strSQL += StringTable.ResolveString(143288297) + ValueConverter.Str(hbd[StringTable.ResolveString(146456623)]);
+                strSQL += StringTable.ResolveString(143288297) + ValueConverter.StrDBSafe(hbd[StringTable.ResolveString(146456623)]);
                 strSQL += StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(hbd[clsKey.INSERT_INDEX.CONTENT]);
                 strSQL += StringTable.ResolveString(142968962) + ValueConverter.StrDBSafe(hbd[clsKey.INSERT_INDEX.ATT]);
                 strSQL += StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(hbd[clsKey.INSERT_INDEX.FUNCID]) + ")";
@@ -154,11 +154,11 @@ namespace EasyPay.Model.DAO.MsSql
                         StringTable.ResolveString(146460523) + ValueConverter.StrDBSafe(hbd[clsKey.UPDATE_INDEX.LASTMODIFYNAME]) +
                         StringTable.ResolveString(144209818) + ValueConverter.Int(hbd[clsKey.UPDATE_INDEX.LASTMODIFYTIME]) +
                         StringTable.ResolveString(146460538) + ValueConverter.Int(hbd[clsKey.UPDATE_INDEX.ENDTIME]) +
-                        StringTable.ResolveString(146460500) + ValueConverter.Str(hbd[StringTable.ResolveString(146456686)]) +
-                        StringTable.ResolveString(146460450) + ValueConverter.Str(hbd[StringTable.ResolveString(146456698)]) +
+                        StringTable.ResolveString(146460500) + ValueConverter.StrDBSafe(hbd[StringTable.ResolveString(146456686)]) +
+                        StringTable.ResolveString(146460450) + ValueConverter.StrDBSafe(hbd[StringTable.ResolveString(146456698)]) +
                         StringTable.ResolveString(146460478) + ValueConverter.Int(hbd[StringTable.ResolveString(146456660)]) +
                         StringTable.ResolveString(146460435) + ValueConverter.Int(hbd[StringTable.ResolveString(145388829)]) +
-                        StringTable.ResolveString(146460640) + ValueConverter.Str(hbd[StringTable.ResolveString(146456623)]) +
+                        StringTable.ResolveString(146460640) + ValueConverter.StrDBSafe(hbd[StringTable.ResolveString(146456623)]) +
                         ",[InfoContent]=" + ValueConverter.StrDBSafe(hbd[clsKey.UPDATE_INDEX.CONTENT]) +
                         ",[AttFilePath]=" + ValueConverter.StrDBSafe(hbd[clsKey.UPDATE_INDEX.ATT]) +
                         ",[FuncID]=" + ValueConverter.StrDBSafe(hbd[clsKey.UPDATE_INDEX.FUNCID]) +
