@@ -44,7 +44,7 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     sSql = ReportConstants.GetCompanyIDSql(htIn);
                     sSql = sSql + StringTable.ResolveString(142897822) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142897432) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142897257);
-                    sSql = sSql + StringTable.ResolveString(142897238) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142901055) + ValueConverter.Int(htIn[StringTable.ResolveString(143112215)]) + StringTable.ResolveString(142900859) + ValueConverter.Int(htIn[StringTable.ResolveString(143099851)]) + StringTable.ResolveString(143310060);
+                    sSql = sSql + StringTable.ResolveString(142897238) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142901055) + ValueConverter.Int(htIn[StringTable.ResolveString(143112215)]) + StringTable.ResolveString(142900859) + ValueConverter.Int(htIn[StringTable.ResolveString(143099851)]) + StringTable.ResolveString(143310060);
                     if (ValueConverter.Str(htIn[StringTable.ResolveString(142900748)]) == StringTable.ResolveString(143162539))
                     {
                         sSql += StringTable.ResolveString(142900766);
@@ -59,27 +59,27 @@ namespace EasyPay.Model.DAO.MsSql
                     {
                         string sSqlInitial = ReportConstants.GetCompanyIDSql(htIn);
                         sSqlInitial += StringTable.ResolveString(142900598);
-                        sSqlInitial = sSqlInitial + StringTable.ResolveString(142900505) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142900315);
+                        sSqlInitial = sSqlInitial + StringTable.ResolveString(142900505) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142900315);
                         htIn[PayEnum.TEMP_TABLE_LEAVE_CODE_INITIAL] = objData.ExecuteDataSet(sSqlInitial , out sErrDesc);
                     }
                 }
                 else if (ValueConverter.Str(htIn[PayEnum.REPORT_TYPE]) == StringTable.ResolveString(142900245))
                 {
                     sSql = StringTable.ResolveString(142897822) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142900471) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(143331888);
-                    sSql = sSql + StringTable.ResolveString(142900065) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142899787) + ValueConverter.Int(htIn[StringTable.ResolveString(143112215)]) + StringTable.ResolveString(142899890) + ValueConverter.Int(htIn[StringTable.ResolveString(143099851)]) + StringTable.ResolveString(142899535) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142899639);
+                    sSql = sSql + StringTable.ResolveString(142900065) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142899787) + ValueConverter.Int(htIn[StringTable.ResolveString(143112215)]) + StringTable.ResolveString(142899890) + ValueConverter.Int(htIn[StringTable.ResolveString(143099851)]) + StringTable.ResolveString(142899535) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142899639);
 
                     if (htIn.Contains(PayEnum.INCLUDE_APPLIED_PER_DAY) && ValueConverter.Bool(htIn[PayEnum.INCLUDE_APPLIED_PER_DAY]))
                     {
                         string sSqlInitial = string.Empty;
-                        sSqlInitial = sSqlInitial + StringTable.ResolveString(142899325) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142899416);
-                        sSqlInitial = sSqlInitial + StringTable.ResolveString(142900505) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(143290360);
+                        sSqlInitial = sSqlInitial + StringTable.ResolveString(142899325) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142899416);
+                        sSqlInitial = sSqlInitial + StringTable.ResolveString(142900505) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(143290360);
                         htIn[PayEnum.TEMP_TABLE_LEAVE_CODE_INITIAL] = objData.ExecuteDataSet(sSqlInitial , out sErrDesc);
                     }
                 }
                 else if (ValueConverter.Str(htIn[PayEnum.REPORT_TYPE]) == StringTable.ResolveString(142899373))
                 {
                     sSql = ReportConstants.GetCompanyIDSql(htIn);
-                    sSql = sSql + StringTable.ResolveString(142899391) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142886598);
+                    sSql = sSql + StringTable.ResolveString(142899391) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142886598);
                     if (ValueConverter.Str(htIn[StringTable.ResolveString(142900748)]) == StringTable.ResolveString(143162539))
                     {
                         sSql += StringTable.ResolveString(142886385);
@@ -104,7 +104,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(htIn[PayEnum.REPORT_TYPE]) == StringTable.ResolveString(142888896))
                 {
-                    sSql = StringTable.ResolveString(142888866) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142888399) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142888064) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142887764) + ValueConverter.Int(htIn[StringTable.ResolveString(143112215)]) + StringTable.ResolveString(142887895) + ValueConverter.Int(htIn[StringTable.ResolveString(143099851)]) + StringTable.ResolveString(142887498) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142887672);
+                    sSql = StringTable.ResolveString(142888866) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142888399) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142888064) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142887764) + ValueConverter.Int(htIn[StringTable.ResolveString(143112215)]) + StringTable.ResolveString(142887895) + ValueConverter.Int(htIn[StringTable.ResolveString(143099851)]) + StringTable.ResolveString(142887498) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142887672);
                     sSql += StringTable.ResolveString(143073165);
                     sSql = sSql + StringTable.ResolveString(142887178) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142890986) + ValueConverter.Int(htIn[StringTable.ResolveString(143112215)]) + StringTable.ResolveString(142890611) + ValueConverter.Int(htIn[StringTable.ResolveString(143099851)]) + StringTable.ResolveString(142890509) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142890277);
                     sSql += StringTable.ResolveString(142888732);
@@ -130,38 +130,38 @@ namespace EasyPay.Model.DAO.MsSql
                 else if (ValueConverter.Str(htIn[PayEnum.REPORT_TYPE]) == StringTable.ResolveString(142889065))
                 {
                     sSql = ReportConstants.GetCompanyIDSql(htIn);
-                    sSql = sSql + StringTable.ResolveString(142889028) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142892856) + ValueConverter.Str(htIn[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(142892976) + ValueConverter.Str(htIn[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(142892655);
+                    sSql = sSql + StringTable.ResolveString(142889028) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142892856) + ValueConverter.Str(htIn[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(142892976) + ValueConverter.Str(htIn[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(142892655);
 
                     if (htIn.Contains(PayEnum.INCLUDE_APPLIED_PER_DAY) && ValueConverter.Bool(htIn[PayEnum.INCLUDE_APPLIED_PER_DAY]))
                     {
                         string sSqlInitial = ReportConstants.GetCompanyIDSql(htIn);
                         sSqlInitial += StringTable.ResolveString(142892554);
-                        sSqlInitial = sSqlInitial + StringTable.ResolveString(142892718) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142900315);
+                        sSqlInitial = sSqlInitial + StringTable.ResolveString(142892718) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142900315);
                         htIn[PayEnum.TEMP_TABLE_LEAVE_CODE_INITIAL] = objData.ExecuteDataSet(sSqlInitial , out sErrDesc);
                     }
                 }
                 else if (ValueConverter.Str(htIn[PayEnum.REPORT_TYPE]) == StringTable.ResolveString(142892517))
                 {
-                    sSql = StringTable.ResolveString(142892480) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142892203) + ValueConverter.Str(htIn[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(142891813) + ValueConverter.Str(htIn[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(142891833) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142891905);
+                    sSql = StringTable.ResolveString(142892480) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142892203) + ValueConverter.Str(htIn[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(142891813) + ValueConverter.Str(htIn[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(142891833) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142891905);
 
                     if (htIn.Contains(PayEnum.INCLUDE_APPLIED_PER_DAY) && ValueConverter.Bool(htIn[PayEnum.INCLUDE_APPLIED_PER_DAY]))
                     {
-                        string sSqlInitial = StringTable.ResolveString(142891600) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142890277);
-                        sSqlInitial = sSqlInitial + StringTable.ResolveString(142900505) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(143290360);
+                        string sSqlInitial = StringTable.ResolveString(142891600) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142890277);
+                        sSqlInitial = sSqlInitial + StringTable.ResolveString(142900505) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(143290360);
                         htIn[PayEnum.TEMP_TABLE_LEAVE_CODE_INITIAL] = objData.ExecuteDataSet(sSqlInitial , out sErrDesc);
                     }
                 }
                 else if (ValueConverter.Str(htIn[PayEnum.REPORT_TYPE]) == StringTable.ResolveString(142891710))
                 {
                     sSql = ReportConstants.GetCompanyIDSql(htIn);
-                    sSql = sSql + StringTable.ResolveString(142891669) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142891169) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142878606) + ValueConverter.Str(htIn[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(142892976) + ValueConverter.Str(htIn[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(142878278);
+                    sSql = sSql + StringTable.ResolveString(142891669) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142891169) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142878606) + ValueConverter.Str(htIn[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(142892976) + ValueConverter.Str(htIn[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(142878278);
                     sSql += StringTable.ResolveString(143073165);
                     sSql = sSql + StringTable.ResolveString(142878072) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142877524) + ValueConverter.Str(htIn[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(142892976) + ValueConverter.Str(htIn[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(142877468);
                     sSql += StringTable.ResolveString(142888732);
                 }
                 else if (ValueConverter.Str(htIn[PayEnum.REPORT_TYPE]) == StringTable.ResolveString(142877302))
                 {
-                    sSql = StringTable.ResolveString(142877277) + ValueConverter.Str(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142876799) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142880567) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142880764) + ValueConverter.Str(htIn[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(142891813) + ValueConverter.Str(htIn[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(142880733) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142887672);
+                    sSql = StringTable.ResolveString(142877277) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142876799) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142880567) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142880764) + ValueConverter.Str(htIn[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(142891813) + ValueConverter.Str(htIn[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(142880733) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142887672);
                     sSql += StringTable.ResolveString(143073165);
                     sSql = sSql + StringTable.ResolveString(142880320) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142879781) + ValueConverter.Str(htIn[StringTable.ResolveString(143263602)]) + StringTable.ResolveString(142891813) + ValueConverter.Str(htIn[StringTable.ResolveString(143263525)]) + StringTable.ResolveString(142879769) + ValueConverter.Int(htIn[PayEnum.REPORT_EMPLOYEE]) + StringTable.ResolveString(142890277);
                     sSql += StringTable.ResolveString(142888732);
