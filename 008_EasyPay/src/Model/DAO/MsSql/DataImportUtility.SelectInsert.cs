@@ -59,7 +59,7 @@ namespace EasyPay.Model.DAO.MsSql
                     string groupName = ValueConverter.Str(filterValues[StringTable.jj(144243285)]);
                     if (groupName == EasyPay.Core.GroupName.SalaryStructure)
                     {
-                        strQuery = StringTable.jj(144243237) + Users.CompanyID + StringTable.jj(144243385) + Users.CompanyID + StringTable.jj(144243030) + ValueConverter.Str(filterValues[StringTable.jj(144242997)]) + StringTable.jj(144243001) + ValueConverter.Str(filterValues[StringTable.jj(144243172)]);
+                        strQuery = StringTable.jj(144243237) + Users.CompanyID + StringTable.jj(144243385) + Users.CompanyID + StringTable.jj(144243030) + ValueConverter.Str(filterValues[StringTable.jj(144242997)]) + StringTable.jj(144243001) + ValueConverter.StrDBSafe(filterValues[StringTable.jj(144243172)]);
                     }
                 }
                 else if (ValueConverter.Str(filterValues[StringTable.jj(143289925)]) == StringTable.jj(144243198))
@@ -74,7 +74,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                         else
                         {
-                            strQuery = StringTable.jj(144230203) + Users.CompanyID + StringTable.jj(144243385) + Users.CompanyID + StringTable.jj(144243030) + ValueConverter.Str(filterValues[StringTable.jj(144242997)]) + StringTable.jj(144230289) + ValueConverter.Str(filterValues[StringTable.jj(144243172)]);
+                            strQuery = StringTable.jj(144230203) + Users.CompanyID + StringTable.jj(144243385) + Users.CompanyID + StringTable.jj(144243030) + ValueConverter.Str(filterValues[StringTable.jj(144242997)]) + StringTable.jj(144230289) + ValueConverter.StrDBSafe(filterValues[StringTable.jj(144243172)]);
                         }
                     }
                     else if (groupName == EasyPay.Core.GroupName.MonthlyValues)
@@ -325,7 +325,7 @@ namespace EasyPay.Model.DAO.MsSql
                         }
                         else
                         {
-                            strQuery = StringTable.jj(144235913) + ValueConverter.Str(filterValues[StringTable.jj(144236488)]) + StringTable.jj(144235929) + ValueConverter.Str(filterValues[StringTable.jj(144235992)]) + StringTable.jj(144235752) + ValueConverter.Str(filterValues[StringTable.jj(144235992)]) + StringTable.jj(144235438) + ValueConverter.Str(filterValues[StringTable.jj(144243172)]) + StringTable.jj(144235403) + Users.CompanyID + StringTable.jj(144235295) + Users.CompanyID;
+                            strQuery = StringTable.jj(144235913) + ValueConverter.Str(filterValues[StringTable.jj(144236488)]) + StringTable.jj(144235929) + ValueConverter.Str(filterValues[StringTable.jj(144235992)]) + StringTable.jj(144235752) + ValueConverter.Str(filterValues[StringTable.jj(144235992)]) + StringTable.jj(144235438) + ValueConverter.StrDBSafe(filterValues[StringTable.jj(144243172)]) + StringTable.jj(144235403) + Users.CompanyID + StringTable.jj(144235295) + Users.CompanyID;
                         }
                     }
                     else if (ValueConverter.Str(filterValues[StringTable.jj(143289925)]) == StringTable.jj(143052384))

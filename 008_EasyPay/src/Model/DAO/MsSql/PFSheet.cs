@@ -132,7 +132,7 @@ namespace EasyPay.Model.DAO.MsSql
 
                 if (ValueConverter.Str(hshParameters[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144152958))
                 {
-                    string strSQLquery = StringTable.ResolveString(144152914) + ValueConverter.Str(hshParameters[StringTable.ResolveString(144153024)]) + StringTable.ResolveString(144153040) + ValueConverter.Str(hshParameters[StringTable.ResolveString(144152971)]) + StringTable.ResolveString(144152985) + ValueConverter.Str(hshParameters[StringTable.ResolveString(143273009)]) + StringTable.ResolveString(143943585) + Users.CompanyID + StringTable.ResolveString(143943158) + Users.CompanyID + StringTable.ResolveString(143942860) + ValueConverter.Str(hshParameters[StringTable.ResolveString(143273009)]) + StringTable.ResolveString(143942805);
+                    string strSQLquery = StringTable.ResolveString(144152914) + ValueConverter.StrDBSafe(hshParameters[StringTable.ResolveString(144153024)]) + StringTable.ResolveString(144153040) + ValueConverter.StrDBSafe(hshParameters[StringTable.ResolveString(144152971)]) + StringTable.ResolveString(144152985) + ValueConverter.Str(hshParameters[StringTable.ResolveString(143273009)]) + StringTable.ResolveString(143943585) + Users.CompanyID + StringTable.ResolveString(143943158) + Users.CompanyID + StringTable.ResolveString(143942860) + ValueConverter.Str(hshParameters[StringTable.ResolveString(143273009)]) + StringTable.ResolveString(143942805);
                     return objMSDataTier.ExecuteDataSet(strSQLquery, out strMessage);
                 }
                 else if (ValueConverter.Str(hshParameters[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144149111))
