@@ -36,7 +36,7 @@ namespace EasyPay.Model.DAO.MsSql
 				else if (ValueConverter.Str(cr[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143847208))
 				{
 					string query;
-					query = StringTable.ResolveString(143847226) + Users.CompanyID + StringTable.ResolveString(143847344) + ValueConverter.Str(cr[StringTable.ResolveString(143847304)]);
+					query = StringTable.ResolveString(143847226) + Users.CompanyID + StringTable.ResolveString(143847344) + ValueConverter.Int(cr[StringTable.ResolveString(143847304)]);
 					return dataTier.ExecuteDataTable(query, out e);
 				}
 				else if (ValueConverter.Str(cr[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(143847320))
@@ -55,7 +55,7 @@ namespace EasyPay.Model.DAO.MsSql
 					string[] items = (string[])cr[StringTable.ResolveString(143847164)];
 					for (int i = 0; i < items.GetLength(0); i++)
 					{
-						query = query + StringTable.ResolveString(143847117) + items[i] + StringTable.ResolveString(143847078) + items[i] + StringTable.ResolveString(143847059) + Users.CompanyID;
+						query = query + StringTable.ResolveString(143847117) + ValueConverter.StrDBSafe(items[i]) + StringTable.ResolveString(143847078) + ValueConverter.StrDBSafe(items[i]) + StringTable.ResolveString(143847059) + Users.CompanyID;
 						if (i != items.GetLength(0) - 1)
 						{
 							query = query + StringTable.ResolveString(144375754);
@@ -100,7 +100,7 @@ namespace EasyPay.Model.DAO.MsSql
 					string[] items = (string[])values[StringTable.ResolveString(143847164)];
 					for (int i = 0; i < items.GetLength(0); i++)
 					{
-						query = query + StringTable.ResolveString(143846402) + Users.CompanyID + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846589)]) + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846543)]) + StringTable.ResolveString(143282923) + items[i] + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846554)]) + StringTable.ResolveString(143282923) + ValueConverter.DBInt(values[StringTable.ResolveString(143847292)]) + StringTable.ResolveString(143141830);
+						query = query + StringTable.ResolveString(143846402) + Users.CompanyID + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846589)]) + StringTable.ResolveString(143287773) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846543)]) + StringTable.ResolveString(143282923) + ValueConverter.StrDBSafe(items[i]) + StringTable.ResolveString(143282692) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846554)]) + StringTable.ResolveString(143282923) + ValueConverter.DBInt(values[StringTable.ResolveString(143847292)]) + StringTable.ResolveString(143141830);
 					}
 				}
 				else
@@ -137,7 +137,7 @@ namespace EasyPay.Model.DAO.MsSql
 			if (c is HybridDictionary)
 			{
 				HybridDictionary values = (HybridDictionary)c;
-				query = StringTable.ResolveString(143846201) + Users.CompanyID + StringTable.ResolveString(143846371) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846589)]) + StringTable.ResolveString(143846398) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846543)]) + StringTable.ResolveString(143846353) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846191)]) + StringTable.ResolveString(143846316) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846554)]) + StringTable.ResolveString(144209818) + ValueConverter.DBInt(values[StringTable.ResolveString(143847292)]) + StringTable.ResolveString(143846331) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143847304)]) + StringTable.ResolveString(143290841);
+				query = StringTable.ResolveString(143846201) + Users.CompanyID + StringTable.ResolveString(143846371) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846589)]) + StringTable.ResolveString(143846398) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846543)]) + StringTable.ResolveString(143846353) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846191)]) + StringTable.ResolveString(143846316) + ValueConverter.StrDBSafe(values[StringTable.ResolveString(143846554)]) + StringTable.ResolveString(144209818) + ValueConverter.DBInt(values[StringTable.ResolveString(143847292)]) + StringTable.ResolveString(143846331) + ValueConverter.Int(values[StringTable.ResolveString(143847304)]) + StringTable.ResolveString(143290841);
 				result = dataTier.UpdateDB(query, out e);
 				return result;
 			}
