@@ -188,13 +188,13 @@ namespace EasyPay.Model.DAO.MsSql
 
                     string strSQLQuery = strQueryParams
                                        + StringTable.ResolveString(143944209)
-                                       + (ValueConverter.Str(hshParameters[StringTable.ResolveString(143002724)]).Substring(ValueConverter.Str(hshParameters[StringTable.ResolveString(143002724)]).IndexOf('(') + 1) == StringTable.ResolveString(143290113) ? StringTable.ResolveString(143943699) : ValueConverter.Str(hshParameters[StringTable.ResolveString(143002724)]))
+                                       + (ValueConverter.Str(hshParameters[StringTable.ResolveString(143002724)]).Substring(ValueConverter.Str(hshParameters[StringTable.ResolveString(143002724)]).IndexOf('(') + 1) == StringTable.ResolveString(143290113) ? StringTable.ResolveString(143943699) : ValueConverter.StrDBSafe(hshParameters[StringTable.ResolveString(143002724)]))
                                        + StringTable.ResolveString(144490557) + ValueConverter.Int(hshParameters[StringTable.ResolveString(144657852)]) + StringTable.ResolveString(143286483) + ValueConverter.Int(hshParameters[StringTable.ResolveString(144657795)]) + StringTable.ResolveString(142992345) + Users.CompanyID + StringTable.ResolveString(144242329) + Users.CompanyID + QueryConstants.condPlus;
 
 
                     if (ValueConverter.Str(hshParameters[StringTable.ResolveString(143334080)]) != string.Empty)
                     {
-                        strSQLQuery += StringTable.ResolveString(143286483) + ValueConverter.Str(hshParameters[StringTable.ResolveString(143334080)]);
+                        strSQLQuery += StringTable.ResolveString(143286483) + ValueConverter.StrDBSafe(hshParameters[StringTable.ResolveString(143334080)]);
                     }
 
                     if (ValueConverter.Int(hshParameters[StringTable.ResolveString(142874085)]) > 0)
