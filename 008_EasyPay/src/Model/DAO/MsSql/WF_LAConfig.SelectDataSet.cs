@@ -599,7 +599,7 @@ namespace EasyPay.Model.DAO.MsSql
                     if (ValueConverter.Bool(lcParameters[StringTable.jj(143385548)]))
                     {
                         liCompany = ValueConverter.Int(lcParameters[StringTable.jj(143285492)]);
-                        ls_Group = StringTable.jj(142868831) + ValueConverter.Str(lcParameters[StringTable.jj(143378052)]) + StringTable.jj(143185084);
+                        ls_Group = StringTable.jj(142868831) + ValueConverter.StrDBSafe(lcParameters[StringTable.jj(143378052)]) + StringTable.jj(143185084);
                     }
                     else if (lcParameters.Contains(StringTable.jj(143385511)) && ValueConverter.Int(lcParameters[StringTable.jj(143385511)]) > 0)
                     {
@@ -949,26 +949,26 @@ namespace EasyPay.Model.DAO.MsSql
                 if (ValueConverter.Str(lcParameters[StringTable.jj(143289925)]) == StringTable.jj(143285249))
                 {
                     string ls_sql = string.Empty;
-                    ls_sql = StringTable.jj(146353100) + ValueConverter.Str(lcParameters[StringTable.jj(143285460)]) + StringTable.jj(145132616) + ValueConverter.Str(lcParameters[StringTable.jj(143285430)])
-                        + StringTable.jj(143105869) + ValueConverter.Str(lcParameters[StringTable.jj(143285411)]) + StringTable.jj(146352295) + ValueConverter.Int(lcParameters[StringTable.jj(143285492)])
+                    ls_sql = StringTable.jj(146353100) + ValueConverter.Str(lcParameters[StringTable.jj(143285460)]) + StringTable.jj(145132616) + ValueConverter.StrDBSafe(lcParameters[StringTable.jj(143285430)])
+                        + StringTable.jj(143105869) + ValueConverter.StrDBSafe(lcParameters[StringTable.jj(143285411)]) + StringTable.jj(146352295) + ValueConverter.Int(lcParameters[StringTable.jj(143285492)])
                         + StringTable.jj(143288242);
                     ls_sql += StringTable.jj(146352269);
                     ls_sql = ls_sql + StringTable.jj(146356094) + ValueConverter.Int(lcParameters[StringTable.jj(143285444)]) + StringTable.jj(143142616) + ValueConverter.Int(lcParameters[StringTable.jj(143285492)]);
                     ls_sql = ls_sql + StringTable.jj(146365197) + ValueConverter.Int(lcParameters[StringTable.jj(143285492)]) + StringTable.jj(146364998)
                         + ValueConverter.Str(lcParameters[StringTable.jj(143285479)]) + StringTable.jj(143290360);
-                    ls_sql = ls_sql + StringTable.jj(146356016) + ValueConverter.Str(lcParameters[StringTable.jj(143285430)])
-                        + StringTable.jj(143270532) + ValueConverter.Str(lcParameters[StringTable.jj(143285411)])
-                        + StringTable.jj(143270557) + ValueConverter.Str(lcParameters[StringTable.jj(143285430)])
-                        + StringTable.jj(143270234) + ValueConverter.Str(lcParameters[StringTable.jj(143285411)])
-                        + StringTable.jj(143270194) + ValueConverter.Str(lcParameters[StringTable.jj(143285430)])
-                        + StringTable.jj(143270393) + ValueConverter.Str(lcParameters[StringTable.jj(143285411)])
-                        + StringTable.jj(143270353) + ValueConverter.Str(lcParameters[StringTable.jj(143285430)])
-                        + StringTable.jj(143270313) + ValueConverter.Str(lcParameters[StringTable.jj(143285430)])
-                        + StringTable.jj(143270234) + ValueConverter.Str(lcParameters[StringTable.jj(143285411)])
-                        + StringTable.jj(143270007) + ValueConverter.Str(lcParameters[StringTable.jj(143285411)])
+                    ls_sql = ls_sql + StringTable.jj(146356016) + ValueConverter.StrDBSafe(lcParameters[StringTable.jj(143285430)])
+                        + StringTable.jj(143270532) + ValueConverter.StrDBSafe(lcParameters[StringTable.jj(143285411)])
+                        + StringTable.jj(143270557) + ValueConverter.StrDBSafe(lcParameters[StringTable.jj(143285430)])
+                        + StringTable.jj(143270234) + ValueConverter.StrDBSafe(lcParameters[StringTable.jj(143285411)])
+                        + StringTable.jj(143270194) + ValueConverter.StrDBSafe(lcParameters[StringTable.jj(143285430)])
+                        + StringTable.jj(143270393) + ValueConverter.StrDBSafe(lcParameters[StringTable.jj(143285411)])
+                        + StringTable.jj(143270353) + ValueConverter.StrDBSafe(lcParameters[StringTable.jj(143285430)])
+                        + StringTable.jj(143270313) + ValueConverter.StrDBSafe(lcParameters[StringTable.jj(143285430)])
+                        + StringTable.jj(143270234) + ValueConverter.StrDBSafe(lcParameters[StringTable.jj(143285411)])
+                        + StringTable.jj(143270007) + ValueConverter.StrDBSafe(lcParameters[StringTable.jj(143285411)])
                         + StringTable.jj(146355807) + ValueConverter.Int(lcParameters[StringTable.jj(143285492)]) + StringTable.jj(146355718);
-                    ls_sql = ls_sql + StringTable.jj(146355524) + ValueConverter.Str(lcParameters[StringTable.jj(143285460)]) + StringTable.jj(145132616) + ValueConverter.Str(lcParameters[StringTable.jj(143285430)])
-                        + StringTable.jj(143105869) + ValueConverter.Str(lcParameters[StringTable.jj(143285411)]) + StringTable.jj(146352295) + ValueConverter.Int(lcParameters[StringTable.jj(143285492)])
+                    ls_sql = ls_sql + StringTable.jj(146355524) + ValueConverter.Str(lcParameters[StringTable.jj(143285460)]) + StringTable.jj(145132616) + ValueConverter.StrDBSafe(lcParameters[StringTable.jj(143285430)])
+                        + StringTable.jj(143105869) + ValueConverter.StrDBSafe(lcParameters[StringTable.jj(143285411)]) + StringTable.jj(146352295) + ValueConverter.Int(lcParameters[StringTable.jj(143285492)])
                         + StringTable.jj(146355124);
                     ls_sql = ls_sql + StringTable.jj(146365197) + ValueConverter.Int(lcParameters[StringTable.jj(143285492)]) + StringTable.jj(146364998)
                         + ValueConverter.Str(lcParameters[StringTable.jj(143285513)]) + StringTable.jj(143290360);
@@ -1142,13 +1142,13 @@ namespace EasyPay.Model.DAO.MsSql
                     ls_sql = ls_sql + StringTable.jj(146348391) + ValueConverter.Date(lcParameters[StringTable.jj(143278071)]).ToString(StringTable.jj(143288094)) + StringTable.jj(143185442);
                     ls_sql = ls_sql + StringTable.jj(146348409) + Users.CompanyID + StringTable.jj(143332002);
                     ls_sql = ls_sql + StringTable.jj(146348491) + Users.CompanyID + StringTable.jj(143332002);
-                    ls_sql = ls_sql + StringTable.jj(146348121) + ValueConverter.Str(lcParameters[StringTable.jj(143385001)]) + StringTable.jj(146401077) + Users.CompanyID
+                    ls_sql = ls_sql + StringTable.jj(146348121) + ValueConverter.Int(lcParameters[StringTable.jj(143385001)]) + StringTable.jj(146401077) + Users.CompanyID
                         + StringTable.jj(146401261) + Users.CompanyID + StringTable.jj(146401163) + DateTime.Now.ToString(StringTable.jj(143288094))
                         + StringTable.jj(146400831) + ValueConverter.Int(lcParameters[StringTable.jj(143377019)]) + StringTable.jj(146400611);
                     ls_sql = ls_sql + StringTable.jj(146400711) + ValueConverter.Int(lcParameters[StringTable.jj(143377019)]) + StringTable.jj(146400129) + Users.CompanyID;
-                    ls_sql = ls_sql + StringTable.jj(146399808) + ValueConverter.Str(lcParameters[StringTable.jj(143385001)]) + StringTable.jj(146399932) + Users.CompanyID;
+                    ls_sql = ls_sql + StringTable.jj(146399808) + ValueConverter.Int(lcParameters[StringTable.jj(143385001)]) + StringTable.jj(146399932) + Users.CompanyID;
                     ls_sql = ls_sql + StringTable.jj(146399894) + Users.CompanyID + StringTable.jj(146399331) + ValueConverter.Int(lcParameters[StringTable.jj(143377019)])
-                        + StringTable.jj(146399268) + ValueConverter.Str(lcParameters[StringTable.jj(143385001)]) + StringTable.jj(146399456);
+                        + StringTable.jj(146399268) + ValueConverter.Int(lcParameters[StringTable.jj(143385001)]) + StringTable.jj(146399456);
                     return dataTier.ExecuteDataSet(ls_sql, out p_cError);
                 }
                 if (ValueConverter.Str(lcParameters[StringTable.jj(143289925)]) == StringTable.jj(146403199))
