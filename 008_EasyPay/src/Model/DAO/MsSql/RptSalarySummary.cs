@@ -364,11 +364,11 @@ namespace EasyPay.Model.DAO.MsSql
                     string status = ValueConverter.Str(hc[StringTable.ResolveString(144954440)]);
                     if (status.ToUpper() == StringTable.ResolveString(145345650) || status.ToUpper() == StringTable.ResolveString(145345938))
                     {
-                        query = StringTable.ResolveString(144954450) + Users.LoginEmployeeId + StringTable.ResolveString(144535401) + ValueConverter.Str(hc[StringTable.ResolveString(143282541)]);
+                        query = StringTable.ResolveString(144954450) + Users.LoginEmployeeId + StringTable.ResolveString(144535401) + ValueConverter.Int(hc[StringTable.ResolveString(143282541)]);
                     }
                     else
                     {
-                        query = StringTable.ResolveString(144954450) + Users.LoginEmployeeId + StringTable.ResolveString(144954399) + hc[StringTable.ResolveString(143004472)] + StringTable.ResolveString(143286483) + hc[StringTable.ResolveString(143004426)];
+                        query = StringTable.ResolveString(144954450) + Users.LoginEmployeeId + StringTable.ResolveString(144954399) + ValueConverter.Int(hc[StringTable.ResolveString(143004472)]) + StringTable.ResolveString(143286483) + ValueConverter.Int(hc[StringTable.ResolveString(143004426)]);
                     }
                 }
                 else if (ValueConverter.Str(hc[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(144954621))

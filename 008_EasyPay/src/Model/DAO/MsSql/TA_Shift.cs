@@ -685,7 +685,7 @@ namespace EasyPay.Model.DAO.MsSql
                                     }
                                     else
                                     {
-                                        itemDetail = itemKind.Split('%')[1];
+                                        itemDetail = ValueConverter.StrDBSafe(itemKind.Split('%')[1]);
                                         itemFlag = ValueConverter.Int(itemKind.Split('%')[0]).ToString();
                                         itemValue = StringTable.ResolveString(143164164);
                                     }
@@ -694,13 +694,13 @@ namespace EasyPay.Model.DAO.MsSql
                                     strsql = strsql + StringTable.ResolveString(145157393) + itemValue;
                                     strsql = strsql + StringTable.ResolveString(145157617) + itemFlag;
                                     strsql = strsql + StringTable.ResolveString(143122005) + itemDetail;
-                                    strsql = strsql + StringTable.ResolveString(143122014) + ValueConverter.Str(ids[idIndex]) + StringTable.ResolveString(143142210);
+                                    strsql = strsql + StringTable.ResolveString(143122014) + ValueConverter.Int(ids[idIndex]) + StringTable.ResolveString(143142210);
                                 }
                             }
                         }
                         if (columns != string.Empty)
                         {
-                            header = header + StringTable.ResolveString(145157573) + ValueConverter.Str(ids[idIndex]) + StringTable.ResolveString(143290113);
+                            header = header + StringTable.ResolveString(145157573) + ValueConverter.Int(ids[idIndex]) + StringTable.ResolveString(143290113);
                             header = header + StringTable.ResolveString(145157508) + columns.Trim(',') + StringTable.ResolveString(143141830);
                         }
                     }

@@ -564,7 +564,7 @@ namespace EasyPay.Model.DAO.MsSql
                         checkJoin = checkJoin + StringTable.jj(144897141) + ValueConverter.Int(Criteria[StringTable.jj(144506018)]) + StringTable.jj(143286483) + ValueConverter.Int(Criteria[StringTable.jj(144506034)]) + StringTable.jj(144897117);
                         if (criteriaValue != string.Empty)
                         {
-                            checkJoin = checkJoin + StringTable.jj(144897055) + criteriaValue + StringTable.jj(144897222);
+                            checkJoin = checkJoin + StringTable.jj(144897055) + ValueConverter.StrDBSafe(criteriaValue) + StringTable.jj(144897222);
                         }
                         checkJoin += StringTable.jj(144897215);
                         if (column)
@@ -581,7 +581,7 @@ namespace EasyPay.Model.DAO.MsSql
                         chartJoin = chartJoin + StringTable.jj(144899954) + ValueConverter.Int(Criteria[StringTable.jj(144506018)]) + StringTable.jj(143286483) + ValueConverter.Int(Criteria[StringTable.jj(144506034)]) + StringTable.jj(144899879);
                         if (criteriaValue != string.Empty)
                         {
-                            chartJoin = chartJoin + StringTable.jj(144900066) + criteriaValue + StringTable.jj(144900054);
+                            chartJoin = chartJoin + StringTable.jj(144900066) + ValueConverter.StrDBSafe(criteriaValue) + StringTable.jj(144900054);
                         }
                         chartJoin += StringTable.jj(144899979);
                         if (column)
@@ -761,7 +761,7 @@ namespace EasyPay.Model.DAO.MsSql
                         + StringTable.jj(144888703) + ValueConverter.Int(Criteria[StringTable.jj(144888671)])
                         + StringTable.jj(144888617) + fields.Trim(',')
                         + StringTable.jj(144888633) + filter
-                        + StringTable.jj(144888106) + ValueConverter.Str(Criteria[StringTable.jj(144841367)])
+                        + StringTable.jj(144888106) + ValueConverter.StrDBSafe(Criteria[StringTable.jj(144841367)])
                         + StringTable.jj(144887945) + reportFilter
                         + StringTable.jj(144891755) + reportFilter
                         + StringTable.jj(144891801) + orderBy;
