@@ -142,6 +142,31 @@ namespace EasyPay.Tests
         }
 
         [Fact]
+        public void HouseRentOfA2016MonthTakesFortyPercentOutsideAMetroAndFiftyInIt()
+        {
+            var data = new DataSet();
+            In(data, Table("INCOME_DETAILS", "HRA", "DESCRIPTION")).Rows.Add("M", "");
+            In(data, Table("ALLOWANCE_DETAILS", "TDST_SECTION_CODE", "TDST_AMOUNT"));
+            DataTable received = In(data, Table("HRA_MONTHLY_DETAILS", "TDST_SECTION_CODE", "TDST_MONTH_ID", "TDST_AMOUNT"));
+            received.Rows.Add("R_HRA", "4", "15000");
+            received.Rows.Add("R_HRA", "5", "15000");
+            DataTable cities = In(data, Table("ADDRESS_DETAILS", "TDST_ASSESSEE_CODE", "TDST_MONTH_ID", "TDST_VALUE"));
+            cities.Rows.Add("HRA_METROCITY", "4", "NONMETRO");
+            cities.Rows.Add("HRA_METROCITY", "5", "METRO");
+            DataRow pay = Table("Monthly", "EMP_ID", "CODE", "TOTAL", "APR", "MAY", "JUN", "JUL", "AUG", "SEP", "OCT", "NOV", "DEC", "JAN", "FEB", "MAR")
+                .Rows.Add("7", "HEAD2", "40000", "20000", "20000");
+            DataTable results = Table("Result");
+            results.Columns.Add("AMOUNT", typeof(double));
+            DataRow result = results.NewRow();
+
+            Tds1617.HouseRentAllowance(data, result, null, new HybridDictionary { { "EMP_ID", 7 }, { "FINANCE_YEAR", "2016" } }, pay);
+
+            // Each month: 15000 less 10% of 20000 is 13000; April (NONMETRO) is held to 40% of
+            // 20000, 8000, May (METRO) to 50%, 10000.
+            Assert.Equal(18000.0, result["AMOUNT"]);
+        }
+
+        [Fact]
         public void VoluntaryRetirementPaymentIsCappedAt500000()
         {
             DataRow paid = Table("Monthly", "Aggrg").Rows.Add("650000");

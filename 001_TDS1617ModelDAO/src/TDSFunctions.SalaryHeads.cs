@@ -702,17 +702,19 @@ namespace TDS1617.Model.DAO
                 }
 
                 // Per-month exemption is the least of three figures: HRA received minus 10% of
-                // that month's summed heads, 40% or 50% of the same sum depending on the city, and
-                // this head's own amount for the month. For example, HRA 12000, summed heads 50000
-                // and a head of 15000 outside the listed city give min(7000, 25000, 15000) = 7000.
+                // that month's summed heads, 50% of the same sum for a METRO (or blank) month and
+                // 40% otherwise, as in the yearly form, and this head's own amount for the month.
+                // For example, HRA 12000, summed heads 50000 and a head of 15000 in a METRO month
+                // give min(7000, 25000, 15000) = 7000.
                 hraExcemption = CommonFunctions.CheckNegative(Conversion.C.Dbl(hraList[hraMonth]) - ((hraAmount * 10) / 100));
-                if (Conversion.C.Str(monthlyCities[hraMonth]).ToUpper() == StringConstants.KOLKATA)
+                cityType = Conversion.C.Str(monthlyCities[hraMonth]).ToUpper();
+                if (cityType == StringConstants.METRO || cityType == string.Empty)
                 {
-                    noHRAExcemption = (hraAmount * 40) / 100;
+                    noHRAExcemption = (hraAmount * 50) / 100;
                 }
                 else
                 {
-                    noHRAExcemption = (hraAmount * 50) / 100;
+                    noHRAExcemption = (hraAmount * 40) / 100;
                 }
 
                 // Uses this head's own monthly figure as the third bound, read from the same
