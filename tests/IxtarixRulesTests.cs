@@ -58,6 +58,37 @@ namespace EasyPay.Tests
             return new[] { total.Text, exempt.Text, taxable.Text };
         }
 
+        /// <summary>Stands in for the DAO.IXTARIX.Nri that the declaration print model asks for and the source lacks: one table, AC_RENT.</summary>
+        public class Nri : EasyPay.Model.BaseDao
+        {
+            public override DataTable SelectData(object o, out string result)
+            {
+                result = string.Empty;
+                var tables = new DataTable();
+                tables.Columns.Add("TABLENAME");
+                tables.Rows.Add("AC_RENT");
+                return tables;
+            }
+        }
+
+        [Fact]
+        public void DeclarationPrintUnionEndsWithItsLastSelectNotWithUnionAll()
+        {
+            var request = new HybridDictionary { { "SYSTEMFILE", "OPLIB" }, { "DAOACTION", "SelectData" } };
+            ((EasyPay.Model.IModel)new IXTARIX.Model.M_TDSDeclarationPrintHorizontal()).Load(request);
+            Assert.EndsWith("CASHFLOWTYPE='RENT'", (string)request["STR"]);
+        }
+
+        [Fact]
+        public void ChallanBankSaveThatTheDatabaseRefusesIsReportedAsAnError()
+        {
+            EasyPay.Model.IModel model = new IXTARIX.Model.M_TDSChallanBank();
+            // Whichever bank DAO the factory finds (IXTARIX's or CALDABEX's), its statement
+            // reaches no database here and comes back with a message.
+            model.Save(new HybridDictionary { { "SYSTEMFILE", "OPLIB" }, { "DAOACTION", "Save" }, { "operationName", "updateSaveSerialNoZeroWithTanMasterIs1" }, { "EXECUTION_TYPE", "BANK_QUERY_TYPE_SELECT" } });
+            Assert.Equal(EasyPay.Enums.Result.Error, model.ResultType);
+        }
+
         [Fact]
         public void DeclarationGridHidesTheKeyColumnsAndNamesEachValueColumnFromTheValueTable()
         {

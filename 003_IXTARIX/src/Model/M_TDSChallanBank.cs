@@ -57,9 +57,12 @@ namespace IXTARIX.Model
                     {
                         iDao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject("DAO.IXTARIX.TDSChallanBank");
                         this.DataSource = iDao.SelectObject(Hash, out this.ExcMessage);
-                        // ResultType is set to Success whatever ExcMessage holds, because this
-                        // branch has no error check after the call.
                         ResultType = Enums.Result.Success;
+                        if (!Conversion.C.IsEmpty(ExcMessage))
+                        {
+                            this.Message = this.ExcMessage;
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                     if (Conversion.C.Str(Hash["DAOACTION"]) == "Update")
                     {
@@ -117,10 +120,10 @@ namespace IXTARIX.Model
                     EasyPay.Model.DAO.IDao iDao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject("DAO.IXTARIX.TDSChallanBank");
                     if (Conversion.C.Str(Hash["DAOACTION"]) == "Delete")
                     {
-                        // The SelectObject result is overwritten on the next line, so the call
-                        // only serves to fill ExcMessage; callers get the REQUESTOBJECT entry of
-                        // the request back.
-                        DataSource = iDao.SelectObject(Hash, out ExcMessage);
+                        // The DeleteData result is overwritten on the next line, so callers get
+                        // the REQUESTOBJECT entry of the request back; ExcMessage carries a
+                        // failure.
+                        DataSource = iDao.DeleteData(Hash, out ExcMessage);
                         DataSource = Hash["REQUESTOBJECT"];
                         ResultType = Enums.Result.Success;
                     }

@@ -51,18 +51,28 @@ namespace IXTARIX.Model
                 if (Conversion.C.Str(Hash["SYSTEMFILE"]) == "OPLIB")
                 {
                     EasyPay.Model.DAO.IDao iDao = (EasyPay.Model.DAO.IDao)ObjectFactory.CreateObject("DAO.IXTARIX.TDSDeclarationPrintHorizontal");
-                    // "SelectData" returns early, while "SelectData4" falls through; neither path
-                    // checks ExcMessage.
+                    // "SelectData" returns early, while "SelectData4" falls through; either path
+                    // turns a data-access message into an Error result, as Load does.
                     if (Conversion.C.Str(Hash["DAOACTION"]) == "SelectData")
                     {
                         DataSource = iDao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                        if (!Conversion.C.IsEmpty(ExcMessage))
+                        {
+                            this.Message = "A ExcMessageor Occoured while Searching Data";
+                            ResultType = Enums.Result.Error;
+                        }
                         return;
                     }
                     else if (Conversion.C.Str(Hash["DAOACTION"]) == "SelectData4")
                     {
                         DataSource = iDao.SelectData(Hash, out ExcMessage);
                         ResultType = Enums.Result.Success;
+                        if (!Conversion.C.IsEmpty(ExcMessage))
+                        {
+                            this.Message = "A ExcMessageor Occoured while Searching Data";
+                            ResultType = Enums.Result.Error;
+                        }
                     }
                 }
             }
@@ -96,11 +106,9 @@ namespace IXTARIX.Model
                         }
                         if (workerDetails.Length > 0)
                         {
-                            // This removes only the final character, which is the trailing space
-                            // of " UNION ALL ", so the text still ends in "UNION ALL". With one
-                            // row, for example, the text ends "... UNION ALL" instead of a
-                            // complete query.
-                            workerDetails = workerDetails.Remove(workerDetails.Length - 1, 1);
+                            // This removes the trailing " UNION ALL " of the last SELECT, so the
+                            // text ends with a complete query.
+                            workerDetails = workerDetails.Remove(workerDetails.Length - " UNION ALL ".Length, " UNION ALL ".Length);
                         }
 
                         // The built text is handed to the DAO in the STR key of the same request
