@@ -1,15 +1,76 @@
 using System.Collections.Specialized;
 using System.Data;
+using System.IO;
 using System.Reflection;
+using System.Web;
+using System.Web.SessionState;
 using System.Web.UI.WebControls;
 using Xunit;
 using static EasyPay.Tests.IxtarixRulesTests;
 
 namespace EasyPay.Tests
 {
-    /// <summary>The CALDABEX calculators: the leave encashment job and the gratuity rule's other branches.</summary>
+    /// <summary>The CALDABEX calculators (the leave encashment job, the gratuity rule's other branches) and form pages.</summary>
     public class CaldabexRulesTests
     {
+        /// <summary>Runs a page's handler within a request with the given query string and a session.</summary>
+        private static void WithRequest(System.Web.UI.Page page, string query, System.Action action)
+        {
+            var context = new HttpContext(new HttpRequest(string.Empty, "http://localhost/", query), new HttpResponse(new StringWriter()));
+            typeof(System.Web.UI.Page).GetField("_request", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, context.Request);
+            SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s", new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            HttpContext.Current = context;
+            try { action(); }
+            finally { HttpContext.Current = null; }
+        }
+
+        [Fact]
+        public void BankAddFormOpenedAsNewSubmitsACreate()
+        {
+            var page = new CALDABEX.View.TDSChallan_BankAdd();
+            Control<Button>(page, "btnCancel");
+            Button submit = Control<Button>(page, "btnSubmit");
+            WithRequest(page, "PageType=New", () => Run(page, "Page_Load"));
+
+            // The caption "New" sends btnSubmit_Click to Create; "Edit" would update a bank that does not exist.
+            Assert.Equal("New", submit.Text);
+        }
+
+        [Fact]
+        public void MonthlySelectionsFilledFromTheDatabaseAreSavedUnderTheirOwnMonths()
+        {
+            var page = new CALDABEX.View.TDSInformation_Monthly();
+            Panel panel = Control<Panel>(page, "pnlControls");
+            foreach (string month in new[] { "01", "02", "03", "04", "05", "06", "07", "08", "09", "10", "11", "12" })
+            {
+                DropDownList list = Control<DropDownList>(page, "ddl" + month);
+                list.ID = "ddl" + month;
+                list.Items.Add("0"); list.Items.Add("E4"); list.Items.Add("E5");
+                panel.Controls.Add(list);
+            }
+            var data = new DataSet();
+            data.Tables.Add();
+            DataTable selections = data.Tables.Add();
+            selections.Columns.Add("iMonth", typeof(int)); selections.Columns.Add("cEmp_Code");
+            selections.Rows.Add(4, "E4");
+            selections.Rows.Add(5, "E5");
+            var model = new CALDABEX.Model.M_TDSInformationMonthly { DataSource = data };
+            var controller = new EasyPay.Controller.C_Default((EasyPay.View.IView)page) { DataModel = model };
+            page.GetType().GetField("c", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, controller);
+
+            HybridDictionary saved = null;
+            WithRequest(page, "iselect=EDIT", () =>
+            {
+                ((EasyPay.View.IView)page).RenderView(new HybridDictionary { { "ACTION_TYPE", "FILL_DATA" } });
+                Run(page, "btnSubmit_Click");
+                saved = (HybridDictionary)HttpContext.Current.Session["TDSInfoMonthly"];
+            });
+
+            // Month 4 (April, the first month of the TDS year) fills ddl04 and is saved as April, not May.
+            Assert.Equal("E4", saved["iApr_mm"]);
+            Assert.Equal("E5", saved["iMay_mm"]);
+        }
+
         [Fact]
         public void LeaveEncashmentExemptsTheLeastOfLeaveEarnedTenMonthsCeilingAndReceived()
         {

@@ -589,12 +589,12 @@ namespace TDS1617.Model.DAO
             DataRow drHeader = dtHeader.NewRow();
             drHeader["Data"] = EasyPay.Users.CompanyName;
 
-            // For POSTING12QPRO the PAN comes from row 0 of the last employee's arrears table, so
-            // that table needs at least one row. If no employee was loaded, dtArrears stays null
-            // and PersonAPAN is left unset.
+            // For POSTING12QPRO the PAN comes from row 0 of the last employee's arrears table. If
+            // no employee was loaded (dtArrears stays null) or that table has no rows, PersonAPAN
+            // is left unset.
             if (Conversion.C.Str(Hash["ProcessType"]) == "POSTING12QPRO")
             {
-                if ((dtArrears != null))
+                if ((dtArrears != null) && dtArrears.Rows.Count > 0)
                 {
                     drHeader["PersonAPAN"] = dtArrears.Rows[0]["CompanyPAN"];
                 }

@@ -60,9 +60,9 @@ namespace CALDABEX.View
 			this.ctlr = new C_Default(this);
 			this.ctlr.DataModel = new M_TDSChallanBank();
 			this.btnCancel.Attributes.Add("onclick","javascript:{window.close(); return false;}"); 
-			// New and Edit both fetch the row by ItemID and label the button "Edit", and only View
-			// labels it "New", so the button text, not PageType, drives btnSubmit_Click.
-			if (this.PageType == "New" || this.PageType == "Edit")
+			// View and Edit fetch the row by ItemID and label the button "Edit", and New labels it
+			// "New"; the button text, not PageType, drives btnSubmit_Click.
+			if (this.PageType == "View" || this.PageType == "Edit")
 			{
 				this.Hash = new HybridDictionary();
 				this.Hash["Type"] = "DELETE";
@@ -75,7 +75,7 @@ namespace CALDABEX.View
 				}
 				this.SetTextData(this.btnSubmit,"Edit");
 			}
-			else if (this.PageType == "View")
+			else if (this.PageType == "New")
 			{
 				this.SetTextData(this.btnSubmit,"New");
 			}

@@ -180,21 +180,21 @@ namespace CALDABEX.View {
                 dictAmounts = (HybridDictionary)HttpContext.Current.Session["TDSInfoMonthly"];
             }
             if (dictAmounts != null) {
-                // Control names run a month behind the stored keys: ddl04 holds the May value,
-                // ddl12 holds January and ddl03 holds April. Keep this mapping in step with
+                // Each control is named by its month number, as RenderView fills it: ddl04 holds
+                // April, ddl12 December and ddl03 March. Keep this mapping in step with
                 // btnSubmit_Click or saved values will come back in the wrong months.
-                this.SetTextData(this.ddl04, Conversion.C.Str(dictAmounts["iMay_mm"]));
-                this.SetTextData(this.ddl05, Conversion.C.Str(dictAmounts["iJun_mm"]));
-                this.SetTextData(this.ddl06, Conversion.C.Str(dictAmounts["iJul_mm"]));
-                this.SetTextData(this.ddl07, Conversion.C.Str(dictAmounts["iAug_mm"]));
-                this.SetTextData(this.ddl08, Conversion.C.Str(dictAmounts["iSep_mm"]));
-                this.SetTextData(this.ddl09, Conversion.C.Str(dictAmounts["iOct_mm"]));
-                this.SetTextData(this.ddl10, Conversion.C.Str(dictAmounts["iNov_mm"]));
-                this.SetTextData(this.ddl11, Conversion.C.Str(dictAmounts["iDec_mm"]));
-                this.SetTextData(this.ddl12, Conversion.C.Str(dictAmounts["iJan_mm"]));
-                this.SetTextData(this.ddl01, Conversion.C.Str(dictAmounts["iFeb_mm"]));
-                this.SetTextData(this.ddl02, Conversion.C.Str(dictAmounts["iMar_mm"]));
-                this.SetTextData(this.ddl03, Conversion.C.Str(dictAmounts["iApr_mm"]));
+                this.SetTextData(this.ddl04, Conversion.C.Str(dictAmounts["iApr_mm"]));
+                this.SetTextData(this.ddl05, Conversion.C.Str(dictAmounts["iMay_mm"]));
+                this.SetTextData(this.ddl06, Conversion.C.Str(dictAmounts["iJun_mm"]));
+                this.SetTextData(this.ddl07, Conversion.C.Str(dictAmounts["iJul_mm"]));
+                this.SetTextData(this.ddl08, Conversion.C.Str(dictAmounts["iAug_mm"]));
+                this.SetTextData(this.ddl09, Conversion.C.Str(dictAmounts["iSep_mm"]));
+                this.SetTextData(this.ddl10, Conversion.C.Str(dictAmounts["iOct_mm"]));
+                this.SetTextData(this.ddl11, Conversion.C.Str(dictAmounts["iNov_mm"]));
+                this.SetTextData(this.ddl12, Conversion.C.Str(dictAmounts["iDec_mm"]));
+                this.SetTextData(this.ddl01, Conversion.C.Str(dictAmounts["iJan_mm"]));
+                this.SetTextData(this.ddl02, Conversion.C.Str(dictAmounts["iFeb_mm"]));
+                this.SetTextData(this.ddl03, Conversion.C.Str(dictAmounts["iMar_mm"]));
             }
         }
 
@@ -205,18 +205,18 @@ namespace CALDABEX.View {
             HybridDictionary dict = new HybridDictionary();
             // A dropdown with no selection is stored as "0", so every one of the twelve keys
             // always has a value. The key-to-control pairing here mirrors LoadDataInAddMode.
-            dict["iMay_mm"] = (ddl04.SelectedValue == string.Empty) ? "0" : ddl04.SelectedValue;
-            dict["iJun_mm"] = (ddl05.SelectedValue == string.Empty) ? "0" : ddl05.SelectedValue;
-            dict["iJul_mm"] = (ddl06.SelectedValue == string.Empty) ? "0" : ddl06.SelectedValue;
-            dict["iAug_mm"] = (ddl07.SelectedValue == string.Empty) ? "0" : ddl07.SelectedValue;
-            dict["iSep_mm"] = (ddl08.SelectedValue == string.Empty) ? "0" : ddl08.SelectedValue;
-            dict["iOct_mm"] = (ddl09.SelectedValue == string.Empty) ? "0" : ddl09.SelectedValue;
-            dict["iNov_mm"] = (ddl10.SelectedValue == string.Empty) ? "0" : ddl10.SelectedValue;
-            dict["iDec_mm"] = (ddl11.SelectedValue == string.Empty) ? "0" : ddl11.SelectedValue;
-            dict["iJan_mm"] = (ddl12.SelectedValue == string.Empty) ? "0" : ddl12.SelectedValue;
-            dict["iFeb_mm"] = (ddl01.SelectedValue == string.Empty) ? "0" : ddl01.SelectedValue;
-            dict["iMar_mm"] = (ddl02.SelectedValue == string.Empty) ? "0" : ddl02.SelectedValue;
-            dict["iApr_mm"] = (ddl03.SelectedValue == string.Empty) ? "0" : ddl03.SelectedValue;
+            dict["iApr_mm"] = (ddl04.SelectedValue == string.Empty) ? "0" : ddl04.SelectedValue;
+            dict["iMay_mm"] = (ddl05.SelectedValue == string.Empty) ? "0" : ddl05.SelectedValue;
+            dict["iJun_mm"] = (ddl06.SelectedValue == string.Empty) ? "0" : ddl06.SelectedValue;
+            dict["iJul_mm"] = (ddl07.SelectedValue == string.Empty) ? "0" : ddl07.SelectedValue;
+            dict["iAug_mm"] = (ddl08.SelectedValue == string.Empty) ? "0" : ddl08.SelectedValue;
+            dict["iSep_mm"] = (ddl09.SelectedValue == string.Empty) ? "0" : ddl09.SelectedValue;
+            dict["iOct_mm"] = (ddl10.SelectedValue == string.Empty) ? "0" : ddl10.SelectedValue;
+            dict["iNov_mm"] = (ddl11.SelectedValue == string.Empty) ? "0" : ddl11.SelectedValue;
+            dict["iDec_mm"] = (ddl12.SelectedValue == string.Empty) ? "0" : ddl12.SelectedValue;
+            dict["iJan_mm"] = (ddl01.SelectedValue == string.Empty) ? "0" : ddl01.SelectedValue;
+            dict["iFeb_mm"] = (ddl02.SelectedValue == string.Empty) ? "0" : ddl02.SelectedValue;
+            dict["iMar_mm"] = (ddl03.SelectedValue == string.Empty) ? "0" : ddl03.SelectedValue;
 
             if ((Conversion.C.Str(base.QS(Util.Properties.iSELECT)) == Util.Properties.ADD)) {
                 dict[Util.Properties.RESULT_SET_TYPE] = Util.Properties.S_SAVE_DATA;
