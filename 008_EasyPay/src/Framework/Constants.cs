@@ -178,7 +178,7 @@ namespace EasyPay
         public const string daoAttachment = "daoAttachment";
         public const string daoReimDepErps = "daoReimDepErps";
         public const string daoReimErp = "daoReimErp";
-        public const string daoReimb_Bill = "daoReimb_Bill";
+        public const string daoReimb_Bill = "Reimbursement_Bill";
         public const string daoReimb_Detail = "daoReimb_Detail";
         public const string daoReimb_Settings = "daoReimb_Settings";
         public const string fun_Delete = "fun_Delete";
@@ -2571,6 +2571,7 @@ namespace EasyPay
     {
         protected DaoName() { }
         public const string G_MW_Profile = "G_MW_Profile";
+        public const string G_MW_Values = "G_MW_Values";
         public const string G_MonthAvailability = "G_MonthAvailability";
         public const string G_MonthlyValues_Add = "G_MonthlyValues_Add";
         public const string G_MstUDFReport = "G_MstUDFReport";

@@ -8,8 +8,9 @@ namespace EasyPay
     /// Creates the models and DAOs by class name. A name is looked up as a type name (with an
     /// assembly after a comma, "Namespace.Class, Assembly"); else as the name of a class of the
     /// loaded assemblies, matched on the full name, then on the name's last part, then on the
-    /// last part without the "DAO_"/"Dao"/"D_" prefixes that the callers put before the class name
-    /// (case ignored). A name that matches no class is an error.
+    /// last part without the "DAO_"/"Dao"/"D_"/"G_" prefixes that the callers put before the class
+    /// name, then also without a "Dao"/"DAO" after it (case ignored). A name that matches no class
+    /// is an error.
     /// </summary>
     public static class ObjectFactory
     {
@@ -39,7 +40,7 @@ namespace EasyPay
 
             string typeName = name.Split(',')[0].Trim();
             string lastPart = typeName.Substring(typeName.LastIndexOf('.') + 1);
-            string[] candidates = { typeName, lastPart, StripPrefix(lastPart) };
+            string[] candidates = { typeName, lastPart, StripPrefix(lastPart), StripSuffix(StripPrefix(lastPart)) };
             foreach (string candidate in candidates)
             {
                 foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
@@ -61,9 +62,16 @@ namespace EasyPay
 
         private static string StripPrefix(string name)
         {
-            foreach (string prefix in new string[] { "DAO_", "Dao_", "DAO", "Dao", "D_" })
+            foreach (string prefix in new string[] { "DAO_", "Dao_", "DAO", "Dao", "D_", "G_" })
                 if (name.StartsWith(prefix, StringComparison.OrdinalIgnoreCase) && name.Length > prefix.Length)
                     return name.Substring(prefix.Length);
+            return name;
+        }
+
+        private static string StripSuffix(string name)
+        {
+            if (name.EndsWith("Dao", StringComparison.OrdinalIgnoreCase) && name.Length > 3)
+                return name.Substring(0, name.Length - 3);
             return name;
         }
     }

@@ -48,6 +48,11 @@ namespace EasyPay.Model
                     IDao objDao = (IDao)ObjectFactory.CreateObject("AppointmentLogDao");
 
                     ResultType = Enums.Result.Success;
+                    // OverWrite runs the update when the request names the update statement and the insert otherwise.
+                    if (p_Mode == Enums.CRUDMode.OverWrite)
+                    {
+                        p_Mode = C.Str(Hash[Constants.QueryString]) == Constants.UpdateData ? Enums.CRUDMode.Update : Enums.CRUDMode.Save;
+                    }
                     if (p_Mode == Enums.CRUDMode.Save)
                     {
                         if (C.Str(Hash["mode"]) == "GetTransactionInfo")

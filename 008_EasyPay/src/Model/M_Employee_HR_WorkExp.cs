@@ -244,20 +244,20 @@ namespace EasyPay.Model
                             {
                                 if (ValueConverter.Bool(Hash["AllowMailer"]) && ValueConverter.Bool(Hash["AllowWorkFlow"]))
                                 {
-                                    Hash["MsgParam"] = "RECORD_APPROVED";
+                                    Hash["MsgParam"] = "RECORD_REJECTED";
                                     Hash["CheckerEmpID"] = Users.EmployeePid;
                                     Hash["EmpFid"] = ValueConverter.Int(Hash["EmpFid"]);
                                     Hash["EmployeeId"] = ValueConverter.Int(Hash["EmployeeFid"]);
                                     bool isSentEmail = WorkflowRecords.SendEmail(Hash, out ExcMessage);
                                     if (isSentEmail == false)
                                     {
-                                        Message = Message = Resources.Resource.V_MSG_REC_APPROVED + ExcMessage;
-                                        ExcMessage = Message = Resources.Resource.V_MSG_REC_APPROVED + ExcMessage;
+                                        Message = Message = Resources.Resource.V_MSG_REC_REJECTED + ExcMessage;
+                                        ExcMessage = Message = Resources.Resource.V_MSG_REC_REJECTED + ExcMessage;
                                         ResultType = Enums.Result.Error;
                                     }
                                     else
                                     {
-                                        Message = Resources.Resource.V_MSG_REC_APPROVED;
+                                        Message = Resources.Resource.V_MSG_REC_REJECTED;
                                         ResultType = Enums.Result.Success;
                                     }
                                 }

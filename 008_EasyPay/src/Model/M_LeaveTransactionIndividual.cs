@@ -33,6 +33,10 @@ namespace EasyPay.Model {
                 Hash = ((HybridDictionary)(c));
                 string _ExcMessage = string.Empty;
                 int rowAffected = 0;
+                // OverWrite updates the transaction when the request carries its id and inserts it otherwise.
+                if ((mode == Enums.CRUDMode.OverWrite)) {
+                    mode = ((ValueConverter.Int(Hash["transactionId"]) > 0) ? Enums.CRUDMode.Update : Enums.CRUDMode.Save);
+                }
                 if ((mode == ModelBase.Enums.CRUDMode.Save)) {
                     rowAffected = _dao.InsertData(Hash, out _ExcMessage);
                 }

@@ -72,7 +72,6 @@ namespace EasyPay.Model
 						if (ValueConverter.Bool(this.Hash[StringTable.ResolveString(145583856)]))
 							this.Message = StringTable.ResolveString(146651059);
 
-						this.ExcMessage = string.Empty;
 						this.ResultType = Enums.Result.Success;
 					}
 					else if (ValueConverter.Str(this.Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145583818))	//Reopen Requests
@@ -83,14 +82,12 @@ namespace EasyPay.Model
 						if (ValueConverter.Bool(this.Hash[StringTable.ResolveString(145583856)]))
 							this.Message = StringTable.ResolveString(146650713);
 
-						this.ExcMessage = string.Empty;
 						this.ResultType = Enums.Result.Success;
 					}
 					else if (ValueConverter.Str(this.Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145497319) || ValueConverter.Str(this.Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145581575))
 					{
 						dao.UpdateData(this.Hash, out this.ExcMessage);
 						this.Message = StringTable.ResolveString(146578743);
-						this.ExcMessage = string.Empty;
 						this.ResultType = Enums.Result.Success;
 					}
 					else if (ValueConverter.Str(this.Hash[StringTable.ResolveString(143289925)]) == StringTable.ResolveString(145581854))	//Close Vacancy Requisition
@@ -99,7 +96,6 @@ namespace EasyPay.Model
 						// Create passes Save mode and gets the first message. Save (OverWrite) and
 						// Update both get the second.
 						this.Message = (crudmode == Enums.CRUDMode.Save ? StringTable.ResolveString(146575280) : StringTable.ResolveString(146575327));
-						this.ExcMessage = string.Empty;
 						this.ResultType = Enums.Result.Success;
 					}
 

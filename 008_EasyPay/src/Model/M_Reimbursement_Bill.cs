@@ -181,7 +181,7 @@ namespace EasyPay.Model
             {
                 Hash = (HybridDictionary)obj;
                 //call class funtions according to the operation                 
-                if (ValueConverter.Str(Hash[AppDictionaryNames.classname]) == AppDictionaryNames.classnTblAttachement)
+                if (ValueConverter.Str(Hash[AppDictionaryNames.classname]) == AppDictionaryNames.classnBillsDAO)
                 {
                     ISession session = NHibernateHttpModule.CurrentSession;
                     ITransaction tx = null;

@@ -229,9 +229,9 @@ namespace EasyPay.Model
                             hd["nFinalReimb"] = ValueConverter.Dbl(hd["nFinalRemaining"]) - ValueConverter.Dbl(hd["dtOvrClmDetails"]);
                             hd["nFinalReimb"] = (ValueConverter.Dbl(hd["nFinalReimb"]) > 0) ? ValueConverter.Dbl(hd["nFinalReimb"]) : 0;
 
-                            // Comma-separated id list that starts with the requested id, each id
-                            // followed by a comma, e.g. "12,15,". It is placed inside IN (...) in
-                            // the filters below.
+                            // Comma-separated id list that starts with the requested id, e.g.
+                            // "12,15". The loop adds each id with a comma after it, and the last
+                            // comma is trimmed before the list goes inside IN (...) below.
                             string sDevirsedPolicy = ValueConverter.Int(Hash["empId"]) + ",";
                             double nClaimedInPolicies = ValueConverter.Dbl(hd["nPreviouslyClaimed"]);
                             for (int j = 0; j < ds.Tables["dtPolicy"].Rows.Count; j++)
@@ -251,6 +251,7 @@ namespace EasyPay.Model
                                     }
                                 }
                             }
+                            sDevirsedPolicy = sDevirsedPolicy.TrimEnd(',');
                             DataTable dtStatus = ds.Tables["dtPolicyDet"];
                             // Only rows with action A, H or P count toward these sums. Compute
                             // over no matching rows returns DBNull, which goes through

@@ -65,12 +65,16 @@ namespace EasyPay.Model
                             Hash[AppConstant.filetype] = testing[0];
 
                             // CERTIFICATE and MemberCertificate both read from the employee
-                            // certification DAO.
+                            // certification DAO. Any other type has no DAO and is reported as an
+                            // error by the check below.
                             if (ValueConverter.Str(Hash[AppConstant.filetype]) == "CERTIFICATE" || ValueConverter.Str(Hash[AppConstant.filetype]) == "MemberCertificate")
                             {
                                 dao = (IDao)ObjectFactory.CreateObject(AppConstant.IEmployeecertificationDao);
                             }
-                            this.DataSource = dao.SelectData(Hash, out ExcMessage);
+                            if (dao != null)
+                                this.DataSource = dao.SelectData(Hash, out ExcMessage);
+                            else
+                                ExcMessage = "Unknown file type: " + ValueConverter.Str(Hash[AppConstant.filetype]);
                         }
                         // Success is set even when neither branch ran. The ExcMessage check below
                         // can still turn it into Error.

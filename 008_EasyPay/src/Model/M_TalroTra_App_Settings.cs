@@ -65,15 +65,15 @@ namespace EasyPay.Model
                         ScrName = ScrName.TrimEnd(comma);
                         StrUpd =StrUpd.TrimEnd(comma);
                         StrUpd +="are modified";
-                        // UpdateData writes its error text into Message, which the next lines
-                        // overwrite. The check at the end sees only the ExcMessage from the read
-                        // above.
-                        this.DataSource = dao.UpdateData(Hash,out this.Message);
+                        // A failed update leaves its error text in ExcMessage: it is not
+                        // audited, and the check at the end reports it.
+                        this.DataSource = dao.UpdateData(Hash,out this.ExcMessage);
                         ResultType = Enums.Result.Success;
                         Message = "Settings Updated Successfully";
                         
 
-                        AuditController.WriteAudit(ScrName, ScrName, StrUpd, string.Empty, Enums.CRUDMode.Update, AuditController.AuditTypes.Talrotra_app_setting);//Save History 
+                        if (Conversion.C.IsEmpty(ExcMessage))
+                            AuditController.WriteAudit(ScrName, ScrName, StrUpd, string.Empty, Enums.CRUDMode.Update, AuditController.AuditTypes.Talrotra_app_setting);//Save History 
                     }
                 } 
                 else if (Conversion.C.Str(Hash[NameStore.cnstOperationMode]) == "UPDATECONFIGUERREMAIL")

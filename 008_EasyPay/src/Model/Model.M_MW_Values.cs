@@ -6,7 +6,7 @@ using NHibernate;
 using EasyPay.Core;
 
     /// <summary>
-    /// Routes value requests through the DAO created from DaoName.G_MW_Profile. Only ACTION "0" is
+    /// Routes value requests through the DAO created from DaoName.G_MW_Values. Only ACTION "0" is
     /// handled.
     /// </summary>
     public class M_MW_Values : ModelBase, IModel
@@ -43,7 +43,7 @@ using EasyPay.Core;
 
 			if (ValueConverter.Str(Hash[DPKeys.ACTION]) == CoreKeys.STR_ZERO)
 			{
-				IDao Dao = (IDao)ObjectFactory.CreateObject(DaoName.G_MW_Profile);
+				IDao Dao = (IDao)ObjectFactory.CreateObject(DaoName.G_MW_Values);
 				if (ValueConverter.Str(Hash[DPKeys.MODE]) == DPKeys.INSERT)
 				{
 					DataSource = Dao.InsertData(Hash, out ExcMessage);
@@ -77,9 +77,9 @@ using EasyPay.Core;
 
 			if (ValueConverter.Str(Hash[DPKeys.ACTION]) == CoreKeys.STR_ZERO)
 			{
-				IDao Dao = (IDao)ObjectFactory.CreateObject(DaoName.G_MW_Profile);
+				IDao Dao = (IDao)ObjectFactory.CreateObject(DaoName.G_MW_Values);
 				// LOAD and LOAD_LIST call the same SelectData. The DAO tells them apart by the
-				// MODE value still in the hash.
+				// Function value in the hash.
 				if (ValueConverter.Str(Hash[DPKeys.MODE]) == DPKeys.LOAD)
 				{
 					DataSource = Dao.SelectData(Hash, out ExcMessage);
@@ -113,7 +113,7 @@ using EasyPay.Core;
 
 			if (ValueConverter.Str(Hash[DPKeys.ACTION]) == CoreKeys.STR_ZERO)
 			{
-				IDao Dao = (IDao)ObjectFactory.CreateObject(DaoName.G_MW_Profile);
+				IDao Dao = (IDao)ObjectFactory.CreateObject(DaoName.G_MW_Values);
 				if (ValueConverter.Str(Hash[DPKeys.MODE]) == DPKeys.DELETE)
 				{
 					DataSource = Dao.DeleteData(Hash, out ExcMessage);
