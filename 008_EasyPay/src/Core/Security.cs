@@ -601,16 +601,15 @@ namespace EasyPay.Core
 
 
 
-                        // The Excluding lists are tested with the same Exclude_* flags and the
-                        // same outcomes as the Applicable lists above, so with a flag at 0 a list
-                        // here acts as a required match.
+                        // An Excluding list refuses the employees it lists. With its Exclude_* flag at
+                        // 0, an employee it does not list is granted, as on an Applicable match.
                         if (Excluding_BranchCSV != string.Empty && drEmp != null)
 
                         {
 
                             Excluding_BranchCSV = "," + Excluding_BranchCSV + ",";
 
-                            if (ValueConverter.Int(drRight["Exclude_Branch"]) == 0 && Excluding_BranchCSV.Contains("," + ValueConverter.Int(drEmp["Grand_Parent_Department_Id"]) + ","))
+                            if (ValueConverter.Int(drRight["Exclude_Branch"]) == 0 && !Excluding_BranchCSV.Contains("," + ValueConverter.Int(drEmp["Grand_Parent_Department_Id"]) + ","))
 
                             {
 
@@ -618,7 +617,7 @@ namespace EasyPay.Core
 
                             }
 
-                            else if (ValueConverter.Int(drRight["Exclude_Branch"]) == 0 && !Excluding_BranchCSV.Contains("," + ValueConverter.Int(drEmp["Grand_Parent_Department_Id"]) + ","))
+                            else if (ValueConverter.Int(drRight["Exclude_Branch"]) == 0 && Excluding_BranchCSV.Contains("," + ValueConverter.Int(drEmp["Grand_Parent_Department_Id"]) + ","))
 
                             {
 
@@ -652,7 +651,7 @@ namespace EasyPay.Core
 
                             Excluding_CategoryCSV = "," + Excluding_CategoryCSV + ",";
 
-                            if (ValueConverter.Int(drRight["Exclude_Category"]) == 0 && Excluding_CategoryCSV.Contains("," + ValueConverter.Int(drEmp["Employee_Category_ID"]) + ","))
+                            if (ValueConverter.Int(drRight["Exclude_Category"]) == 0 && !Excluding_CategoryCSV.Contains("," + ValueConverter.Int(drEmp["Employee_Category_ID"]) + ","))
 
                             {
 
@@ -660,7 +659,7 @@ namespace EasyPay.Core
 
                             }
 
-                            else if (ValueConverter.Int(drRight["Exclude_Category"]) == 0 && !Excluding_CategoryCSV.Contains("," + ValueConverter.Int(drEmp["Employee_Category_ID"]) + ","))
+                            else if (ValueConverter.Int(drRight["Exclude_Category"]) == 0 && Excluding_CategoryCSV.Contains("," + ValueConverter.Int(drEmp["Employee_Category_ID"]) + ","))
 
                             {
 
@@ -694,7 +693,7 @@ namespace EasyPay.Core
 
                             Excluding_DepartmentCSV = "," + Excluding_DepartmentCSV + ",";
 
-                            if (ValueConverter.Int(drRight["Exclude_Department"]) == 0 && Excluding_DepartmentCSV.Contains("," + ValueConverter.Int(drEmp["Employee_Department_ID"]) + ","))
+                            if (ValueConverter.Int(drRight["Exclude_Department"]) == 0 && !Excluding_DepartmentCSV.Contains("," + ValueConverter.Int(drEmp["Employee_Department_ID"]) + ","))
 
                             {
 
@@ -702,7 +701,7 @@ namespace EasyPay.Core
 
                             }
 
-                            else if (ValueConverter.Int(drRight["Exclude_Department"]) == 0 && !Excluding_DepartmentCSV.Contains("," + ValueConverter.Int(drEmp["Employee_Department_ID"]) + ","))
+                            else if (ValueConverter.Int(drRight["Exclude_Department"]) == 0 && Excluding_DepartmentCSV.Contains("," + ValueConverter.Int(drEmp["Employee_Department_ID"]) + ","))
 
                             {
 
@@ -736,7 +735,7 @@ namespace EasyPay.Core
 
                             Excluding_GradeCSV = "," + Excluding_GradeCSV + ",";
 
-                            if (ValueConverter.Int(drRight["Exclude_Grade"]) == 0 && Excluding_GradeCSV.Contains("," + ValueConverter.Int(drEmp["Employee_Grade_ID"]) + ","))
+                            if (ValueConverter.Int(drRight["Exclude_Grade"]) == 0 && !Excluding_GradeCSV.Contains("," + ValueConverter.Int(drEmp["Employee_Grade_ID"]) + ","))
 
                             {
 
@@ -744,7 +743,7 @@ namespace EasyPay.Core
 
                             }
 
-                            else if (ValueConverter.Int(drRight["Exclude_Grade"]) == 0 && !Excluding_GradeCSV.Contains("," + ValueConverter.Int(drEmp["Employee_Grade_ID"]) + ","))
+                            else if (ValueConverter.Int(drRight["Exclude_Grade"]) == 0 && Excluding_GradeCSV.Contains("," + ValueConverter.Int(drEmp["Employee_Grade_ID"]) + ","))
 
                             {
 

@@ -113,7 +113,7 @@ namespace EasyPay.Model.DAO.MsSql
                            + " OutFlagB =" + ValueConverter.StrDBSafe(objParam1[Entity.OutFlagB]) + ","
                            + " LunchInTime =" + ValueConverter.StrDBSafe(objParam1[Entity.LunchInTime]) + ","
                            + " BINDINGSYSTEMID =" + ValueConverter.Int(objParam1[Entity.BindingSystemID]) + ""
-                           + " Where ExCompanyID =" + Users.CompanyID;
+                           + " Where ExCompanyID =" + Users.CompanyID + " and ID = " + ValueConverter.Int(objParam1[Entity.SColPK]);
                 }
             }
             retVal = odal.UpdateDB(StrQuery, out Error);

@@ -102,7 +102,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(properties["Action"]) == "deleteallset")
                 {
-                    queryString = "DELETE FROM " + ValueConverter.Int(properties["AccessModule"]) + " WHERE TRANSREF = '" + ValueConverter.Int(properties["AccessModule"]) + "' AND TraceNo = " + ValueConverter.Int(properties["AccessModule"]) + " OR TRANSREF = '" + ValueConverter.Int(properties["AccessModule"]) + "';";
+                    queryString = "DELETE FROM " + QuoteName(ValueConverter.Str(properties["ListType"])) + " WHERE TRANSREF = '" + ValueConverter.Int(properties["AccessModule"]) + "' AND TraceNo = " + ValueConverter.Int(properties["AccessModule"]) + " OR TRANSREF = '" + ValueConverter.Int(properties["AccessModule"]) + "';";
                     queryString = queryString + " DELETE FROM CompanyAccessControl WHERE AccessModule = " + ValueConverter.Int(properties["AccessModule"]) + " and CustomerID = " + ValueConverter.Int(properties["CustomerID"]) + ";";
                     queryString = queryString + " DELETE FROM tbl_access_role_control WHERE ACCESS_MODULE = " + ValueConverter.Int(properties["AccessModule"]) + " AND CUSTOMER_ID = " + ValueConverter.Int(properties["CustomerID"]) + ";";
                     queryString = queryString + " DELETE FROM tbl_access_role WHERE ACCESS_MODULE = " + ValueConverter.Int(properties["AccessModule"]) + " AND CUSTOMER_ID = " + ValueConverter.Int(properties["CustomerID"]) + ";";

@@ -131,8 +131,9 @@ namespace EasyPay.Model.DAO.MsSql
                 {
                     strSQL = ReportConstants.GetCompanyIDSql(dic);
                     strSQL = strSQL + " insert into emp_exit_formalities(company_id,alt_FormeID,emp_reason,"
-                            + " emp_date,alt_emp_id) values(" + ValueConverter.Int(dic[StringTable.ResolveString(143282841)]) + "," + ValueConverter.Int(dic[StringTable.ResolveString(144504188)])
-                            + "," + ValueConverter.StrDBSafe(dic[StringTable.ResolveString(144504142)]) + "')";
+                            + " emp_date,alt_emp_id) values(" + Users.CompanyID + "," + ValueConverter.Int(dic[StringTable.ResolveString(144504188)])
+                            + ",'" + ValueConverter.StrDBSafe(dic[StringTable.ResolveString(144504142)]) + "','" + ValueConverter.StrDBSafe(dic[StringTable.ResolveString(144504684)])
+                            + "'," + ValueConverter.Int(dic[StringTable.ResolveString(143282841)]) + ")";
                     rows = ValueConverter.Int(this.mobj_DBEngine.UpdateDB(strSQL, out error));
                     if (rows > 0)
                     {

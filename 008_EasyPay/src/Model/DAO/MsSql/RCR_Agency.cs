@@ -33,7 +33,7 @@ namespace EasyPay.Model.DAO.MsSql
                 }
                 else if (ValueConverter.Str(hb["SelectStatement"]) == "ItemWise")
                 {
-                    string SqlStr = "SELECT * FROM agency where Company_ID=" + Users.CompanyID + "' and Agency_ID =" + ValueConverter.Int(hb["Pk"]); ;
+                    string SqlStr = "SELECT * FROM agency where Company_ID=" + Users.CompanyID + " and Agency_ID =" + ValueConverter.Int(hb["Pk"]); ;
                     
                     
                     return obj_MSDataTier.ExecuteDataTable(SqlStr, out p_Error);
@@ -69,8 +69,8 @@ namespace EasyPay.Model.DAO.MsSql
                 HybridDictionary hb = (HybridDictionary)p_Obj;
                 if (ValueConverter.Str(hb["SelectStatement"]) == "MainTable")
                 {
-                    string SqlStr = "INSERT INTO AGENCY (Code_1, Code_2, Code_3, Code_4, Code_5, Code_6, Code_7, Code_8, Code_9, Code_10, Code_11, Code_12, Code_13, Code_14, Code_15, Code_16, Code_17, Code_18, Code_19, Code_20, Code_21, Code_22, Code_23, Code_24, Code_25, Company_ID, Status_, Added_by, Added_on) VALUES ('" + ValueConverter.StrDBSafe(hb["Code_1"]) + "','" + ValueConverter.StrDBSafe(hb["Code_2"]) + "','" + ValueConverter.StrDBSafe(hb["Code_3"]) + "','" + ValueConverter.StrDBSafe(hb["Code_4"]) + "','" + ValueConverter.StrDBSafe(hb["Code_5"]) + "','" + ValueConverter.StrDBSafe(hb["Code_6"]) + "','" + ValueConverter.StrDBSafe(hb["Code_7"]) + "','" + ValueConverter.StrDBSafe(hb["Code_8"]) + "','" + ValueConverter.StrDBSafe(hb["Code_9"]) + "','" + ValueConverter.StrDBSafe(hb["Code_10"]) + "','" + ValueConverter.StrDBSafe(hb["Code_11"]) + "','" + ValueConverter.StrDBSafe(hb["Code_12"]) + "','" + ValueConverter.StrDBSafe(hb["Code_13"]) + "','" + ValueConverter.StrDBSafe(hb["Code_14"]) + "','" + ValueConverter.StrDBSafe(hb["Code_15"]) + "', '0' ,'" + Users.CompanyID + ")";
-                    SqlStr += "";
+                    string SqlStr = "INSERT INTO AGENCY (Code_1, Code_2, Code_3, Code_4, Code_5, Code_6, Code_7, Code_8, Code_9, Code_10, Code_11, Code_12, Code_13, Code_14, Code_15, Company_ID, Status_, Added_by, Added_on) VALUES ('" + ValueConverter.StrDBSafe(hb["Code_1"]) + "','" + ValueConverter.StrDBSafe(hb["Code_2"]) + "','" + ValueConverter.StrDBSafe(hb["Code_3"]) + "','" + ValueConverter.StrDBSafe(hb["Code_4"]) + "','" + ValueConverter.StrDBSafe(hb["Code_5"]) + "','" + ValueConverter.StrDBSafe(hb["Code_6"]) + "','" + ValueConverter.StrDBSafe(hb["Code_7"]) + "','" + ValueConverter.StrDBSafe(hb["Code_8"]) + "','" + ValueConverter.StrDBSafe(hb["Code_9"]) + "','" + ValueConverter.StrDBSafe(hb["Code_10"]) + "','" + ValueConverter.StrDBSafe(hb["Code_11"]) + "','" + ValueConverter.StrDBSafe(hb["Code_12"]) + "','" + ValueConverter.StrDBSafe(hb["Code_13"]) + "','" + ValueConverter.StrDBSafe(hb["Code_14"]) + "','" + ValueConverter.StrDBSafe(hb["Code_15"]) + "'," + Users.CompanyID + ",'0'," + Users.UserID + ",getdate())";
+                    SqlStr += " SELECT SCOPE_IDENTITY()";
                     ReturnVal = ValueConverter.Int(obj_MSDataTier.GetExecuteScalar(SqlStr, out p_Error));
                     return ReturnVal;
                 }
@@ -120,13 +120,13 @@ namespace EasyPay.Model.DAO.MsSql
                 
                 if (ValueConverter.Str(hb["SelectStatement"]) == "MainTable")
                 {
-                    string SqlStr = "UPDATE AGENCY SET Status_ = '0' WHERE Agency_ID = " + ValueConverter.Int(hb["Pk"]) + " and Company_ID='" + Users.CompanyID;
+                    string SqlStr = "UPDATE AGENCY SET Status_ = '0' WHERE Agency_ID = " + ValueConverter.Int(hb["Pk"]) + " and Company_ID='" + Users.CompanyID + "'";
                     tmpSql = SqlStr;
                 }
 
                 if (ValueConverter.Str(hb["SelectStatement"]) == "SubDelete")
                 {
-                    string SqlStr = "UPDATE AGENCYACCESSRIGHTS SET Status_ = '0' WHERE AccessRights_ID = " + ValueConverter.Int(hb["UserRightIDs"]) + " and Agency_ID =" + ValueConverter.Int(hb["Pk"]) + " and Company_ID='" + Users.CompanyID;
+                    string SqlStr = "UPDATE AGENCYACCESSRIGHTS SET Status_ = '0' WHERE AccessRights_ID = " + ValueConverter.Int(hb["UserRightIDs"]) + " and Agency_ID =" + ValueConverter.Int(hb["Pk"]) + " and Company_ID='" + Users.CompanyID + "'";
                     tmpSql = SqlStr;
                 }
 
