@@ -129,8 +129,8 @@ namespace EasyPay.Utils
 
         /// <summary>
         /// Writes per-row messages into FIELD_ERRORTRACEMESSAGE and returns only the last message
-        /// produced. It returns an empty string if nothing was flagged or if the first lookup
-        /// fails.
+        /// produced, or the message of an exception. It returns an empty string if nothing was
+        /// flagged or if the first lookup fails.
         /// </summary>
         private string CheckCrossTableReferences(ref DataTable dt, RadGrid rgResult, HybridDictionary objInput)
         {
@@ -435,10 +435,10 @@ namespace EasyPay.Utils
             }
             catch (Exception exc)
             {
-                // On an exception, the messages already written to dt are kept and the last
-                // message is returned.
+                // On an exception, the messages already written to dt are kept and the
+                // exception's message is returned, so the caller reports the check as failed.
                 exc.ToString();
-                return fileLoggerInfo;
+                return exc.Message;
             }
         }
 

@@ -200,14 +200,12 @@ namespace EasyPay.Utils
                                     Match rgmEmail = rgxEmail.Match(strErrMsg);
                                     if (rgmEmail.Success == false)
                                     {
-                                        // The cell is coloured only when the row's Error
-                                        // Description is exactly "Command" or "rgcFAKEPK". For any
-                                        // other value, an address that fails the pattern is left
-                                        // unmarked.
+                                        // An address that fails the pattern is coloured, as the
+                                        // column is neither "Command" nor "rgcFAKEPK".
                                         strWithoutChange = (ValueConverter.Str(dtContent.Rows[i]["Error Description"]));
                                         string strColumnName = field.FieldName + "_ErrColor";
                                         OnGenerateErrColums(dtContent, field.FieldName);
-                                        if (strWithoutChange == "Command")
+                                        if (columnName != "Command")
                                         {
                                             dtContent.Rows[i][strColumnName] = LegendColor.OTHERERROR;
                                             isValid = false;
@@ -216,7 +214,7 @@ namespace EasyPay.Utils
                                         }
                                         else
                                         {
-                                            if (strWithoutChange == "rgcFAKEPK")
+                                            if (columnName != "rgcFAKEPK")
                                             {
                                                 dtContent.Rows[i][strColumnName] = LegendColor.OTHERERROR;
                                                 isValid = false;

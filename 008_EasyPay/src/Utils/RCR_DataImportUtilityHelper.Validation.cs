@@ -455,7 +455,7 @@ namespace EasyPay.Utils
                             String SPECIAL_ALLOWANCE_WORTH_END_DIFF_LEGEND = StringTable.ResolveString(145962494);
                             if (Conversion.ValueConverter.Str(DtRawImportData.Rows[dbtableRow][StringTable.ResolveString(143295965)]).ToLower() == (Conversion.ValueConverter.Str(DtRawImportData.Rows[row][StringTable.ResolveString(143295965)]).ToLower()) && Conversion.ValueConverter.Str(DtRawImportData.Rows[dbtableRow][StringTable.ResolveString(145962452)]).ToLower() == (Conversion.ValueConverter.Str(DtRawImportData.Rows[row][StringTable.ResolveString(145962452)]).ToLower()) && dbtableRow != row)
                             {
-                                if (DtRawImportData.Rows[row][SPECIAL_ALLOWANCE_WORTH_END] is System.Drawing.Color)
+                                if (DtRawImportData.Rows[dbtableRow][SPECIAL_ALLOWANCE_WORTH_END] is System.Drawing.Color)
                                 {
 
                                     if ((System.Drawing.Color)DtRawImportData.Rows[dbtableRow][SPECIAL_ALLOWANCE_WORTH_END] != LegendColor.DUPLICATEENTRY)
@@ -496,7 +496,7 @@ namespace EasyPay.Utils
                             string dtBatchNo = StringTable.ResolveString(145962111);
                             if (Conversion.ValueConverter.Str(DtRawImportData.Rows[dbtableRow][StringTable.ResolveString(143023094)]).ToLower() == Conversion.ValueConverter.Str(DtRawImportData.Rows[row][StringTable.ResolveString(143023094)]).ToLower() && Conversion.ValueConverter.Str(DtRawImportData.Rows[dbtableRow][StringTable.ResolveString(143023040)]).ToLower() == Conversion.ValueConverter.Str(DtRawImportData.Rows[row][StringTable.ResolveString(143023040)]).ToLower() && Conversion.ValueConverter.Str(DtRawImportData.Rows[dbtableRow][StringTable.ResolveString(143023013)]).ToLower() == Conversion.ValueConverter.Str(DtRawImportData.Rows[row][StringTable.ResolveString(143023013)]).ToLower() && Conversion.ValueConverter.Str(DtRawImportData.Rows[dbtableRow][StringTable.ResolveString(143375523)]).ToLower() == Conversion.ValueConverter.Str(DtRawImportData.Rows[row][StringTable.ResolveString(143375523)]).ToLower() && dbtableRow != row)
                             {
-                                if (DtRawImportData.Rows[row][dtAC_CODE] is System.Drawing.Color)
+                                if (DtRawImportData.Rows[dbtableRow][dtAC_CODE] is System.Drawing.Color)
                                 {
 
                                     if ((System.Drawing.Color)DtRawImportData.Rows[dbtableRow][dtAC_CODE] != LegendColor.DUPLICATEENTRY)
@@ -540,7 +540,7 @@ namespace EasyPay.Utils
                             string dtLOCATION_ID = StringTable.ResolveString(145962058);
                             if (Conversion.ValueConverter.Str(DtRawImportData.Rows[dbtableRow][StringTable.ResolveString(143023094)]).ToLower() == Conversion.ValueConverter.Str(DtRawImportData.Rows[row][StringTable.ResolveString(143023094)]).ToLower() && Conversion.ValueConverter.Str(DtRawImportData.Rows[dbtableRow][StringTable.ResolveString(143023040)]).ToLower() == Conversion.ValueConverter.Str(DtRawImportData.Rows[row][StringTable.ResolveString(143023040)]).ToLower() && Conversion.ValueConverter.Str(DtRawImportData.Rows[dbtableRow][StringTable.ResolveString(143023013)]).ToLower() == Conversion.ValueConverter.Str(DtRawImportData.Rows[row][StringTable.ResolveString(143023013)]).ToLower() && Conversion.ValueConverter.Str(DtRawImportData.Rows[dbtableRow][StringTable.ResolveString(143375523)]).ToLower() == Conversion.ValueConverter.Str(DtRawImportData.Rows[row][StringTable.ResolveString(143375523)]).ToLower() && Conversion.ValueConverter.Str(DtRawImportData.Rows[dbtableRow][StringTable.ResolveString(143022996)]).ToLower() == Conversion.ValueConverter.Str(DtRawImportData.Rows[row][StringTable.ResolveString(143022996)]).ToLower() && dbtableRow != row)
                             {
-                                if (DtRawImportData.Rows[row][dtAC_CODE] is System.Drawing.Color)
+                                if (DtRawImportData.Rows[dbtableRow][dtAC_CODE] is System.Drawing.Color)
                                 {
 
                                     if ((System.Drawing.Color)DtRawImportData.Rows[dbtableRow][dtAC_CODE] != LegendColor.DUPLICATEENTRY)
